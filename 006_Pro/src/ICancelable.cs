@@ -1,0 +1,10 @@
+namespace Pro
+{
+  /// <summary>
+  ///   <para>ICancelable</para>
+  /// </summary>
+  public interface ICancelable
+  {
+    void Cancel();
+  }
+}

@@ -1,0 +1,10 @@
+namespace Pro
+{
+  /// <summary>
+  ///   <para>IRefreshable</para>
+  /// </summary>
+  public interface IRefreshable
+  {
+    void Refresh();
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace SageFramework.Common.Interfaces
+{
+    public interface IArticleReferenceChecker : IDisposable
+    {
+        void CheckReferenceArticle(string refArticle);
+    }
+}

@@ -1,0 +1,10 @@
+using Veldevo.SageFramework.DataModel;
+using System;
+
+namespace SageFramework.Common.Interfaces
+{
+    public interface IArticleUpdateChecker : IDisposable
+    {
+        void CheckUpdate(Article article);
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace SageFramework.Common.Interfaces {
+    internal interface IBanqueCodeBicChecker : IDisposable {
+        void Check(string codeBic);
+    }
+}

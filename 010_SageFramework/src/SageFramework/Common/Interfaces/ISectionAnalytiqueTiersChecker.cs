@@ -1,0 +1,16 @@
+using Veldevo.SageFramework.DataModel;
+
+using System;
+
+namespace SageFramework.Common.Interfaces
+{
+    internal interface ISectionAnalytiqueTiersChecker : IDisposable
+    {
+        /// <summary>
+        /// gescomInstalled tells whether commercial management is installed; the second overload
+        /// compares against the stored record.
+        /// </summary>
+        void CheckOrInitialize(Tiers tiers, Boolean gescomInstalled);
+        void CheckOrInitialize(Tiers tiers, Tiers oldTiers, Boolean gescomInstalled);
+    }
+}

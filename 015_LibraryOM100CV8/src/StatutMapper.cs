@@ -1,0 +1,35 @@
+using Objets100cLibV8_05;
+using Veldevo.SageFramework.DataModel;
+using System.Collections.Generic;
+
+namespace LibraryOM100CV8
+{
+    /// <summary>
+    /// Translates document statuses; the pairs do not match by name, so each target is exactly the
+    /// one listed here.
+    /// </summary>
+    internal class StatutMapper : EnumMapperWSOM
+    {
+        /// <summary>
+        /// Each target appears once, which keeps MapReverse from throwing on duplicate keys.
+        /// </summary>
+        private static readonly Dictionary<StatutDocument, DocumentStatutType> _map = new Dictionary<StatutDocument, DocumentStatutType>
+        {
+            { StatutDocument.Attente, DocumentStatutType.DocumentStatutPaye },
+            { StatutDocument.Valide, DocumentStatutType.DocumentStatutAnnule },
+            { StatutDocument.Transforme, DocumentStatutType.DocumentStatutLettre },
+            { StatutDocument.LivrePartiel, DocumentStatutType.DocumentStatutRembourse },
+            { StatutDocument.Reappro, DocumentStatutType.DocumentStatutReappro }
+        };
+
+        public static DocumentStatutType ConvertWSTypeToOMType(StatutDocument typeWS)
+        {
+            return Map(typeWS, _map);
+        }
+
+        public static StatutDocument ConvertTypeOMToWSType(DocumentStatutType typeOM)
+        {
+            return MapReverse(typeOM, _map);
+        }
+    }
+}

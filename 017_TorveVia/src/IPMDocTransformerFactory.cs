@@ -1,0 +1,56 @@
+using System;
+using Objets100cLib;
+using Veldevo.SageFramework.DataModel;
+
+namespace TorveVia
+{
+    /// <summary>
+    /// Picks the business-object conversion process for a target document type.
+    /// </summary>
+    internal class IPMDocTransformerFactory
+    {
+        private readonly BSCIALApplication100c _appGescom;
+
+        // --- Méthodes publiques ---
+
+        public IPMDocTransformerFactory(BSCIALApplication100c appGescom)
+        {
+            _appGescom = appGescom ?? throw new ArgumentNullException(nameof(appGescom));
+        }
+
+        /// <summary>
+        /// Only order, preparation, delivery and invoice on the sales side, and order, receipt and
+        /// invoice on the purchase side, are supported; any other type throws.
+        /// </summary>
+        public IPMDocTransformer GetPMDocTransformer(TypeDocument typeDocument)
+        {
+            switch (typeDocument)
+            {
+                case TypeDocument.BC:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Commander();
+
+                case TypeDocument.PreparationLivraison:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Preparer();
+
+                case TypeDocument.BL:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Livrer();
+
+                case TypeDocument.FA:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Facturer();
+
+                // DemandeAchat leads to the purchase order process, not to a request process.
+                case TypeDocument.DemandeAchat:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Commander();
+
+                case TypeDocument.RC:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Receptionner();
+
+                case TypeDocument.FF:
+                    return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Facturer();
+
+                default:
+                    throw new ApplicationException(string.Format("Impossibilité d'obtenir le {0} à partir du type {1} !", typeof(IPMDocTransformer).Name, typeDocument));
+            }
+        }
+    }
+}

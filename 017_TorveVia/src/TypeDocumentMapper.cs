@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using Objets100cLib;
+using Veldevo.SageFramework.DataModel;
+
+namespace TorveVia
+{
+    /// <summary>
+    /// Document types across sales, purchases, stock and internal documents. Each web-service name
+    /// is paired with a business-object type; the pairing follows the dictionary, not name
+    /// similarity, for example DA maps to AchatDemande while DemandeAchat maps to
+    /// AchatCommandeConf.
+    /// </summary>
+    internal class TypeDocumentMapper : EnumMapperWSOM
+    {
+        // --- Déclaration  ---
+
+        private static readonly Dictionary<TypeDocument, DocumentType> _map =
+            new Dictionary<TypeDocument, DocumentType>
+            {
+                { TypeDocument.Devis,                           DocumentType.DocumentTypeVenteDevis },
+                { TypeDocument.BC,                              DocumentType.DocumentTypeVenteCommande },
+                { TypeDocument.PreparationLivraison,            DocumentType.DocumentTypeVentePrepaLivraison },
+                { TypeDocument.BL,                              DocumentType.DocumentTypeVenteLivraison },
+                { TypeDocument.RetourClient,                    DocumentType.DocumentTypeVenteReprise },
+                { TypeDocument.CreditClient,                    DocumentType.DocumentTypeVenteAvoir },
+                { TypeDocument.FA,                              DocumentType.DocumentTypeVenteFacture },
+                { TypeDocument.FactureComptabilisee,            DocumentType.DocumentTypeVenteFactureCpta },
+                { TypeDocument.DA,                              DocumentType.DocumentTypeAchatDemande },
+                { TypeDocument.PreparationCommande,             DocumentType.DocumentTypeAchatCommande },
+                { TypeDocument.DemandeAchat,                    DocumentType.DocumentTypeAchatCommandeConf },
+                { TypeDocument.RC,                              DocumentType.DocumentTypeAchatLivraison },
+                { TypeDocument.RetourFournisseur,               DocumentType.DocumentTypeAchatReprise },
+                { TypeDocument.CreditFournisseur,               DocumentType.DocumentTypeAchatAvoir },
+                { TypeDocument.FF,                              DocumentType.DocumentTypeAchatFacture },
+                { TypeDocument.FactureFournisseurComptabilisee, DocumentType.DocumentTypeAchatFactureCpta },
+                { TypeDocument.BonEntree,                       DocumentType.DocumentTypeStockMouvIn },
+                { TypeDocument.BonSortie,                       DocumentType.DocumentTypeStockMouvOut },
+                { TypeDocument.DepreciationStock,               DocumentType.DocumentTypeStockDeprec },
+                { TypeDocument.VirementDepot,                   DocumentType.DocumentTypeStockVirement },
+                { TypeDocument.PreparationFabrication,          DocumentType.DocumentTypeStockPreparation },
+                { TypeDocument.OrdreFabrication,                DocumentType.DocumentTypeStockOrdreFabrication },
+                { TypeDocument.BonFabrication,                  DocumentType.DocumentTypeStockFabrication },
+                { TypeDocument.DocumentInterne1,                DocumentType.DocumentTypeInterne1 },
+                { TypeDocument.DocumentInterne2,                DocumentType.DocumentTypeInterne2 },
+                { TypeDocument.DocumentInterne3,                DocumentType.DocumentTypeInterne3 },
+                { TypeDocument.DocumentInterne4,                DocumentType.DocumentTypeInterne4 },
+                { TypeDocument.DocumentInterne5,                DocumentType.DocumentTypeInterne5 },
+                { TypeDocument.DocumentInterne6,                DocumentType.DocumentTypeInterne6 }
+            };
+
+        // --- Méthodes publiques ---
+
+        public static DocumentType ConvertWSTypeToOMType(TypeDocument typeWS)
+        {
+            // Throws for any document type missing from the dictionary.
+            return Map(typeWS, _map);
+        }
+
+        /// <summary>
+        /// The reverse lookup is rebuilt on every call. All 29 targets must stay distinct, or
+        /// ToDictionary throws on every call.
+        /// </summary>
+        public static TypeDocument ConvertTypeOMToWSType(DocumentType typeOM)
+        {
+            return MapReverse(typeOM, _map);
+        }
+    }
+}

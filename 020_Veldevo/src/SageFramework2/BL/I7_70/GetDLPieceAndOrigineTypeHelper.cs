@@ -1,0 +1,115 @@
+using Veldevo.SageFramework.DataModel;
+
+using SageFramework.Common.Interfaces;
+using SageFramework2.BL.ItemActors;
+
+using System;
+using System.Collections.Generic;
+
+namespace SageFramework2.BL.I7_70
+{
+    /// <summary>
+    /// For document lines, finds the earlier document each line came from and that document's type.
+    /// </summary>
+    internal class GetDLPieceAndOrigineTypeHelper : AbstractHelperHolderable, IGetDLPieceAndOrigineTypeHelper
+    {
+        public GetDLPieceAndOrigineTypeHelper(IHelperHolder helperHolder) : base(helperHolder)
+        {
+
+        }
+
+        /// <summary>
+        /// Returns a map from DL_No to (origin type, piece). A null or empty set returns an empty
+        /// map without a query, and lines with no earlier piece are left out.
+        /// </summary>
+        public Dictionary<int, (TypeDocument origineType, string piece)> GetDLPieceAndOrigineTypeHelperDico(HashSet<int> dlNos, DomaineDocument _domaineDocument)
+        {
+            Dictionary<int, (TypeDocument, string)> dicoResult = new Dictionary<int, (TypeDocument, string)>();
+            if (dlNos?.Count > 0)
+            {
+                // The ids are ints joined into the IN list. Unlike the DL_No lookup, no schema
+                // prefix is added here.
+                string query = $"SELECT DL_No, DL_PieceBL, DL_PiecePL, DL_PieceBC, DL_PieceDE from F_DOCLIGNE where DL_No in ({string.Join(",", dlNos)})";
+
+                System.Data.DataTable dt = GetNewGenericRepository().GetData(query);
+
+                foreach (System.Data.DataRow row in dt.Rows)
+                {
+                    int dlNo = Convert.ToInt32(row[0]);
+                    string dlPieceBL = Convert.ToString(row[1]);
+                    string dlPiecePL = Convert.ToString(row[2]);
+                    string dlPieceBC = Convert.ToString(row[3]);
+                    string dlPieceDE = Convert.ToString(row[4]);
+
+                    // Default only; it is never returned unless a piece is found, because empty
+                    // docPrec rows are dropped below.
+                    TypeDocument origineType = TypeDocument.BONLIVRAISON;
+                    string docPrec = "";
+
+                    // The most advanced earlier stage wins. For sales the order is BL, then PL,
+                    // then BC, then DE; for example, a line with both BC and DE set gives
+                    // (COMMANDE, BC piece).
+                    switch (_domaineDocument)
+                    {
+                        case DomaineDocument.VENTE:
+
+                            if (!string.IsNullOrEmpty(dlPieceBL))
+                            {
+                                origineType = TypeDocument.BONLIVRAISON;
+                                docPrec = dlPieceBL;
+                            }
+                            else if (!string.IsNullOrEmpty(dlPiecePL))
+                            {
+                                origineType =TypeDocument.PREPALIVRAISON;
+                                docPrec = dlPiecePL;
+
+                            }
+                            else if (!string.IsNullOrEmpty(dlPieceBC))
+                            {
+                                origineType = TypeDocument.COMMANDE;
+                                docPrec = dlPieceBC;
+                            }
+                            else if (!string.IsNullOrEmpty(dlPieceDE))
+                            {
+                                origineType = TypeDocument.DEVIS;
+                                docPrec = dlPieceDE;
+                            }
+
+                            break;
+
+                        // Purchases have no PL stage, and the same columns map to purchase
+                        // document types.
+                        case DomaineDocument.ACHAT:
+                            if (!string.IsNullOrEmpty(dlPieceBL))
+                            {
+                                origineType = TypeDocument.BONARRIVAGE;
+                                docPrec = dlPieceBL;
+                            }
+                            else if (!string.IsNullOrEmpty(dlPieceBC))
+                            {
+                                origineType = TypeDocument.BONCOMMANDE;
+                                docPrec = dlPieceBC;
+                            }
+                            else if (!string.IsNullOrEmpty(dlPieceDE))
+                            {
+                                origineType = TypeDocument.DEMANDE_PRIX;
+                                docPrec = dlPieceDE;
+                            }
+                            break;
+
+                        // Any other domain yields no origin, so the line is omitted.
+                        default:
+                            break;
+
+                    }
+
+                    if (!string.IsNullOrEmpty(docPrec))
+                        dicoResult.Add(dlNo, (origineType, docPrec));
+                }
+
+            }
+
+            return dicoResult;
+        }
+    }
+}

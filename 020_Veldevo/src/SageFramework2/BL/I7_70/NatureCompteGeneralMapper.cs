@@ -1,0 +1,165 @@
+using System.Collections.Generic;
+using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework2.Dal.Interfaces.GenericAccess;
+using Veldevo.SageFramework2.Dal.Interfaces.Repositories;
+using SageFramework.Common.Interfaces;
+using SageFramework2.BL.Commons.Mappers;
+using SageFramework2.Dal.I7_70;
+using SageFramework2.Commons.Adapters;
+
+namespace SageFramework2.BL.I7_70
+{
+    /// <summary>
+    /// Read-only mapper for general account natures, built only through MapToBusinessObject.
+    /// </summary>
+    internal class NatureCompteGeneralMapper : AbstractMapper<NatureCompteGeneral, P_NATURE, P_NATURERepository>, INatureCompteGeneralMapper
+    {
+         public NatureCompteGeneralMapper(IHelperHolder helperHolder)
+            : base(helperHolder)
+        {
+        }
+
+        #region Implements INatureCompteGeneralMapper
+
+        public IEnumerable<NatureCompteGeneral> GetAll()
+        {
+            // With no criteria, every nature row is returned.
+            return this.GetByCriteria();
+        }
+
+        #region Implements AbstractMapper
+
+        /// <summary>
+        /// No extra mapping is added, so criteria on named properties have no column here.
+        /// </summary>
+        protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
+        {
+        }
+
+        protected override List<InfoLibre> GetInfoLibreList()
+        {
+            return null;
+        }
+
+        protected override P_NATURE CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.ApplicationException("Il n'est pas possible d'insérer un P_NATURE avec les VeltaTra");
+        }
+
+        protected override P_NATURERepository GetNewRepository()
+        {
+            return new P_NATURERepository(Context);
+        }
+
+        protected override NatureCompteGeneral MapToBusinessObject(P_NATURE dbObject)
+        {
+            return new NatureCompteGeneral
+            {
+                TypeNatureCompteGeneral = (TypeNatureCompte)(dbObject.cbIndice ?? 0),
+                Fourchettes = this.Decompose(dbObject)
+            };
+        }
+
+        /// <summary>
+        /// Update and creation hooks do nothing instead of throwing, unlike insertion.
+        /// </summary>
+        protected override void MapToDbObject(NatureCompteGeneral blObject, P_NATURE dbObject, bool useSageProcess = true)
+        {
+        }
+
+        protected override void ManageCreationData(P_NATURE dbObject, System.Guid? guidCreateur)
+        {
+        }
+
+        protected override P_NATURE GetDbObjectWithoutFreeFieldsForUpdate(NatureCompteGeneral blObject)
+        {
+            return null;
+        }
+
+        #endregion
+
+        #region Fonctions privées
+
+        /// <summary>
+        /// Recupere les valeurs de la premiere fourchette pour en faire une liste de fourchette par compte
+        /// </summary>
+        /// <param name="pnature">P_NATURE</param>
+        /// <returns>Liste de FourchetteCompteGeneral</returns>
+        private List<FourchetteCompteGeneral> Decompose(P_NATURE pnature)
+        {
+            // Only the first range columns are read, so each nature yields at most one range.
+            var listFourchetteCg = new List<FourchetteCompteGeneral>();
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature01N_Debut, pnature.N_Nature01N_Fin, pnature.N_Nature01CG_Regroup, pnature.N_Nature01CG_Analytique, pnature.N_Nature01CG_Echeance, pnature.N_Nature01CG_Quantite, pnature.N_Nature01CG_Devise, pnature.N_Nature01N_Devise, pnature.N_Nature01CG_Lettrage, pnature.N_Nature01CG_Tiers, pnature.N_Nature01CG_Report, pnature.N_Nature01CG_ReportAnal);
+            return listFourchetteCg;
+        }
+
+        /// <summary>
+        /// Rajoute aux fourchettesCg données le nouvel objet FourchetteCompteGeneral s'il n'est pas null
+        /// </summary>
+        /// <param name="list">Liste de fourchette crée au cours du parsing de P_NATURE</param>
+        /// <param name="nDebut"></param>
+        /// <param name="nFin"></param>
+        /// <param name="cgRegroup"></param>
+        /// <param name="cgAnalytique"></param>
+        /// <param name="cgEcheance"></param>
+        /// <param name="cgQuantite"></param>
+        /// <param name="cgDevise"></param>
+        /// <param name="nDevise"></param>
+        /// <param name="cgLettrage"></param>
+        /// <param name="cgTiers"></param>
+        /// <param name="cgReport"></param>
+        /// <param name="cgReportAnal"></param>
+        private void FillFourchetteList(List<FourchetteCompteGeneral> list, string nDebut, string nFin, int? cgRegroup, int? cgAnalytique, int? cgEcheance, int? cgQuantite, int? cgDevise, int? nDevise, int? cgLettrage, int? cgTiers, int? cgReport, int? cgReportAnal)
+        {
+            var fourchette = this.CreateFourchette(nDebut, nFin, cgRegroup, cgAnalytique, cgEcheance, cgQuantite, cgDevise, nDevise, cgLettrage, cgTiers, cgReport, cgReportAnal);
+
+            // CreateFourchette never returns null, so a range is always added, even with empty
+            // bounds.
+            if (fourchette != null)
+                list.Add(fourchette);
+        }
+
+
+        /// <summary>
+        /// Crée un objet FourchetteCompteGeneral avec les infos passée en paramètre
+        /// </summary>
+        /// <param name="nDebut"></param>
+        /// <param name="nFin"></param>
+        /// <param name="cgRegroup"></param>
+        /// <param name="cgAnalytique"></param>
+        /// <param name="cgEcheance"></param>
+        /// <param name="cgQuantite"></param>
+        /// <param name="cgDevise"></param>
+        /// <param name="nDevise"></param>
+        /// <param name="cgLettrage"></param>
+        /// <param name="cgTiers"></param>
+        /// <param name="cgReport"></param>
+        /// <param name="cgReportAnal"></param>
+        /// <returns></returns>
+        private FourchetteCompteGeneral CreateFourchette(string nDebut, string nFin, int? cgRegroup, int? cgAnalytique, int? cgEcheance, int? cgQuantite, int? cgDevise, int? nDevise, int? cgLettrage, int? cgTiers, int? cgReport, int? cgReportAnal)
+        {
+            // Each flag is true only when its column equals 1; null or any other value gives
+            // false.
+            return new FourchetteCompteGeneral
+                       {
+                           RadicalDebut = nDebut,
+                           RadicalFin = nFin,
+                           EstRegroupement = cgRegroup.GetValueOrDefault() == 1,
+                           EstAnalytique = cgAnalytique.GetValueOrDefault() == 1,
+                           EstEcheance = cgEcheance.GetValueOrDefault() == 1,
+                           EstQuantite = cgQuantite.GetValueOrDefault() == 1,
+                           EstDevise = cgDevise.GetValueOrDefault() == 1,
+                           IdDevise = nDevise.GetValueOrDefault(),
+                           EstLettrage = cgLettrage.GetValueOrDefault() == 1,
+                           EstTiers = cgTiers.GetValueOrDefault() == 1,
+                           EstReportAnalytique = cgReportAnal.GetValueOrDefault() == 1,
+                           TypeReport = (short)cgReport.GetValueOrDefault(),
+                           EstLettrageSaisie = false
+                       };
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

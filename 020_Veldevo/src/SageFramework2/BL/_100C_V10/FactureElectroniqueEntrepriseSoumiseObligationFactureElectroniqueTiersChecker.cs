@@ -1,0 +1,37 @@
+using SageFramework.Common.Interfaces;
+using SageFramework2.BL.ItemActors;
+using Veldevo.SageFramework.DataModel;
+
+namespace SageFramework2.BL._100C_V10
+{
+	class FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker : AbstractHelperHolderable, IFactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker
+	{
+		public FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(IHelperHolder helperHolder) : base(helperHolder)
+		{
+
+		}
+		/// <summary>
+		/// Employees lose their entity type. Emission control stays only for a Client whose entity
+		/// type is PublicNonField, and is reset to Inconnu for every other case.
+		/// </summary>
+		public void CheckOrInitialize(Tiers tiers)
+		{
+			if (tiers is Salarie salarie)
+			{
+				salarie.FactureElectroniqueTypeEntite = FactureElectroniqueTypeEntite.Inconnu;
+			}
+
+			if (tiers is Client client)
+			{
+				if (client.FactureElectroniqueTypeEntite != FactureElectroniqueTypeEntite.PublicNonField)
+				{
+					client.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Inconnu;
+				}
+			}
+			else
+			{
+				tiers.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Inconnu;
+			}
+		}
+	}
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.Interfaces;
+using SageFramework2.BL.Commons.Mappers;
+using SageFramework2.Dal._100C_V10;
+
+namespace SageFramework2.BL._100C_V10
+{
+	/// <summary>
+	/// Maps countries read-only; every create or update path throws or returns null.
+	/// </summary>
+	internal class PaysMapper : AbstractMapper<Pays, F_PAYS, F_PAYSRepository>, IPaysMapper
+	{
+		/// <summary>
+		/// Passing null instead of a version list leaves the mapper without a version restriction,
+		/// depending on how the base class reads null.
+		/// </summary>
+		public PaysMapper(IHelperHolder helperHolder) : base(helperHolder, null)
+		{
+		}
+
+		protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
+		{
+			dicoToComplete.Add(Pays.FIELD_Code, F_PAYS.COLUMN_NAME_PA_CODE);
+			dicoToComplete.Add(Pays.FIELD_CodeEdi, F_PAYS.COLUMN_NAME_PA_CODE_EDI);
+			dicoToComplete.Add(Pays.FIELD_CodeIso, F_PAYS.COLUMN_NAME_PA_CODE_ISO2);
+			dicoToComplete.Add(Pays.FIELD_Createur, F_PAYS.COLUMN_NAME_CB_CREATEUR);
+			dicoToComplete.Add(Pays.FIELD_DateCreation, F_PAYS.COLUMN_NAME_CB_CREATION);
+			dicoToComplete.Add(Pays.FIELD_DateModification, F_PAYS.COLUMN_NAME_CB_MODIFICATION);
+			dicoToComplete.Add(Pays.FIELD_EstSepa, F_PAYS.COLUMN_NAME_PA_SEPA);
+			dicoToComplete.Add(Pays.FIELD_Intitule, F_PAYS.COLUMN_NAME_PA_INTITULE);
+			dicoToComplete.Add(Pays.FIELD_UtilisateurCreateur, F_PAYS.COLUMN_NAME_CB_CREATION_USER);
+			dicoToComplete.Add(Pays.FIELD_Localisation, F_PAYS.COLUMN_NAME_PA_LOCALISATION);
+		}
+
+		protected override F_PAYS CreateAndInitializeNewDbInstanceForInsert()
+		{
+			throw new ApplicationException($"On ne fait pas d'insertion de {typeof(Pays).Name} dans les WebServices !");
+		}
+
+		protected override F_PAYS GetDbObjectWithoutFreeFieldsForUpdate(Pays blObject)
+		{
+			return null;
+		}
+
+		protected override List<InfoLibre> GetInfoLibreList()
+		{
+			return null;
+		}
+
+		protected override F_PAYSRepository GetNewRepository()
+		{
+			return new F_PAYSRepository(Context);
+		}
+
+		protected override void ManageCreationData(F_PAYS dbObject, Guid? guidCreateur)
+		{
+			throw new ApplicationException($"On ne fait pas de création de {typeof(Pays).Name} dans les WebServices !");
+		}
+
+		protected override Pays MapToBusinessObject(F_PAYS dbObject)
+		{
+			Pays result = null;
+
+			// Rows with a null or empty label map to null, so callers of MapToBusinessObject must
+			// expect null results.
+			if (!string.IsNullOrEmpty(dbObject.PA_Intitule))
+			{
+				result = new Pays();
+				result.Code = dbObject.PA_Code;
+				result.Intitule = dbObject.PA_Intitule;
+				result.CodeEdi = dbObject.PA_CodeEdi;
+				result.CodeIso = dbObject.PA_CodeISO2;
+				result.EstSepa = dbObject.PA_SEPA == 1;
+				result.Createur = dbObject.cbCreateur;
+				result.DateModification = dbObject.cbModification ?? ModificationMinDateValue;
+				result.DateCreation = dbObject.cbCreation ?? MinDateValue;
+				result.UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser);
+				result.Localisation = (LocalisationPays) (dbObject.PA_Localisation ?? 0);
+			}
+
+			return result;
+		}
+
+		protected override void MapToDbObject(Pays blObject, F_PAYS dbObject, bool useSageProcess = true)
+		{
+			throw new ApplicationException($"On ne fait pas d'insertion/modification de {typeof(Pays).Name} dans les WebServices !");
+		}
+
+		public List<Pays> GetList()
+		{
+			// Filters on a label that differs from the empty string, matching the rule above; rows
+			// with a null label are excluded too, since SQL comparisons with NULL are not true.
+			var criteria = new CriteriaComparison(Pays.FIELD_Intitule, ComparisonOperator.Différent, "");
+			return GetByCriteria(criteria);
+		}
+	}
+}

@@ -1,0 +1,1464 @@
+using System;
+using SageFramework2.Dal.Commons;
+using Veldevo.SageFramework.Dal.Common;
+
+namespace SageFramework2.Dal.I7_70
+{
+    /// <summary>
+    /// Row holder for one document header. Each property mirrors one column and is nullable, so
+    /// null means the value was never set or loaded. Every setter follows one rule: it stores the
+    /// value and raises OnPropertyChanged with the property's own name when the value differs from
+    /// the stored one, or unconditionally while the inherited IsInitializing flag is true. The name
+    /// passed must match the property name exactly, including case, or listeners bound by name will
+    /// miss the change.
+    /// </summary>
+    internal class F_DOCENTETE : SageObject
+    {
+        #region Champs privés
+        private short? do_domaine;
+        private short? do_type;
+        private string do_piece;
+        private DateTime? do_date;
+        private string do_ref;
+        private string do_tiers;
+        private int? co_no;
+        private short? do_period;
+        private short? do_devise;
+        private decimal? do_cours;
+        private int? de_no;
+        private int? li_no;
+        private string ct_numpayeur;
+        private short? do_expedit;
+        private short? do_nbfacture;
+        private short? do_blfact;
+        private decimal? do_txescompte;
+        private short? do_reliquat;
+        private short? do_imprim;
+        private string ca_num;
+        private string do_coord01;
+        private string do_coord02;
+        private string do_coord03;
+        private string do_coord04;
+        private short? do_souche;
+        private DateTime? do_datelivr;
+        private short? do_condition;
+        private short? do_tarif;
+        private short? do_colisage;
+        private short? do_typecolis;
+        private short? do_transaction;
+        private short? do_langue;
+        private decimal? do_ecart;
+        private short? do_regime;
+        private short? n_catcompta;
+        private short? do_ventile;
+        private int? ab_no;
+        private DateTime? do_debutabo;
+        private DateTime? do_finabo;
+        private DateTime? do_debutperiod;
+        private DateTime? do_finperiod;
+        private string cg_num;
+        private short? do_statut;
+        private string do_heure;
+        private int? ca_no;
+        private int? co_nocaissier;
+        private short? do_transfere;
+        private short? do_cloture;
+        private string do_noweb;
+        private short? do_attente;
+        private short? do_provenance;
+        private string ca_numifrs;
+        private int? mr_no;
+        private short? do_typefrais;
+        private decimal? do_valfrais;
+        private short? do_typelignefrais;
+        private short? do_typefranco;
+        private decimal? do_valfranco;
+        private short? do_typelignefranco;
+        private decimal? do_taxe1;
+        private short? do_typetaux1;
+        private short? do_typetaxe1;
+        private decimal? do_taxe2;
+        private short? do_typetaux2;
+        private short? do_typetaxe2;
+        private decimal? do_taxe3;
+        private short? do_typetaux3;
+        private short? do_typetaxe3;
+        private short? do_majcpta;
+        private string do_motif;
+        private string ct_numcentrale;
+        private string do_contact;
+        private short? do_factureelec;
+        private short? do_typetransac;
+        private DateTime? do_datelivrrealisee;
+        private DateTime? do_dateexpedition;
+        private string do_facturefrs;
+        private string do_pieceorig;
+        private Guid? do_factureguid;
+        private short? do_statutfacture;
+        private short? do_demanderegul;
+        private int? et_no;
+        private short? do_valide;
+        private short? do_coffre;
+        private string do_codetaxe1;
+        private string do_codetaxe2;
+        private string do_codetaxe3;
+        private decimal? do_totalht;
+        private string cbcreateur;
+        private DateTime? cbmodification;
+        #endregion
+
+        #region Constructeurs
+        /// <summary>
+        /// Leaves every field null and does not call Initialize. A new instance therefore reports
+        /// HasValue false everywhere until it is loaded or until Initialize applies the defaults.
+        /// </summary>
+        public F_DOCENTETE()
+        {
+        }
+        #endregion
+
+        #region Propriétés
+        /// <summary>
+        /// All following properties repeat the pattern of this one. A new column needs a private
+        /// nullable field, a property with the same change check, and an entry in Initialize;
+        /// otherwise that column keeps its previous value after a reset.
+        /// </summary>
+        public short? DO_Domaine
+        {
+            get { return do_domaine; }
+            set
+            {
+                // The test is the lifted comparison for nullable types. null compared with 0
+                // counts as different, so moving from null to 0 stores 0 and notifies, and moving
+                // from 0 to null does the same. Two nulls count as equal, so the setter skips them
+                // unless IsInitializing is true.
+                if (do_domaine != value || IsInitializing)
+                {
+                    do_domaine = value;
+                    // The notification fires after the field is written, so a handler that reads
+                    // DO_Domaine already sees the new value.
+                    OnPropertyChanged("DO_Domaine");
+                }
+            }
+        }
+
+        public short? DO_Type
+        {
+            get { return do_type; }
+            set
+            {
+                if (do_type != value || IsInitializing)
+                {
+                    do_type = value;
+                    OnPropertyChanged("DO_Type");
+                }
+            }
+        }
+
+        /// <summary>
+        /// String inequality is an ordinal value comparison, so "A" and "a" differ and each raises
+        /// a notification. Leading or trailing spaces also count as differences, so a padded value
+        /// read back from the database and its trimmed form are treated as distinct.
+        /// </summary>
+        public string DO_Piece
+        {
+            get { return do_piece; }
+            set
+            {
+                if (do_piece != value || IsInitializing)
+                {
+                    do_piece = value;
+                    OnPropertyChanged("DO_Piece");
+                }
+            }
+        }
+
+        /// <summary>
+        /// DateTime comparison uses ticks only and ignores Kind. Assigning the same instant with a
+        /// different Kind counts as no change, so the stored Kind stays the same unless
+        /// IsInitializing is true.
+        /// </summary>
+        public DateTime? DO_Date
+        {
+            get { return do_date; }
+            set
+            {
+                if (do_date != value || IsInitializing)
+                {
+                    do_date = value;
+                    OnPropertyChanged("DO_Date");
+                }
+            }
+        }
+
+        public string DO_Ref
+        {
+            get { return do_ref; }
+            set
+            {
+                if (do_ref != value || IsInitializing)
+                {
+                    do_ref = value;
+                    OnPropertyChanged("DO_Ref");
+                }
+            }
+        }
+
+        public string DO_Tiers
+        {
+            get { return do_tiers; }
+            set
+            {
+                if (do_tiers != value || IsInitializing)
+                {
+                    do_tiers = value;
+                    OnPropertyChanged("DO_Tiers");
+                }
+            }
+        }
+
+        public int? CO_No
+        {
+            get { return co_no; }
+            set
+            {
+                if (co_no != value || IsInitializing)
+                {
+                    co_no = value;
+                    OnPropertyChanged("CO_No");
+                }
+            }
+        }
+
+        public short? DO_Period
+        {
+            get { return do_period; }
+            set
+            {
+                if (do_period != value || IsInitializing)
+                {
+                    do_period = value;
+                    OnPropertyChanged("DO_Period");
+                }
+            }
+        }
+
+        public short? DO_Devise
+        {
+            get { return do_devise; }
+            set
+            {
+                if (do_devise != value || IsInitializing)
+                {
+                    do_devise = value;
+                    OnPropertyChanged("DO_Devise");
+                }
+            }
+        }
+        /// <summary>
+        /// Decimal comparison ignores scale: 1.0 and 1.00 compare equal. Assigning 1.00 over a
+        /// stored 1.0 therefore raises nothing and keeps the stored 1.0 with its original scale,
+        /// unless IsInitializing is true.
+        /// </summary>
+        public decimal? DO_Cours
+        {
+            get { return do_cours; }
+            set
+            {
+                if (do_cours != value || IsInitializing)
+                {
+                    do_cours = value;
+                    OnPropertyChanged("DO_Cours");
+                }
+            }
+        }
+
+        public int? DE_No
+        {
+            get { return de_no; }
+            set
+            {
+                if (de_no != value || IsInitializing)
+                {
+                    de_no = value;
+                    OnPropertyChanged("DE_No");
+                }
+            }
+        }
+
+        public int? LI_No
+        {
+            get { return li_no; }
+            set
+            {
+                if (li_no != value || IsInitializing)
+                {
+                    li_no = value;
+                    OnPropertyChanged("LI_No");
+                }
+            }
+        }
+
+        public string CT_NumPayeur
+        {
+            get { return ct_numpayeur; }
+            set
+            {
+                if (ct_numpayeur != value || IsInitializing)
+                {
+                    ct_numpayeur = value;
+                    OnPropertyChanged("CT_NumPayeur");
+                }
+            }
+        }
+
+        public short? DO_Expedit
+        {
+            get { return do_expedit; }
+            set
+            {
+                if (do_expedit != value || IsInitializing)
+                {
+                    do_expedit = value;
+                    OnPropertyChanged("DO_Expedit");
+                }
+            }
+        }
+
+        public short? DO_NbFacture
+        {
+            get { return do_nbfacture; }
+            set
+            {
+                if (do_nbfacture != value || IsInitializing)
+                {
+                    do_nbfacture = value;
+                    OnPropertyChanged("DO_NbFacture");
+                }
+            }
+        }
+
+        public short? DO_BLFact
+        {
+            get { return do_blfact; }
+            set
+            {
+                if (do_blfact != value || IsInitializing)
+                {
+                    do_blfact = value;
+                    OnPropertyChanged("DO_BLFact");
+                }
+            }
+        }
+
+        public decimal? DO_TxEscompte
+        {
+            get { return do_txescompte; }
+            set
+            {
+                if (do_txescompte != value || IsInitializing)
+                {
+                    do_txescompte = value;
+                    OnPropertyChanged("DO_TxEscompte");
+                }
+            }
+        }
+
+        public short? DO_Reliquat
+        {
+            get { return do_reliquat; }
+            set
+            {
+                if (do_reliquat != value || IsInitializing)
+                {
+                    do_reliquat = value;
+                    OnPropertyChanged("DO_Reliquat");
+                }
+            }
+        }
+
+        public short? DO_Imprim
+        {
+            get { return do_imprim; }
+            set
+            {
+                if (do_imprim != value || IsInitializing)
+                {
+                    do_imprim = value;
+                    OnPropertyChanged("DO_Imprim");
+                }
+            }
+        }
+
+        public string CA_Num
+        {
+            get { return ca_num; }
+            set
+            {
+                if (ca_num != value || IsInitializing)
+                {
+                    ca_num = value;
+                    OnPropertyChanged("CA_Num");
+                }
+            }
+        }
+
+        public string DO_Coord01
+        {
+            get { return do_coord01; }
+            set
+            {
+                if (do_coord01 != value || IsInitializing)
+                {
+                    do_coord01 = value;
+                    OnPropertyChanged("DO_Coord01");
+                }
+            }
+        }
+
+        public string DO_Coord02
+        {
+            get { return do_coord02; }
+            set
+            {
+                if (do_coord02 != value || IsInitializing)
+                {
+                    do_coord02 = value;
+                    OnPropertyChanged("DO_Coord02");
+                }
+            }
+        }
+
+        public string DO_Coord03
+        {
+            get { return do_coord03; }
+            set
+            {
+                if (do_coord03 != value || IsInitializing)
+                {
+                    do_coord03 = value;
+                    OnPropertyChanged("DO_Coord03");
+                }
+            }
+        }
+
+        public string DO_Coord04
+        {
+            get { return do_coord04; }
+            set
+            {
+                if (do_coord04 != value || IsInitializing)
+                {
+                    do_coord04 = value;
+                    OnPropertyChanged("DO_Coord04");
+                }
+            }
+        }
+
+        public short? DO_Souche
+        {
+            get { return do_souche; }
+            set
+            {
+                if (do_souche != value || IsInitializing)
+                {
+                    do_souche = value;
+                    OnPropertyChanged("DO_Souche");
+                }
+            }
+        }
+
+        public DateTime? DO_DateLivr
+        {
+            get { return do_datelivr; }
+            set
+            {
+                if (do_datelivr != value || IsInitializing)
+                {
+                    do_datelivr = value;
+                    OnPropertyChanged("DO_DateLivr");
+                }
+            }
+        }
+
+        public short? DO_Condition
+        {
+            get { return do_condition; }
+            set
+            {
+                if (do_condition != value || IsInitializing)
+                {
+                    do_condition = value;
+                    OnPropertyChanged("DO_Condition");
+                }
+            }
+        }
+
+        public short? DO_Tarif
+        {
+            get { return do_tarif; }
+            set
+            {
+                if (do_tarif != value || IsInitializing)
+                {
+                    do_tarif = value;
+                    OnPropertyChanged("DO_Tarif");
+                }
+            }
+        }
+
+        public short? DO_Colisage
+        {
+            get { return do_colisage; }
+            set
+            {
+                if (do_colisage != value || IsInitializing)
+                {
+                    do_colisage = value;
+                    OnPropertyChanged("DO_Colisage");
+                }
+            }
+        }
+
+        public short? DO_TypeColis
+        {
+            get { return do_typecolis; }
+            set
+            {
+                if (do_typecolis != value || IsInitializing)
+                {
+                    do_typecolis = value;
+                    OnPropertyChanged("DO_TypeColis");
+                }
+            }
+        }
+
+        public short? DO_Transaction
+        {
+            get { return do_transaction; }
+            set
+            {
+                if (do_transaction != value || IsInitializing)
+                {
+                    do_transaction = value;
+                    OnPropertyChanged("DO_Transaction");
+                }
+            }
+        }
+
+        public short? DO_Langue
+        {
+            get { return do_langue; }
+            set
+            {
+                if (do_langue != value || IsInitializing)
+                {
+                    do_langue = value;
+                    OnPropertyChanged("DO_Langue");
+                }
+            }
+        }
+
+        public decimal? DO_Ecart
+        {
+            get { return do_ecart; }
+            set
+            {
+                if (do_ecart != value || IsInitializing)
+                {
+                    do_ecart = value;
+                    OnPropertyChanged("DO_Ecart");
+                }
+            }
+        }
+
+        public short? DO_Regime
+        {
+            get { return do_regime; }
+            set
+            {
+                if (do_regime != value || IsInitializing)
+                {
+                    do_regime = value;
+                    OnPropertyChanged("DO_Regime");
+                }
+            }
+        }
+
+        public short? N_CatCompta
+        {
+            get { return n_catcompta; }
+            set
+            {
+                if (n_catcompta != value || IsInitializing)
+                {
+                    n_catcompta = value;
+                    OnPropertyChanged("N_CatCompta");
+                }
+            }
+        }
+
+        public short? DO_Ventile
+        {
+            get { return do_ventile; }
+            set
+            {
+                if (do_ventile != value || IsInitializing)
+                {
+                    do_ventile = value;
+                    OnPropertyChanged("DO_Ventile");
+                }
+            }
+        }
+
+        public int? AB_No
+        {
+            get { return ab_no; }
+            set
+            {
+                if (ab_no != value || IsInitializing)
+                {
+                    ab_no = value;
+                    OnPropertyChanged("AB_No");
+                }
+            }
+        }
+
+        public DateTime? DO_DebutAbo
+        {
+            get { return do_debutabo; }
+            set
+            {
+                if (do_debutabo != value || IsInitializing)
+                {
+                    do_debutabo = value;
+                    OnPropertyChanged("DO_DebutAbo");
+                }
+            }
+        }
+
+        public DateTime? DO_FinAbo
+        {
+            get { return do_finabo; }
+            set
+            {
+                if (do_finabo != value || IsInitializing)
+                {
+                    do_finabo = value;
+                    OnPropertyChanged("DO_FinAbo");
+                }
+            }
+        }
+
+        public DateTime? DO_DebutPeriod
+        {
+            get { return do_debutperiod; }
+            set
+            {
+                if (do_debutperiod != value || IsInitializing)
+                {
+                    do_debutperiod = value;
+                    OnPropertyChanged("DO_DebutPeriod");
+                }
+            }
+        }
+
+        public DateTime? DO_FinPeriod
+        {
+            get { return do_finperiod; }
+            set
+            {
+                if (do_finperiod != value || IsInitializing)
+                {
+                    do_finperiod = value;
+                    OnPropertyChanged("DO_FinPeriod");
+                }
+            }
+        }
+
+        public string CG_Num
+        {
+            get { return cg_num; }
+            set
+            {
+                if (cg_num != value || IsInitializing)
+                {
+                    cg_num = value;
+                    OnPropertyChanged("CG_Num");
+                }
+            }
+        }
+
+        public short? DO_Statut
+        {
+            get { return do_statut; }
+            set
+            {
+                if (do_statut != value || IsInitializing)
+                {
+                    do_statut = value;
+                    OnPropertyChanged("DO_Statut");
+                }
+            }
+        }
+
+        public string DO_Heure
+        {
+            get { return do_heure; }
+            set
+            {
+                if (do_heure != value || IsInitializing)
+                {
+                    do_heure = value;
+                    OnPropertyChanged("DO_Heure");
+                }
+            }
+        }
+
+        public int? CA_No
+        {
+            get { return ca_no; }
+            set
+            {
+                if (ca_no != value || IsInitializing)
+                {
+                    ca_no = value;
+                    OnPropertyChanged("CA_No");
+                }
+            }
+        }
+
+        public int? CO_NoCaissier
+        {
+            get { return co_nocaissier; }
+            set
+            {
+                if (co_nocaissier != value || IsInitializing)
+                {
+                    co_nocaissier = value;
+                    OnPropertyChanged("CO_NoCaissier");
+                }
+            }
+        }
+
+        public short? DO_Transfere
+        {
+            get { return do_transfere; }
+            set
+            {
+                if (do_transfere != value || IsInitializing)
+                {
+                    do_transfere = value;
+                    OnPropertyChanged("DO_Transfere");
+                }
+            }
+        }
+
+        public short? DO_Cloture
+        {
+            get { return do_cloture; }
+            set
+            {
+                if (do_cloture != value || IsInitializing)
+                {
+                    do_cloture = value;
+                    OnPropertyChanged("DO_Cloture");
+                }
+            }
+        }
+
+        public string DO_NoWeb
+        {
+            get { return do_noweb; }
+            set
+            {
+                if (do_noweb != value || IsInitializing)
+                {
+                    do_noweb = value;
+                    OnPropertyChanged("DO_NoWeb");
+                }
+            }
+        }
+
+        public short? DO_Attente
+        {
+            get { return do_attente; }
+            set
+            {
+                if (do_attente != value || IsInitializing)
+                {
+                    do_attente = value;
+                    OnPropertyChanged("DO_Attente");
+                }
+            }
+        }
+
+        public short? DO_Provenance
+        {
+            get { return do_provenance; }
+            set
+            {
+                if (do_provenance != value || IsInitializing)
+                {
+                    do_provenance = value;
+                    OnPropertyChanged("DO_Provenance");
+                }
+            }
+        }
+
+        public string CA_NumIFRS
+        {
+            get { return ca_numifrs; }
+            set
+            {
+                if (ca_numifrs != value || IsInitializing)
+                {
+                    ca_numifrs = value;
+                    OnPropertyChanged("CA_NumIFRS");
+                }
+            }
+        }
+
+        public int? MR_No
+        {
+            get { return mr_no; }
+            set
+            {
+                if (mr_no != value || IsInitializing)
+                {
+                    mr_no = value;
+                    OnPropertyChanged("MR_No");
+                }
+            }
+        }
+
+        public short? DO_TypeFrais
+        {
+            get { return do_typefrais; }
+            set
+            {
+                if (do_typefrais != value || IsInitializing)
+                {
+                    do_typefrais = value;
+                    OnPropertyChanged("DO_TypeFrais");
+                }
+            }
+        }
+
+        public decimal? DO_ValFrais
+        {
+            get { return do_valfrais; }
+            set
+            {
+                if (do_valfrais != value || IsInitializing)
+                {
+                    do_valfrais = value;
+                    OnPropertyChanged("DO_ValFrais");
+                }
+            }
+        }
+
+        public short? DO_TypeLigneFrais
+        {
+            get { return do_typelignefrais; }
+            set
+            {
+                if (do_typelignefrais != value || IsInitializing)
+                {
+                    do_typelignefrais = value;
+                    OnPropertyChanged("DO_TypeLigneFrais");
+                }
+            }
+        }
+
+        public short? DO_TypeFranco
+        {
+            get { return do_typefranco; }
+            set
+            {
+                if (do_typefranco != value || IsInitializing)
+                {
+                    do_typefranco = value;
+                    OnPropertyChanged("DO_TypeFranco");
+                }
+            }
+        }
+
+        public decimal? DO_ValFranco
+        {
+            get { return do_valfranco; }
+            set
+            {
+                if (do_valfranco != value || IsInitializing)
+                {
+                    do_valfranco = value;
+                    OnPropertyChanged("DO_ValFranco");
+                }
+            }
+        }
+
+        public short? DO_TypeLigneFranco
+        {
+            get { return do_typelignefranco; }
+            set
+            {
+                if (do_typelignefranco != value || IsInitializing)
+                {
+                    do_typelignefranco = value;
+                    OnPropertyChanged("DO_TypeLigneFranco");
+                }
+            }
+        }
+
+        public decimal? DO_Taxe1
+        {
+            get { return do_taxe1; }
+            set
+            {
+                if (do_taxe1 != value || IsInitializing)
+                {
+                    do_taxe1 = value;
+                    OnPropertyChanged("DO_Taxe1");
+                }
+            }
+        }
+
+        public short? DO_TypeTaux1
+        {
+            get { return do_typetaux1; }
+            set
+            {
+                if (do_typetaux1 != value || IsInitializing)
+                {
+                    do_typetaux1 = value;
+                    OnPropertyChanged("DO_TypeTaux1");
+                }
+            }
+        }
+
+        public short? DO_TypeTaxe1
+        {
+            get { return do_typetaxe1; }
+            set
+            {
+                if (do_typetaxe1 != value || IsInitializing)
+                {
+                    do_typetaxe1 = value;
+                    OnPropertyChanged("DO_TypeTaxe1");
+                }
+            }
+        }
+
+        public decimal? DO_Taxe2
+        {
+            get { return do_taxe2; }
+            set
+            {
+                if (do_taxe2 != value || IsInitializing)
+                {
+                    do_taxe2 = value;
+                    OnPropertyChanged("DO_Taxe2");
+                }
+            }
+        }
+
+        public short? DO_TypeTaux2
+        {
+            get { return do_typetaux2; }
+            set
+            {
+                if (do_typetaux2 != value || IsInitializing)
+                {
+                    do_typetaux2 = value;
+                    OnPropertyChanged("DO_TypeTaux2");
+                }
+            }
+        }
+
+        public short? DO_TypeTaxe2
+        {
+            get { return do_typetaxe2; }
+            set
+            {
+                if (do_typetaxe2 != value || IsInitializing)
+                {
+                    do_typetaxe2 = value;
+                    OnPropertyChanged("DO_TypeTaxe2");
+                }
+            }
+        }
+
+        public decimal? DO_Taxe3
+        {
+            get { return do_taxe3; }
+            set
+            {
+                if (do_taxe3 != value || IsInitializing)
+                {
+                    do_taxe3 = value;
+                    OnPropertyChanged("DO_Taxe3");
+                }
+            }
+        }
+
+        public short? DO_TypeTaux3
+        {
+            get { return do_typetaux3; }
+            set
+            {
+                if (do_typetaux3 != value || IsInitializing)
+                {
+                    do_typetaux3 = value;
+                    OnPropertyChanged("DO_TypeTaux3");
+                }
+            }
+        }
+
+        public short? DO_TypeTaxe3
+        {
+            get { return do_typetaxe3; }
+            set
+            {
+                if (do_typetaxe3 != value || IsInitializing)
+                {
+                    do_typetaxe3 = value;
+                    OnPropertyChanged("DO_TypeTaxe3");
+                }
+            }
+        }
+
+        public short? DO_MajCpta
+        {
+            get { return do_majcpta; }
+            set
+            {
+                if (do_majcpta != value || IsInitializing)
+                {
+                    do_majcpta = value;
+                    OnPropertyChanged("DO_MajCpta");
+                }
+            }
+        }
+
+        public string DO_Motif
+        {
+            get { return do_motif; }
+            set
+            {
+                if (do_motif != value || IsInitializing)
+                {
+                    do_motif = value;
+                    OnPropertyChanged("DO_Motif");
+                }
+            }
+        }
+
+        public string CT_NumCentrale
+        {
+            get { return ct_numcentrale; }
+            set
+            {
+                if (ct_numcentrale != value || IsInitializing)
+                {
+                    ct_numcentrale = value;
+                    OnPropertyChanged("CT_NumCentrale");
+                }
+            }
+        }
+
+        public string DO_Contact
+        {
+            get { return do_contact; }
+            set
+            {
+                if (do_contact != value || IsInitializing)
+                {
+                    do_contact = value;
+                    OnPropertyChanged("DO_Contact");
+                }
+            }
+        }
+
+        public short? DO_FactureElec
+        {
+            get { return do_factureelec; }
+            set
+            {
+                if (do_factureelec != value || IsInitializing)
+                {
+                    do_factureelec = value;
+                    OnPropertyChanged("DO_FactureElec");
+                }
+            }
+        }
+
+        public short? DO_TypeTransac
+        {
+            get { return do_typetransac; }
+            set
+            {
+                if (do_typetransac != value || IsInitializing)
+                {
+                    do_typetransac = value;
+                    OnPropertyChanged("DO_TypeTransac");
+                }
+            }
+        }
+
+        public DateTime? DO_DateLivrRealisee
+        {
+            get { return do_datelivrrealisee; }
+            set
+            {
+                if (do_datelivrrealisee != value || IsInitializing)
+                {
+                    do_datelivrrealisee = value;
+                    OnPropertyChanged("DO_DateLivrRealisee");
+                }
+            }
+        }
+
+        public DateTime? DO_DateExpedition
+        {
+            get { return do_dateexpedition; }
+            set
+            {
+                if (do_dateexpedition != value || IsInitializing)
+                {
+                    do_dateexpedition = value;
+                    OnPropertyChanged("DO_DateExpedition");
+                }
+            }
+        }
+
+        public string DO_FactureFrs
+        {
+            get { return do_facturefrs; }
+            set
+            {
+                if (do_facturefrs != value || IsInitializing)
+                {
+                    do_facturefrs = value;
+                    OnPropertyChanged("DO_FactureFrs");
+                }
+            }
+        }
+
+        public string DO_PieceOrig
+        {
+            get { return do_pieceorig; }
+            set
+            {
+                if (do_pieceorig != value || IsInitializing)
+                {
+                    do_pieceorig = value;
+                    OnPropertyChanged("DO_PieceOrig");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Guid? compares by value. Guid.Empty is a real value here and is not equal to null, so
+        /// assigning Guid.Empty over null notifies.
+        /// </summary>
+        public Guid? DO_FactureGUID
+        {
+            get { return do_factureguid; }
+            set
+            {
+                if (do_factureguid != value || IsInitializing)
+                {
+                    do_factureguid = value;
+                    // The name passed uses the property's upper-case "GUID" spelling, not the
+                    // field's lower-case one.
+                    OnPropertyChanged("DO_FactureGUID");
+                }
+            }
+        }
+
+        public short? DO_StatutFacture
+        {
+            get { return do_statutfacture; }
+            set
+            {
+                if (do_statutfacture != value || IsInitializing)
+                {
+                    do_statutfacture = value;
+                    OnPropertyChanged("DO_StatutFacture");
+                }
+            }
+        }
+
+        public short? DO_DemandeRegul
+        {
+            get { return do_demanderegul; }
+            set
+            {
+                if (do_demanderegul != value || IsInitializing)
+                {
+                    do_demanderegul = value;
+                    OnPropertyChanged("DO_DemandeRegul");
+                }
+            }
+        }
+
+        public int? ET_No
+        {
+            get { return et_no; }
+            set
+            {
+                if (et_no != value || IsInitializing)
+                {
+                    et_no = value;
+                    OnPropertyChanged("ET_No");
+                }
+            }
+        }
+
+        public short? DO_Valide
+        {
+            get { return do_valide; }
+            set
+            {
+                if (do_valide != value || IsInitializing)
+                {
+                    do_valide = value;
+                    OnPropertyChanged("DO_Valide");
+                }
+            }
+        }
+
+        public short? DO_Coffre
+        {
+            get { return do_coffre; }
+            set
+            {
+                if (do_coffre != value || IsInitializing)
+                {
+                    do_coffre = value;
+                    OnPropertyChanged("DO_Coffre");
+                }
+            }
+        }
+
+        public string DO_CodeTaxe1
+        {
+            get { return do_codetaxe1; }
+            set
+            {
+                if (do_codetaxe1 != value || IsInitializing)
+                {
+                    do_codetaxe1 = value;
+                    OnPropertyChanged("DO_CodeTaxe1");
+                }
+            }
+        }
+
+        public string DO_CodeTaxe2
+        {
+            get { return do_codetaxe2; }
+            set
+            {
+                if (do_codetaxe2 != value || IsInitializing)
+                {
+                    do_codetaxe2 = value;
+                    OnPropertyChanged("DO_CodeTaxe2");
+                }
+            }
+        }
+
+        public string DO_CodeTaxe3
+        {
+            get { return do_codetaxe3; }
+            set
+            {
+                if (do_codetaxe3 != value || IsInitializing)
+                {
+                    do_codetaxe3 = value;
+                    OnPropertyChanged("DO_CodeTaxe3");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Plain stored value: the setter does not derive it from the other amounts, and the getter
+        /// never recomputes it.
+        /// </summary>
+        public decimal? DO_TotalHT
+        {
+            get { return do_totalht; }
+            set
+            {
+                if (do_totalht != value || IsInitializing)
+                {
+                    do_totalht = value;
+                    OnPropertyChanged("DO_TotalHT");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The property name starts with a lowercase "cb", and OnPropertyChanged receives it
+        /// spelled the same way. Renaming either side alone breaks listeners that match on the
+        /// name.
+        /// </summary>
+        public string cbCreateur
+        {
+            get { return cbcreateur; }
+            set
+            {
+                if (cbcreateur != value || IsInitializing)
+                {
+                    cbcreateur = value;
+                    // The string passed must stay "cbCreateur", with the same case as the
+                    // property, for the reason given above the property.
+                    OnPropertyChanged("cbCreateur");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Uses the same floor value as the other dates when Initialize runs, so a reset object
+        /// carries SqlSmallDateTime.MinValue here rather than null.
+        /// </summary>
+        public DateTime? cbModification
+        {
+            get { return cbmodification; }
+            set
+            {
+                if (cbmodification != value || IsInitializing)
+                {
+                    cbmodification = value;
+                    OnPropertyChanged("cbModification");
+                }
+            }
+        }
+
+        #endregion
+
+        #region Méthodes
+        /// <summary>
+        /// Resets every column to its default through the public setters rather than the fields, so
+        /// each reset goes through the same change check and notification as any other assignment.
+        /// Numeric columns get zero, date columns get SqlSmallDateTime.MinValue, and text columns
+        /// and DO_FactureGUID get null. On a freshly constructed instance every field starts as
+        /// null, so each assignment here differs from the stored value and raises its notification
+        /// whether or not IsInitializing is set. On a reused instance, a column that already holds
+        /// its default only raises when IsInitializing is true.
+        /// </summary>
+        public override void Initialize()
+        {
+            // DO_Domaine and DO_Type are reset first, so their notifications are raised before any
+            // other column's.
+            DO_Domaine = 0;
+            DO_Type = 0;
+            // Text columns are reset to null, not to an empty string. Because the setter compares
+            // strings by value, a later assignment of "" counts as a change and raises a
+            // notification, and so does assigning null after "".
+            DO_Piece = null;
+            // Dates are reset to SqlSmallDateTime.MinValue rather than left null or set to
+            // DateTime.MinValue. Every date column in this method uses the same floor, so code
+            // that tests for an unset date can compare against this one value.
+            DO_Date = SqlSmallDateTime.MinValue;
+            DO_Ref = null;
+            DO_Tiers = null;
+            // Integer columns are reset to 0 rather than null, so after Initialize CO_No.HasValue
+            // is true and its value is 0.
+            CO_No = 0;
+            DO_Period = 0;
+            DO_Devise = 0;
+            // Decimal columns are reset with the integer literal 0, which converts to 0m with
+            // scale zero. A later assignment of 0.00m counts as equal and raises nothing.
+            DO_Cours = 0;
+            DE_No = 0;
+            LI_No = 0;
+            CT_NumPayeur = null;
+            DO_Expedit = 0;
+            DO_NbFacture = 0;
+            DO_BLFact = 0;
+            DO_TxEscompte = 0;
+            DO_Reliquat = 0;
+            DO_Imprim = 0;
+            CA_Num = null;
+            DO_Coord01 = null;
+            DO_Coord02 = null;
+            DO_Coord03 = null;
+            DO_Coord04 = null;
+            DO_Souche = 0;
+            DO_DateLivr = SqlSmallDateTime.MinValue;
+            DO_Condition = 0;
+            DO_Tarif = 0;
+            DO_Colisage = 0;
+            DO_TypeColis = 0;
+            DO_Transaction = 0;
+            DO_Langue = 0;
+            DO_Ecart = 0;
+            DO_Regime = 0;
+            N_CatCompta = 0;
+            DO_Ventile = 0;
+            AB_No = 0;
+            DO_DebutAbo = SqlSmallDateTime.MinValue;
+            DO_FinAbo = SqlSmallDateTime.MinValue;
+            DO_DebutPeriod = SqlSmallDateTime.MinValue;
+            DO_FinPeriod = SqlSmallDateTime.MinValue;
+            CG_Num = null;
+            DO_Statut = 0;
+            DO_Heure = null;
+            CA_No = 0;
+            CO_NoCaissier = 0;
+            DO_Transfere = 0;
+            DO_Cloture = 0;
+            DO_NoWeb = null;
+            DO_Attente = 0;
+            DO_Provenance = 0;
+            CA_NumIFRS = null;
+            MR_No = 0;
+            DO_TypeFrais = 0;
+            DO_ValFrais = 0;
+            DO_TypeLigneFrais = 0;
+            DO_TypeFranco = 0;
+            DO_ValFranco = 0;
+            DO_TypeLigneFranco = 0;
+            DO_Taxe1 = 0;
+            DO_TypeTaux1 = 0;
+            DO_TypeTaxe1 = 0;
+            DO_Taxe2 = 0;
+            DO_TypeTaux2 = 0;
+            DO_TypeTaxe2 = 0;
+            DO_Taxe3 = 0;
+            DO_TypeTaux3 = 0;
+            DO_TypeTaxe3 = 0;
+            DO_MajCpta = 0;
+            DO_Motif = null;
+            CT_NumCentrale = null;
+            DO_Contact = null;
+            DO_FactureElec = 0;
+            DO_TypeTransac = 0;
+            DO_DateLivrRealisee = SqlSmallDateTime.MinValue;
+            DO_DateExpedition = SqlSmallDateTime.MinValue;
+            DO_FactureFrs = null;
+            DO_PieceOrig = null;
+            // This is the only non-text column reset to null instead of a zero-like value. A
+            // caller testing DO_FactureGUID.HasValue after Initialize gets false, while every
+            // other numeric or date column reports HasValue as true.
+            DO_FactureGUID = null;
+            DO_StatutFacture = 0;
+            DO_DemandeRegul = 0;
+            ET_No = 0;
+            DO_Valide = 0;
+            DO_Coffre = 0;
+            DO_CodeTaxe1 = null;
+            DO_CodeTaxe2 = null;
+            DO_CodeTaxe3 = null;
+            // DO_TotalHT is reset to 0 like the other amounts. It is not computed here from the
+            // tax or line values, so it holds whatever was last assigned.
+            DO_TotalHT = 0;
+            cbCreateur = null;
+            // Last of the resets. Notifications are raised one by one in the order of these
+            // assignments, so a listener that reacts to an early property can observe later
+            // properties still holding their previous values.
+            cbModification = SqlSmallDateTime.MinValue;
+        }
+        #endregion
+    }
+}

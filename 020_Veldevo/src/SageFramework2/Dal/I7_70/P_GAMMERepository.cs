@@ -1,0 +1,36 @@
+using Veldevo.SageFramework.Dal.Interface;
+using SageFramework2.Dal.Repositories;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace SageFramework2.Dal.I7_70
+{
+    /// <summary>
+    /// Maps rows of the P_GAMME table to P_GAMME objects; it defines no parameter builder of its
+    /// own.
+    /// </summary>
+    internal class P_GAMMERepository : SageRepository<P_GAMME>
+    {
+        public P_GAMMERepository(ISageContext context) : base(context)
+        {
+        }
+
+        protected override P_GAMME GetObjectFromDataRow(DataRow dataRow)
+        {
+            // G_Intitule is cast without a DBNull check, so a NULL in that column throws. A NULL
+            // cbMarq becomes 0. IsInitializing is set to true and never reset here.
+            P_GAMME gamme = new P_GAMME { IsInitializing = true, 
+                                          G_Intitule = (string)dataRow["G_Intitule"],
+                                          G_Type = dataRow["G_Type"] != DBNull.Value ? (Int16?)dataRow["G_Type"] : null,
+                                          cbIndice = dataRow["cbIndice"] != DBNull.Value ? (Int16?)dataRow["cbIndice"] : null,
+                                          cbMarq = dataRow["cbMarq"] != DBNull.Value ? (Int32)dataRow["cbMarq"] : 0,};
+            return gamme;
+        }
+
+        protected override string GetTableName()
+        {
+            return "P_GAMME";
+        }
+    }
+}

@@ -1,0 +1,505 @@
+using SageFramework2.Dal.Commons;
+
+namespace SageFramework2.Dal.I7_70
+{
+    /// <summary>
+    /// Data record for the purchasing-organisation settings. It has one nullable property per
+    /// column and reports every change by property name through OnPropertyChanged. Initialize
+    /// restores the defaults: zero for the numbers and flags, null for the labels.
+    /// </summary>
+    class P_ORGAACH : SageObject
+    {
+        /// <summary>
+        /// The backing fields are written only through their properties, both in normal use and in
+        /// Initialize. Writing a field directly would skip the change notification.
+        /// </summary>
+        private short? d_valide;
+        private short? d_coche01;
+        private short? d_coche02;
+        private short? d_coche03;
+        private short? d_coche04;
+        private short? d_coche05;
+        private short? d_coche06;
+        private short? d_coche07;
+        private short? d_coche08;
+        private short? d_coche09;
+        private short? d_coche10;
+        private short? d_coche11;
+        private short? d_coche12;
+        private short? d_coche13;
+        private short? d_coche14;
+        private short? d_coche15;
+        private short? d_coche16;
+        private short? d_coche17;
+        private short? d_coche18;
+        private short? d_coche19;
+        private short? d_coche20;
+        private short? d_coche21;
+        private short? d_coche22;
+        private short? d_coche23;
+        private short? d_coche24;
+        private short? d_coche25;
+        private short? d_coche26;
+        private short? d_coche27;
+        private short? d_coche28;
+        private short? d_coche29;
+        private short? d_coche30;
+        private short? d_coche31;
+        private short? d_coche32;
+        private short? d_coche33;
+        private short? d_coche34;
+        private short? d_coche35;
+        private short? d_coche36;
+        private short? d_coche37;
+        private short? d_coche38;
+        private short? d_coche39;
+        private short? d_coche40;
+        private short? d_coche41;
+        private short? d_coche42;
+        private short? d_coche43;
+        private short? d_coche44;
+        private short? d_coche45;
+        private short? d_coche46;
+        private short? d_coche47;
+        private short? d_coche48;
+        private short? d_coche49;
+        private short? d_coche50;
+        private short? d_coche51;
+        private short? d_coche52;
+        private short? d_coche53;
+        private short? d_coche54;
+        private short? d_coche55;
+        private short? d_coche56;
+        private short? d_coche57;
+        private short? d_coche58;
+        private short? d_coche59;
+        private short? d_coche60;
+        private short? d_coche61;
+        private short? d_coche62;
+        private short? d_coche63;
+        private short? d_coche64;
+        private short? d_coche65;
+        private short? d_coche66;
+        private short? d_coche67;
+        private short? d_coche68;
+        private short? d_coche69;
+        private short? d_coche70;
+        private short? d_coche71;
+        private short? d_coche72;
+        private short? d_coche73;
+        private short? d_coche74;
+        private short? d_coche75;
+        private short? d_coche76;
+        private short? d_coche77;
+        private short? d_coche78;
+        private short? d_coche79;
+        private short? d_coche80;
+        private short? d_coche81;
+        private short? d_coche82;
+        private short? d_coche83;
+        private short? d_coche84;
+        private short? d_coche85;
+        private short? d_coche86;
+        private short? d_coche87;
+        private short? d_coche88;
+        private short? d_coche89;
+        private short? d_coche90;
+        private short? d_coche91;
+        private short? d_coche92;
+        private short? d_coche93;
+        private short? d_coche94;
+        private short? d_coche95;
+        private short? d_coche96;
+        private short? d_coche97;
+        private short? d_coche98;
+        private short? d_coche99;
+        private short? d_coche100;
+        private short? d_coche101;
+        private short? d_coche102;
+        private short? d_coche103;
+        private short? d_coche104;
+        private short? d_coche105;
+        private short? d_coche106;
+        private short? d_coche107;
+        private short? d_coche108;
+        private short? d_coche109;
+        private short? d_coche110;
+        private short? d_coche111;
+        private short? d_coche112;
+        private short? d_coche113;
+        private short? d_coche114;
+        private short? d_coche115;
+        private short? d_coche116;
+        private short? d_coche117;
+        private short? d_coche118;
+        private short? d_coche119;
+        private short? d_coche120;
+        private short? d_coche121;
+        private short? d_coche122;
+        private short? d_coche123;
+        private short? d_coche124;
+        private short? d_coche125;
+        private short? d_coche126;
+        private short? d_coche127;
+        private short? d_coche128;
+        private short? d_coche129;
+        /// <summary>
+        /// Entry, confirmation and default flags. They share the same short? type and reset value,
+        /// 0, as the option flags.
+        /// </summary>
+        private short? d_saisie;
+        private short? d_confirme;
+        private short? d_defaut;
+        /// <summary>
+        /// Three small counters, each stored as short?. Any value from -32768 to 32767, or null, is
+        /// accepted without checking.
+        /// </summary>
+        private short? d_nombre01;
+        private short? d_nombre02;
+        private short? d_nombre03;
+        /// <summary>
+        /// Labels for the entry, confirmation and validation states. String inequality compares
+        /// contents, so assigning an equal string does not notify outside initialization.
+        /// </summary>
+        private string d_libellesaisie;
+        private string d_libelleconfirme;
+        private string d_libellevalide;
+        /// <summary>
+        /// Row index. It is stored, compared, reset and reported like the other fields.
+        /// </summary>
+        private short? cbindice;
+        /// <summary>
+        /// The setter stores the value and raises a change notification only when the value
+        /// differs, or when IsInitializing is true. During initialization every assignment
+        /// notifies, even one that leaves the value as it was. Outside it, assigning the current
+        /// value does nothing, so listeners never see a duplicate notification. The comparison uses
+        /// lifted nullable inequality, so null and 0 count as different: assigning 0 to a field
+        /// that holds null stores the 0 and notifies.
+        /// </summary>
+        public short? D_Valide { get { return this.d_valide; } set { if (this.d_valide != value || this.IsInitializing == true) { this.d_valide = value; this.OnPropertyChanged("D_Valide"); } } }
+        /// <summary>
+        /// All 129 option properties follow the same pattern as D_Valide. The string passed to
+        /// OnPropertyChanged must match the property name exactly, since listeners that look up a
+        /// property by its reported name would not find a misspelt one. When renaming or adding a
+        /// property, change the name string along with it.
+        /// </summary>
+        public short? D_Coche01 { get { return this.d_coche01; } set { if (this.d_coche01 != value || this.IsInitializing == true) { this.d_coche01 = value; this.OnPropertyChanged("D_Coche01"); } } }
+        public short? D_Coche02 { get { return this.d_coche02; } set { if (this.d_coche02 != value || this.IsInitializing == true) { this.d_coche02 = value; this.OnPropertyChanged("D_Coche02"); } } }
+        public short? D_Coche03 { get { return this.d_coche03; } set { if (this.d_coche03 != value || this.IsInitializing == true) { this.d_coche03 = value; this.OnPropertyChanged("D_Coche03"); } } }
+        public short? D_Coche04 { get { return this.d_coche04; } set { if (this.d_coche04 != value || this.IsInitializing == true) { this.d_coche04 = value; this.OnPropertyChanged("D_Coche04"); } } }
+        public short? D_Coche05 { get { return this.d_coche05; } set { if (this.d_coche05 != value || this.IsInitializing == true) { this.d_coche05 = value; this.OnPropertyChanged("D_Coche05"); } } }
+        public short? D_Coche06 { get { return this.d_coche06; } set { if (this.d_coche06 != value || this.IsInitializing == true) { this.d_coche06 = value; this.OnPropertyChanged("D_Coche06"); } } }
+        public short? D_Coche07 { get { return this.d_coche07; } set { if (this.d_coche07 != value || this.IsInitializing == true) { this.d_coche07 = value; this.OnPropertyChanged("D_Coche07"); } } }
+        public short? D_Coche08 { get { return this.d_coche08; } set { if (this.d_coche08 != value || this.IsInitializing == true) { this.d_coche08 = value; this.OnPropertyChanged("D_Coche08"); } } }
+        public short? D_Coche09 { get { return this.d_coche09; } set { if (this.d_coche09 != value || this.IsInitializing == true) { this.d_coche09 = value; this.OnPropertyChanged("D_Coche09"); } } }
+        public short? D_Coche10 { get { return this.d_coche10; } set { if (this.d_coche10 != value || this.IsInitializing == true) { this.d_coche10 = value; this.OnPropertyChanged("D_Coche10"); } } }
+        public short? D_Coche11 { get { return this.d_coche11; } set { if (this.d_coche11 != value || this.IsInitializing == true) { this.d_coche11 = value; this.OnPropertyChanged("D_Coche11"); } } }
+        public short? D_Coche12 { get { return this.d_coche12; } set { if (this.d_coche12 != value || this.IsInitializing == true) { this.d_coche12 = value; this.OnPropertyChanged("D_Coche12"); } } }
+        public short? D_Coche13 { get { return this.d_coche13; } set { if (this.d_coche13 != value || this.IsInitializing == true) { this.d_coche13 = value; this.OnPropertyChanged("D_Coche13"); } } }
+        public short? D_Coche14 { get { return this.d_coche14; } set { if (this.d_coche14 != value || this.IsInitializing == true) { this.d_coche14 = value; this.OnPropertyChanged("D_Coche14"); } } }
+        public short? D_Coche15 { get { return this.d_coche15; } set { if (this.d_coche15 != value || this.IsInitializing == true) { this.d_coche15 = value; this.OnPropertyChanged("D_Coche15"); } } }
+        public short? D_Coche16 { get { return this.d_coche16; } set { if (this.d_coche16 != value || this.IsInitializing == true) { this.d_coche16 = value; this.OnPropertyChanged("D_Coche16"); } } }
+        public short? D_Coche17 { get { return this.d_coche17; } set { if (this.d_coche17 != value || this.IsInitializing == true) { this.d_coche17 = value; this.OnPropertyChanged("D_Coche17"); } } }
+        public short? D_Coche18 { get { return this.d_coche18; } set { if (this.d_coche18 != value || this.IsInitializing == true) { this.d_coche18 = value; this.OnPropertyChanged("D_Coche18"); } } }
+        public short? D_Coche19 { get { return this.d_coche19; } set { if (this.d_coche19 != value || this.IsInitializing == true) { this.d_coche19 = value; this.OnPropertyChanged("D_Coche19"); } } }
+        public short? D_Coche20 { get { return this.d_coche20; } set { if (this.d_coche20 != value || this.IsInitializing == true) { this.d_coche20 = value; this.OnPropertyChanged("D_Coche20"); } } }
+        public short? D_Coche21 { get { return this.d_coche21; } set { if (this.d_coche21 != value || this.IsInitializing == true) { this.d_coche21 = value; this.OnPropertyChanged("D_Coche21"); } } }
+        public short? D_Coche22 { get { return this.d_coche22; } set { if (this.d_coche22 != value || this.IsInitializing == true) { this.d_coche22 = value; this.OnPropertyChanged("D_Coche22"); } } }
+        public short? D_Coche23 { get { return this.d_coche23; } set { if (this.d_coche23 != value || this.IsInitializing == true) { this.d_coche23 = value; this.OnPropertyChanged("D_Coche23"); } } }
+        public short? D_Coche24 { get { return this.d_coche24; } set { if (this.d_coche24 != value || this.IsInitializing == true) { this.d_coche24 = value; this.OnPropertyChanged("D_Coche24"); } } }
+        public short? D_Coche25 { get { return this.d_coche25; } set { if (this.d_coche25 != value || this.IsInitializing == true) { this.d_coche25 = value; this.OnPropertyChanged("D_Coche25"); } } }
+        public short? D_Coche26 { get { return this.d_coche26; } set { if (this.d_coche26 != value || this.IsInitializing == true) { this.d_coche26 = value; this.OnPropertyChanged("D_Coche26"); } } }
+        public short? D_Coche27 { get { return this.d_coche27; } set { if (this.d_coche27 != value || this.IsInitializing == true) { this.d_coche27 = value; this.OnPropertyChanged("D_Coche27"); } } }
+        public short? D_Coche28 { get { return this.d_coche28; } set { if (this.d_coche28 != value || this.IsInitializing == true) { this.d_coche28 = value; this.OnPropertyChanged("D_Coche28"); } } }
+        public short? D_Coche29 { get { return this.d_coche29; } set { if (this.d_coche29 != value || this.IsInitializing == true) { this.d_coche29 = value; this.OnPropertyChanged("D_Coche29"); } } }
+        public short? D_Coche30 { get { return this.d_coche30; } set { if (this.d_coche30 != value || this.IsInitializing == true) { this.d_coche30 = value; this.OnPropertyChanged("D_Coche30"); } } }
+        public short? D_Coche31 { get { return this.d_coche31; } set { if (this.d_coche31 != value || this.IsInitializing == true) { this.d_coche31 = value; this.OnPropertyChanged("D_Coche31"); } } }
+        public short? D_Coche32 { get { return this.d_coche32; } set { if (this.d_coche32 != value || this.IsInitializing == true) { this.d_coche32 = value; this.OnPropertyChanged("D_Coche32"); } } }
+        public short? D_Coche33 { get { return this.d_coche33; } set { if (this.d_coche33 != value || this.IsInitializing == true) { this.d_coche33 = value; this.OnPropertyChanged("D_Coche33"); } } }
+        public short? D_Coche34 { get { return this.d_coche34; } set { if (this.d_coche34 != value || this.IsInitializing == true) { this.d_coche34 = value; this.OnPropertyChanged("D_Coche34"); } } }
+        public short? D_Coche35 { get { return this.d_coche35; } set { if (this.d_coche35 != value || this.IsInitializing == true) { this.d_coche35 = value; this.OnPropertyChanged("D_Coche35"); } } }
+        public short? D_Coche36 { get { return this.d_coche36; } set { if (this.d_coche36 != value || this.IsInitializing == true) { this.d_coche36 = value; this.OnPropertyChanged("D_Coche36"); } } }
+        public short? D_Coche37 { get { return this.d_coche37; } set { if (this.d_coche37 != value || this.IsInitializing == true) { this.d_coche37 = value; this.OnPropertyChanged("D_Coche37"); } } }
+        public short? D_Coche38 { get { return this.d_coche38; } set { if (this.d_coche38 != value || this.IsInitializing == true) { this.d_coche38 = value; this.OnPropertyChanged("D_Coche38"); } } }
+        public short? D_Coche39 { get { return this.d_coche39; } set { if (this.d_coche39 != value || this.IsInitializing == true) { this.d_coche39 = value; this.OnPropertyChanged("D_Coche39"); } } }
+        public short? D_Coche40 { get { return this.d_coche40; } set { if (this.d_coche40 != value || this.IsInitializing == true) { this.d_coche40 = value; this.OnPropertyChanged("D_Coche40"); } } }
+        public short? D_Coche41 { get { return this.d_coche41; } set { if (this.d_coche41 != value || this.IsInitializing == true) { this.d_coche41 = value; this.OnPropertyChanged("D_Coche41"); } } }
+        public short? D_Coche42 { get { return this.d_coche42; } set { if (this.d_coche42 != value || this.IsInitializing == true) { this.d_coche42 = value; this.OnPropertyChanged("D_Coche42"); } } }
+        public short? D_Coche43 { get { return this.d_coche43; } set { if (this.d_coche43 != value || this.IsInitializing == true) { this.d_coche43 = value; this.OnPropertyChanged("D_Coche43"); } } }
+        public short? D_Coche44 { get { return this.d_coche44; } set { if (this.d_coche44 != value || this.IsInitializing == true) { this.d_coche44 = value; this.OnPropertyChanged("D_Coche44"); } } }
+        public short? D_Coche45 { get { return this.d_coche45; } set { if (this.d_coche45 != value || this.IsInitializing == true) { this.d_coche45 = value; this.OnPropertyChanged("D_Coche45"); } } }
+        public short? D_Coche46 { get { return this.d_coche46; } set { if (this.d_coche46 != value || this.IsInitializing == true) { this.d_coche46 = value; this.OnPropertyChanged("D_Coche46"); } } }
+        public short? D_Coche47 { get { return this.d_coche47; } set { if (this.d_coche47 != value || this.IsInitializing == true) { this.d_coche47 = value; this.OnPropertyChanged("D_Coche47"); } } }
+        public short? D_Coche48 { get { return this.d_coche48; } set { if (this.d_coche48 != value || this.IsInitializing == true) { this.d_coche48 = value; this.OnPropertyChanged("D_Coche48"); } } }
+        public short? D_Coche49 { get { return this.d_coche49; } set { if (this.d_coche49 != value || this.IsInitializing == true) { this.d_coche49 = value; this.OnPropertyChanged("D_Coche49"); } } }
+        public short? D_Coche50 { get { return this.d_coche50; } set { if (this.d_coche50 != value || this.IsInitializing == true) { this.d_coche50 = value; this.OnPropertyChanged("D_Coche50"); } } }
+        public short? D_Coche51 { get { return this.d_coche51; } set { if (this.d_coche51 != value || this.IsInitializing == true) { this.d_coche51 = value; this.OnPropertyChanged("D_Coche51"); } } }
+        public short? D_Coche52 { get { return this.d_coche52; } set { if (this.d_coche52 != value || this.IsInitializing == true) { this.d_coche52 = value; this.OnPropertyChanged("D_Coche52"); } } }
+        public short? D_Coche53 { get { return this.d_coche53; } set { if (this.d_coche53 != value || this.IsInitializing == true) { this.d_coche53 = value; this.OnPropertyChanged("D_Coche53"); } } }
+        public short? D_Coche54 { get { return this.d_coche54; } set { if (this.d_coche54 != value || this.IsInitializing == true) { this.d_coche54 = value; this.OnPropertyChanged("D_Coche54"); } } }
+        public short? D_Coche55 { get { return this.d_coche55; } set { if (this.d_coche55 != value || this.IsInitializing == true) { this.d_coche55 = value; this.OnPropertyChanged("D_Coche55"); } } }
+        public short? D_Coche56 { get { return this.d_coche56; } set { if (this.d_coche56 != value || this.IsInitializing == true) { this.d_coche56 = value; this.OnPropertyChanged("D_Coche56"); } } }
+        public short? D_Coche57 { get { return this.d_coche57; } set { if (this.d_coche57 != value || this.IsInitializing == true) { this.d_coche57 = value; this.OnPropertyChanged("D_Coche57"); } } }
+        public short? D_Coche58 { get { return this.d_coche58; } set { if (this.d_coche58 != value || this.IsInitializing == true) { this.d_coche58 = value; this.OnPropertyChanged("D_Coche58"); } } }
+        public short? D_Coche59 { get { return this.d_coche59; } set { if (this.d_coche59 != value || this.IsInitializing == true) { this.d_coche59 = value; this.OnPropertyChanged("D_Coche59"); } } }
+        public short? D_Coche60 { get { return this.d_coche60; } set { if (this.d_coche60 != value || this.IsInitializing == true) { this.d_coche60 = value; this.OnPropertyChanged("D_Coche60"); } } }
+        public short? D_Coche61 { get { return this.d_coche61; } set { if (this.d_coche61 != value || this.IsInitializing == true) { this.d_coche61 = value; this.OnPropertyChanged("D_Coche61"); } } }
+        public short? D_Coche62 { get { return this.d_coche62; } set { if (this.d_coche62 != value || this.IsInitializing == true) { this.d_coche62 = value; this.OnPropertyChanged("D_Coche62"); } } }
+        public short? D_Coche63 { get { return this.d_coche63; } set { if (this.d_coche63 != value || this.IsInitializing == true) { this.d_coche63 = value; this.OnPropertyChanged("D_Coche63"); } } }
+        public short? D_Coche64 { get { return this.d_coche64; } set { if (this.d_coche64 != value || this.IsInitializing == true) { this.d_coche64 = value; this.OnPropertyChanged("D_Coche64"); } } }
+        public short? D_Coche65 { get { return this.d_coche65; } set { if (this.d_coche65 != value || this.IsInitializing == true) { this.d_coche65 = value; this.OnPropertyChanged("D_Coche65"); } } }
+        public short? D_Coche66 { get { return this.d_coche66; } set { if (this.d_coche66 != value || this.IsInitializing == true) { this.d_coche66 = value; this.OnPropertyChanged("D_Coche66"); } } }
+        public short? D_Coche67 { get { return this.d_coche67; } set { if (this.d_coche67 != value || this.IsInitializing == true) { this.d_coche67 = value; this.OnPropertyChanged("D_Coche67"); } } }
+        public short? D_Coche68 { get { return this.d_coche68; } set { if (this.d_coche68 != value || this.IsInitializing == true) { this.d_coche68 = value; this.OnPropertyChanged("D_Coche68"); } } }
+        public short? D_Coche69 { get { return this.d_coche69; } set { if (this.d_coche69 != value || this.IsInitializing == true) { this.d_coche69 = value; this.OnPropertyChanged("D_Coche69"); } } }
+        public short? D_Coche70 { get { return this.d_coche70; } set { if (this.d_coche70 != value || this.IsInitializing == true) { this.d_coche70 = value; this.OnPropertyChanged("D_Coche70"); } } }
+        public short? D_Coche71 { get { return this.d_coche71; } set { if (this.d_coche71 != value || this.IsInitializing == true) { this.d_coche71 = value; this.OnPropertyChanged("D_Coche71"); } } }
+        public short? D_Coche72 { get { return this.d_coche72; } set { if (this.d_coche72 != value || this.IsInitializing == true) { this.d_coche72 = value; this.OnPropertyChanged("D_Coche72"); } } }
+        public short? D_Coche73 { get { return this.d_coche73; } set { if (this.d_coche73 != value || this.IsInitializing == true) { this.d_coche73 = value; this.OnPropertyChanged("D_Coche73"); } } }
+        public short? D_Coche74 { get { return this.d_coche74; } set { if (this.d_coche74 != value || this.IsInitializing == true) { this.d_coche74 = value; this.OnPropertyChanged("D_Coche74"); } } }
+        public short? D_Coche75 { get { return this.d_coche75; } set { if (this.d_coche75 != value || this.IsInitializing == true) { this.d_coche75 = value; this.OnPropertyChanged("D_Coche75"); } } }
+        public short? D_Coche76 { get { return this.d_coche76; } set { if (this.d_coche76 != value || this.IsInitializing == true) { this.d_coche76 = value; this.OnPropertyChanged("D_Coche76"); } } }
+        public short? D_Coche77 { get { return this.d_coche77; } set { if (this.d_coche77 != value || this.IsInitializing == true) { this.d_coche77 = value; this.OnPropertyChanged("D_Coche77"); } } }
+        public short? D_Coche78 { get { return this.d_coche78; } set { if (this.d_coche78 != value || this.IsInitializing == true) { this.d_coche78 = value; this.OnPropertyChanged("D_Coche78"); } } }
+        public short? D_Coche79 { get { return this.d_coche79; } set { if (this.d_coche79 != value || this.IsInitializing == true) { this.d_coche79 = value; this.OnPropertyChanged("D_Coche79"); } } }
+        public short? D_Coche80 { get { return this.d_coche80; } set { if (this.d_coche80 != value || this.IsInitializing == true) { this.d_coche80 = value; this.OnPropertyChanged("D_Coche80"); } } }
+        public short? D_Coche81 { get { return this.d_coche81; } set { if (this.d_coche81 != value || this.IsInitializing == true) { this.d_coche81 = value; this.OnPropertyChanged("D_Coche81"); } } }
+        public short? D_Coche82 { get { return this.d_coche82; } set { if (this.d_coche82 != value || this.IsInitializing == true) { this.d_coche82 = value; this.OnPropertyChanged("D_Coche82"); } } }
+        public short? D_Coche83 { get { return this.d_coche83; } set { if (this.d_coche83 != value || this.IsInitializing == true) { this.d_coche83 = value; this.OnPropertyChanged("D_Coche83"); } } }
+        public short? D_Coche84 { get { return this.d_coche84; } set { if (this.d_coche84 != value || this.IsInitializing == true) { this.d_coche84 = value; this.OnPropertyChanged("D_Coche84"); } } }
+        public short? D_Coche85 { get { return this.d_coche85; } set { if (this.d_coche85 != value || this.IsInitializing == true) { this.d_coche85 = value; this.OnPropertyChanged("D_Coche85"); } } }
+        public short? D_Coche86 { get { return this.d_coche86; } set { if (this.d_coche86 != value || this.IsInitializing == true) { this.d_coche86 = value; this.OnPropertyChanged("D_Coche86"); } } }
+        public short? D_Coche87 { get { return this.d_coche87; } set { if (this.d_coche87 != value || this.IsInitializing == true) { this.d_coche87 = value; this.OnPropertyChanged("D_Coche87"); } } }
+        public short? D_Coche88 { get { return this.d_coche88; } set { if (this.d_coche88 != value || this.IsInitializing == true) { this.d_coche88 = value; this.OnPropertyChanged("D_Coche88"); } } }
+        public short? D_Coche89 { get { return this.d_coche89; } set { if (this.d_coche89 != value || this.IsInitializing == true) { this.d_coche89 = value; this.OnPropertyChanged("D_Coche89"); } } }
+        public short? D_Coche90 { get { return this.d_coche90; } set { if (this.d_coche90 != value || this.IsInitializing == true) { this.d_coche90 = value; this.OnPropertyChanged("D_Coche90"); } } }
+        public short? D_Coche91 { get { return this.d_coche91; } set { if (this.d_coche91 != value || this.IsInitializing == true) { this.d_coche91 = value; this.OnPropertyChanged("D_Coche91"); } } }
+        public short? D_Coche92 { get { return this.d_coche92; } set { if (this.d_coche92 != value || this.IsInitializing == true) { this.d_coche92 = value; this.OnPropertyChanged("D_Coche92"); } } }
+        public short? D_Coche93 { get { return this.d_coche93; } set { if (this.d_coche93 != value || this.IsInitializing == true) { this.d_coche93 = value; this.OnPropertyChanged("D_Coche93"); } } }
+        public short? D_Coche94 { get { return this.d_coche94; } set { if (this.d_coche94 != value || this.IsInitializing == true) { this.d_coche94 = value; this.OnPropertyChanged("D_Coche94"); } } }
+        public short? D_Coche95 { get { return this.d_coche95; } set { if (this.d_coche95 != value || this.IsInitializing == true) { this.d_coche95 = value; this.OnPropertyChanged("D_Coche95"); } } }
+        public short? D_Coche96 { get { return this.d_coche96; } set { if (this.d_coche96 != value || this.IsInitializing == true) { this.d_coche96 = value; this.OnPropertyChanged("D_Coche96"); } } }
+        public short? D_Coche97 { get { return this.d_coche97; } set { if (this.d_coche97 != value || this.IsInitializing == true) { this.d_coche97 = value; this.OnPropertyChanged("D_Coche97"); } } }
+        public short? D_Coche98 { get { return this.d_coche98; } set { if (this.d_coche98 != value || this.IsInitializing == true) { this.d_coche98 = value; this.OnPropertyChanged("D_Coche98"); } } }
+        public short? D_Coche99 { get { return this.d_coche99; } set { if (this.d_coche99 != value || this.IsInitializing == true) { this.d_coche99 = value; this.OnPropertyChanged("D_Coche99"); } } }
+        public short? D_Coche100 { get { return this.d_coche100; } set { if (this.d_coche100 != value || this.IsInitializing == true) { this.d_coche100 = value; this.OnPropertyChanged("D_Coche100"); } } }
+        public short? D_Coche101 { get { return this.d_coche101; } set { if (this.d_coche101 != value || this.IsInitializing == true) { this.d_coche101 = value; this.OnPropertyChanged("D_Coche101"); } } }
+        public short? D_Coche102 { get { return this.d_coche102; } set { if (this.d_coche102 != value || this.IsInitializing == true) { this.d_coche102 = value; this.OnPropertyChanged("D_Coche102"); } } }
+        public short? D_Coche103 { get { return this.d_coche103; } set { if (this.d_coche103 != value || this.IsInitializing == true) { this.d_coche103 = value; this.OnPropertyChanged("D_Coche103"); } } }
+        public short? D_Coche104 { get { return this.d_coche104; } set { if (this.d_coche104 != value || this.IsInitializing == true) { this.d_coche104 = value; this.OnPropertyChanged("D_Coche104"); } } }
+        public short? D_Coche105 { get { return this.d_coche105; } set { if (this.d_coche105 != value || this.IsInitializing == true) { this.d_coche105 = value; this.OnPropertyChanged("D_Coche105"); } } }
+        public short? D_Coche106 { get { return this.d_coche106; } set { if (this.d_coche106 != value || this.IsInitializing == true) { this.d_coche106 = value; this.OnPropertyChanged("D_Coche106"); } } }
+        public short? D_Coche107 { get { return this.d_coche107; } set { if (this.d_coche107 != value || this.IsInitializing == true) { this.d_coche107 = value; this.OnPropertyChanged("D_Coche107"); } } }
+        public short? D_Coche108 { get { return this.d_coche108; } set { if (this.d_coche108 != value || this.IsInitializing == true) { this.d_coche108 = value; this.OnPropertyChanged("D_Coche108"); } } }
+        public short? D_Coche109 { get { return this.d_coche109; } set { if (this.d_coche109 != value || this.IsInitializing == true) { this.d_coche109 = value; this.OnPropertyChanged("D_Coche109"); } } }
+        public short? D_Coche110 { get { return this.d_coche110; } set { if (this.d_coche110 != value || this.IsInitializing == true) { this.d_coche110 = value; this.OnPropertyChanged("D_Coche110"); } } }
+        public short? D_Coche111 { get { return this.d_coche111; } set { if (this.d_coche111 != value || this.IsInitializing == true) { this.d_coche111 = value; this.OnPropertyChanged("D_Coche111"); } } }
+        public short? D_Coche112 { get { return this.d_coche112; } set { if (this.d_coche112 != value || this.IsInitializing == true) { this.d_coche112 = value; this.OnPropertyChanged("D_Coche112"); } } }
+        public short? D_Coche113 { get { return this.d_coche113; } set { if (this.d_coche113 != value || this.IsInitializing == true) { this.d_coche113 = value; this.OnPropertyChanged("D_Coche113"); } } }
+        public short? D_Coche114 { get { return this.d_coche114; } set { if (this.d_coche114 != value || this.IsInitializing == true) { this.d_coche114 = value; this.OnPropertyChanged("D_Coche114"); } } }
+        public short? D_Coche115 { get { return this.d_coche115; } set { if (this.d_coche115 != value || this.IsInitializing == true) { this.d_coche115 = value; this.OnPropertyChanged("D_Coche115"); } } }
+        public short? D_Coche116 { get { return this.d_coche116; } set { if (this.d_coche116 != value || this.IsInitializing == true) { this.d_coche116 = value; this.OnPropertyChanged("D_Coche116"); } } }
+        public short? D_Coche117 { get { return this.d_coche117; } set { if (this.d_coche117 != value || this.IsInitializing == true) { this.d_coche117 = value; this.OnPropertyChanged("D_Coche117"); } } }
+        public short? D_Coche118 { get { return this.d_coche118; } set { if (this.d_coche118 != value || this.IsInitializing == true) { this.d_coche118 = value; this.OnPropertyChanged("D_Coche118"); } } }
+        public short? D_Coche119 { get { return this.d_coche119; } set { if (this.d_coche119 != value || this.IsInitializing == true) { this.d_coche119 = value; this.OnPropertyChanged("D_Coche119"); } } }
+        public short? D_Coche120 { get { return this.d_coche120; } set { if (this.d_coche120 != value || this.IsInitializing == true) { this.d_coche120 = value; this.OnPropertyChanged("D_Coche120"); } } }
+        public short? D_Coche121 { get { return this.d_coche121; } set { if (this.d_coche121 != value || this.IsInitializing == true) { this.d_coche121 = value; this.OnPropertyChanged("D_Coche121"); } } }
+        public short? D_Coche122 { get { return this.d_coche122; } set { if (this.d_coche122 != value || this.IsInitializing == true) { this.d_coche122 = value; this.OnPropertyChanged("D_Coche122"); } } }
+        public short? D_Coche123 { get { return this.d_coche123; } set { if (this.d_coche123 != value || this.IsInitializing == true) { this.d_coche123 = value; this.OnPropertyChanged("D_Coche123"); } } }
+        public short? D_Coche124 { get { return this.d_coche124; } set { if (this.d_coche124 != value || this.IsInitializing == true) { this.d_coche124 = value; this.OnPropertyChanged("D_Coche124"); } } }
+        public short? D_Coche125 { get { return this.d_coche125; } set { if (this.d_coche125 != value || this.IsInitializing == true) { this.d_coche125 = value; this.OnPropertyChanged("D_Coche125"); } } }
+        public short? D_Coche126 { get { return this.d_coche126; } set { if (this.d_coche126 != value || this.IsInitializing == true) { this.d_coche126 = value; this.OnPropertyChanged("D_Coche126"); } } }
+        public short? D_Coche127 { get { return this.d_coche127; } set { if (this.d_coche127 != value || this.IsInitializing == true) { this.d_coche127 = value; this.OnPropertyChanged("D_Coche127"); } } }
+        public short? D_Coche128 { get { return this.d_coche128; } set { if (this.d_coche128 != value || this.IsInitializing == true) { this.d_coche128 = value; this.OnPropertyChanged("D_Coche128"); } } }
+        public short? D_Coche129 { get { return this.d_coche129; } set { if (this.d_coche129 != value || this.IsInitializing == true) { this.d_coche129 = value; this.OnPropertyChanged("D_Coche129"); } } }
+        /// <summary>
+        /// Same pattern as the option flags. The change is reported under "D_Saisie", and the same
+        /// applies to D_Confirme and D_Defaut below.
+        /// </summary>
+        public short? D_Saisie { get { return this.d_saisie; } set { if (this.d_saisie != value || this.IsInitializing == true) { this.d_saisie = value; this.OnPropertyChanged("D_Saisie"); } } }
+        public short? D_Confirme { get { return this.d_confirme; } set { if (this.d_confirme != value || this.IsInitializing == true) { this.d_confirme = value; this.OnPropertyChanged("D_Confirme"); } } }
+        public short? D_Defaut { get { return this.d_defaut; } set { if (this.d_defaut != value || this.IsInitializing == true) { this.d_defaut = value; this.OnPropertyChanged("D_Defaut"); } } }
+        /// <summary>
+        /// The counters notify on any change of value, with no range check. A negative number or
+        /// null is stored as given.
+        /// </summary>
+        public short? D_Nombre01 { get { return this.d_nombre01; } set { if (this.d_nombre01 != value || this.IsInitializing == true) { this.d_nombre01 = value; this.OnPropertyChanged("D_Nombre01"); } } }
+        public short? D_Nombre02 { get { return this.d_nombre02; } set { if (this.d_nombre02 != value || this.IsInitializing == true) { this.d_nombre02 = value; this.OnPropertyChanged("D_Nombre02"); } } }
+        public short? D_Nombre03 { get { return this.d_nombre03; } set { if (this.d_nombre03 != value || this.IsInitializing == true) { this.d_nombre03 = value; this.OnPropertyChanged("D_Nombre03"); } } }
+        /// <summary>
+        /// Assigning null over a label that has text notifies, and so does assigning text over
+        /// null.
+        /// </summary>
+        public string D_LibelleSaisie { get { return this.d_libellesaisie; } set { if (this.d_libellesaisie != value || this.IsInitializing == true) { this.d_libellesaisie = value; this.OnPropertyChanged("D_LibelleSaisie"); } } }
+        public string D_LibelleConfirme { get { return this.d_libelleconfirme; } set { if (this.d_libelleconfirme != value || this.IsInitializing == true) { this.d_libelleconfirme = value; this.OnPropertyChanged("D_LibelleConfirme"); } } }
+        public string D_LibelleValide { get { return this.d_libellevalide; } set { if (this.d_libellevalide != value || this.IsInitializing == true) { this.d_libellevalide = value; this.OnPropertyChanged("D_LibelleValide"); } } }
+        /// <summary>
+        /// The name reported here keeps the lower-case "cb" prefix, to match the property name
+        /// exactly.
+        /// </summary>
+        public short? cbIndice { get { return this.cbindice; } set { if (this.cbindice != value || this.IsInitializing == true) { this.cbindice = value; this.OnPropertyChanged("cbIndice"); } } }
+        /// <summary>
+        /// Resets every property to its default through the public setters, not the backing fields.
+        /// This way each reset raises its own notification, subject to the same rule as any other
+        /// assignment. If IsInitializing is false and a value already equals its default, that
+        /// property is not reported. If it is true, all 139 properties are reported, one
+        /// notification each, in declaration order. A new property added to the class must also be
+        /// added here, or a reset will leave its old value in place and listeners will not hear of
+        /// it.
+        /// </summary>
+        public override void Initialize()
+        {
+            // Numeric flags default to 0, not null. After a reset, every short? property holds a
+            // value, so code that reads .Value on them will not throw until something assigns null
+            // again.
+            this.D_Valide = 0;
+            // Each option flag resets to 0 in turn. Every one of the 129 needs its own line here,
+            // since nothing iterates over them.
+            this.D_Coche01 = 0;
+            this.D_Coche02 = 0;
+            this.D_Coche03 = 0;
+            this.D_Coche04 = 0;
+            this.D_Coche05 = 0;
+            this.D_Coche06 = 0;
+            this.D_Coche07 = 0;
+            this.D_Coche08 = 0;
+            this.D_Coche09 = 0;
+            this.D_Coche10 = 0;
+            this.D_Coche11 = 0;
+            this.D_Coche12 = 0;
+            this.D_Coche13 = 0;
+            this.D_Coche14 = 0;
+            this.D_Coche15 = 0;
+            this.D_Coche16 = 0;
+            this.D_Coche17 = 0;
+            this.D_Coche18 = 0;
+            this.D_Coche19 = 0;
+            this.D_Coche20 = 0;
+            this.D_Coche21 = 0;
+            this.D_Coche22 = 0;
+            this.D_Coche23 = 0;
+            this.D_Coche24 = 0;
+            this.D_Coche25 = 0;
+            this.D_Coche26 = 0;
+            this.D_Coche27 = 0;
+            this.D_Coche28 = 0;
+            this.D_Coche29 = 0;
+            this.D_Coche30 = 0;
+            this.D_Coche31 = 0;
+            this.D_Coche32 = 0;
+            this.D_Coche33 = 0;
+            this.D_Coche34 = 0;
+            this.D_Coche35 = 0;
+            this.D_Coche36 = 0;
+            this.D_Coche37 = 0;
+            this.D_Coche38 = 0;
+            this.D_Coche39 = 0;
+            this.D_Coche40 = 0;
+            this.D_Coche41 = 0;
+            this.D_Coche42 = 0;
+            this.D_Coche43 = 0;
+            this.D_Coche44 = 0;
+            this.D_Coche45 = 0;
+            this.D_Coche46 = 0;
+            this.D_Coche47 = 0;
+            this.D_Coche48 = 0;
+            this.D_Coche49 = 0;
+            this.D_Coche50 = 0;
+            this.D_Coche51 = 0;
+            this.D_Coche52 = 0;
+            this.D_Coche53 = 0;
+            this.D_Coche54 = 0;
+            this.D_Coche55 = 0;
+            this.D_Coche56 = 0;
+            this.D_Coche57 = 0;
+            this.D_Coche58 = 0;
+            this.D_Coche59 = 0;
+            this.D_Coche60 = 0;
+            this.D_Coche61 = 0;
+            this.D_Coche62 = 0;
+            this.D_Coche63 = 0;
+            this.D_Coche64 = 0;
+            this.D_Coche65 = 0;
+            this.D_Coche66 = 0;
+            this.D_Coche67 = 0;
+            this.D_Coche68 = 0;
+            this.D_Coche69 = 0;
+            this.D_Coche70 = 0;
+            this.D_Coche71 = 0;
+            this.D_Coche72 = 0;
+            this.D_Coche73 = 0;
+            this.D_Coche74 = 0;
+            this.D_Coche75 = 0;
+            this.D_Coche76 = 0;
+            this.D_Coche77 = 0;
+            this.D_Coche78 = 0;
+            this.D_Coche79 = 0;
+            this.D_Coche80 = 0;
+            this.D_Coche81 = 0;
+            this.D_Coche82 = 0;
+            this.D_Coche83 = 0;
+            this.D_Coche84 = 0;
+            this.D_Coche85 = 0;
+            this.D_Coche86 = 0;
+            this.D_Coche87 = 0;
+            this.D_Coche88 = 0;
+            this.D_Coche89 = 0;
+            this.D_Coche90 = 0;
+            this.D_Coche91 = 0;
+            this.D_Coche92 = 0;
+            this.D_Coche93 = 0;
+            this.D_Coche94 = 0;
+            this.D_Coche95 = 0;
+            this.D_Coche96 = 0;
+            this.D_Coche97 = 0;
+            this.D_Coche98 = 0;
+            this.D_Coche99 = 0;
+            this.D_Coche100 = 0;
+            this.D_Coche101 = 0;
+            this.D_Coche102 = 0;
+            this.D_Coche103 = 0;
+            this.D_Coche104 = 0;
+            this.D_Coche105 = 0;
+            this.D_Coche106 = 0;
+            this.D_Coche107 = 0;
+            this.D_Coche108 = 0;
+            this.D_Coche109 = 0;
+            this.D_Coche110 = 0;
+            this.D_Coche111 = 0;
+            this.D_Coche112 = 0;
+            this.D_Coche113 = 0;
+            this.D_Coche114 = 0;
+            this.D_Coche115 = 0;
+            this.D_Coche116 = 0;
+            this.D_Coche117 = 0;
+            this.D_Coche118 = 0;
+            this.D_Coche119 = 0;
+            this.D_Coche120 = 0;
+            this.D_Coche121 = 0;
+            this.D_Coche122 = 0;
+            this.D_Coche123 = 0;
+            this.D_Coche124 = 0;
+            this.D_Coche125 = 0;
+            this.D_Coche126 = 0;
+            this.D_Coche127 = 0;
+            this.D_Coche128 = 0;
+            this.D_Coche129 = 0;
+            this.D_Saisie = 0;
+            this.D_Confirme = 0;
+            this.D_Defaut = 0;
+            this.D_Nombre01 = 0;
+            this.D_Nombre02 = 0;
+            this.D_Nombre03 = 0;
+            // The three labels reset to null, not to an empty string. They are the only properties
+            // whose default is the absence of a value. Code that reads them after a reset has to
+            // handle null.
+            this.D_LibelleSaisie = null;
+            this.D_LibelleConfirme = null;
+            this.D_LibelleValide = null;
+            // The row index resets to 0 like the flags, so after a reset it no longer identifies
+            // the row the record was loaded from. Anything that relies on it to locate that row
+            // must read it before Initialize runs.
+            this.cbIndice = 0;
+        }
+    }
+}

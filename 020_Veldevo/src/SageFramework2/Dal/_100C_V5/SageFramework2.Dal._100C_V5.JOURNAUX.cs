@@ -1,0 +1,486 @@
+using System;
+using Veldevo.SageFramework.Dal.Common;
+using SageFramework2.Dal.Commons;
+
+namespace SageFramework2.Dal._100C_V5
+{
+    /// <summary>
+    /// Record for one ledger journal's settings. Each setter raises a change notice only when the
+    /// value really changes, or always while IsInitializing is set. Initialize relies on that
+    /// second case so every field announces its default.
+    /// </summary>
+    internal class F_JOURNAUX : SageObject
+    {
+        private string jo_num;
+
+        private string jo_intitule;
+
+        private string cg_num;
+
+        private short? jo_type;
+
+        private short? jo_numpiece;
+
+        private short? jo_contrepartie;
+
+        private short? jo_saisanal;
+
+        private short? jo_notcalctot;
+
+        private short? jo_rappro;
+
+        private short? jo_sommeil;
+
+        private short? jo_ifrs;
+
+        private short? jo_reglement;
+
+        private short? jo_suivitreso;
+
+        private string cbcreateur;
+
+        private DateTime? cbmodification;
+
+        private short? jo_lettragesaisie;
+
+        private DateTime? cbcreation;
+
+        private Guid? cbcreationuser;
+
+        /// <summary>
+        /// Key text. Plain string != compares by value and is case-sensitive. null and string.Empty
+        /// count as different, so going from null to "" raises a notice.
+        /// </summary>
+        public string JO_Num
+        {
+            get
+            {
+                return jo_num;
+            }
+            set
+            {
+                if(jo_num != value || IsInitializing)
+                {
+                    jo_num = value;
+                    OnPropertyChanged("JO_Num");
+                }
+            }
+        }
+
+        public string JO_Intitule
+        {
+            get
+            {
+                return jo_intitule;
+            }
+            set
+            {
+                if(jo_intitule != value || IsInitializing)
+                {
+                    jo_intitule = value;
+                    OnPropertyChanged("JO_Intitule");
+                }
+            }
+        }
+
+        public string CG_Num
+        {
+            get
+            {
+                return cg_num;
+            }
+            set
+            {
+                if(cg_num != value || IsInitializing)
+                {
+                    cg_num = value;
+                    OnPropertyChanged("CG_Num");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Nullable short flag. The setter widens old and new values to int? and compares them, so
+        /// null and 0 stay different. Old null and new 0 gives equal GetValueOrDefault, but
+        /// HasValue differs, so the notice fires.
+        /// </summary>
+        public short? JO_Type
+        {
+            get
+            {
+                return jo_type;
+            }
+            set
+            {
+                // Both values go through int? so one comparison pattern serves every short?
+                // property. Widening from short to int never loses a value, so the result is the
+                // same as comparing the shorts.
+                int? nullable;
+                short? num = jo_type;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                // A notice is raised in either of two cases. The payloads differ, or one side is
+                // null and the other is not. Setting null over null, or 3 over 3, raises nothing
+                // unless IsInitializing is set.
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_type = value;
+                    OnPropertyChanged("JO_Type");
+                }
+            }
+        }
+
+        public short? JO_NumPiece
+        {
+            get
+            {
+                return jo_numpiece;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_numpiece;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_numpiece = value;
+                    OnPropertyChanged("JO_NumPiece");
+                }
+            }
+        }
+
+        public short? JO_Contrepartie
+        {
+            get
+            {
+                return jo_contrepartie;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_contrepartie;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_contrepartie = value;
+                    OnPropertyChanged("JO_Contrepartie");
+                }
+            }
+        }
+
+        public short? JO_SaisAnal
+        {
+            get
+            {
+                return jo_saisanal;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_saisanal;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_saisanal = value;
+                    OnPropertyChanged("JO_SaisAnal");
+                }
+            }
+        }
+
+        public short? JO_NotCalcTot
+        {
+            get
+            {
+                return jo_notcalctot;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_notcalctot;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_notcalctot = value;
+                    OnPropertyChanged("JO_NotCalcTot");
+                }
+            }
+        }
+
+        public short? JO_Rappro
+        {
+            get
+            {
+                return jo_rappro;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_rappro;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_rappro = value;
+                    OnPropertyChanged("JO_Rappro");
+                }
+            }
+        }
+
+        public short? JO_Sommeil
+        {
+            get
+            {
+                return jo_sommeil;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_sommeil;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_sommeil = value;
+                    OnPropertyChanged("JO_Sommeil");
+                }
+            }
+        }
+
+        public short? JO_IFRS
+        {
+            get
+            {
+                return jo_ifrs;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_ifrs;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_ifrs = value;
+                    OnPropertyChanged("JO_IFRS");
+                }
+            }
+        }
+
+        public short? JO_Reglement
+        {
+            get
+            {
+                return jo_reglement;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_reglement;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_reglement = value;
+                    OnPropertyChanged("JO_Reglement");
+                }
+            }
+        }
+
+        public short? JO_SuiviTreso
+        {
+            get
+            {
+                return jo_suivitreso;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_suivitreso;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_suivitreso = value;
+                    OnPropertyChanged("JO_SuiviTreso");
+                }
+            }
+        }
+
+        public string cbCreateur
+        {
+            get
+            {
+                return cbcreateur;
+            }
+            set
+            {
+                if(cbcreateur != value || IsInitializing)
+                {
+                    cbcreateur = value;
+                    OnPropertyChanged("cbCreateur");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Audit timestamp. The setter first checks nullness, then compares the values only when
+        /// both sides are present.
+        /// </summary>
+        public DateTime? cbModification
+        {
+            get
+            {
+                return cbmodification;
+            }
+            set
+            {
+                DateTime? nullable = cbmodification;
+                DateTime? nullable1 = value;
+                // DateTime != compares ticks only and ignores Kind. A Utc and a Local value with
+                // equal ticks therefore count as unchanged, and no notice is raised.
+                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                {
+                    cbmodification = value;
+                    OnPropertyChanged("cbModification");
+                }
+            }
+        }
+
+        public short? JO_LettrageSaisie
+        {
+            get
+            {
+                return jo_lettragesaisie;
+            }
+            set
+            {
+                int? nullable;
+                short? num = jo_lettragesaisie;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable1 = nullable;
+                num = value;
+                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                int? nullable2 = nullable;
+                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                {
+                    jo_lettragesaisie = value;
+                    OnPropertyChanged("JO_LettrageSaisie");
+                }
+            }
+        }
+
+        public DateTime? cbCreation
+        {
+            get
+            {
+                return cbcreation;
+            }
+            set
+            {
+                DateTime? nullable = cbcreation;
+                DateTime? nullable1 = value;
+                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                {
+                    cbcreation = value;
+                    OnPropertyChanged("cbCreation");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Audit user id. Null (no user) is distinct from Guid.Empty, so setting Guid.Empty over
+        /// null raises a notice.
+        /// </summary>
+        public Guid? cbCreationUser
+        {
+            get
+            {
+                return cbcreationuser;
+            }
+            set
+            {
+                Guid? nullable = cbcreationuser;
+                Guid? nullable1 = value;
+                // Same rule as the DateTime setters: presence must match, and only then are the
+                // Guids compared by value.
+                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                {
+                    cbcreationuser = value;
+                    OnPropertyChanged("cbCreationUser");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets every field to its default. Each assignment goes through the property setter, so
+        /// while IsInitializing is set each one raises its notice even if the field already held
+        /// that value. Notices arrive in the order the assignments are written here.
+        /// </summary>
+        public override void Initialize()
+        {
+            // The journal key starts as string.Empty, not null, unlike the other text fields. Code
+            // that tests for "no key yet" must check for empty.
+            JO_Num = string.Empty;
+            JO_Intitule = null;
+            CG_Num = null;
+            // All short flags start at 0, not null. A reset record therefore reads as having every
+            // option off, not as unknown.
+            JO_Type = 0;
+            JO_NumPiece = 0;
+            JO_Contrepartie = 0;
+            JO_SaisAnal = 0;
+            JO_NotCalcTot = 0;
+            JO_Rappro = 0;
+            JO_Sommeil = 0;
+            JO_IFRS = 0;
+            JO_Reglement = 0;
+            JO_SuiviTreso = 0;
+            cbCreateur = null;
+            // Both audit dates start at SqlDateTime.MinValue, not null. The date setters treat
+            // this as a real value, so it differs from null and any later null assignment raises a
+            // notice.
+            DateTime? minValue = SqlDateTime.MinValue;
+            cbModification = minValue;
+            JO_LettrageSaisie = 0;
+            DateTime? nullable = SqlDateTime.MinValue;
+            cbCreation = nullable;
+            // new Guid?() is null, so cbCreationUser is the only audit field left without a value
+            // after a reset.
+            cbCreationUser = new Guid?();
+        }
+    }
+}

@@ -1,0 +1,2016 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using SageFramework2.Dal.Repositories;
+using SageFramework2.Tools;
+using Veldevo.SageFramework.Dal.Interface;
+
+namespace SageFramework2.Dal._100C_V7
+{
+    /// <summary>
+    /// Repository for the F_COMPTET table. It maps each row to an F_COMPTET object and turns single
+    /// fields back into typed SqlParameters. The column names in both methods must match the
+    /// table's column names exactly.
+    /// </summary>
+    internal class F_COMPTETRepository : SageRepository<F_COMPTET>
+    {
+        public F_COMPTETRepository(ISageContext context) : base(context)
+        {
+        }
+
+        /// <summary>
+        /// The base repository uses this name for the table it works on, so it must match the real
+        /// table name.
+        /// </summary>
+        protected override string GetTableName()
+        {
+            return "F_COMPTET";
+        }
+
+        /// <summary>
+        /// Builds one F_COMPTET from a row. The row must contain every column listed below: the
+        /// DataRow indexer throws ArgumentException for a column the row lacks, so a query that
+        /// selects fewer columns fails here.
+        /// </summary>
+        protected override F_COMPTET GetObjectFromDataRow(DataRow dataRow)
+        {
+            // Every column except CT_Num is checked against DBNull first and becomes null when
+            // empty, because casting DBNull.Value to string or unboxing it to a nullable type
+            // throws InvalidCastException. CT_Num is cast with no check, so a row whose CT_Num is
+            // DBNull throws here. Each nullable cast is an unbox, so the boxed value must be
+            // exactly that type. A short? field needs a smallint column, an int? field needs int,
+            // a decimal? field needs decimal or numeric, a DateTime? field needs a datetime
+            // column, and a Guid? field needs uniqueidentifier. A column of any other type throws
+            // InvalidCastException even when its value would fit. An object initializer runs its
+            // assignments in order after the constructor, so IsInitializing is already true when
+            // every other property setter runs.
+            var result = new F_COMPTET()
+            {
+                IsInitializing = true,
+                CT_Num = (string)dataRow["CT_Num"],
+                CT_Intitule = dataRow["CT_Intitule"] != DBNull.Value ? (string)dataRow["CT_Intitule"] : null,
+                CT_Type = dataRow["CT_Type"] != DBNull.Value ? (short?)dataRow["CT_Type"] : null,
+                CG_NumPrinc = dataRow["CG_NumPrinc"] != DBNull.Value ? (string)dataRow["CG_NumPrinc"] : null,
+                CT_Qualite = dataRow["CT_Qualite"] != DBNull.Value ? (string)dataRow["CT_Qualite"] : null,
+                CT_Classement = dataRow["CT_Classement"] != DBNull.Value ? (string)dataRow["CT_Classement"] : null,
+                CT_Contact = dataRow["CT_Contact"] != DBNull.Value ? (string)dataRow["CT_Contact"] : null,
+                CT_Adresse = dataRow["CT_Adresse"] != DBNull.Value ? (string)dataRow["CT_Adresse"] : null,
+                CT_Complement = dataRow["CT_Complement"] != DBNull.Value ? (string)dataRow["CT_Complement"] : null,
+                CT_CodePostal = dataRow["CT_CodePostal"] != DBNull.Value ? (string)dataRow["CT_CodePostal"] : null,
+                CT_Ville = dataRow["CT_Ville"] != DBNull.Value ? (string)dataRow["CT_Ville"] : null,
+                CT_CodeRegion = dataRow["CT_CodeRegion"] != DBNull.Value ? (string)dataRow["CT_CodeRegion"] : null,
+                CT_Pays = dataRow["CT_Pays"] != DBNull.Value ? (string)dataRow["CT_Pays"] : null,
+                CT_Raccourci = dataRow["CT_Raccourci"] != DBNull.Value ? (string)dataRow["CT_Raccourci"] : null,
+                BT_Num = dataRow["BT_Num"] != DBNull.Value ? (short?)dataRow["BT_Num"] : null,
+                N_Devise = dataRow["N_Devise"] != DBNull.Value ? (short?)dataRow["N_Devise"] : null,
+                CT_Ape = dataRow["CT_Ape"] != DBNull.Value ? (string)dataRow["CT_Ape"] : null,
+                CT_Identifiant = dataRow["CT_Identifiant"] != DBNull.Value ? (string)dataRow["CT_Identifiant"] : null,
+                CT_Siret = dataRow["CT_Siret"] != DBNull.Value ? (string)dataRow["CT_Siret"] : null,
+                CT_Statistique01 = dataRow["CT_Statistique01"] != DBNull.Value ? (string)dataRow["CT_Statistique01"] : null,
+                CT_Statistique02 = dataRow["CT_Statistique02"] != DBNull.Value ? (string)dataRow["CT_Statistique02"] : null,
+                CT_Statistique03 = dataRow["CT_Statistique03"] != DBNull.Value ? (string)dataRow["CT_Statistique03"] : null,
+                CT_Statistique04 = dataRow["CT_Statistique04"] != DBNull.Value ? (string)dataRow["CT_Statistique04"] : null,
+                CT_Statistique05 = dataRow["CT_Statistique05"] != DBNull.Value ? (string)dataRow["CT_Statistique05"] : null,
+                CT_Statistique06 = dataRow["CT_Statistique06"] != DBNull.Value ? (string)dataRow["CT_Statistique06"] : null,
+                CT_Statistique07 = dataRow["CT_Statistique07"] != DBNull.Value ? (string)dataRow["CT_Statistique07"] : null,
+                CT_Statistique08 = dataRow["CT_Statistique08"] != DBNull.Value ? (string)dataRow["CT_Statistique08"] : null,
+                CT_Statistique09 = dataRow["CT_Statistique09"] != DBNull.Value ? (string)dataRow["CT_Statistique09"] : null,
+                CT_Statistique10 = dataRow["CT_Statistique10"] != DBNull.Value ? (string)dataRow["CT_Statistique10"] : null,
+                CT_Commentaire = dataRow["CT_Commentaire"] != DBNull.Value ? (string)dataRow["CT_Commentaire"] : null,
+                CT_Encours = dataRow["CT_Encours"] != DBNull.Value ? (decimal?)dataRow["CT_Encours"] : null,
+                CT_Assurance = dataRow["CT_Assurance"] != DBNull.Value ? (decimal?)dataRow["CT_Assurance"] : null,
+                CT_NumPayeur = dataRow["CT_NumPayeur"] != DBNull.Value ? (string)dataRow["CT_NumPayeur"] : null,
+                N_Risque = dataRow["N_Risque"] != DBNull.Value ? (short?)dataRow["N_Risque"] : null,
+                CO_No = dataRow["CO_No"] != DBNull.Value ? (int?)dataRow["CO_No"] : null,
+                N_CatTarif = dataRow["N_CatTarif"] != DBNull.Value ? (short?)dataRow["N_CatTarif"] : null,
+                CT_Taux01 = dataRow["CT_Taux01"] != DBNull.Value ? (decimal?)dataRow["CT_Taux01"] : null,
+                CT_Taux02 = dataRow["CT_Taux02"] != DBNull.Value ? (decimal?)dataRow["CT_Taux02"] : null,
+                CT_Taux03 = dataRow["CT_Taux03"] != DBNull.Value ? (decimal?)dataRow["CT_Taux03"] : null,
+                CT_Taux04 = dataRow["CT_Taux04"] != DBNull.Value ? (decimal?)dataRow["CT_Taux04"] : null,
+                N_CatCompta = dataRow["N_CatCompta"] != DBNull.Value ? (short?)dataRow["N_CatCompta"] : null,
+                N_Period = dataRow["N_Period"] != DBNull.Value ? (short?)dataRow["N_Period"] : null,
+                CT_Facture = dataRow["CT_Facture"] != DBNull.Value ? (short?)dataRow["CT_Facture"] : null,
+                CT_BLFact = dataRow["CT_BLFact"] != DBNull.Value ? (short?)dataRow["CT_BLFact"] : null,
+                CT_Langue = dataRow["CT_Langue"] != DBNull.Value ? (short?)dataRow["CT_Langue"] : null,
+                N_Expedition = dataRow["N_Expedition"] != DBNull.Value ? (short?)dataRow["N_Expedition"] : null,
+                N_Condition = dataRow["N_Condition"] != DBNull.Value ? (short?)dataRow["N_Condition"] : null,
+                CT_Saut = dataRow["CT_Saut"] != DBNull.Value ? (short?)dataRow["CT_Saut"] : null,
+                CT_Lettrage = dataRow["CT_Lettrage"] != DBNull.Value ? (short?)dataRow["CT_Lettrage"] : null,
+                CT_ValidEch = dataRow["CT_ValidEch"] != DBNull.Value ? (short?)dataRow["CT_ValidEch"] : null,
+                CT_Sommeil = dataRow["CT_Sommeil"] != DBNull.Value ? (short?)dataRow["CT_Sommeil"] : null,
+                DE_No = dataRow["DE_No"] != DBNull.Value ? (int?)dataRow["DE_No"] : null,
+                CT_ControlEnc = dataRow["CT_ControlEnc"] != DBNull.Value ? (short?)dataRow["CT_ControlEnc"] : null,
+                CT_NotRappel = dataRow["CT_NotRappel"] != DBNull.Value ? (short?)dataRow["CT_NotRappel"] : null,
+                N_Analytique = dataRow["N_Analytique"] != DBNull.Value ? (short?)dataRow["N_Analytique"] : null,
+                CA_Num = dataRow["CA_Num"] != DBNull.Value ? (string)dataRow["CA_Num"] : null,
+                CT_Telephone = dataRow["CT_Telephone"] != DBNull.Value ? (string)dataRow["CT_Telephone"] : null,
+                CT_Telecopie = dataRow["CT_Telecopie"] != DBNull.Value ? (string)dataRow["CT_Telecopie"] : null,
+                CT_EMail = dataRow["CT_EMail"] != DBNull.Value ? (string)dataRow["CT_EMail"] : null,
+                CT_Site = dataRow["CT_Site"] != DBNull.Value ? (string)dataRow["CT_Site"] : null,
+                CT_Coface = dataRow["CT_Coface"] != DBNull.Value ? (string)dataRow["CT_Coface"] : null,
+                CT_Surveillance = dataRow["CT_Surveillance"] != DBNull.Value ? (short?)dataRow["CT_Surveillance"] : null,
+                CT_SvDateCreate = dataRow["CT_SvDateCreate"] != DBNull.Value ? (DateTime?)dataRow["CT_SvDateCreate"] : null,
+                CT_SvFormeJuri = dataRow["CT_SvFormeJuri"] != DBNull.Value ? (string)dataRow["CT_SvFormeJuri"] : null,
+                CT_SvEffectif = dataRow["CT_SvEffectif"] != DBNull.Value ? (string)dataRow["CT_SvEffectif"] : null,
+                CT_SvCA = dataRow["CT_SvCA"] != DBNull.Value ? (decimal?)dataRow["CT_SvCA"] : null,
+                CT_SvResultat = dataRow["CT_SvResultat"] != DBNull.Value ? (decimal?)dataRow["CT_SvResultat"] : null,
+                CT_SvIncident = dataRow["CT_SvIncident"] != DBNull.Value ? (short?)dataRow["CT_SvIncident"] : null,
+                CT_SvDateIncid = dataRow["CT_SvDateIncid"] != DBNull.Value ? (DateTime?)dataRow["CT_SvDateIncid"] : null,
+                CT_SvPrivil = dataRow["CT_SvPrivil"] != DBNull.Value ? (short?)dataRow["CT_SvPrivil"] : null,
+                CT_SvRegul = dataRow["CT_SvRegul"] != DBNull.Value ? (string)dataRow["CT_SvRegul"] : null,
+                CT_SvCotation = dataRow["CT_SvCotation"] != DBNull.Value ? (string)dataRow["CT_SvCotation"] : null,
+                CT_SvDateMaj = dataRow["CT_SvDateMaj"] != DBNull.Value ? (DateTime?)dataRow["CT_SvDateMaj"] : null,
+                CT_SvObjetMaj = dataRow["CT_SvObjetMaj"] != DBNull.Value ? (string)dataRow["CT_SvObjetMaj"] : null,
+                CT_SvDateBilan = dataRow["CT_SvDateBilan"] != DBNull.Value ? (DateTime?)dataRow["CT_SvDateBilan"] : null,
+                CT_SvNbMoisBilan = dataRow["CT_SvNbMoisBilan"] != DBNull.Value ? (short?)dataRow["CT_SvNbMoisBilan"] : null,
+                N_AnalytiqueIFRS = dataRow["N_AnalytiqueIFRS"] != DBNull.Value ? (short?)dataRow["N_AnalytiqueIFRS"] : null,
+                CA_NumIFRS = dataRow["CA_NumIFRS"] != DBNull.Value ? (string)dataRow["CA_NumIFRS"] : null,
+                CT_PrioriteLivr = dataRow["CT_PrioriteLivr"] != DBNull.Value ? (short?)dataRow["CT_PrioriteLivr"] : null,
+                CT_LivrPartielle = dataRow["CT_LivrPartielle"] != DBNull.Value ? (short?)dataRow["CT_LivrPartielle"] : null,
+                MR_No = dataRow["MR_No"] != DBNull.Value ? (int?)dataRow["MR_No"] : null,
+                CT_NotPenal = dataRow["CT_NotPenal"] != DBNull.Value ? (short?)dataRow["CT_NotPenal"] : null,
+                EB_No = dataRow["EB_No"] != DBNull.Value ? (int?)dataRow["EB_No"] : null,
+                CT_NumCentrale = dataRow["CT_NumCentrale"] != DBNull.Value ? (string)dataRow["CT_NumCentrale"] : null,
+                CT_DateFermeDebut = dataRow["CT_DateFermeDebut"] != DBNull.Value ? (DateTime?)dataRow["CT_DateFermeDebut"] : null,
+                CT_DateFermeFin = dataRow["CT_DateFermeFin"] != DBNull.Value ? (DateTime?)dataRow["CT_DateFermeFin"] : null,
+                CT_FactureElec = dataRow["CT_FactureElec"] != DBNull.Value ? (short?)dataRow["CT_FactureElec"] : null,
+                CT_TypeNIF = dataRow["CT_TypeNIF"] != DBNull.Value ? (short?)dataRow["CT_TypeNIF"] : null,
+                CT_RepresentInt = dataRow["CT_RepresentInt"] != DBNull.Value ? (string)dataRow["CT_RepresentInt"] : null,
+                CT_RepresentNIF = dataRow["CT_RepresentNIF"] != DBNull.Value ? (string)dataRow["CT_RepresentNIF"] : null,
+                CT_EdiCodeType = dataRow["CT_EdiCodeType"] != DBNull.Value ? (short?)dataRow["CT_EdiCodeType"] : null,
+                CT_EdiCode = dataRow["CT_EdiCode"] != DBNull.Value ? (string)dataRow["CT_EdiCode"] : null,
+                CT_EdiCodeSage = dataRow["CT_EdiCodeSage"] != DBNull.Value ? (string)dataRow["CT_EdiCodeSage"] : null,
+                CT_ProfilSoc = dataRow["CT_ProfilSoc"] != DBNull.Value ? (short?)dataRow["CT_ProfilSoc"] : null,
+                CT_StatutContrat = dataRow["CT_StatutContrat"] != DBNull.Value ? (short?)dataRow["CT_StatutContrat"] : null,
+                CT_DateMAJ = dataRow["CT_DateMAJ"] != DBNull.Value ? (DateTime?)dataRow["CT_DateMAJ"] : null,
+                CT_EchangeRappro = dataRow["CT_EchangeRappro"] != DBNull.Value ? (short?)dataRow["CT_EchangeRappro"] : null,
+                CT_EchangeCR = dataRow["CT_EchangeCR"] != DBNull.Value ? (short?)dataRow["CT_EchangeCR"] : null,
+                PI_NoEchange = dataRow["PI_NoEchange"] != DBNull.Value ? (int?)dataRow["PI_NoEchange"] : null,
+                CT_BonAPayer = dataRow["CT_BonAPayer"] != DBNull.Value ? (short?)dataRow["CT_BonAPayer"] : null,
+                CT_DelaiTransport = dataRow["CT_DelaiTransport"] != DBNull.Value ? (short?)dataRow["CT_DelaiTransport"] : null,
+                CT_DelaiAppro = dataRow["CT_DelaiAppro"] != DBNull.Value ? (short?)dataRow["CT_DelaiAppro"] : null,
+                CT_LangueISO2 = dataRow["CT_LangueISO2"] != DBNull.Value ? (string)dataRow["CT_LangueISO2"] : null,
+                CT_AnnulationCR = dataRow["CT_AnnulationCR"] != DBNull.Value ? (short?)dataRow["CT_AnnulationCR"] : null,
+                cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
+                CT_Facebook = dataRow["CT_Facebook"] != DBNull.Value ? (string)dataRow["CT_Facebook"] : null,
+                CT_LinkedIn = dataRow["CT_LinkedIn"] != DBNull.Value ? (string)dataRow["CT_LinkedIn"] : null,
+                CT_ExclureTrait = dataRow["CT_ExclureTrait"] != DBNull.Value ? (short?)dataRow["CT_ExclureTrait"] : null,
+                CT_GDPR = dataRow["CT_GDPR"] != DBNull.Value ? (short?)dataRow["CT_GDPR"] : null,
+                CT_Prospect = dataRow["CT_Prospect"] != DBNull.Value ? (short?)dataRow["CT_Prospect"] : null,
+                cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null,
+                cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null,
+                CT_OrderDay01 = dataRow["CT_OrderDay01"] != DBNull.Value ? (short?)dataRow["CT_OrderDay01"] : null,
+                CT_OrderDay02 = dataRow["CT_OrderDay02"] != DBNull.Value ? (short?)dataRow["CT_OrderDay02"] : null,
+                CT_OrderDay03 = dataRow["CT_OrderDay03"] != DBNull.Value ? (short?)dataRow["CT_OrderDay03"] : null,
+                CT_OrderDay04 = dataRow["CT_OrderDay04"] != DBNull.Value ? (short?)dataRow["CT_OrderDay04"] : null,
+                CT_OrderDay05 = dataRow["CT_OrderDay05"] != DBNull.Value ? (short?)dataRow["CT_OrderDay05"] : null,
+                CT_OrderDay06 = dataRow["CT_OrderDay06"] != DBNull.Value ? (short?)dataRow["CT_OrderDay06"] : null,
+                CT_OrderDay07 = dataRow["CT_OrderDay07"] != DBNull.Value ? (short?)dataRow["CT_OrderDay07"] : null,
+                CT_DeliveryDay01 = dataRow["CT_DeliveryDay01"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay01"] : null,
+                CT_DeliveryDay02 = dataRow["CT_DeliveryDay02"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay02"] : null,
+                CT_DeliveryDay03 = dataRow["CT_DeliveryDay03"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay03"] : null,
+                CT_DeliveryDay04 = dataRow["CT_DeliveryDay04"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay04"] : null,
+                CT_DeliveryDay05 = dataRow["CT_DeliveryDay05"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay05"] : null,
+                CT_DeliveryDay06 = dataRow["CT_DeliveryDay06"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay06"] : null,
+                CT_DeliveryDay07 = dataRow["CT_DeliveryDay07"] != DBNull.Value ? (short?)dataRow["CT_DeliveryDay07"] : null,
+                CAL_No = dataRow["CAL_No"] != DBNull.Value ? (int?)dataRow["CAL_No"] : null
+            };
+            // Cleared only after all properties are set, so only later assignments run with
+            // IsInitializing false. The flag must stay last. Moving it up would let some setters
+            // run with the flag cleared.
+            result.IsInitializing = false;
+            return result;
+        }
+
+        /// <summary>
+        /// Builds the parameter for one column of item. Returns null when fieldName matches no case
+        /// below, so callers must check for null before adding the result to a command. Matching is
+        /// exact and case-sensitive: "ct_num" returns null. Each case sets SqlDbType explicitly so
+        /// the server gets the declared type rather than one inferred from the CLR value.
+        /// </summary>
+        protected override SqlParameter GetSqlParameter(string fieldName, F_COMPTET item)
+        {
+            var parameter = new SqlParameter();
+            // The name is "@" plus fieldName after RemoveDiacritics. The SQL text must use the
+            // same name, or the server reports the parameter as not supplied.
+            parameter.ParameterName = $"@{fieldName.RemoveDiacritics()}";
+            
+            
+            
+            // A missing value is always sent as DBNull.Value and never as null. SqlClient treats a
+            // parameter whose Value is null as not supplied, so the command would fail rather than
+            // store NULL. CT_Num is the only case that assigns its value without this check.
+            switch (fieldName)
+            {
+                // CT_Num gets no DBNull substitution. A null here leaves Value null, so the
+                // parameter counts as not supplied.
+                case "CT_Num":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    parameter.Value = item.CT_Num;
+                
+                    break;
+                case "CT_Intitule":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Intitule == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Intitule;
+                    }
+                    
+                
+                    break;
+                // The SmallInt fields hold short?, which matches smallint's range of -32768 to
+                // 32767, so no value can overflow the column.
+                case "CT_Type":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Type == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Type;
+                    }
+                    
+                
+                    break;
+                case "CG_NumPrinc":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CG_NumPrinc == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CG_NumPrinc;
+                    }
+                    
+                
+                    break;
+                case "CT_Qualite":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Qualite == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Qualite;
+                    }
+                    
+                
+                    break;
+                case "CT_Classement":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Classement == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Classement;
+                    }
+                    
+                
+                    break;
+                case "CT_Contact":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Contact == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Contact;
+                    }
+                    
+                
+                    break;
+                case "CT_Adresse":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Adresse == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Adresse;
+                    }
+                    
+                
+                    break;
+                case "CT_Complement":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Complement == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Complement;
+                    }
+                    
+                
+                    break;
+                case "CT_CodePostal":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_CodePostal == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_CodePostal;
+                    }
+                    
+                
+                    break;
+                case "CT_Ville":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Ville == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Ville;
+                    }
+                    
+                
+                    break;
+                case "CT_CodeRegion":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_CodeRegion == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_CodeRegion;
+                    }
+                    
+                
+                    break;
+                case "CT_Pays":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Pays == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Pays;
+                    }
+                    
+                
+                    break;
+                case "CT_Raccourci":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Raccourci == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Raccourci;
+                    }
+                    
+                
+                    break;
+                case "BT_Num":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.BT_Num == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.BT_Num;
+                    }
+                    
+                
+                    break;
+                case "N_Devise":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Devise == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Devise;
+                    }
+                    
+                
+                    break;
+                case "CT_Ape":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Ape == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Ape;
+                    }
+                    
+                
+                    break;
+                case "CT_Identifiant":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Identifiant == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Identifiant;
+                    }
+                    
+                
+                    break;
+                case "CT_Siret":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Siret == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Siret;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique01":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique01 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique01;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique02":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique02 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique02;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique03":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique03 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique03;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique04":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique04 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique04;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique05":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique05 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique05;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique06":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique06 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique06;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique07":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique07 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique07;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique08":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique08 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique08;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique09":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique09 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique09;
+                    }
+                    
+                
+                    break;
+                case "CT_Statistique10":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Statistique10 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Statistique10;
+                    }
+                    
+                
+                    break;
+                case "CT_Commentaire":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Commentaire == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Commentaire;
+                    }
+                    
+                
+                    break;
+                // Precision and Scale are not set, so SqlClient takes them from the decimal value
+                // itself. The column's own precision and scale still bound what the server
+                // accepts.
+                case "CT_Encours":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Encours == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Encours;
+                    }
+                    
+                
+                    break;
+                case "CT_Assurance":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Assurance == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Assurance;
+                    }
+                    
+                
+                    break;
+                case "CT_NumPayeur":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_NumPayeur == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_NumPayeur;
+                    }
+                    
+                
+                    break;
+                case "N_Risque":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Risque == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Risque;
+                    }
+                    
+                
+                    break;
+                // The Int fields hold int?, which matches SQL int exactly.
+                case "CO_No":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.CO_No == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CO_No;
+                    }
+                    
+                
+                    break;
+                case "N_CatTarif":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_CatTarif == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_CatTarif;
+                    }
+                    
+                
+                    break;
+                case "CT_Taux01":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Taux01 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Taux01;
+                    }
+                    
+                
+                    break;
+                case "CT_Taux02":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Taux02 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Taux02;
+                    }
+                    
+                
+                    break;
+                case "CT_Taux03":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Taux03 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Taux03;
+                    }
+                    
+                
+                    break;
+                case "CT_Taux04":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_Taux04 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Taux04;
+                    }
+                    
+                
+                    break;
+                case "N_CatCompta":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_CatCompta == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_CatCompta;
+                    }
+                    
+                
+                    break;
+                case "N_Period":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Period == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Period;
+                    }
+                    
+                
+                    break;
+                case "CT_Facture":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Facture == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Facture;
+                    }
+                    
+                
+                    break;
+                case "CT_BLFact":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_BLFact == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_BLFact;
+                    }
+                    
+                
+                    break;
+                case "CT_Langue":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Langue == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Langue;
+                    }
+                    
+                
+                    break;
+                case "N_Expedition":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Expedition == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Expedition;
+                    }
+                    
+                
+                    break;
+                case "N_Condition":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Condition == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Condition;
+                    }
+                    
+                
+                    break;
+                case "CT_Saut":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Saut == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Saut;
+                    }
+                    
+                
+                    break;
+                case "CT_Lettrage":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Lettrage == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Lettrage;
+                    }
+                    
+                
+                    break;
+                case "CT_ValidEch":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_ValidEch == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_ValidEch;
+                    }
+                    
+                
+                    break;
+                case "CT_Sommeil":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Sommeil == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Sommeil;
+                    }
+                    
+                
+                    break;
+                case "DE_No":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.DE_No == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.DE_No;
+                    }
+                    
+                
+                    break;
+                case "CT_ControlEnc":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_ControlEnc == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_ControlEnc;
+                    }
+                    
+                
+                    break;
+                case "CT_NotRappel":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_NotRappel == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_NotRappel;
+                    }
+                    
+                
+                    break;
+                case "N_Analytique":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_Analytique == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_Analytique;
+                    }
+                    
+                
+                    break;
+                case "CA_Num":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CA_Num == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CA_Num;
+                    }
+                    
+                
+                    break;
+                case "CT_Telephone":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Telephone == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Telephone;
+                    }
+                    
+                
+                    break;
+                case "CT_Telecopie":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Telecopie == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Telecopie;
+                    }
+                    
+                
+                    break;
+                case "CT_EMail":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_EMail == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EMail;
+                    }
+                    
+                
+                    break;
+                case "CT_Site":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Site == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Site;
+                    }
+                    
+                
+                    break;
+                case "CT_Coface":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Coface == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Coface;
+                    }
+                    
+                
+                    break;
+                case "CT_Surveillance":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Surveillance == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Surveillance;
+                    }
+                    
+                
+                    break;
+                // SqlDbType.DateTime only covers 1 January 1753 to 31 December 9999. A DateTime
+                // before 1753, such as default(DateTime), which is year 1, fails when the command
+                // runs, so missing dates must be null to become DBNull.
+                case "CT_SvDateCreate":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_SvDateCreate == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvDateCreate;
+                    }
+                    
+                
+                    break;
+                case "CT_SvFormeJuri":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_SvFormeJuri == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvFormeJuri;
+                    }
+                    
+                
+                    break;
+                case "CT_SvEffectif":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_SvEffectif == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvEffectif;
+                    }
+                    
+                
+                    break;
+                case "CT_SvCA":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_SvCA == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvCA;
+                    }
+                    
+                
+                    break;
+                case "CT_SvResultat":
+                    
+                    parameter.SqlDbType = SqlDbType.Decimal;
+                    if(item.CT_SvResultat == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvResultat;
+                    }
+                    
+                
+                    break;
+                case "CT_SvIncident":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_SvIncident == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvIncident;
+                    }
+                    
+                
+                    break;
+                case "CT_SvDateIncid":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_SvDateIncid == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvDateIncid;
+                    }
+                    
+                
+                    break;
+                case "CT_SvPrivil":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_SvPrivil == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvPrivil;
+                    }
+                    
+                
+                    break;
+                case "CT_SvRegul":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_SvRegul == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvRegul;
+                    }
+                    
+                
+                    break;
+                case "CT_SvCotation":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_SvCotation == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvCotation;
+                    }
+                    
+                
+                    break;
+                case "CT_SvDateMaj":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_SvDateMaj == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvDateMaj;
+                    }
+                    
+                
+                    break;
+                case "CT_SvObjetMaj":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_SvObjetMaj == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvObjetMaj;
+                    }
+                    
+                
+                    break;
+                case "CT_SvDateBilan":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_SvDateBilan == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvDateBilan;
+                    }
+                    
+                
+                    break;
+                case "CT_SvNbMoisBilan":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_SvNbMoisBilan == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_SvNbMoisBilan;
+                    }
+                    
+                
+                    break;
+                case "N_AnalytiqueIFRS":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.N_AnalytiqueIFRS == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.N_AnalytiqueIFRS;
+                    }
+                    
+                
+                    break;
+                case "CA_NumIFRS":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CA_NumIFRS == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CA_NumIFRS;
+                    }
+                    
+                
+                    break;
+                case "CT_PrioriteLivr":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_PrioriteLivr == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_PrioriteLivr;
+                    }
+                    
+                
+                    break;
+                case "CT_LivrPartielle":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_LivrPartielle == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_LivrPartielle;
+                    }
+                    
+                
+                    break;
+                case "MR_No":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.MR_No == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.MR_No;
+                    }
+                    
+                
+                    break;
+                case "CT_NotPenal":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_NotPenal == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_NotPenal;
+                    }
+                    
+                
+                    break;
+                case "EB_No":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.EB_No == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.EB_No;
+                    }
+                    
+                
+                    break;
+                case "CT_NumCentrale":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_NumCentrale == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_NumCentrale;
+                    }
+                    
+                
+                    break;
+                case "CT_DateFermeDebut":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_DateFermeDebut == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DateFermeDebut;
+                    }
+                    
+                
+                    break;
+                case "CT_DateFermeFin":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_DateFermeFin == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DateFermeFin;
+                    }
+                    
+                
+                    break;
+                case "CT_FactureElec":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_FactureElec == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_FactureElec;
+                    }
+                    
+                
+                    break;
+                case "CT_TypeNIF":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_TypeNIF == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_TypeNIF;
+                    }
+                    
+                
+                    break;
+                case "CT_RepresentInt":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_RepresentInt == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_RepresentInt;
+                    }
+                    
+                
+                    break;
+                case "CT_RepresentNIF":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_RepresentNIF == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_RepresentNIF;
+                    }
+                    
+                
+                    break;
+                case "CT_EdiCodeType":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_EdiCodeType == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EdiCodeType;
+                    }
+                    
+                
+                    break;
+                case "CT_EdiCode":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_EdiCode == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EdiCode;
+                    }
+                    
+                
+                    break;
+                case "CT_EdiCodeSage":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_EdiCodeSage == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EdiCodeSage;
+                    }
+                    
+                
+                    break;
+                case "CT_ProfilSoc":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_ProfilSoc == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_ProfilSoc;
+                    }
+                    
+                
+                    break;
+                case "CT_StatutContrat":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_StatutContrat == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_StatutContrat;
+                    }
+                    
+                
+                    break;
+                case "CT_DateMAJ":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.CT_DateMAJ == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DateMAJ;
+                    }
+                    
+                
+                    break;
+                case "CT_EchangeRappro":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_EchangeRappro == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EchangeRappro;
+                    }
+                    
+                
+                    break;
+                case "CT_EchangeCR":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_EchangeCR == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_EchangeCR;
+                    }
+                    
+                
+                    break;
+                case "PI_NoEchange":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.PI_NoEchange == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.PI_NoEchange;
+                    }
+                    
+                
+                    break;
+                case "CT_BonAPayer":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_BonAPayer == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_BonAPayer;
+                    }
+                    
+                
+                    break;
+                case "CT_DelaiTransport":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DelaiTransport == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DelaiTransport;
+                    }
+                    
+                
+                    break;
+                case "CT_DelaiAppro":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DelaiAppro == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DelaiAppro;
+                    }
+                    
+                
+                    break;
+                case "CT_LangueISO2":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_LangueISO2 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_LangueISO2;
+                    }
+                    
+                
+                    break;
+                case "CT_AnnulationCR":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_AnnulationCR == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_AnnulationCR;
+                    }
+                    
+                
+                    break;
+                // cbCreateur is the one text field sent as Char rather than VarChar. A
+                // fixed-length char column pads shorter values with spaces on the server, so
+                // values read back may carry trailing spaces.
+                case "cbCreateur":
+                    
+                    parameter.SqlDbType = SqlDbType.Char;
+                    if(item.cbCreateur == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.cbCreateur;
+                    }
+                    
+                
+                    break;
+                case "cbModification":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.cbModification == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.cbModification;
+                    }
+                    
+                
+                    break;
+                case "CT_Facebook":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_Facebook == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Facebook;
+                    }
+                    
+                
+                    break;
+                case "CT_LinkedIn":
+                    
+                    parameter.SqlDbType = SqlDbType.VarChar;
+                    if(item.CT_LinkedIn == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_LinkedIn;
+                    }
+                    
+                
+                    break;
+                case "CT_ExclureTrait":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_ExclureTrait == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_ExclureTrait;
+                    }
+                    
+                
+                    break;
+                case "CT_GDPR":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_GDPR == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_GDPR;
+                    }
+                    
+                
+                    break;
+                case "CT_Prospect":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_Prospect == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_Prospect;
+                    }
+                    
+                
+                    break;
+                case "cbCreation":
+                    
+                    parameter.SqlDbType = SqlDbType.DateTime;
+                    if(item.cbCreation == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.cbCreation;
+                    }
+                    
+                
+                    break;
+                // Sent as UniqueIdentifier. The value must be a Guid, matching the Guid? unboxing
+                // in GetObjectFromDataRow.
+                case "cbCreationUser":
+                    
+                    parameter.SqlDbType = SqlDbType.UniqueIdentifier;
+                    if(item.cbCreationUser == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.cbCreationUser;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay01":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay01 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay01;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay02":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay02 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay02;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay03":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay03 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay03;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay04":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay04 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay04;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay05":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay05 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay05;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay06":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay06 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay06;
+                    }
+                    
+                
+                    break;
+                case "CT_OrderDay07":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_OrderDay07 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_OrderDay07;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay01":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay01 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay01;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay02":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay02 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay02;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay03":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay03 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay03;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay04":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay04 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay04;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay05":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay05 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay05;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay06":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay06 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay06;
+                    }
+                    
+                
+                    break;
+                case "CT_DeliveryDay07":
+                    
+                    parameter.SqlDbType = SqlDbType.SmallInt;
+                    if(item.CT_DeliveryDay07 == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CT_DeliveryDay07;
+                    }
+                    
+                
+                    break;
+                case "CAL_No":
+                    
+                    parameter.SqlDbType = SqlDbType.Int;
+                    if(item.CAL_No == null) 
+                    { 
+                        parameter.Value = DBNull.Value;
+                    }
+                    else
+                    {
+                        parameter.Value = item.CAL_No;
+                    }
+                    
+                
+                    break;
+                // An unknown field name gives no parameter at all, not a DBNull one. Any column
+                // added to the table needs its own case here, or it is silently skipped.
+                default:
+                    return null;
+            }
+            
+            // Every matched case ends with SqlDbType and Value both set.
+            return parameter;
+        }
+    }
+}

@@ -1,0 +1,909 @@
+namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
+{
+    using Veldevo.SageFramework.DataModel;
+    using Veldevo.SageFramework.Interface.Helpers;
+
+    internal static class DocumentLigneStaticFunctionHelper
+    {
+        /// <summary>
+        /// True only for the three nomenclature levels listed. Every other value, including future
+        /// ones, is treated as not a nomenclature.
+        /// </summary>
+        internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+        {
+            if (typeNomenclature == TypeNomenclature.ServiceNiveau
+                || typeNomenclature == TypeNomenclature.ArticleNiveau
+                || typeNomenclature == TypeNomenclature.CouplageNiveau)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Tells whether bin locations must be handled on a line of this document type for an
+        /// article with the given tracking. It is always false when bin management is off in the
+        /// cache helper.
+        /// </summary>
+        internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
+        {
+            if (!helper.GestionEmplacement)
+            {
+                return false;
+            }
+
+            switch (typeDocument)
+            {
+                // Delivery preparation skips bin locations for lot/serial tracked articles,
+                // whether or not they use bins, and handles them for every other tracking type.
+                case TypeDocument.BonPreparationLivraison:
+                    if (typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement || typeSuiviStock == TypeSuiviStock.LotSerie)
+                    {
+                        return false;
+                    }
+                    else
+                    {
+                        return true;
+                    }
+
+                case TypeDocument.BonLivraison:
+                case TypeDocument.Inventaire:
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.CodageLot:
+                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.BonRetourFournisseurBonEntree:
+                    return true;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    // Internal documents use bin locations only when their configured movement is
+                    // Entree or Sortie. Inventory, neutral and transfer movements do not.
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Lists the tracking types that hold stock. Any other TypeSuiviStock, including ones added
+        /// later, counts as untracked and makes GetTypeMouvementStock return Aucun.
+        /// </summary>
+        internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
+        {
+            if (typeSuiviStock == TypeSuiviStock.Simple
+                || typeSuiviStock == TypeSuiviStock.LotSerie
+                || typeSuiviStock == TypeSuiviStock.FIFOLIFO
+                || typeSuiviStock == TypeSuiviStock.FifoLifoEmplacement
+                || typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Both the plain and the bin-location FIFO/LIFO tracking types count as FIFO/LIFO.
+        /// </summary>
+        internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.FIFOLIFO || article.TypeSuiviStock == TypeSuiviStock.FifoLifoEmplacement;
+        }
+
+        /// <summary>
+        /// Both the plain and the bin-location lot/serial tracking types count as lot/serial.
+        /// </summary>
+        internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement;
+        }
+
+        /// <summary>
+        /// Tells whether the line must be checked for enough stock before it is accepted. Most
+        /// answers depend on the sign of the quantity and on whether negative stock is allowed in
+        /// the preferences.
+        /// </summary>
+        internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
+        {
+            // A zero quantity never moves stock, so it is never checked, and the preferences are
+            // not read at all.
+            if (quantite == decimal.Zero)
+            {
+                return false;
+            }
+
+            bool isQuantiteNegative = quantite < decimal.Zero;
+            bool isGestionStockNegatifInterdite = !helper.GetPreferences().GestionStockNegatifAutorisee;
+
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BCAReapproStock:
+                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                    return false;
+
+                case TypeDocument.FactureAchatTTC:
+                    return false;
+
+                // The check applies only to positive quantities, and only when negative stock is
+                // forbidden. A negative quantity is a return into stock here.
+                case TypeDocument.BonRetourFournisseur:
+                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.BonLivraison:
+                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.FacturezAchatniTTC:
+                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.CodageLot:
+                case TypeDocument.InventaireEmplacement:
+                    return true;
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                        case ProvenanceDocument.eCommerce300:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                            return !isQuantiteNegative && isGestionStockNegatifInterdite;
+                        default:
+                            return false;
+                    }
+
+                // For this type the sign condition depends on the origin. Internet checks
+                // regardless of sign, Sage checks only negative quantities, and eCommerce300 never
+                // checks.
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.Sage:
+                            return isQuantiteNegative && isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.eCommerce300:
+                            return false;
+                        default:
+                            return false;
+                    }
+
+                // Here only negative quantities are checked, the opposite of BonLivraison.
+                case TypeDocument.BonRelevé:
+                    return isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    // Among internal documents, only the Sortie movement is checked, and it is
+                    // checked whatever the preference and sign.
+                    switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+                        case TypeMouvementStockDocInterne.Inventaire:
+                            return false;
+                        case TypeMouvementStockDocInterne.Entree:
+                            return false;
+                        case TypeMouvementStockDocInterne.Neutre:
+                            return false;
+                        case TypeMouvementStockDocInterne.Transfert:
+                        default:
+                            return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Détermine en fonction d'un type document 
+        ///  si l'on doit contrôler que la quantité d'article saisi sur les lignes de document soit positive ou non
+        /// </summary>
+        internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.Inventaire:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.InventaireEmplacement:
+                    return false;
+
+                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonDeRetourClient:
+                    return true;
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.eCommerce300:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.eCommerce300:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.CodageLot:
+                case TypeDocument.BCAReapproStock:
+                case TypeDocument.DemandedePrix:
+                case TypeDocument.EvenementFidelite:
+                    return false;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    // Among internal documents, only the inventory movement accepts negative
+                    // quantities.
+                    TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Inventaire)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Neutre)
+                        {
+                            return false;
+                        }
+                        else
+                        {
+                            return false;
+                        }
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the document type affects stock at all. Internal documents do so only with
+        /// an Entree or Sortie movement.
+        /// </summary>
+        internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonLivraison:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.BonRetourFournisseurBonEntree:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BCAReapproStock:
+                case TypeDocument.CodageLot:
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchatSousTraitant:
+                    return true;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return true;
+                    }
+
+                    return false;
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// For subcontractor invoices, FIFO/LIFO applies only to the Sage and Internet origins,
+        /// never to eCommerce300.
+        /// </summary>
+        internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonLivraison:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.InventaireEmplacement:
+                    return true;
+
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return true;
+                    }
+
+                    return false;
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Dit si le document permet la gestion de stock au numéro de lot série
+        /// </summary>
+        internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonRetourFournisseurBonEntree:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.Inventaire:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.InventaireEmplacement:
+                    return true;
+
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonTransporteur:
+                    return true;
+
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return true;
+                    }
+
+                    return false;
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Détermine si le type document nécessite une saisie des numéro de lot série sur les lignes de document.
+        /// </summary>
+        internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.Inventaire:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.InventaireEmplacement:
+                    return true;
+
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonTransporteur:
+                    return true;
+
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether a lot/serial line puts stock in, judged from the document type and the
+        /// sign of the quantity. A zero quantity is never an entry, except on OrdreFabrication and
+        /// on internal Entree documents, which are always entries.
+        /// </summary>
+        internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonRelevé:
+                    return quantite > decimal.Zero;
+
+                // On a delivery note, a negative quantity is a return into stock.
+                case TypeDocument.BonLivraison:
+                    return quantite < decimal.Zero;
+
+                case TypeDocument.Inventaire:
+                    return quantite > decimal.Zero;
+
+                case TypeDocument.OrdreFabrication:
+                    return true;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+
+                case TypeDocument.FactureAchatSousTraitant:
+                    return document.Provenance == ProvenanceDocument.Sage && quantite > decimal.Zero;
+
+                // The sign that counts as an entry is reversed between the Sage and Internet
+                // origins.
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                            return quantite < decimal.Zero;
+                        case ProvenanceDocument.Internet:
+                            return quantite > decimal.Zero;
+                        default:
+                            return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Détermine si le type document interdit la saisie des numéro de lot série sur les lignes de document.
+        /// </summary>
+        internal static bool EstTypeDocumentInterdisantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.DemandedePrix:
+                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.EvenementFidelite:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.CodageLot:
+                    return true;
+
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchatSousTraitant:
+                    // For subcontractor invoices, only the eCommerce300 origin forbids lot/serial
+                    // numbers.
+                    return document.Provenance == ProvenanceDocument.eCommerce300;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    // Internal documents forbid lot/serial numbers unless their movement is Entree
+                    // or Sortie, the mirror of EstTypeDocumentNecessitantNumLotSerie.
+                    TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    {
+                        return false;
+                    }
+
+                    return true;
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Returns the quantity as stock sees it. Subcontractor purchase invoices coming from
+        /// eCommerce300 or Internet carry the opposite sign to stock, so they are negated. Every
+        /// other document and origin is returned unchanged, for example 5 stays 5 on a Sage invoice
+        /// but becomes -5 from Internet.
+        /// </summary>
+        internal static decimal GetQuantiteEffective(decimal quantite, Document document)
+        {
+            decimal quantiteEffective = quantite;
+
+            // Only these two document types are reversed. Adding another online document type here
+            // changes the sign of all of its quantities.
+            if (document.TypeDocument == TypeDocument.FactureAchatTTCSousTraitant || document.TypeDocument == TypeDocument.FactureAchatSousTraitant)
+            {
+                if (document.Provenance == ProvenanceDocument.eCommerce300 || document.Provenance == ProvenanceDocument.Internet)
+                {
+                    quantiteEffective = -quantiteEffective;
+                }
+            }
+
+            return quantiteEffective;
+        }
+
+        /// <summary>
+        /// Maps a document line to the stock movement it produces. First the article is checked for
+        /// stock tracking, then the document type, and for some types the origin or the internal
+        /// movement, chooses the direction. The sign of the entered quantity flips that direction.
+        /// A zero quantity counts as not positive here, so it takes the same branch as a negative
+        /// one.
+        /// </summary>
+        internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
+        {
+            // Articles without stock tracking never move stock, whatever the document is.
+            if (!EstArticleASuiviStock(article.TypeSuiviStock))
+            {
+                return TypeMouvement.Aucun;
+            }
+
+            switch (document.TypeDocument)
+            {
+                // On these documents a positive quantity is an entry and a negative one is an
+                // exit, both forced.
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.OrdreFabrication:
+                    if (!quantiteSaisiePositive)
+                    {
+                        return TypeMouvement.SortieForcee;
+                    }
+
+                    return TypeMouvement.EntreeForcee;
+
+                // On these documents a positive quantity is an exit and a negative one an entry,
+                // the reverse of the group above.
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonRetourFournisseurBonEntree:
+                    if (!quantiteSaisiePositive)
+                    {
+                        return TypeMouvement.EntreeForcee;
+                    }
+
+                    return TypeMouvement.SortieForcee;
+
+                // Internet and Sage origins move stock in opposite directions for the same sign.
+                // Any other origin produces no movement.
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+
+                        case ProvenanceDocument.Sage:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchatSousTraitant:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+
+                        // This origin yields the plain Entree and Sortie movements rather than the
+                        // forced ones, as does FactureAchatTTC below.
+                        case ProvenanceDocument.eCommerce300:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.Entree;
+                            }
+                            else
+                            {
+                                return TypeMouvement.Sortie;
+                            }
+
+                        case ProvenanceDocument.Sage:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchatTTC:
+                    if (!quantiteSaisiePositive)
+                    {
+                        return TypeMouvement.Entree;
+                    }
+                    else
+                    {
+                        return TypeMouvement.Sortie;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne2:
+                    // Internal documents take their direction from the movement set up for the
+                    // document type. Only Entree and Sortie move stock; every other setting gives
+                    // Aucun.
+                    TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvementDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+
+                        case TypeMouvementStockDocInterne.Sortie:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                default:
+                    return TypeMouvement.Aucun;
+            }
+        }
+
+        /// <summary>
+        /// Returns the factor that turns one unit of the given weight unit into grams. The sign
+        /// follows the document's origin: eCommerce300 and Internet documents get a negative
+        /// factor, the same reversal that GetQuantiteEffective applies to their quantities. For
+        /// example, Kilo from Internet gives -1000 and Kilo from Sage gives 1000.
+        /// </summary>
+        internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
+        {
+            // The sign is held apart from the magnitude so the unit switch below stays the same
+            // for every origin. The two are only combined in the return.
+            int multi = 1;
+
+            if (provenance == ProvenanceDocument.eCommerce300
+                || provenance == ProvenanceDocument.Internet)
+            {
+                multi = -1;
+            }
+
+            // An unknown unit keeps this factor of 1, so it is treated as grams rather than
+            // rejected. With a negative origin the result is then -1.
+            decimal conversion = decimal.One;
+
+            switch (unitePoids)
+            {
+                case UnitePoids.Tonne:
+                    conversion = 1000000;
+                    break;
+                case UnitePoids.Quintal:
+                    conversion = 100000;
+                    break;
+                case UnitePoids.Kilo:
+                    conversion = 1000;
+                    break;
+                case UnitePoids.Gramme:
+                    conversion = 1;
+                    break;
+                case UnitePoids.Milligramme:
+                    conversion = (decimal)0.001;
+                    break;
+                default:
+                    break;
+            }
+
+            // The int sign is widened to decimal, so the product keeps the exact decimal factor.
+            // For example, Milligramme from eCommerce300 gives -0.001.
+            return multi * conversion;
+        }
+
+        /// <summary>
+        /// Converts a weight held in grams into the folder's weight unit. This is the reverse of
+        /// the ConvertToGrammes factors, for example 2500 g in Kilo gives 2.5 and 3 g in
+        /// Milligramme gives 3000. Unlike ConvertToGrammes, no sign is applied here.
+        /// </summary>
+        internal static decimal ConvertToPoidsUniteArticle(decimal? poidsNetFDocLigne, UnitePoids unitePoidsDossier)
+        {
+            decimal conversion = decimal.One;
+
+            switch (unitePoidsDossier)
+            {
+                case UnitePoids.Tonne:
+                    conversion = (decimal)0.000001;
+                    break;
+                case UnitePoids.Quintal:
+                    conversion = (decimal)0.00001;
+                    break;
+                case UnitePoids.Kilo:
+                    conversion = (decimal)0.001;
+                    break;
+                case UnitePoids.Gramme:
+                    conversion = 1;
+                    break;
+                case UnitePoids.Milligramme:
+                    conversion = 1000;
+                    break;
+                default:
+                    conversion = 1;
+                    break;
+            }
+
+            // Reading Value on a null weight throws InvalidOperationException, so callers must
+            // pass a line that has a net weight.
+            return poidsNetFDocLigne.Value * conversion;
+        }
+
+        /// <summary>
+        /// Tells whether shipping costs can come from the shipping mode. A subcontractor TTC
+        /// invoice allows this only when it comes from Sage.
+        /// </summary>
+        internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
+        {
+            switch (typeDocument)
+            {
+                case TypeDocument.DemandedePrix:
+                case TypeDocument.BCAReapproStock:
+                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.BonLivraison:
+                    return true;
+
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonDeRetourClient:
+                    return false;
+
+                case TypeDocument.FactureAchatTTCSousTraitant:
+                    if (provenanceDocument != ProvenanceDocument.Sage)
+                    {
+                        return false;
+                    }
+
+                    return true;
+
+                default:
+                    return false;
+            }
+        }
+    }
+}

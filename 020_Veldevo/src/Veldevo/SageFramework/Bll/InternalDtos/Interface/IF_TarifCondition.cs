@@ -1,0 +1,11 @@
+namespace Veldevo.SageFramework.Bll.InternalDtos.Interface
+{
+    /// <summary>
+    /// Price that applies to an article's packaging condition.
+    /// </summary>
+    internal interface IF_TarifCondition
+    {
+        string AR_Ref { get; }
+        decimal? TC_Prix { get; }
+    }
+}

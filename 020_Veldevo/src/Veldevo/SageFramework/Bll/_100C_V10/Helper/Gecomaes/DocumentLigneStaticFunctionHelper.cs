@@ -1,0 +1,830 @@
+using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Interface.Helpers;
+
+namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
+{
+    static class DocumentLigneStaticFunctionHelper
+    {
+        /// <summary>
+        /// Nomenclature, Montage and OF are the bill-of-materials kinds; every other kind returns
+        /// false.
+        /// </summary>
+        internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+        {
+            return typeNomenclature == TypeNomenclature.Nomenclature
+                || typeNomenclature == TypeNomenclature.Montage
+                || typeNomenclature == TypeNomenclature.OF;
+        }
+
+        /// <summary>
+        /// Tells whether the line must carry a storage location. This is always false when location
+        /// management is off in the cache helper.
+        /// </summary>
+        internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
+        {
+            if (!helper.GestionEmplacement)
+                return false;
+
+            switch (typeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationDPR:
+                case TypeDocument.CommandeDPR:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.DocumentAchat:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeRetourAuFabricant:
+                    return true;
+
+                case TypeDocument.BonDePreparation:
+                    // Preparation lines for lot/serial or assembly articles need no location at
+                    // this stage. Every other tracking type on a preparation needs one.
+                    if (typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie || typeSuiviStock == TypeSuiviStock.MontageDemontage)
+                        return false;
+                    else 
+                        return true;
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    {
+                        // Internal document types get their stock behaviour from cached settings
+                        // and not from a fixed rule.
+                        DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
+                        switch(documentInterneInfo.TypeMouvementStockDocInterne)
+                        {
+                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.Sortie:
+                                return true;
+                            default:
+                                return false;
+                        }
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The first test is covered by the listed values: only these five tracking types count as
+        /// stock-tracked.
+        /// </summary>
+        internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
+        {
+            return typeSuiviStock != TypeSuiviStock.Pas_de_suivi
+                && (typeSuiviStock == TypeSuiviStock.Suivi_PRM
+                        || typeSuiviStock == TypeSuiviStock.Suivi_PMP
+                        || typeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO
+                        || typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie
+                        || typeSuiviStock == TypeSuiviStock.MontageDemontage);
+        }
+
+        /// <summary>
+        /// Suivi_PRM is grouped with FIFO/LIFO here, so both are handled through stock layers.
+        /// </summary>
+        internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO || article.TypeSuiviStock == TypeSuiviStock.Suivi_PRM;
+        }
+
+        /// <summary>
+        /// MontageDemontage is treated as lot/serial tracked, and the same pairing is used in
+        /// DoitGererStockEmplacement.
+        /// </summary>
+        internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.MontageDemontage || article.TypeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie;
+        }
+        /// <summary>
+        /// Tells whether a line must be checked for enough available stock. A zero quantity never
+        /// needs the check. For most outgoing documents the check applies only when the quantity is
+        /// positive and negative stock is not allowed by the preferences.
+        /// </summary>
+        internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
+        {
+            if (quantite == 0m)
+                return false;
+
+            var quantitePositive = quantite > 0;
+            var stockNegatifInterdit = !helper.GetPreferences().GestionStockNegatifAutorisee;
+
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.BonDePreparation:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.AvoirFinancier:
+                case TypeDocument.PreparationDPR:
+                case TypeDocument.CommandeDPR:
+                    return false;
+
+
+                case TypeDocument.AvoirValeurPrestation:
+                    return false;
+
+                case TypeDocument.BonDeRetourDPR:
+                    return quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.BonDeLivraison:
+                    return quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.BonDeSortie:
+                    return quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
+                    // Transfers, reservations and manufacturing documents always need the check,
+                    // even when negative stock is allowed.
+                    return true;
+
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Fournisseur:
+                            return false;
+
+                        case ProvenanceDocument.Normal:
+                            return quantitePositive && stockNegatifInterdit;
+
+                        case ProvenanceDocument.supprime_OutilTransformation:
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            // On a purchase document with Client provenance the check ignores the
+                            // sign of the quantity and depends only on the negative-stock
+                            // preference.
+                            return stockNegatifInterdit;
+
+                        case ProvenanceDocument.Normal:
+                            // On Normal purchase documents and on receptions, only a negative
+                            // quantity takes stock out, so only that case is checked.
+                            return !quantitePositive && stockNegatifInterdit;
+
+                        case ProvenanceDocument.Fournisseur:
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.BonDeReception:
+                    return !quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        // An internal document is checked only when its configured movement is
+                        // Sortie, and then whatever the preference says.
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.REF:
+                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
+                        default:
+                            return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether a negative quantity may be entered on the line. Internal documents allow
+        /// it only when configured as EntreeMemeDocument.
+        /// </summary>
+        internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.BonDePreparation:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.PreparationDPR:
+                case TypeDocument.CommandeDPR:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                    return false;
+
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.AvoirFinancier:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.AvoirValeurPrestation:
+                    return true;
+
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            return false;
+
+                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Fournisseur:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            return false;
+
+                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Fournisseur:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+
+                //Analyser les TypeMouvementStockDocInterne
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        default:
+                            return false;
+                    }//Analyser les TypeMouvementStockDocInterne
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the document affects stock at all. Internal documents count only when
+        /// configured as Entree or Sortie; Transfert is excluded here.
+        /// </summary>
+        internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.BonDePreparation:
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationDPR:
+                case TypeDocument.CommandeDPR:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.DocumentAchat:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeRetourAuFabricant:
+                    return true;
+                //////////////Types internes////////////////
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        default:
+                            return false;
+                    }
+                //////////////Types internes////////////////
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the document handles FIFO/LIFO stock layers. Only physical movements
+        /// count, so orders, preparations and credit notes are left out.
+        /// </summary>
+        internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeProduction:
+                    return true;
+
+                case TypeDocument.Facture:
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Normal:
+                            return true;
+
+                        case ProvenanceDocument.Fournisseur:
+                        case ProvenanceDocument.CommandeClientGenereeParDevis:
+                        default:
+                            return false;
+                    }
+
+                //Documents internes
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the document manages stock by lot/serial number. It uses the same lists as
+        /// the FIFO/LIFO rule, plus BonDeRetourAuFabricant.
+        /// </summary>
+        internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeRetourAuFabricant:
+                    return true;
+
+                case TypeDocument.Facture:
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Normal:
+                            return true;
+
+                        case ProvenanceDocument.Fournisseur:
+                        case ProvenanceDocument.CommandeClientGenereeParDevis:
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether the line requires lot/serial numbers. Unlike
+        /// EstDocumentAGestionStockNumeroLotSerie, BonDeRetourAuFabricant is not in this list.
+        /// </summary>
+        internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeProduction:
+                    return true;
+
+                case TypeDocument.Facture:
+                case TypeDocument.DocumentAchat:
+                    return document.Provenance == ProvenanceDocument.Client
+                        || document.Provenance == ProvenanceDocument.Normal;
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether a lot/serial line brings new stock in, which depends on both the document
+        /// and the sign of the quantity. For example, a delivery with -1 is a return into stock,
+        /// and a reception with 1 is a receipt. A BonDEntree is always an entry, even with a zero
+        /// or negative quantity.
+        /// </summary>
+        internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeReception:
+                    return quantite > 0;
+
+                case TypeDocument.BonDeLivraison:
+                    return quantite < 0;
+
+                case TypeDocument.RetourDuBonDeLivraison:
+                    return quantite > 0;
+
+                case TypeDocument.BonDEntree:
+                    return true;
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree;
+
+                case TypeDocument.DocumentAchat:
+                    return document.Provenance == ProvenanceDocument.Normal && quantite > 0;
+
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normal:
+                            // A Normal invoice brings stock in only when its quantity is negative,
+                            // and a Client invoice only when it is positive, which mirrors the
+                            // directions in GetTypeMouvementStock.
+                            return quantite < 0;
+
+                        case ProvenanceDocument.Client:
+                            return quantite > 0;
+
+                        default:
+                            return false;
+                    }
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether lot/serial numbers must not be entered on the line. For internal documents
+        /// this is the opposite of the Entree/Sortie rule in EstTypeDocumentNecessitantNumLotSerie:
+        /// Transfert, IGNORE and any other type forbid them.
+        /// </summary>
+        internal static bool EstTypeDocumentInterdisantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.AvoirFinancier:
+                case TypeDocument.PreparationDPR:
+                case TypeDocument.CommandeDPR:
+                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
+                    return true;
+
+                case TypeDocument.Facture:
+                case TypeDocument.DocumentAchat:
+                    // Invoices and purchase documents forbid lot/serial numbers only with
+                    // Fournisseur provenance. Client and Normal provenance require them instead.
+                    return document.Provenance == ProvenanceDocument.Fournisseur;
+                ///Types internes////////////////////////////////////////////////
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return false;
+
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        default:
+                            return true;
+                    }
+                //Types internes////////////////////////////////////////////////
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// For invoices and purchase documents with Client or Fournisseur provenance, the entered
+        /// quantity is negated. For example, 5 becomes -5 and -2 becomes 2. Every other document
+        /// type and provenance returns the quantity unchanged.
+        /// </summary>
+        internal static decimal GetQuantiteEffective(decimal quantite, Document document)
+        {
+            decimal quantiteEffective = quantite;
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Facture:
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Fournisseur:
+                            quantiteEffective = -quantiteEffective;
+                            break;
+                    }
+                    break;
+            }
+            return quantiteEffective;
+        }
+
+        /// <summary>
+        /// Maps a line to the direction its stock moves. The same document type can give opposite
+        /// directions depending on the sign of the entered quantity. Articles without stock
+        /// tracking always get INDEFINI, whatever the document.
+        /// </summary>
+        internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
+        {
+            if (!EstArticleASuiviStock(article.TypeSuiviStock))
+                return TypeMouvement.INDEFINI;
+
+
+
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDEntree:
+                    // On receiving documents a positive quantity adds to stock and a negative one
+                    // removes from it.
+                    return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDeSortie:
+                case TypeDocument.BonDeRetourAuFabricant:
+                    // On delivery and issue documents the direction is reversed: a positive
+                    // quantity removes stock.
+                    return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            // An invoice with Client provenance moves stock in the opposite
+                            // direction to a Normal invoice.
+                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+
+                        case ProvenanceDocument.Normal:
+                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+
+                        case ProvenanceDocument.supprime_OutilTransformation:
+                        default:
+                            return TypeMouvement.INDEFINI;
+                    }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+
+                        case ProvenanceDocument.Fournisseur:
+                            // Purchase documents with Fournisseur provenance, and value credit
+                            // notes, move only value (SORTIE_VALEUR/ENTREE_VALEUR) and not
+                            // quantity.
+                            return quantiteSaisiePositive ? TypeMouvement.SORTIE_VALEUR : TypeMouvement.ENTREE_VALEUR;
+
+                        case ProvenanceDocument.Normal:
+                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+
+                        case ProvenanceDocument.supprime_OutilTransformation:
+                        default:
+                            return TypeMouvement.INDEFINI;
+                    }
+
+                case TypeDocument.AvoirValeurPrestation:
+                    return quantiteSaisiePositive ? TypeMouvement.SORTIE_VALEUR : TypeMouvement.ENTREE_VALEUR;
+
+                case TypeDocument.DemandeDInterventionTechnique:
+                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonInventaireTournant:
+                    // For internal documents the direction comes from the configured movement type
+                    // of that document type. Any type other than Entree or Sortie gives INDEFINI.
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entree:
+                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+
+                        default:
+                            return TypeMouvement.INDEFINI;
+                    }
+                default:
+                    return TypeMouvement.INDEFINI;
+            }
+        }
+
+        /// <summary>
+        /// Returns the factor that turns one unit of the given weight unit into grams, signed by
+        /// provenance. For Client or Fournisseur provenance the factor is negative, so Kilogramme
+        /// gives -1000 and Tonne gives -1000000. This matches the sign flip in GetQuantiteEffective
+        /// for the same provenances. An unlisted unit keeps the default factor of 1, the same as
+        /// Gramme.
+        /// </summary>
+        internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
+        {
+            int signe = 1;
+            if(provenance == ProvenanceDocument.Client || provenance == ProvenanceDocument.Fournisseur)
+            {
+                signe = -1;
+            }
+
+            decimal ret = 1;
+            switch(unitePoids)
+            {
+                case UnitePoids.Tonne:
+                    ret = 1000000;
+                    break;
+
+                case UnitePoids.Quintal:
+                    ret = 100000;
+                    break;
+
+                case UnitePoids.Kilogramme:
+                    ret = 1000;
+                    break;
+
+                case UnitePoids.Gramme:
+                    ret = 1;
+                    break;
+
+                case UnitePoids.Milligramme:
+                    ret = 0.001m;
+                    break;
+            }
+
+            return signe * ret;
+        }
+
+        /// <summary>
+        /// Converts a weight in grams into the folder's weight unit. For example, 2500 grams with
+        /// Kilogramme gives 2500 * 0.001 = 2.5, and with Milligramme gives 2500000. An unlisted
+        /// unit leaves the value unchanged. The weight must not be null, because .Value throws
+        /// InvalidOperationException on null. No sign is applied here, so the caller keeps any sign
+        /// from ConvertToGrammes.
+        /// </summary>
+        internal static decimal ConvertToPoidsUniteArticle(decimal? poidsNetFDocLigne, UnitePoids unitePoidsDossier)
+        {
+            decimal ret = 1;
+            switch (unitePoidsDossier)
+            {
+                case UnitePoids.Tonne:
+                    ret = 0.000001m;
+                    break;
+
+                case UnitePoids.Quintal:
+                    ret = 0.00001m;
+                    break;
+
+                case UnitePoids.Kilogramme:
+                    ret = 0.001m;
+                    break;
+
+                case UnitePoids.Gramme:
+                    ret = 1;
+                    break;
+
+                case UnitePoids.Milligramme:
+                    ret = 1000;
+                    break;
+            }
+
+            return poidsNetFDocLigne.Value * ret;
+        }
+
+        /// <summary>
+        /// Tells whether shipping costs may be filled from the delivery mode. Only sales documents
+        /// up to delivery and Normal invoices qualify; returns and financial credit notes never do.
+        /// </summary>
+        internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
+        {
+            switch(typeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.BonDePreparation:
+                case TypeDocument.BonDeLivraison:
+                    return true;
+
+                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.AvoirFinancier:
+                    return false;
+
+                case TypeDocument.Facture:
+                    if (provenanceDocument != ProvenanceDocument.Normal)
+                        return false;
+
+                    return true;
+
+                default:
+                    return false;
+            }
+        }
+    }
+}

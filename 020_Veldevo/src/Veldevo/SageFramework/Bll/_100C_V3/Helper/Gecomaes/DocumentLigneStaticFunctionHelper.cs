@@ -1,0 +1,684 @@
+using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Interface.Helpers;
+
+namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
+{
+	internal static class DocumentLigneStaticFunctionHelper
+	{
+		#region Methods
+
+		/// <summary>
+		/// Both service-phase kinds are treated as bills of materials alongside Nomenclature
+		/// itself.
+		/// </summary>
+		internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+		{
+			return typeNomenclature == TypeNomenclature.PhaseDeServiceBase || typeNomenclature == TypeNomenclature.Nomenclature || typeNomenclature == TypeNomenclature.PhaseDeServiceSpecifique;
+		}
+
+		internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
+		{
+			// With bin management turned off in the cache, no document handles locations, whatever
+			// its type.
+			if (!helper.GestionEmplacement)
+				return false;
+
+			switch (typeDocument)
+			{
+				case TypeDocument.BonAPreparer:
+					// For order preparation, bin locations are handled only for articles without
+					// serial or lot tracking.
+					return typeSuiviStock != TypeSuiviStock.Serie && typeSuiviStock != TypeSuiviStock.LOT;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					// For internal documents the answer depends on the stock movement configured
+					// for each document type. Only single-direction Entree or Sortie documents
+					// count.
+					var info = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+
+				case TypeDocument.BonLivraison:
+				case TypeDocument.BonRetour:
+				case TypeDocument.Facture:
+				case TypeDocument.PreparationCommandeAchat:
+				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonReception:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.VirementDepot:
+				case TypeDocument.OrdreFabrication:
+				case TypeDocument.BonFabrication:
+				case TypeDocument.DocInterneMouvementStock:
+					return true;
+
+				case TypeDocument.AvoirFinancier:
+				case TypeDocument.DemandePrix:
+				case TypeDocument.AvoirAchat:
+				case TypeDocument.DepreciationStock:
+				case TypeDocument.PreparationFabrication:
+					return false;
+
+				default:
+					return false;
+			}
+		}
+
+		internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
+		{
+			// This depends on the declared order of TypeSuiviStock: any member whose value lies
+			// between Serie and LOT counts as stock-tracked.
+			return typeSuiviStock != TypeSuiviStock.SansGestionStock && typeSuiviStock >= TypeSuiviStock.Serie && typeSuiviStock <= TypeSuiviStock.LOT;
+		}
+
+		internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
+		{
+			return article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO;
+		}
+
+		internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+		{
+			return article.TypeSuiviStock == TypeSuiviStock.LOT || article.TypeSuiviStock == TypeSuiviStock.Serie;
+		}
+
+		internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
+		{
+			// A zero quantity moves nothing, so it never needs a stock check.
+			if (quantite == decimal.Zero)
+				return false;
+
+			// On sales and outgoing documents a negative quantity brings stock back, so only
+			// positive quantities are checked. On receipts the reverse holds.
+			var signeNeg = quantite < decimal.Zero;
+			// Despite its name, this is true when the preferences do not allow negative stock, so
+			// every "&& autorisationStockNeg" below turns the check on only when negative stock is
+			// forbidden.
+			var autorisationStockNeg = !helper.GetPreferences().GestionStockNegatifAutorisee;
+
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.Commande:
+				case TypeDocument.BonAPreparer:
+				case TypeDocument.BonRetour:
+				case TypeDocument.AvoirFinancier:
+				case TypeDocument.DemandePrix:
+				case TypeDocument.PreparationCommandeAchat:
+				case TypeDocument.CommandeAchat:
+					return false;
+
+				case TypeDocument.AvoirAchat:
+					return false;
+
+				case TypeDocument.RetourAchat:
+					return !signeNeg && autorisationStockNeg;
+
+				case TypeDocument.BonLivraison:
+					return !signeNeg && autorisationStockNeg;
+
+				case TypeDocument.MouvementSortie:
+					return !signeNeg && autorisationStockNeg;
+
+				case TypeDocument.VirementDepot:
+				case TypeDocument.PreparationFabrication:
+				case TypeDocument.OrdreFabrication:
+				case TypeDocument.BonFabrication:
+					// Transfers and manufacturing documents are always checked, even when negative
+					// stock is allowed.
+					return true;
+
+				case TypeDocument.Facture:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.Avoir:
+							return false;
+						case ProvenanceDocument.Normale:
+							return !signeNeg && autorisationStockNeg;
+						default:
+							return false;
+					}
+
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Retour:
+							// A purchase return invoice takes goods out of stock, so it is checked
+							// whatever the sign of the quantity, as long as negative stock is
+							// forbidden.
+							return autorisationStockNeg;
+						case ProvenanceDocument.Normale:
+							return signeNeg && autorisationStockNeg;
+						case ProvenanceDocument.Avoir:
+							return false;
+						default:
+							return false;
+					}
+
+				case TypeDocument.BonReception:
+					return signeNeg && autorisationStockNeg;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						// Among internal documents, only those that issue stock are checked, and
+						// they are checked unconditionally.
+						case TypeMouvementStockDocInterne.Sortie:
+							return true;
+						case TypeMouvementStockDocInterne.None:
+						case TypeMouvementStockDocInterne.InventaireVirtuel:
+						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeSortie:
+						default:
+							return false;
+					}
+
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Decides whether a line may be entered with a negative quantity. Internal documents allow
+		/// it only when configured as EntreeSortie.
+		/// </summary>
+		internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.Devis:
+				case TypeDocument.Commande:
+				case TypeDocument.BonAPreparer:
+				case TypeDocument.BonRetour:
+				case TypeDocument.PreparationCommandeAchat:
+				case TypeDocument.CommandeAchat:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+					return false;
+
+				case TypeDocument.BonLivraison:
+				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonReception:
+				case TypeDocument.AvoirAchat:
+					return true;
+
+				case TypeDocument.Facture:
+					switch (document.Provenance)
+					{
+						// Return invoices refuse negative quantities, while normal and credit
+						// invoices accept them.
+						case ProvenanceDocument.Retour:
+							return false;
+						case ProvenanceDocument.Normale:
+						case ProvenanceDocument.Avoir:
+							return true;
+						default:
+							return false;
+					}
+
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Retour:
+							return false;
+						case ProvenanceDocument.Normale:
+						case ProvenanceDocument.Avoir:
+							return true;
+						default:
+							return false;
+					}
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.InventaireVirtuel:
+							return false;
+						case TypeMouvementStockDocInterne.EntreeSortie:
+							return true;
+						case TypeMouvementStockDocInterne.None:
+						default:
+							return false;
+					}
+
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Orders and preparation documents count as stock documents here even though
+		/// GetTypeMouvementStock gives them no movement, presumably because they affect reserved or
+		/// ordered quantities.
+		/// </summary>
+		internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.Commande:
+				case TypeDocument.BonAPreparer:
+				case TypeDocument.BonLivraison:
+				case TypeDocument.BonRetour:
+				case TypeDocument.Facture:
+				case TypeDocument.PreparationCommandeAchat:
+				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonReception:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.AvoirAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.VirementDepot:
+				case TypeDocument.PreparationFabrication:
+				case TypeDocument.OrdreFabrication:
+				case TypeDocument.BonFabrication:
+				case TypeDocument.DocInterneMouvementStock:
+					return true;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// FIFO/LIFO handling applies only to invoices from normal or return provenance. Credit
+		/// invoices are excluded because they move no goods.
+		/// </summary>
+		internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.BonLivraison:
+				case TypeDocument.BonRetour:
+				case TypeDocument.BonReception:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.VirementDepot:
+				case TypeDocument.BonFabrication:
+					return true;
+
+				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
+					return document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.Retour;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+
+				default:
+					return false;
+			}
+		}
+
+		internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.BonLivraison:
+				case TypeDocument.BonRetour:
+				case TypeDocument.BonReception:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.VirementDepot:
+				case TypeDocument.BonFabrication:
+				case TypeDocument.DocInterneMouvementStock:
+					return true;
+
+				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
+					return document.Provenance == ProvenanceDocument.Normale
+						|| document.Provenance == ProvenanceDocument.Retour;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.Sortie
+						|| info == TypeMouvementStockDocInterne.Entree;
+
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// For internal documents this gives the same result as
+		/// EstDocumentAGestionStockNumeroLotSerie, but DocInterneMouvementStock is not listed here,
+		/// so it returns false.
+		/// </summary>
+		internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.BonLivraison:
+				case TypeDocument.BonRetour:
+				case TypeDocument.BonReception:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.VirementDepot:
+				case TypeDocument.BonFabrication:
+					return true;
+
+				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
+					return document.Provenance == ProvenanceDocument.Normale
+						|| document.Provenance == ProvenanceDocument.Retour;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.Sortie
+						|| info == TypeMouvementStockDocInterne.Entree;
+
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// True when the line brings lot or serial stock in, so new numbers can be created. A
+		/// negative delivery or a negative sales invoice returns goods into stock, which is why
+		/// those accept only quantities below zero.
+		/// </summary>
+		internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.BonReception:
+					return quantite > decimal.Zero;
+
+				case TypeDocument.BonLivraison:
+					return quantite < decimal.Zero;
+
+				case TypeDocument.BonRetour:
+					return quantite > decimal.Zero;
+
+				case TypeDocument.MouvementEntree:
+					return true;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+						return true;
+					return false;
+
+				case TypeDocument.FactureAchat:
+					// Only normal purchase invoices with a positive quantity bring lots in.
+					// Purchase return and credit invoices never do.
+					return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
+
+				case TypeDocument.Facture:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale: return quantite < decimal.Zero;
+						case ProvenanceDocument.Retour: return quantite > decimal.Zero;
+						default: return false;
+					}
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// For internal documents the default is to forbid numbers: only Entree and Sortie accept
+		/// them, and None, InventaireVirtuel and EntreeSortie forbid them.
+		/// </summary>
+		internal static bool EstTypeDocumentInterdisantNumLotSerie(Document document, ICacheHelper cacheHelper)
+		{
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.Devis:
+				case TypeDocument.AvoirFinancier:
+				case TypeDocument.PreparationCommandeAchat:
+				case TypeDocument.CommandeAchat:
+				case TypeDocument.AvoirAchat:
+				case TypeDocument.DepreciationStock:
+				case TypeDocument.PreparationFabrication:
+				case TypeDocument.OrdreFabrication:
+					return true;
+
+				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
+					// Credit invoices carry no lot or serial numbers. Normal and return invoices
+					// fall through to false here, so they are not forbidden.
+					return document.Provenance == ProvenanceDocument.Avoir;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.Sortie:
+							return false;
+						default:
+							return true;
+					}
+
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Return and credit invoices, for both sales and purchases, store quantities with the
+		/// opposite sign to their stock effect. Flipping the sign here gives the quantity in the
+		/// same direction as a normal invoice: 5 on a Retour invoice becomes -5.
+		/// </summary>
+		internal static decimal GetQuantiteEffective(decimal quantite, Document document)
+		{
+			var qte = quantite;
+			if ((document.TypeDocument == DataModel.TypeDocument.Facture || document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == ProvenanceDocument.Retour || document.Provenance == ProvenanceDocument.Avoir))
+				qte = -qte;
+
+			return qte;
+		}
+
+		/// <summary>
+		/// The entered sign picks the direction. Receipt-type documents enter stock when positive
+		/// and issue it when negative, and delivery-type documents do the reverse.
+		/// </summary>
+		internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive,ICacheHelper cacheHelper)
+		{
+			// An article without stock tracking never moves stock, whatever the document type.
+			if (!EstArticleASuiviStock(article.TypeSuiviStock))
+				return TypeMouvement.Aucun;
+
+			switch (document.TypeDocument)
+			{
+				case TypeDocument.BonRetour:
+				case TypeDocument.BonReception:
+				case TypeDocument.MouvementEntree:
+					return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+
+				case TypeDocument.BonLivraison:
+				case TypeDocument.RetourAchat:
+				case TypeDocument.MouvementSortie:
+				case TypeDocument.DocInterneMouvementStock:
+					return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+
+				case TypeDocument.Facture:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Retour:
+							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+						case ProvenanceDocument.Normale:
+							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+						default:
+							return TypeMouvement.Aucun;
+					}
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Retour:
+							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+						case ProvenanceDocument.Avoir:
+							// Purchase credit notes do not move quantities. The sign only chooses
+							// whether the line affects the weighted average unit cost (CMUMP).
+							return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
+						case ProvenanceDocument.Normale:
+							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+						default:
+							return TypeMouvement.Aucun;
+					}
+
+				case TypeDocument.AvoirAchat:
+					return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.Entree:
+							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+						case TypeMouvementStockDocInterne.Sortie:
+							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+						default:
+							return TypeMouvement.Aucun;
+					}
+
+				default:
+					return TypeMouvement.Aucun;
+			}
+		}
+
+		/// <summary>
+		/// Returns a signed factor to multiply a weight by to get grams, not a converted weight.
+		/// For example, Kilo on a Retour or Avoir gives -1 * 1000 = -1000, so returned and credited
+		/// weights come out negative. An unlisted unit gives plus or minus 1.
+		/// </summary>
+		internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
+		{
+			int sens = 1;
+			if (provenance == ProvenanceDocument.Retour || provenance == ProvenanceDocument.Avoir)
+				sens = -1;
+
+			decimal multiplicateurPoids = 1;
+			switch (unitePoids)
+			{
+				case UnitePoids.Tonne:
+					multiplicateurPoids = 1000000;
+					break;
+				case UnitePoids.Quintal:
+					multiplicateurPoids = 100000;
+					break;
+				case UnitePoids.Kilo:
+					multiplicateurPoids = 1000;
+					break;
+				case UnitePoids.Gramme:
+					multiplicateurPoids = 1;
+					break;
+				case UnitePoids.Milligramme:
+					multiplicateurPoids = 0.001M;
+					break;
+			}
+			return sens * multiplicateurPoids;
+		}
+
+		/// <summary>
+		/// Turns a weight in grams into the folder's unit. For example, 2500 g with Kilo gives 2500
+		/// * 0.001 = 2.5. An unlisted unit keeps the multiplier at 1, so the gram value is returned
+		/// unchanged.
+		/// </summary>
+		internal static decimal ConvertToPoidsUniteArticle(decimal? poidsNetFDocLigne, UnitePoids unitePoidsDossier)
+		{
+			decimal multiplicateurPoids = 1;
+			switch (unitePoidsDossier)
+			{
+				case UnitePoids.Tonne:
+					multiplicateurPoids = 0.000001M;
+					break;
+				case UnitePoids.Quintal:
+					multiplicateurPoids = 0.00001M;
+					break;
+				case UnitePoids.Kilo:
+					multiplicateurPoids = 0.001M;
+					break;
+				case UnitePoids.Gramme:
+					multiplicateurPoids = 1;
+					break;
+				case UnitePoids.Milligramme:
+					multiplicateurPoids = 1000;
+					break;
+			}
+			// A null weight throws InvalidOperationException here, so callers must supply a value.
+			return poidsNetFDocLigne.Value * multiplicateurPoids;
+		}
+
+		internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
+		{
+			switch (typeDocument)
+			{
+				case TypeDocument.Devis:
+				case TypeDocument.Commande:
+				case TypeDocument.BonAPreparer:
+				case TypeDocument.BonLivraison:
+					return true;
+				case TypeDocument.BonRetour:
+				case TypeDocument.AvoirFinancier:
+					return false;
+				case TypeDocument.Facture:
+					// Only normal sales invoices take carriage costs from the shipping mode.
+					// Return and credit invoices do not.
+					if (provenanceDocument != ProvenanceDocument.Normale)
+						return false;
+
+					return true;
+				default: return false;
+			}
+		}
+
+		#endregion Methods
+	}
+}

@@ -1,0 +1,650 @@
+using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Interface.Helpers;
+
+namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
+{
+    internal static class DocumentLigneStaticFunctionHelper
+    {
+        /// <summary>
+        /// Determine si un type de nomenclature est une nomenclature
+        /// </summary>
+        internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+        {
+            switch (typeNomenclature)
+            {
+                case TypeNomenclature.ModeleDeFabrication:
+                case TypeNomenclature.ModeleDassemblage:
+                case TypeNomenclature.ModeleDeCout: return true;
+                default: return false;
+            }
+        }
+
+        /// <summary>
+        ///  Calcule du boolean de gestion d'emplacements pour une ligne de document
+        /// </summary>
+        internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
+        {
+            // When the folder does not manage locations, no line manages them, whatever the
+            // document.
+            if (!helper.GestionEmplacement)
+                return false;
+            switch (typeDocument)
+            {
+                case TypeDocument.PreparationDeLivraison:
+                    // A delivery preparation handles locations except for articles tracked AuPrix1
+                    // or by lot or serial number.
+                    return typeSuiviStock != TypeSuiviStock.AuPrix1 && typeSuiviStock != TypeSuiviStock.NumeroDeLotOuNumeroDeSerie;
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.OrdreDeFabrication:
+                case TypeDocument.BonDeFabrication:
+                case TypeDocument.DocumentInterne7:
+                    return true;
+                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.DemandeDAchat:
+                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabrication:
+                    return false;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    // Internal documents 1 to 6 take their behaviour from their cached settings.
+                    // Only an incoming or outgoing movement involves locations.
+                    TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
+                    return (typeMouvement == TypeMouvementStockDocInterne.Entrée) || (typeMouvement == TypeMouvementStockDocInterne.Sortie); 
+
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Renvoi true si l'article est de type de suivi de stock different de SANS GESTION DE STOCK
+        /// </summary>
+        internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
+        {
+            // The first test is redundant with the list that follows. An article is tracked only
+            // when its type is one of the five listed, so any other value gives false.
+            return typeSuiviStock != TypeSuiviStock.SansGestionDeStock &&
+                (typeSuiviStock == TypeSuiviStock.AuPrix1 || typeSuiviStock == TypeSuiviStock.AuPrixMoyenPondere
+                || typeSuiviStock == TypeSuiviStock.FIFO ||
+                typeSuiviStock == TypeSuiviStock.LIFO || typeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie);
+        }
+
+        internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO;
+        }
+
+        internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+        {
+            // AuPrix1 is grouped with lot or serial tracking here, in the same way it is excluded
+            // alongside lot or serial in DoitGererStockEmplacement.
+            return article.TypeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie || article.TypeSuiviStock == TypeSuiviStock.AuPrix1;
+        }
+
+        internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
+        {
+            // A zero quantity moves no stock, so no check is needed whatever the document.
+            if (quantite == decimal.Zero) return false;
+            // Zero was already returned above, so true here means strictly positive.
+            bool quantitePositive = quantite >= decimal.Zero;
+            // The name states the opposite of its value: this is true when the preferences forbid
+            // negative stock. Every case below that combines it therefore checks stock only when
+            // negative stock is not allowed.
+            bool gestionDeStockNegatifAutorisee = !(helper.GetPreferences().GestionStockNegatifAutorisee);
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.PreparationDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.DemandeDAchat:
+                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                    return false;
+                case TypeDocument.BonDAvoirAchat:
+                    return false;
+                case TypeDocument.BonDeRetourAchat:
+                    // A positive purchase return takes goods out of stock, so it is checked like a
+                    // sale.
+                    return quantitePositive && gestionDeStockNegatifAutorisee;
+                case TypeDocument.BonDeLivraison:
+                    return quantitePositive && gestionDeStockNegatifAutorisee;
+                case TypeDocument.MouvementDeSortie:
+                    return quantitePositive && gestionDeStockNegatifAutorisee;
+                
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.PreparationDeFabrication:
+                case TypeDocument.OrdreDeFabrication:
+                case TypeDocument.BonDeFabrication:
+                    // These documents are always checked, whatever the preference and the sign.
+                    return true;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.Casse:
+                            return false;
+                        case ProvenanceDocument.Undefined:
+                            // A plain sales invoice is checked only for positive quantities when
+                            // negative stock is forbidden. Credit notes and breakage are never
+                            // checked.
+                            return quantitePositive && gestionDeStockNegatifAutorisee;
+                        default: return false;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                            // Purchase credit notes take goods out whatever the sign, so only the
+                            // preference decides.
+                            return gestionDeStockNegatifAutorisee;
+                        case ProvenanceDocument.Undefined:
+                            // On a purchase invoice only a negative quantity removes stock, so
+                            // only that case is checked.
+                            return !quantitePositive && gestionDeStockNegatifAutorisee;
+                        case ProvenanceDocument.Casse:
+                        default:
+                            return false;
+                    }
+                case TypeDocument.BonDeLivraisonAchat:
+                    // A negative purchase delivery removes stock, so it is checked.
+                    return !quantitePositive && gestionDeStockNegatifAutorisee;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Sortie:
+                            // An internal document set as an outgoing movement is always checked,
+                            // whatever the preference and the sign.
+                            return true;
+                        default:
+                            return false;
+                    }
+                default: 
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Tells whether a line may hold a negative quantity. Internal documents allow it only when
+        /// they are set for inventory valuation.
+        /// </summary>
+        internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.PreparationDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                    return false;
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDAvoirAchat:
+                    return true;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                            return false;
+                        case ProvenanceDocument.Undefined:
+                        // A plain invoice and a breakage invoice accept negative quantities, but
+                        // an invoice from a credit note does not.
+                        case ProvenanceDocument.Casse:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                            return false;
+                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Casse:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.ValorisationInventaire: return true;
+                        default:
+                            return false;
+                        
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Determine si le doc gere du stock
+        /// </summary>
+        internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.PreparationDeLivraison:
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.PreparationDeFabrication:
+                case TypeDocument.OrdreDeFabrication:
+                case TypeDocument.BonDeFabrication:
+                case TypeDocument.DocumentInterne7:
+                    return true;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                default:
+                    return false;
+            }
+        }
+
+        internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.BonDeFabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        // Invoices from a credit note also move goods, so they follow FIFO/LIFO.
+                        // Breakage does not.
+                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Avoir:
+                            return true;
+                        default: return false;
+                    }
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Determine si le document gere du stock en Num lot serie
+        /// </summary>
+        internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.BonDeFabrication:
+                case TypeDocument.DocumentInterne7:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Avoir:
+                            return true;
+                        default:return false;
+                    }
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// This matches EstDocumentAGestionStockNumeroLotSerie except that internal document 7
+        /// falls to the default and returns false.
+        /// </summary>
+        internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.VirementDeDepotADepot:
+                case TypeDocument.BonDeFabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Avoir:
+                            return true;
+                        default: return false;
+                    }
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Permet de determiner si le typedocument permet une entrée en stock dans le cas des num de lots ou series
+        /// </summary>
+        internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeLivraisonAchat:
+                    // A purchase delivery brings stock in only for positive quantities.
+                    return quantite > decimal.Zero;
+                case TypeDocument.BonDeLivraison:
+                    // A sales delivery brings stock in only when the quantity is negative.
+                    return quantite < decimal.Zero;
+                case TypeDocument.BonDeRetour:
+                    return quantite > decimal.Zero;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            return quantite < decimal.Zero;
+                        case ProvenanceDocument.Avoir:
+                            return quantite > decimal.Zero;
+                        default: return false;
+                    }
+                case TypeDocument.MouvementDEntree:
+                    return true;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entrée) return true;
+                    else return false;
+                case TypeDocument.FactureAchat:
+                    // Only a plain purchase invoice with a positive quantity brings stock in.
+                    // Credit notes and breakage never do.
+                    return (document.Provenance == ProvenanceDocument.Undefined && quantite > decimal.Zero);
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Documents that must not carry lot or serial numbers. Internal documents 1 to 6 forbid
+        /// them unless they are set as an incoming or outgoing movement.
+        /// </summary>
+        internal static bool EstTypeDocumentInterdisantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabrication:
+                case TypeDocument.OrdreDeFabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
+                    // Only breakage forbids numbers on invoices.
+                    return (document.Provenance == ProvenanceDocument.Casse);
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return !(typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie);
+                default: return false;
+            }
+        }
+
+        /// <summary>
+        /// Returns the quantity in the stock sense. Invoices from Avoir or Casse store positive
+        /// quantities that mean a reversal, so 5 becomes -5. All other documents return the
+        /// quantity unchanged.
+        /// </summary>
+        internal static decimal GetQuantiteEffective(decimal quantite, Document document)
+        {
+            decimal quantiteEffective = quantite;
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.Casse:
+                            //si facture sous forme d'avoir ou casse la quantité se lit en négatif
+                            quantiteEffective = -quantiteEffective;
+                            break;
+                    }
+                    break;
+            }
+
+            return quantiteEffective;
+        }
+
+        /// <summary>
+        /// Determine le type de mouvement a générer pour ce document à savoir Entrée | Sortie
+        /// </summary>
+        internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
+        {
+            if (!EstArticleASuiviStock(article.TypeSuiviStock))
+                return TypeMouvement.Undefined;
+
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementDEntree:
+                    return (quantiteSaisiePositive ) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.DocumentInterne7:
+                    return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                            // A sales credit note brings goods back, so a positive entry is an
+                            // Entree.
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                        case ProvenanceDocument.Undefined:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                        default:
+                            return TypeMouvement.Undefined;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Avoir:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                        case ProvenanceDocument.Casse:
+                            // Breakage on a purchase invoice gives a stock debit or credit instead
+                            // of an in or out movement.
+                            return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
+                        case ProvenanceDocument.Undefined:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                        default:
+                            return TypeMouvement.Undefined;
+                    }
+                case TypeDocument.BonDAvoirAchat:
+                    return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    // An internal document moves stock only when it is set as Entrée or Sortie.
+                    // Any other setting, such as inventory valuation, gives Undefined.
+                    switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Entrée:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                        case TypeMouvementStockDocInterne.Sortie:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                        default:
+                            return TypeMouvement.Undefined;
+                    }
+                default:
+                    return TypeMouvement.Undefined;
+            }
+        }
+
+        /// <summary>
+        /// Returns a signed factor that turns one unit of unitePoids into grams. Example: Kg with
+        /// provenance Avoir gives -1000, so 2.5 kg becomes -2500 g. The sign follows the credit or
+        /// breakage reading of the line, as in GetQuantiteEffective.
+        /// </summary>
+        internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
+        {
+            int signe = 1;
+            if (provenance == ProvenanceDocument.Casse || provenance == ProvenanceDocument.Avoir)
+                signe = -1;
+            decimal valeur = decimal.One;
+            // An unlisted unit keeps the factor 1, so its weight is taken as already in grams.
+            switch (unitePoids)
+            {
+                case UnitePoids.T: valeur = 1000000; break;
+                // Q is counted as 100000 g, so 3 Q gives 300000 g.
+                case UnitePoids.Q: valeur = 100000; break;
+                case UnitePoids.Kg: valeur = 1000; break;
+                case UnitePoids.G: valeur = 1; break;
+                case UnitePoids.Mg: valeur = 0.001M; break;
+            }
+
+            return signe * valeur;
+        }
+
+        /// <summary>
+        /// Applies the reverse factors of ConvertToGrammes to a weight read in grams, giving the
+        /// folder's weight unit. Example: 2500 g with Kg gives 2500 * 0.001 = 2.5. No sign is
+        /// applied here.
+        /// </summary>
+        internal static decimal ConvertToPoidsUniteArticle(decimal? poidsNetFDocLigne, UnitePoids unitePoidsDossier)
+        {
+            decimal valeur = decimal.One;
+            switch (unitePoidsDossier)
+            {
+                case UnitePoids.T: valeur = 0.000001M; break;
+                case UnitePoids.Q: valeur = 0.00001M; break;
+                case UnitePoids.Kg: valeur = 0.001M; break;
+                case UnitePoids.G: valeur = 1; break;
+                case UnitePoids.Mg: valeur = 1000; break;
+            }
+            // Value throws InvalidOperationException when poidsNetFDocLigne is null, so callers
+            // must pass a weight.
+            return poidsNetFDocLigne.Value * valeur;
+        }
+
+        /// <summary>
+        /// Shipping costs can come from the delivery mode only on sales documents up to delivery,
+        /// and on plain invoices.
+        /// </summary>
+        internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
+        {
+            switch (typeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.BonDeCommande:
+                case TypeDocument.PreparationDeLivraison:
+                case TypeDocument.BonDeLivraison:
+                    return true;
+                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDAvoirFinancier:
+                    return false;
+                case TypeDocument.Facture:
+                    // Invoices from a credit note or breakage never take shipping costs from the
+                    // delivery mode.
+                    if (provenanceDocument != ProvenanceDocument.Undefined) return false;
+                    return true;
+                default: return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,756 @@
+using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Interface.Helpers;
+
+namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
+{
+    /// <summary>
+    /// Stateless rules keyed on document type and provenance. Internal documents also depend on the
+    /// movement type configured for them in the cache helper.
+    /// </summary>
+    internal static class DocumentLigneStaticFunctionHelper
+    {
+        /// <summary>
+        /// True only for the three Long nomenclature types; every other value returns false.
+        /// </summary>
+        internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+        {
+            switch (typeNomenclature)
+            {
+                case TypeNomenclature.PrecedentLong:
+                case TypeNomenclature.FormuleLong:
+                case TypeNomenclature.QuantitatifLong:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Location stock applies only when the file manages locations. For
+        /// PreparationBonLivraison, articles tracked as Lot or LotSerieEmplacement are left out.
+        /// </summary>
+        internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
+        {
+            if (!helper.GestionEmplacement)
+            {
+                return false;
+            }
+
+            switch (typeDocument)
+            {
+                case TypeDocument.PreparationBonLivraison:
+                    if (typeSuiviStock == TypeSuiviStock.Lot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
+                    {
+                        return false;
+                    }
+
+                    return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    // Each internal document type has its own configured movement. Only a type set
+                    // to raise or lower stock takes part; any other setting returns false.
+                    var docInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonAchat:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.FactureFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Lists every tracking mode treated as tracked. GetTypeMouvementStock returns Standard for
+        /// any mode not listed here.
+        /// </summary>
+        internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
+        {
+            return typeSuiviStock == TypeSuiviStock.Lot ||
+                          typeSuiviStock == TypeSuiviStock.NumeroSerie ||
+                          typeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
+                          typeSuiviStock == TypeSuiviStock.EmplacementLIFO ||
+                          typeSuiviStock == TypeSuiviStock.LotSerieEmplacement;
+        }
+
+        internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
+                   article.TypeSuiviStock == TypeSuiviStock.EmplacementLIFO;
+        }
+
+        /// <summary>
+        /// Groups Lot with LotSerieEmplacement; NumeroSerie alone is not included.
+        /// </summary>
+        internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+        {
+            return article.TypeSuiviStock == TypeSuiviStock.LotSerieEmplacement ||
+                         article.TypeSuiviStock == TypeSuiviStock.Lot;
+        }
+
+        /// <summary>
+        /// Decides whether a line must be checked against available stock. A zero quantity never
+        /// needs a check, whatever the document type. For sales and purchase documents the sign of
+        /// the quantity decides. Internal documents follow their configured movement type.
+        /// </summary>
+        internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
+        {
+            if (quantite == decimal.Zero)
+            {
+                return false;
+            }
+
+            var quantitePositive = quantite > decimal.Zero;
+            // Holds the negation of the GestionStockNegatifAutorisee preference. Every "&&
+            // stockNegatifAutorise" rule below therefore asks for a stock check only while that
+            // preference is off.
+            var stockNegatifAutorise = !helper.GetPreferences().GestionStockNegatifAutorisee;
+
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Commande:
+                case TypeDocument.PreparationBonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.Avoir:
+                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonAchat:
+                    return false;
+                case TypeDocument.AvoirFournisseur:
+                    return false;
+                case TypeDocument.BonRetourFournisseur:
+                    // On these outgoing documents a positive quantity takes stock away, so that is
+                    // the case that is checked. A negative quantity puts stock back.
+                    return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.BonLivraison:
+                    return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.SortieExterieur:
+                    return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.PreparationFabrication:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.Fabrication:
+                    // Transfers and manufacturing documents always need a stock check, regardless
+                    // of sign or preferences.
+                    return true;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                        case ProvenanceDocument.Interne:
+                            return false;
+                        case ProvenanceDocument.Standard:
+                            return quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.Magasinier:
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureFournisseur:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            // Externe supplier invoices are checked whatever the sign of the
+                            // quantity.
+                            return stockNegatifAutorise;
+                        case ProvenanceDocument.Standard:
+                            // On purchase-side documents the negative quantity is the one that
+                            // removes stock. That is why this sign test is the reverse of the one
+                            // on sales documents.
+                            return !quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.Interne:
+                            return false;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.AchatLivraison:
+                    return !quantitePositive && stockNegatifAutorise;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Decides whether a line may carry a negative quantity. Internal documents allow one only
+        /// when configured as ConsultationStock, never when they actually move stock.
+        /// </summary>
+        internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.Commande:
+                case TypeDocument.PreparationBonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonAchat:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                    return false;
+                case TypeDocument.BonLivraison:
+                case TypeDocument.Avoir:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.AvoirFournisseur:
+                    return true;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return false;
+                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Interne:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureFournisseur:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return false;
+                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Interne:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return false;
+                        case TypeMouvementStockDocInterne.ConsultationStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Decides whether the document type affects stock at all. Types not listed, such as Devis,
+        /// Avoir and Depreciation, return false.
+        /// </summary>
+        internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Commande:
+                case TypeDocument.PreparationBonLivraison:
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.Facture:
+                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonAchat:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.FactureFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.PreparationFabrication:
+                case TypeDocument.OrdreFabrication:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
+                    return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Returns the same result as EstTypeDocumentNecessitantNumLotSerie for every document,
+        /// because the two lists and provenance rules are identical.
+        /// </summary>
+        internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureFournisseur:
+                    var provenance = document.Provenance;
+                    switch (provenance)
+                    {
+                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Externe:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Same rules as EstDocumentAGestionStockFIFOLIFO, except that ProductionSuivi also returns
+        /// true here.
+        /// </summary>
+        internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Facture:
+                case TypeDocument.FactureFournisseur:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Externe:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
+                    return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetour:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureFournisseur:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Externe:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Decides whether a lot or serial line brings stock in. The answer depends on the document
+        /// type and the sign of the quantity. Example: -2 on a BonLivraison returns true and +2
+        /// returns false. A zero quantity gives false everywhere except ApportExterieur and
+        /// internal documents configured to raise stock.
+        /// </summary>
+        internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.AchatLivraison:
+                    return quantite > 0;
+                case TypeDocument.BonLivraison:
+                    return quantite < 0;
+                case TypeDocument.BonRetour:
+                    return quantite > 0;
+                case TypeDocument.ApportExterieur:
+                    return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureFournisseur:
+                    // Only Standard supplier invoices with a positive quantity count as entries;
+                    // Externe and Interne ones never do.
+                    return document.Provenance == ProvenanceDocument.Standard && quantite > 0;
+                case TypeDocument.Facture:
+                    // Standard customer invoices bring stock in only with a negative quantity, and
+                    // Externe ones only with a positive one. This matches the directions in
+                    // GetTypeMouvementStock.
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return quantite > 0;
+                        case ProvenanceDocument.Standard:
+                            return quantite < 0;
+                        default:
+                            return false;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Lists the document types on which lot or serial numbers must not be entered. Internal
+        /// documents forbid them unless configured to raise or lower stock. Here any other movement
+        /// type returns true, the reverse of the internal default in the other rules.
+        /// </summary>
+        internal static bool EstTypeDocumentInterdisantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        {
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.Avoir:
+                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonAchat:
+                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.Depreciation:
+                case TypeDocument.PreparationFabrication:
+                case TypeDocument.OrdreFabrication:
+                    return true;
+                case TypeDocument.Facture:
+                case TypeDocument.FactureFournisseur:
+                    // Only Interne invoices forbid numbers; Standard, Externe and other
+                    // provenances do not.
+                    if (document.Provenance == ProvenanceDocument.Interne)
+                    {
+                        return true;
+                    }
+
+                    return false;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return false;
+                        default:
+                            return true;
+                    }
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Externe and Interne invoices, customer or supplier, use the quantity with its sign
+        /// reversed. Every other document returns the quantity unchanged. Example: 5 on an Externe
+        /// Facture gives -5.
+        /// </summary>
+        internal static decimal GetQuantiteEffective(decimal quantite, Document document)
+        {
+            var quantiteEffective = quantite;
+
+            if (document.TypeDocument == TypeDocument.Facture ||
+            document.TypeDocument == TypeDocument.FactureFournisseur)
+            {
+                switch (document.Provenance)
+                {
+                    case ProvenanceDocument.Externe:
+                    case ProvenanceDocument.Interne:
+                        quantiteEffective = -quantiteEffective;
+                        break;
+                }
+            }
+            return quantiteEffective;
+        }
+
+        /// <summary>
+        /// Returns the stock movement for a line of a tracked article; untracked articles always
+        /// get Standard. The sign entered sets the direction. On a BonLivraison, entering 3 gives a
+        /// real exit and entering -3 gives a real entry.
+        /// </summary>
+        internal static TypeMouvement GetTypeMouvementStock(Document document, Article article,
+          bool quantiteSaisiePositive, ICacheHelper cacheHelper)
+        {
+            if (!EstArticleASuiviStock(article.TypeSuiviStock))
+            {
+                return TypeMouvement.Standard;
+            }
+            switch (document.TypeDocument)
+            {
+                case TypeDocument.BonRetour:
+                case TypeDocument.AchatLivraison:
+                case TypeDocument.ApportExterieur:
+                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                case TypeDocument.BonLivraison:
+                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.ProductionSuivi:
+                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                case TypeDocument.Facture:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                        case ProvenanceDocument.Standard:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                        default:
+                            // A Facture with Interne, Magasinier or any other unlisted provenance
+                            // moves no tracked stock.
+                            return TypeMouvement.Standard;
+                    }
+                case TypeDocument.FactureFournisseur:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                        case ProvenanceDocument.Interne:
+                            // Interne supplier invoices give virtual movements instead of real
+                            // ones, and so do AvoirFournisseur lines below.
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
+                        case ProvenanceDocument.Standard:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                        default:
+                            return TypeMouvement.Standard;
+                    }
+                case TypeDocument.AvoirFournisseur:
+                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
+
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.AugmentationStock:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                        case TypeMouvementStockDocInterne.DiminutionStock:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                        default:
+                            return TypeMouvement.Standard;
+                    }
+                default:
+                    return TypeMouvement.Standard;
+            }
+        }
+
+        /// <summary>
+        /// Returns the factor that converts one unit of unitePoids to grams. The factor is negated
+        /// for Externe and Interne provenance, the same sign rule as GetQuantiteEffective. Example:
+        /// KG on an Externe document gives -1000. An unlisted unit keeps the factor 1.
+        /// </summary>
+        internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
+        {
+            var signe = 1;
+            if (provenance == ProvenanceDocument.Externe ||
+                provenance == ProvenanceDocument.Interne)
+            {
+                signe = -1;
+            }
+
+            decimal valeur = 1;
+            switch (unitePoids)
+            {
+                case UnitePoids.Tonne:
+                    valeur = 1000000;
+                    break;
+                case UnitePoids.Quintal:
+                    valeur = 100000;
+                    break;
+                case UnitePoids.KG:
+                    valeur = 1000;
+                    break;
+                case UnitePoids.Gramme:
+                    valeur = 1;
+                    break;
+                case UnitePoids.MG:
+                    valeur = 0.001M;
+                    break;
+            }
+
+            return signe * valeur;
+        }
+
+        /// <summary>
+        /// Converts a weight in grams to the file's weight unit, using the inverse of the
+        /// ConvertToGrammes factors and never changing the sign. Example: 2500 with KG gives 2.5.
+        /// An unlisted unit leaves the value as it is.
+        /// </summary>
+        internal static decimal ConvertToPoidsUniteArticle(decimal? poidsNetFDocLigne, UnitePoids unitePoidsDossier)
+        {
+            decimal valeur = 1;
+            switch (unitePoidsDossier)
+            {
+                case UnitePoids.Tonne:
+                    valeur = 0.000001M;
+                    break;
+                case UnitePoids.Quintal:
+                    valeur = 0.00001M;
+                    break;
+                case UnitePoids.KG:
+                    valeur = 0.001M;
+                    break;
+                case UnitePoids.Gramme:
+                    valeur = 1;
+                    break;
+                case UnitePoids.MG:
+                    valeur = 1000;
+                    break;
+            }
+
+            // poidsNetFDocLigne must not be null, because .Value throws InvalidOperationException
+            // when it is.
+            return poidsNetFDocLigne.Value * valeur;
+        }
+
+        /// <summary>
+        /// Shipping costs come from the shipping method only on Devis, Commande,
+        /// PreparationBonLivraison and BonLivraison, and on a Facture of Standard provenance. Every
+        /// other type returns false.
+        /// </summary>
+        internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
+        {
+            switch (typeDocument)
+            {
+                case TypeDocument.Devis:
+                case TypeDocument.Commande:
+                case TypeDocument.PreparationBonLivraison:
+                case TypeDocument.BonLivraison:
+                    return true;
+                case TypeDocument.BonRetour:
+                case TypeDocument.Avoir:
+                    return false;
+                case TypeDocument.Facture:
+                    if (provenanceDocument != ProvenanceDocument.Standard)
+                    {
+                        return false;
+                    }
+
+                    return true;
+                default:
+                    return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,2315 @@
+namespace Veldevo.SageFramework.Dal._100C.Dto
+{
+    /// <summary>
+    /// One instance holds three parallel sets of fifty account strings: sales (Ven), purchases
+    /// (Ach) and stock (Sto). The two digits in each name are the category number from 01 to 50,
+    /// and that number is the same in all three sets, so CA_ComptaVen07, CA_ComptaAch07 and
+    /// CA_ComptaSto07 belong to the same category. The base class supplies IsInitializing and
+    /// OnPropertyChanged.
+    /// </summary>
+    internal class P_CATCOMPTA : Common.SageObjectV1
+    {
+		#region Fields
+		/// <summary>
+		/// Sales account per category, 01 to 50. Each field is null until it is set and again after
+		/// Initialize; null and the empty string are different values to the setter's comparison.
+		/// </summary>
+		private string ca_comptaven01;
+		private string ca_comptaven02;
+		private string ca_comptaven03;
+		private string ca_comptaven04;
+		private string ca_comptaven05;
+		private string ca_comptaven06;
+		private string ca_comptaven07;
+		private string ca_comptaven08;
+		private string ca_comptaven09;
+		private string ca_comptaven10;
+		private string ca_comptaven11;
+		private string ca_comptaven12;
+		private string ca_comptaven13;
+		private string ca_comptaven14;
+		private string ca_comptaven15;
+		private string ca_comptaven16;
+		private string ca_comptaven17;
+		private string ca_comptaven18;
+		private string ca_comptaven19;
+		private string ca_comptaven20;
+		private string ca_comptaven21;
+		private string ca_comptaven22;
+		private string ca_comptaven23;
+		private string ca_comptaven24;
+		private string ca_comptaven25;
+		private string ca_comptaven26;
+		private string ca_comptaven27;
+		private string ca_comptaven28;
+		private string ca_comptaven29;
+		private string ca_comptaven30;
+		private string ca_comptaven31;
+		private string ca_comptaven32;
+		private string ca_comptaven33;
+		private string ca_comptaven34;
+		private string ca_comptaven35;
+		private string ca_comptaven36;
+		private string ca_comptaven37;
+		private string ca_comptaven38;
+		private string ca_comptaven39;
+		private string ca_comptaven40;
+		private string ca_comptaven41;
+		private string ca_comptaven42;
+		private string ca_comptaven43;
+		private string ca_comptaven44;
+		private string ca_comptaven45;
+		private string ca_comptaven46;
+		private string ca_comptaven47;
+		private string ca_comptaven48;
+		private string ca_comptaven49;
+		private string ca_comptaven50;
+		/// <summary>
+		/// Purchase account per category, 01 to 50, with the same null rules as the sales fields.
+		/// </summary>
+		private string ca_comptaach01;
+		private string ca_comptaach02;
+		private string ca_comptaach03;
+		private string ca_comptaach04;
+		private string ca_comptaach05;
+		private string ca_comptaach06;
+		private string ca_comptaach07;
+		private string ca_comptaach08;
+		private string ca_comptaach09;
+		private string ca_comptaach10;
+		private string ca_comptaach11;
+		private string ca_comptaach12;
+		private string ca_comptaach13;
+		private string ca_comptaach14;
+		private string ca_comptaach15;
+		private string ca_comptaach16;
+		private string ca_comptaach17;
+		private string ca_comptaach18;
+		private string ca_comptaach19;
+		private string ca_comptaach20;
+		private string ca_comptaach21;
+		private string ca_comptaach22;
+		private string ca_comptaach23;
+		private string ca_comptaach24;
+		private string ca_comptaach25;
+		private string ca_comptaach26;
+		private string ca_comptaach27;
+		private string ca_comptaach28;
+		private string ca_comptaach29;
+		private string ca_comptaach30;
+		private string ca_comptaach31;
+		private string ca_comptaach32;
+		private string ca_comptaach33;
+		private string ca_comptaach34;
+		private string ca_comptaach35;
+		private string ca_comptaach36;
+		private string ca_comptaach37;
+		private string ca_comptaach38;
+		private string ca_comptaach39;
+		private string ca_comptaach40;
+		private string ca_comptaach41;
+		private string ca_comptaach42;
+		private string ca_comptaach43;
+		private string ca_comptaach44;
+		private string ca_comptaach45;
+		private string ca_comptaach46;
+		private string ca_comptaach47;
+		private string ca_comptaach48;
+		private string ca_comptaach49;
+		private string ca_comptaach50;
+		/// <summary>
+		/// Stock account per category, 01 to 50, with the same null rules as the sales fields.
+		/// </summary>
+		private string ca_comptasto01;
+		private string ca_comptasto02;
+		private string ca_comptasto03;
+		private string ca_comptasto04;
+		private string ca_comptasto05;
+		private string ca_comptasto06;
+		private string ca_comptasto07;
+		private string ca_comptasto08;
+		private string ca_comptasto09;
+		private string ca_comptasto10;
+		private string ca_comptasto11;
+		private string ca_comptasto12;
+		private string ca_comptasto13;
+		private string ca_comptasto14;
+		private string ca_comptasto15;
+		private string ca_comptasto16;
+		private string ca_comptasto17;
+		private string ca_comptasto18;
+		private string ca_comptasto19;
+		private string ca_comptasto20;
+		private string ca_comptasto21;
+		private string ca_comptasto22;
+		private string ca_comptasto23;
+		private string ca_comptasto24;
+		private string ca_comptasto25;
+		private string ca_comptasto26;
+		private string ca_comptasto27;
+		private string ca_comptasto28;
+		private string ca_comptasto29;
+		private string ca_comptasto30;
+		private string ca_comptasto31;
+		private string ca_comptasto32;
+		private string ca_comptasto33;
+		private string ca_comptasto34;
+		private string ca_comptasto35;
+		private string ca_comptasto36;
+		private string ca_comptasto37;
+		private string ca_comptasto38;
+		private string ca_comptasto39;
+		private string ca_comptasto40;
+		private string ca_comptasto41;
+		private string ca_comptasto42;
+		private string ca_comptasto43;
+		private string ca_comptasto44;
+		private string ca_comptasto45;
+		private string ca_comptasto46;
+		private string ca_comptasto47;
+		private string ca_comptasto48;
+		private string ca_comptasto49;
+		private string ca_comptasto50;
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// Each property follows the same pattern: the getter returns the field, and the setter
+		/// stores the value and raises a change named after the property itself. nameof keeps the
+		/// raised name in step if the property is renamed.
+		/// </summary>
+		public string CA_ComptaVen01
+		{
+			get => ca_comptaven01;
+			set
+			{
+				if (ca_comptaven01 != value || IsInitializing)
+				{
+					ca_comptaven01 = value;
+					// The notification is raised after the field is assigned, so a listener that
+					// reads the property back gets the new value.
+					OnPropertyChanged(nameof(CA_ComptaVen01));
+				}
+			}
+		}
+
+		public string CA_ComptaVen02
+		{
+			get => ca_comptaven02;
+			set
+			{
+				if (ca_comptaven02 != value || IsInitializing)
+				{
+					ca_comptaven02 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen02));
+				}
+			}
+		}
+
+		public string CA_ComptaVen03
+		{
+			get => ca_comptaven03;
+			set
+			{
+				if (ca_comptaven03 != value || IsInitializing)
+				{
+					ca_comptaven03 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen03));
+				}
+			}
+		}
+
+		public string CA_ComptaVen04
+		{
+			get => ca_comptaven04;
+			set
+			{
+				if (ca_comptaven04 != value || IsInitializing)
+				{
+					ca_comptaven04 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen04));
+				}
+			}
+		}
+
+		public string CA_ComptaVen05
+		{
+			get => ca_comptaven05;
+			set
+			{
+				if (ca_comptaven05 != value || IsInitializing)
+				{
+					ca_comptaven05 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen05));
+				}
+			}
+		}
+
+		public string CA_ComptaVen06
+		{
+			get => ca_comptaven06;
+			set
+			{
+				if (ca_comptaven06 != value || IsInitializing)
+				{
+					ca_comptaven06 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen06));
+				}
+			}
+		}
+
+		public string CA_ComptaVen07
+		{
+			get => ca_comptaven07;
+			set
+			{
+				if (ca_comptaven07 != value || IsInitializing)
+				{
+					ca_comptaven07 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen07));
+				}
+			}
+		}
+
+		public string CA_ComptaVen08
+		{
+			get => ca_comptaven08;
+			set
+			{
+				if (ca_comptaven08 != value || IsInitializing)
+				{
+					ca_comptaven08 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen08));
+				}
+			}
+		}
+
+		public string CA_ComptaVen09
+		{
+			get => ca_comptaven09;
+			set
+			{
+				if (ca_comptaven09 != value || IsInitializing)
+				{
+					ca_comptaven09 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen09));
+				}
+			}
+		}
+
+		public string CA_ComptaVen10
+		{
+			get => ca_comptaven10;
+			set
+			{
+				if (ca_comptaven10 != value || IsInitializing)
+				{
+					ca_comptaven10 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen10));
+				}
+			}
+		}
+
+		public string CA_ComptaVen11
+		{
+			get => ca_comptaven11;
+			set
+			{
+				if (ca_comptaven11 != value || IsInitializing)
+				{
+					ca_comptaven11 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen11));
+				}
+			}
+		}
+
+		public string CA_ComptaVen12
+		{
+			get => ca_comptaven12;
+			set
+			{
+				if (ca_comptaven12 != value || IsInitializing)
+				{
+					ca_comptaven12 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen12));
+				}
+			}
+		}
+
+		public string CA_ComptaVen13
+		{
+			get => ca_comptaven13;
+			set
+			{
+				if (ca_comptaven13 != value || IsInitializing)
+				{
+					ca_comptaven13 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen13));
+				}
+			}
+		}
+
+		public string CA_ComptaVen14
+		{
+			get => ca_comptaven14;
+			set
+			{
+				if (ca_comptaven14 != value || IsInitializing)
+				{
+					ca_comptaven14 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen14));
+				}
+			}
+		}
+
+		public string CA_ComptaVen15
+		{
+			get => ca_comptaven15;
+			set
+			{
+				if (ca_comptaven15 != value || IsInitializing)
+				{
+					ca_comptaven15 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen15));
+				}
+			}
+		}
+
+		public string CA_ComptaVen16
+		{
+			get => ca_comptaven16;
+			set
+			{
+				if (ca_comptaven16 != value || IsInitializing)
+				{
+					ca_comptaven16 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen16));
+				}
+			}
+		}
+
+		public string CA_ComptaVen17
+		{
+			get => ca_comptaven17;
+			set
+			{
+				if (ca_comptaven17 != value || IsInitializing)
+				{
+					ca_comptaven17 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen17));
+				}
+			}
+		}
+
+		public string CA_ComptaVen18
+		{
+			get => ca_comptaven18;
+			set
+			{
+				if (ca_comptaven18 != value || IsInitializing)
+				{
+					ca_comptaven18 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen18));
+				}
+			}
+		}
+
+		public string CA_ComptaVen19
+		{
+			get => ca_comptaven19;
+			set
+			{
+				if (ca_comptaven19 != value || IsInitializing)
+				{
+					ca_comptaven19 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen19));
+				}
+			}
+		}
+
+		public string CA_ComptaVen20
+		{
+			get => ca_comptaven20;
+			set
+			{
+				if (ca_comptaven20 != value || IsInitializing)
+				{
+					ca_comptaven20 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen20));
+				}
+			}
+		}
+
+		public string CA_ComptaVen21
+		{
+			get => ca_comptaven21;
+			set
+			{
+				if (ca_comptaven21 != value || IsInitializing)
+				{
+					ca_comptaven21 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen21));
+				}
+			}
+		}
+
+		public string CA_ComptaVen22
+		{
+			get => ca_comptaven22;
+			set
+			{
+				if (ca_comptaven22 != value || IsInitializing)
+				{
+					ca_comptaven22 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen22));
+				}
+			}
+		}
+
+		public string CA_ComptaVen23
+		{
+			get => ca_comptaven23;
+			set
+			{
+				if (ca_comptaven23 != value || IsInitializing)
+				{
+					ca_comptaven23 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen23));
+				}
+			}
+		}
+
+		public string CA_ComptaVen24
+		{
+			get => ca_comptaven24;
+			set
+			{
+				if (ca_comptaven24 != value || IsInitializing)
+				{
+					ca_comptaven24 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen24));
+				}
+			}
+		}
+
+		public string CA_ComptaVen25
+		{
+			get => ca_comptaven25;
+			set
+			{
+				if (ca_comptaven25 != value || IsInitializing)
+				{
+					ca_comptaven25 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen25));
+				}
+			}
+		}
+
+		public string CA_ComptaVen26
+		{
+			get => ca_comptaven26;
+			set
+			{
+				if (ca_comptaven26 != value || IsInitializing)
+				{
+					ca_comptaven26 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen26));
+				}
+			}
+		}
+
+		public string CA_ComptaVen27
+		{
+			get => ca_comptaven27;
+			set
+			{
+				if (ca_comptaven27 != value || IsInitializing)
+				{
+					ca_comptaven27 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen27));
+				}
+			}
+		}
+
+		public string CA_ComptaVen28
+		{
+			get => ca_comptaven28;
+			set
+			{
+				if (ca_comptaven28 != value || IsInitializing)
+				{
+					ca_comptaven28 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen28));
+				}
+			}
+		}
+
+		public string CA_ComptaVen29
+		{
+			get => ca_comptaven29;
+			set
+			{
+				if (ca_comptaven29 != value || IsInitializing)
+				{
+					ca_comptaven29 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen29));
+				}
+			}
+		}
+
+		public string CA_ComptaVen30
+		{
+			get => ca_comptaven30;
+			set
+			{
+				if (ca_comptaven30 != value || IsInitializing)
+				{
+					ca_comptaven30 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen30));
+				}
+			}
+		}
+
+		public string CA_ComptaVen31
+		{
+			get => ca_comptaven31;
+			set
+			{
+				if (ca_comptaven31 != value || IsInitializing)
+				{
+					ca_comptaven31 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen31));
+				}
+			}
+		}
+
+		public string CA_ComptaVen32
+		{
+			get => ca_comptaven32;
+			set
+			{
+				if (ca_comptaven32 != value || IsInitializing)
+				{
+					ca_comptaven32 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen32));
+				}
+			}
+		}
+
+		public string CA_ComptaVen33
+		{
+			get => ca_comptaven33;
+			set
+			{
+				if (ca_comptaven33 != value || IsInitializing)
+				{
+					ca_comptaven33 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen33));
+				}
+			}
+		}
+
+		public string CA_ComptaVen34
+		{
+			get => ca_comptaven34;
+			set
+			{
+				if (ca_comptaven34 != value || IsInitializing)
+				{
+					ca_comptaven34 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen34));
+				}
+			}
+		}
+
+		public string CA_ComptaVen35
+		{
+			get => ca_comptaven35;
+			set
+			{
+				if (ca_comptaven35 != value || IsInitializing)
+				{
+					ca_comptaven35 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen35));
+				}
+			}
+		}
+
+		public string CA_ComptaVen36
+		{
+			get => ca_comptaven36;
+			set
+			{
+				if (ca_comptaven36 != value || IsInitializing)
+				{
+					ca_comptaven36 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen36));
+				}
+			}
+		}
+
+		public string CA_ComptaVen37
+		{
+			get => ca_comptaven37;
+			set
+			{
+				if (ca_comptaven37 != value || IsInitializing)
+				{
+					ca_comptaven37 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen37));
+				}
+			}
+		}
+
+		public string CA_ComptaVen38
+		{
+			get => ca_comptaven38;
+			set
+			{
+				if (ca_comptaven38 != value || IsInitializing)
+				{
+					ca_comptaven38 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen38));
+				}
+			}
+		}
+
+		public string CA_ComptaVen39
+		{
+			get => ca_comptaven39;
+			set
+			{
+				if (ca_comptaven39 != value || IsInitializing)
+				{
+					ca_comptaven39 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen39));
+				}
+			}
+		}
+
+		public string CA_ComptaVen40
+		{
+			get => ca_comptaven40;
+			set
+			{
+				if (ca_comptaven40 != value || IsInitializing)
+				{
+					ca_comptaven40 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen40));
+				}
+			}
+		}
+
+		public string CA_ComptaVen41
+		{
+			get => ca_comptaven41;
+			set
+			{
+				if (ca_comptaven41 != value || IsInitializing)
+				{
+					ca_comptaven41 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen41));
+				}
+			}
+		}
+
+		public string CA_ComptaVen42
+		{
+			get => ca_comptaven42;
+			set
+			{
+				if (ca_comptaven42 != value || IsInitializing)
+				{
+					ca_comptaven42 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen42));
+				}
+			}
+		}
+
+		public string CA_ComptaVen43
+		{
+			get => ca_comptaven43;
+			set
+			{
+				if (ca_comptaven43 != value || IsInitializing)
+				{
+					ca_comptaven43 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen43));
+				}
+			}
+		}
+
+		public string CA_ComptaVen44
+		{
+			get => ca_comptaven44;
+			set
+			{
+				if (ca_comptaven44 != value || IsInitializing)
+				{
+					ca_comptaven44 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen44));
+				}
+			}
+		}
+
+		public string CA_ComptaVen45
+		{
+			get => ca_comptaven45;
+			set
+			{
+				if (ca_comptaven45 != value || IsInitializing)
+				{
+					ca_comptaven45 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen45));
+				}
+			}
+		}
+
+		public string CA_ComptaVen46
+		{
+			get => ca_comptaven46;
+			set
+			{
+				if (ca_comptaven46 != value || IsInitializing)
+				{
+					ca_comptaven46 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen46));
+				}
+			}
+		}
+
+		public string CA_ComptaVen47
+		{
+			get => ca_comptaven47;
+			set
+			{
+				if (ca_comptaven47 != value || IsInitializing)
+				{
+					ca_comptaven47 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen47));
+				}
+			}
+		}
+
+		public string CA_ComptaVen48
+		{
+			get => ca_comptaven48;
+			set
+			{
+				if (ca_comptaven48 != value || IsInitializing)
+				{
+					ca_comptaven48 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen48));
+				}
+			}
+		}
+
+		public string CA_ComptaVen49
+		{
+			get => ca_comptaven49;
+			set
+			{
+				if (ca_comptaven49 != value || IsInitializing)
+				{
+					ca_comptaven49 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen49));
+				}
+			}
+		}
+
+		public string CA_ComptaVen50
+		{
+			get => ca_comptaven50;
+			set
+			{
+				if (ca_comptaven50 != value || IsInitializing)
+				{
+					ca_comptaven50 = value;
+					OnPropertyChanged(nameof(CA_ComptaVen50));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Purchase accounts follow the same setter rule as the sales accounts, including the
+		/// forced notification while IsInitializing is true.
+		/// </summary>
+		public string CA_ComptaAch01
+		{
+			get => ca_comptaach01;
+			set
+			{
+				if (ca_comptaach01 != value || IsInitializing)
+				{
+					ca_comptaach01 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch01));
+				}
+			}
+		}
+
+		public string CA_ComptaAch02
+		{
+			get => ca_comptaach02;
+			set
+			{
+				if (ca_comptaach02 != value || IsInitializing)
+				{
+					ca_comptaach02 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch02));
+				}
+			}
+		}
+
+		public string CA_ComptaAch03
+		{
+			get => ca_comptaach03;
+			set
+			{
+				if (ca_comptaach03 != value || IsInitializing)
+				{
+					ca_comptaach03 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch03));
+				}
+			}
+		}
+
+		public string CA_ComptaAch04
+		{
+			get => ca_comptaach04;
+			set
+			{
+				if (ca_comptaach04 != value || IsInitializing)
+				{
+					ca_comptaach04 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch04));
+				}
+			}
+		}
+
+		public string CA_ComptaAch05
+		{
+			get => ca_comptaach05;
+			set
+			{
+				if (ca_comptaach05 != value || IsInitializing)
+				{
+					ca_comptaach05 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch05));
+				}
+			}
+		}
+
+		public string CA_ComptaAch06
+		{
+			get => ca_comptaach06;
+			set
+			{
+				if (ca_comptaach06 != value || IsInitializing)
+				{
+					ca_comptaach06 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch06));
+				}
+			}
+		}
+
+		public string CA_ComptaAch07
+		{
+			get => ca_comptaach07;
+			set
+			{
+				if (ca_comptaach07 != value || IsInitializing)
+				{
+					ca_comptaach07 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch07));
+				}
+			}
+		}
+
+		public string CA_ComptaAch08
+		{
+			get => ca_comptaach08;
+			set
+			{
+				if (ca_comptaach08 != value || IsInitializing)
+				{
+					ca_comptaach08 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch08));
+				}
+			}
+		}
+
+		public string CA_ComptaAch09
+		{
+			get => ca_comptaach09;
+			set
+			{
+				if (ca_comptaach09 != value || IsInitializing)
+				{
+					ca_comptaach09 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch09));
+				}
+			}
+		}
+
+		public string CA_ComptaAch10
+		{
+			get => ca_comptaach10;
+			set
+			{
+				if (ca_comptaach10 != value || IsInitializing)
+				{
+					ca_comptaach10 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch10));
+				}
+			}
+		}
+
+		public string CA_ComptaAch11
+		{
+			get => ca_comptaach11;
+			set
+			{
+				if (ca_comptaach11 != value || IsInitializing)
+				{
+					ca_comptaach11 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch11));
+				}
+			}
+		}
+
+		public string CA_ComptaAch12
+		{
+			get => ca_comptaach12;
+			set
+			{
+				if (ca_comptaach12 != value || IsInitializing)
+				{
+					ca_comptaach12 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch12));
+				}
+			}
+		}
+
+		public string CA_ComptaAch13
+		{
+			get => ca_comptaach13;
+			set
+			{
+				if (ca_comptaach13 != value || IsInitializing)
+				{
+					ca_comptaach13 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch13));
+				}
+			}
+		}
+
+		public string CA_ComptaAch14
+		{
+			get => ca_comptaach14;
+			set
+			{
+				if (ca_comptaach14 != value || IsInitializing)
+				{
+					ca_comptaach14 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch14));
+				}
+			}
+		}
+
+		public string CA_ComptaAch15
+		{
+			get => ca_comptaach15;
+			set
+			{
+				if (ca_comptaach15 != value || IsInitializing)
+				{
+					ca_comptaach15 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch15));
+				}
+			}
+		}
+
+		public string CA_ComptaAch16
+		{
+			get => ca_comptaach16;
+			set
+			{
+				if (ca_comptaach16 != value || IsInitializing)
+				{
+					ca_comptaach16 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch16));
+				}
+			}
+		}
+
+		public string CA_ComptaAch17
+		{
+			get => ca_comptaach17;
+			set
+			{
+				if (ca_comptaach17 != value || IsInitializing)
+				{
+					ca_comptaach17 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch17));
+				}
+			}
+		}
+
+		public string CA_ComptaAch18
+		{
+			get => ca_comptaach18;
+			set
+			{
+				if (ca_comptaach18 != value || IsInitializing)
+				{
+					ca_comptaach18 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch18));
+				}
+			}
+		}
+
+		public string CA_ComptaAch19
+		{
+			get => ca_comptaach19;
+			set
+			{
+				if (ca_comptaach19 != value || IsInitializing)
+				{
+					ca_comptaach19 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch19));
+				}
+			}
+		}
+
+		public string CA_ComptaAch20
+		{
+			get => ca_comptaach20;
+			set
+			{
+				if (ca_comptaach20 != value || IsInitializing)
+				{
+					ca_comptaach20 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch20));
+				}
+			}
+		}
+
+		public string CA_ComptaAch21
+		{
+			get => ca_comptaach21;
+			set
+			{
+				if (ca_comptaach21 != value || IsInitializing)
+				{
+					ca_comptaach21 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch21));
+				}
+			}
+		}
+
+		public string CA_ComptaAch22
+		{
+			get => ca_comptaach22;
+			set
+			{
+				if (ca_comptaach22 != value || IsInitializing)
+				{
+					ca_comptaach22 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch22));
+				}
+			}
+		}
+
+		public string CA_ComptaAch23
+		{
+			get => ca_comptaach23;
+			set
+			{
+				if (ca_comptaach23 != value || IsInitializing)
+				{
+					ca_comptaach23 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch23));
+				}
+			}
+		}
+
+		public string CA_ComptaAch24
+		{
+			get => ca_comptaach24;
+			set
+			{
+				if (ca_comptaach24 != value || IsInitializing)
+				{
+					ca_comptaach24 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch24));
+				}
+			}
+		}
+
+		public string CA_ComptaAch25
+		{
+			get => ca_comptaach25;
+			set
+			{
+				if (ca_comptaach25 != value || IsInitializing)
+				{
+					ca_comptaach25 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch25));
+				}
+			}
+		}
+
+		public string CA_ComptaAch26
+		{
+			get => ca_comptaach26;
+			set
+			{
+				if (ca_comptaach26 != value || IsInitializing)
+				{
+					ca_comptaach26 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch26));
+				}
+			}
+		}
+
+		public string CA_ComptaAch27
+		{
+			get => ca_comptaach27;
+			set
+			{
+				if (ca_comptaach27 != value || IsInitializing)
+				{
+					ca_comptaach27 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch27));
+				}
+			}
+		}
+
+		public string CA_ComptaAch28
+		{
+			get => ca_comptaach28;
+			set
+			{
+				if (ca_comptaach28 != value || IsInitializing)
+				{
+					ca_comptaach28 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch28));
+				}
+			}
+		}
+
+		public string CA_ComptaAch29
+		{
+			get => ca_comptaach29;
+			set
+			{
+				if (ca_comptaach29 != value || IsInitializing)
+				{
+					ca_comptaach29 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch29));
+				}
+			}
+		}
+
+		public string CA_ComptaAch30
+		{
+			get => ca_comptaach30;
+			set
+			{
+				if (ca_comptaach30 != value || IsInitializing)
+				{
+					ca_comptaach30 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch30));
+				}
+			}
+		}
+
+		public string CA_ComptaAch31
+		{
+			get => ca_comptaach31;
+			set
+			{
+				if (ca_comptaach31 != value || IsInitializing)
+				{
+					ca_comptaach31 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch31));
+				}
+			}
+		}
+
+		public string CA_ComptaAch32
+		{
+			get => ca_comptaach32;
+			set
+			{
+				if (ca_comptaach32 != value || IsInitializing)
+				{
+					ca_comptaach32 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch32));
+				}
+			}
+		}
+
+		public string CA_ComptaAch33
+		{
+			get => ca_comptaach33;
+			set
+			{
+				if (ca_comptaach33 != value || IsInitializing)
+				{
+					ca_comptaach33 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch33));
+				}
+			}
+		}
+
+		public string CA_ComptaAch34
+		{
+			get => ca_comptaach34;
+			set
+			{
+				if (ca_comptaach34 != value || IsInitializing)
+				{
+					ca_comptaach34 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch34));
+				}
+			}
+		}
+
+		public string CA_ComptaAch35
+		{
+			get => ca_comptaach35;
+			set
+			{
+				if (ca_comptaach35 != value || IsInitializing)
+				{
+					ca_comptaach35 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch35));
+				}
+			}
+		}
+
+		public string CA_ComptaAch36
+		{
+			get => ca_comptaach36;
+			set
+			{
+				if (ca_comptaach36 != value || IsInitializing)
+				{
+					ca_comptaach36 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch36));
+				}
+			}
+		}
+
+		public string CA_ComptaAch37
+		{
+			get => ca_comptaach37;
+			set
+			{
+				if (ca_comptaach37 != value || IsInitializing)
+				{
+					ca_comptaach37 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch37));
+				}
+			}
+		}
+
+		public string CA_ComptaAch38
+		{
+			get => ca_comptaach38;
+			set
+			{
+				if (ca_comptaach38 != value || IsInitializing)
+				{
+					ca_comptaach38 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch38));
+				}
+			}
+		}
+
+		public string CA_ComptaAch39
+		{
+			get => ca_comptaach39;
+			set
+			{
+				if (ca_comptaach39 != value || IsInitializing)
+				{
+					ca_comptaach39 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch39));
+				}
+			}
+		}
+
+		public string CA_ComptaAch40
+		{
+			get => ca_comptaach40;
+			set
+			{
+				if (ca_comptaach40 != value || IsInitializing)
+				{
+					ca_comptaach40 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch40));
+				}
+			}
+		}
+
+		public string CA_ComptaAch41
+		{
+			get => ca_comptaach41;
+			set
+			{
+				if (ca_comptaach41 != value || IsInitializing)
+				{
+					ca_comptaach41 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch41));
+				}
+			}
+		}
+
+		public string CA_ComptaAch42
+		{
+			get => ca_comptaach42;
+			set
+			{
+				if (ca_comptaach42 != value || IsInitializing)
+				{
+					ca_comptaach42 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch42));
+				}
+			}
+		}
+
+		public string CA_ComptaAch43
+		{
+			get => ca_comptaach43;
+			set
+			{
+				if (ca_comptaach43 != value || IsInitializing)
+				{
+					ca_comptaach43 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch43));
+				}
+			}
+		}
+
+		public string CA_ComptaAch44
+		{
+			get => ca_comptaach44;
+			set
+			{
+				if (ca_comptaach44 != value || IsInitializing)
+				{
+					ca_comptaach44 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch44));
+				}
+			}
+		}
+
+		public string CA_ComptaAch45
+		{
+			get => ca_comptaach45;
+			set
+			{
+				if (ca_comptaach45 != value || IsInitializing)
+				{
+					ca_comptaach45 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch45));
+				}
+			}
+		}
+
+		public string CA_ComptaAch46
+		{
+			get => ca_comptaach46;
+			set
+			{
+				if (ca_comptaach46 != value || IsInitializing)
+				{
+					ca_comptaach46 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch46));
+				}
+			}
+		}
+
+		public string CA_ComptaAch47
+		{
+			get => ca_comptaach47;
+			set
+			{
+				if (ca_comptaach47 != value || IsInitializing)
+				{
+					ca_comptaach47 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch47));
+				}
+			}
+		}
+
+		public string CA_ComptaAch48
+		{
+			get => ca_comptaach48;
+			set
+			{
+				if (ca_comptaach48 != value || IsInitializing)
+				{
+					ca_comptaach48 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch48));
+				}
+			}
+		}
+
+		public string CA_ComptaAch49
+		{
+			get => ca_comptaach49;
+			set
+			{
+				if (ca_comptaach49 != value || IsInitializing)
+				{
+					ca_comptaach49 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch49));
+				}
+			}
+		}
+
+		public string CA_ComptaAch50
+		{
+			get => ca_comptaach50;
+			set
+			{
+				if (ca_comptaach50 != value || IsInitializing)
+				{
+					ca_comptaach50 = value;
+					OnPropertyChanged(nameof(CA_ComptaAch50));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Stock accounts follow the same setter rule as the sales accounts, including the forced
+		/// notification while IsInitializing is true.
+		/// </summary>
+		public string CA_ComptaSto01
+		{
+			get => ca_comptasto01;
+			set
+			{
+				if (ca_comptasto01 != value || IsInitializing)
+				{
+					ca_comptasto01 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto01));
+				}
+			}
+		}
+
+		public string CA_ComptaSto02
+		{
+			get => ca_comptasto02;
+			set
+			{
+				if (ca_comptasto02 != value || IsInitializing)
+				{
+					ca_comptasto02 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto02));
+				}
+			}
+		}
+
+		public string CA_ComptaSto03
+		{
+			get => ca_comptasto03;
+			set
+			{
+				if (ca_comptasto03 != value || IsInitializing)
+				{
+					ca_comptasto03 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto03));
+				}
+			}
+		}
+
+		public string CA_ComptaSto04
+		{
+			get => ca_comptasto04;
+			set
+			{
+				if (ca_comptasto04 != value || IsInitializing)
+				{
+					ca_comptasto04 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto04));
+				}
+			}
+		}
+
+		public string CA_ComptaSto05
+		{
+			get => ca_comptasto05;
+			set
+			{
+				if (ca_comptasto05 != value || IsInitializing)
+				{
+					ca_comptasto05 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto05));
+				}
+			}
+		}
+
+		public string CA_ComptaSto06
+		{
+			get => ca_comptasto06;
+			set
+			{
+				if (ca_comptasto06 != value || IsInitializing)
+				{
+					ca_comptasto06 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto06));
+				}
+			}
+		}
+
+		public string CA_ComptaSto07
+		{
+			get => ca_comptasto07;
+			set
+			{
+				if (ca_comptasto07 != value || IsInitializing)
+				{
+					ca_comptasto07 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto07));
+				}
+			}
+		}
+
+		public string CA_ComptaSto08
+		{
+			get => ca_comptasto08;
+			set
+			{
+				if (ca_comptasto08 != value || IsInitializing)
+				{
+					ca_comptasto08 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto08));
+				}
+			}
+		}
+
+		public string CA_ComptaSto09
+		{
+			get => ca_comptasto09;
+			set
+			{
+				if (ca_comptasto09 != value || IsInitializing)
+				{
+					ca_comptasto09 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto09));
+				}
+			}
+		}
+
+		public string CA_ComptaSto10
+		{
+			get => ca_comptasto10;
+			set
+			{
+				if (ca_comptasto10 != value || IsInitializing)
+				{
+					ca_comptasto10 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto10));
+				}
+			}
+		}
+
+		public string CA_ComptaSto11
+		{
+			get => ca_comptasto11;
+			set
+			{
+				if (ca_comptasto11 != value || IsInitializing)
+				{
+					ca_comptasto11 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto11));
+				}
+			}
+		}
+
+		public string CA_ComptaSto12
+		{
+			get => ca_comptasto12;
+			set
+			{
+				if (ca_comptasto12 != value || IsInitializing)
+				{
+					ca_comptasto12 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto12));
+				}
+			}
+		}
+
+		public string CA_ComptaSto13
+		{
+			get => ca_comptasto13;
+			set
+			{
+				if (ca_comptasto13 != value || IsInitializing)
+				{
+					ca_comptasto13 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto13));
+				}
+			}
+		}
+
+		public string CA_ComptaSto14
+		{
+			get => ca_comptasto14;
+			set
+			{
+				if (ca_comptasto14 != value || IsInitializing)
+				{
+					ca_comptasto14 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto14));
+				}
+			}
+		}
+
+		public string CA_ComptaSto15
+		{
+			get => ca_comptasto15;
+			set
+			{
+				if (ca_comptasto15 != value || IsInitializing)
+				{
+					ca_comptasto15 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto15));
+				}
+			}
+		}
+
+		public string CA_ComptaSto16
+		{
+			get => ca_comptasto16;
+			set
+			{
+				if (ca_comptasto16 != value || IsInitializing)
+				{
+					ca_comptasto16 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto16));
+				}
+			}
+		}
+
+		public string CA_ComptaSto17
+		{
+			get => ca_comptasto17;
+			set
+			{
+				if (ca_comptasto17 != value || IsInitializing)
+				{
+					ca_comptasto17 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto17));
+				}
+			}
+		}
+
+		public string CA_ComptaSto18
+		{
+			get => ca_comptasto18;
+			set
+			{
+				if (ca_comptasto18 != value || IsInitializing)
+				{
+					ca_comptasto18 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto18));
+				}
+			}
+		}
+
+		public string CA_ComptaSto19
+		{
+			get => ca_comptasto19;
+			set
+			{
+				if (ca_comptasto19 != value || IsInitializing)
+				{
+					ca_comptasto19 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto19));
+				}
+			}
+		}
+
+		public string CA_ComptaSto20
+		{
+			get => ca_comptasto20;
+			set
+			{
+				if (ca_comptasto20 != value || IsInitializing)
+				{
+					ca_comptasto20 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto20));
+				}
+			}
+		}
+
+		public string CA_ComptaSto21
+		{
+			get => ca_comptasto21;
+			set
+			{
+				if (ca_comptasto21 != value || IsInitializing)
+				{
+					ca_comptasto21 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto21));
+				}
+			}
+		}
+
+		public string CA_ComptaSto22
+		{
+			get => ca_comptasto22;
+			set
+			{
+				if (ca_comptasto22 != value || IsInitializing)
+				{
+					ca_comptasto22 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto22));
+				}
+			}
+		}
+
+		public string CA_ComptaSto23
+		{
+			get => ca_comptasto23;
+			set
+			{
+				if (ca_comptasto23 != value || IsInitializing)
+				{
+					ca_comptasto23 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto23));
+				}
+			}
+		}
+
+		public string CA_ComptaSto24
+		{
+			get => ca_comptasto24;
+			set
+			{
+				if (ca_comptasto24 != value || IsInitializing)
+				{
+					ca_comptasto24 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto24));
+				}
+			}
+		}
+
+		public string CA_ComptaSto25
+		{
+			get => ca_comptasto25;
+			set
+			{
+				if (ca_comptasto25 != value || IsInitializing)
+				{
+					ca_comptasto25 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto25));
+				}
+			}
+		}
+
+		public string CA_ComptaSto26
+		{
+			get => ca_comptasto26;
+			set
+			{
+				if (ca_comptasto26 != value || IsInitializing)
+				{
+					ca_comptasto26 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto26));
+				}
+			}
+		}
+
+		public string CA_ComptaSto27
+		{
+			get => ca_comptasto27;
+			set
+			{
+				if (ca_comptasto27 != value || IsInitializing)
+				{
+					ca_comptasto27 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto27));
+				}
+			}
+		}
+
+		public string CA_ComptaSto28
+		{
+			get => ca_comptasto28;
+			set
+			{
+				if (ca_comptasto28 != value || IsInitializing)
+				{
+					ca_comptasto28 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto28));
+				}
+			}
+		}
+
+		public string CA_ComptaSto29
+		{
+			get => ca_comptasto29;
+			set
+			{
+				if (ca_comptasto29 != value || IsInitializing)
+				{
+					ca_comptasto29 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto29));
+				}
+			}
+		}
+
+		public string CA_ComptaSto30
+		{
+			get => ca_comptasto30;
+			set
+			{
+				if (ca_comptasto30 != value || IsInitializing)
+				{
+					ca_comptasto30 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto30));
+				}
+			}
+		}
+
+		public string CA_ComptaSto31
+		{
+			get => ca_comptasto31;
+			set
+			{
+				if (ca_comptasto31 != value || IsInitializing)
+				{
+					ca_comptasto31 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto31));
+				}
+			}
+		}
+
+		public string CA_ComptaSto32
+		{
+			get => ca_comptasto32;
+			set
+			{
+				if (ca_comptasto32 != value || IsInitializing)
+				{
+					ca_comptasto32 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto32));
+				}
+			}
+		}
+
+		public string CA_ComptaSto33
+		{
+			get => ca_comptasto33;
+			set
+			{
+				if (ca_comptasto33 != value || IsInitializing)
+				{
+					ca_comptasto33 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto33));
+				}
+			}
+		}
+
+		public string CA_ComptaSto34
+		{
+			get => ca_comptasto34;
+			set
+			{
+				if (ca_comptasto34 != value || IsInitializing)
+				{
+					ca_comptasto34 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto34));
+				}
+			}
+		}
+
+		public string CA_ComptaSto35
+		{
+			get => ca_comptasto35;
+			set
+			{
+				if (ca_comptasto35 != value || IsInitializing)
+				{
+					ca_comptasto35 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto35));
+				}
+			}
+		}
+
+		public string CA_ComptaSto36
+		{
+			get => ca_comptasto36;
+			set
+			{
+				if (ca_comptasto36 != value || IsInitializing)
+				{
+					ca_comptasto36 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto36));
+				}
+			}
+		}
+
+		public string CA_ComptaSto37
+		{
+			get => ca_comptasto37;
+			set
+			{
+				if (ca_comptasto37 != value || IsInitializing)
+				{
+					ca_comptasto37 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto37));
+				}
+			}
+		}
+
+		public string CA_ComptaSto38
+		{
+			get => ca_comptasto38;
+			set
+			{
+				if (ca_comptasto38 != value || IsInitializing)
+				{
+					ca_comptasto38 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto38));
+				}
+			}
+		}
+
+		public string CA_ComptaSto39
+		{
+			get => ca_comptasto39;
+			set
+			{
+				if (ca_comptasto39 != value || IsInitializing)
+				{
+					ca_comptasto39 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto39));
+				}
+			}
+		}
+
+		public string CA_ComptaSto40
+		{
+			get => ca_comptasto40;
+			set
+			{
+				if (ca_comptasto40 != value || IsInitializing)
+				{
+					ca_comptasto40 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto40));
+				}
+			}
+		}
+
+		public string CA_ComptaSto41
+		{
+			get => ca_comptasto41;
+			set
+			{
+				if (ca_comptasto41 != value || IsInitializing)
+				{
+					ca_comptasto41 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto41));
+				}
+			}
+		}
+
+		public string CA_ComptaSto42
+		{
+			get => ca_comptasto42;
+			set
+			{
+				if (ca_comptasto42 != value || IsInitializing)
+				{
+					ca_comptasto42 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto42));
+				}
+			}
+		}
+
+		public string CA_ComptaSto43
+		{
+			get => ca_comptasto43;
+			set
+			{
+				if (ca_comptasto43 != value || IsInitializing)
+				{
+					ca_comptasto43 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto43));
+				}
+			}
+		}
+
+		public string CA_ComptaSto44
+		{
+			get => ca_comptasto44;
+			set
+			{
+				if (ca_comptasto44 != value || IsInitializing)
+				{
+					ca_comptasto44 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto44));
+				}
+			}
+		}
+
+		public string CA_ComptaSto45
+		{
+			get => ca_comptasto45;
+			set
+			{
+				if (ca_comptasto45 != value || IsInitializing)
+				{
+					ca_comptasto45 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto45));
+				}
+			}
+		}
+
+		public string CA_ComptaSto46
+		{
+			get => ca_comptasto46;
+			set
+			{
+				if (ca_comptasto46 != value || IsInitializing)
+				{
+					ca_comptasto46 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto46));
+				}
+			}
+		}
+
+		public string CA_ComptaSto47
+		{
+			get => ca_comptasto47;
+			set
+			{
+				if (ca_comptasto47 != value || IsInitializing)
+				{
+					ca_comptasto47 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto47));
+				}
+			}
+		}
+
+		public string CA_ComptaSto48
+		{
+			get => ca_comptasto48;
+			set
+			{
+				if (ca_comptasto48 != value || IsInitializing)
+				{
+					ca_comptasto48 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto48));
+				}
+			}
+		}
+
+		public string CA_ComptaSto49
+		{
+			get => ca_comptasto49;
+			set
+			{
+				if (ca_comptasto49 != value || IsInitializing)
+				{
+					ca_comptasto49 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto49));
+				}
+			}
+		}
+
+		public string CA_ComptaSto50
+		{
+			get => ca_comptasto50;
+			set
+			{
+				if (ca_comptasto50 != value || IsInitializing)
+				{
+					ca_comptasto50 = value;
+					OnPropertyChanged(nameof(CA_ComptaSto50));
+				}
+			}
+		}
+		#endregion
+
+		#region Methods
+		/// <summary>
+		/// Resets every sales, purchase and stock account of all fifty categories to null by going
+		/// through the public setters rather than the fields. Because of that, each property that
+		/// was not already null raises OnPropertyChanged, and if IsInitializing is true all one
+		/// hundred and fifty raise it. A new account property must be added here as well, or it
+		/// keeps its old value after a reset.
+		/// </summary>
+		public override void Initialize()
+		{
+			// The order is sales accounts 01 to 50, then purchase accounts 01 to 50, then stock
+			// accounts 01 to 50. Listeners that react to each notification see the object half
+			// reset until the last line runs.
+			CA_ComptaVen01 = null;
+			CA_ComptaVen02 = null;
+			CA_ComptaVen03 = null;
+			CA_ComptaVen04 = null;
+			CA_ComptaVen05 = null;
+			CA_ComptaVen06 = null;
+			CA_ComptaVen07 = null;
+			CA_ComptaVen08 = null;
+			CA_ComptaVen09 = null;
+			CA_ComptaVen10 = null;
+			CA_ComptaVen11 = null;
+			CA_ComptaVen12 = null;
+			CA_ComptaVen13 = null;
+			CA_ComptaVen14 = null;
+			CA_ComptaVen15 = null;
+			CA_ComptaVen16 = null;
+			CA_ComptaVen17 = null;
+			CA_ComptaVen18 = null;
+			CA_ComptaVen19 = null;
+			CA_ComptaVen20 = null;
+			CA_ComptaVen21 = null;
+			CA_ComptaVen22 = null;
+			CA_ComptaVen23 = null;
+			CA_ComptaVen24 = null;
+			CA_ComptaVen25 = null;
+			CA_ComptaVen26 = null;
+			CA_ComptaVen27 = null;
+			CA_ComptaVen28 = null;
+			CA_ComptaVen29 = null;
+			CA_ComptaVen30 = null;
+			CA_ComptaVen31 = null;
+			CA_ComptaVen32 = null;
+			CA_ComptaVen33 = null;
+			CA_ComptaVen34 = null;
+			CA_ComptaVen35 = null;
+			CA_ComptaVen36 = null;
+			CA_ComptaVen37 = null;
+			CA_ComptaVen38 = null;
+			CA_ComptaVen39 = null;
+			CA_ComptaVen40 = null;
+			CA_ComptaVen41 = null;
+			CA_ComptaVen42 = null;
+			CA_ComptaVen43 = null;
+			CA_ComptaVen44 = null;
+			CA_ComptaVen45 = null;
+			CA_ComptaVen46 = null;
+			CA_ComptaVen47 = null;
+			CA_ComptaVen48 = null;
+			CA_ComptaVen49 = null;
+			CA_ComptaVen50 = null;
+			CA_ComptaAch01 = null;
+			// The setter condition also passes while IsInitializing is true, so during
+			// initialization every assignment stores its value and raises OnPropertyChanged even
+			// when the value is unchanged. Outside initialization, assigning the value a property
+			// already holds is a no-op and raises nothing. The same rule applies to all one
+			// hundred and fifty properties, so a change to one setter must be copied to the others
+			// to keep notifications consistent.
+			CA_ComptaAch02 = null;
+			CA_ComptaAch03 = null;
+			CA_ComptaAch04 = null;
+			CA_ComptaAch05 = null;
+			CA_ComptaAch06 = null;
+			CA_ComptaAch07 = null;
+			CA_ComptaAch08 = null;
+			CA_ComptaAch09 = null;
+			CA_ComptaAch10 = null;
+			CA_ComptaAch11 = null;
+			CA_ComptaAch12 = null;
+			CA_ComptaAch13 = null;
+			CA_ComptaAch14 = null;
+			CA_ComptaAch15 = null;
+			CA_ComptaAch16 = null;
+			CA_ComptaAch17 = null;
+			CA_ComptaAch18 = null;
+			CA_ComptaAch19 = null;
+			CA_ComptaAch20 = null;
+			CA_ComptaAch21 = null;
+			CA_ComptaAch22 = null;
+			CA_ComptaAch23 = null;
+			CA_ComptaAch24 = null;
+			CA_ComptaAch25 = null;
+			CA_ComptaAch26 = null;
+			CA_ComptaAch27 = null;
+			CA_ComptaAch28 = null;
+			CA_ComptaAch29 = null;
+			CA_ComptaAch30 = null;
+			CA_ComptaAch31 = null;
+			CA_ComptaAch32 = null;
+			CA_ComptaAch33 = null;
+			CA_ComptaAch34 = null;
+			CA_ComptaAch35 = null;
+			CA_ComptaAch36 = null;
+			CA_ComptaAch37 = null;
+			CA_ComptaAch38 = null;
+			CA_ComptaAch39 = null;
+			CA_ComptaAch40 = null;
+			CA_ComptaAch41 = null;
+			CA_ComptaAch42 = null;
+			CA_ComptaAch43 = null;
+			CA_ComptaAch44 = null;
+			CA_ComptaAch45 = null;
+			CA_ComptaAch46 = null;
+			CA_ComptaAch47 = null;
+			CA_ComptaAch48 = null;
+			CA_ComptaAch49 = null;
+			CA_ComptaAch50 = null;
+			CA_ComptaSto01 = null;
+			CA_ComptaSto02 = null;
+			CA_ComptaSto03 = null;
+			CA_ComptaSto04 = null;
+			CA_ComptaSto05 = null;
+			CA_ComptaSto06 = null;
+			CA_ComptaSto07 = null;
+			CA_ComptaSto08 = null;
+			CA_ComptaSto09 = null;
+			CA_ComptaSto10 = null;
+			CA_ComptaSto11 = null;
+			CA_ComptaSto12 = null;
+			CA_ComptaSto13 = null;
+			CA_ComptaSto14 = null;
+			CA_ComptaSto15 = null;
+			CA_ComptaSto16 = null;
+			CA_ComptaSto17 = null;
+			CA_ComptaSto18 = null;
+			CA_ComptaSto19 = null;
+			CA_ComptaSto20 = null;
+			CA_ComptaSto21 = null;
+			CA_ComptaSto22 = null;
+			CA_ComptaSto23 = null;
+			CA_ComptaSto24 = null;
+			CA_ComptaSto25 = null;
+			CA_ComptaSto26 = null;
+			CA_ComptaSto27 = null;
+			CA_ComptaSto28 = null;
+			CA_ComptaSto29 = null;
+			CA_ComptaSto30 = null;
+			CA_ComptaSto31 = null;
+			CA_ComptaSto32 = null;
+			CA_ComptaSto33 = null;
+			CA_ComptaSto34 = null;
+			CA_ComptaSto35 = null;
+			CA_ComptaSto36 = null;
+			CA_ComptaSto37 = null;
+			CA_ComptaSto38 = null;
+			CA_ComptaSto39 = null;
+			CA_ComptaSto40 = null;
+			CA_ComptaSto41 = null;
+			CA_ComptaSto42 = null;
+			CA_ComptaSto43 = null;
+			CA_ComptaSto44 = null;
+			CA_ComptaSto45 = null;
+			CA_ComptaSto46 = null;
+			CA_ComptaSto47 = null;
+			CA_ComptaSto48 = null;
+			CA_ComptaSto49 = null;
+			CA_ComptaSto50 = null;
+		}
+		#endregion
+	} 
+}

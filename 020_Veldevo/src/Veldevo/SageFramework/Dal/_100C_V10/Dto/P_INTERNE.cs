@@ -1,0 +1,2246 @@
+namespace Veldevo.SageFramework.Dal._100C_V10.Dto
+{
+  /// <summary>
+  /// Record for one internal document type. Every public property follows the same pattern: the
+  /// setter stores the value and raises a change notification under the property's own name. It
+  /// skips both when the new value equals the current one, unless IsInitializing is true.
+  /// </summary>
+  internal class P_INTERNE : Common.SageObjectV1
+  {
+		/// <summary>
+		/// A null title is allowed. Initialize resets it to null rather than to an empty string.
+		/// </summary>
+		public string D_Intitule
+		{
+			get{ return d_intitule; }
+			set
+			{
+				// String != compares contents with an ordinal comparison, not references.
+				// Assigning an equal string held in a different instance therefore raises no
+				// notification. Null and any non-null string always count as different.
+				if (d_intitule != value || this.IsInitializing)
+				{
+					// The field is assigned before OnPropertyChanged is called, so listeners that
+					// read the property back see the new value.
+					this.d_intitule = value;
+					// The name passed here must match the property name exactly. Listeners
+					// identify the changed property by this string, so a rename that leaves it
+					// unchanged silently breaks them.
+					this.OnPropertyChanged("D_Intitule");
+				}
+			}
+		}
+		private string d_intitule;
+
+		/// <summary>
+		/// Nullable flag. Null is a separate state from 0: moving between null and 0 counts as a
+		/// change and raises a notification.
+		/// </summary>
+		public short? D_MvtStock
+		{
+			get{ return d_mvtstock; }
+			set
+			{
+				// The lifted != on short? is false only when both sides are null, or both have the
+				// same value. For example, null to 0 notifies, 0 to 0 does not, and null to null
+				// does not.
+				if (d_mvtstock != value || this.IsInitializing)
+				{
+					this.d_mvtstock = value;
+					this.OnPropertyChanged("D_MvtStock");
+				}
+			}
+		}
+		private short? d_mvtstock;
+
+		/// <summary>
+		/// Same nullable flag rule as D_MvtStock: null and 0 are distinct, and switching between
+		/// them notifies.
+		/// </summary>
+		public short? D_Valide
+		{
+			get{ return d_valide; }
+			set
+			{
+				if (d_valide != value || this.IsInitializing)
+				{
+					this.d_valide = value;
+					this.OnPropertyChanged("D_Valide");
+				}
+			}
+		}
+		private short? d_valide;
+
+		/// <summary>
+		/// D_Coche01 through D_Coche132, plus D_Coche133 further down, are identical nullable short
+		/// options. Each notifies under its own name, and Initialize sets each one to 0. When
+		/// adding an option, add the property, its field and its Initialize line together.
+		/// </summary>
+		public short? D_Coche01
+		{
+			get{ return d_coche01; }
+			set
+			{
+				// While IsInitializing is true, assigning the current value still stores it and
+				// still notifies. Outside initialization, equal values are dropped.
+				if (d_coche01 != value || this.IsInitializing)
+				{
+					this.d_coche01 = value;
+					this.OnPropertyChanged("D_Coche01");
+				}
+			}
+		}
+		private short? d_coche01;
+
+		public short? D_Coche02
+		{
+			get{ return d_coche02; }
+			set
+			{
+				if (d_coche02 != value || this.IsInitializing)
+				{
+					this.d_coche02 = value;
+					this.OnPropertyChanged("D_Coche02");
+				}
+			}
+		}
+		private short? d_coche02;
+
+		public short? D_Coche03
+		{
+			get{ return d_coche03; }
+			set
+			{
+				if (d_coche03 != value || this.IsInitializing)
+				{
+					this.d_coche03 = value;
+					this.OnPropertyChanged("D_Coche03");
+				}
+			}
+		}
+		private short? d_coche03;
+
+		public short? D_Coche04
+		{
+			get{ return d_coche04; }
+			set
+			{
+				if (d_coche04 != value || this.IsInitializing)
+				{
+					this.d_coche04 = value;
+					this.OnPropertyChanged("D_Coche04");
+				}
+			}
+		}
+		private short? d_coche04;
+
+		public short? D_Coche05
+		{
+			get{ return d_coche05; }
+			set
+			{
+				if (d_coche05 != value || this.IsInitializing)
+				{
+					this.d_coche05 = value;
+					this.OnPropertyChanged("D_Coche05");
+				}
+			}
+		}
+		private short? d_coche05;
+
+		public short? D_Coche06
+		{
+			get{ return d_coche06; }
+			set
+			{
+				if (d_coche06 != value || this.IsInitializing)
+				{
+					this.d_coche06 = value;
+					this.OnPropertyChanged("D_Coche06");
+				}
+			}
+		}
+		private short? d_coche06;
+
+		public short? D_Coche07
+		{
+			get{ return d_coche07; }
+			set
+			{
+				if (d_coche07 != value || this.IsInitializing)
+				{
+					this.d_coche07 = value;
+					this.OnPropertyChanged("D_Coche07");
+				}
+			}
+		}
+		private short? d_coche07;
+
+		public short? D_Coche08
+		{
+			get{ return d_coche08; }
+			set
+			{
+				if (d_coche08 != value || this.IsInitializing)
+				{
+					this.d_coche08 = value;
+					this.OnPropertyChanged("D_Coche08");
+				}
+			}
+		}
+		private short? d_coche08;
+
+		public short? D_Coche09
+		{
+			get{ return d_coche09; }
+			set
+			{
+				if (d_coche09 != value || this.IsInitializing)
+				{
+					this.d_coche09 = value;
+					this.OnPropertyChanged("D_Coche09");
+				}
+			}
+		}
+		private short? d_coche09;
+
+		public short? D_Coche10
+		{
+			get{ return d_coche10; }
+			set
+			{
+				if (d_coche10 != value || this.IsInitializing)
+				{
+					this.d_coche10 = value;
+					this.OnPropertyChanged("D_Coche10");
+				}
+			}
+		}
+		private short? d_coche10;
+
+		public short? D_Coche11
+		{
+			get{ return d_coche11; }
+			set
+			{
+				if (d_coche11 != value || this.IsInitializing)
+				{
+					this.d_coche11 = value;
+					this.OnPropertyChanged("D_Coche11");
+				}
+			}
+		}
+		private short? d_coche11;
+
+		public short? D_Coche12
+		{
+			get{ return d_coche12; }
+			set
+			{
+				if (d_coche12 != value || this.IsInitializing)
+				{
+					this.d_coche12 = value;
+					this.OnPropertyChanged("D_Coche12");
+				}
+			}
+		}
+		private short? d_coche12;
+
+		public short? D_Coche13
+		{
+			get{ return d_coche13; }
+			set
+			{
+				if (d_coche13 != value || this.IsInitializing)
+				{
+					this.d_coche13 = value;
+					this.OnPropertyChanged("D_Coche13");
+				}
+			}
+		}
+		private short? d_coche13;
+
+		public short? D_Coche14
+		{
+			get{ return d_coche14; }
+			set
+			{
+				if (d_coche14 != value || this.IsInitializing)
+				{
+					this.d_coche14 = value;
+					this.OnPropertyChanged("D_Coche14");
+				}
+			}
+		}
+		private short? d_coche14;
+
+		public short? D_Coche15
+		{
+			get{ return d_coche15; }
+			set
+			{
+				if (d_coche15 != value || this.IsInitializing)
+				{
+					this.d_coche15 = value;
+					this.OnPropertyChanged("D_Coche15");
+				}
+			}
+		}
+		private short? d_coche15;
+
+		public short? D_Coche16
+		{
+			get{ return d_coche16; }
+			set
+			{
+				if (d_coche16 != value || this.IsInitializing)
+				{
+					this.d_coche16 = value;
+					this.OnPropertyChanged("D_Coche16");
+				}
+			}
+		}
+		private short? d_coche16;
+
+		public short? D_Coche17
+		{
+			get{ return d_coche17; }
+			set
+			{
+				if (d_coche17 != value || this.IsInitializing)
+				{
+					this.d_coche17 = value;
+					this.OnPropertyChanged("D_Coche17");
+				}
+			}
+		}
+		private short? d_coche17;
+
+		public short? D_Coche18
+		{
+			get{ return d_coche18; }
+			set
+			{
+				if (d_coche18 != value || this.IsInitializing)
+				{
+					this.d_coche18 = value;
+					this.OnPropertyChanged("D_Coche18");
+				}
+			}
+		}
+		private short? d_coche18;
+
+		public short? D_Coche19
+		{
+			get{ return d_coche19; }
+			set
+			{
+				if (d_coche19 != value || this.IsInitializing)
+				{
+					this.d_coche19 = value;
+					this.OnPropertyChanged("D_Coche19");
+				}
+			}
+		}
+		private short? d_coche19;
+
+		public short? D_Coche20
+		{
+			get{ return d_coche20; }
+			set
+			{
+				if (d_coche20 != value || this.IsInitializing)
+				{
+					this.d_coche20 = value;
+					this.OnPropertyChanged("D_Coche20");
+				}
+			}
+		}
+		private short? d_coche20;
+
+		public short? D_Coche21
+		{
+			get{ return d_coche21; }
+			set
+			{
+				if (d_coche21 != value || this.IsInitializing)
+				{
+					this.d_coche21 = value;
+					this.OnPropertyChanged("D_Coche21");
+				}
+			}
+		}
+		private short? d_coche21;
+
+		public short? D_Coche22
+		{
+			get{ return d_coche22; }
+			set
+			{
+				if (d_coche22 != value || this.IsInitializing)
+				{
+					this.d_coche22 = value;
+					this.OnPropertyChanged("D_Coche22");
+				}
+			}
+		}
+		private short? d_coche22;
+
+		public short? D_Coche23
+		{
+			get{ return d_coche23; }
+			set
+			{
+				if (d_coche23 != value || this.IsInitializing)
+				{
+					this.d_coche23 = value;
+					this.OnPropertyChanged("D_Coche23");
+				}
+			}
+		}
+		private short? d_coche23;
+
+		public short? D_Coche24
+		{
+			get{ return d_coche24; }
+			set
+			{
+				if (d_coche24 != value || this.IsInitializing)
+				{
+					this.d_coche24 = value;
+					this.OnPropertyChanged("D_Coche24");
+				}
+			}
+		}
+		private short? d_coche24;
+
+		public short? D_Coche25
+		{
+			get{ return d_coche25; }
+			set
+			{
+				if (d_coche25 != value || this.IsInitializing)
+				{
+					this.d_coche25 = value;
+					this.OnPropertyChanged("D_Coche25");
+				}
+			}
+		}
+		private short? d_coche25;
+
+		public short? D_Coche26
+		{
+			get{ return d_coche26; }
+			set
+			{
+				if (d_coche26 != value || this.IsInitializing)
+				{
+					this.d_coche26 = value;
+					this.OnPropertyChanged("D_Coche26");
+				}
+			}
+		}
+		private short? d_coche26;
+
+		public short? D_Coche27
+		{
+			get{ return d_coche27; }
+			set
+			{
+				if (d_coche27 != value || this.IsInitializing)
+				{
+					this.d_coche27 = value;
+					this.OnPropertyChanged("D_Coche27");
+				}
+			}
+		}
+		private short? d_coche27;
+
+		public short? D_Coche28
+		{
+			get{ return d_coche28; }
+			set
+			{
+				if (d_coche28 != value || this.IsInitializing)
+				{
+					this.d_coche28 = value;
+					this.OnPropertyChanged("D_Coche28");
+				}
+			}
+		}
+		private short? d_coche28;
+
+		public short? D_Coche29
+		{
+			get{ return d_coche29; }
+			set
+			{
+				if (d_coche29 != value || this.IsInitializing)
+				{
+					this.d_coche29 = value;
+					this.OnPropertyChanged("D_Coche29");
+				}
+			}
+		}
+		private short? d_coche29;
+
+		public short? D_Coche30
+		{
+			get{ return d_coche30; }
+			set
+			{
+				if (d_coche30 != value || this.IsInitializing)
+				{
+					this.d_coche30 = value;
+					this.OnPropertyChanged("D_Coche30");
+				}
+			}
+		}
+		private short? d_coche30;
+
+		public short? D_Coche31
+		{
+			get{ return d_coche31; }
+			set
+			{
+				if (d_coche31 != value || this.IsInitializing)
+				{
+					this.d_coche31 = value;
+					this.OnPropertyChanged("D_Coche31");
+				}
+			}
+		}
+		private short? d_coche31;
+
+		public short? D_Coche32
+		{
+			get{ return d_coche32; }
+			set
+			{
+				if (d_coche32 != value || this.IsInitializing)
+				{
+					this.d_coche32 = value;
+					this.OnPropertyChanged("D_Coche32");
+				}
+			}
+		}
+		private short? d_coche32;
+
+		public short? D_Coche33
+		{
+			get{ return d_coche33; }
+			set
+			{
+				if (d_coche33 != value || this.IsInitializing)
+				{
+					this.d_coche33 = value;
+					this.OnPropertyChanged("D_Coche33");
+				}
+			}
+		}
+		private short? d_coche33;
+
+		public short? D_Coche34
+		{
+			get{ return d_coche34; }
+			set
+			{
+				if (d_coche34 != value || this.IsInitializing)
+				{
+					this.d_coche34 = value;
+					this.OnPropertyChanged("D_Coche34");
+				}
+			}
+		}
+		private short? d_coche34;
+
+		public short? D_Coche35
+		{
+			get{ return d_coche35; }
+			set
+			{
+				if (d_coche35 != value || this.IsInitializing)
+				{
+					this.d_coche35 = value;
+					this.OnPropertyChanged("D_Coche35");
+				}
+			}
+		}
+		private short? d_coche35;
+
+		public short? D_Coche36
+		{
+			get{ return d_coche36; }
+			set
+			{
+				if (d_coche36 != value || this.IsInitializing)
+				{
+					this.d_coche36 = value;
+					this.OnPropertyChanged("D_Coche36");
+				}
+			}
+		}
+		private short? d_coche36;
+
+		public short? D_Coche37
+		{
+			get{ return d_coche37; }
+			set
+			{
+				if (d_coche37 != value || this.IsInitializing)
+				{
+					this.d_coche37 = value;
+					this.OnPropertyChanged("D_Coche37");
+				}
+			}
+		}
+		private short? d_coche37;
+
+		public short? D_Coche38
+		{
+			get{ return d_coche38; }
+			set
+			{
+				if (d_coche38 != value || this.IsInitializing)
+				{
+					this.d_coche38 = value;
+					this.OnPropertyChanged("D_Coche38");
+				}
+			}
+		}
+		private short? d_coche38;
+
+		public short? D_Coche39
+		{
+			get{ return d_coche39; }
+			set
+			{
+				if (d_coche39 != value || this.IsInitializing)
+				{
+					this.d_coche39 = value;
+					this.OnPropertyChanged("D_Coche39");
+				}
+			}
+		}
+		private short? d_coche39;
+
+		public short? D_Coche40
+		{
+			get{ return d_coche40; }
+			set
+			{
+				if (d_coche40 != value || this.IsInitializing)
+				{
+					this.d_coche40 = value;
+					this.OnPropertyChanged("D_Coche40");
+				}
+			}
+		}
+		private short? d_coche40;
+
+		public short? D_Coche41
+		{
+			get{ return d_coche41; }
+			set
+			{
+				if (d_coche41 != value || this.IsInitializing)
+				{
+					this.d_coche41 = value;
+					this.OnPropertyChanged("D_Coche41");
+				}
+			}
+		}
+		private short? d_coche41;
+
+		public short? D_Coche42
+		{
+			get{ return d_coche42; }
+			set
+			{
+				if (d_coche42 != value || this.IsInitializing)
+				{
+					this.d_coche42 = value;
+					this.OnPropertyChanged("D_Coche42");
+				}
+			}
+		}
+		private short? d_coche42;
+
+		public short? D_Coche43
+		{
+			get{ return d_coche43; }
+			set
+			{
+				if (d_coche43 != value || this.IsInitializing)
+				{
+					this.d_coche43 = value;
+					this.OnPropertyChanged("D_Coche43");
+				}
+			}
+		}
+		private short? d_coche43;
+
+		public short? D_Coche44
+		{
+			get{ return d_coche44; }
+			set
+			{
+				if (d_coche44 != value || this.IsInitializing)
+				{
+					this.d_coche44 = value;
+					this.OnPropertyChanged("D_Coche44");
+				}
+			}
+		}
+		private short? d_coche44;
+
+		public short? D_Coche45
+		{
+			get{ return d_coche45; }
+			set
+			{
+				if (d_coche45 != value || this.IsInitializing)
+				{
+					this.d_coche45 = value;
+					this.OnPropertyChanged("D_Coche45");
+				}
+			}
+		}
+		private short? d_coche45;
+
+		public short? D_Coche46
+		{
+			get{ return d_coche46; }
+			set
+			{
+				if (d_coche46 != value || this.IsInitializing)
+				{
+					this.d_coche46 = value;
+					this.OnPropertyChanged("D_Coche46");
+				}
+			}
+		}
+		private short? d_coche46;
+
+		public short? D_Coche47
+		{
+			get{ return d_coche47; }
+			set
+			{
+				if (d_coche47 != value || this.IsInitializing)
+				{
+					this.d_coche47 = value;
+					this.OnPropertyChanged("D_Coche47");
+				}
+			}
+		}
+		private short? d_coche47;
+
+		public short? D_Coche48
+		{
+			get{ return d_coche48; }
+			set
+			{
+				if (d_coche48 != value || this.IsInitializing)
+				{
+					this.d_coche48 = value;
+					this.OnPropertyChanged("D_Coche48");
+				}
+			}
+		}
+		private short? d_coche48;
+
+		public short? D_Coche49
+		{
+			get{ return d_coche49; }
+			set
+			{
+				if (d_coche49 != value || this.IsInitializing)
+				{
+					this.d_coche49 = value;
+					this.OnPropertyChanged("D_Coche49");
+				}
+			}
+		}
+		private short? d_coche49;
+
+		public short? D_Coche50
+		{
+			get{ return d_coche50; }
+			set
+			{
+				if (d_coche50 != value || this.IsInitializing)
+				{
+					this.d_coche50 = value;
+					this.OnPropertyChanged("D_Coche50");
+				}
+			}
+		}
+		private short? d_coche50;
+
+		public short? D_Coche51
+		{
+			get{ return d_coche51; }
+			set
+			{
+				if (d_coche51 != value || this.IsInitializing)
+				{
+					this.d_coche51 = value;
+					this.OnPropertyChanged("D_Coche51");
+				}
+			}
+		}
+		private short? d_coche51;
+
+		public short? D_Coche52
+		{
+			get{ return d_coche52; }
+			set
+			{
+				if (d_coche52 != value || this.IsInitializing)
+				{
+					this.d_coche52 = value;
+					this.OnPropertyChanged("D_Coche52");
+				}
+			}
+		}
+		private short? d_coche52;
+
+		public short? D_Coche53
+		{
+			get{ return d_coche53; }
+			set
+			{
+				if (d_coche53 != value || this.IsInitializing)
+				{
+					this.d_coche53 = value;
+					this.OnPropertyChanged("D_Coche53");
+				}
+			}
+		}
+		private short? d_coche53;
+
+		public short? D_Coche54
+		{
+			get{ return d_coche54; }
+			set
+			{
+				if (d_coche54 != value || this.IsInitializing)
+				{
+					this.d_coche54 = value;
+					this.OnPropertyChanged("D_Coche54");
+				}
+			}
+		}
+		private short? d_coche54;
+
+		public short? D_Coche55
+		{
+			get{ return d_coche55; }
+			set
+			{
+				if (d_coche55 != value || this.IsInitializing)
+				{
+					this.d_coche55 = value;
+					this.OnPropertyChanged("D_Coche55");
+				}
+			}
+		}
+		private short? d_coche55;
+
+		public short? D_Coche56
+		{
+			get{ return d_coche56; }
+			set
+			{
+				if (d_coche56 != value || this.IsInitializing)
+				{
+					this.d_coche56 = value;
+					this.OnPropertyChanged("D_Coche56");
+				}
+			}
+		}
+		private short? d_coche56;
+
+		public short? D_Coche57
+		{
+			get{ return d_coche57; }
+			set
+			{
+				if (d_coche57 != value || this.IsInitializing)
+				{
+					this.d_coche57 = value;
+					this.OnPropertyChanged("D_Coche57");
+				}
+			}
+		}
+		private short? d_coche57;
+
+		public short? D_Coche58
+		{
+			get{ return d_coche58; }
+			set
+			{
+				if (d_coche58 != value || this.IsInitializing)
+				{
+					this.d_coche58 = value;
+					this.OnPropertyChanged("D_Coche58");
+				}
+			}
+		}
+		private short? d_coche58;
+
+		public short? D_Coche59
+		{
+			get{ return d_coche59; }
+			set
+			{
+				if (d_coche59 != value || this.IsInitializing)
+				{
+					this.d_coche59 = value;
+					this.OnPropertyChanged("D_Coche59");
+				}
+			}
+		}
+		private short? d_coche59;
+
+		public short? D_Coche60
+		{
+			get{ return d_coche60; }
+			set
+			{
+				if (d_coche60 != value || this.IsInitializing)
+				{
+					this.d_coche60 = value;
+					this.OnPropertyChanged("D_Coche60");
+				}
+			}
+		}
+		private short? d_coche60;
+
+		public short? D_Coche61
+		{
+			get{ return d_coche61; }
+			set
+			{
+				if (d_coche61 != value || this.IsInitializing)
+				{
+					this.d_coche61 = value;
+					this.OnPropertyChanged("D_Coche61");
+				}
+			}
+		}
+		private short? d_coche61;
+
+		public short? D_Coche62
+		{
+			get{ return d_coche62; }
+			set
+			{
+				if (d_coche62 != value || this.IsInitializing)
+				{
+					this.d_coche62 = value;
+					this.OnPropertyChanged("D_Coche62");
+				}
+			}
+		}
+		private short? d_coche62;
+
+		public short? D_Coche63
+		{
+			get{ return d_coche63; }
+			set
+			{
+				if (d_coche63 != value || this.IsInitializing)
+				{
+					this.d_coche63 = value;
+					this.OnPropertyChanged("D_Coche63");
+				}
+			}
+		}
+		private short? d_coche63;
+
+		public short? D_Coche64
+		{
+			get{ return d_coche64; }
+			set
+			{
+				if (d_coche64 != value || this.IsInitializing)
+				{
+					this.d_coche64 = value;
+					this.OnPropertyChanged("D_Coche64");
+				}
+			}
+		}
+		private short? d_coche64;
+
+		public short? D_Coche65
+		{
+			get{ return d_coche65; }
+			set
+			{
+				if (d_coche65 != value || this.IsInitializing)
+				{
+					this.d_coche65 = value;
+					this.OnPropertyChanged("D_Coche65");
+				}
+			}
+		}
+		private short? d_coche65;
+
+		public short? D_Coche66
+		{
+			get{ return d_coche66; }
+			set
+			{
+				if (d_coche66 != value || this.IsInitializing)
+				{
+					this.d_coche66 = value;
+					this.OnPropertyChanged("D_Coche66");
+				}
+			}
+		}
+		private short? d_coche66;
+
+		public short? D_Coche67
+		{
+			get{ return d_coche67; }
+			set
+			{
+				if (d_coche67 != value || this.IsInitializing)
+				{
+					this.d_coche67 = value;
+					this.OnPropertyChanged("D_Coche67");
+				}
+			}
+		}
+		private short? d_coche67;
+
+		public short? D_Coche68
+		{
+			get{ return d_coche68; }
+			set
+			{
+				if (d_coche68 != value || this.IsInitializing)
+				{
+					this.d_coche68 = value;
+					this.OnPropertyChanged("D_Coche68");
+				}
+			}
+		}
+		private short? d_coche68;
+
+		public short? D_Coche69
+		{
+			get{ return d_coche69; }
+			set
+			{
+				if (d_coche69 != value || this.IsInitializing)
+				{
+					this.d_coche69 = value;
+					this.OnPropertyChanged("D_Coche69");
+				}
+			}
+		}
+		private short? d_coche69;
+
+		public short? D_Coche70
+		{
+			get{ return d_coche70; }
+			set
+			{
+				if (d_coche70 != value || this.IsInitializing)
+				{
+					this.d_coche70 = value;
+					this.OnPropertyChanged("D_Coche70");
+				}
+			}
+		}
+		private short? d_coche70;
+
+		public short? D_Coche71
+		{
+			get{ return d_coche71; }
+			set
+			{
+				if (d_coche71 != value || this.IsInitializing)
+				{
+					this.d_coche71 = value;
+					this.OnPropertyChanged("D_Coche71");
+				}
+			}
+		}
+		private short? d_coche71;
+
+		public short? D_Coche72
+		{
+			get{ return d_coche72; }
+			set
+			{
+				if (d_coche72 != value || this.IsInitializing)
+				{
+					this.d_coche72 = value;
+					this.OnPropertyChanged("D_Coche72");
+				}
+			}
+		}
+		private short? d_coche72;
+
+		public short? D_Coche73
+		{
+			get{ return d_coche73; }
+			set
+			{
+				if (d_coche73 != value || this.IsInitializing)
+				{
+					this.d_coche73 = value;
+					this.OnPropertyChanged("D_Coche73");
+				}
+			}
+		}
+		private short? d_coche73;
+
+		public short? D_Coche74
+		{
+			get{ return d_coche74; }
+			set
+			{
+				if (d_coche74 != value || this.IsInitializing)
+				{
+					this.d_coche74 = value;
+					this.OnPropertyChanged("D_Coche74");
+				}
+			}
+		}
+		private short? d_coche74;
+
+		public short? D_Coche75
+		{
+			get{ return d_coche75; }
+			set
+			{
+				if (d_coche75 != value || this.IsInitializing)
+				{
+					this.d_coche75 = value;
+					this.OnPropertyChanged("D_Coche75");
+				}
+			}
+		}
+		private short? d_coche75;
+
+		public short? D_Coche76
+		{
+			get{ return d_coche76; }
+			set
+			{
+				if (d_coche76 != value || this.IsInitializing)
+				{
+					this.d_coche76 = value;
+					this.OnPropertyChanged("D_Coche76");
+				}
+			}
+		}
+		private short? d_coche76;
+
+		public short? D_Coche77
+		{
+			get{ return d_coche77; }
+			set
+			{
+				if (d_coche77 != value || this.IsInitializing)
+				{
+					this.d_coche77 = value;
+					this.OnPropertyChanged("D_Coche77");
+				}
+			}
+		}
+		private short? d_coche77;
+
+		public short? D_Coche78
+		{
+			get{ return d_coche78; }
+			set
+			{
+				if (d_coche78 != value || this.IsInitializing)
+				{
+					this.d_coche78 = value;
+					this.OnPropertyChanged("D_Coche78");
+				}
+			}
+		}
+		private short? d_coche78;
+
+		public short? D_Coche79
+		{
+			get{ return d_coche79; }
+			set
+			{
+				if (d_coche79 != value || this.IsInitializing)
+				{
+					this.d_coche79 = value;
+					this.OnPropertyChanged("D_Coche79");
+				}
+			}
+		}
+		private short? d_coche79;
+
+		public short? D_Coche80
+		{
+			get{ return d_coche80; }
+			set
+			{
+				if (d_coche80 != value || this.IsInitializing)
+				{
+					this.d_coche80 = value;
+					this.OnPropertyChanged("D_Coche80");
+				}
+			}
+		}
+		private short? d_coche80;
+
+		public short? D_Coche81
+		{
+			get{ return d_coche81; }
+			set
+			{
+				if (d_coche81 != value || this.IsInitializing)
+				{
+					this.d_coche81 = value;
+					this.OnPropertyChanged("D_Coche81");
+				}
+			}
+		}
+		private short? d_coche81;
+
+		public short? D_Coche82
+		{
+			get{ return d_coche82; }
+			set
+			{
+				if (d_coche82 != value || this.IsInitializing)
+				{
+					this.d_coche82 = value;
+					this.OnPropertyChanged("D_Coche82");
+				}
+			}
+		}
+		private short? d_coche82;
+
+		public short? D_Coche83
+		{
+			get{ return d_coche83; }
+			set
+			{
+				if (d_coche83 != value || this.IsInitializing)
+				{
+					this.d_coche83 = value;
+					this.OnPropertyChanged("D_Coche83");
+				}
+			}
+		}
+		private short? d_coche83;
+
+		public short? D_Coche84
+		{
+			get{ return d_coche84; }
+			set
+			{
+				if (d_coche84 != value || this.IsInitializing)
+				{
+					this.d_coche84 = value;
+					this.OnPropertyChanged("D_Coche84");
+				}
+			}
+		}
+		private short? d_coche84;
+
+		public short? D_Coche85
+		{
+			get{ return d_coche85; }
+			set
+			{
+				if (d_coche85 != value || this.IsInitializing)
+				{
+					this.d_coche85 = value;
+					this.OnPropertyChanged("D_Coche85");
+				}
+			}
+		}
+		private short? d_coche85;
+
+		public short? D_Coche86
+		{
+			get{ return d_coche86; }
+			set
+			{
+				if (d_coche86 != value || this.IsInitializing)
+				{
+					this.d_coche86 = value;
+					this.OnPropertyChanged("D_Coche86");
+				}
+			}
+		}
+		private short? d_coche86;
+
+		public short? D_Coche87
+		{
+			get{ return d_coche87; }
+			set
+			{
+				if (d_coche87 != value || this.IsInitializing)
+				{
+					this.d_coche87 = value;
+					this.OnPropertyChanged("D_Coche87");
+				}
+			}
+		}
+		private short? d_coche87;
+
+		public short? D_Coche88
+		{
+			get{ return d_coche88; }
+			set
+			{
+				if (d_coche88 != value || this.IsInitializing)
+				{
+					this.d_coche88 = value;
+					this.OnPropertyChanged("D_Coche88");
+				}
+			}
+		}
+		private short? d_coche88;
+
+		public short? D_Coche89
+		{
+			get{ return d_coche89; }
+			set
+			{
+				if (d_coche89 != value || this.IsInitializing)
+				{
+					this.d_coche89 = value;
+					this.OnPropertyChanged("D_Coche89");
+				}
+			}
+		}
+		private short? d_coche89;
+
+		public short? D_Coche90
+		{
+			get{ return d_coche90; }
+			set
+			{
+				if (d_coche90 != value || this.IsInitializing)
+				{
+					this.d_coche90 = value;
+					this.OnPropertyChanged("D_Coche90");
+				}
+			}
+		}
+		private short? d_coche90;
+
+		public short? D_Coche91
+		{
+			get{ return d_coche91; }
+			set
+			{
+				if (d_coche91 != value || this.IsInitializing)
+				{
+					this.d_coche91 = value;
+					this.OnPropertyChanged("D_Coche91");
+				}
+			}
+		}
+		private short? d_coche91;
+
+		public short? D_Coche92
+		{
+			get{ return d_coche92; }
+			set
+			{
+				if (d_coche92 != value || this.IsInitializing)
+				{
+					this.d_coche92 = value;
+					this.OnPropertyChanged("D_Coche92");
+				}
+			}
+		}
+		private short? d_coche92;
+
+		public short? D_Coche93
+		{
+			get{ return d_coche93; }
+			set
+			{
+				if (d_coche93 != value || this.IsInitializing)
+				{
+					this.d_coche93 = value;
+					this.OnPropertyChanged("D_Coche93");
+				}
+			}
+		}
+		private short? d_coche93;
+
+		public short? D_Coche94
+		{
+			get{ return d_coche94; }
+			set
+			{
+				if (d_coche94 != value || this.IsInitializing)
+				{
+					this.d_coche94 = value;
+					this.OnPropertyChanged("D_Coche94");
+				}
+			}
+		}
+		private short? d_coche94;
+
+		public short? D_Coche95
+		{
+			get{ return d_coche95; }
+			set
+			{
+				if (d_coche95 != value || this.IsInitializing)
+				{
+					this.d_coche95 = value;
+					this.OnPropertyChanged("D_Coche95");
+				}
+			}
+		}
+		private short? d_coche95;
+
+		public short? D_Coche96
+		{
+			get{ return d_coche96; }
+			set
+			{
+				if (d_coche96 != value || this.IsInitializing)
+				{
+					this.d_coche96 = value;
+					this.OnPropertyChanged("D_Coche96");
+				}
+			}
+		}
+		private short? d_coche96;
+
+		public short? D_Coche97
+		{
+			get{ return d_coche97; }
+			set
+			{
+				if (d_coche97 != value || this.IsInitializing)
+				{
+					this.d_coche97 = value;
+					this.OnPropertyChanged("D_Coche97");
+				}
+			}
+		}
+		private short? d_coche97;
+
+		public short? D_Coche98
+		{
+			get{ return d_coche98; }
+			set
+			{
+				if (d_coche98 != value || this.IsInitializing)
+				{
+					this.d_coche98 = value;
+					this.OnPropertyChanged("D_Coche98");
+				}
+			}
+		}
+		private short? d_coche98;
+
+		public short? D_Coche99
+		{
+			get{ return d_coche99; }
+			set
+			{
+				if (d_coche99 != value || this.IsInitializing)
+				{
+					this.d_coche99 = value;
+					this.OnPropertyChanged("D_Coche99");
+				}
+			}
+		}
+		private short? d_coche99;
+
+		public short? D_Coche100
+		{
+			get{ return d_coche100; }
+			set
+			{
+				if (d_coche100 != value || this.IsInitializing)
+				{
+					this.d_coche100 = value;
+					this.OnPropertyChanged("D_Coche100");
+				}
+			}
+		}
+		private short? d_coche100;
+
+		public short? D_Coche101
+		{
+			get{ return d_coche101; }
+			set
+			{
+				if (d_coche101 != value || this.IsInitializing)
+				{
+					this.d_coche101 = value;
+					this.OnPropertyChanged("D_Coche101");
+				}
+			}
+		}
+		private short? d_coche101;
+
+		public short? D_Coche102
+		{
+			get{ return d_coche102; }
+			set
+			{
+				if (d_coche102 != value || this.IsInitializing)
+				{
+					this.d_coche102 = value;
+					this.OnPropertyChanged("D_Coche102");
+				}
+			}
+		}
+		private short? d_coche102;
+
+		public short? D_Coche103
+		{
+			get{ return d_coche103; }
+			set
+			{
+				if (d_coche103 != value || this.IsInitializing)
+				{
+					this.d_coche103 = value;
+					this.OnPropertyChanged("D_Coche103");
+				}
+			}
+		}
+		private short? d_coche103;
+
+		public short? D_Coche104
+		{
+			get{ return d_coche104; }
+			set
+			{
+				if (d_coche104 != value || this.IsInitializing)
+				{
+					this.d_coche104 = value;
+					this.OnPropertyChanged("D_Coche104");
+				}
+			}
+		}
+		private short? d_coche104;
+
+		public short? D_Coche105
+		{
+			get{ return d_coche105; }
+			set
+			{
+				if (d_coche105 != value || this.IsInitializing)
+				{
+					this.d_coche105 = value;
+					this.OnPropertyChanged("D_Coche105");
+				}
+			}
+		}
+		private short? d_coche105;
+
+		public short? D_Coche106
+		{
+			get{ return d_coche106; }
+			set
+			{
+				if (d_coche106 != value || this.IsInitializing)
+				{
+					this.d_coche106 = value;
+					this.OnPropertyChanged("D_Coche106");
+				}
+			}
+		}
+		private short? d_coche106;
+
+		public short? D_Coche107
+		{
+			get{ return d_coche107; }
+			set
+			{
+				if (d_coche107 != value || this.IsInitializing)
+				{
+					this.d_coche107 = value;
+					this.OnPropertyChanged("D_Coche107");
+				}
+			}
+		}
+		private short? d_coche107;
+
+		public short? D_Coche108
+		{
+			get{ return d_coche108; }
+			set
+			{
+				if (d_coche108 != value || this.IsInitializing)
+				{
+					this.d_coche108 = value;
+					this.OnPropertyChanged("D_Coche108");
+				}
+			}
+		}
+		private short? d_coche108;
+
+		public short? D_Coche109
+		{
+			get{ return d_coche109; }
+			set
+			{
+				if (d_coche109 != value || this.IsInitializing)
+				{
+					this.d_coche109 = value;
+					this.OnPropertyChanged("D_Coche109");
+				}
+			}
+		}
+		private short? d_coche109;
+
+		public short? D_Coche110
+		{
+			get{ return d_coche110; }
+			set
+			{
+				if (d_coche110 != value || this.IsInitializing)
+				{
+					this.d_coche110 = value;
+					this.OnPropertyChanged("D_Coche110");
+				}
+			}
+		}
+		private short? d_coche110;
+
+		public short? D_Coche111
+		{
+			get{ return d_coche111; }
+			set
+			{
+				if (d_coche111 != value || this.IsInitializing)
+				{
+					this.d_coche111 = value;
+					this.OnPropertyChanged("D_Coche111");
+				}
+			}
+		}
+		private short? d_coche111;
+
+		public short? D_Coche112
+		{
+			get{ return d_coche112; }
+			set
+			{
+				if (d_coche112 != value || this.IsInitializing)
+				{
+					this.d_coche112 = value;
+					this.OnPropertyChanged("D_Coche112");
+				}
+			}
+		}
+		private short? d_coche112;
+
+		public short? D_Coche113
+		{
+			get{ return d_coche113; }
+			set
+			{
+				if (d_coche113 != value || this.IsInitializing)
+				{
+					this.d_coche113 = value;
+					this.OnPropertyChanged("D_Coche113");
+				}
+			}
+		}
+		private short? d_coche113;
+
+		public short? D_Coche114
+		{
+			get{ return d_coche114; }
+			set
+			{
+				if (d_coche114 != value || this.IsInitializing)
+				{
+					this.d_coche114 = value;
+					this.OnPropertyChanged("D_Coche114");
+				}
+			}
+		}
+		private short? d_coche114;
+
+		public short? D_Coche115
+		{
+			get{ return d_coche115; }
+			set
+			{
+				if (d_coche115 != value || this.IsInitializing)
+				{
+					this.d_coche115 = value;
+					this.OnPropertyChanged("D_Coche115");
+				}
+			}
+		}
+		private short? d_coche115;
+
+		public short? D_Coche116
+		{
+			get{ return d_coche116; }
+			set
+			{
+				if (d_coche116 != value || this.IsInitializing)
+				{
+					this.d_coche116 = value;
+					this.OnPropertyChanged("D_Coche116");
+				}
+			}
+		}
+		private short? d_coche116;
+
+		public short? D_Coche117
+		{
+			get{ return d_coche117; }
+			set
+			{
+				if (d_coche117 != value || this.IsInitializing)
+				{
+					this.d_coche117 = value;
+					this.OnPropertyChanged("D_Coche117");
+				}
+			}
+		}
+		private short? d_coche117;
+
+		public short? D_Coche118
+		{
+			get{ return d_coche118; }
+			set
+			{
+				if (d_coche118 != value || this.IsInitializing)
+				{
+					this.d_coche118 = value;
+					this.OnPropertyChanged("D_Coche118");
+				}
+			}
+		}
+		private short? d_coche118;
+
+		public short? D_Coche119
+		{
+			get{ return d_coche119; }
+			set
+			{
+				if (d_coche119 != value || this.IsInitializing)
+				{
+					this.d_coche119 = value;
+					this.OnPropertyChanged("D_Coche119");
+				}
+			}
+		}
+		private short? d_coche119;
+
+		public short? D_Coche120
+		{
+			get{ return d_coche120; }
+			set
+			{
+				if (d_coche120 != value || this.IsInitializing)
+				{
+					this.d_coche120 = value;
+					this.OnPropertyChanged("D_Coche120");
+				}
+			}
+		}
+		private short? d_coche120;
+
+		public short? D_Coche121
+		{
+			get{ return d_coche121; }
+			set
+			{
+				if (d_coche121 != value || this.IsInitializing)
+				{
+					this.d_coche121 = value;
+					this.OnPropertyChanged("D_Coche121");
+				}
+			}
+		}
+		private short? d_coche121;
+
+		public short? D_Coche122
+		{
+			get{ return d_coche122; }
+			set
+			{
+				if (d_coche122 != value || this.IsInitializing)
+				{
+					this.d_coche122 = value;
+					this.OnPropertyChanged("D_Coche122");
+				}
+			}
+		}
+		private short? d_coche122;
+
+		public short? D_Coche123
+		{
+			get{ return d_coche123; }
+			set
+			{
+				if (d_coche123 != value || this.IsInitializing)
+				{
+					this.d_coche123 = value;
+					this.OnPropertyChanged("D_Coche123");
+				}
+			}
+		}
+		private short? d_coche123;
+
+		public short? D_Coche124
+		{
+			get{ return d_coche124; }
+			set
+			{
+				if (d_coche124 != value || this.IsInitializing)
+				{
+					this.d_coche124 = value;
+					this.OnPropertyChanged("D_Coche124");
+				}
+			}
+		}
+		private short? d_coche124;
+
+		public short? D_Coche125
+		{
+			get{ return d_coche125; }
+			set
+			{
+				if (d_coche125 != value || this.IsInitializing)
+				{
+					this.d_coche125 = value;
+					this.OnPropertyChanged("D_Coche125");
+				}
+			}
+		}
+		private short? d_coche125;
+
+		public short? D_Coche126
+		{
+			get{ return d_coche126; }
+			set
+			{
+				if (d_coche126 != value || this.IsInitializing)
+				{
+					this.d_coche126 = value;
+					this.OnPropertyChanged("D_Coche126");
+				}
+			}
+		}
+		private short? d_coche126;
+
+		public short? D_Coche127
+		{
+			get{ return d_coche127; }
+			set
+			{
+				if (d_coche127 != value || this.IsInitializing)
+				{
+					this.d_coche127 = value;
+					this.OnPropertyChanged("D_Coche127");
+				}
+			}
+		}
+		private short? d_coche127;
+
+		public short? D_Coche128
+		{
+			get{ return d_coche128; }
+			set
+			{
+				if (d_coche128 != value || this.IsInitializing)
+				{
+					this.d_coche128 = value;
+					this.OnPropertyChanged("D_Coche128");
+				}
+			}
+		}
+		private short? d_coche128;
+
+		public short? D_Coche129
+		{
+			get{ return d_coche129; }
+			set
+			{
+				if (d_coche129 != value || this.IsInitializing)
+				{
+					this.d_coche129 = value;
+					this.OnPropertyChanged("D_Coche129");
+				}
+			}
+		}
+		private short? d_coche129;
+
+		public short? D_Coche130
+		{
+			get{ return d_coche130; }
+			set
+			{
+				if (d_coche130 != value || this.IsInitializing)
+				{
+					this.d_coche130 = value;
+					this.OnPropertyChanged("D_Coche130");
+				}
+			}
+		}
+		private short? d_coche130;
+
+		public short? D_Coche131
+		{
+			get{ return d_coche131; }
+			set
+			{
+				if (d_coche131 != value || this.IsInitializing)
+				{
+					this.d_coche131 = value;
+					this.OnPropertyChanged("D_Coche131");
+				}
+			}
+		}
+		private short? d_coche131;
+
+		public short? D_Coche132
+		{
+			get{ return d_coche132; }
+			set
+			{
+				if (d_coche132 != value || this.IsInitializing)
+				{
+					this.d_coche132 = value;
+					this.OnPropertyChanged("D_Coche132");
+				}
+			}
+		}
+		private short? d_coche132;
+
+		/// <summary>
+		/// D_Saisie, D_Confirme and D_Valide are paired with the D_LibelleSaisie, D_LibelleConfirme
+		/// and D_LibelleValide labels below. The flags are nullable shorts and the labels are
+		/// nullable strings.
+		/// </summary>
+		public short? D_Saisie
+		{
+			get{ return d_saisie; }
+			set
+			{
+				if (d_saisie != value || this.IsInitializing)
+				{
+					this.d_saisie = value;
+					this.OnPropertyChanged("D_Saisie");
+				}
+			}
+		}
+		private short? d_saisie;
+
+		public short? D_Confirme
+		{
+			get{ return d_confirme; }
+			set
+			{
+				if (d_confirme != value || this.IsInitializing)
+				{
+					this.d_confirme = value;
+					this.OnPropertyChanged("D_Confirme");
+				}
+			}
+		}
+		private short? d_confirme;
+
+		/// <summary>
+		/// Initialize sets this to 0. As with every short? here, null remains a distinct value that
+		/// callers may assign later.
+		/// </summary>
+		public short? D_Defaut
+		{
+			get{ return d_defaut; }
+			set
+			{
+				if (d_defaut != value || this.IsInitializing)
+				{
+					this.d_defaut = value;
+					this.OnPropertyChanged("D_Defaut");
+				}
+			}
+		}
+		private short? d_defaut;
+
+		/// <summary>
+		/// The only int? member. Comparison and notification follow the same rule as the short?
+		/// members: null and 0 are different values.
+		/// </summary>
+		public int? DE_No
+		{
+			get{ return de_no; }
+			set
+			{
+				if (de_no != value || this.IsInitializing)
+				{
+					this.de_no = value;
+					this.OnPropertyChanged("DE_No");
+				}
+			}
+		}
+		private int? de_no;
+
+		/// <summary>
+		/// Nullable label. Initialize resets it to null, not to an empty string. An empty string
+		/// and null are different values, and moving between them notifies.
+		/// </summary>
+		public string D_LibelleSaisie
+		{
+			get{ return d_libellesaisie; }
+			set
+			{
+				if (d_libellesaisie != value || this.IsInitializing)
+				{
+					this.d_libellesaisie = value;
+					this.OnPropertyChanged("D_LibelleSaisie");
+				}
+			}
+		}
+		private string d_libellesaisie;
+
+		public string D_LibelleConfirme
+		{
+			get{ return d_libelleconfirme; }
+			set
+			{
+				if (d_libelleconfirme != value || this.IsInitializing)
+				{
+					this.d_libelleconfirme = value;
+					this.OnPropertyChanged("D_LibelleConfirme");
+				}
+			}
+		}
+		private string d_libelleconfirme;
+
+		public string D_LibelleValide
+		{
+			get{ return d_libellevalide; }
+			set
+			{
+				if (d_libellevalide != value || this.IsInitializing)
+				{
+					this.d_libellevalide = value;
+					this.OnPropertyChanged("D_LibelleValide");
+				}
+			}
+		}
+		private string d_libellevalide;
+
+		/// <summary>
+		/// The property name starts with a lowercase "cb" unlike the others. The notification
+		/// string matches that spelling exactly and must stay in step with it.
+		/// </summary>
+		public short? cbIndice
+		{
+			get{ return cbindice; }
+			set
+			{
+				if (cbindice != value || this.IsInitializing)
+				{
+					this.cbindice = value;
+					this.OnPropertyChanged("cbIndice");
+				}
+			}
+		}
+		private short? cbindice;
+
+		/// <summary>
+		/// Declared after cbIndice rather than next to D_Coche132. Initialize follows the same
+		/// order, so it resets this option last.
+		/// </summary>
+		public short? D_Coche133
+		{
+			get{ return d_coche133; }
+			set
+			{
+				if (d_coche133 != value || this.IsInitializing)
+				{
+					this.d_coche133 = value;
+					this.OnPropertyChanged("D_Coche133");
+				}
+			}
+		}
+		private short? d_coche133;
+
+		/// <summary>
+		/// Resets every member to its default by going through the property setters rather than the
+		/// fields. Each assignment therefore raises a notification whenever the value changes, or
+		/// whenever IsInitializing is true. Strings go back to null, and every numeric member goes
+		/// back to 0, never to null.
+		/// </summary>
+		public override void Initialize()
+		{
+			// Assigned in declaration order, so listeners receive notifications in that same
+			// order, ending with D_Coche133.
+			this.D_Intitule = null;
+			// Literal 0 converts implicitly to short?, which gives a non-null 0. A member that was
+			// null before therefore notifies here, even outside initialization.
+			this.D_MvtStock = 0;
+			this.D_Valide = 0;
+			this.D_Coche01 = 0;
+			this.D_Coche02 = 0;
+			this.D_Coche03 = 0;
+			this.D_Coche04 = 0;
+			this.D_Coche05 = 0;
+			this.D_Coche06 = 0;
+			this.D_Coche07 = 0;
+			this.D_Coche08 = 0;
+			this.D_Coche09 = 0;
+			this.D_Coche10 = 0;
+			this.D_Coche11 = 0;
+			this.D_Coche12 = 0;
+			this.D_Coche13 = 0;
+			this.D_Coche14 = 0;
+			this.D_Coche15 = 0;
+			this.D_Coche16 = 0;
+			this.D_Coche17 = 0;
+			this.D_Coche18 = 0;
+			this.D_Coche19 = 0;
+			this.D_Coche20 = 0;
+			this.D_Coche21 = 0;
+			this.D_Coche22 = 0;
+			this.D_Coche23 = 0;
+			this.D_Coche24 = 0;
+			this.D_Coche25 = 0;
+			this.D_Coche26 = 0;
+			this.D_Coche27 = 0;
+			this.D_Coche28 = 0;
+			this.D_Coche29 = 0;
+			this.D_Coche30 = 0;
+			this.D_Coche31 = 0;
+			this.D_Coche32 = 0;
+			this.D_Coche33 = 0;
+			this.D_Coche34 = 0;
+			this.D_Coche35 = 0;
+			this.D_Coche36 = 0;
+			this.D_Coche37 = 0;
+			this.D_Coche38 = 0;
+			this.D_Coche39 = 0;
+			this.D_Coche40 = 0;
+			this.D_Coche41 = 0;
+			this.D_Coche42 = 0;
+			this.D_Coche43 = 0;
+			this.D_Coche44 = 0;
+			this.D_Coche45 = 0;
+			this.D_Coche46 = 0;
+			this.D_Coche47 = 0;
+			this.D_Coche48 = 0;
+			this.D_Coche49 = 0;
+			this.D_Coche50 = 0;
+			this.D_Coche51 = 0;
+			this.D_Coche52 = 0;
+			this.D_Coche53 = 0;
+			this.D_Coche54 = 0;
+			this.D_Coche55 = 0;
+			this.D_Coche56 = 0;
+			this.D_Coche57 = 0;
+			this.D_Coche58 = 0;
+			this.D_Coche59 = 0;
+			this.D_Coche60 = 0;
+			this.D_Coche61 = 0;
+			this.D_Coche62 = 0;
+			this.D_Coche63 = 0;
+			this.D_Coche64 = 0;
+			this.D_Coche65 = 0;
+			this.D_Coche66 = 0;
+			this.D_Coche67 = 0;
+			this.D_Coche68 = 0;
+			this.D_Coche69 = 0;
+			this.D_Coche70 = 0;
+			this.D_Coche71 = 0;
+			this.D_Coche72 = 0;
+			this.D_Coche73 = 0;
+			this.D_Coche74 = 0;
+			this.D_Coche75 = 0;
+			this.D_Coche76 = 0;
+			this.D_Coche77 = 0;
+			this.D_Coche78 = 0;
+			this.D_Coche79 = 0;
+			this.D_Coche80 = 0;
+			this.D_Coche81 = 0;
+			this.D_Coche82 = 0;
+			this.D_Coche83 = 0;
+			this.D_Coche84 = 0;
+			this.D_Coche85 = 0;
+			this.D_Coche86 = 0;
+			this.D_Coche87 = 0;
+			this.D_Coche88 = 0;
+			this.D_Coche89 = 0;
+			this.D_Coche90 = 0;
+			this.D_Coche91 = 0;
+			this.D_Coche92 = 0;
+			this.D_Coche93 = 0;
+			this.D_Coche94 = 0;
+			this.D_Coche95 = 0;
+			this.D_Coche96 = 0;
+			this.D_Coche97 = 0;
+			this.D_Coche98 = 0;
+			this.D_Coche99 = 0;
+			this.D_Coche100 = 0;
+			this.D_Coche101 = 0;
+			this.D_Coche102 = 0;
+			this.D_Coche103 = 0;
+			this.D_Coche104 = 0;
+			this.D_Coche105 = 0;
+			this.D_Coche106 = 0;
+			this.D_Coche107 = 0;
+			this.D_Coche108 = 0;
+			this.D_Coche109 = 0;
+			this.D_Coche110 = 0;
+			this.D_Coche111 = 0;
+			this.D_Coche112 = 0;
+			this.D_Coche113 = 0;
+			this.D_Coche114 = 0;
+			this.D_Coche115 = 0;
+			this.D_Coche116 = 0;
+			this.D_Coche117 = 0;
+			this.D_Coche118 = 0;
+			this.D_Coche119 = 0;
+			this.D_Coche120 = 0;
+			this.D_Coche121 = 0;
+			this.D_Coche122 = 0;
+			this.D_Coche123 = 0;
+			this.D_Coche124 = 0;
+			this.D_Coche125 = 0;
+			this.D_Coche126 = 0;
+			this.D_Coche127 = 0;
+			this.D_Coche128 = 0;
+			this.D_Coche129 = 0;
+			this.D_Coche130 = 0;
+			this.D_Coche131 = 0;
+			this.D_Coche132 = 0;
+			this.D_Saisie = 0;
+			this.D_Confirme = 0;
+			this.D_Defaut = 0;
+			// Sets DE_No to 0, not null. Code that tests DE_No for null to detect "no default
+			// depot" will not see null after Initialize.
+			this.DE_No = 0;
+			// The three labels are reset to null, matching D_Intitule, while all the numeric
+			// members are reset to 0.
+			this.D_LibelleSaisie = null;
+			this.D_LibelleConfirme = null;
+			this.D_LibelleValide = null;
+			this.cbIndice = 0;
+			// This reset sits after cbIndice, matching the declaration order. It must be kept
+			// whenever the option list is edited, or D_Coche133 keeps its previous value across
+			// Initialize.
+			this.D_Coche133 = 0;
+		}
+
+	}
+}

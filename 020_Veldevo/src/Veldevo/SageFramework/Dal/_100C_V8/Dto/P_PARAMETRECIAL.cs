@@ -1,0 +1,1413 @@
+using System;
+using Veldevo.SageFramework.Dal.Common;
+using Veldevo.SageFramework.Common;
+
+namespace Veldevo.SageFramework.Dal._100C_V8.Dto
+{
+    /// <summary>
+    /// Classe mappant la table P_PARAMETRECIAL
+    /// </summary>
+    internal class P_PARAMETRECIAL : SageObjectV1
+    {
+        #region Variables locales
+        private short? p_chpanal;
+        private short? p_chpanaldoc;
+        private short? p_conversion;
+        private short? p_indispo;
+        private short? p_echeances;
+        private short? p_stocksaisie;
+        private short? p_periodencours;
+        private short? p_baseencours;
+        private short? p_contremarque;
+        private short? p_reportachat;
+        private short? p_analytique;
+        private short? p_devise;
+        private short? p_transfertdevise;
+        private string p_journal01;
+        private string p_journal02;
+        private string p_journal03;
+        private string p_journal04;
+        private string p_journal05;
+        private string p_journal06;
+        private short? p_piece01;
+        private short? p_piece02;
+        private short? p_piece03;
+        private short? p_piece04;
+        private string p_libelle01;
+        private string p_libelle02;
+        private string p_libelle03;
+        private string p_libelle04;
+        private short? p_ligneneg;
+        private short? p_quantite;
+        private short? p_infolibre;
+        private short? p_seuil;
+        private short? p_appel;
+        private short? p_arrondi;
+        private short? p_transfertcaisse;
+        private string p_journalcaisse;
+        private short? p_pieceecrreg;
+        private short? p_refecrreg;
+        private short? p_mvtcaisse;
+        private string p_journecartregl;
+        private string p_debitregl;
+        private string p_creditregl;
+        private decimal? p_maxecart;
+        private short? p_cptacaisse;
+        private string p_debitcaisse;
+        private string p_creditcaisse;
+        private string p_journecartconv;
+        private decimal? p_maxecartconv;
+        private short? p_unicitelot;
+        private short? p_unitetemps;
+        private short? p_transfertifrs;
+        private short? p_conversioneng;
+        private short? p_analytiqueeng;
+        private short? p_deviseeng;
+        private short? p_transfertdeviseeng;
+        private short? p_lignenegeng;
+        private short? p_quantiteeng;
+        private short? p_infolibreeng;
+        private short? p_transfertifrseng;
+        private short? p_valserie01;
+        private short? p_valserie02;
+        private DateTime? p_exerciceprevision;
+        private short? p_periodiciteprevision;
+        private short? p_interditsommeil;
+        private short? p_gestionmulti;
+        private short? p_priorite;
+        private short? p_gestioncontrole;
+        private short? p_reportinfos;
+        private short? p_reportprixrev;
+        private short? p_comptaregl;
+        private short? p_basecalculmarge;
+        private short? p_gestionplanning;
+        private short? p_evtplanning;
+        private short? p_refstructuree;
+        private string p_libellepoidsnet;
+        private string p_libellepoidsbrut;
+        private string p_libellecondi;
+        private string p_libelleentete1;
+        private string p_libelleentete2;
+        private string p_libelleentete3;
+        private string p_libelleentete4;
+        private string p_libellereference;
+        private decimal? p_tauxescompte;
+        private string p_exonerationtva;
+        private string ar_ref;
+        private short? p_calendrier;
+        private short? p_alertenegatif;
+        private string ar_refacompte;
+        private int? eb_no;
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Every property below follows the same rule: the field is written and a notification
+        /// raised only when the new value differs from the stored one, or when IsInitializing is
+        /// set. Outside initialisation, assigning the same value twice raises the event once, not
+        /// twice. The comparison uses the lifted nullable operator, so null against 0 counts as a
+        /// change and null against null does not.
+        /// </summary>
+        public short? P_ChpAnal
+        {
+            get { return p_chpanal; }
+            set
+            {
+                // IsInitializing forces the write and the notification even for an equal value.
+                // This lets a reset announce every column, including those that already held their
+                // default.
+                if (p_chpanal != value || IsInitializing)
+                {
+                    p_chpanal = value;
+                    // The string passed here must match the property name exactly. Listeners keyed
+                    // on the name would miss a renamed property if only the identifier were
+                    // changed.
+                    OnPropertyChanged("P_ChpAnal");
+                }
+            }
+        }
+
+        public short? P_ChpAnalDoc
+        {
+            get { return p_chpanaldoc; }
+            set
+            {
+                if (p_chpanaldoc != value || IsInitializing)
+                {
+                    p_chpanaldoc = value;
+                    OnPropertyChanged("P_ChpAnalDoc");
+                }
+            }
+        }
+
+        public short? P_Conversion
+        {
+            get { return p_conversion; }
+            set
+            {
+                if (p_conversion != value || IsInitializing)
+                {
+                    p_conversion = value;
+                    OnPropertyChanged("P_Conversion");
+                }
+            }
+        }
+
+        public short? P_Indispo
+        {
+            get { return p_indispo; }
+            set
+            {
+                if (p_indispo != value || IsInitializing)
+                {
+                    p_indispo = value;
+                    OnPropertyChanged("P_Indispo");
+                }
+            }
+        }
+
+        public short? P_Echeances
+        {
+            get { return p_echeances; }
+            set
+            {
+                if (p_echeances != value || IsInitializing)
+                {
+                    p_echeances = value;
+                    OnPropertyChanged("P_Echeances");
+                }
+            }
+        }
+
+        public short? P_StockSaisie
+        {
+            get { return p_stocksaisie; }
+            set
+            {
+                if (p_stocksaisie != value || IsInitializing)
+                {
+                    p_stocksaisie = value;
+                    OnPropertyChanged("P_StockSaisie");
+                }
+            }
+        }
+
+        public short? P_PeriodEncours
+        {
+            get { return p_periodencours; }
+            set
+            {
+                if (p_periodencours != value || IsInitializing)
+                {
+                    p_periodencours = value;
+                    OnPropertyChanged("P_PeriodEncours");
+                }
+            }
+        }
+
+        public short? P_BaseEncours
+        {
+            get { return p_baseencours; }
+            set
+            {
+                if (p_baseencours != value || IsInitializing)
+                {
+                    p_baseencours = value;
+                    OnPropertyChanged("P_BaseEncours");
+                }
+            }
+        }
+
+        public short? P_Contremarque
+        {
+            get { return p_contremarque; }
+            set
+            {
+                if (p_contremarque != value || IsInitializing)
+                {
+                    p_contremarque = value;
+                    OnPropertyChanged("P_Contremarque");
+                }
+            }
+        }
+
+        public short? P_ReportAchat
+        {
+            get { return p_reportachat; }
+            set
+            {
+                if (p_reportachat != value || IsInitializing)
+                {
+                    p_reportachat = value;
+                    OnPropertyChanged("P_ReportAchat");
+                }
+            }
+        }
+
+        public short? P_Analytique
+        {
+            get { return p_analytique; }
+            set
+            {
+                if (p_analytique != value || IsInitializing)
+                {
+                    p_analytique = value;
+                    OnPropertyChanged("P_Analytique");
+                }
+            }
+        }
+
+        public short? P_Devise
+        {
+            get { return p_devise; }
+            set
+            {
+                if (p_devise != value || IsInitializing)
+                {
+                    p_devise = value;
+                    OnPropertyChanged("P_Devise");
+                }
+            }
+        }
+
+        public short? P_TransfertDevise
+        {
+            get { return p_transfertdevise; }
+            set
+            {
+                if (p_transfertdevise != value || IsInitializing)
+                {
+                    p_transfertdevise = value;
+                    OnPropertyChanged("P_TransfertDevise");
+                }
+            }
+        }
+
+        /// <summary>
+        /// For string properties, != compares content, not references. Two distinct string
+        /// instances holding the same characters are equal and raise no notification. Null and an
+        /// empty string differ, so switching between them does raise one.
+        /// </summary>
+        public string P_Journal01
+        {
+            get { return p_journal01; }
+            set
+            {
+                if (p_journal01 != value || IsInitializing)
+                {
+                    p_journal01 = value;
+                    OnPropertyChanged("P_Journal01");
+                }
+            }
+        }
+
+        public string P_Journal02
+        {
+            get { return p_journal02; }
+            set
+            {
+                if (p_journal02 != value || IsInitializing)
+                {
+                    p_journal02 = value;
+                    OnPropertyChanged("P_Journal02");
+                }
+            }
+        }
+
+        public string P_Journal03
+        {
+            get { return p_journal03; }
+            set
+            {
+                if (p_journal03 != value || IsInitializing)
+                {
+                    p_journal03 = value;
+                    OnPropertyChanged("P_Journal03");
+                }
+            }
+        }
+
+        public string P_Journal04
+        {
+            get { return p_journal04; }
+            set
+            {
+                if (p_journal04 != value || IsInitializing)
+                {
+                    p_journal04 = value;
+                    OnPropertyChanged("P_Journal04");
+                }
+            }
+        }
+
+        public string P_Journal05
+        {
+            get { return p_journal05; }
+            set
+            {
+                if (p_journal05 != value || IsInitializing)
+                {
+                    p_journal05 = value;
+                    OnPropertyChanged("P_Journal05");
+                }
+            }
+        }
+
+        public string P_Journal06
+        {
+            get { return p_journal06; }
+            set
+            {
+                if (p_journal06 != value || IsInitializing)
+                {
+                    p_journal06 = value;
+                    OnPropertyChanged("P_Journal06");
+                }
+            }
+        }
+
+        public short? P_Piece01
+        {
+            get { return p_piece01; }
+            set
+            {
+                if (p_piece01 != value || IsInitializing)
+                {
+                    p_piece01 = value;
+                    OnPropertyChanged("P_Piece01");
+                }
+            }
+        }
+
+        public short? P_Piece02
+        {
+            get { return p_piece02; }
+            set
+            {
+                if (p_piece02 != value || IsInitializing)
+                {
+                    p_piece02 = value;
+                    OnPropertyChanged("P_Piece02");
+                }
+            }
+        }
+
+        public short? P_Piece03
+        {
+            get { return p_piece03; }
+            set
+            {
+                if (p_piece03 != value || IsInitializing)
+                {
+                    p_piece03 = value;
+                    OnPropertyChanged("P_Piece03");
+                }
+            }
+        }
+
+        public short? P_Piece04
+        {
+            get { return p_piece04; }
+            set
+            {
+                if (p_piece04 != value || IsInitializing)
+                {
+                    p_piece04 = value;
+                    OnPropertyChanged("P_Piece04");
+                }
+            }
+        }
+
+        public string P_Libelle01
+        {
+            get { return p_libelle01; }
+            set
+            {
+                if (p_libelle01 != value || IsInitializing)
+                {
+                    p_libelle01 = value;
+                    OnPropertyChanged("P_Libelle01");
+                }
+            }
+        }
+
+        public string P_Libelle02
+        {
+            get { return p_libelle02; }
+            set
+            {
+                if (p_libelle02 != value || IsInitializing)
+                {
+                    p_libelle02 = value;
+                    OnPropertyChanged("P_Libelle02");
+                }
+            }
+        }
+
+        public string P_Libelle03
+        {
+            get { return p_libelle03; }
+            set
+            {
+                if (p_libelle03 != value || IsInitializing)
+                {
+                    p_libelle03 = value;
+                    OnPropertyChanged("P_Libelle03");
+                }
+            }
+        }
+
+        public string P_Libelle04
+        {
+            get { return p_libelle04; }
+            set
+            {
+                if (p_libelle04 != value || IsInitializing)
+                {
+                    p_libelle04 = value;
+                    OnPropertyChanged("P_Libelle04");
+                }
+            }
+        }
+
+        public short? P_LigneNeg
+        {
+            get { return p_ligneneg; }
+            set
+            {
+                if (p_ligneneg != value || IsInitializing)
+                {
+                    p_ligneneg = value;
+                    OnPropertyChanged("P_LigneNeg");
+                }
+            }
+        }
+
+        public short? P_Quantite
+        {
+            get { return p_quantite; }
+            set
+            {
+                if (p_quantite != value || IsInitializing)
+                {
+                    p_quantite = value;
+                    OnPropertyChanged("P_Quantite");
+                }
+            }
+        }
+
+        public short? P_InfoLibre
+        {
+            get { return p_infolibre; }
+            set
+            {
+                if (p_infolibre != value || IsInitializing)
+                {
+                    p_infolibre = value;
+                    OnPropertyChanged("P_InfoLibre");
+                }
+            }
+        }
+
+        public short? P_Seuil
+        {
+            get { return p_seuil; }
+            set
+            {
+                if (p_seuil != value || IsInitializing)
+                {
+                    p_seuil = value;
+                    OnPropertyChanged("P_Seuil");
+                }
+            }
+        }
+
+        public short? P_Appel
+        {
+            get { return p_appel; }
+            set
+            {
+                if (p_appel != value || IsInitializing)
+                {
+                    p_appel = value;
+                    OnPropertyChanged("P_Appel");
+                }
+            }
+        }
+
+        public short? P_Arrondi
+        {
+            get { return p_arrondi; }
+            set
+            {
+                if (p_arrondi != value || IsInitializing)
+                {
+                    p_arrondi = value;
+                    OnPropertyChanged("P_Arrondi");
+                }
+            }
+        }
+
+        public short? P_TransfertCaisse
+        {
+            get { return p_transfertcaisse; }
+            set
+            {
+                if (p_transfertcaisse != value || IsInitializing)
+                {
+                    p_transfertcaisse = value;
+                    OnPropertyChanged("P_TransfertCaisse");
+                }
+            }
+        }
+
+        public string P_JournalCaisse
+        {
+            get { return p_journalcaisse; }
+            set
+            {
+                if (p_journalcaisse != value || IsInitializing)
+                {
+                    p_journalcaisse = value;
+                    OnPropertyChanged("P_JournalCaisse");
+                }
+            }
+        }
+
+        public short? P_PieceEcrReg
+        {
+            get { return p_pieceecrreg; }
+            set
+            {
+                if (p_pieceecrreg != value || IsInitializing)
+                {
+                    p_pieceecrreg = value;
+                    OnPropertyChanged("P_PieceEcrReg");
+                }
+            }
+        }
+
+        public short? P_RefEcrReg
+        {
+            get { return p_refecrreg; }
+            set
+            {
+                if (p_refecrreg != value || IsInitializing)
+                {
+                    p_refecrreg = value;
+                    OnPropertyChanged("P_RefEcrReg");
+                }
+            }
+        }
+
+        public short? P_MvtCaisse
+        {
+            get { return p_mvtcaisse; }
+            set
+            {
+                if (p_mvtcaisse != value || IsInitializing)
+                {
+                    p_mvtcaisse = value;
+                    OnPropertyChanged("P_MvtCaisse");
+                }
+            }
+        }
+
+        public string P_JournEcartRegl
+        {
+            get { return p_journecartregl; }
+            set
+            {
+                if (p_journecartregl != value || IsInitializing)
+                {
+                    p_journecartregl = value;
+                    OnPropertyChanged("P_JournEcartRegl");
+                }
+            }
+        }
+
+        public string P_DebitRegl
+        {
+            get { return p_debitregl; }
+            set
+            {
+                if (p_debitregl != value || IsInitializing)
+                {
+                    p_debitregl = value;
+                    OnPropertyChanged("P_DebitRegl");
+                }
+            }
+        }
+
+        public string P_CreditRegl
+        {
+            get { return p_creditregl; }
+            set
+            {
+                if (p_creditregl != value || IsInitializing)
+                {
+                    p_creditregl = value;
+                    OnPropertyChanged("P_CreditRegl");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Decimal equality ignores scale. Replacing 1.0m with 1.00m is not a change here: the
+        /// field keeps 1.0m and no notification is raised, even though the two values print
+        /// differently.
+        /// </summary>
+        public decimal? P_MaxEcart
+        {
+            get { return p_maxecart; }
+            set
+            {
+                if (p_maxecart != value || IsInitializing)
+                {
+                    p_maxecart = value;
+                    OnPropertyChanged("P_MaxEcart");
+                }
+            }
+        }
+
+        public short? P_CptaCaisse
+        {
+            get { return p_cptacaisse; }
+            set
+            {
+                if (p_cptacaisse != value || IsInitializing)
+                {
+                    p_cptacaisse = value;
+                    OnPropertyChanged("P_CptaCaisse");
+                }
+            }
+        }
+
+        public string P_DebitCaisse
+        {
+            get { return p_debitcaisse; }
+            set
+            {
+                if (p_debitcaisse != value || IsInitializing)
+                {
+                    p_debitcaisse = value;
+                    OnPropertyChanged("P_DebitCaisse");
+                }
+            }
+        }
+
+        public string P_CreditCaisse
+        {
+            get { return p_creditcaisse; }
+            set
+            {
+                if (p_creditcaisse != value || IsInitializing)
+                {
+                    p_creditcaisse = value;
+                    OnPropertyChanged("P_CreditCaisse");
+                }
+            }
+        }
+
+        public string P_JournEcartConv
+        {
+            get { return p_journecartconv; }
+            set
+            {
+                if (p_journecartconv != value || IsInitializing)
+                {
+                    p_journecartconv = value;
+                    OnPropertyChanged("P_JournEcartConv");
+                }
+            }
+        }
+
+        /// <summary>
+        /// This follows the same decimal rule as P_MaxEcart. 0m and 0.00m compare equal, so a value
+        /// read back with a different number of decimals does not count as a change.
+        /// </summary>
+        public decimal? P_MaxEcartConv
+        {
+            get { return p_maxecartconv; }
+            set
+            {
+                if (p_maxecartconv != value || IsInitializing)
+                {
+                    p_maxecartconv = value;
+                    OnPropertyChanged("P_MaxEcartConv");
+                }
+            }
+        }
+
+        public short? P_UniciteLot
+        {
+            get { return p_unicitelot; }
+            set
+            {
+                if (p_unicitelot != value || IsInitializing)
+                {
+                    p_unicitelot = value;
+                    OnPropertyChanged("P_UniciteLot");
+                }
+            }
+        }
+
+        public short? P_UniteTemps
+        {
+            get { return p_unitetemps; }
+            set
+            {
+                if (p_unitetemps != value || IsInitializing)
+                {
+                    p_unitetemps = value;
+                    OnPropertyChanged("P_UniteTemps");
+                }
+            }
+        }
+
+        public short? P_TransfertIFRS
+        {
+            get { return p_transfertifrs; }
+            set
+            {
+                if (p_transfertifrs != value || IsInitializing)
+                {
+                    p_transfertifrs = value;
+                    OnPropertyChanged("P_TransfertIFRS");
+                }
+            }
+        }
+
+        public short? P_ConversionEng
+        {
+            get { return p_conversioneng; }
+            set
+            {
+                if (p_conversioneng != value || IsInitializing)
+                {
+                    p_conversioneng = value;
+                    OnPropertyChanged("P_ConversionEng");
+                }
+            }
+        }
+
+        public short? P_AnalytiqueEng
+        {
+            get { return p_analytiqueeng; }
+            set
+            {
+                if (p_analytiqueeng != value || IsInitializing)
+                {
+                    p_analytiqueeng = value;
+                    OnPropertyChanged("P_AnalytiqueEng");
+                }
+            }
+        }
+
+        public short? P_DeviseEng
+        {
+            get { return p_deviseeng; }
+            set
+            {
+                if (p_deviseeng != value || IsInitializing)
+                {
+                    p_deviseeng = value;
+                    OnPropertyChanged("P_DeviseEng");
+                }
+            }
+        }
+
+        public short? P_TransfertDeviseEng
+        {
+            get { return p_transfertdeviseeng; }
+            set
+            {
+                if (p_transfertdeviseeng != value || IsInitializing)
+                {
+                    p_transfertdeviseeng = value;
+                    OnPropertyChanged("P_TransfertDeviseEng");
+                }
+            }
+        }
+
+        public short? P_LigneNegEng
+        {
+            get { return p_lignenegeng; }
+            set
+            {
+                if (p_lignenegeng != value || IsInitializing)
+                {
+                    p_lignenegeng = value;
+                    OnPropertyChanged("P_LigneNegEng");
+                }
+            }
+        }
+
+        public short? P_QuantiteEng
+        {
+            get { return p_quantiteeng; }
+            set
+            {
+                if (p_quantiteeng != value || IsInitializing)
+                {
+                    p_quantiteeng = value;
+                    OnPropertyChanged("P_QuantiteEng");
+                }
+            }
+        }
+
+        public short? P_InfoLibreEng
+        {
+            get { return p_infolibreeng; }
+            set
+            {
+                if (p_infolibreeng != value || IsInitializing)
+                {
+                    p_infolibreeng = value;
+                    OnPropertyChanged("P_InfoLibreEng");
+                }
+            }
+        }
+
+        public short? P_TransfertIFRSEng
+        {
+            get { return p_transfertifrseng; }
+            set
+            {
+                if (p_transfertifrseng != value || IsInitializing)
+                {
+                    p_transfertifrseng = value;
+                    OnPropertyChanged("P_TransfertIFRSEng");
+                }
+            }
+        }
+
+        public short? P_ValSerie01
+        {
+            get { return p_valserie01; }
+            set
+            {
+                if (p_valserie01 != value || IsInitializing)
+                {
+                    p_valserie01 = value;
+                    OnPropertyChanged("P_ValSerie01");
+                }
+            }
+        }
+
+        public short? P_ValSerie02
+        {
+            get { return p_valserie02; }
+            set
+            {
+                if (p_valserie02 != value || IsInitializing)
+                {
+                    p_valserie02 = value;
+                    OnPropertyChanged("P_ValSerie02");
+                }
+            }
+        }
+
+        /// <summary>
+        /// DateTime equality compares ticks only and ignores Kind. A local and a UTC value with the
+        /// same ticks count as equal, so no notification is raised. Null against any date counts as
+        /// a change.
+        /// </summary>
+        public DateTime? P_ExercicePrevision
+        {
+            get { return p_exerciceprevision; }
+            set
+            {
+                if (p_exerciceprevision != value || IsInitializing)
+                {
+                    p_exerciceprevision = value;
+                    OnPropertyChanged("P_ExercicePrevision");
+                }
+            }
+        }
+
+        public short? P_PeriodicitePrevision
+        {
+            get { return p_periodiciteprevision; }
+            set
+            {
+                if (p_periodiciteprevision != value || IsInitializing)
+                {
+                    p_periodiciteprevision = value;
+                    OnPropertyChanged("P_PeriodicitePrevision");
+                }
+            }
+        }
+
+        public short? P_InterditSommeil
+        {
+            get { return p_interditsommeil; }
+            set
+            {
+                if (p_interditsommeil != value || IsInitializing)
+                {
+                    p_interditsommeil = value;
+                    OnPropertyChanged("P_InterditSommeil");
+                }
+            }
+        }
+
+        public short? P_GestionMulti
+        {
+            get { return p_gestionmulti; }
+            set
+            {
+                if (p_gestionmulti != value || IsInitializing)
+                {
+                    p_gestionmulti = value;
+                    OnPropertyChanged("P_GestionMulti");
+                }
+            }
+        }
+
+        public short? P_Priorite
+        {
+            get { return p_priorite; }
+            set
+            {
+                if (p_priorite != value || IsInitializing)
+                {
+                    p_priorite = value;
+                    OnPropertyChanged("P_Priorite");
+                }
+            }
+        }
+
+        public short? P_GestionControle
+        {
+            get { return p_gestioncontrole; }
+            set
+            {
+                if (p_gestioncontrole != value || IsInitializing)
+                {
+                    p_gestioncontrole = value;
+                    OnPropertyChanged("P_GestionControle");
+                }
+            }
+        }
+
+        public short? P_ReportInfos
+        {
+            get { return p_reportinfos; }
+            set
+            {
+                if (p_reportinfos != value || IsInitializing)
+                {
+                    p_reportinfos = value;
+                    OnPropertyChanged("P_ReportInfos");
+                }
+            }
+        }
+
+        public short? P_ReportPrixRev
+        {
+            get { return p_reportprixrev; }
+            set
+            {
+                if (p_reportprixrev != value || IsInitializing)
+                {
+                    p_reportprixrev = value;
+                    OnPropertyChanged("P_ReportPrixRev");
+                }
+            }
+        }
+
+        public short? P_ComptaRegl
+        {
+            get { return p_comptaregl; }
+            set
+            {
+                if (p_comptaregl != value || IsInitializing)
+                {
+                    p_comptaregl = value;
+                    OnPropertyChanged("P_ComptaRegl");
+                }
+            }
+        }
+
+        public short? P_BaseCalculMarge
+        {
+            get { return p_basecalculmarge; }
+            set
+            {
+                if (p_basecalculmarge != value || IsInitializing)
+                {
+                    p_basecalculmarge = value;
+                    OnPropertyChanged("P_BaseCalculMarge");
+                }
+            }
+        }
+
+        public short? P_GestionPlanning
+        {
+            get { return p_gestionplanning; }
+            set
+            {
+                if (p_gestionplanning != value || IsInitializing)
+                {
+                    p_gestionplanning = value;
+                    OnPropertyChanged("P_GestionPlanning");
+                }
+            }
+        }
+
+        public short? P_EvtPlanning
+        {
+            get { return p_evtplanning; }
+            set
+            {
+                if (p_evtplanning != value || IsInitializing)
+                {
+                    p_evtplanning = value;
+                    OnPropertyChanged("P_EvtPlanning");
+                }
+            }
+        }
+
+        public short? P_RefStructuree
+        {
+            get { return p_refstructuree; }
+            set
+            {
+                if (p_refstructuree != value || IsInitializing)
+                {
+                    p_refstructuree = value;
+                    OnPropertyChanged("P_RefStructuree");
+                }
+            }
+        }
+
+        public string P_LibellePoidsNet
+        {
+            get { return p_libellepoidsnet; }
+            set
+            {
+                if (p_libellepoidsnet != value || IsInitializing)
+                {
+                    p_libellepoidsnet = value;
+                    OnPropertyChanged("P_LibellePoidsNet");
+                }
+            }
+        }
+
+        public string P_LibellePoidsBrut
+        {
+            get { return p_libellepoidsbrut; }
+            set
+            {
+                if (p_libellepoidsbrut != value || IsInitializing)
+                {
+                    p_libellepoidsbrut = value;
+                    OnPropertyChanged("P_LibellePoidsBrut");
+                }
+            }
+        }
+
+        public string P_LibelleCondi
+        {
+            get { return p_libellecondi; }
+            set
+            {
+                if (p_libellecondi != value || IsInitializing)
+                {
+                    p_libellecondi = value;
+                    OnPropertyChanged("P_LibelleCondi");
+                }
+            }
+        }
+
+        public string P_LibelleEntete1
+        {
+            get { return p_libelleentete1; }
+            set
+            {
+                if (p_libelleentete1 != value || IsInitializing)
+                {
+                    p_libelleentete1 = value;
+                    OnPropertyChanged("P_LibelleEntete1");
+                }
+            }
+        }
+
+        public string P_LibelleEntete2
+        {
+            get { return p_libelleentete2; }
+            set
+            {
+                if (p_libelleentete2 != value || IsInitializing)
+                {
+                    p_libelleentete2 = value;
+                    OnPropertyChanged("P_LibelleEntete2");
+                }
+            }
+        }
+
+        public string P_LibelleEntete3
+        {
+            get { return p_libelleentete3; }
+            set
+            {
+                if (p_libelleentete3 != value || IsInitializing)
+                {
+                    p_libelleentete3 = value;
+                    OnPropertyChanged("P_LibelleEntete3");
+                }
+            }
+        }
+
+        public string P_LibelleEntete4
+        {
+            get { return p_libelleentete4; }
+            set
+            {
+                if (p_libelleentete4 != value || IsInitializing)
+                {
+                    p_libelleentete4 = value;
+                    OnPropertyChanged("P_LibelleEntete4");
+                }
+            }
+        }
+
+        public string P_LibelleReference
+        {
+            get { return p_libellereference; }
+            set
+            {
+                if (p_libellereference != value || IsInitializing)
+                {
+                    p_libellereference = value;
+                    OnPropertyChanged("P_LibelleReference");
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is a decimal too, so the scale-insensitive comparison applies. 5m and 5.000m are
+        /// the same value for change detection.
+        /// </summary>
+        public decimal? P_TauxEscompte
+        {
+            get { return p_tauxescompte; }
+            set
+            {
+                if (p_tauxescompte != value || IsInitializing)
+                {
+                    p_tauxescompte = value;
+                    OnPropertyChanged("P_TauxEscompte");
+                }
+            }
+        }
+
+        public string P_ExonerationTVA
+        {
+            get { return p_exonerationtva; }
+            set
+            {
+                if (p_exonerationtva != value || IsInitializing)
+                {
+                    p_exonerationtva = value;
+                    OnPropertyChanged("P_ExonerationTVA");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Although the prefix differs from the P_ columns, this uses the same change-and-notify
+        /// rule as every other property.
+        /// </summary>
+        public string AR_Ref
+        {
+            get { return ar_ref; }
+            set
+            {
+                if (ar_ref != value || IsInitializing)
+                {
+                    ar_ref = value;
+                    OnPropertyChanged("AR_Ref");
+                }
+            }
+        }
+
+        public short? P_Calendrier
+        {
+            get { return p_calendrier; }
+            set
+            {
+                if (p_calendrier != value || IsInitializing)
+                {
+                    p_calendrier = value;
+                    OnPropertyChanged("P_Calendrier");
+                }
+            }
+        }
+
+        public short? P_AlerteNegatif
+        {
+            get { return p_alertenegatif; }
+            set
+            {
+                if (p_alertenegatif != value || IsInitializing)
+                {
+                    p_alertenegatif = value;
+                    OnPropertyChanged("P_AlerteNegatif");
+                }
+            }
+        }
+
+        public string AR_RefAcompte
+        {
+            get { return ar_refacompte; }
+            set
+            {
+                if (ar_refacompte != value || IsInitializing)
+                {
+                    ar_refacompte = value;
+                    OnPropertyChanged("AR_RefAcompte");
+                }
+            }
+        }
+
+        /// <summary>
+        /// This is the only int? column. Its comparison is lifted like the short? ones, so null
+        /// against 0 is a change and 0 against 0 is not.
+        /// </summary>
+        public int? EB_No
+        {
+            get { return eb_no; }
+            set
+            {
+                if (eb_no != value || IsInitializing)
+                {
+                    eb_no = value;
+                    OnPropertyChanged("EB_No");
+                }
+            }
+        }
+
+        #endregion
+
+        #region Initialisation
+
+        /// <summary>
+        /// Resets every column to a fixed default: 0 for the short?, int? and decimal? columns,
+        /// null for every string, and SqlDateTime.MinValue for the single date. Each assignment
+        /// goes through its property setter, not the field. A notification is therefore raised for
+        /// each value that differs from the stored one, and for all of them while IsInitializing is
+        /// set. The defaults are non-null for every numeric and date column, so after this call
+        /// only the string properties hold null.
+        /// </summary>
+        public override void Initialize()
+        {
+            // A literal 0 converts implicitly to short?. The nullable then holds a value, which
+            // differs from a freshly constructed object where every field is null.
+            P_ChpAnal = 0;
+            P_ChpAnalDoc = 0;
+            P_Conversion = 0;
+            P_Indispo = 0;
+            P_Echeances = 0;
+            P_StockSaisie = 0;
+            P_PeriodEncours = 0;
+            P_BaseEncours = 0;
+            P_Contremarque = 0;
+            P_ReportAchat = 0;
+            P_Analytique = 0;
+            P_Devise = 0;
+            P_TransfertDevise = 0;
+            // Strings are reset to null, not to an empty string. Code that reads these after a
+            // reset must handle null. Because null differs from "", setting "" later counts as a
+            // change.
+            P_Journal01 = null;
+            P_Journal02 = null;
+            P_Journal03 = null;
+            P_Journal04 = null;
+            P_Journal05 = null;
+            P_Journal06 = null;
+            P_Piece01 = 0;
+            P_Piece02 = 0;
+            P_Piece03 = 0;
+            P_Piece04 = 0;
+            P_Libelle01 = null;
+            P_Libelle02 = null;
+            P_Libelle03 = null;
+            P_Libelle04 = null;
+            P_LigneNeg = 0;
+            P_Quantite = 0;
+            P_InfoLibre = 0;
+            P_Seuil = 0;
+            P_Appel = 0;
+            P_Arrondi = 0;
+            P_TransfertCaisse = 0;
+            P_JournalCaisse = null;
+            P_PieceEcrReg = 0;
+            P_RefEcrReg = 0;
+            P_MvtCaisse = 0;
+            P_JournEcartRegl = null;
+            P_DebitRegl = null;
+            P_CreditRegl = null;
+            // decimal.Zero is 0m with no decimals. Under the scale-insensitive comparison, a later
+            // 0.00m is not a change.
+            P_MaxEcart = decimal.Zero;
+            P_CptaCaisse = 0;
+            P_DebitCaisse = null;
+            P_CreditCaisse = null;
+            P_JournEcartConv = null;
+            P_MaxEcartConv = decimal.Zero;
+            P_UniciteLot = 0;
+            P_UniteTemps = 0;
+            P_TransfertIFRS = 0;
+            P_ConversionEng = 0;
+            P_AnalytiqueEng = 0;
+            P_DeviseEng = 0;
+            P_TransfertDeviseEng = 0;
+            P_LigneNegEng = 0;
+            P_QuantiteEng = 0;
+            P_InfoLibreEng = 0;
+            P_TransfertIFRSEng = 0;
+            P_ValSerie01 = 0;
+            P_ValSerie02 = 0;
+            // This is the only date column. It gets SqlDateTime.MinValue rather than null, so the
+            // property holds a value after a reset. Any check for an unset date has to compare
+            // against this value, not against null.
+            P_ExercicePrevision = SqlDateTime.MinValue;
+            P_PeriodicitePrevision = 0;
+            P_InterditSommeil = 0;
+            P_GestionMulti = 0;
+            P_Priorite = 0;
+            P_GestionControle = 0;
+            P_ReportInfos = 0;
+            P_ReportPrixRev = 0;
+            P_ComptaRegl = 0;
+            P_BaseCalculMarge = 0;
+            P_GestionPlanning = 0;
+            P_EvtPlanning = 0;
+            P_RefStructuree = 0;
+            P_LibellePoidsNet = null;
+            P_LibellePoidsBrut = null;
+            P_LibelleCondi = null;
+            P_LibelleEntete1 = null;
+            P_LibelleEntete2 = null;
+            P_LibelleEntete3 = null;
+            P_LibelleEntete4 = null;
+            P_LibelleReference = null;
+            // This is reset to zero like the other two decimal columns, so a reset object reports
+            // a value, not an absent one.
+            P_TauxEscompte = decimal.Zero;
+            P_ExonerationTVA = null;
+            AR_Ref = null;
+            P_Calendrier = 0;
+            P_AlerteNegatif = 0;
+            AR_RefAcompte = null;
+            // EB_No is reset to 0, not to null. The int literal needs no conversion apart from
+            // wrapping it in the nullable.
+            EB_No = 0;
+        }
+        
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ZALVOTRA.SageFramework2.BL.ItemActors;
+using Veldevo.SageFramework.Common.Interfaces;
+using Veldevo.SageFramework.DataModel;
+
+namespace ZALVOTRA.SageFramework2.BL.I7_70
+{
+    /// <summary>
+    /// Rejects a batch in which any end date is before the minimum database date.
+    /// </summary>
+    internal class RegistreRevisionDateFinChecker : AbstractHelperHolderable, IRegistreRevisionDateFinChecker
+    {
+        public RegistreRevisionDateFinChecker(IHelperHolder helperHolder) : base(helperHolder)
+        {
+        }
+
+        public void Check(IEnumerable<RegistreRevision> registresRevision)
+        {
+            if (registresRevision.Any(x => x.Fin < MinDateValue))
+            {
+                throw new ArgumentException("Veuillez saisir une date valide dans la propriété " + nameof(RegistreRevision.Fin) + " !");
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Veldevo.SageFramework.DataModel.Enum
+{
+    /// <summary>
+    /// Genre d'opérations sur une pièce.
+    /// </summary>
+    public enum OperationType
+    {
+        /// <summary>
+        /// Starts at 4; values match the operation codes this type is compared against.
+        /// </summary>
+        Insertion = 4,
+        MiseAJour = 5
+    }
+}

@@ -1,0 +1,16 @@
+namespace Veldevo.SageFramework.DataModel
+{
+    /// <summary>
+    /// Kind of alternative identifier used when the party has no national one.
+    /// </summary>
+    public enum FactureElectroniqueAutreIdentifiantType
+    {
+        Aucun = 0,
+        UnionEuropeenneHorsFrance = 1,
+        HorsUnionEuropeenne = 2,
+        RIDET = 3,
+        TAHITI = 4,
+        Particulier = 5,
+        Autre = 6
+    }
+}

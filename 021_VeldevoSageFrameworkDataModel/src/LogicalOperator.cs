@@ -1,0 +1,11 @@
+namespace Veldevo.SageFramework.DataModel
+{
+    /// <summary>
+    /// Joins two filter conditions.
+    /// </summary>
+    public enum LogicalOperator
+    {
+        And = 0,
+        Or = 1
+    }
+}

@@ -1,0 +1,11 @@
+namespace Veldevo.SageFramework.DataModel
+{
+    /// <summary>
+    /// Detail account or total account.
+    /// </summary>
+    public enum TypeCompte
+    {
+        Detail = 0,
+        Total = 1
+    }
+}
