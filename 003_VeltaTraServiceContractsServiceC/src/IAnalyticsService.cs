@@ -14,11 +14,11 @@ namespace VeltaTra.ServiceContracts.ServiceContract
         #region GetCAHTTiers
 
         /// <summary>
-        /// Every filter is optional: ToutType by default, and null numeroTiers, dateDe, dateA and
+        /// Every filter is optional: Realise by default, and null numeroTiers, dateDe, dateA and
         /// top.
         /// </summary>
         [OperationContract]
-        List<ChiffreAffairesResultat> GetCAHTTiers(TypeChiffreAffaires typeChiffreAffaires = TypeChiffreAffaires.ToutType, string numeroTiers = null, DateTime? dateDe = null, DateTime? dateA = null, int? top = null);
+        List<ChiffreAffairesResultat> GetCAHTTiers(TypeChiffreAffaires typeChiffreAffaires = TypeChiffreAffaires.Realise, string numeroTiers = null, DateTime? dateDe = null, DateTime? dateA = null, int? top = null);
 
         [OperationContract]
         List<ChiffreAffairesResultat> GetCAHTTiersV2(string data);

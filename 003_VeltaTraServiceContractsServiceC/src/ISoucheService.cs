@@ -14,7 +14,7 @@ namespace VeltaTra.ServiceContracts.ServiceContract
         List<SoucheAchat> GetSoucheAchatList();
 
         [OperationContract]
-        [WebGet(UriTemplate = "SouchesAchat?id={id}")]
+        [WebGet(UriTemplate = "SoucheAchat?id={id}")]
         SoucheAchat GetSoucheAchatByIndice(int id);
 
         [OperationContract]
@@ -26,7 +26,7 @@ namespace VeltaTra.ServiceContracts.ServiceContract
         List<SoucheVente> GetSoucheVenteList();
 
         [OperationContract]
-        [WebGet(UriTemplate = "SouchesVente?id={id}")]
+        [WebGet(UriTemplate = "SoucheVente?id={id}")]
         SoucheVente GetSoucheVenteByIndice(int id);
 
         [OperationContract]
@@ -38,7 +38,7 @@ namespace VeltaTra.ServiceContracts.ServiceContract
         List<SoucheInterne> GetSoucheInterneList();
 
         [OperationContract]
-        [WebGet(UriTemplate = "SouchesInterne?id={id}")]
+        [WebGet(UriTemplate = "SoucheInterne?id={id}")]
         SoucheInterne GetSoucheInterneByIndice(int id);
 
         [OperationContract]

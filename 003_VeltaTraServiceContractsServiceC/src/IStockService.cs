@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using VeltaTra.Model.DataContract;
-using VeltaTra.Model.FaultContract;
 
 namespace VeltaTra.ServiceContracts.ServiceContract
 {

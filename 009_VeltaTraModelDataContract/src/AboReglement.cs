@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using VeltaTra.Enums;
 
 namespace VeltaTra.Model.DataContract
 {

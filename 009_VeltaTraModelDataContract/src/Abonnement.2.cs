@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using VeltaTra.Enums;
 using VeltaTra.Model.DataContract;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -32,7 +32,7 @@ namespace VeltaTra.Model.DataContract
                 // them still notifies.
                 if (RefArticle == value) return;
                 base.RefArticle = value;
-                NotifyPropertyChanged(PropertyNames.RefArticle);
+                OnPropertyChanged(PropertyNames.RefArticle.PropertyName);
             }
         }
 
@@ -49,7 +49,7 @@ namespace VeltaTra.Model.DataContract
                 // notification.
                 if (IdGamme1 == value) return;
                 base.IdGamme1 = value;
-                NotifyPropertyChanged(PropertyNames.IdGamme1);
+                OnPropertyChanged(PropertyNames.IdGamme1.PropertyName);
             }
         }
 
@@ -64,7 +64,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (IdGamme2 == value) return;
                 base.IdGamme2 = value;
-                NotifyPropertyChanged(PropertyNames.IdGamme2);
+                OnPropertyChanged(PropertyNames.IdGamme2.PropertyName);
             }
         }
 
@@ -81,7 +81,7 @@ namespace VeltaTra.Model.DataContract
                 // change, so the stored scale stays 2.0 and nothing is notified.
                 if (Quantite == value) return;
                 base.Quantite = value;
-                NotifyPropertyChanged(PropertyNames.Quantite);
+                OnPropertyChanged(PropertyNames.Quantite.PropertyName);
             }
         }
 
@@ -96,7 +96,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PoidsNet == value) return;
                 base.PoidsNet = value;
-                NotifyPropertyChanged(PropertyNames.PoidsNet);
+                OnPropertyChanged(PropertyNames.PoidsNet.PropertyName);
             }
         }
 
@@ -111,7 +111,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PoidsBrut == value) return;
                 base.PoidsBrut = value;
-                NotifyPropertyChanged(PropertyNames.PoidsBrut);
+                OnPropertyChanged(PropertyNames.PoidsBrut.PropertyName);
             }
         }
 
@@ -128,7 +128,7 @@ namespace VeltaTra.Model.DataContract
                 // count as equal, so switching between them raises no notification.
                 if (RemiseType1 == value) return;
                 base.RemiseType1 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseType1);
+                OnPropertyChanged(PropertyNames.RemiseType1.PropertyName);
             }
         }
 
@@ -146,7 +146,7 @@ namespace VeltaTra.Model.DataContract
                 // compares only the number, so changing the type alone never notifies here.
                 if (RemiseValeur1 == value) return;
                 base.RemiseValeur1 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseValeur1);
+                OnPropertyChanged(PropertyNames.RemiseValeur1.PropertyName);
             }
         }
 
@@ -161,7 +161,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RemiseType2 == value) return;
                 base.RemiseType2 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseType2);
+                OnPropertyChanged(PropertyNames.RemiseType2.PropertyName);
             }
         }
 
@@ -177,7 +177,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RemiseValeur2 == value) return;
                 base.RemiseValeur2 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseValeur2);
+                OnPropertyChanged(PropertyNames.RemiseValeur2.PropertyName);
             }
         }
 
@@ -192,7 +192,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RemiseType3 == value) return;
                 base.RemiseType3 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseType3);
+                OnPropertyChanged(PropertyNames.RemiseType3.PropertyName);
             }
         }
 
@@ -208,7 +208,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RemiseValeur3 == value) return;
                 base.RemiseValeur3 = value;
-                NotifyPropertyChanged(PropertyNames.RemiseValeur3);
+                OnPropertyChanged(PropertyNames.RemiseValeur3.PropertyName);
             }
         }
 
@@ -225,7 +225,7 @@ namespace VeltaTra.Model.DataContract
                 // not update the other or notify for it.
                 if (PrixUnitaire == value) return;
                 base.PrixUnitaire = value;
-                NotifyPropertyChanged(PropertyNames.PrixUnitaire);
+                OnPropertyChanged(PropertyNames.PrixUnitaire.PropertyName);
             }
         }
 
@@ -240,7 +240,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PrixUnitaireTTC == value) return;
                 base.PrixUnitaireTTC = value;
-                NotifyPropertyChanged(PropertyNames.PrixUnitaireTTC);
+                OnPropertyChanged(PropertyNames.PrixUnitaireTTC.PropertyName);
             }
         }
 
@@ -256,7 +256,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (SectionAnalytique == value) return;
                 base.SectionAnalytique = value;
-                NotifyPropertyChanged(PropertyNames.SectionAnalytique);
+                OnPropertyChanged(PropertyNames.SectionAnalytique.PropertyName);
             }
         }
 
@@ -271,7 +271,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RefFournisseur == value) return;
                 base.RefFournisseur = value;
-                NotifyPropertyChanged(PropertyNames.RefFournisseur);
+                OnPropertyChanged(PropertyNames.RefFournisseur.PropertyName);
             }
         }
 
@@ -286,7 +286,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (Conditionnement == value) return;
                 base.Conditionnement = value;
-                NotifyPropertyChanged(PropertyNames.Conditionnement);
+                OnPropertyChanged(PropertyNames.Conditionnement.PropertyName);
             }
         }
 
@@ -301,7 +301,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (QuantiteConditionnement == value) return;
                 base.QuantiteConditionnement = value;
-                NotifyPropertyChanged(PropertyNames.QuantiteConditionnement);
+                OnPropertyChanged(PropertyNames.QuantiteConditionnement.PropertyName);
             }
         }
 
@@ -318,7 +318,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (LigneTTC == value) return;
                 base.LigneTTC = value;
-                NotifyPropertyChanged(PropertyNames.LigneTTC);
+                OnPropertyChanged(PropertyNames.LigneTTC.PropertyName);
             }
         }
 
@@ -334,7 +334,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (IdDepot == value) return;
                 base.IdDepot = value;
-                NotifyPropertyChanged(PropertyNames.IdDepot);
+                OnPropertyChanged(PropertyNames.IdDepot.PropertyName);
             }
         }
 
@@ -351,7 +351,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (IdCollaborateur == value) return;
                 base.IdCollaborateur = value;
-                NotifyPropertyChanged(PropertyNames.IdCollaborateur);
+                OnPropertyChanged(PropertyNames.IdCollaborateur.PropertyName);
             }
         }
 
@@ -366,7 +366,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PrixRevientUnitaire == value) return;
                 base.PrixRevientUnitaire = value;
-                NotifyPropertyChanged(PropertyNames.PrixRevientUnitaire);
+                OnPropertyChanged(PropertyNames.PrixRevientUnitaire.PropertyName);
             }
         }
 
@@ -381,7 +381,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PrixUnitaireDevise == value) return;
                 base.PrixUnitaireDevise = value;
-                NotifyPropertyChanged(PropertyNames.PrixUnitaireDevise);
+                OnPropertyChanged(PropertyNames.PrixUnitaireDevise.PropertyName);
             }
         }
 
@@ -398,7 +398,7 @@ namespace VeltaTra.Model.DataContract
                 // happens in this class.
                 if (MontantHT == value) return;
                 base.MontantHT = value;
-                NotifyPropertyChanged(PropertyNames.MontantHT);
+                OnPropertyChanged(PropertyNames.MontantHT.PropertyName);
             }
         }
 
@@ -413,7 +413,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (MontantTTC == value) return;
                 base.MontantTTC = value;
-                NotifyPropertyChanged(PropertyNames.MontantTTC);
+                OnPropertyChanged(PropertyNames.MontantTTC.PropertyName);
             }
         }
 
@@ -428,7 +428,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (CMUP == value) return;
                 base.CMUP = value;
-                NotifyPropertyChanged(PropertyNames.CMUP);
+                OnPropertyChanged(PropertyNames.CMUP.PropertyName);
             }
         }
 
@@ -444,7 +444,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (RefArticleCompose == value) return;
                 base.RefArticleCompose = value;
-                NotifyPropertyChanged(PropertyNames.RefArticleCompose);
+                OnPropertyChanged(PropertyNames.RefArticleCompose.PropertyName);
             }
         }
 
@@ -459,7 +459,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (EstValorise == value) return;
                 base.EstValorise = value;
-                NotifyPropertyChanged(PropertyNames.EstValorise);
+                OnPropertyChanged(PropertyNames.EstValorise.PropertyName);
             }
         }
 
@@ -474,7 +474,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (EstNomenclature == value) return;
                 base.EstNomenclature = value;
-                NotifyPropertyChanged(PropertyNames.EstNomenclature);
+                OnPropertyChanged(PropertyNames.EstNomenclature.PropertyName);
             }
         }
 
@@ -489,7 +489,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (CodeTaxe1 == value) return;
                 base.CodeTaxe1 = value;
-                NotifyPropertyChanged(PropertyNames.CodeTaxe1);
+                OnPropertyChanged(PropertyNames.CodeTaxe1.PropertyName);
             }
         }
         /// <summary>
@@ -503,7 +503,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (CodeTaxe2 == value) return;
                 base.CodeTaxe2 = value;
-                NotifyPropertyChanged(PropertyNames.CodeTaxe2);
+                OnPropertyChanged(PropertyNames.CodeTaxe2.PropertyName);
             }
         }
 
@@ -518,7 +518,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (CodeTaxe3 == value) return;
                 base.CodeTaxe3 = value;
-                NotifyPropertyChanged(PropertyNames.CodeTaxe3);
+                OnPropertyChanged(PropertyNames.CodeTaxe3.PropertyName);
             }
         }
 
@@ -533,7 +533,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (this.Periodicite == value) return;
                 base.Periodicite = value;
-                NotifyPropertyChanged(PropertyNames.Periodicite);
+                OnPropertyChanged(PropertyNames.Periodicite.PropertyName);
             }
         }
 
@@ -550,7 +550,7 @@ namespace VeltaTra.Model.DataContract
                 // with the same ticks as UTC is treated as no change and raises no notification.
                 if (DateDebutFacturation == value) return;
                 base.DateDebutFacturation = value;
-                NotifyPropertyChanged(PropertyNames.DateDebutFacturation);
+                OnPropertyChanged(PropertyNames.DateDebutFacturation.PropertyName);
             }
         }
 
@@ -567,7 +567,7 @@ namespace VeltaTra.Model.DataContract
                 // is accepted.
                 if (DateFinFacturation == value) return;
                 base.DateFinFacturation = value;
-                NotifyPropertyChanged(PropertyNames.DateFinFacturation);
+                OnPropertyChanged(PropertyNames.DateFinFacturation.PropertyName);
             }
         }
 
@@ -585,7 +585,7 @@ namespace VeltaTra.Model.DataContract
                 // fields inside the current instance notifies nothing here.
                 if (Prorata == value) return;
                 base.Prorata = value;
-                NotifyPropertyChanged(PropertyNames.Prorata);
+                OnPropertyChanged(PropertyNames.Prorata.PropertyName);
             }
         }
 
@@ -600,7 +600,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (GestionAnnee == value) return;
                 base.GestionAnnee = value;
-                NotifyPropertyChanged(PropertyNames.GestionAnnee);
+                OnPropertyChanged(PropertyNames.GestionAnnee.PropertyName);
             }
         }
 
@@ -617,7 +617,7 @@ namespace VeltaTra.Model.DataContract
                 // 32767 with no range check.
                 if (NbPeriodes == value) return;
                 base.NbPeriodes = value;
-                NotifyPropertyChanged(PropertyNames.NbPeriodes);
+                OnPropertyChanged(PropertyNames.NbPeriodes.PropertyName);
             }
         }
 
@@ -632,7 +632,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (ReferenceExterne == value) return;
                 base.ReferenceExterne = value;
-                NotifyPropertyChanged(PropertyNames.ReferenceExterne);
+                OnPropertyChanged(PropertyNames.ReferenceExterne.PropertyName);
             }
         }
     }
@@ -661,7 +661,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (ReferenceExterne == value) return;
                 base.ReferenceExterne = value;
-                NotifyPropertyChanged(PropertyNames.ReferenceExterne);
+                OnPropertyChanged(PropertyNames.ReferenceExterne.PropertyName);
             }
         }
     }
@@ -685,7 +685,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (Quantite == value) return;
                 base.Quantite = value;
-                NotifyPropertyChanged(PropertyNames.Quantite);
+                OnPropertyChanged(PropertyNames.Quantite.PropertyName);
             }
         }
 
@@ -700,7 +700,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PoidsBrut == value) return;
                 base.PoidsBrut = value;
-                NotifyPropertyChanged(PropertyNames.PoidsBrut);
+                OnPropertyChanged(PropertyNames.PoidsBrut.PropertyName);
             }
         }
 
@@ -715,7 +715,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (PoidsNet == value) return;
                 base.PoidsNet = value;
-                NotifyPropertyChanged(PropertyNames.PoidsNet);
+                OnPropertyChanged(PropertyNames.PoidsNet.PropertyName);
             }
         }
 
@@ -730,7 +730,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (MontantHT == value) return;
                 base.MontantHT = value;
-                NotifyPropertyChanged(PropertyNames.MontantHT);
+                OnPropertyChanged(PropertyNames.MontantHT.PropertyName);
             }
         }
 
@@ -745,7 +745,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (MontantTTC == value) return;
                 base.MontantTTC = value;
-                NotifyPropertyChanged(PropertyNames.MontantTTC);
+                OnPropertyChanged(PropertyNames.MontantTTC.PropertyName);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -24,7 +25,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (string.Equals(this._name, value, StringComparison.Ordinal)) return;
                 this._name = value;
-                this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.AdditionalProperty.Name.EventArgsInstance);
+                this.OnPropertyChanged(PropertyNames.Name);
             }
         }
 
@@ -41,7 +42,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (string.Equals(this._value, value, StringComparison.Ordinal)) return;
                 this._value = value;
-                this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.AdditionalProperty.Value.EventArgsInstance);
+                this.OnPropertyChanged(PropertyNames.Value);
             }
         }
 

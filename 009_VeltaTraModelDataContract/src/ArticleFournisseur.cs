@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract;
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel;
+using ModelBase = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Data contract for one supplier's terms on one item; every property raises PropertyChanged only

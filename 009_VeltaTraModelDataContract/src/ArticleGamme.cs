@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ArticleProprietes = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -35,7 +36,7 @@ namespace VeltaTra.Model.DataContract
                 if (idGamme1 != value)
                 {
                     idGamme1 = value;
-                    RaisePropertyChanged(ArticleProprietes.IdGamme1);
+                    OnPropertyChanged(ArticleProprietes.IdGamme1);
                 }
             }
         }
@@ -57,7 +58,7 @@ namespace VeltaTra.Model.DataContract
                 if (idGamme2 != value)
                 {
                     idGamme2 = value;
-                    RaisePropertyChanged(ArticleProprietes.IdGamme2);
+                    OnPropertyChanged(ArticleProprietes.IdGamme2);
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ArticleProprietes = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -28,7 +29,7 @@ namespace VeltaTra.Model.DataContract
                 if (idConditionnement != value)
                 {
                     idConditionnement = value;
-                    RaisePropertyChanged(ArticleProprietes.IdConditionnement);
+                    OnPropertyChanged(ArticleProprietes.IdConditionnement);
                 }
             }
         }

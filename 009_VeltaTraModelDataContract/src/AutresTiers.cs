@@ -2,9 +2,8 @@ using System;
 
 namespace VeltaTra.Model.DataContract
 {
-    using VeltaTra.Attributes;
     using System.Runtime.Serialization;
-    using b = BOListeProprieteTiers;
+    using b = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Model DataContract
@@ -31,11 +30,11 @@ namespace VeltaTra.Model.DataContract
             get { return base.AssuranceCredit; }
             set
             {
-                // An equal decimal, regardless of scale, returns before kv is called.
+                // An equal decimal, regardless of scale, returns before OnPropertyChanged is called.
                 if (decimal.Equals(value, base.AssuranceCredit)) return;
 
                 base.AssuranceCredit = value;
-                kv(b.AssuranceCredit);
+                OnPropertyChanged(b.AssuranceCredit);
             }
         }
 
@@ -49,11 +48,11 @@ namespace VeltaTra.Model.DataContract
             get { return base.NePasAppliquerPenaliteRetard; }
             set
             {
-                // Re-sending the current flag returns early and does not reach kv.
+                // Re-sending the current flag returns early and does not reach OnPropertyChanged.
                 if (value == base.NePasAppliquerPenaliteRetard) return;
 
                 base.NePasAppliquerPenaliteRetard = value;
-                kv(b.NePasAppliquerPenaliteRetard);
+                OnPropertyChanged(b.NePasAppliquerPenaliteRetard);
             }
         }
 
@@ -67,11 +66,11 @@ namespace VeltaTra.Model.DataContract
             get { return base.IdRepresentant; }
             set
             {
-                // The guard comes first, so kv only runs when the identifier differs from the
+                // The guard comes first, so OnPropertyChanged only runs when the identifier differs from the
                 // stored one.
                 if (value == base.IdRepresentant) return;
                 base.IdRepresentant = value;
-                kv(b.IdRepresentant);
+                OnPropertyChanged(b.IdRepresentant);
             }
         }
 
@@ -90,7 +89,7 @@ namespace VeltaTra.Model.DataContract
                 if (TypeCodeEDI == value) return;
 
                 base.TypeCodeEDI = value;
-                kv(b.TypeCodeEDI);
+                OnPropertyChanged(b.TypeCodeEDI);
             }
         }
 
@@ -108,7 +107,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectoniqueAssujettissementTVA == value) return;
 
                 base.FactureElectoniqueAssujettissementTVA = value;
-                kv(b.FactureElectoniqueAssujettissementTVA);
+                OnPropertyChanged(b.FactureElectoniqueAssujettissementTVA);
             }
         }
 
@@ -124,7 +123,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueAutreIdentifiantType == value) return;
 
                 base.FactureElectroniqueAutreIdentifiantType = value;
-                kv(b.FactureElectroniqueAutreIdentifiantType);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantType);
             }
         }
 
@@ -138,10 +137,10 @@ namespace VeltaTra.Model.DataContract
             set
             {
                 // Ordinal comparison: null and "" are different values here, so switching between
-                // them calls kv.
+                // them calls OnPropertyChanged.
                 if (FactureElectroniqueAutreIdentifiantValeur == value) return;
                 base.FactureElectroniqueAutreIdentifiantValeur = value;
-                kv(b.FactureElectroniqueAutreIdentifiantValeur);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantValeur);
             }
         }
 
@@ -154,11 +153,11 @@ namespace VeltaTra.Model.DataContract
             get => base.FactureElectroniqueTypeEntite;
             set
             {
-                // Setting the same entity type again returns before kv is called.
+                // Setting the same entity type again returns before OnPropertyChanged is called.
                 if (FactureElectroniqueTypeEntite == value) return;
 
                 base.FactureElectroniqueTypeEntite = value;
-                kv(b.FactureElectroniqueTypeEntite);
+                OnPropertyChanged(b.FactureElectroniqueTypeEntite);
             }
         }
 

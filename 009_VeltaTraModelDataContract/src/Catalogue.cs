@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using ModelBase = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Node of a catalogue tree: children are held directly in SousCatalogues and the parent is

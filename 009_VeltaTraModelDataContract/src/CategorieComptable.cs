@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using ModelBase = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Accounting category; Id is a short, so values outside -32768 to 32767 cannot be held here.

@@ -2,9 +2,8 @@ using System;
 
 namespace VeltaTra.Model.DataContract
 {
-    using VeltaTra.Attributes;
     using System.Runtime.Serialization;
-    using b = BOListeProprieteTiers;
+    using b = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Model DataContract. Ne prend pas en compte le type Prospect
@@ -37,12 +36,12 @@ namespace VeltaTra.Model.DataContract
             get { return base.IdModeExpedition; }
             set
             {
-                // Assigning the value already held returns before kv is called, so only real
-                // changes reach kv.
+                // Assigning the value already held returns before OnPropertyChanged is called, so only real
+                // changes reach OnPropertyChanged.
                 if (value == base.IdModeExpedition) return;
 
                 base.IdModeExpedition = value;
-                kv(b.IdModeExpedition);
+                OnPropertyChanged(b.IdModeExpedition);
             }
         }
 
@@ -57,11 +56,11 @@ namespace VeltaTra.Model.DataContract
             set
             {
                 // decimal.Equals compares numeric value, not scale, so 1.0 and 1.00 count as equal
-                // and kv is not called.
+                // and OnPropertyChanged is not called.
                 if (decimal.Equals(value, base.AssuranceCredit)) return;
 
                 base.AssuranceCredit = value;
-                kv(b.AssuranceCredit);
+                OnPropertyChanged(b.AssuranceCredit);
             }
         }
 
@@ -78,7 +77,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.PrioriteLivraison) return;
 
                 base.PrioriteLivraison = value;
-                kv(b.PrioriteLivraison);
+                OnPropertyChanged(b.PrioriteLivraison);
             }
         }
 
@@ -95,7 +94,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.DelaiTransport) return;
 
                 base.DelaiTransport = value;
-                kv(b.DelaiTransport);
+                OnPropertyChanged(b.DelaiTransport);
             }
         }
 
@@ -112,7 +111,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.FactureParBonLivraison) return;
 
                 base.FactureParBonLivraison = value;
-                kv(b.FactureParBonLivraison);
+                OnPropertyChanged(b.FactureParBonLivraison);
             }
         }
 
@@ -129,7 +128,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.NePasAppliquerPenaliteRetard) return;
 
                 base.NePasAppliquerPenaliteRetard = value;
-                kv(b.NePasAppliquerPenaliteRetard);
+                OnPropertyChanged(b.NePasAppliquerPenaliteRetard);
             }
         }
 
@@ -143,12 +142,12 @@ namespace VeltaTra.Model.DataContract
             get { return base.IdRepresentant; }
             set
             {
-                // The guard runs before the assignment: kv is reached only when the base value
+                // The guard runs before the assignment: OnPropertyChanged is reached only when the base value
                 // actually differs.
                 if (value == base.IdRepresentant) return;
                 base.IdRepresentant = value;
 
-                kv(b.IdRepresentant);
+                OnPropertyChanged(b.IdRepresentant);
             }
         }
 
@@ -165,7 +164,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.IdPeriodicite) return;
 
                 base.IdPeriodicite = value;
-                kv(b.IdPeriodicite);
+                OnPropertyChanged(b.IdPeriodicite);
             }
         }
 
@@ -182,7 +181,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.AutorisationLivraisonPartielle) return;
 
                 base.AutorisationLivraisonPartielle = value;
-                kv(b.AutorisationLivraisonPartielle);
+                OnPropertyChanged(b.AutorisationLivraisonPartielle);
             }
         }
 
@@ -201,7 +200,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxRemise)) return;
 
                 base.TauxRemise = value;
-                kv(b.TauxRemise);
+                OnPropertyChanged(b.TauxRemise);
             }
         }
 
@@ -218,7 +217,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxEscompte)) return;
 
                 base.TauxEscompte = value;
-                kv(b.TauxEscompte);
+                OnPropertyChanged(b.TauxEscompte);
             }
         }
 
@@ -235,7 +234,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.EstProspect) return;
 
                 base.EstProspect = value;
-                kv(b.EstProspect);
+                OnPropertyChanged(b.EstProspect);
             }
         }
 
@@ -256,7 +255,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxReleve)) return;
 
                 base.TauxReleve = value;
-                kv(b.TauxReleve);
+                OnPropertyChanged(b.TauxReleve);
             }
         }
 
@@ -273,7 +272,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxRFA)) return;
 
                 base.TauxRFA = value;
-                kv(b.TauxRFA);
+                OnPropertyChanged(b.TauxRFA);
             }
         }
 
@@ -293,7 +292,7 @@ namespace VeltaTra.Model.DataContract
                 if (TypeCodeEDI == value) return;
 
                 base.TypeCodeEDI = value;
-                kv(b.TypeCodeEDI);
+                OnPropertyChanged(b.TypeCodeEDI);
             }
         }
 
@@ -311,7 +310,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectoniqueAssujettissementTVA == value) return;
 
                 base.FactureElectoniqueAssujettissementTVA = value;
-                kv(b.FactureElectoniqueAssujettissementTVA);
+                OnPropertyChanged(b.FactureElectoniqueAssujettissementTVA);
             }
         }
 
@@ -327,7 +326,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueAutreIdentifiantType == value) return;
 
                 base.FactureElectroniqueAutreIdentifiantType = value;
-                kv(b.FactureElectroniqueAutreIdentifiantType);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantType);
             }
         }
 
@@ -341,10 +340,10 @@ namespace VeltaTra.Model.DataContract
             set
             {
                 // String == compares values with ordinal comparison, and null and an empty string
-                // count as different. Going from null to "" therefore calls kv.
+                // count as different. Going from null to "" therefore calls OnPropertyChanged.
                 if (FactureElectroniqueAutreIdentifiantValeur == value) return;
                 base.FactureElectroniqueAutreIdentifiantValeur = value;
-                kv(b.FactureElectroniqueAutreIdentifiantValeur);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantValeur);
             }
         }
 
@@ -360,7 +359,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueTypeEntite == value) return;
 
                 base.FactureElectroniqueTypeEntite = value;
-                kv(b.FactureElectroniqueTypeEntite);
+                OnPropertyChanged(b.FactureElectroniqueTypeEntite);
             }
         }
 
@@ -379,7 +378,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueControleEmission == value) return;
 
                 base.FactureElectroniqueControleEmission = value;
-                kv(b.FactureElectroniqueControleEmission);
+                OnPropertyChanged(b.FactureElectroniqueControleEmission);
             }
         }
     }

@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System.ComponentModel;
 
     using System.Runtime.Serialization;
+    using FieldNames = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// The DataContractSerializer matches each member by this namespace plus the member name, so

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Bouton = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -41,7 +42,7 @@ namespace VeltaTra.Model.DataContract
                 if (_paiementTvaDebit != value)
                 {
                     _paiementTvaDebit = value;
-                    OnPropertyChanged(Bouton.PaiementTvaDebit);
+                    NotifyPropertyChanged(Bouton.PaiementTvaDebit);
                 }
             }
         }
@@ -61,7 +62,7 @@ namespace VeltaTra.Model.DataContract
                 if (!Nullable.Equals(_GuidFichierPdf, value))
                 {
                     _GuidFichierPdf = value;
-                    OnPropertyChanged(Bouton.GuidFichierPdf);
+                    NotifyPropertyChanged(Bouton.GuidFichierPdf);
                 }
             }
         }
@@ -78,7 +79,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateDebutAbonnement, value))
                 {
                     _DateDebutAbonnement = value;
-                    OnPropertyChanged(Bouton.DateDebutAbonnement);
+                    NotifyPropertyChanged(Bouton.DateDebutAbonnement);
                 }
             }
         }
@@ -93,7 +94,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateFinAbonnement, value))
                 {
                     _DateFinAbonnement = value;
-                    OnPropertyChanged(Bouton.DateFinAbonnement);
+                    NotifyPropertyChanged(Bouton.DateFinAbonnement);
                 }
             }
         }
@@ -108,7 +109,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateDebutPeriodeAbonnement, value))
                 {
                     _DateDebutPeriodeAbonnement = value;
-                    OnPropertyChanged(Bouton.DateDebutPeriodeAbonnement);
+                    NotifyPropertyChanged(Bouton.DateDebutPeriodeAbonnement);
                 }
             }
         }
@@ -123,7 +124,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateFinPeriodeAbonnement, value))
                 {
                     _DateFinPeriodeAbonnement = value;
-                    OnPropertyChanged(Bouton.DateFinPeriodeAbonnement);
+                    NotifyPropertyChanged(Bouton.DateFinPeriodeAbonnement);
                 }
             }
         }
@@ -138,7 +139,7 @@ namespace VeltaTra.Model.DataContract
                 if (_idAbonnement != value)
                 {
                     _idAbonnement = value;
-                    OnPropertyChanged(Bouton.IdAbonnement);
+                    NotifyPropertyChanged(Bouton.IdAbonnement);
                 }
             }
         }
@@ -162,7 +163,7 @@ namespace VeltaTra.Model.DataContract
                 if (!Equals(_facturationElectroniqueInfo, value))
                 {
                     _facturationElectroniqueInfo = value;
-                    OnPropertyChanged(Bouton.FacturationElectroniqueInfo);
+                    NotifyPropertyChanged(Bouton.FacturationElectroniqueInfo);
                 }
             }
         }
@@ -179,7 +180,7 @@ namespace VeltaTra.Model.DataContract
                 if (!String.Equals(_numeroFactureOrigine, value, StringComparison.Ordinal))
                 {
                     _numeroFactureOrigine = value;
-                    OnPropertyChanged(Bouton.NumeroFactureOrigine);
+                    NotifyPropertyChanged(Bouton.NumeroFactureOrigine);
                 }
             }
         }
@@ -194,7 +195,7 @@ namespace VeltaTra.Model.DataContract
                 if (_estFactureElectronique != value)
                 {
                     _estFactureElectronique = value;
-                    OnPropertyChanged(Bouton.EstFactureElectronique);
+                    NotifyPropertyChanged(Bouton.EstFactureElectronique);
                 }
             }
         }
@@ -209,7 +210,7 @@ namespace VeltaTra.Model.DataContract
                 if (_statutBonAPayer != value)
                 {
                     _statutBonAPayer = value;
-                    OnPropertyChanged(Bouton.StatutBonAPayer);
+                    NotifyPropertyChanged(Bouton.StatutBonAPayer);
                 }
             }
         }
@@ -224,7 +225,7 @@ namespace VeltaTra.Model.DataContract
                 if (!String.Equals(_numeroFactureFournisseur, value, StringComparison.Ordinal))
                 {
                     _numeroFactureFournisseur = value;
-                    OnPropertyChanged(Bouton.NumeroFactureFournisseur);
+                    NotifyPropertyChanged(Bouton.NumeroFactureFournisseur);
                 }
             }
         }
@@ -243,7 +244,7 @@ namespace VeltaTra.Model.DataContract
                 if (_estExcluFacturationElectronique != value)
                 {
                     _estExcluFacturationElectronique = value;
-                    OnPropertyChanged(Bouton.EstExcluFacturationElectronique);
+                    NotifyPropertyChanged(Bouton.EstExcluFacturationElectronique);
                 }
             }
         }
@@ -264,7 +265,7 @@ namespace VeltaTra.Model.DataContract
                 if (!string.Equals(_CodeService, value, StringComparison.Ordinal))
                 {
                     _CodeService = value;
-                    OnPropertyChanged(Bouton.CodeService);
+                    NotifyPropertyChanged(Bouton.CodeService);
                 }
             }
         }
@@ -279,7 +280,7 @@ namespace VeltaTra.Model.DataContract
                 if (!string.Equals(_referenceExterne, value, StringComparison.Ordinal))
                 {
                     _referenceExterne = value;
-                    OnPropertyChanged(Bouton.ReferenceExterne);
+                    NotifyPropertyChanged(Bouton.ReferenceExterne);
                 }
             }
         }
@@ -298,7 +299,7 @@ namespace VeltaTra.Model.DataContract
                 if (_statutFactureElectronique != value)
                 {
                     _statutFactureElectronique = value;
-                    OnPropertyChanged(Bouton.StatutFactureElectronique);
+                    NotifyPropertyChanged(Bouton.StatutFactureElectronique);
                 }
             }
         }

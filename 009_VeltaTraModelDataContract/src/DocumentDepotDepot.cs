@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Bouton = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -43,7 +44,7 @@ namespace VeltaTra.Model.DataContract
                 if (_idDepotOrigine != value)
                 {
                     _idDepotOrigine = value;
-                    OnPropertyChanged(Bouton.IdDepotOrigine);
+                    NotifyPropertyChanged(Bouton.IdDepotOrigine);
                 }
             }
         }
@@ -62,7 +63,7 @@ namespace VeltaTra.Model.DataContract
                 if (_idDepotDestination != value)
                 {
                     _idDepotDestination = value;
-                    OnPropertyChanged(Bouton.IdDepotDestination);
+                    NotifyPropertyChanged(Bouton.IdDepotDestination);
                 }
             }
         }

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using PropertyChangedEventArgsCache = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Data contract for one invoice. Every property setter returns early when the new value equals the

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Bouton = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -47,7 +48,7 @@ namespace VeltaTra.Model.DataContract
                 if (!Nullable.Equals(_GuidFichierPdf, value))
                 {
                     _GuidFichierPdf = value;
-                    OnPropertyChanged(Bouton.GuidFichierPdf);
+                    NotifyPropertyChanged(Bouton.GuidFichierPdf);
                 }
             }
         }
@@ -64,7 +65,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateDebutAbonnement, value))
                 {
                     _DateDebutAbonnement = value;
-                    OnPropertyChanged(Bouton.DateDebutAbonnement);
+                    NotifyPropertyChanged(Bouton.DateDebutAbonnement);
                 }
             }
         }
@@ -79,7 +80,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateFinAbonnement, value))
                 {
                     _DateFinAbonnement = value;
-                    OnPropertyChanged(Bouton.DateFinAbonnement);
+                    NotifyPropertyChanged(Bouton.DateFinAbonnement);
                 }
             }
         }
@@ -94,7 +95,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateDebutPeriodeAbonnement, value))
                 {
                     _DateDebutPeriodeAbonnement = value;
-                    OnPropertyChanged(Bouton.DateDebutPeriodeAbonnement);
+                    NotifyPropertyChanged(Bouton.DateDebutPeriodeAbonnement);
                 }
             }
         }
@@ -109,7 +110,7 @@ namespace VeltaTra.Model.DataContract
                 if (!DateTime.Equals(_DateFinPeriodeAbonnement, value))
                 {
                     _DateFinPeriodeAbonnement = value;
-                    OnPropertyChanged(Bouton.DateFinPeriodeAbonnement);
+                    NotifyPropertyChanged(Bouton.DateFinPeriodeAbonnement);
                 }
             }
         }
@@ -127,7 +128,7 @@ namespace VeltaTra.Model.DataContract
                 if (_idMotifDevisPerdu != value)
                 {
                     _idMotifDevisPerdu = value;
-                    OnPropertyChanged(Bouton.IdMotifDevisPerdu);
+                    NotifyPropertyChanged(Bouton.IdMotifDevisPerdu);
                 }
             }
         }
@@ -142,7 +143,7 @@ namespace VeltaTra.Model.DataContract
                 if (_idAbonnement != value)
                 {
                     _idAbonnement = value;
-                    OnPropertyChanged(Bouton.IdAbonnement);
+                    NotifyPropertyChanged(Bouton.IdAbonnement);
                 }
             }
         }
@@ -166,7 +167,7 @@ namespace VeltaTra.Model.DataContract
                 if (!Nullable.Equals(_estClauseReserve, value))
                 {
                     _estClauseReserve = value;
-                    OnPropertyChanged(Bouton.EstClauseReserve);
+                    NotifyPropertyChanged(Bouton.EstClauseReserve);
                 }
             }
         }
@@ -183,7 +184,7 @@ namespace VeltaTra.Model.DataContract
                 if (!String.Equals(_numeroFactureOrigine, value, StringComparison.Ordinal))
                 {
                     _numeroFactureOrigine = value;
-                    OnPropertyChanged(Bouton.NumeroFactureOrigine);
+                    NotifyPropertyChanged(Bouton.NumeroFactureOrigine);
                 }
             }
         }
@@ -202,7 +203,7 @@ namespace VeltaTra.Model.DataContract
                 if (_estFactureElectronique != value)
                 {
                     _estFactureElectronique = value;
-                    OnPropertyChanged(Bouton.EstFactureElectronique);
+                    NotifyPropertyChanged(Bouton.EstFactureElectronique);
                 }
             }
         }
@@ -217,7 +218,7 @@ namespace VeltaTra.Model.DataContract
                 if (_statutBonAPayer != value)
                 {
                     _statutBonAPayer = value;
-                    OnPropertyChanged(Bouton.StatutBonAPayer);
+                    NotifyPropertyChanged(Bouton.StatutBonAPayer);
                 }
             }
         }
@@ -232,7 +233,7 @@ namespace VeltaTra.Model.DataContract
                 if (!String.Equals(_numeroFactureFournisseur, value, StringComparison.Ordinal))
                 {
                     _numeroFactureFournisseur = value;
-                    OnPropertyChanged(Bouton.NumeroFactureFournisseur);
+                    NotifyPropertyChanged(Bouton.NumeroFactureFournisseur);
                 }
             }
         }
@@ -247,7 +248,7 @@ namespace VeltaTra.Model.DataContract
                 if (_estExcluFacturationElectronique != value)
                 {
                     _estExcluFacturationElectronique = value;
-                    OnPropertyChanged(Bouton.EstExcluFacturationElectronique);
+                    NotifyPropertyChanged(Bouton.EstExcluFacturationElectronique);
                 }
             }
         }
@@ -264,7 +265,7 @@ namespace VeltaTra.Model.DataContract
                 if (!string.Equals(_CodeService, value, StringComparison.Ordinal))
                 {
                     _CodeService = value;
-                    OnPropertyChanged(Bouton.CodeService);
+                    NotifyPropertyChanged(Bouton.CodeService);
                 }
             }
         }
@@ -279,7 +280,7 @@ namespace VeltaTra.Model.DataContract
                 if (!string.Equals(_referenceExterne, value, StringComparison.Ordinal))
                 {
                     _referenceExterne = value;
-                    OnPropertyChanged(Bouton.ReferenceExterne);
+                    NotifyPropertyChanged(Bouton.ReferenceExterne);
                 }
             }
         }
@@ -295,7 +296,7 @@ namespace VeltaTra.Model.DataContract
                 if (_statutFactureElectronique != value)
                 {
                     _statutFactureElectronique = value;
-                    OnPropertyChanged(Bouton.StatutFactureElectronique);
+                    NotifyPropertyChanged(Bouton.StatutFactureElectronique);
                 }
             }
         }

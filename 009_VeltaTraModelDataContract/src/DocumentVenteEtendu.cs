@@ -4,6 +4,7 @@ namespace VeltaTra.Model.DataContract
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using PropertyChangedEventArgsFactory = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// The namespace is part of the wire contract. Changing it means messages from existing clients

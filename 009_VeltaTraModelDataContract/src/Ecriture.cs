@@ -6,6 +6,7 @@ namespace VeltaTra.Model.DataContract
     using System.Diagnostics;
     using System.Runtime.Serialization;
     using VeltaTra.Model.Attributes;
+    using CachedPropertyChangedEventArgs = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Ecriture

@@ -4,6 +4,7 @@ namespace VeltaTra.Model.DataContract
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Runtime.Serialization;
+    using CachedPropertyChangedEventArgs = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Ecriture analytique

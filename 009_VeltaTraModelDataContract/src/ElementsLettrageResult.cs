@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using b = Web_Services_V100m.Model.PropertyNames;
 namespace VeltaTra.Model.DataContract {
 
 [DataContract(Namespace = "http://www.vendor.example/VeltaTra")]

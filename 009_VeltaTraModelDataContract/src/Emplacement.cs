@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using b = Web_Services_V100m.Model.PropertyNames;
     
     /// <summary>
     /// Data contract for a storage location; members serialize in their Order values, so inserting

@@ -2,9 +2,8 @@ using System;
 
 namespace VeltaTra.Model.DataContract
 {
-    using VeltaTra.Attributes;
     using System.Runtime.Serialization;
-    using b = BOListeProprieteTiers;
+    using b = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Model DataContract.
@@ -34,11 +33,11 @@ namespace VeltaTra.Model.DataContract
             get { return base.DelaiApprovisionnement; }
             set
             {
-                // An unchanged value returns early, so kv is called only for an actual change.
+                // An unchanged value returns early, so OnPropertyChanged is called only for an actual change.
                 if (value == base.DelaiApprovisionnement) return;
 
                 base.DelaiApprovisionnement = value;
-                kv(b.DelaiApprovisionnement);
+                OnPropertyChanged(b.DelaiApprovisionnement);
             }
         }
 
@@ -55,7 +54,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.IdConditionLivraison) return;
 
                 base.IdConditionLivraison = value;
-                kv(b.IdConditionLivraison);
+                OnPropertyChanged(b.IdConditionLivraison);
             }
         }
 
@@ -71,7 +70,7 @@ namespace VeltaTra.Model.DataContract
             {
                 if (value == base.IdRepresentant) return;
                 base.IdRepresentant = value;
-                kv(b.IdRepresentant);
+                OnPropertyChanged(b.IdRepresentant);
             }
         }
 
@@ -89,7 +88,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxRemise)) return;
 
                 base.TauxRemise = value;
-                kv(b.TauxRemise);
+                OnPropertyChanged(b.TauxRemise);
             }
         }
 
@@ -106,7 +105,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxEscompte)) return;
 
                 base.TauxEscompte = value;
-                kv(b.TauxEscompte);
+                OnPropertyChanged(b.TauxEscompte);
             }
         }
 
@@ -126,7 +125,7 @@ namespace VeltaTra.Model.DataContract
                 if (Equals(base.JoursCommande, value)) return;
 
                 base.JoursCommande = value;
-                kv(b.JoursCommande);
+                OnPropertyChanged(b.JoursCommande);
             }
         }
 
@@ -141,11 +140,11 @@ namespace VeltaTra.Model.DataContract
             set
             {
                 // The same null-tolerant comparison as JoursCommande: replacing the value with an
-                // equal JoursCochable does not call kv.
+                // equal JoursCochable does not call OnPropertyChanged.
                 if (Equals(base.JoursLivraison, value)) return;
 
                 base.JoursLivraison = value;
-                kv(b.JoursLivraison);
+                OnPropertyChanged(b.JoursLivraison);
             }
         }
 
@@ -162,7 +161,7 @@ namespace VeltaTra.Model.DataContract
                 if (value == base.IdCalendrier) return;
 
                 base.IdCalendrier = value;
-                kv(b.IdCalendrier);
+                OnPropertyChanged(b.IdCalendrier);
             }
         }
 
@@ -182,7 +181,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxReleve)) return;
 
                 base.TauxReleve = value;
-                kv(b.TauxReleve);
+                OnPropertyChanged(b.TauxReleve);
             }
         }
 
@@ -199,7 +198,7 @@ namespace VeltaTra.Model.DataContract
                 if (decimal.Equals(value, base.TauxRFA)) return;
 
                 base.TauxRFA = value;
-                kv(b.TauxRFA);
+                OnPropertyChanged(b.TauxRFA);
             }
         }
 
@@ -220,7 +219,7 @@ namespace VeltaTra.Model.DataContract
                 if (TypeCodeEDI == value) return;
 
                 base.TypeCodeEDI = value;
-                kv(b.TypeCodeEDI);
+                OnPropertyChanged(b.TypeCodeEDI);
             }
         }
 
@@ -240,7 +239,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectoniqueAssujettissementTVA == value) return;
 
                 base.FactureElectoniqueAssujettissementTVA = value;
-                kv(b.FactureElectoniqueAssujettissementTVA);
+                OnPropertyChanged(b.FactureElectoniqueAssujettissementTVA);
             }
         }
 
@@ -256,7 +255,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueAutreIdentifiantType == value) return;
 
                 base.FactureElectroniqueAutreIdentifiantType = value;
-                kv(b.FactureElectroniqueAutreIdentifiantType);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantType);
             }
         }
 
@@ -270,10 +269,10 @@ namespace VeltaTra.Model.DataContract
             set
             {
                 // Ordinal string comparison applies here: a change in letter case, or between null
-                // and "", calls kv.
+                // and "", calls OnPropertyChanged.
                 if (FactureElectroniqueAutreIdentifiantValeur == value) return;
                 base.FactureElectroniqueAutreIdentifiantValeur = value;
-                kv(b.FactureElectroniqueAutreIdentifiantValeur);
+                OnPropertyChanged(b.FactureElectroniqueAutreIdentifiantValeur);
             }
         }
 
@@ -289,7 +288,7 @@ namespace VeltaTra.Model.DataContract
                 if (FactureElectroniqueTypeEntite == value) return;
 
                 base.FactureElectroniqueTypeEntite = value;
-                kv(b.FactureElectroniqueTypeEntite);
+                OnPropertyChanged(b.FactureElectroniqueTypeEntite);
             }
         }
 

@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using b = Web_Services_V100m.Model.PropertyNames;
     
     /// <summary>
     /// Fixed fee schedule holding up to three value/type pairs; wire order alternates value then

@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using b = Web_Services_V100m.Model.PropertyNames;
     
     /// <summary>
     /// Data contract for an article range; Id is an int here, unlike the short id of Gamme.

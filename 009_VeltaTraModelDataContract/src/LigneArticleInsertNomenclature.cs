@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using b = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -34,7 +35,7 @@ namespace VeltaTra.Model.DataContract
                 }
 
                 nomenclature = value;
-                anb(VeltaTra.Model.b.Nomenclature);
+                OnPropertyChanged(b.Nomenclature);
             }
         }
     }

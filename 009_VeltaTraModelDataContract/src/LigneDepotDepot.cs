@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using LigneArticlePropertyName = Web_Services_V100m.Model.PropertyNames;
 namespace VeltaTra.Model.DataContract
 {
     /// <summary>

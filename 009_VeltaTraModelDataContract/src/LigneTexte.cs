@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using LigneArticlePropertyName = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {

@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using b = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -38,7 +39,7 @@ namespace VeltaTra.Model.DataContract
                 quantite = value;
                 // Change is reported after the field is stored, so a listener reading Quantite
                 // sees the new value.
-                anb(VeltaTra.Model.b.Quantite);
+                OnPropertyChanged(b.Quantite);
             }
         }
 
@@ -57,7 +58,7 @@ namespace VeltaTra.Model.DataContract
                 }
 
                 poidsBrut = value;
-                anb(VeltaTra.Model.b.PoidsBrut);
+                OnPropertyChanged(b.PoidsBrut);
             }
         }
 
@@ -76,7 +77,7 @@ namespace VeltaTra.Model.DataContract
                 }
 
                 poidsNet = value;
-                anb(VeltaTra.Model.b.PoidsNet);
+                OnPropertyChanged(b.PoidsNet);
             }
         }
 
@@ -95,7 +96,7 @@ namespace VeltaTra.Model.DataContract
                 }
 
                 montantHT = value;
-                anb(VeltaTra.Model.b.MontantHT);
+                OnPropertyChanged(b.MontantHT);
             }
         }
 
@@ -114,7 +115,7 @@ namespace VeltaTra.Model.DataContract
                 }
 
                 montantTTC = value;
-                anb(VeltaTra.Model.b.MontantTTC);
+                OnPropertyChanged(b.MontantTTC);
             }
         }
 

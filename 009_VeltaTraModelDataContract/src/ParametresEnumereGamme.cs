@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using ModelBase = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Filter over range values; Inclure is nullable, so null is a third state distinct from true and

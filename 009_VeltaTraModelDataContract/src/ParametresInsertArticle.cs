@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using ModelBase = Web_Services_V100m.Model.PropertyNames;
 
 /// <summary>
 /// Request body for creating an item together with options for the two range filters.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -32,7 +33,7 @@ namespace VeltaTra.Model.DataContract
 				// still notifies.
 				if (object.Equals(this._allowanceCharge, value)) return;
 				this._allowanceCharge = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PaymentTerms.AllowanceCharge.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.AllowanceCharge);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -23,7 +24,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._id, value, StringComparison.Ordinal)) return;
 				this._id = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PeppolFichierFileStreamInfo.Id.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.Id);
 			}
 		}
 
@@ -36,7 +37,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._description, value, StringComparison.Ordinal)) return;
 				this._description = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PeppolFichierFileStreamInfo.Description.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.Description);
 			}
 		}
 
@@ -52,7 +53,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._nomFichier, value, StringComparison.Ordinal)) return;
 				this._nomFichier = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PeppolFichierFileStreamInfo.NomFichier.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.NomFichier);
 			}
 		}
 
@@ -68,7 +69,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._typeMime, value, StringComparison.Ordinal)) return;
 				this._typeMime = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PeppolFichierFileStreamInfo.TypeMime.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TypeMime);
 			}
 		}
 
@@ -87,7 +88,7 @@ namespace VeltaTra.Model.DataContract
 				// the same buffer.
 				if (object.Equals(this._donnees, value)) return;
 				this._donnees = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.PeppolFichierFileStreamInfo.Donnees.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.Donnees);
 			}
 		}
 

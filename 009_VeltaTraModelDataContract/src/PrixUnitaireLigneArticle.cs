@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using WEBS0100Properties = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Member orders 0 to 5 define the contract layout; renumbering breaks existing clients.

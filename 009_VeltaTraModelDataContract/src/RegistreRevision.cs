@@ -1,3 +1,4 @@
+using b = Web_Services_V100m.Model.PropertyNames;
 namespace VeltaTra.Model.DataContract
 {
     /// <summary>

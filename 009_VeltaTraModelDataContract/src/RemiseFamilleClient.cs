@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using WEBS0100Properties = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Order 0 to 6 fixes the serialized element order; keep existing numbers stable for deployed

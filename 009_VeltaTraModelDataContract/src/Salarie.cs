@@ -2,9 +2,8 @@ using System;
 
 namespace VeltaTra.Model.DataContract
 {
-    using VeltaTra.Attributes;
     using System.Runtime.Serialization;
-    using b = BOListeProprieteTiers;
+    using b = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Model DataContract
@@ -30,12 +29,12 @@ namespace VeltaTra.Model.DataContract
             get { return base.AssuranceCredit; }
             set
             {
-                // decimal.Equals compares value only, so 0 and 0.00 are equal and kv is not
+                // decimal.Equals compares value only, so 0 and 0.00 are equal and OnPropertyChanged is not
                 // called.
                 if (decimal.Equals(value, base.AssuranceCredit)) return;
 
                 base.AssuranceCredit = value;
-                kv(b.AssuranceCredit);
+                OnPropertyChanged(b.AssuranceCredit);
             }
         }
 

@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using WEBS0100Properties = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Namespace and DataMember orders form the wire contract; renaming, reordering or renumbering

@@ -3,6 +3,7 @@ namespace VeltaTra.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
+    using WEBS0100Properties = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// Same contract namespace as the other records. Member orders 0 to 11 set the element

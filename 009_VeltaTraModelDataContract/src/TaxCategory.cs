@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -27,7 +28,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._id, value, StringComparison.Ordinal)) return;
 				this._id = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxCategory.ID.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.ID);
 			}
 		}
 
@@ -43,7 +44,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._percent, value)) return;
 				this._percent = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxCategory.Percent.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.Percent);
 			}
 		}
 
@@ -64,7 +65,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (object.Equals(this._taxScheme, value)) return;
 				this._taxScheme = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxCategory.TaxScheme.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxScheme);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -24,7 +25,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (string.Equals(this._id, value, StringComparison.Ordinal)) return;
 				this._id = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxScheme.ID.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.ID);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -36,7 +37,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._taxableAmount, value)) return;
 				this._taxableAmount = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxSubTotal.TaxableAmount.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxableAmount);
 			}
 		}
 
@@ -52,7 +53,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._taxAmount, value)) return;
 				this._taxAmount = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxSubTotal.TaxAmount.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxAmount);
 			}
 		}
 
@@ -74,7 +75,7 @@ namespace VeltaTra.Model.DataContract
 				// subtotal must also subscribe to the category itself.
 				if (object.Equals(this._taxCategory, value)) return;
 				this._taxCategory = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxSubTotal.TaxCategory.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxCategory);
 			}
 		}
 

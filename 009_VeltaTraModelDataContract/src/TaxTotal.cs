@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -27,7 +28,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._taxAmount, value)) return;
 				this._taxAmount = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxTotal.TaxAmount.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxAmount);
 			}
 		}
 
@@ -47,7 +48,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (object.Equals(this._taxSubTotal, value)) return;
 				this._taxSubTotal = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxTotal.TaxSubTotal.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TaxSubTotal);
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using PropertyNames = Web_Services_V100m.Model.PropertyNames;
 
 namespace VeltaTra.Model.DataContract
 {
@@ -31,7 +32,7 @@ namespace VeltaTra.Model.DataContract
 				this._codeTaxe = value;
 				// Cached event-args instances are reused, so handlers must not keep state on the
 				// arguments.
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxableAmount.CodeTaxe.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.CodeTaxe);
 			}
 		}
 
@@ -53,7 +54,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._montantEscompte, value)) return;
 				this._montantEscompte = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxableAmount.MontantEscompte.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.MontantEscompte);
 			}
 		}
 
@@ -70,7 +71,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._montantTaxe, value)) return;
 				this._montantTaxe = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxableAmount.MontantTaxe.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.MontantTaxe);
 			}
 		}
 
@@ -87,7 +88,7 @@ namespace VeltaTra.Model.DataContract
 			{
 				if (Decimal.Equals(this._tauxTaxe, value)) return;
 				this._tauxTaxe = value;
-				this.OnPropertyChanged(VeltaTra.Model.DataContract.Tracking.TaxableAmount.TauxTaxe.EventArgsInstance);
+				this.OnPropertyChanged(PropertyNames.TauxTaxe);
 			}
 		}
 

@@ -3,7 +3,6 @@ using System;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using VeltaTra.Model.XmlSerialization;
 
 namespace VeltaTra.Model.DataContract
 {

@@ -4,6 +4,7 @@ namespace VeltaTra.Model.DataContract
     using System.ComponentModel;
     using System.Runtime.Serialization;
     using System.Threading;
+    using b = Web_Services_V100m.Model.PropertyNames;
 
     /// <summary>
     /// les metadonnées des classes des contacts

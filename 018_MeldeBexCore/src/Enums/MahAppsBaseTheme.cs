@@ -1,11 +1,12 @@
 namespace MeldeBex.Core.Enums
 {
     /// <summary>
-    /// Starts at 1, so a default-valued field is neither Light nor Dark.
+    /// Light and Dark start at 1, so a default-valued field is None, neither Light nor Dark.
     /// </summary>
     public enum MahAppsBaseTheme
     {
         Light = 1,
-        Dark = 2
+        Dark = 2,
+        None = 0
     }
 }

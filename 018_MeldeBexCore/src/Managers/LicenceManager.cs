@@ -36,6 +36,10 @@ namespace MeldeBex.Core.Managers
         private bool _askResquestLicense;
         private string _defaultSellerName;
         private const string KEYGEN_URL = "https://keygen-webapi.example";
+        /// <summary>
+        /// Environment variable that gives the licence server's address instead of KEYGEN_URL.
+        /// </summary>
+        private const string KEYGEN_URL_SETTING = "KEYGEN_URL";
         private const string KEYGEN_SERVICE_TOKEN = "<KEYGEN_SERVICE_TOKEN>";
         private bool _isBusy;
 
@@ -61,7 +65,7 @@ namespace MeldeBex.Core.Managers
             };
             _licenseService.Initialize();
             _latencyPeriodDays = latencyPeriodDays;
-            _keygenRestService = new KeygenRestService(KEYGEN_URL, KEYGEN_SERVICE_TOKEN);
+            _keygenRestService = new KeygenRestService(Environment.GetEnvironmentVariable(KEYGEN_URL_SETTING) ?? KEYGEN_URL, KEYGEN_SERVICE_TOKEN);
             _licenseFeatureNameUpper = new List<string>();
             _licenceDataConverter = new LicenceDataConverter();
             _defaultSellerName = defaultSellerName;

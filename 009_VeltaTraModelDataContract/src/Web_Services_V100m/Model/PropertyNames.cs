@@ -50,6 +50,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs AdresseLivraisonVille = new PropertyChangedEventArgs("AdresseLivraisonVille");
         internal static readonly PropertyChangedEventArgs AdressePaiement = new PropertyChangedEventArgs("AdressePaiement");
         internal static readonly PropertyChangedEventArgs AdresseTiers = new PropertyChangedEventArgs("AdresseTiers");
+        internal static readonly PropertyChangedEventArgs Affaire = new PropertyChangedEventArgs("Affaire");
         internal static readonly PropertyChangedEventArgs AgenceAdresse = new PropertyChangedEventArgs("AgenceAdresse");
         internal static readonly PropertyChangedEventArgs AgenceCodePostal = new PropertyChangedEventArgs("AgenceCodePostal");
         internal static readonly PropertyChangedEventArgs AgenceComplementAdresse = new PropertyChangedEventArgs("AgenceComplementAdresse");
@@ -68,9 +69,11 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Analytique = new PropertyChangedEventArgs("Analytique");
         internal static readonly PropertyChangedEventArgs AncienSolde = new PropertyChangedEventArgs("AncienSolde");
         internal static readonly PropertyChangedEventArgs Annee = new PropertyChangedEventArgs("Annee");
+        internal static readonly PropertyChangedEventArgs AnomaliesLecture = new PropertyChangedEventArgs("AnomaliesLecture");
         internal static readonly PropertyChangedEventArgs Article = new PropertyChangedEventArgs("Article");
         internal static readonly PropertyChangedEventArgs ArticleCode = new PropertyChangedEventArgs("ArticleCode");
         internal static readonly PropertyChangedEventArgs ArticleReference = new PropertyChangedEventArgs("ArticleReference");
+        internal static readonly PropertyChangedEventArgs Articles = new PropertyChangedEventArgs("Articles");
         internal static readonly PropertyChangedEventArgs ArticleTitle = new PropertyChangedEventArgs("ArticleTitle");
         internal static readonly PropertyChangedEventArgs AssuranceCredit = new PropertyChangedEventArgs("AssuranceCredit");
         internal static readonly PropertyChangedEventArgs AutomatiserEcritureMultiEcheances = new PropertyChangedEventArgs("AutomatiserEcritureMultiEcheances");
@@ -79,6 +82,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs AutorisationModificationNomenclatureEnSaisie = new PropertyChangedEventArgs("AutorisationModificationNomenclatureEnSaisie");
         internal static readonly PropertyChangedEventArgs Banque = new PropertyChangedEventArgs("Banque");
         internal static readonly PropertyChangedEventArgs BanqueInfo = new PropertyChangedEventArgs("BanqueInfo");
+        internal static readonly PropertyChangedEventArgs Banques = new PropertyChangedEventArgs("Banques");
         internal static readonly PropertyChangedEventArgs BaseAmount = new PropertyChangedEventArgs("BaseAmount");
         internal static readonly PropertyChangedEventArgs BaseCalculEcheances = new PropertyChangedEventArgs("BaseCalculEcheances");
         internal static readonly PropertyChangedEventArgs BaseQuantity = new PropertyChangedEventArgs("BaseQuantity");
@@ -94,6 +98,7 @@ namespace Web_Services_V100m.Model
         /// "cbMarq" would need its own entry.
         /// </summary>
         internal static readonly PropertyChangedEventArgs CbMarq = new PropertyChangedEventArgs("CbMarq");
+        internal static readonly PropertyChangedEventArgs CentraleAchat = new PropertyChangedEventArgs("CentraleAchat");
         internal static readonly PropertyChangedEventArgs CessionCreance = new PropertyChangedEventArgs("CessionCreance");
         internal static readonly PropertyChangedEventArgs Champ = new PropertyChangedEventArgs("Champ");
         internal static readonly PropertyChangedEventArgs ChampBanqueAlphanumerique = new PropertyChangedEventArgs("ChampBanqueAlphanumerique");
@@ -173,6 +178,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs CodeRegroupement = new PropertyChangedEventArgs("CodeRegroupement");
         internal static readonly PropertyChangedEventArgs CodeRoutage = new PropertyChangedEventArgs("CodeRoutage");
         internal static readonly PropertyChangedEventArgs CodeService = new PropertyChangedEventArgs("CodeService");
+        internal static readonly PropertyChangedEventArgs CodesTaxe = new PropertyChangedEventArgs("CodesTaxe");
         internal static readonly PropertyChangedEventArgs CodeTaxe = new PropertyChangedEventArgs("CodeTaxe");
         internal static readonly PropertyChangedEventArgs CodeTaxe1 = new PropertyChangedEventArgs("CodeTaxe1");
         internal static readonly PropertyChangedEventArgs CodeTaxe2 = new PropertyChangedEventArgs("CodeTaxe2");
@@ -192,11 +198,14 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs CompteCollectif = new PropertyChangedEventArgs("CompteCollectif");
         internal static readonly PropertyChangedEventArgs CompteGeneral = new PropertyChangedEventArgs("CompteGeneral");
         internal static readonly PropertyChangedEventArgs CompteGeneralContrepartie = new PropertyChangedEventArgs("CompteGeneralContrepartie");
+        internal static readonly PropertyChangedEventArgs ComptesBancaires = new PropertyChangedEventArgs("ComptesBancaires");
+        internal static readonly PropertyChangedEventArgs ConditionLivraison = new PropertyChangedEventArgs("ConditionLivraison");
         internal static readonly PropertyChangedEventArgs Conditionnement = new PropertyChangedEventArgs("Conditionnement");
         internal static readonly PropertyChangedEventArgs ConditionReglement = new PropertyChangedEventArgs("ConditionReglement");
         internal static readonly PropertyChangedEventArgs Contact = new PropertyChangedEventArgs("Contact");
         internal static readonly PropertyChangedEventArgs ContactMail = new PropertyChangedEventArgs("ContactMail");
         internal static readonly PropertyChangedEventArgs ContactName = new PropertyChangedEventArgs("ContactName");
+        internal static readonly PropertyChangedEventArgs ContactsTiers = new PropertyChangedEventArgs("ContactsTiers");
         internal static readonly PropertyChangedEventArgs ContactTelephone = new PropertyChangedEventArgs("ContactTelephone");
         internal static readonly PropertyChangedEventArgs Contrat = new PropertyChangedEventArgs("Contrat");
         internal static readonly PropertyChangedEventArgs Contremarque = new PropertyChangedEventArgs("Contremarque");
@@ -271,6 +280,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Designation = new PropertyChangedEventArgs("Designation");
         internal static readonly PropertyChangedEventArgs Details = new PropertyChangedEventArgs("Details");
         internal static readonly PropertyChangedEventArgs Devise = new PropertyChangedEventArgs("Devise");
+        internal static readonly PropertyChangedEventArgs DeviseTenueCompte = new PropertyChangedEventArgs("DeviseTenueCompte");
         internal static readonly PropertyChangedEventArgs Dimanche = new PropertyChangedEventArgs("Dimanche");
         internal static readonly PropertyChangedEventArgs Direction = new PropertyChangedEventArgs("Direction");
         internal static readonly PropertyChangedEventArgs DiviseurConversion = new PropertyChangedEventArgs("DiviseurConversion");
@@ -285,7 +295,9 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Donnee3 = new PropertyChangedEventArgs("Donnee3");
         internal static readonly PropertyChangedEventArgs Donnee4 = new PropertyChangedEventArgs("Donnee4");
         internal static readonly PropertyChangedEventArgs Donnees = new PropertyChangedEventArgs("Donnees");
+        internal static readonly PropertyChangedEventArgs Dossier = new PropertyChangedEventArgs("Dossier");
         internal static readonly PropertyChangedEventArgs Duree = new PropertyChangedEventArgs("Duree");
+        internal static readonly PropertyChangedEventArgs Echeances = new PropertyChangedEventArgs("Echeances");
         internal static readonly PropertyChangedEventArgs EcrituresAnalytiques = new PropertyChangedEventArgs("EcrituresAnalytiques");
         internal static readonly PropertyChangedEventArgs EdiCodeArticle = new PropertyChangedEventArgs("EdiCodeArticle");
         internal static readonly PropertyChangedEventArgs EdiCodeUnit = new PropertyChangedEventArgs("EdiCodeUnit");
@@ -301,6 +313,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs EncoursAutorise = new PropertyChangedEventArgs("EncoursAutorise");
         internal static readonly PropertyChangedEventArgs EnSommeil = new PropertyChangedEventArgs("EnSommeil");
         internal static readonly PropertyChangedEventArgs Enumeres = new PropertyChangedEventArgs("Enumeres");
+        internal static readonly PropertyChangedEventArgs EnumeresGamme = new PropertyChangedEventArgs("EnumeresGamme");
         internal static readonly PropertyChangedEventArgs Equilibre = new PropertyChangedEventArgs("Equilibre");
         internal static readonly PropertyChangedEventArgs ErpKey = new PropertyChangedEventArgs("ErpKey");
         internal static readonly PropertyChangedEventArgs EstAcheteur = new PropertyChangedEventArgs("EstAcheteur");
@@ -388,10 +401,13 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs FactureElectroniqueAutreIdentifiantValeur = new PropertyChangedEventArgs("FactureElectroniqueAutreIdentifiantValeur");
         internal static readonly PropertyChangedEventArgs FactureElectroniqueControleEmission = new PropertyChangedEventArgs("FactureElectroniqueControleEmission");
         internal static readonly PropertyChangedEventArgs FactureElectroniqueTypeEntite = new PropertyChangedEventArgs("FactureElectroniqueTypeEntite");
+        internal static readonly PropertyChangedEventArgs FactureFileStream = new PropertyChangedEventArgs("FactureFileStream");
+        internal static readonly PropertyChangedEventArgs FactureOrigine = new PropertyChangedEventArgs("FactureOrigine");
         internal static readonly PropertyChangedEventArgs FactureParBonLivraison = new PropertyChangedEventArgs("FactureParBonLivraison");
         internal static readonly PropertyChangedEventArgs FacturePDF = new PropertyChangedEventArgs("FacturePDF");
         internal static readonly PropertyChangedEventArgs Fax = new PropertyChangedEventArgs("Fax");
         internal static readonly PropertyChangedEventArgs FichierFileStreamInfo = new PropertyChangedEventArgs("FichierFileStreamInfo");
+        internal static readonly PropertyChangedEventArgs FichiersLies = new PropertyChangedEventArgs("FichiersLies");
         internal static readonly PropertyChangedEventArgs Fictif = new PropertyChangedEventArgs("Fictif");
         internal static readonly PropertyChangedEventArgs FieldName = new PropertyChangedEventArgs("FieldName");
         internal static readonly PropertyChangedEventArgs FileStreamData = new PropertyChangedEventArgs("FileStreamData");
@@ -408,6 +424,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Gamme = new PropertyChangedEventArgs("Gamme");
         internal static readonly PropertyChangedEventArgs Gamme1 = new PropertyChangedEventArgs("Gamme1");
         internal static readonly PropertyChangedEventArgs Gamme2 = new PropertyChangedEventArgs("Gamme2");
+        internal static readonly PropertyChangedEventArgs Gammes = new PropertyChangedEventArgs("Gammes");
         internal static readonly PropertyChangedEventArgs Garantie = new PropertyChangedEventArgs("Garantie");
         internal static readonly PropertyChangedEventArgs GarantieEnMois = new PropertyChangedEventArgs("GarantieEnMois");
         internal static readonly PropertyChangedEventArgs GDPRActif = new PropertyChangedEventArgs("GDPRActif");
@@ -481,6 +498,7 @@ namespace Web_Services_V100m.Model
         /// </summary>
         internal static readonly PropertyChangedEventArgs IdMotifPerteDevis = new PropertyChangedEventArgs("IdMotifPerteDevis");
         internal static readonly PropertyChangedEventArgs IdPeriodicite = new PropertyChangedEventArgs("IdPeriodicite");
+        internal static readonly PropertyChangedEventArgs IdPlanAffaire = new PropertyChangedEventArgs("IdPlanAffaire");
         internal static readonly PropertyChangedEventArgs IdPlanAnalytique = new PropertyChangedEventArgs("IdPlanAnalytique");
         internal static readonly PropertyChangedEventArgs IdReglement = new PropertyChangedEventArgs("IdReglement");
         internal static readonly PropertyChangedEventArgs IdReleve = new PropertyChangedEventArgs("IdReleve");
@@ -527,6 +545,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Intitules = new PropertyChangedEventArgs("Intitules");
         internal static readonly PropertyChangedEventArgs IntituleTiers = new PropertyChangedEventArgs("IntituleTiers");
         internal static readonly PropertyChangedEventArgs IsIn = new PropertyChangedEventArgs("IsIn");
+        internal static readonly PropertyChangedEventArgs IsMultiEmplacementEnabled = new PropertyChangedEventArgs("IsMultiEmplacementEnabled");
         internal static readonly PropertyChangedEventArgs IsNullable = new PropertyChangedEventArgs("IsNullable");
         internal static readonly PropertyChangedEventArgs IsSuccess = new PropertyChangedEventArgs("IsSuccess");
         internal static readonly PropertyChangedEventArgs Item = new PropertyChangedEventArgs("Item");
@@ -561,7 +580,9 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Lettre = new PropertyChangedEventArgs("Lettre");
         internal static readonly PropertyChangedEventArgs Libelle = new PropertyChangedEventArgs("Libelle");
         internal static readonly PropertyChangedEventArgs LibellePerso = new PropertyChangedEventArgs("LibellePerso");
+        internal static readonly PropertyChangedEventArgs LibellePoidsNet = new PropertyChangedEventArgs("LibellePoidsNet");
         internal static readonly PropertyChangedEventArgs LibelleReglement = new PropertyChangedEventArgs("LibelleReglement");
+        internal static readonly PropertyChangedEventArgs Lignes = new PropertyChangedEventArgs("Lignes");
         internal static readonly PropertyChangedEventArgs LignesDocumentPeppol = new PropertyChangedEventArgs("LignesDocumentPeppol");
         internal static readonly PropertyChangedEventArgs LigneTTC = new PropertyChangedEventArgs("LigneTTC");
         internal static readonly PropertyChangedEventArgs Lines = new PropertyChangedEventArgs("Lines");
@@ -576,14 +597,17 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Marge = new PropertyChangedEventArgs("Marge");
         internal static readonly PropertyChangedEventArgs Matricule = new PropertyChangedEventArgs("Matricule");
         internal static readonly PropertyChangedEventArgs Max = new PropertyChangedEventArgs("Max");
+        internal static readonly PropertyChangedEventArgs MentionsExoneration = new PropertyChangedEventArgs("MentionsExoneration");
         internal static readonly PropertyChangedEventArgs Mercredi = new PropertyChangedEventArgs("Mercredi");
         internal static readonly PropertyChangedEventArgs Messages = new PropertyChangedEventArgs("Messages");
         internal static readonly PropertyChangedEventArgs MexNO = new PropertyChangedEventArgs("MexNO");
         internal static readonly PropertyChangedEventArgs Min = new PropertyChangedEventArgs("Min");
         internal static readonly PropertyChangedEventArgs ModeContrepartie = new PropertyChangedEventArgs("ModeContrepartie");
         internal static readonly PropertyChangedEventArgs ModeControleEnCours = new PropertyChangedEventArgs("ModeControleEnCours");
+        internal static readonly PropertyChangedEventArgs ModeExpedition = new PropertyChangedEventArgs("ModeExpedition");
         internal static readonly PropertyChangedEventArgs ModeFacturationAffaire = new PropertyChangedEventArgs("ModeFacturationAffaire");
         internal static readonly PropertyChangedEventArgs Modele = new PropertyChangedEventArgs("Modele");
+        internal static readonly PropertyChangedEventArgs ModesReglement = new PropertyChangedEventArgs("ModesReglement");
         internal static readonly PropertyChangedEventArgs Mois = new PropertyChangedEventArgs("Mois");
         internal static readonly PropertyChangedEventArgs MoisAnnee = new PropertyChangedEventArgs("MoisAnnee");
         internal static readonly PropertyChangedEventArgs Monnaie = new PropertyChangedEventArgs("Monnaie");
@@ -671,6 +695,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs PaginationUtilisee = new PropertyChangedEventArgs("PaginationUtilisee");
         internal static readonly PropertyChangedEventArgs PaiementTvaDebit = new PropertyChangedEventArgs("PaiementTvaDebit");
         internal static readonly PropertyChangedEventArgs ParameterName = new PropertyChangedEventArgs("ParameterName");
+        internal static readonly PropertyChangedEventArgs ParametrageGescom = new PropertyChangedEventArgs("ParametrageGescom");
         internal static readonly PropertyChangedEventArgs ParametresEnumereGamme1 = new PropertyChangedEventArgs("ParametresEnumereGamme1");
         internal static readonly PropertyChangedEventArgs ParametresEnumereGamme2 = new PropertyChangedEventArgs("ParametresEnumereGamme2");
         internal static readonly PropertyChangedEventArgs Parite = new PropertyChangedEventArgs("Parite");
@@ -690,11 +715,13 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs Pourcent = new PropertyChangedEventArgs("Pourcent");
         internal static readonly PropertyChangedEventArgs PourcentageRepartition = new PropertyChangedEventArgs("PourcentageRepartition");
         internal static readonly PropertyChangedEventArgs Precision = new PropertyChangedEventArgs("Precision");
+        internal static readonly PropertyChangedEventArgs Preferences = new PropertyChangedEventArgs("Preferences");
         internal static readonly PropertyChangedEventArgs PremiereSemaineAnnee = new PropertyChangedEventArgs("PremiereSemaineAnnee");
         internal static readonly PropertyChangedEventArgs PremierJourSemaine = new PropertyChangedEventArgs("PremierJourSemaine");
         internal static readonly PropertyChangedEventArgs Prenom = new PropertyChangedEventArgs("Prenom");
         internal static readonly PropertyChangedEventArgs Prevision = new PropertyChangedEventArgs("Prevision");
         internal static readonly PropertyChangedEventArgs Price = new PropertyChangedEventArgs("Price");
+        internal static readonly PropertyChangedEventArgs PrioriteDestockage = new PropertyChangedEventArgs("PrioriteDestockage");
         internal static readonly PropertyChangedEventArgs PrioriteLivraison = new PropertyChangedEventArgs("PrioriteLivraison");
         internal static readonly PropertyChangedEventArgs Prix = new PropertyChangedEventArgs("Prix");
         internal static readonly PropertyChangedEventArgs PrixAchat = new PropertyChangedEventArgs("PrixAchat");
@@ -895,7 +922,9 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs TypeCloture = new PropertyChangedEventArgs("TypeCloture");
         internal static readonly PropertyChangedEventArgs TypeCodeEDI = new PropertyChangedEventArgs("TypeCodeEDI");
         internal static readonly PropertyChangedEventArgs TypeColisage = new PropertyChangedEventArgs("TypeColisage");
+        internal static readonly PropertyChangedEventArgs TypeComplementLot = new PropertyChangedEventArgs("TypeComplementLot");
         internal static readonly PropertyChangedEventArgs TypeCompte = new PropertyChangedEventArgs("TypeCompte");
+        internal static readonly PropertyChangedEventArgs TypeConditionReglement = new PropertyChangedEventArgs("TypeConditionReglement");
         internal static readonly PropertyChangedEventArgs TypeDelaiPreavis = new PropertyChangedEventArgs("TypeDelaiPreavis");
         internal static readonly PropertyChangedEventArgs TypeDocument = new PropertyChangedEventArgs("TypeDocument");
         internal static readonly PropertyChangedEventArgs TypeDocumentOrigine = new PropertyChangedEventArgs("TypeDocumentOrigine");
@@ -915,6 +944,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs TypeMouvement = new PropertyChangedEventArgs("TypeMouvement");
         internal static readonly PropertyChangedEventArgs TypeMouvementStockDocInterne = new PropertyChangedEventArgs("TypeMouvementStockDocInterne");
         internal static readonly PropertyChangedEventArgs TypeNomenclature = new PropertyChangedEventArgs("TypeNomenclature");
+        internal static readonly PropertyChangedEventArgs TypeNumeroLotSerie = new PropertyChangedEventArgs("TypeNumeroLotSerie");
         internal static readonly PropertyChangedEventArgs TypeNumerotationPiece = new PropertyChangedEventArgs("TypeNumerotationPiece");
         internal static readonly PropertyChangedEventArgs TypePeriodicite = new PropertyChangedEventArgs("TypePeriodicite");
         internal static readonly PropertyChangedEventArgs TypePieceGeneree = new PropertyChangedEventArgs("TypePieceGeneree");
@@ -933,6 +963,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs TypeTiers = new PropertyChangedEventArgs("TypeTiers");
         internal static readonly PropertyChangedEventArgs TypeValeur = new PropertyChangedEventArgs("TypeValeur");
         internal static readonly PropertyChangedEventArgs UnitePoids = new PropertyChangedEventArgs("UnitePoids");
+        internal static readonly PropertyChangedEventArgs UnitesVente = new PropertyChangedEventArgs("UnitesVente");
         internal static readonly PropertyChangedEventArgs URLPaiementLigne = new PropertyChangedEventArgs("URLPaiementLigne");
         /// <summary>
         /// The string must match the property name exactly. Renaming the property without changing
@@ -948,6 +979,7 @@ namespace Web_Services_V100m.Model
         internal static readonly PropertyChangedEventArgs ValeurFrais = new PropertyChangedEventArgs("ValeurFrais");
         internal static readonly PropertyChangedEventArgs ValeurFranco = new PropertyChangedEventArgs("ValeurFranco");
         internal static readonly PropertyChangedEventArgs ValeurRemise = new PropertyChangedEventArgs("ValeurRemise");
+        internal static readonly PropertyChangedEventArgs ValeurRepartition = new PropertyChangedEventArgs("ValeurRepartition");
         internal static readonly PropertyChangedEventArgs Valeurs = new PropertyChangedEventArgs("Valeurs");
         internal static readonly PropertyChangedEventArgs Value = new PropertyChangedEventArgs("Value");
         internal static readonly PropertyChangedEventArgs Values = new PropertyChangedEventArgs("Values");

@@ -35,10 +35,11 @@ namespace Veldevo.SageFramework.Common.Helper
 
         private LicenseHelper()
         {
-            this.InitializeLicenceManager();
-
-            // The version read here is the version of the assembly holding this class.
+            // The version read here is the version of the assembly holding this class; it is read
+            // first, since the licence parameters carry it.
             this.Version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+            this.InitializeLicenceManager();
         }
 
         public static LicenseHelper Instance

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using Web_Services_V100m.Model;
+
+namespace VeltaTra.Model.DataContract
+{
+    /// <summary>
+    /// Demande des fichiers de plusieurs documents ou écritures : sélection, tri et pagination.
+    /// </summary>
+    [DataContract(Namespace = ServiceContractsInfos.NameSpace)]
+    public class GetFilesStreamsRequest : INotifyPropertyChanged
+    {
+        private Criteria criteria;
+        private List<Order> orders;
+        private int pageNumber;
+        private int rowsPerPage;
+        private bool inclureElementsSansFileStreamInResponse;
+
+        [DataMember(Order = 0)]
+        public Criteria Criteria
+        {
+            get { return criteria; }
+            set
+            {
+                if (Equals(criteria, value)) return;
+                criteria = value;
+                OnPropertyChanged(PropertyNames.Criteria);
+            }
+        }
+
+        [DataMember(Order = 1)]
+        public List<Order> Orders
+        {
+            get { return orders; }
+            set
+            {
+                if (Equals(orders, value)) return;
+                orders = value;
+                OnPropertyChanged(PropertyNames.Orders);
+            }
+        }
+
+        [DataMember(Order = 2)]
+        public int PageNumber
+        {
+            get { return pageNumber; }
+            set
+            {
+                if (Equals(pageNumber, value)) return;
+                pageNumber = value;
+                OnPropertyChanged(PropertyNames.PageNumber);
+            }
+        }
+
+        [DataMember(Order = 3)]
+        public int RowsPerPage
+        {
+            get { return rowsPerPage; }
+            set
+            {
+                if (Equals(rowsPerPage, value)) return;
+                rowsPerPage = value;
+                OnPropertyChanged(PropertyNames.RowsPerPage);
+            }
+        }
+
+        [DataMember(Order = 4)]
+        public bool InclureElementsSansFileStreamInResponse
+        {
+            get { return inclureElementsSansFileStreamInResponse; }
+            set
+            {
+                if (Equals(inclureElementsSansFileStreamInResponse, value)) return;
+                inclureElementsSansFileStreamInResponse = value;
+                OnPropertyChanged(PropertyNames.InclureElementsSansFileStreamInResponse);
+            }
+        }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+    }
+}

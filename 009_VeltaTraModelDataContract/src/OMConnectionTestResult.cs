@@ -1,0 +1,22 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace VeltaTra.Model.DataContract
+{
+    /// <summary>
+    /// Résultat du test de connexion Objets Métiers.
+    /// Le contrat ne nomme que le type ; aucun appelant ne lit de membre.
+    /// </summary>
+    [DataContract(Namespace = ServiceContractsInfos.NameSpace)]
+    public class OMConnectionTestResult : INotifyPropertyChanged
+    {
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+    }
+}

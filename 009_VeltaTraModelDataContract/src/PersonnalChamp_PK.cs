@@ -1,0 +1,22 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace VeltaTra.Model.DataContract
+{
+    /// <summary>
+    /// Clé d'un champ personnalisé.
+    /// Le contrat ne nomme que le type ; aucun appelant ne lit de membre.
+    /// </summary>
+    [DataContract(Namespace = ServiceContractsInfos.NameSpace)]
+    public class PersonnalChamp_PK : INotifyPropertyChanged
+    {
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using Web_Services_V100m.Model;
+
+namespace VeltaTra.Model.DataContract
+{
+    /// <summary>
+    /// Remises applicables à un article.
+    /// </summary>
+    [DataContract(Namespace = ServiceContractsInfos.NameSpace)]
+    public class RemiseArticle : INotifyPropertyChanged
+    {
+        private bool estPrixNet;
+        private bool horsRemise;
+        private List<RemiseInfo> remises;
+
+        [DataMember(Order = 0)]
+        public bool EstPrixNet
+        {
+            get { return estPrixNet; }
+            set
+            {
+                if (Equals(estPrixNet, value)) return;
+                estPrixNet = value;
+                OnPropertyChanged(PropertyNames.EstPrixNet);
+            }
+        }
+
+        [DataMember(Order = 1)]
+        public bool HorsRemise
+        {
+            get { return horsRemise; }
+            set
+            {
+                if (Equals(horsRemise, value)) return;
+                horsRemise = value;
+                OnPropertyChanged(PropertyNames.HorsRemise);
+            }
+        }
+
+        [DataMember(Order = 2)]
+        public List<RemiseInfo> Remises
+        {
+            get { return remises; }
+            set
+            {
+                if (Equals(remises, value)) return;
+                remises = value;
+                OnPropertyChanged(PropertyNames.Remises);
+            }
+        }
+
+        public RemiseArticle()
+        {
+            remises = new List<RemiseInfo>();
+        }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+    }
+}

@@ -1,0 +1,71 @@
+namespace MeldeBex.Core.Properties {
+    using System;
+
+    /// <summary>
+    ///   Texts of the library (Properties/Resources.resx).
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources() {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MeldeBex.Core.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string AttemptingGetWebLicence {
+            get {
+                return ResourceManager.GetString("AttemptingGetWebLicence", resourceCulture);
+            }
+        }
+
+        internal static string EventNotRegisterErrorMessageFormat {
+            get {
+                return ResourceManager.GetString("EventNotRegisterErrorMessageFormat", resourceCulture);
+            }
+        }
+
+        internal static string NoLicenceFound {
+            get {
+                return ResourceManager.GetString("NoLicenceFound", resourceCulture);
+            }
+        }
+
+        internal static string ReadingLocalLicenceFile {
+            get {
+                return ResourceManager.GetString("ReadingLocalLicenceFile", resourceCulture);
+            }
+        }
+
+        internal static string SavingLocalLicence {
+            get {
+                return ResourceManager.GetString("SavingLocalLicence", resourceCulture);
+            }
+        }
+    }
+}

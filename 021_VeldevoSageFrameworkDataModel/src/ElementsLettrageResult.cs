@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace Veldevo.SageFramework.DataModel
+{
+    public class ElementsLettrageResult
+    {
+        public List<LettrageElement> Results { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace Veldevo.SageFramework.DataModel
+{
+    /// <summary>
+    /// The free fields of one record.
+    /// </summary>
+    public class ListInfoLibre : List<InfoLibre>
+    {
+        public ListInfoLibre()
+        {
+        }
+
+        /// <summary>
+        /// A null source gives an empty list.
+        /// </summary>
+        public static ListInfoLibre Create(IEnumerable<InfoLibre> infosLibres)
+        {
+            var result = new ListInfoLibre();
+            if (infosLibres != null)
+                result.AddRange(infosLibres);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Veldevo.SageFramework.DataModel
+{
+    public class ParametrageCompteGeneralTiers
+    {
+        public string Compte { get; set; }
+        public TypeParametrageComptePrincipal TypeParametrage { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Veldevo.SageFramework.DataModel
+{
+    public class ParametresInsertEcritures
+    {
+        public bool? UtiliserDeviseTenueCompteSiCorrespondante { get; set; }
+    }
+}

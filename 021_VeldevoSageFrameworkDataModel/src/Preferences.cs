@@ -1,0 +1,9 @@
+using System;
+
+namespace Veldevo.SageFramework.DataModel
+{
+    public class Preferences
+    {
+        public UnitePoids UnitePoids { get; set; }
+    }
+}

@@ -1,0 +1,623 @@
+// Stands in for SQL Server's batch execution: runs the translated statements on PostgreSQL,
+// keeps T-SQL variables (DECLARE/SET/SELECT @x =), runs IF/ELSE, maps transactions and errors,
+// and turns the PostgreSQL results into TDS result sets with SQL Server's column types.
+using System.Text;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace SqlServerStandIn;
+
+/// <summary>A T-SQL variable or RPC parameter.</summary>
+sealed class Variable
+{
+    public NpgsqlDbType? Type;   // null: a string (sent as citext)
+    public object Value;
+}
+
+/// <summary>SQL Server error raised by the stand-in itself.</summary>
+sealed class TSqlException : Exception
+{
+    public int Number;
+    public TSqlException(int number, string message) : base(message) { Number = number; }
+}
+
+static class Names
+{
+    static readonly Dictionary<string, Dictionary<string, string>> cache = new();
+
+    /// <summary>Table, column and schema names of the database, as created, keyed case-insensitively.</summary>
+    public static NameMap For(NpgsqlConnection pg, string database)
+    {
+        Dictionary<string, string> known;
+        lock (cache)
+        {
+            if (!cache.TryGetValue(database, out known))
+            {
+                known = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                using var cmd = new NpgsqlCommand(@"SELECT table_schema FROM information_schema.tables WHERE table_schema NOT IN ('pg_catalog','information_schema')
+UNION SELECT table_name FROM information_schema.tables WHERE table_schema NOT IN ('pg_catalog','information_schema')
+UNION SELECT column_name FROM information_schema.columns WHERE table_schema NOT IN ('pg_catalog','information_schema')", pg);
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) known.TryAdd(r.GetString(0), r.GetString(0));
+                cache[database] = known;
+            }
+        }
+        return new NameMap(known);
+    }
+}
+
+sealed class BatchRunner : IDisposable
+{
+    readonly NpgsqlConnection pg;
+    readonly NameMap names;
+    NpgsqlTransaction tx;
+    long txId;
+    Dictionary<string, Variable> vars;
+    TdsWriter output;
+    bool rpc;
+
+    public BatchRunner(NpgsqlConnection pg, NameMap names)
+    {
+        this.pg = pg;
+        this.names = names;
+    }
+
+    public void Dispose() { try { tx?.Rollback(); } catch { } }
+
+    public void ResetConnection()
+    {
+        if (tx != null) { try { tx.Rollback(); } catch { } tx = null; }
+    }
+
+    byte[] TxDescriptor => BitConverter.GetBytes(txId);
+
+    // ---------------------------------------------------------------- requests
+
+    public TdsWriter Batch(string sql)
+    {
+        rpc = false;
+        return Execute(sql, new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase));
+    }
+
+    public TdsWriter Rpc(byte[] m, int pos)
+    {
+        rpc = true;
+        var r = new TdsReader(m, pos);
+        int nameLen = r.UShort();
+        string proc = nameLen == 0xFFFF ? "#" + r.UShort() : r.Chars(nameLen);
+        r.UShort(); // option flags
+        var ps = new List<(string Name, Variable Value)>();
+        while (!r.End)
+        {
+            byte b = r.Peek();
+            if (b == 0x80 || b == 0xFF) break; // next RPC of a batch: not used
+            string name = r.Chars(r.Byte());
+            r.Byte(); // status flags
+            ps.Add((name, r.TypedValue()));
+        }
+        if (proc != "#10" && !proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+        {
+            var w = new TdsWriter();
+            w.Error(2812, 16, $"Could not find stored procedure '{proc}'.");
+            w.Done(0xFE, TdsWriter.DoneError, 0, 0);
+            return w;
+        }
+        string stmt = ps[0].Value.Value?.ToString() ?? "";
+        var v = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
+        foreach (var p in ps.Skip(2)) v[p.Name.StartsWith("@") ? p.Name : "@" + p.Name] = p.Value;
+        return Execute(stmt, v);
+    }
+
+    public TdsWriter TransactionManager(byte[] m, int pos)
+    {
+        var r = new TdsReader(m, pos);
+        int request = r.UShort();
+        var w = new TdsWriter();
+        try
+        {
+            switch (request)
+            {
+                case 5: // TM_BEGIN_XACT
+                    {
+                        byte iso = r.Byte();
+                        string name = r.End ? "" : r.Chars(r.Byte());
+                        Begin(iso, w);
+                        break;
+                    }
+                case 7: // TM_COMMIT_XACT
+                    {
+                        string name = r.End ? "" : r.Chars(r.Byte());
+                        Commit(w);
+                        if (!r.End && r.Byte() == 1) { byte iso = r.End ? (byte)0 : r.Byte(); Begin(iso, w); }
+                        break;
+                    }
+                case 8: // TM_ROLLBACK_XACT
+                    {
+                        string name = r.End ? "" : r.Chars(r.Byte());
+                        if (name.Length > 0) { Exec($"ROLLBACK TO SAVEPOINT \"{name}\""); break; }
+                        Rollback(w);
+                        if (!r.End && r.Byte() == 1) { byte iso = r.End ? (byte)0 : r.Byte(); Begin(iso, w); }
+                        break;
+                    }
+                case 9: // TM_SAVE_XACT
+                    {
+                        string name = r.Chars(r.Byte());
+                        Exec($"SAVEPOINT \"{name}\"");
+                        break;
+                    }
+                default:
+                    throw new TSqlException(40000, "Unsupported transaction manager request " + request);
+            }
+            w.Done(0xFD, 0, 0, 0);
+        }
+        catch (Exception ex)
+        {
+            WriteError(w, ex);
+            w.Done(0xFD, TdsWriter.DoneError, 0, 0);
+        }
+        return w;
+    }
+
+    void Begin(byte iso, TdsWriter w)
+    {
+        var level = iso switch
+        {
+            1 => System.Data.IsolationLevel.ReadUncommitted,
+            3 => System.Data.IsolationLevel.RepeatableRead,
+            4 => System.Data.IsolationLevel.Serializable,
+            5 => System.Data.IsolationLevel.Snapshot,
+            _ => System.Data.IsolationLevel.ReadCommitted,
+        };
+        if (tx != null) throw new TSqlException(3902, "A transaction is already open.");
+        tx = pg.BeginTransaction(level);
+        txId++;
+        w.EnvChangeBytes(8, TxDescriptor, Array.Empty<byte>());
+    }
+
+    void Commit(TdsWriter w)
+    {
+        if (tx == null) throw new TSqlException(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+        tx.Commit(); tx = null;
+        w.EnvChangeBytes(9, Array.Empty<byte>(), TxDescriptor);
+    }
+
+    void Rollback(TdsWriter w)
+    {
+        if (tx == null) throw new TSqlException(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+        tx.Rollback(); tx = null;
+        w.EnvChangeBytes(10, Array.Empty<byte>(), TxDescriptor);
+    }
+
+    void Exec(string sql)
+    {
+        using var cmd = new NpgsqlCommand(sql, pg, tx);
+        cmd.ExecuteNonQuery();
+    }
+
+    // ---------------------------------------------------------------- batch execution
+
+    TdsWriter Execute(string sql, Dictionary<string, Variable> variables)
+    {
+        vars = variables;
+        output = new TdsWriter();
+        bool savepoint = tx != null;
+        try
+        {
+            if (savepoint) Exec("SAVEPOINT tds_batch");
+            var block = TSqlTranslator.Parse(sql);
+            Run(block);
+            if (savepoint && tx != null) Exec("RELEASE SAVEPOINT tds_batch");
+            if (rpc) { output.ReturnStatus(0); output.Done(0xFE, 0, 0xE0, 0); }
+            else output.Done(0xFD, 0, 0, 0);
+        }
+        catch (Exception ex)
+        {
+            if (savepoint && tx != null) { try { Exec("ROLLBACK TO SAVEPOINT tds_batch"); } catch { } }
+            Console.Error.WriteLine($"error: {ex.Message}\n  in: {sql.Trim()}");
+            WriteError(output, ex);
+            if (rpc) { output.ReturnStatus(0); output.Done(0xFE, TdsWriter.DoneError, 0xE0, 0); }
+            else output.Done(0xFD, TdsWriter.DoneError, 0, 0);
+        }
+        return output;
+    }
+
+    static void WriteError(TdsWriter w, Exception ex)
+    {
+        switch (ex)
+        {
+            case TSqlException t: w.Error(t.Number, 16, t.Message); break;
+            case PostgresException p: w.Error(ErrorNumber(p.SqlState), 16, p.MessageText + (p.Detail != null ? " " + p.Detail : "")); break;
+            default: w.Error(50000, 16, ex.Message); break;
+        }
+    }
+
+    /// <summary>SQL Server error numbers for the PostgreSQL SQLSTATEs the code can meet.</summary>
+    static int ErrorNumber(string state) => state switch
+    {
+        "23505" => 2627,  // unique key violation
+        "23502" => 515,   // NULL into a NOT NULL column
+        "23503" => 547,   // constraint conflict
+        "42P01" => 208,   // invalid object name
+        "42703" => 207,   // invalid column name
+        "42601" => 102,   // incorrect syntax
+        "42883" => 195,   // not a recognized built-in function
+        "22P02" => 245,   // conversion failed
+        "22003" => 8115,  // arithmetic overflow
+        "22012" => 8134,  // divide by zero
+        "22001" => 8152,  // string or binary data would be truncated
+        "40P01" => 1205,  // deadlock victim
+        "40001" => 1205,
+        "55P03" => 1222,  // lock request time out
+        "42P07" => 2714,  // there is already an object named
+        _ => 50000,
+    };
+
+    void Run(Node node)
+    {
+        switch (node)
+        {
+            case BlockNode b: foreach (var n in b.Items) Run(n); break;
+            case IfNode f:
+                var cond = new List<Tok> { new(TokKind.Word, "SELECT"), new(TokKind.Word, "CASE"), new(TokKind.Word, "WHEN") };
+                cond.AddRange(f.Cond);
+                cond.AddRange(new[] { new Tok(TokKind.Word, "THEN"), new Tok(TokKind.Num, "1"), new Tok(TokKind.Word, "ELSE"), new Tok(TokKind.Num, "0"), new Tok(TokKind.Word, "END") });
+                if (Convert.ToInt32(Scalar(cond)) == 1) Run(f.Then);
+                else if (f.Else != null) Run(f.Else);
+                break;
+            case StmtNode s: Statement(s.Toks); break;
+        }
+    }
+
+    void Statement(List<Tok> t)
+    {
+        var first = t[0];
+        if (first.Is("DECLARE")) { Declare(t); return; }
+        if (first.Is("SET"))
+        {
+            if (t.Count > 2 && t[1].Kind == TokKind.Var && t[2].Is("="))
+            {
+                var expr = new List<Tok> { new(TokKind.Word, "SELECT") };
+                expr.AddRange(t.Skip(3));
+                Assign(t[1].Text, Scalar(expr));
+            }
+            return; // SET NOCOUNT, SET TRANSACTION ISOLATION LEVEL, ...: session options
+        }
+        if (first.Is("BEGIN") && t.Count > 1) { Begin(2, output); return; }
+        if (first.Is("COMMIT")) { Commit(output); return; }
+        if (first.Is("ROLLBACK")) { Rollback(output); return; }
+        if (first.Is("SELECT") && t.Count > 2 && t[1].Kind == TokKind.Var && t[2].Is("=")) { SelectAssign(t); return; }
+        if (first.Is("DROP") && t.Count > 2 && t[2].Text.StartsWith("#")) { Query(new List<Tok> { t[0], t[1], new(TokKind.Word, "IF"), new(TokKind.Word, "EXISTS") }.Concat(t.Skip(2)).ToList(), true); return; }
+        if (first.Is("EXEC") || first.Is("EXECUTE"))
+            throw new TSqlException(2812, $"Could not find stored procedure '{(t.Count > 1 ? t[1].Text : "")}'.");
+        Query(t, true);
+    }
+
+    void Declare(List<Tok> t)
+    {
+        // DECLARE @a [AS] type [= expr], @b ...
+        int i = 1;
+        while (i < t.Count)
+        {
+            string name = t[i++].Text;
+            if (i < t.Count && t[i].Is("AS")) i++;
+            var type = new List<Tok>();
+            int d = 0;
+            while (i < t.Count && !(d == 0 && (t[i].Is(",") || t[i].Is("="))))
+            {
+                if (t[i].Is("(")) d++; else if (t[i].Is(")")) d--;
+                type.Add(t[i++]);
+            }
+            vars[name] = new Variable { Type = TypeOf(type.Count > 0 ? type[0].Text : "VARCHAR") };
+            if (i < t.Count && t[i].Is("="))
+            {
+                i++;
+                var expr = new List<Tok> { new(TokKind.Word, "SELECT") };
+                d = 0;
+                while (i < t.Count && !(d == 0 && t[i].Is(",")))
+                {
+                    if (t[i].Is("(")) d++; else if (t[i].Is(")")) d--;
+                    expr.Add(t[i++]);
+                }
+                Assign(name, Scalar(expr));
+            }
+            if (i < t.Count && t[i].Is(",")) i++;
+        }
+    }
+
+    static NpgsqlDbType? TypeOf(string sqlType) => sqlType.ToUpperInvariant() switch
+    {
+        "INT" or "INTEGER" => NpgsqlDbType.Integer,
+        "SMALLINT" or "TINYINT" => NpgsqlDbType.Smallint,
+        "BIGINT" => NpgsqlDbType.Bigint,
+        "NUMERIC" or "DECIMAL" or "MONEY" => NpgsqlDbType.Numeric,
+        "FLOAT" or "REAL" => NpgsqlDbType.Double,
+        "BIT" => NpgsqlDbType.Boolean,
+        "DATETIME" or "SMALLDATETIME" or "DATE" or "DATETIME2" => NpgsqlDbType.Timestamp,
+        "UNIQUEIDENTIFIER" => NpgsqlDbType.Uuid,
+        "VARBINARY" or "BINARY" or "IMAGE" => NpgsqlDbType.Bytea,
+        _ => null,
+    };
+
+    void Assign(string name, object value)
+    {
+        if (!vars.TryGetValue(name, out var v)) throw new TSqlException(137, $"Must declare the scalar variable \"{name}\".");
+        if (value == null || value is DBNull) { v.Value = null; return; }
+        v.Value = v.Type switch
+        {
+            NpgsqlDbType.Integer => Convert.ToInt32(value),
+            NpgsqlDbType.Smallint => Convert.ToInt16(value),
+            NpgsqlDbType.Bigint => Convert.ToInt64(value),
+            NpgsqlDbType.Numeric => Convert.ToDecimal(value),
+            NpgsqlDbType.Double => Convert.ToDouble(value),
+            NpgsqlDbType.Boolean => Convert.ToBoolean(value),
+            null => Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
+            _ => value,
+        };
+    }
+
+    void SelectAssign(List<Tok> t)
+    {
+        // SELECT @a = expr, @b = expr FROM ... → SELECT expr, expr FROM ...; the last row assigns
+        var q = new List<Tok> { t[0] };
+        var targets = new List<string>();
+        int d = 0;
+        for (int i = 1; i < t.Count; i++)
+        {
+            if (t[i].Is("(")) d++; else if (t[i].Is(")")) d--;
+            if (d == 0 && t[i].Kind == TokKind.Var && i + 1 < t.Count && t[i + 1].Is("=") && (t[i - 1].Is("SELECT") || t[i - 1].Is(",")))
+            {
+                targets.Add(t[i].Text); i++; continue;
+            }
+            q.Add(t[i]);
+        }
+        var rows = Rows(q, out _);
+        if (rows.Count == 0) return;
+        var last = rows[rows.Count - 1];
+        for (int i = 0; i < targets.Count; i++) Assign(targets[i], last[i]);
+    }
+
+    object Scalar(List<Tok> t)
+    {
+        var rows = Rows(t, out _);
+        return rows.Count > 0 && rows[0].Length > 0 ? rows[0][0] : null;
+    }
+
+    List<object[]> Rows(List<Tok> t, out NpgsqlDataReader unused)
+    {
+        unused = null;
+        var list = new List<object[]>();
+        using var cmd = Command(t, out _);
+        using var r = cmd.ExecuteReader();
+        while (r.Read())
+        {
+            var row = new object[r.FieldCount];
+            r.GetValues(row);
+            list.Add(row);
+        }
+        return list;
+    }
+
+    NpgsqlCommand Command(List<Tok> t, out string sql)
+    {
+        var order = new List<string>();
+        sql = TSqlTranslator.Translate(t, names, order);
+        var cmd = new NpgsqlCommand(sql, pg, tx);
+        foreach (var name in order)
+        {
+            if (!vars.TryGetValue(name, out var v)) throw new TSqlException(137, $"Must declare the scalar variable \"{name}\".");
+            var p = new NpgsqlParameter { Value = v.Value ?? DBNull.Value };
+            if (v.Type == null) p.DataTypeName = "citext";
+            else p.NpgsqlDbType = v.Type.Value;
+            cmd.Parameters.Add(p);
+        }
+        return cmd;
+    }
+
+    void Query(List<Tok> t, bool more)
+    {
+        using var cmd = Command(t, out string sql);
+        using var r = cmd.ExecuteReader();
+        var first = t[0];
+        ushort curCmd = first.Is("INSERT") ? (ushort)0xC3 : first.Is("UPDATE") ? (ushort)0xC5 : first.Is("DELETE") ? (ushort)0xC4 : first.Is("SELECT") || first.Is("WITH") ? (ushort)0xC1 : (ushort)0;
+        byte done = rpc ? (byte)0xFF : (byte)0xFD;
+        if (r.FieldCount == 0)
+        {
+            int affected = r.RecordsAffected;
+            r.Close();
+            if (curCmd != 0 && curCmd != 0xC1) output.Done(done, (ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), curCmd, Math.Max(affected, 0));
+            else output.Done(done, TdsWriter.DoneMore, curCmd, 0);
+            return;
+        }
+        var schema = r.GetColumnSchema();
+        var rows = new List<object[]>();
+        while (r.Read())
+        {
+            var row = new object[r.FieldCount];
+            for (int i = 0; i < row.Length; i++)
+            {
+                try { row[i] = r.GetValue(i); }
+                catch (InvalidCastException) { row[i] = r.GetFieldValue<string>(i); }
+            }
+            rows.Add(row);
+        }
+        var cols = new List<ColumnInfo>();
+        for (int i = 0; i < r.FieldCount; i++)
+        {
+            var c = new ColumnInfo { Name = r.GetName(i) };
+            var s = schema[i];
+            if (c.Name == "?column?" || (s.TableOID == 0 && c.Name == c.Name.ToLowerInvariant() && !sql.Contains("\"" + c.Name + "\"", StringComparison.Ordinal)))
+                c.Name = "";
+            Type ft;
+            try { ft = r.GetFieldType(i); } catch { ft = typeof(string); }
+            if (ft == typeof(short)) c.Type = ColType.SmallInt;
+            else if (ft == typeof(int)) c.Type = ColType.Int;
+            else if (ft == typeof(long) || ft == typeof(uint))
+                c.Type = rows.All(x => x[i] is DBNull || (Convert.ToInt64(x[i]) >= int.MinValue && Convert.ToInt64(x[i]) <= int.MaxValue)) ? ColType.Int : ColType.BigInt;
+            else if (ft == typeof(decimal))
+            {
+                c.Type = ColType.Decimal;
+                if (s.NumericPrecision is int p && p > 0 && p <= 38) { c.Precision = (byte)p; c.Scale = (byte)(s.NumericScale ?? 0); }
+                else
+                {
+                    int scale = 0;
+                    foreach (var x in rows) if (x[i] is decimal dv) scale = Math.Max(scale, (decimal.GetBits(dv)[3] >> 16) & 0xFF);
+                    c.Precision = 38; c.Scale = (byte)Math.Min(scale, 20);
+                }
+            }
+            else if (ft == typeof(double)) c.Type = ColType.Float;
+            else if (ft == typeof(float)) c.Type = ColType.Real;
+            else if (ft == typeof(bool)) c.Type = ColType.Bit;
+            else if (ft == typeof(DateTime)) c.Type = ColType.DateTime;
+            else if (ft == typeof(Guid)) c.Type = ColType.Guid;
+            else if (ft == typeof(byte[])) c.Type = rows.Any(x => x[i] is byte[] b && b.Length > 8000) ? ColType.VarBinaryMax : ColType.VarBinary;
+            else
+            {
+                foreach (var x in rows) if (!(x[i] is DBNull) && !(x[i] is string)) x[i] = Convert.ToString(x[i], System.Globalization.CultureInfo.InvariantCulture);
+                c.Type = rows.Any(x => x[i] is string sv && sv.Length > 4000) ? ColType.NVarCharMax : ColType.NVarChar;
+            }
+            cols.Add(c);
+        }
+        output.ColMetadata(cols);
+        foreach (var row in rows) output.Row(cols, row);
+        output.Done(done, (ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), 0xC1, rows.Count);
+    }
+}
+
+/// <summary>Reads the RPC request body: names and typed parameter values.</summary>
+sealed class TdsReader
+{
+    readonly byte[] m;
+    int pos;
+    static readonly Encoding Latin = Encoding.GetEncoding(1252);
+
+    public TdsReader(byte[] m, int pos) { this.m = m; this.pos = pos; }
+
+    public bool End => pos >= m.Length;
+    public byte Peek() => m[pos];
+    public byte Byte() => m[pos++];
+    public int UShort() { int v = BitConverter.ToUInt16(m, pos); pos += 2; return v; }
+    public int Int() { int v = BitConverter.ToInt32(m, pos); pos += 4; return v; }
+    public long Long() { long v = BitConverter.ToInt64(m, pos); pos += 8; return v; }
+    public byte[] Take(int n) { var b = new byte[n]; Array.Copy(m, pos, b, 0, n); pos += n; return b; }
+    public string Chars(int n) => Encoding.Unicode.GetString(Take(n * 2));
+
+    byte[] Plp()
+    {
+        long total = Long();
+        if (total == -1) return null;
+        var ms = new MemoryStream();
+        while (true)
+        {
+            int len = Int();
+            if (len == 0) break;
+            ms.Write(Take(len));
+        }
+        return ms.ToArray();
+    }
+
+    /// <summary>TYPE_INFO followed by the value, as an Npgsql-typed variable.</summary>
+    public Variable TypedValue()
+    {
+        byte type = Byte();
+        switch (type)
+        {
+            case 0x26: // INTN
+                {
+                    Byte(); int len = Byte();
+                    return len switch
+                    {
+                        0 => new Variable { Type = NpgsqlDbType.Integer },
+                        1 => new Variable { Type = NpgsqlDbType.Smallint, Value = (short)Byte() },
+                        2 => new Variable { Type = NpgsqlDbType.Smallint, Value = (short)UShort() },
+                        4 => new Variable { Type = NpgsqlDbType.Integer, Value = Int() },
+                        _ => new Variable { Type = NpgsqlDbType.Bigint, Value = Long() },
+                    };
+                }
+            case 0x30: return new Variable { Type = NpgsqlDbType.Smallint, Value = (short)Byte() };
+            case 0x34: return new Variable { Type = NpgsqlDbType.Smallint, Value = (short)UShort() };
+            case 0x38: return new Variable { Type = NpgsqlDbType.Integer, Value = Int() };
+            case 0x7F: return new Variable { Type = NpgsqlDbType.Bigint, Value = Long() };
+            case 0x32: return new Variable { Type = NpgsqlDbType.Boolean, Value = Byte() != 0 };
+            case 0x68: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Boolean, Value = len == 0 ? null : Byte() != 0 }; }
+            case 0x6A: case 0x6C: // DECIMALN / NUMERICN
+                {
+                    Byte(); Byte(); int scale = Byte(); int len = Byte();
+                    if (len == 0) return new Variable { Type = NpgsqlDbType.Numeric };
+                    bool positive = Byte() == 1;
+                    var mag = Take(len - 1);
+                    var bi = new System.Numerics.BigInteger(mag, isUnsigned: true, isBigEndian: false);
+                    decimal d = (decimal)bi / (decimal)System.Numerics.BigInteger.Pow(10, scale);
+                    return new Variable { Type = NpgsqlDbType.Numeric, Value = positive ? d : -d };
+                }
+            case 0x6D: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Double, Value = len == 0 ? null : len == 4 ? (double)BitConverter.ToSingle(Take(4)) : BitConverter.ToDouble(Take(8)) }; }
+            case 0x3B: return new Variable { Type = NpgsqlDbType.Double, Value = (double)BitConverter.ToSingle(Take(4)) };
+            case 0x3E: return new Variable { Type = NpgsqlDbType.Double, Value = BitConverter.ToDouble(Take(8)) };
+            case 0x6F: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Timestamp, Value = len == 0 ? null : DateTimeValue(len) }; }
+            case 0x3D: return new Variable { Type = NpgsqlDbType.Timestamp, Value = DateTimeValue(8) };
+            case 0x3A: return new Variable { Type = NpgsqlDbType.Timestamp, Value = DateTimeValue(4) };
+            case 0x24: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Uuid, Value = len == 0 ? null : new Guid(Take(16)) }; }
+            case 0x28: // DATEN
+                {
+                    int len = Byte();
+                    if (len == 0) return new Variable { Type = NpgsqlDbType.Timestamp };
+                    var b = Take(3);
+                    return new Variable { Type = NpgsqlDbType.Timestamp, Value = new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16) };
+                }
+            case 0x2A: case 0x29: // DATETIME2N, TIMEN
+                {
+                    int scale = Byte(); int len = Byte();
+                    if (len == 0) return new Variable { Type = NpgsqlDbType.Timestamp };
+                    int tlen = type == 0x2A ? len - 3 : len;
+                    var tb = Take(tlen);
+                    long units = 0;
+                    for (int i = tlen - 1; i >= 0; i--) units = (units << 8) | tb[i];
+                    long ticks = units * (long)Math.Pow(10, 7 - scale);
+                    if (type == 0x29) return new Variable { Type = NpgsqlDbType.Interval, Value = new TimeSpan(ticks) };
+                    var b = Take(3);
+                    return new Variable { Type = NpgsqlDbType.Timestamp, Value = new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16).AddTicks(ticks) };
+                }
+            case 0xA7: case 0xAF: case 0xE7: case 0xEF: // (N)VARCHAR / (N)CHAR
+                {
+                    int max = UShort(); Take(5);
+                    byte[] data;
+                    if (max == 0xFFFF) data = Plp();
+                    else { int len = UShort(); data = len == 0xFFFF ? null : Take(len); }
+                    bool unicode = type == 0xE7 || type == 0xEF;
+                    return new Variable { Value = data == null ? null : (unicode ? Encoding.Unicode : Latin).GetString(data) };
+                }
+            case 0x23: case 0x63: // TEXT / NTEXT
+                {
+                    Int(); Take(5);
+                    int len = Int();
+                    var data = len < 0 ? null : Take(len);
+                    return new Variable { Value = data == null ? null : (type == 0x63 ? Encoding.Unicode : Latin).GetString(data) };
+                }
+            case 0xA5: case 0xAD: // VARBINARY / BINARY
+                {
+                    int max = UShort();
+                    byte[] data;
+                    if (max == 0xFFFF) data = Plp();
+                    else { int len = UShort(); data = len == 0xFFFF ? null : Take(len); }
+                    return new Variable { Type = NpgsqlDbType.Bytea, Value = data };
+                }
+            case 0x22: // IMAGE
+                {
+                    Int(); int len = Int();
+                    return new Variable { Type = NpgsqlDbType.Bytea, Value = len < 0 ? null : Take(len) };
+                }
+            default:
+                throw new TSqlException(8016, $"The incoming RPC has a parameter of unsupported TDS type 0x{type:X2}.");
+        }
+    }
+
+    DateTime DateTimeValue(int len)
+    {
+        if (len == 4)
+        {
+            int days = UShort(), minutes = UShort();
+            return new DateTime(1900, 1, 1).AddDays(days).AddMinutes(minutes);
+        }
+        int d = Int(); uint t = (uint)Int();
+        return new DateTime(1900, 1, 1).AddDays(d).AddTicks((long)Math.Round(t * 10000000.0 / 300.0));
+    }
+}
