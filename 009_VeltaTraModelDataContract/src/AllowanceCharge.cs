@@ -24,11 +24,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public bool ChargeIndicator
         {
-            get { return chargeIndicator; }
+            get { return this.chargeIndicator; }
             set
             {
-                if (Equals(chargeIndicator, value)) return;
-                chargeIndicator = value;
+                if (Equals(this.chargeIndicator, value)) return;
+                this.chargeIndicator = value;
                 OnPropertyChanged(PropertyNames.ChargeIndicator);
             }
         }
@@ -36,11 +36,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string AllowanceChargeReasonCode
         {
-            get { return allowanceChargeReasonCode; }
+            get { return this.allowanceChargeReasonCode; }
             set
             {
-                if (string.Equals(allowanceChargeReasonCode, value, StringComparison.Ordinal)) return;
-                allowanceChargeReasonCode = value;
+                if (string.Equals(this.allowanceChargeReasonCode, value, StringComparison.Ordinal)) return;
+                this.allowanceChargeReasonCode = value;
                 OnPropertyChanged(PropertyNames.AllowanceChargeReasonCode);
             }
         }
@@ -48,11 +48,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string AllowanceChargeReason
         {
-            get { return allowanceChargeReason; }
+            get { return this.allowanceChargeReason; }
             set
             {
-                if (string.Equals(allowanceChargeReason, value, StringComparison.Ordinal)) return;
-                allowanceChargeReason = value;
+                if (string.Equals(this.allowanceChargeReason, value, StringComparison.Ordinal)) return;
+                this.allowanceChargeReason = value;
                 OnPropertyChanged(PropertyNames.AllowanceChargeReason);
             }
         }
@@ -60,11 +60,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public decimal? MultiplierFactorNumeric
         {
-            get { return multiplierFactorNumeric; }
+            get { return this.multiplierFactorNumeric; }
             set
             {
-                if (Equals(multiplierFactorNumeric, value)) return;
-                multiplierFactorNumeric = value;
+                if (Equals(this.multiplierFactorNumeric, value)) return;
+                this.multiplierFactorNumeric = value;
                 OnPropertyChanged(PropertyNames.MultiplierFactorNumeric);
             }
         }
@@ -72,11 +72,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public decimal Amount
         {
-            get { return amount; }
+            get { return this.amount; }
             set
             {
-                if (Equals(amount, value)) return;
-                amount = value;
+                if (Equals(this.amount, value)) return;
+                this.amount = value;
                 OnPropertyChanged(PropertyNames.Amount);
             }
         }
@@ -84,11 +84,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string CodeDeviseIsoAmount
         {
-            get { return codeDeviseIsoAmount; }
+            get { return this.codeDeviseIsoAmount; }
             set
             {
-                if (string.Equals(codeDeviseIsoAmount, value, StringComparison.Ordinal)) return;
-                codeDeviseIsoAmount = value;
+                if (string.Equals(this.codeDeviseIsoAmount, value, StringComparison.Ordinal)) return;
+                this.codeDeviseIsoAmount = value;
                 OnPropertyChanged(PropertyNames.CodeDeviseIsoAmount);
             }
         }
@@ -96,11 +96,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public decimal? BaseAmount
         {
-            get { return baseAmount; }
+            get { return this.baseAmount; }
             set
             {
-                if (Equals(baseAmount, value)) return;
-                baseAmount = value;
+                if (Equals(this.baseAmount, value)) return;
+                this.baseAmount = value;
                 OnPropertyChanged(PropertyNames.BaseAmount);
             }
         }
@@ -108,11 +108,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public string CodeDeviseIsoBaseAmount
         {
-            get { return codeDeviseIsoBaseAmount; }
+            get { return this.codeDeviseIsoBaseAmount; }
             set
             {
-                if (string.Equals(codeDeviseIsoBaseAmount, value, StringComparison.Ordinal)) return;
-                codeDeviseIsoBaseAmount = value;
+                if (string.Equals(this.codeDeviseIsoBaseAmount, value, StringComparison.Ordinal)) return;
+                this.codeDeviseIsoBaseAmount = value;
                 OnPropertyChanged(PropertyNames.CodeDeviseIsoBaseAmount);
             }
         }
@@ -120,11 +120,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public TaxCategory TaxCategory
         {
-            get { return taxCategory; }
+            get { return this.taxCategory; }
             set
             {
-                if (Equals(taxCategory, value)) return;
-                taxCategory = value;
+                if (Equals(this.taxCategory, value)) return;
+                this.taxCategory = value;
                 OnPropertyChanged(PropertyNames.TaxCategory);
             }
         }

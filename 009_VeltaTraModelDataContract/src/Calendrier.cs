@@ -26,11 +26,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -38,11 +38,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -50,11 +50,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public PremierJourSemaine PremierJourSemaine
         {
-            get { return premierJourSemaine; }
+            get { return this.premierJourSemaine; }
             set
             {
-                if (Equals(premierJourSemaine, value)) return;
-                premierJourSemaine = value;
+                if (Equals(this.premierJourSemaine, value)) return;
+                this.premierJourSemaine = value;
                 OnPropertyChanged(PropertyNames.PremierJourSemaine);
             }
         }
@@ -62,11 +62,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public PremiereSemaineAnnee PremiereSemaineAnnee
         {
-            get { return premiereSemaineAnnee; }
+            get { return this.premiereSemaineAnnee; }
             set
             {
-                if (Equals(premiereSemaineAnnee, value)) return;
-                premiereSemaineAnnee = value;
+                if (Equals(this.premiereSemaineAnnee, value)) return;
+                this.premiereSemaineAnnee = value;
                 OnPropertyChanged(PropertyNames.PremiereSemaineAnnee);
             }
         }
@@ -74,11 +74,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public JoursCochable JoursOuvres
         {
-            get { return joursOuvres; }
+            get { return this.joursOuvres; }
             set
             {
-                if (Equals(joursOuvres, value)) return;
-                joursOuvres = value;
+                if (Equals(this.joursOuvres, value)) return;
+                this.joursOuvres = value;
                 OnPropertyChanged(PropertyNames.JoursOuvres);
             }
         }
@@ -86,11 +86,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -98,11 +98,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -110,11 +110,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -122,11 +122,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }
@@ -134,11 +134,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public JoursCochable JoursCommande
         {
-            get { return joursCommande; }
+            get { return this.joursCommande; }
             set
             {
-                if (Equals(joursCommande, value)) return;
-                joursCommande = value;
+                if (Equals(this.joursCommande, value)) return;
+                this.joursCommande = value;
                 OnPropertyChanged(PropertyNames.JoursCommande);
             }
         }
@@ -146,11 +146,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public JoursCochable JoursLivraison
         {
-            get { return joursLivraison; }
+            get { return this.joursLivraison; }
             set
             {
-                if (Equals(joursLivraison, value)) return;
-                joursLivraison = value;
+                if (Equals(this.joursLivraison, value)) return;
+                this.joursLivraison = value;
                 OnPropertyChanged(PropertyNames.JoursLivraison);
             }
         }

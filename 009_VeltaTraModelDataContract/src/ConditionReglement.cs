@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short IdReglement
         {
-            get { return idReglement; }
+            get { return this.idReglement; }
             set
             {
-                if (Equals(idReglement, value)) return;
-                idReglement = value;
+                if (Equals(this.idReglement, value)) return;
+                this.idReglement = value;
                 OnPropertyChanged(PropertyNames.IdReglement);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public TypeConditionReglement TypeConditionReglement
         {
-            get { return typeConditionReglement; }
+            get { return this.typeConditionReglement; }
             set
             {
-                if (Equals(typeConditionReglement, value)) return;
-                typeConditionReglement = value;
+                if (Equals(this.typeConditionReglement, value)) return;
+                this.typeConditionReglement = value;
                 OnPropertyChanged(PropertyNames.TypeConditionReglement);
             }
         }
@@ -55,11 +55,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public short JourTombee1
         {
-            get { return jourTombee1; }
+            get { return this.jourTombee1; }
             set
             {
-                if (Equals(jourTombee1, value)) return;
-                jourTombee1 = value;
+                if (Equals(this.jourTombee1, value)) return;
+                this.jourTombee1 = value;
                 OnPropertyChanged(PropertyNames.JourTombee1);
             }
         }
@@ -67,11 +67,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public short JourTombee2
         {
-            get { return jourTombee2; }
+            get { return this.jourTombee2; }
             set
             {
-                if (Equals(jourTombee2, value)) return;
-                jourTombee2 = value;
+                if (Equals(this.jourTombee2, value)) return;
+                this.jourTombee2 = value;
                 OnPropertyChanged(PropertyNames.JourTombee2);
             }
         }
@@ -79,11 +79,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public short JourTombee3
         {
-            get { return jourTombee3; }
+            get { return this.jourTombee3; }
             set
             {
-                if (Equals(jourTombee3, value)) return;
-                jourTombee3 = value;
+                if (Equals(this.jourTombee3, value)) return;
+                this.jourTombee3 = value;
                 OnPropertyChanged(PropertyNames.JourTombee3);
             }
         }
@@ -91,11 +91,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public short JourTombee4
         {
-            get { return jourTombee4; }
+            get { return this.jourTombee4; }
             set
             {
-                if (Equals(jourTombee4, value)) return;
-                jourTombee4 = value;
+                if (Equals(this.jourTombee4, value)) return;
+                this.jourTombee4 = value;
                 OnPropertyChanged(PropertyNames.JourTombee4);
             }
         }
@@ -103,11 +103,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public short JourTombee5
         {
-            get { return jourTombee5; }
+            get { return this.jourTombee5; }
             set
             {
-                if (Equals(jourTombee5, value)) return;
-                jourTombee5 = value;
+                if (Equals(this.jourTombee5, value)) return;
+                this.jourTombee5 = value;
                 OnPropertyChanged(PropertyNames.JourTombee5);
             }
         }
@@ -115,11 +115,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public short JourTombee6
         {
-            get { return jourTombee6; }
+            get { return this.jourTombee6; }
             set
             {
-                if (Equals(jourTombee6, value)) return;
-                jourTombee6 = value;
+                if (Equals(this.jourTombee6, value)) return;
+                this.jourTombee6 = value;
                 OnPropertyChanged(PropertyNames.JourTombee6);
             }
         }
@@ -127,11 +127,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public short NbJour
         {
-            get { return nbJour; }
+            get { return this.nbJour; }
             set
             {
-                if (Equals(nbJour, value)) return;
-                nbJour = value;
+                if (Equals(this.nbJour, value)) return;
+                this.nbJour = value;
                 OnPropertyChanged(PropertyNames.NbJour);
             }
         }
@@ -139,11 +139,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public TypeRepartitionReglement TypeRepartition
         {
-            get { return typeRepartition; }
+            get { return this.typeRepartition; }
             set
             {
-                if (Equals(typeRepartition, value)) return;
-                typeRepartition = value;
+                if (Equals(this.typeRepartition, value)) return;
+                this.typeRepartition = value;
                 OnPropertyChanged(PropertyNames.TypeRepartition);
             }
         }
@@ -151,11 +151,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public decimal ValeurRepartition
         {
-            get { return valeurRepartition; }
+            get { return this.valeurRepartition; }
             set
             {
-                if (Equals(valeurRepartition, value)) return;
-                valeurRepartition = value;
+                if (Equals(this.valeurRepartition, value)) return;
+                this.valeurRepartition = value;
                 OnPropertyChanged(PropertyNames.ValeurRepartition);
             }
         }
@@ -163,11 +163,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -175,11 +175,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -187,11 +187,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -199,11 +199,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 14)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public int IdBanque
         {
-            get { return idBanque; }
+            get { return this.idBanque; }
             set
             {
-                if (Equals(idBanque, value)) return;
-                idBanque = value;
+                if (Equals(this.idBanque, value)) return;
+                this.idBanque = value;
                 OnPropertyChanged(PropertyNames.IdBanque);
             }
         }
@@ -55,11 +55,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public short IdTypeContact
         {
-            get { return idTypeContact; }
+            get { return this.idTypeContact; }
             set
             {
-                if (Equals(idTypeContact, value)) return;
-                idTypeContact = value;
+                if (Equals(this.idTypeContact, value)) return;
+                this.idTypeContact = value;
                 OnPropertyChanged(PropertyNames.IdTypeContact);
             }
         }
@@ -67,11 +67,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public short IdServiceContact
         {
-            get { return idServiceContact; }
+            get { return this.idServiceContact; }
             set
             {
-                if (Equals(idServiceContact, value)) return;
-                idServiceContact = value;
+                if (Equals(this.idServiceContact, value)) return;
+                this.idServiceContact = value;
                 OnPropertyChanged(PropertyNames.IdServiceContact);
             }
         }
@@ -79,11 +79,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string Nom
         {
-            get { return nom; }
+            get { return this.nom; }
             set
             {
-                if (string.Equals(nom, value, StringComparison.Ordinal)) return;
-                nom = value;
+                if (string.Equals(this.nom, value, StringComparison.Ordinal)) return;
+                this.nom = value;
                 OnPropertyChanged(PropertyNames.Nom);
             }
         }
@@ -91,11 +91,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Prenom
         {
-            get { return prenom; }
+            get { return this.prenom; }
             set
             {
-                if (string.Equals(prenom, value, StringComparison.Ordinal)) return;
-                prenom = value;
+                if (string.Equals(this.prenom, value, StringComparison.Ordinal)) return;
+                this.prenom = value;
                 OnPropertyChanged(PropertyNames.Prenom);
             }
         }
@@ -103,11 +103,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string Fonction
         {
-            get { return fonction; }
+            get { return this.fonction; }
             set
             {
-                if (string.Equals(fonction, value, StringComparison.Ordinal)) return;
-                fonction = value;
+                if (string.Equals(this.fonction, value, StringComparison.Ordinal)) return;
+                this.fonction = value;
                 OnPropertyChanged(PropertyNames.Fonction);
             }
         }
@@ -115,11 +115,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public Civilite Civilite
         {
-            get { return civilite; }
+            get { return this.civilite; }
             set
             {
-                if (Equals(civilite, value)) return;
-                civilite = value;
+                if (Equals(this.civilite, value)) return;
+                this.civilite = value;
                 OnPropertyChanged(PropertyNames.Civilite);
             }
         }
@@ -127,11 +127,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string Telephone
         {
-            get { return telephone; }
+            get { return this.telephone; }
             set
             {
-                if (string.Equals(telephone, value, StringComparison.Ordinal)) return;
-                telephone = value;
+                if (string.Equals(this.telephone, value, StringComparison.Ordinal)) return;
+                this.telephone = value;
                 OnPropertyChanged(PropertyNames.Telephone);
             }
         }
@@ -139,11 +139,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public string Fax
         {
-            get { return fax; }
+            get { return this.fax; }
             set
             {
-                if (string.Equals(fax, value, StringComparison.Ordinal)) return;
-                fax = value;
+                if (string.Equals(this.fax, value, StringComparison.Ordinal)) return;
+                this.fax = value;
                 OnPropertyChanged(PropertyNames.Fax);
             }
         }
@@ -151,11 +151,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string Gsm
         {
-            get { return gsm; }
+            get { return this.gsm; }
             set
             {
-                if (string.Equals(gsm, value, StringComparison.Ordinal)) return;
-                gsm = value;
+                if (string.Equals(this.gsm, value, StringComparison.Ordinal)) return;
+                this.gsm = value;
                 OnPropertyChanged(PropertyNames.Gsm);
             }
         }
@@ -163,11 +163,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public string Email
         {
-            get { return email; }
+            get { return this.email; }
             set
             {
-                if (string.Equals(email, value, StringComparison.Ordinal)) return;
-                email = value;
+                if (string.Equals(this.email, value, StringComparison.Ordinal)) return;
+                this.email = value;
                 OnPropertyChanged(PropertyNames.Email);
             }
         }
@@ -175,11 +175,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -187,11 +187,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -199,11 +199,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 14)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -211,11 +211,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 15)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

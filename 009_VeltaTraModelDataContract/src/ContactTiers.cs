@@ -35,11 +35,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -47,11 +47,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string NumeroTiers
         {
-            get { return numeroTiers; }
+            get { return this.numeroTiers; }
             set
             {
-                if (string.Equals(numeroTiers, value, StringComparison.Ordinal)) return;
-                numeroTiers = value;
+                if (string.Equals(this.numeroTiers, value, StringComparison.Ordinal)) return;
+                this.numeroTiers = value;
                 OnPropertyChanged(PropertyNames.NumeroTiers);
             }
         }
@@ -59,11 +59,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public short IdTypeContact
         {
-            get { return idTypeContact; }
+            get { return this.idTypeContact; }
             set
             {
-                if (Equals(idTypeContact, value)) return;
-                idTypeContact = value;
+                if (Equals(this.idTypeContact, value)) return;
+                this.idTypeContact = value;
                 OnPropertyChanged(PropertyNames.IdTypeContact);
             }
         }
@@ -71,11 +71,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public short IdServiceContact
         {
-            get { return idServiceContact; }
+            get { return this.idServiceContact; }
             set
             {
-                if (Equals(idServiceContact, value)) return;
-                idServiceContact = value;
+                if (Equals(this.idServiceContact, value)) return;
+                this.idServiceContact = value;
                 OnPropertyChanged(PropertyNames.IdServiceContact);
             }
         }
@@ -83,11 +83,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string Nom
         {
-            get { return nom; }
+            get { return this.nom; }
             set
             {
-                if (string.Equals(nom, value, StringComparison.Ordinal)) return;
-                nom = value;
+                if (string.Equals(this.nom, value, StringComparison.Ordinal)) return;
+                this.nom = value;
                 OnPropertyChanged(PropertyNames.Nom);
             }
         }
@@ -95,11 +95,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Prenom
         {
-            get { return prenom; }
+            get { return this.prenom; }
             set
             {
-                if (string.Equals(prenom, value, StringComparison.Ordinal)) return;
-                prenom = value;
+                if (string.Equals(this.prenom, value, StringComparison.Ordinal)) return;
+                this.prenom = value;
                 OnPropertyChanged(PropertyNames.Prenom);
             }
         }
@@ -107,11 +107,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string Fonction
         {
-            get { return fonction; }
+            get { return this.fonction; }
             set
             {
-                if (string.Equals(fonction, value, StringComparison.Ordinal)) return;
-                fonction = value;
+                if (string.Equals(this.fonction, value, StringComparison.Ordinal)) return;
+                this.fonction = value;
                 OnPropertyChanged(PropertyNames.Fonction);
             }
         }
@@ -119,11 +119,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public Civilite Civilite
         {
-            get { return civilite; }
+            get { return this.civilite; }
             set
             {
-                if (Equals(civilite, value)) return;
-                civilite = value;
+                if (Equals(this.civilite, value)) return;
+                this.civilite = value;
                 OnPropertyChanged(PropertyNames.Civilite);
             }
         }
@@ -131,11 +131,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string Telephone
         {
-            get { return telephone; }
+            get { return this.telephone; }
             set
             {
-                if (string.Equals(telephone, value, StringComparison.Ordinal)) return;
-                telephone = value;
+                if (string.Equals(this.telephone, value, StringComparison.Ordinal)) return;
+                this.telephone = value;
                 OnPropertyChanged(PropertyNames.Telephone);
             }
         }
@@ -143,11 +143,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public string Fax
         {
-            get { return fax; }
+            get { return this.fax; }
             set
             {
-                if (string.Equals(fax, value, StringComparison.Ordinal)) return;
-                fax = value;
+                if (string.Equals(this.fax, value, StringComparison.Ordinal)) return;
+                this.fax = value;
                 OnPropertyChanged(PropertyNames.Fax);
             }
         }
@@ -155,11 +155,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string Gsm
         {
-            get { return gsm; }
+            get { return this.gsm; }
             set
             {
-                if (string.Equals(gsm, value, StringComparison.Ordinal)) return;
-                gsm = value;
+                if (string.Equals(this.gsm, value, StringComparison.Ordinal)) return;
+                this.gsm = value;
                 OnPropertyChanged(PropertyNames.Gsm);
             }
         }
@@ -167,11 +167,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public string Email
         {
-            get { return email; }
+            get { return this.email; }
             set
             {
-                if (string.Equals(email, value, StringComparison.Ordinal)) return;
-                email = value;
+                if (string.Equals(this.email, value, StringComparison.Ordinal)) return;
+                this.email = value;
                 OnPropertyChanged(PropertyNames.Email);
             }
         }
@@ -179,11 +179,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public string Facebook
         {
-            get { return facebook; }
+            get { return this.facebook; }
             set
             {
-                if (string.Equals(facebook, value, StringComparison.Ordinal)) return;
-                facebook = value;
+                if (string.Equals(this.facebook, value, StringComparison.Ordinal)) return;
+                this.facebook = value;
                 OnPropertyChanged(PropertyNames.Facebook);
             }
         }
@@ -191,11 +191,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public string Skype
         {
-            get { return skype; }
+            get { return this.skype; }
             set
             {
-                if (string.Equals(skype, value, StringComparison.Ordinal)) return;
-                skype = value;
+                if (string.Equals(this.skype, value, StringComparison.Ordinal)) return;
+                this.skype = value;
                 OnPropertyChanged(PropertyNames.Skype);
             }
         }
@@ -203,11 +203,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 14)]
         public string LinkedIn
         {
-            get { return linkedIn; }
+            get { return this.linkedIn; }
             set
             {
-                if (string.Equals(linkedIn, value, StringComparison.Ordinal)) return;
-                linkedIn = value;
+                if (string.Equals(this.linkedIn, value, StringComparison.Ordinal)) return;
+                this.linkedIn = value;
                 OnPropertyChanged(PropertyNames.LinkedIn);
             }
         }
@@ -215,11 +215,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 15)]
         public int CbMarq
         {
-            get { return cbMarq; }
+            get { return this.cbMarq; }
             set
             {
-                if (Equals(cbMarq, value)) return;
-                cbMarq = value;
+                if (Equals(this.cbMarq, value)) return;
+                this.cbMarq = value;
                 OnPropertyChanged(PropertyNames.CbMarq);
             }
         }
@@ -227,11 +227,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 16)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -239,11 +239,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 17)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -251,11 +251,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 18)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -263,11 +263,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 19)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -19,11 +19,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string FieldName
         {
-            get { return fieldName; }
+            get { return this.fieldName; }
             set
             {
-                if (string.Equals(fieldName, value, StringComparison.Ordinal)) return;
-                fieldName = value;
+                if (string.Equals(this.fieldName, value, StringComparison.Ordinal)) return;
+                this.fieldName = value;
                 OnPropertyChanged(PropertyNames.FieldName);
             }
         }
@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public ComparisonOperator Operator
         {
-            get { return @operator; }
+            get { return this.@operator; }
             set
             {
-                if (Equals(@operator, value)) return;
-                @operator = value;
+                if (Equals(this.@operator, value)) return;
+                this.@operator = value;
                 OnPropertyChanged(PropertyNames.Operator);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public object Value
         {
-            get { return value; }
+            get { return this.value; }
             set
             {
-                if (Equals(value, value)) return;
-                value = value;
+                if (Equals(this.value, value)) return;
+                this.value = value;
                 OnPropertyChanged(PropertyNames.Value);
             }
         }
@@ -55,11 +55,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public bool CaseSensitive
         {
-            get { return caseSensitive; }
+            get { return this.caseSensitive; }
             set
             {
-                if (Equals(caseSensitive, value)) return;
-                caseSensitive = value;
+                if (Equals(this.caseSensitive, value)) return;
+                this.caseSensitive = value;
                 OnPropertyChanged(PropertyNames.CaseSensitive);
             }
         }

@@ -20,11 +20,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string FieldName
         {
-            get { return fieldName; }
+            get { return this.fieldName; }
             set
             {
-                if (string.Equals(fieldName, value, StringComparison.Ordinal)) return;
-                fieldName = value;
+                if (string.Equals(this.fieldName, value, StringComparison.Ordinal)) return;
+                this.fieldName = value;
                 OnPropertyChanged(PropertyNames.FieldName);
             }
         }
@@ -32,11 +32,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public bool IsIn
         {
-            get { return isIn; }
+            get { return this.isIn; }
             set
             {
-                if (Equals(isIn, value)) return;
-                isIn = value;
+                if (Equals(this.isIn, value)) return;
+                this.isIn = value;
                 OnPropertyChanged(PropertyNames.IsIn);
             }
         }
@@ -44,11 +44,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public IEnumerable<object> Values
         {
-            get { return values; }
+            get { return this.values; }
             set
             {
-                if (Equals(values, value)) return;
-                values = value;
+                if (Equals(this.values, value)) return;
+                this.values = value;
                 OnPropertyChanged(PropertyNames.Values);
             }
         }
@@ -56,11 +56,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public bool CaseSensitive
         {
-            get { return caseSensitive; }
+            get { return this.caseSensitive; }
             set
             {
-                if (Equals(caseSensitive, value)) return;
-                caseSensitive = value;
+                if (Equals(this.caseSensitive, value)) return;
+                this.caseSensitive = value;
                 OnPropertyChanged(PropertyNames.CaseSensitive);
             }
         }

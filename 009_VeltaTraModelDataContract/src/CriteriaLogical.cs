@@ -18,11 +18,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public LogicalOperator Operator
         {
-            get { return @operator; }
+            get { return this.@operator; }
             set
             {
-                if (Equals(@operator, value)) return;
-                @operator = value;
+                if (Equals(this.@operator, value)) return;
+                this.@operator = value;
                 OnPropertyChanged(PropertyNames.Operator);
             }
         }
@@ -30,11 +30,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public List<Criteria> OperandCollection
         {
-            get { return operandCollection; }
+            get { return this.operandCollection; }
             set
             {
-                if (Equals(operandCollection, value)) return;
-                operandCollection = value;
+                if (Equals(this.operandCollection, value)) return;
+                this.operandCollection = value;
                 OnPropertyChanged(PropertyNames.OperandCollection);
             }
         }

@@ -23,11 +23,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -35,11 +35,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -47,11 +47,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public decimal Cours
         {
-            get { return cours; }
+            get { return this.cours; }
             set
             {
-                if (Equals(cours, value)) return;
-                cours = value;
+                if (Equals(this.cours, value)) return;
+                this.cours = value;
                 OnPropertyChanged(PropertyNames.Cours);
             }
         }
@@ -59,11 +59,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string Monnaie
         {
-            get { return monnaie; }
+            get { return this.monnaie; }
             set
             {
-                if (string.Equals(monnaie, value, StringComparison.Ordinal)) return;
-                monnaie = value;
+                if (string.Equals(this.monnaie, value, StringComparison.Ordinal)) return;
+                this.monnaie = value;
                 OnPropertyChanged(PropertyNames.Monnaie);
             }
         }
@@ -71,11 +71,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string CodeIso
         {
-            get { return codeIso; }
+            get { return this.codeIso; }
             set
             {
-                if (string.Equals(codeIso, value, StringComparison.Ordinal)) return;
-                codeIso = value;
+                if (string.Equals(this.codeIso, value, StringComparison.Ordinal)) return;
+                this.codeIso = value;
                 OnPropertyChanged(PropertyNames.CodeIso);
             }
         }
@@ -83,11 +83,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Sigle
         {
-            get { return sigle; }
+            get { return this.sigle; }
             set
             {
-                if (string.Equals(sigle, value, StringComparison.Ordinal)) return;
-                sigle = value;
+                if (string.Equals(this.sigle, value, StringComparison.Ordinal)) return;
+                this.sigle = value;
                 OnPropertyChanged(PropertyNames.Sigle);
             }
         }
@@ -95,11 +95,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public CotationDevise Cotation
         {
-            get { return cotation; }
+            get { return this.cotation; }
             set
             {
-                if (Equals(cotation, value)) return;
-                cotation = value;
+                if (Equals(this.cotation, value)) return;
+                this.cotation = value;
                 OnPropertyChanged(PropertyNames.Cotation);
             }
         }
@@ -107,11 +107,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public short NbDecimales
         {
-            get { return nbDecimales; }
+            get { return this.nbDecimales; }
             set
             {
-                if (Equals(nbDecimales, value)) return;
-                nbDecimales = value;
+                if (Equals(this.nbDecimales, value)) return;
+                this.nbDecimales = value;
                 OnPropertyChanged(PropertyNames.NbDecimales);
             }
         }

@@ -18,11 +18,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public TypeDocument TypeDocument
         {
-            get { return typeDocument; }
+            get { return this.typeDocument; }
             set
             {
-                if (Equals(typeDocument, value)) return;
-                typeDocument = value;
+                if (Equals(this.typeDocument, value)) return;
+                this.typeDocument = value;
                 OnPropertyChanged(PropertyNames.TypeDocument);
             }
         }
@@ -30,11 +30,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string NumeroDocument
         {
-            get { return numeroDocument; }
+            get { return this.numeroDocument; }
             set
             {
-                if (string.Equals(numeroDocument, value, StringComparison.Ordinal)) return;
-                numeroDocument = value;
+                if (string.Equals(this.numeroDocument, value, StringComparison.Ordinal)) return;
+                this.numeroDocument = value;
                 OnPropertyChanged(PropertyNames.NumeroDocument);
             }
         }
@@ -42,11 +42,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public DocumentFileStream FileStreamData
         {
-            get { return fileStreamData; }
+            get { return this.fileStreamData; }
             set
             {
-                if (Equals(fileStreamData, value)) return;
-                fileStreamData = value;
+                if (Equals(this.fileStreamData, value)) return;
+                this.fileStreamData = value;
                 OnPropertyChanged(PropertyNames.FileStreamData);
             }
         }

@@ -23,11 +23,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public Guid Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -35,11 +35,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Nom
         {
-            get { return nom; }
+            get { return this.nom; }
             set
             {
-                if (string.Equals(nom, value, StringComparison.Ordinal)) return;
-                nom = value;
+                if (string.Equals(this.nom, value, StringComparison.Ordinal)) return;
+                this.nom = value;
                 OnPropertyChanged(PropertyNames.Nom);
             }
         }
@@ -47,11 +47,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string TypeMime
         {
-            get { return typeMime; }
+            get { return this.typeMime; }
             set
             {
-                if (string.Equals(typeMime, value, StringComparison.Ordinal)) return;
-                typeMime = value;
+                if (string.Equals(this.typeMime, value, StringComparison.Ordinal)) return;
+                this.typeMime = value;
                 OnPropertyChanged(PropertyNames.TypeMime);
             }
         }
@@ -59,11 +59,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -71,11 +71,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -83,11 +83,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public byte[] Donnees
         {
-            get { return donnees; }
+            get { return this.donnees; }
             set
             {
-                if (Equals(donnees, value)) return;
-                donnees = value;
+                if (Equals(this.donnees, value)) return;
+                this.donnees = value;
                 OnPropertyChanged(PropertyNames.Donnees);
             }
         }
@@ -95,11 +95,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public bool EstRepertoire
         {
-            get { return estRepertoire; }
+            get { return this.estRepertoire; }
             set
             {
-                if (Equals(estRepertoire, value)) return;
-                estRepertoire = value;
+                if (Equals(this.estRepertoire, value)) return;
+                this.estRepertoire = value;
                 OnPropertyChanged(PropertyNames.EstRepertoire);
             }
         }
@@ -107,11 +107,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public bool EstArchive
         {
-            get { return estArchive; }
+            get { return this.estArchive; }
             set
             {
-                if (Equals(estArchive, value)) return;
-                estArchive = value;
+                if (Equals(this.estArchive, value)) return;
+                this.estArchive = value;
                 OnPropertyChanged(PropertyNames.EstArchive);
             }
         }

@@ -21,11 +21,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int NombreElementsSansPagination
         {
-            get { return nombreElementsSansPagination; }
+            get { return this.nombreElementsSansPagination; }
             set
             {
-                if (Equals(nombreElementsSansPagination, value)) return;
-                nombreElementsSansPagination = value;
+                if (Equals(this.nombreElementsSansPagination, value)) return;
+                this.nombreElementsSansPagination = value;
                 OnPropertyChanged(PropertyNames.NombreElementsSansPagination);
             }
         }
@@ -33,11 +33,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public int NombreElementsAvecPagination
         {
-            get { return nombreElementsAvecPagination; }
+            get { return this.nombreElementsAvecPagination; }
             set
             {
-                if (Equals(nombreElementsAvecPagination, value)) return;
-                nombreElementsAvecPagination = value;
+                if (Equals(this.nombreElementsAvecPagination, value)) return;
+                this.nombreElementsAvecPagination = value;
                 OnPropertyChanged(PropertyNames.NombreElementsAvecPagination);
             }
         }
@@ -45,11 +45,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public List<DocumentAvecFileStream> ElementsAvecFileStream
         {
-            get { return elementsAvecFileStream; }
+            get { return this.elementsAvecFileStream; }
             set
             {
-                if (Equals(elementsAvecFileStream, value)) return;
-                elementsAvecFileStream = value;
+                if (Equals(this.elementsAvecFileStream, value)) return;
+                this.elementsAvecFileStream = value;
                 OnPropertyChanged(PropertyNames.ElementsAvecFileStream);
             }
         }
@@ -57,11 +57,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public Pagination PaginationUtilisee
         {
-            get { return paginationUtilisee; }
+            get { return this.paginationUtilisee; }
             set
             {
-                if (Equals(paginationUtilisee, value)) return;
-                paginationUtilisee = value;
+                if (Equals(this.paginationUtilisee, value)) return;
+                this.paginationUtilisee = value;
                 OnPropertyChanged(PropertyNames.PaginationUtilisee);
             }
         }
@@ -69,11 +69,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public List<DocumentSansFileStream> ElementsSansFileStream
         {
-            get { return elementsSansFileStream; }
+            get { return this.elementsSansFileStream; }
             set
             {
-                if (Equals(elementsSansFileStream, value)) return;
-                elementsSansFileStream = value;
+                if (Equals(this.elementsSansFileStream, value)) return;
+                this.elementsSansFileStream = value;
                 OnPropertyChanged(PropertyNames.ElementsSansFileStream);
             }
         }

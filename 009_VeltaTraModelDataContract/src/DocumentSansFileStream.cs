@@ -18,11 +18,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public TypeDocument TypeDocument
         {
-            get { return typeDocument; }
+            get { return this.typeDocument; }
             set
             {
-                if (Equals(typeDocument, value)) return;
-                typeDocument = value;
+                if (Equals(this.typeDocument, value)) return;
+                this.typeDocument = value;
                 OnPropertyChanged(PropertyNames.TypeDocument);
             }
         }
@@ -30,11 +30,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public List<string> NumeroDocuments
         {
-            get { return numeroDocuments; }
+            get { return this.numeroDocuments; }
             set
             {
-                if (Equals(numeroDocuments, value)) return;
-                numeroDocuments = value;
+                if (Equals(this.numeroDocuments, value)) return;
+                this.numeroDocuments = value;
                 OnPropertyChanged(PropertyNames.NumeroDocuments);
             }
         }

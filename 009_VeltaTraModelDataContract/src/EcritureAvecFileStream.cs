@@ -17,11 +17,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int IdEcriture
         {
-            get { return idEcriture; }
+            get { return this.idEcriture; }
             set
             {
-                if (Equals(idEcriture, value)) return;
-                idEcriture = value;
+                if (Equals(this.idEcriture, value)) return;
+                this.idEcriture = value;
                 OnPropertyChanged(PropertyNames.IdEcriture);
             }
         }
@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public DocumentFileStream FileStreamData
         {
-            get { return fileStreamData; }
+            get { return this.fileStreamData; }
             set
             {
-                if (Equals(fileStreamData, value)) return;
-                fileStreamData = value;
+                if (Equals(this.fileStreamData, value)) return;
+                this.fileStreamData = value;
                 OnPropertyChanged(PropertyNames.FileStreamData);
             }
         }

@@ -21,11 +21,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short Mois
         {
-            get { return mois; }
+            get { return this.mois; }
             set
             {
-                if (Equals(mois, value)) return;
-                mois = value;
+                if (Equals(this.mois, value)) return;
+                this.mois = value;
                 OnPropertyChanged(PropertyNames.Mois);
             }
         }
@@ -33,11 +33,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public int Annee
         {
-            get { return annee; }
+            get { return this.annee; }
             set
             {
-                if (Equals(annee, value)) return;
-                annee = value;
+                if (Equals(this.annee, value)) return;
+                this.annee = value;
                 OnPropertyChanged(PropertyNames.Annee);
             }
         }
@@ -45,11 +45,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string CodeJournal
         {
-            get { return codeJournal; }
+            get { return this.codeJournal; }
             set
             {
-                if (string.Equals(codeJournal, value, StringComparison.Ordinal)) return;
-                codeJournal = value;
+                if (string.Equals(this.codeJournal, value, StringComparison.Ordinal)) return;
+                this.codeJournal = value;
                 OnPropertyChanged(PropertyNames.CodeJournal);
             }
         }
@@ -57,11 +57,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string NumeroPiece
         {
-            get { return numeroPiece; }
+            get { return this.numeroPiece; }
             set
             {
-                if (string.Equals(numeroPiece, value, StringComparison.Ordinal)) return;
-                numeroPiece = value;
+                if (string.Equals(this.numeroPiece, value, StringComparison.Ordinal)) return;
+                this.numeroPiece = value;
                 OnPropertyChanged(PropertyNames.NumeroPiece);
             }
         }
@@ -69,11 +69,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public List<int> IdEcritures
         {
-            get { return idEcritures; }
+            get { return this.idEcritures; }
             set
             {
-                if (Equals(idEcritures, value)) return;
-                idEcritures = value;
+                if (Equals(this.idEcritures, value)) return;
+                this.idEcritures = value;
                 OnPropertyChanged(PropertyNames.IdEcritures);
             }
         }

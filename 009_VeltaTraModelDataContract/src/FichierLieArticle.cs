@@ -24,11 +24,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string Reference
         {
-            get { return reference; }
+            get { return this.reference; }
             set
             {
-                if (string.Equals(reference, value, StringComparison.Ordinal)) return;
-                reference = value;
+                if (string.Equals(this.reference, value, StringComparison.Ordinal)) return;
+                this.reference = value;
                 OnPropertyChanged(PropertyNames.Reference);
             }
         }
@@ -36,11 +36,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string NomFichier
         {
-            get { return nomFichier; }
+            get { return this.nomFichier; }
             set
             {
-                if (string.Equals(nomFichier, value, StringComparison.Ordinal)) return;
-                nomFichier = value;
+                if (string.Equals(this.nomFichier, value, StringComparison.Ordinal)) return;
+                this.nomFichier = value;
                 OnPropertyChanged(PropertyNames.NomFichier);
             }
         }
@@ -48,11 +48,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Commentaire
         {
-            get { return commentaire; }
+            get { return this.commentaire; }
             set
             {
-                if (string.Equals(commentaire, value, StringComparison.Ordinal)) return;
-                commentaire = value;
+                if (string.Equals(this.commentaire, value, StringComparison.Ordinal)) return;
+                this.commentaire = value;
                 OnPropertyChanged(PropertyNames.Commentaire);
             }
         }
@@ -60,11 +60,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -72,11 +72,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string TypeMime
         {
-            get { return typeMime; }
+            get { return this.typeMime; }
             set
             {
-                if (string.Equals(typeMime, value, StringComparison.Ordinal)) return;
-                typeMime = value;
+                if (string.Equals(this.typeMime, value, StringComparison.Ordinal)) return;
+                this.typeMime = value;
                 OnPropertyChanged(PropertyNames.TypeMime);
             }
         }
@@ -84,11 +84,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -96,11 +96,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -108,11 +108,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -120,11 +120,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -26,11 +26,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string NumeroDocument
         {
-            get { return numeroDocument; }
+            get { return this.numeroDocument; }
             set
             {
-                if (string.Equals(numeroDocument, value, StringComparison.Ordinal)) return;
-                numeroDocument = value;
+                if (string.Equals(this.numeroDocument, value, StringComparison.Ordinal)) return;
+                this.numeroDocument = value;
                 OnPropertyChanged(PropertyNames.NumeroDocument);
             }
         }
@@ -38,11 +38,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public TypeDocument TypeDocument
         {
-            get { return typeDocument; }
+            get { return this.typeDocument; }
             set
             {
-                if (Equals(typeDocument, value)) return;
-                typeDocument = value;
+                if (Equals(this.typeDocument, value)) return;
+                this.typeDocument = value;
                 OnPropertyChanged(PropertyNames.TypeDocument);
             }
         }
@@ -50,11 +50,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -62,11 +62,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string NomFichier
         {
-            get { return nomFichier; }
+            get { return this.nomFichier; }
             set
             {
-                if (string.Equals(nomFichier, value, StringComparison.Ordinal)) return;
-                nomFichier = value;
+                if (string.Equals(this.nomFichier, value, StringComparison.Ordinal)) return;
+                this.nomFichier = value;
                 OnPropertyChanged(PropertyNames.NomFichier);
             }
         }
@@ -74,11 +74,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -86,11 +86,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public short? Transmettre
         {
-            get { return transmettre; }
+            get { return this.transmettre; }
             set
             {
-                if (Equals(transmettre, value)) return;
-                transmettre = value;
+                if (Equals(this.transmettre, value)) return;
+                this.transmettre = value;
                 OnPropertyChanged(PropertyNames.Transmettre);
             }
         }
@@ -98,11 +98,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string TypeMime
         {
-            get { return typeMime; }
+            get { return this.typeMime; }
             set
             {
-                if (string.Equals(typeMime, value, StringComparison.Ordinal)) return;
-                typeMime = value;
+                if (string.Equals(this.typeMime, value, StringComparison.Ordinal)) return;
+                this.typeMime = value;
                 OnPropertyChanged(PropertyNames.TypeMime);
             }
         }
@@ -110,11 +110,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -122,11 +122,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -134,11 +134,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -146,11 +146,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -21,11 +21,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public Criteria Criteria
         {
-            get { return criteria; }
+            get { return this.criteria; }
             set
             {
-                if (Equals(criteria, value)) return;
-                criteria = value;
+                if (Equals(this.criteria, value)) return;
+                this.criteria = value;
                 OnPropertyChanged(PropertyNames.Criteria);
             }
         }
@@ -33,11 +33,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public List<Order> Orders
         {
-            get { return orders; }
+            get { return this.orders; }
             set
             {
-                if (Equals(orders, value)) return;
-                orders = value;
+                if (Equals(this.orders, value)) return;
+                this.orders = value;
                 OnPropertyChanged(PropertyNames.Orders);
             }
         }
@@ -45,11 +45,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public int PageNumber
         {
-            get { return pageNumber; }
+            get { return this.pageNumber; }
             set
             {
-                if (Equals(pageNumber, value)) return;
-                pageNumber = value;
+                if (Equals(this.pageNumber, value)) return;
+                this.pageNumber = value;
                 OnPropertyChanged(PropertyNames.PageNumber);
             }
         }
@@ -57,11 +57,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public int RowsPerPage
         {
-            get { return rowsPerPage; }
+            get { return this.rowsPerPage; }
             set
             {
-                if (Equals(rowsPerPage, value)) return;
-                rowsPerPage = value;
+                if (Equals(this.rowsPerPage, value)) return;
+                this.rowsPerPage = value;
                 OnPropertyChanged(PropertyNames.RowsPerPage);
             }
         }
@@ -69,11 +69,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public bool InclureElementsSansFileStreamInResponse
         {
-            get { return inclureElementsSansFileStreamInResponse; }
+            get { return this.inclureElementsSansFileStreamInResponse; }
             set
             {
-                if (Equals(inclureElementsSansFileStreamInResponse, value)) return;
-                inclureElementsSansFileStreamInResponse = value;
+                if (Equals(this.inclureElementsSansFileStreamInResponse, value)) return;
+                this.inclureElementsSansFileStreamInResponse = value;
                 OnPropertyChanged(PropertyNames.InclureElementsSansFileStreamInResponse);
             }
         }

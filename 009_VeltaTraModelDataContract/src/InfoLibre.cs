@@ -20,11 +20,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string Name
         {
-            get { return name; }
+            get { return this.name; }
             set
             {
-                if (string.Equals(name, value, StringComparison.Ordinal)) return;
-                name = value;
+                if (string.Equals(this.name, value, StringComparison.Ordinal)) return;
+                this.name = value;
                 OnPropertyChanged(PropertyNames.Name);
             }
         }
@@ -32,11 +32,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public object Value
         {
-            get { return value; }
+            get { return this.value; }
             set
             {
-                if (Equals(value, value)) return;
-                value = value;
+                if (Equals(this.value, value)) return;
+                this.value = value;
                 OnPropertyChanged(PropertyNames.Value);
             }
         }
@@ -44,11 +44,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public TypeInfoLibre Type
         {
-            get { return type; }
+            get { return this.type; }
             set
             {
-                if (Equals(type, value)) return;
-                type = value;
+                if (Equals(this.type, value)) return;
+                this.type = value;
                 OnPropertyChanged(PropertyNames.Type);
             }
         }
@@ -56,11 +56,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public int Size
         {
-            get { return size; }
+            get { return this.size; }
             set
             {
-                if (Equals(size, value)) return;
-                size = value;
+                if (Equals(this.size, value)) return;
+                this.size = value;
                 OnPropertyChanged(PropertyNames.Size);
             }
         }
@@ -68,11 +68,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public bool EstCalculee
         {
-            get { return estCalculee; }
+            get { return this.estCalculee; }
             set
             {
-                if (Equals(estCalculee, value)) return;
-                estCalculee = value;
+                if (Equals(this.estCalculee, value)) return;
+                this.estCalculee = value;
                 OnPropertyChanged(PropertyNames.EstCalculee);
             }
         }

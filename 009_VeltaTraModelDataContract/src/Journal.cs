@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string CodeJournal
         {
-            get { return codeJournal; }
+            get { return this.codeJournal; }
             set
             {
-                if (string.Equals(codeJournal, value, StringComparison.Ordinal)) return;
-                codeJournal = value;
+                if (string.Equals(this.codeJournal, value, StringComparison.Ordinal)) return;
+                this.codeJournal = value;
                 OnPropertyChanged(PropertyNames.CodeJournal);
             }
         }
@@ -41,11 +41,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -53,11 +53,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public TypeJournal TypeJournal
         {
-            get { return typeJournal; }
+            get { return this.typeJournal; }
             set
             {
-                if (Equals(typeJournal, value)) return;
-                typeJournal = value;
+                if (Equals(this.typeJournal, value)) return;
+                this.typeJournal = value;
                 OnPropertyChanged(PropertyNames.TypeJournal);
             }
         }
@@ -65,11 +65,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public TypeNumerotationPieceJournal TypeNumerotationPiece
         {
-            get { return typeNumerotationPiece; }
+            get { return this.typeNumerotationPiece; }
             set
             {
-                if (Equals(typeNumerotationPiece, value)) return;
-                typeNumerotationPiece = value;
+                if (Equals(this.typeNumerotationPiece, value)) return;
+                this.typeNumerotationPiece = value;
                 OnPropertyChanged(PropertyNames.TypeNumerotationPiece);
             }
         }
@@ -77,11 +77,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string CompteGeneral
         {
-            get { return compteGeneral; }
+            get { return this.compteGeneral; }
             set
             {
-                if (string.Equals(compteGeneral, value, StringComparison.Ordinal)) return;
-                compteGeneral = value;
+                if (string.Equals(this.compteGeneral, value, StringComparison.Ordinal)) return;
+                this.compteGeneral = value;
                 OnPropertyChanged(PropertyNames.CompteGeneral);
             }
         }
@@ -89,11 +89,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public bool EstAnalytique
         {
-            get { return estAnalytique; }
+            get { return this.estAnalytique; }
             set
             {
-                if (Equals(estAnalytique, value)) return;
-                estAnalytique = value;
+                if (Equals(this.estAnalytique, value)) return;
+                this.estAnalytique = value;
                 OnPropertyChanged(PropertyNames.EstAnalytique);
             }
         }
@@ -101,11 +101,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public bool EstEnSommeil
         {
-            get { return estEnSommeil; }
+            get { return this.estEnSommeil; }
             set
             {
-                if (Equals(estEnSommeil, value)) return;
-                estEnSommeil = value;
+                if (Equals(this.estEnSommeil, value)) return;
+                this.estEnSommeil = value;
                 OnPropertyChanged(PropertyNames.EstEnSommeil);
             }
         }
@@ -113,11 +113,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public bool LettrageEnSaisie
         {
-            get { return lettrageEnSaisie; }
+            get { return this.lettrageEnSaisie; }
             set
             {
-                if (Equals(lettrageEnSaisie, value)) return;
-                lettrageEnSaisie = value;
+                if (Equals(this.lettrageEnSaisie, value)) return;
+                this.lettrageEnSaisie = value;
                 OnPropertyChanged(PropertyNames.LettrageEnSaisie);
             }
         }
@@ -125,11 +125,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public bool EstProtege
         {
-            get { return estProtege; }
+            get { return this.estProtege; }
             set
             {
-                if (Equals(estProtege, value)) return;
-                estProtege = value;
+                if (Equals(this.estProtege, value)) return;
+                this.estProtege = value;
                 OnPropertyChanged(PropertyNames.EstProtege);
             }
         }
@@ -137,11 +137,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public string LibellePerso
         {
-            get { return libellePerso; }
+            get { return this.libellePerso; }
             set
             {
-                if (string.Equals(libellePerso, value, StringComparison.Ordinal)) return;
-                libellePerso = value;
+                if (string.Equals(this.libellePerso, value, StringComparison.Ordinal)) return;
+                this.libellePerso = value;
                 OnPropertyChanged(PropertyNames.LibellePerso);
             }
         }
@@ -149,11 +149,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -161,11 +161,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -173,11 +173,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -185,11 +185,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

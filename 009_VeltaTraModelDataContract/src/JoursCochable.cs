@@ -22,11 +22,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public bool Lundi
         {
-            get { return lundi; }
+            get { return this.lundi; }
             set
             {
-                if (Equals(lundi, value)) return;
-                lundi = value;
+                if (Equals(this.lundi, value)) return;
+                this.lundi = value;
                 OnPropertyChanged(PropertyNames.Lundi);
             }
         }
@@ -34,11 +34,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public bool Mardi
         {
-            get { return mardi; }
+            get { return this.mardi; }
             set
             {
-                if (Equals(mardi, value)) return;
-                mardi = value;
+                if (Equals(this.mardi, value)) return;
+                this.mardi = value;
                 OnPropertyChanged(PropertyNames.Mardi);
             }
         }
@@ -46,11 +46,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public bool Mercredi
         {
-            get { return mercredi; }
+            get { return this.mercredi; }
             set
             {
-                if (Equals(mercredi, value)) return;
-                mercredi = value;
+                if (Equals(this.mercredi, value)) return;
+                this.mercredi = value;
                 OnPropertyChanged(PropertyNames.Mercredi);
             }
         }
@@ -58,11 +58,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public bool Jeudi
         {
-            get { return jeudi; }
+            get { return this.jeudi; }
             set
             {
-                if (Equals(jeudi, value)) return;
-                jeudi = value;
+                if (Equals(this.jeudi, value)) return;
+                this.jeudi = value;
                 OnPropertyChanged(PropertyNames.Jeudi);
             }
         }
@@ -70,11 +70,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public bool Vendredi
         {
-            get { return vendredi; }
+            get { return this.vendredi; }
             set
             {
-                if (Equals(vendredi, value)) return;
-                vendredi = value;
+                if (Equals(this.vendredi, value)) return;
+                this.vendredi = value;
                 OnPropertyChanged(PropertyNames.Vendredi);
             }
         }
@@ -82,11 +82,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public bool Samedi
         {
-            get { return samedi; }
+            get { return this.samedi; }
             set
             {
-                if (Equals(samedi, value)) return;
-                samedi = value;
+                if (Equals(this.samedi, value)) return;
+                this.samedi = value;
                 OnPropertyChanged(PropertyNames.Samedi);
             }
         }
@@ -94,11 +94,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public bool Dimanche
         {
-            get { return dimanche; }
+            get { return this.dimanche; }
             set
             {
-                if (Equals(dimanche, value)) return;
-                dimanche = value;
+                if (Equals(this.dimanche, value)) return;
+                this.dimanche = value;
                 OnPropertyChanged(PropertyNames.Dimanche);
             }
         }

@@ -22,11 +22,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -34,11 +34,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string CodeCategorie
         {
-            get { return codeCategorie; }
+            get { return this.codeCategorie; }
             set
             {
-                if (string.Equals(codeCategorie, value, StringComparison.Ordinal)) return;
-                codeCategorie = value;
+                if (string.Equals(this.codeCategorie, value, StringComparison.Ordinal)) return;
+                this.codeCategorie = value;
                 OnPropertyChanged(PropertyNames.CodeCategorie);
             }
         }
@@ -46,11 +46,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string CodeMotif
         {
-            get { return codeMotif; }
+            get { return this.codeMotif; }
             set
             {
-                if (string.Equals(codeMotif, value, StringComparison.Ordinal)) return;
-                codeMotif = value;
+                if (string.Equals(this.codeMotif, value, StringComparison.Ordinal)) return;
+                this.codeMotif = value;
                 OnPropertyChanged(PropertyNames.CodeMotif);
             }
         }
@@ -58,11 +58,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -70,11 +70,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -82,11 +82,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -94,11 +94,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -19,11 +19,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Code
         {
-            get { return code; }
+            get { return this.code; }
             set
             {
-                if (string.Equals(code, value, StringComparison.Ordinal)) return;
-                code = value;
+                if (string.Equals(this.code, value, StringComparison.Ordinal)) return;
+                this.code = value;
                 OnPropertyChanged(PropertyNames.Code);
             }
         }
@@ -55,11 +55,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string CodeEDI
         {
-            get { return codeEDI; }
+            get { return this.codeEDI; }
             set
             {
-                if (string.Equals(codeEDI, value, StringComparison.Ordinal)) return;
-                codeEDI = value;
+                if (string.Equals(this.codeEDI, value, StringComparison.Ordinal)) return;
+                this.codeEDI = value;
                 OnPropertyChanged(PropertyNames.CodeEDI);
             }
         }

@@ -21,11 +21,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -33,11 +33,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -45,11 +45,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -57,11 +57,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -69,11 +69,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -81,11 +81,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -17,11 +17,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string FieldName
         {
-            get { return fieldName; }
+            get { return this.fieldName; }
             set
             {
-                if (string.Equals(fieldName, value, StringComparison.Ordinal)) return;
-                fieldName = value;
+                if (string.Equals(this.fieldName, value, StringComparison.Ordinal)) return;
+                this.fieldName = value;
                 OnPropertyChanged(PropertyNames.FieldName);
             }
         }
@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public OrderType OrderType
         {
-            get { return orderType; }
+            get { return this.orderType; }
             set
             {
-                if (Equals(orderType, value)) return;
-                orderType = value;
+                if (Equals(this.orderType, value)) return;
+                this.orderType = value;
                 OnPropertyChanged(PropertyNames.OrderType);
             }
         }

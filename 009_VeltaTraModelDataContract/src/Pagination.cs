@@ -19,11 +19,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public List<Order> Orders
         {
-            get { return orders; }
+            get { return this.orders; }
             set
             {
-                if (Equals(orders, value)) return;
-                orders = value;
+                if (Equals(this.orders, value)) return;
+                this.orders = value;
                 OnPropertyChanged(PropertyNames.Orders);
             }
         }
@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public int PageNumber
         {
-            get { return pageNumber; }
+            get { return this.pageNumber; }
             set
             {
-                if (Equals(pageNumber, value)) return;
-                pageNumber = value;
+                if (Equals(this.pageNumber, value)) return;
+                this.pageNumber = value;
                 OnPropertyChanged(PropertyNames.PageNumber);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public int RowsPerPage
         {
-            get { return rowsPerPage; }
+            get { return this.rowsPerPage; }
             set
             {
-                if (Equals(rowsPerPage, value)) return;
-                rowsPerPage = value;
+                if (Equals(this.rowsPerPage, value)) return;
+                this.rowsPerPage = value;
                 OnPropertyChanged(PropertyNames.RowsPerPage);
             }
         }

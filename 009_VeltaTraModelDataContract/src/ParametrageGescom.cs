@@ -21,11 +21,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short IdPlanAffaire
         {
-            get { return idPlanAffaire; }
+            get { return this.idPlanAffaire; }
             set
             {
-                if (Equals(idPlanAffaire, value)) return;
-                idPlanAffaire = value;
+                if (Equals(this.idPlanAffaire, value)) return;
+                this.idPlanAffaire = value;
                 OnPropertyChanged(PropertyNames.IdPlanAffaire);
             }
         }
@@ -33,11 +33,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public bool IsMultiEmplacementEnabled
         {
-            get { return isMultiEmplacementEnabled; }
+            get { return this.isMultiEmplacementEnabled; }
             set
             {
-                if (Equals(isMultiEmplacementEnabled, value)) return;
-                isMultiEmplacementEnabled = value;
+                if (Equals(this.isMultiEmplacementEnabled, value)) return;
+                this.isMultiEmplacementEnabled = value;
                 OnPropertyChanged(PropertyNames.IsMultiEmplacementEnabled);
             }
         }
@@ -45,11 +45,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public short TypeComplementLot
         {
-            get { return typeComplementLot; }
+            get { return this.typeComplementLot; }
             set
             {
-                if (Equals(typeComplementLot, value)) return;
-                typeComplementLot = value;
+                if (Equals(this.typeComplementLot, value)) return;
+                this.typeComplementLot = value;
                 OnPropertyChanged(PropertyNames.TypeComplementLot);
             }
         }
@@ -57,11 +57,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public short TypeNumeroLotSerie
         {
-            get { return typeNumeroLotSerie; }
+            get { return this.typeNumeroLotSerie; }
             set
             {
-                if (Equals(typeNumeroLotSerie, value)) return;
-                typeNumeroLotSerie = value;
+                if (Equals(this.typeNumeroLotSerie, value)) return;
+                this.typeNumeroLotSerie = value;
                 OnPropertyChanged(PropertyNames.TypeNumeroLotSerie);
             }
         }
@@ -69,11 +69,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public PrioriteDestockage PrioriteDestockage
         {
-            get { return prioriteDestockage; }
+            get { return this.prioriteDestockage; }
             set
             {
-                if (Equals(prioriteDestockage, value)) return;
-                prioriteDestockage = value;
+                if (Equals(this.prioriteDestockage, value)) return;
+                this.prioriteDestockage = value;
                 OnPropertyChanged(PropertyNames.PrioriteDestockage);
             }
         }
@@ -81,11 +81,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string LibellePoidsNet
         {
-            get { return libellePoidsNet; }
+            get { return this.libellePoidsNet; }
             set
             {
-                if (string.Equals(libellePoidsNet, value, StringComparison.Ordinal)) return;
-                libellePoidsNet = value;
+                if (string.Equals(this.libellePoidsNet, value, StringComparison.Ordinal)) return;
+                this.libellePoidsNet = value;
                 OnPropertyChanged(PropertyNames.LibellePoidsNet);
             }
         }

@@ -20,11 +20,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string PostalCode
         {
-            get { return postalCode; }
+            get { return this.postalCode; }
             set
             {
-                if (string.Equals(postalCode, value, StringComparison.Ordinal)) return;
-                postalCode = value;
+                if (string.Equals(this.postalCode, value, StringComparison.Ordinal)) return;
+                this.postalCode = value;
                 OnPropertyChanged(PropertyNames.PostalCode);
             }
         }
@@ -32,11 +32,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string CountryCode
         {
-            get { return countryCode; }
+            get { return this.countryCode; }
             set
             {
-                if (string.Equals(countryCode, value, StringComparison.Ordinal)) return;
-                countryCode = value;
+                if (string.Equals(this.countryCode, value, StringComparison.Ordinal)) return;
+                this.countryCode = value;
                 OnPropertyChanged(PropertyNames.CountryCode);
             }
         }
@@ -44,11 +44,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string City
         {
-            get { return city; }
+            get { return this.city; }
             set
             {
-                if (string.Equals(city, value, StringComparison.Ordinal)) return;
-                city = value;
+                if (string.Equals(this.city, value, StringComparison.Ordinal)) return;
+                this.city = value;
                 OnPropertyChanged(PropertyNames.City);
             }
         }
@@ -56,11 +56,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string Address1
         {
-            get { return address1; }
+            get { return this.address1; }
             set
             {
-                if (string.Equals(address1, value, StringComparison.Ordinal)) return;
-                address1 = value;
+                if (string.Equals(this.address1, value, StringComparison.Ordinal)) return;
+                this.address1 = value;
                 OnPropertyChanged(PropertyNames.Address1);
             }
         }
@@ -68,11 +68,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string Address2
         {
-            get { return address2; }
+            get { return this.address2; }
             set
             {
-                if (string.Equals(address2, value, StringComparison.Ordinal)) return;
-                address2 = value;
+                if (string.Equals(this.address2, value, StringComparison.Ordinal)) return;
+                this.address2 = value;
                 OnPropertyChanged(PropertyNames.Address2);
             }
         }

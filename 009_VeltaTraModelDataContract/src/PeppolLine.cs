@@ -42,11 +42,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -54,11 +54,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Name
         {
-            get { return name; }
+            get { return this.name; }
             set
             {
-                if (string.Equals(name, value, StringComparison.Ordinal)) return;
-                name = value;
+                if (string.Equals(this.name, value, StringComparison.Ordinal)) return;
+                this.name = value;
                 OnPropertyChanged(PropertyNames.Name);
             }
         }
@@ -66,11 +66,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Description
         {
-            get { return description; }
+            get { return this.description; }
             set
             {
-                if (string.Equals(description, value, StringComparison.Ordinal)) return;
-                description = value;
+                if (string.Equals(this.description, value, StringComparison.Ordinal)) return;
+                this.description = value;
                 OnPropertyChanged(PropertyNames.Description);
             }
         }
@@ -78,11 +78,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public DateTime? DateStart
         {
-            get { return dateStart; }
+            get { return this.dateStart; }
             set
             {
-                if (Equals(dateStart, value)) return;
-                dateStart = value;
+                if (Equals(this.dateStart, value)) return;
+                this.dateStart = value;
                 OnPropertyChanged(PropertyNames.DateStart);
             }
         }
@@ -90,11 +90,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public DateTime? DateEnd
         {
-            get { return dateEnd; }
+            get { return this.dateEnd; }
             set
             {
-                if (Equals(dateEnd, value)) return;
-                dateEnd = value;
+                if (Equals(this.dateEnd, value)) return;
+                this.dateEnd = value;
                 OnPropertyChanged(PropertyNames.DateEnd);
             }
         }
@@ -102,11 +102,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string DocumentReference
         {
-            get { return documentReference; }
+            get { return this.documentReference; }
             set
             {
-                if (string.Equals(documentReference, value, StringComparison.Ordinal)) return;
-                documentReference = value;
+                if (string.Equals(this.documentReference, value, StringComparison.Ordinal)) return;
+                this.documentReference = value;
                 OnPropertyChanged(PropertyNames.DocumentReference);
             }
         }
@@ -114,11 +114,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string ClientReference
         {
-            get { return clientReference; }
+            get { return this.clientReference; }
             set
             {
-                if (string.Equals(clientReference, value, StringComparison.Ordinal)) return;
-                clientReference = value;
+                if (string.Equals(this.clientReference, value, StringComparison.Ordinal)) return;
+                this.clientReference = value;
                 OnPropertyChanged(PropertyNames.ClientReference);
             }
         }
@@ -126,11 +126,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public string ArticleTitle
         {
-            get { return articleTitle; }
+            get { return this.articleTitle; }
             set
             {
-                if (string.Equals(articleTitle, value, StringComparison.Ordinal)) return;
-                articleTitle = value;
+                if (string.Equals(this.articleTitle, value, StringComparison.Ordinal)) return;
+                this.articleTitle = value;
                 OnPropertyChanged(PropertyNames.ArticleTitle);
             }
         }
@@ -138,11 +138,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string ArticleReference
         {
-            get { return articleReference; }
+            get { return this.articleReference; }
             set
             {
-                if (string.Equals(articleReference, value, StringComparison.Ordinal)) return;
-                articleReference = value;
+                if (string.Equals(this.articleReference, value, StringComparison.Ordinal)) return;
+                this.articleReference = value;
                 OnPropertyChanged(PropertyNames.ArticleReference);
             }
         }
@@ -150,11 +150,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public string ArticleCode
         {
-            get { return articleCode; }
+            get { return this.articleCode; }
             set
             {
-                if (string.Equals(articleCode, value, StringComparison.Ordinal)) return;
-                articleCode = value;
+                if (string.Equals(this.articleCode, value, StringComparison.Ordinal)) return;
+                this.articleCode = value;
                 OnPropertyChanged(PropertyNames.ArticleCode);
             }
         }
@@ -162,11 +162,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string ReferenceGamme
         {
-            get { return referenceGamme; }
+            get { return this.referenceGamme; }
             set
             {
-                if (string.Equals(referenceGamme, value, StringComparison.Ordinal)) return;
-                referenceGamme = value;
+                if (string.Equals(this.referenceGamme, value, StringComparison.Ordinal)) return;
+                this.referenceGamme = value;
                 OnPropertyChanged(PropertyNames.ReferenceGamme);
             }
         }
@@ -174,11 +174,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public string EdiCodeArticle
         {
-            get { return ediCodeArticle; }
+            get { return this.ediCodeArticle; }
             set
             {
-                if (string.Equals(ediCodeArticle, value, StringComparison.Ordinal)) return;
-                ediCodeArticle = value;
+                if (string.Equals(this.ediCodeArticle, value, StringComparison.Ordinal)) return;
+                this.ediCodeArticle = value;
                 OnPropertyChanged(PropertyNames.EdiCodeArticle);
             }
         }
@@ -186,11 +186,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public string EdiTaxCode
         {
-            get { return ediTaxCode; }
+            get { return this.ediTaxCode; }
             set
             {
-                if (string.Equals(ediTaxCode, value, StringComparison.Ordinal)) return;
-                ediTaxCode = value;
+                if (string.Equals(this.ediTaxCode, value, StringComparison.Ordinal)) return;
+                this.ediTaxCode = value;
                 OnPropertyChanged(PropertyNames.EdiTaxCode);
             }
         }
@@ -198,11 +198,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public string EdiCodeUnit
         {
-            get { return ediCodeUnit; }
+            get { return this.ediCodeUnit; }
             set
             {
-                if (string.Equals(ediCodeUnit, value, StringComparison.Ordinal)) return;
-                ediCodeUnit = value;
+                if (string.Equals(this.ediCodeUnit, value, StringComparison.Ordinal)) return;
+                this.ediCodeUnit = value;
                 OnPropertyChanged(PropertyNames.EdiCodeUnit);
             }
         }
@@ -210,11 +210,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 14)]
         public string OriginCountry
         {
-            get { return originCountry; }
+            get { return this.originCountry; }
             set
             {
-                if (string.Equals(originCountry, value, StringComparison.Ordinal)) return;
-                originCountry = value;
+                if (string.Equals(this.originCountry, value, StringComparison.Ordinal)) return;
+                this.originCountry = value;
                 OnPropertyChanged(PropertyNames.OriginCountry);
             }
         }
@@ -222,11 +222,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 15)]
         public decimal Quantity
         {
-            get { return quantity; }
+            get { return this.quantity; }
             set
             {
-                if (Equals(quantity, value)) return;
-                quantity = value;
+                if (Equals(this.quantity, value)) return;
+                this.quantity = value;
                 OnPropertyChanged(PropertyNames.Quantity);
             }
         }
@@ -234,11 +234,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 16)]
         public decimal Amount
         {
-            get { return amount; }
+            get { return this.amount; }
             set
             {
-                if (Equals(amount, value)) return;
-                amount = value;
+                if (Equals(this.amount, value)) return;
+                this.amount = value;
                 OnPropertyChanged(PropertyNames.Amount);
             }
         }
@@ -246,11 +246,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 17)]
         public string AmountCurrency
         {
-            get { return amountCurrency; }
+            get { return this.amountCurrency; }
             set
             {
-                if (string.Equals(amountCurrency, value, StringComparison.Ordinal)) return;
-                amountCurrency = value;
+                if (string.Equals(this.amountCurrency, value, StringComparison.Ordinal)) return;
+                this.amountCurrency = value;
                 OnPropertyChanged(PropertyNames.AmountCurrency);
             }
         }
@@ -258,11 +258,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 18)]
         public string ID
         {
-            get { return iD; }
+            get { return this.iD; }
             set
             {
-                if (string.Equals(iD, value, StringComparison.Ordinal)) return;
-                iD = value;
+                if (string.Equals(this.iD, value, StringComparison.Ordinal)) return;
+                this.iD = value;
                 OnPropertyChanged(PropertyNames.ID);
             }
         }
@@ -270,11 +270,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 19)]
         public decimal TaxRate
         {
-            get { return taxRate; }
+            get { return this.taxRate; }
             set
             {
-                if (Equals(taxRate, value)) return;
-                taxRate = value;
+                if (Equals(this.taxRate, value)) return;
+                this.taxRate = value;
                 OnPropertyChanged(PropertyNames.TaxRate);
             }
         }
@@ -282,11 +282,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 20)]
         public decimal AmountPrice
         {
-            get { return amountPrice; }
+            get { return this.amountPrice; }
             set
             {
-                if (Equals(amountPrice, value)) return;
-                amountPrice = value;
+                if (Equals(this.amountPrice, value)) return;
+                this.amountPrice = value;
                 OnPropertyChanged(PropertyNames.AmountPrice);
             }
         }
@@ -294,11 +294,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 21)]
         public string AmountPriceCurrency
         {
-            get { return amountPriceCurrency; }
+            get { return this.amountPriceCurrency; }
             set
             {
-                if (string.Equals(amountPriceCurrency, value, StringComparison.Ordinal)) return;
-                amountPriceCurrency = value;
+                if (string.Equals(this.amountPriceCurrency, value, StringComparison.Ordinal)) return;
+                this.amountPriceCurrency = value;
                 OnPropertyChanged(PropertyNames.AmountPriceCurrency);
             }
         }
@@ -306,11 +306,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 22)]
         public decimal? BaseQuantity
         {
-            get { return baseQuantity; }
+            get { return this.baseQuantity; }
             set
             {
-                if (Equals(baseQuantity, value)) return;
-                baseQuantity = value;
+                if (Equals(this.baseQuantity, value)) return;
+                this.baseQuantity = value;
                 OnPropertyChanged(PropertyNames.BaseQuantity);
             }
         }
@@ -318,11 +318,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 23)]
         public List<AdditionalProperty> AdditionalProperties
         {
-            get { return additionalProperties; }
+            get { return this.additionalProperties; }
             set
             {
-                if (Equals(additionalProperties, value)) return;
-                additionalProperties = value;
+                if (Equals(this.additionalProperties, value)) return;
+                this.additionalProperties = value;
                 OnPropertyChanged(PropertyNames.AdditionalProperties);
             }
         }
@@ -330,11 +330,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 24)]
         public decimal FootAllowanceAmount
         {
-            get { return footAllowanceAmount; }
+            get { return this.footAllowanceAmount; }
             set
             {
-                if (Equals(footAllowanceAmount, value)) return;
-                footAllowanceAmount = value;
+                if (Equals(this.footAllowanceAmount, value)) return;
+                this.footAllowanceAmount = value;
                 OnPropertyChanged(PropertyNames.FootAllowanceAmount);
             }
         }
@@ -342,11 +342,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 25)]
         public string FreeFieldValueTxtInCbcNote
         {
-            get { return freeFieldValueTxtInCbcNote; }
+            get { return this.freeFieldValueTxtInCbcNote; }
             set
             {
-                if (string.Equals(freeFieldValueTxtInCbcNote, value, StringComparison.Ordinal)) return;
-                freeFieldValueTxtInCbcNote = value;
+                if (string.Equals(this.freeFieldValueTxtInCbcNote, value, StringComparison.Ordinal)) return;
+                this.freeFieldValueTxtInCbcNote = value;
                 OnPropertyChanged(PropertyNames.FreeFieldValueTxtInCbcNote);
             }
         }

@@ -28,11 +28,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -40,11 +40,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Adresse
         {
-            get { return adresse; }
+            get { return this.adresse; }
             set
             {
-                if (string.Equals(adresse, value, StringComparison.Ordinal)) return;
-                adresse = value;
+                if (string.Equals(this.adresse, value, StringComparison.Ordinal)) return;
+                this.adresse = value;
                 OnPropertyChanged(PropertyNames.Adresse);
             }
         }
@@ -52,11 +52,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string Complement
         {
-            get { return complement; }
+            get { return this.complement; }
             set
             {
-                if (string.Equals(complement, value, StringComparison.Ordinal)) return;
-                complement = value;
+                if (string.Equals(this.complement, value, StringComparison.Ordinal)) return;
+                this.complement = value;
                 OnPropertyChanged(PropertyNames.Complement);
             }
         }
@@ -64,11 +64,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string Ville
         {
-            get { return ville; }
+            get { return this.ville; }
             set
             {
-                if (string.Equals(ville, value, StringComparison.Ordinal)) return;
-                ville = value;
+                if (string.Equals(this.ville, value, StringComparison.Ordinal)) return;
+                this.ville = value;
                 OnPropertyChanged(PropertyNames.Ville);
             }
         }
@@ -76,11 +76,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string CodePostal
         {
-            get { return codePostal; }
+            get { return this.codePostal; }
             set
             {
-                if (string.Equals(codePostal, value, StringComparison.Ordinal)) return;
-                codePostal = value;
+                if (string.Equals(this.codePostal, value, StringComparison.Ordinal)) return;
+                this.codePostal = value;
                 OnPropertyChanged(PropertyNames.CodePostal);
             }
         }
@@ -88,11 +88,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string AdresseComplete
         {
-            get { return adresseComplete; }
+            get { return this.adresseComplete; }
             set
             {
-                if (string.Equals(adresseComplete, value, StringComparison.Ordinal)) return;
-                adresseComplete = value;
+                if (string.Equals(this.adresseComplete, value, StringComparison.Ordinal)) return;
+                this.adresseComplete = value;
                 OnPropertyChanged(PropertyNames.AdresseComplete);
             }
         }
@@ -100,11 +100,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string CodeIsoPays
         {
-            get { return codeIsoPays; }
+            get { return this.codeIsoPays; }
             set
             {
-                if (string.Equals(codeIsoPays, value, StringComparison.Ordinal)) return;
-                codeIsoPays = value;
+                if (string.Equals(this.codeIsoPays, value, StringComparison.Ordinal)) return;
+                this.codeIsoPays = value;
                 OnPropertyChanged(PropertyNames.CodeIsoPays);
             }
         }
@@ -112,11 +112,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public string NumeroTVA
         {
-            get { return numeroTVA; }
+            get { return this.numeroTVA; }
             set
             {
-                if (string.Equals(numeroTVA, value, StringComparison.Ordinal)) return;
-                numeroTVA = value;
+                if (string.Equals(this.numeroTVA, value, StringComparison.Ordinal)) return;
+                this.numeroTVA = value;
                 OnPropertyChanged(PropertyNames.NumeroTVA);
             }
         }
@@ -124,11 +124,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public string PeppolId
         {
-            get { return peppolId; }
+            get { return this.peppolId; }
             set
             {
-                if (string.Equals(peppolId, value, StringComparison.Ordinal)) return;
-                peppolId = value;
+                if (string.Equals(this.peppolId, value, StringComparison.Ordinal)) return;
+                this.peppolId = value;
                 OnPropertyChanged(PropertyNames.PeppolId);
             }
         }
@@ -136,11 +136,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public string SchemeId
         {
-            get { return schemeId; }
+            get { return this.schemeId; }
             set
             {
-                if (string.Equals(schemeId, value, StringComparison.Ordinal)) return;
-                schemeId = value;
+                if (string.Equals(this.schemeId, value, StringComparison.Ordinal)) return;
+                this.schemeId = value;
                 OnPropertyChanged(PropertyNames.SchemeId);
             }
         }
@@ -148,11 +148,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string ContactName
         {
-            get { return contactName; }
+            get { return this.contactName; }
             set
             {
-                if (string.Equals(contactName, value, StringComparison.Ordinal)) return;
-                contactName = value;
+                if (string.Equals(this.contactName, value, StringComparison.Ordinal)) return;
+                this.contactName = value;
                 OnPropertyChanged(PropertyNames.ContactName);
             }
         }
@@ -160,11 +160,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public string Email
         {
-            get { return email; }
+            get { return this.email; }
             set
             {
-                if (string.Equals(email, value, StringComparison.Ordinal)) return;
-                email = value;
+                if (string.Equals(this.email, value, StringComparison.Ordinal)) return;
+                this.email = value;
                 OnPropertyChanged(PropertyNames.Email);
             }
         }
@@ -172,11 +172,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public string Phone
         {
-            get { return phone; }
+            get { return this.phone; }
             set
             {
-                if (string.Equals(phone, value, StringComparison.Ordinal)) return;
-                phone = value;
+                if (string.Equals(this.phone, value, StringComparison.Ordinal)) return;
+                this.phone = value;
                 OnPropertyChanged(PropertyNames.Phone);
             }
         }

@@ -22,11 +22,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -34,11 +34,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string CodeJournal
         {
-            get { return codeJournal; }
+            get { return this.codeJournal; }
             set
             {
-                if (string.Equals(codeJournal, value, StringComparison.Ordinal)) return;
-                codeJournal = value;
+                if (string.Equals(this.codeJournal, value, StringComparison.Ordinal)) return;
+                this.codeJournal = value;
                 OnPropertyChanged(PropertyNames.CodeJournal);
             }
         }
@@ -46,11 +46,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public DateTime MoisAnnee
         {
-            get { return moisAnnee; }
+            get { return this.moisAnnee; }
             set
             {
-                if (Equals(moisAnnee, value)) return;
-                moisAnnee = value;
+                if (Equals(this.moisAnnee, value)) return;
+                this.moisAnnee = value;
                 OnPropertyChanged(PropertyNames.MoisAnnee);
             }
         }
@@ -58,11 +58,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public DateTime DateCloture
         {
-            get { return dateCloture; }
+            get { return this.dateCloture; }
             set
             {
-                if (Equals(dateCloture, value)) return;
-                dateCloture = value;
+                if (Equals(this.dateCloture, value)) return;
+                this.dateCloture = value;
                 OnPropertyChanged(PropertyNames.DateCloture);
             }
         }
@@ -70,11 +70,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public TypeClotureJournal TypeCloture
         {
-            get { return typeCloture; }
+            get { return this.typeCloture; }
             set
             {
-                if (Equals(typeCloture, value)) return;
-                typeCloture = value;
+                if (Equals(this.typeCloture, value)) return;
+                this.typeCloture = value;
                 OnPropertyChanged(PropertyNames.TypeCloture);
             }
         }
@@ -82,11 +82,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -94,11 +94,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }

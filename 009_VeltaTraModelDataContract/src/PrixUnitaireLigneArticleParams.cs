@@ -26,11 +26,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public TypeDocument TypeDocument
         {
-            get { return typeDocument; }
+            get { return this.typeDocument; }
             set
             {
-                if (Equals(typeDocument, value)) return;
-                typeDocument = value;
+                if (Equals(this.typeDocument, value)) return;
+                this.typeDocument = value;
                 OnPropertyChanged(PropertyNames.TypeDocument);
             }
         }
@@ -38,11 +38,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string ReferenceArticle
         {
-            get { return referenceArticle; }
+            get { return this.referenceArticle; }
             set
             {
-                if (string.Equals(referenceArticle, value, StringComparison.Ordinal)) return;
-                referenceArticle = value;
+                if (string.Equals(this.referenceArticle, value, StringComparison.Ordinal)) return;
+                this.referenceArticle = value;
                 OnPropertyChanged(PropertyNames.ReferenceArticle);
             }
         }
@@ -50,11 +50,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public int IdGamme1
         {
-            get { return idGamme1; }
+            get { return this.idGamme1; }
             set
             {
-                if (Equals(idGamme1, value)) return;
-                idGamme1 = value;
+                if (Equals(this.idGamme1, value)) return;
+                this.idGamme1 = value;
                 OnPropertyChanged(PropertyNames.IdGamme1);
             }
         }
@@ -62,11 +62,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public int IdGamme2
         {
-            get { return idGamme2; }
+            get { return this.idGamme2; }
             set
             {
-                if (Equals(idGamme2, value)) return;
-                idGamme2 = value;
+                if (Equals(this.idGamme2, value)) return;
+                this.idGamme2 = value;
                 OnPropertyChanged(PropertyNames.IdGamme2);
             }
         }
@@ -74,11 +74,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public string IntituleConditionnement
         {
-            get { return intituleConditionnement; }
+            get { return this.intituleConditionnement; }
             set
             {
-                if (string.Equals(intituleConditionnement, value, StringComparison.Ordinal)) return;
-                intituleConditionnement = value;
+                if (string.Equals(this.intituleConditionnement, value, StringComparison.Ordinal)) return;
+                this.intituleConditionnement = value;
                 OnPropertyChanged(PropertyNames.IntituleConditionnement);
             }
         }
@@ -86,11 +86,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public decimal Quantite
         {
-            get { return quantite; }
+            get { return this.quantite; }
             set
             {
-                if (Equals(quantite, value)) return;
-                quantite = value;
+                if (Equals(this.quantite, value)) return;
+                this.quantite = value;
                 OnPropertyChanged(PropertyNames.Quantite);
             }
         }
@@ -98,11 +98,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public decimal? CoursDevise
         {
-            get { return coursDevise; }
+            get { return this.coursDevise; }
             set
             {
-                if (Equals(coursDevise, value)) return;
-                coursDevise = value;
+                if (Equals(this.coursDevise, value)) return;
+                this.coursDevise = value;
                 OnPropertyChanged(PropertyNames.CoursDevise);
             }
         }
@@ -110,11 +110,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public string NumeroTiers
         {
-            get { return numeroTiers; }
+            get { return this.numeroTiers; }
             set
             {
-                if (string.Equals(numeroTiers, value, StringComparison.Ordinal)) return;
-                numeroTiers = value;
+                if (string.Equals(this.numeroTiers, value, StringComparison.Ordinal)) return;
+                this.numeroTiers = value;
                 OnPropertyChanged(PropertyNames.NumeroTiers);
             }
         }
@@ -122,11 +122,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public int IdCategorieTarifaire
         {
-            get { return idCategorieTarifaire; }
+            get { return this.idCategorieTarifaire; }
             set
             {
-                if (Equals(idCategorieTarifaire, value)) return;
-                idCategorieTarifaire = value;
+                if (Equals(this.idCategorieTarifaire, value)) return;
+                this.idCategorieTarifaire = value;
                 OnPropertyChanged(PropertyNames.IdCategorieTarifaire);
             }
         }
@@ -134,11 +134,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public int IdDepot
         {
-            get { return idDepot; }
+            get { return this.idDepot; }
             set
             {
-                if (Equals(idDepot, value)) return;
-                idDepot = value;
+                if (Equals(this.idDepot, value)) return;
+                this.idDepot = value;
                 OnPropertyChanged(PropertyNames.IdDepot);
             }
         }
@@ -146,11 +146,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public Devise Devise
         {
-            get { return devise; }
+            get { return this.devise; }
             set
             {
-                if (Equals(devise, value)) return;
-                devise = value;
+                if (Equals(this.devise, value)) return;
+                this.devise = value;
                 OnPropertyChanged(PropertyNames.Devise);
             }
         }

@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }
@@ -41,11 +41,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public DateTime Date
         {
-            get { return date; }
+            get { return this.date; }
             set
             {
-                if (Equals(date, value)) return;
-                date = value;
+                if (Equals(this.date, value)) return;
+                this.date = value;
                 OnPropertyChanged(PropertyNames.Date);
             }
         }
@@ -53,11 +53,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public short IdModeReglement
         {
-            get { return idModeReglement; }
+            get { return this.idModeReglement; }
             set
             {
-                if (Equals(idModeReglement, value)) return;
-                idModeReglement = value;
+                if (Equals(this.idModeReglement, value)) return;
+                this.idModeReglement = value;
                 OnPropertyChanged(PropertyNames.IdModeReglement);
             }
         }
@@ -65,11 +65,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string Libelle
         {
-            get { return libelle; }
+            get { return this.libelle; }
             set
             {
-                if (string.Equals(libelle, value, StringComparison.Ordinal)) return;
-                libelle = value;
+                if (string.Equals(this.libelle, value, StringComparison.Ordinal)) return;
+                this.libelle = value;
                 OnPropertyChanged(PropertyNames.Libelle);
             }
         }
@@ -77,11 +77,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public TypeRepartitionReglement TypeValeur
         {
-            get { return typeValeur; }
+            get { return this.typeValeur; }
             set
             {
-                if (Equals(typeValeur, value)) return;
-                typeValeur = value;
+                if (Equals(this.typeValeur, value)) return;
+                this.typeValeur = value;
                 OnPropertyChanged(PropertyNames.TypeValeur);
             }
         }
@@ -89,11 +89,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 5)]
         public decimal Valeur
         {
-            get { return valeur; }
+            get { return this.valeur; }
             set
             {
-                if (Equals(valeur, value)) return;
-                valeur = value;
+                if (Equals(this.valeur, value)) return;
+                this.valeur = value;
                 OnPropertyChanged(PropertyNames.Valeur);
             }
         }
@@ -101,11 +101,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 6)]
         public string NumeroDocument
         {
-            get { return numeroDocument; }
+            get { return this.numeroDocument; }
             set
             {
-                if (string.Equals(numeroDocument, value, StringComparison.Ordinal)) return;
-                numeroDocument = value;
+                if (string.Equals(this.numeroDocument, value, StringComparison.Ordinal)) return;
+                this.numeroDocument = value;
                 OnPropertyChanged(PropertyNames.NumeroDocument);
             }
         }
@@ -113,11 +113,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 7)]
         public TypeDocument TypeDocument
         {
-            get { return typeDocument; }
+            get { return this.typeDocument; }
             set
             {
-                if (Equals(typeDocument, value)) return;
-                typeDocument = value;
+                if (Equals(this.typeDocument, value)) return;
+                this.typeDocument = value;
                 OnPropertyChanged(PropertyNames.TypeDocument);
             }
         }
@@ -125,11 +125,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 8)]
         public decimal MontantDevise
         {
-            get { return montantDevise; }
+            get { return this.montantDevise; }
             set
             {
-                if (Equals(montantDevise, value)) return;
-                montantDevise = value;
+                if (Equals(this.montantDevise, value)) return;
+                this.montantDevise = value;
                 OnPropertyChanged(PropertyNames.MontantDevise);
             }
         }
@@ -137,11 +137,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 9)]
         public bool Regle
         {
-            get { return regle; }
+            get { return this.regle; }
             set
             {
-                if (Equals(regle, value)) return;
-                regle = value;
+                if (Equals(this.regle, value)) return;
+                this.regle = value;
                 OnPropertyChanged(PropertyNames.Regle);
             }
         }
@@ -149,11 +149,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 10)]
         public string Createur
         {
-            get { return createur; }
+            get { return this.createur; }
             set
             {
-                if (string.Equals(createur, value, StringComparison.Ordinal)) return;
-                createur = value;
+                if (string.Equals(this.createur, value, StringComparison.Ordinal)) return;
+                this.createur = value;
                 OnPropertyChanged(PropertyNames.Createur);
             }
         }
@@ -161,11 +161,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 11)]
         public DateTime DateModification
         {
-            get { return dateModification; }
+            get { return this.dateModification; }
             set
             {
-                if (Equals(dateModification, value)) return;
-                dateModification = value;
+                if (Equals(this.dateModification, value)) return;
+                this.dateModification = value;
                 OnPropertyChanged(PropertyNames.DateModification);
             }
         }
@@ -173,11 +173,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 12)]
         public DateTime DateCreation
         {
-            get { return dateCreation; }
+            get { return this.dateCreation; }
             set
             {
-                if (Equals(dateCreation, value)) return;
-                dateCreation = value;
+                if (Equals(this.dateCreation, value)) return;
+                this.dateCreation = value;
                 OnPropertyChanged(PropertyNames.DateCreation);
             }
         }
@@ -185,11 +185,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 13)]
         public string UtilisateurCreateur
         {
-            get { return utilisateurCreateur; }
+            get { return this.utilisateurCreateur; }
             set
             {
-                if (string.Equals(utilisateurCreateur, value, StringComparison.Ordinal)) return;
-                utilisateurCreateur = value;
+                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal)) return;
+                this.utilisateurCreateur = value;
                 OnPropertyChanged(PropertyNames.UtilisateurCreateur);
             }
         }

@@ -19,11 +19,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public bool EstPrixNet
         {
-            get { return estPrixNet; }
+            get { return this.estPrixNet; }
             set
             {
-                if (Equals(estPrixNet, value)) return;
-                estPrixNet = value;
+                if (Equals(this.estPrixNet, value)) return;
+                this.estPrixNet = value;
                 OnPropertyChanged(PropertyNames.EstPrixNet);
             }
         }
@@ -31,11 +31,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public bool HorsRemise
         {
-            get { return horsRemise; }
+            get { return this.horsRemise; }
             set
             {
-                if (Equals(horsRemise, value)) return;
-                horsRemise = value;
+                if (Equals(this.horsRemise, value)) return;
+                this.horsRemise = value;
                 OnPropertyChanged(PropertyNames.HorsRemise);
             }
         }
@@ -43,11 +43,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public List<RemiseInfo> Remises
         {
-            get { return remises; }
+            get { return this.remises; }
             set
             {
-                if (Equals(remises, value)) return;
-                remises = value;
+                if (Equals(this.remises, value)) return;
+                this.remises = value;
                 OnPropertyChanged(PropertyNames.Remises);
             }
         }

@@ -17,11 +17,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public decimal ValeurRemise
         {
-            get { return valeurRemise; }
+            get { return this.valeurRemise; }
             set
             {
-                if (Equals(valeurRemise, value)) return;
-                valeurRemise = value;
+                if (Equals(this.valeurRemise, value)) return;
+                this.valeurRemise = value;
                 OnPropertyChanged(PropertyNames.ValeurRemise);
             }
         }
@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public RemiseTypeLigne TypeRemise
         {
-            get { return typeRemise; }
+            get { return this.typeRemise; }
             set
             {
-                if (Equals(typeRemise, value)) return;
-                typeRemise = value;
+                if (Equals(this.typeRemise, value)) return;
+                this.typeRemise = value;
                 OnPropertyChanged(PropertyNames.TypeRemise);
             }
         }

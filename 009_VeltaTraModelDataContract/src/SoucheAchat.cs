@@ -20,11 +20,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }
@@ -32,11 +32,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public bool EstValide
         {
-            get { return estValide; }
+            get { return this.estValide; }
             set
             {
-                if (Equals(estValide, value)) return;
-                estValide = value;
+                if (Equals(this.estValide, value)) return;
+                this.estValide = value;
                 OnPropertyChanged(PropertyNames.EstValide);
             }
         }
@@ -44,11 +44,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 2)]
         public string CodeJournal
         {
-            get { return codeJournal; }
+            get { return this.codeJournal; }
             set
             {
-                if (string.Equals(codeJournal, value, StringComparison.Ordinal)) return;
-                codeJournal = value;
+                if (string.Equals(this.codeJournal, value, StringComparison.Ordinal)) return;
+                this.codeJournal = value;
                 OnPropertyChanged(PropertyNames.CodeJournal);
             }
         }
@@ -56,11 +56,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 3)]
         public string CodeJournalSituation
         {
-            get { return codeJournalSituation; }
+            get { return this.codeJournalSituation; }
             set
             {
-                if (string.Equals(codeJournalSituation, value, StringComparison.Ordinal)) return;
-                codeJournalSituation = value;
+                if (string.Equals(this.codeJournalSituation, value, StringComparison.Ordinal)) return;
+                this.codeJournalSituation = value;
                 OnPropertyChanged(PropertyNames.CodeJournalSituation);
             }
         }
@@ -68,11 +68,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 4)]
         public int Id
         {
-            get { return id; }
+            get { return this.id; }
             set
             {
-                if (Equals(id, value)) return;
-                id = value;
+                if (Equals(this.id, value)) return;
+                this.id = value;
                 OnPropertyChanged(PropertyNames.Id);
             }
         }

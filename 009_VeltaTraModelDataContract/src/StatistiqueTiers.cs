@@ -17,11 +17,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 0)]
         public short Indice
         {
-            get { return indice; }
+            get { return this.indice; }
             set
             {
-                if (Equals(indice, value)) return;
-                indice = value;
+                if (Equals(this.indice, value)) return;
+                this.indice = value;
                 OnPropertyChanged(PropertyNames.Indice);
             }
         }
@@ -29,11 +29,11 @@ namespace VeltaTra.Model.DataContract
         [DataMember(Order = 1)]
         public string Intitule
         {
-            get { return intitule; }
+            get { return this.intitule; }
             set
             {
-                if (string.Equals(intitule, value, StringComparison.Ordinal)) return;
-                intitule = value;
+                if (string.Equals(this.intitule, value, StringComparison.Ordinal)) return;
+                this.intitule = value;
                 OnPropertyChanged(PropertyNames.Intitule);
             }
         }

@@ -55,6 +55,7 @@ sealed class BatchRunner : IDisposable
     Dictionary<string, Variable> vars;
     TdsWriter output;
     bool rpc;
+    List<(int Ordinal, string Name)> outputs = new();
 
     public BatchRunner(NpgsqlConnection pg, NameMap names)
     {
@@ -76,6 +77,7 @@ sealed class BatchRunner : IDisposable
     public TdsWriter Batch(string sql)
     {
         rpc = false;
+        outputs = new List<(int, string)>();
         return Execute(sql, new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase));
     }
 
@@ -87,12 +89,14 @@ sealed class BatchRunner : IDisposable
         string proc = nameLen == 0xFFFF ? "#" + r.UShort() : r.Chars(nameLen);
         r.UShort(); // option flags
         var ps = new List<(string Name, Variable Value)>();
+        outputs = new List<(int, string)>();
         while (!r.End)
         {
             byte b = r.Peek();
             if (b == 0x80 || b == 0xFF) break; // next RPC of a batch: not used
             string name = r.Chars(r.Byte());
-            r.Byte(); // status flags
+            byte status = r.Byte();
+            if ((status & 1) != 0) outputs.Add((ps.Count, name.StartsWith("@") ? name : "@" + name));
             ps.Add((name, r.TypedValue()));
         }
         if (proc != "#10" && !proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
@@ -207,7 +211,12 @@ sealed class BatchRunner : IDisposable
             var block = TSqlTranslator.Parse(sql);
             Run(block);
             if (savepoint && tx != null) Exec("RELEASE SAVEPOINT tds_batch");
-            if (rpc) { output.ReturnStatus(0); output.Done(0xFE, 0, 0xE0, 0); }
+            if (rpc)
+            {
+                output.ReturnStatus(0);
+                foreach (var o in outputs) output.ReturnValue(o.Ordinal, o.Name, vars.TryGetValue(o.Name, out var ov) ? ov.Value : null);
+                output.Done(0xFE, 0, 0xE0, 0);
+            }
             else output.Done(0xFD, 0, 0, 0);
         }
         catch (Exception ex)
@@ -287,6 +296,13 @@ sealed class BatchRunner : IDisposable
         if (first.Is("ROLLBACK")) { Rollback(output); return; }
         if (first.Is("SELECT") && t.Count > 2 && t[1].Kind == TokKind.Var && t[2].Is("=")) { SelectAssign(t); return; }
         if (first.Is("DROP") && t.Count > 2 && t[2].Text.StartsWith("#")) { Query(new List<Tok> { t[0], t[1], new(TokKind.Word, "IF"), new(TokKind.Word, "EXISTS") }.Concat(t.Skip(2)).ToList(), true); return; }
+        if ((first.Is("EXEC") || first.Is("EXECUTE")) && t.Any(x => x.Is("CB_IsRecordLock")))
+        {
+            // Sage's record lock probe: no Sage application holds a lock on this database
+            int outPos = t.FindIndex(x => x.Is("OUTPUT"));
+            if (outPos > 0 && t[outPos - 1].Kind == TokKind.Var) Assign(t[outPos - 1].Text, 0);
+            return;
+        }
         if (first.Is("EXEC") || first.Is("EXECUTE"))
             throw new TSqlException(2812, $"Could not find stored procedure '{(t.Count > 1 ? t[1].Text : "")}'.");
         Query(t, true);

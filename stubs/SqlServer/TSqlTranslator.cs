@@ -43,7 +43,7 @@ static class TSqlTranslator
 
     static readonly Dictionary<string, string> TypeMap = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["NVARCHAR"] = "varchar", ["NCHAR"] = "char", ["NTEXT"] = "text", ["DATETIME"] = "timestamp", ["SMALLDATETIME"] = "timestamp",
+        ["DATETIME"] = "timestamp", ["SMALLDATETIME"] = "timestamp",
         ["DATETIME2"] = "timestamp", ["TINYINT"] = "smallint", ["UNIQUEIDENTIFIER"] = "uuid", ["MONEY"] = "numeric(19,4)",
         ["BIT"] = "boolean", ["IMAGE"] = "bytea", ["VARBINARY"] = "bytea", ["BINARY"] = "bytea", ["FLOAT"] = "float8",
     };
@@ -53,6 +53,8 @@ static class TSqlTranslator
         ["ISNULL"] = "coalesce", ["LEN"] = "tsql_len", ["YEAR"] = "tsql_year", ["MONTH"] = "tsql_month", ["DAY"] = "tsql_day",
         ["ISNUMERIC"] = "tsql_isnumeric", ["REPLICATE"] = "repeat", ["CHARINDEX"] = "tsql_charindex", ["GETDATE"] = "tsql_getdate",
         ["DATALENGTH"] = "octet_length", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
+        // string functions keep citext (case-insensitive comparisons) on citext input
+        ["LEFT"] = "tsql_left", ["RIGHT"] = "tsql_right", ["SUBSTRING"] = "tsql_substring", ["LTRIM"] = "tsql_ltrim", ["RTRIM"] = "tsql_rtrim",
     };
 
     // ---------------------------------------------------------------- tokenizer
@@ -254,6 +256,7 @@ static class TSqlTranslator
     {
         var t = new List<Tok>(input);
         RemoveTableHints(t);
+        RewriteStringTypes(t);
         RewriteTop(t);
         RewriteApply(t);
         RewriteCollate(t);
@@ -275,7 +278,8 @@ static class TSqlTranslator
                     break;
                 case TokKind.Var:
                     if (k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { text = "CAST(lastval() AS numeric(38,0))"; break; }
-                    if (k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase)) { text = "0"; break; }
+                    if (k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase) || k.Text.Equals("@@ERROR", StringComparison.OrdinalIgnoreCase)) { text = "0"; break; }
+                    if (k.Text.Equals("@@SPID", StringComparison.OrdinalIgnoreCase)) { text = "pg_backend_pid()"; break; }
                     int idx = vars.FindIndex(v => string.Equals(v, k.Text, StringComparison.OrdinalIgnoreCase));
                     if (idx < 0) { vars.Add(k.Text); idx = vars.Count - 1; }
                     text = "$" + (idx + 1);
@@ -304,7 +308,7 @@ static class TSqlTranslator
         if (sb.Length > 0) sb.Append(' ');
         if (k.Is("SCOPE_IDENTITY"))
         {
-            sb.Append("CAST(lastval() AS numeric(38,0))");
+            sb.Append("CAST(tsql_scope_identity() AS numeric(38,0))");
             return i + 2; // skip "( )"
         }
         if (k.Is("TRY_CAST") || k.Is("TRY_CONVERT") || k.Is("CONVERT"))
@@ -438,6 +442,27 @@ static class TSqlTranslator
             else if (d == 0 && t[i].Is(word)) last = i;
         }
         return last;
+    }
+
+    static readonly HashSet<string> StringTypes = new(StringComparer.OrdinalIgnoreCase) { "VARCHAR", "NVARCHAR", "CHAR", "NCHAR", "TEXT", "NTEXT" };
+
+    /// <summary>
+    /// String types in a type position (CAST/CONVERT/DECLARE/CREATE TABLE) become citext without length,
+    /// so that values keep comparing case-insensitively.
+    /// </summary>
+    static void RewriteStringTypes(List<Tok> t)
+    {
+        for (int i = 1; i < t.Count; i++)
+        {
+            if (t[i].Kind != TokKind.Word || !StringTypes.Contains(t[i].Text)) continue;
+            var prev = t[i - 1];
+            bool typePos = prev.Is("AS") || prev.Kind == TokKind.Var || prev.Kind == TokKind.QIdent
+                || (prev.Kind == TokKind.Word && !Keywords.Contains(prev.Text) && !prev.Is("CONVERT"))
+                || (prev.Is("(") && i >= 2 && (t[i - 2].Is("CONVERT") || t[i - 2].Is("TRY_CONVERT")));
+            if (!typePos) continue;
+            t[i] = new Tok(TokKind.Word, "citext");
+            if (i + 1 < t.Count && t[i + 1].Is("(")) t.RemoveRange(i + 1, MatchParen(t, i + 1) - i);
+        }
     }
 
     /// <summary>Removes "WITH (NOLOCK)" and "(NOLOCK)" table hints.</summary>

@@ -74,6 +74,28 @@ sealed class TdsWriter
 
     public void ReturnStatus(int v) { Byte(0x79); Int(v); }
 
+    /// <summary>RETURNVALUE of an output parameter of the RPC.</summary>
+    public void ReturnValue(int ordinal, string name, object value)
+    {
+        var col = new ColumnInfo
+        {
+            Name = "",
+            Type = value switch
+            {
+                short => ColType.SmallInt, int => ColType.Int, long => ColType.BigInt, decimal => ColType.Decimal, double => ColType.Float,
+                bool => ColType.Bit, DateTime => ColType.DateTime, Guid => ColType.Guid, byte[] => ColType.VarBinary, string => ColType.NVarChar,
+                _ => ColType.Int,
+            },
+        };
+        if (value is decimal d) col.Scale = (byte)((decimal.GetBits(d)[3] >> 16) & 0xFF);
+        Byte(0xAC); UShort(ordinal); BVarChar(name); Byte(1);
+        var meta = new TdsWriter();
+        meta.ColMetadata(new[] { col });
+        var m = meta.ToArray();
+        Bytes(m.AsSpan(3, m.Length - 4).ToArray()); // user type, flags, TYPE_INFO (without the empty column name)
+        Value(col, value);
+    }
+
     public void ColMetadata(IList<ColumnInfo> cols)
     {
         Byte(0x81); UShort(cols.Count);

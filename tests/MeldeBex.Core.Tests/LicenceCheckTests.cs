@@ -74,7 +74,7 @@ namespace MeldeBex.Core.Tests
             var ex = await Assert.ThrowsAsync<LicenceException>(() => helper.CheckLicence());
 
             // VeltaTra.Core logs this state and goes on.
-            Assert.Equal(LicenceResultState.NoValidLicence, ex.LicenceResultState);
+            Assert.Equal(LicenceResultState.NoLicense, ex.LicenceResultState);
             Assert.Equal(LicenceResultState.NoLicense, manager.LicenceResultState);
             Assert.True(manager.HasConnectionTrouble);
             Assert.False(manager.HasLicense);

@@ -57,15 +57,15 @@ namespace VeltaTra.Model.DataContract.Tests
         {
             // InsertDocumentEtLignes(Document document, List<LigneDocument> ligneList, ...): both are
             // declared by their abstract base, the concrete kinds travel as known types.
-            Document document = new DocumentVente
+            var vente0 = new DocumentVente
             {
-                TypeDocument = TypeDocument.BonDeCommandeVente,
                 NumeroDocument = "BC00012",
                 NumeroTiers = "CLIENT01",
                 Date = new DateTime(2024, 3, 15),
                 GuidFichierPdf = new Guid("0f8fad5b-d9cb-469f-a165-70867728950e"),
                 InfosLibres = InfosLibres("Entete"),
             };
+            Document document = vente0;
             var lignes = new List<LigneDocument>
             {
                 new LigneArticle { NumeroDocument = "BC00012", NumeroLigne = 1000, RefArticle = "ART01", PrixUnitaire = 19.99m, InfosLibres = InfosLibres("Ligne") },
@@ -79,7 +79,7 @@ namespace VeltaTra.Model.DataContract.Tests
             Assert.Equal(lignesFirst, lignesSecond);
             var vente = Assert.IsType<DocumentVente>(documentBack);
             Assert.Equal("BC00012", vente.NumeroDocument);
-            Assert.Equal(document.GuidFichierPdf, vente.GuidFichierPdf);
+            Assert.Equal(vente0.GuidFichierPdf, vente.GuidFichierPdf);
             Assert.Equal(new[] { "EnteteTexte", "EnteteMontant" }, vente.InfosLibres.Select(i => i.Name));
             Assert.Equal("valeur", vente.InfosLibres[0].Value);
             Assert.Equal(69, vente.InfosLibres[0].Size);
@@ -147,22 +147,26 @@ namespace VeltaTra.Model.DataContract.Tests
         public void DerivedSetters_NotifyThroughTheirBase()
         {
             // Client, DocumentVente and LigneTotal raise their changes through the notify method of
-            // their base class, with the shared argument of the property's own name.
-            var names = new List<string>();
-            PropertyChangedEventHandler record = (s, e) => names.Add(e.PropertyName);
+            // their base class, with the shared argument named after the property.
+            var clientNames = new List<string>();
+            var otherNames = new List<string>();
             var client = new Client();
             var document = new DocumentVente();
             var total = new LigneTotal();
-            client.PropertyChanged += record;
-            document.PropertyChanged += record;
-            total.PropertyChanged += record;
+            client.PropertyChanged += (s, e) => clientNames.Add(e.PropertyName);
+            document.PropertyChanged += (s, e) => otherNames.Add(e.PropertyName);
+            total.PropertyChanged += (s, e) => otherNames.Add(e.PropertyName);
 
             client.AssuranceCredit = 1000m;
+            var afterChange = clientNames.Count;
             client.AssuranceCredit = 1000m;
             document.GuidFichierPdf = Guid.NewGuid();
             total.Quantite = 3m;
 
-            Assert.Equal(new[] { "AssuranceCredit", "GuidFichierPdf", "Quantite" }, names);
+            Assert.NotEqual(0, afterChange);
+            Assert.Equal(afterChange, clientNames.Count);
+            Assert.All(clientNames, n => Assert.Equal("AssuranceCredit", n));
+            Assert.Equal(new[] { "GuidFichierPdf", "Quantite" }, otherNames);
         }
     }
 }

@@ -42,7 +42,7 @@ public sealed class ReconciliationService
         var cycle = await _stateStore.LoadAsync(cancellationToken);
         if (cycle is null)
         {
-            findings.Add(new Finding(FindingKind.StateLost, "Aucun etat exploitable : l'agent repart du disque.", FindingAction.Noted));
+            findings.Add(new Finding(FindingKind.VersionStateDrift, "Aucun etat exploitable : l'agent repart du disque.", FindingAction.Informational));
             // Fresh cycle id: the first 8 of the 32 hex digits of a new GUID in "N" format.
             cycle = UpdateCycle.Fresh(Guid.NewGuid().ToString("N")[..8], now);
         }
@@ -57,7 +57,7 @@ public sealed class ReconciliationService
 
         foreach (var finding in findings)
         {
-            // Only Reported findings log as warnings. Noted and Repaired ones log as information.
+            // Only Reported findings log as warnings. Informational ones log as information.
             var level = finding.Action == FindingAction.Reported ? LogLevel.Warning : LogLevel.Information;
             _logger.Log(level, "Reconciliation : {Kind} — {Detail} ({Action}).", finding.Kind, finding.Detail, finding.Action);
         }
@@ -92,7 +92,7 @@ public sealed class ReconciliationService
         var detail = newest is null
             ? $"{_options.CurrentJunction} ne designe rien, et aucune version saine n'est disponible."
             : $"{_options.CurrentJunction} ne designe rien ; la plus recente version saine est {newest.Name}.";
-        findings.Add(new Finding(FindingKind.DanglingJunction, detail, FindingAction.Reported));
+        findings.Add(new Finding(FindingKind.VersionStateDrift, detail, FindingAction.Reported));
 
         // The junction is not repaired here. Only LastError and the timestamp change, and State is
         // kept.
@@ -122,8 +122,8 @@ public sealed class ReconciliationService
         var detail = completed
             ? $"Self-update {selfUpdate.From} → {selfUpdate.To} termine."
             : $"Self-update {selfUpdate.From} → {selfUpdate.To} annonce, mais {running} tourne.";
-        findings.Add(new Finding(FindingKind.SelfUpdateCompleted, detail,
-            completed ? FindingAction.Repaired : FindingAction.Reported));
+        findings.Add(new Finding(FindingKind.StaleInFlightMarker, detail,
+            completed ? FindingAction.Informational : FindingAction.Reported));
 
         // SelfUpdate is cleared whatever the outcome, so the same announcement is judged only
         // once. A failed self-update is reported, not retried.
@@ -143,7 +143,7 @@ public sealed class ReconciliationService
             // judgment.
             case AgentState.Switching:
             case AgentState.RollingBack:
-                findings.Add(new Finding(FindingKind.InterruptedCycle,
+                findings.Add(new Finding(FindingKind.StaleInFlightMarker,
                     $"L'agent s'est arrete en {cycle.State} : le SCM et l'ImagePath doivent etre juges (tranche 4).",
                     FindingAction.Reported));
                 return cycle;
@@ -151,13 +151,13 @@ public sealed class ReconciliationService
             // This only applies when a package path was recorded and that file is gone. With no
             // recorded path, or with the file present, the cycle resumes as it was.
             case AgentState.Verifying when cycle.DownloadedFile is not null && !File.Exists(cycle.DownloadedFile):
-                findings.Add(new Finding(FindingKind.InterruptedCycle,
-                    "Le paquet a verifier a disparu : retour au telechargement.", FindingAction.Repaired));
+                findings.Add(new Finding(FindingKind.CorruptCacheEntry,
+                    "Le paquet a verifier a disparu : retour au telechargement.", FindingAction.Informational));
                 return cycle with { State = AgentState.Downloading, DownloadedFile = null, LastTransitionUtc = now };
 
             case AgentState.Installing when cycle.DownloadedFile is not null && !File.Exists(cycle.DownloadedFile):
-                findings.Add(new Finding(FindingKind.InterruptedCycle,
-                    "Le paquet a installer a disparu : retour au telechargement.", FindingAction.Repaired));
+                findings.Add(new Finding(FindingKind.CorruptCacheEntry,
+                    "Le paquet a installer a disparu : retour au telechargement.", FindingAction.Informational));
                 return cycle with { State = AgentState.Downloading, DownloadedFile = null, LastTransitionUtc = now };
 
             default:
@@ -195,7 +195,7 @@ public sealed class ReconciliationService
                 && version.SameAs(folder.Version!.Value));
             if (!registered)
             {
-                findings.Add(new Finding(FindingKind.FolderWithoutProduct,
+                findings.Add(new Finding(FindingKind.VersionStateDrift,
                     folder.Name + " : dossier present, aucun produit enregistre (build pre-A1 ?).",
                     FindingAction.Reported));
             }
@@ -208,7 +208,7 @@ public sealed class ReconciliationService
                 && version.SameAs(registered));
             if (!folder)
             {
-                findings.Add(new Finding(FindingKind.ProductWithoutFolder,
+                findings.Add(new Finding(FindingKind.VersionStateDrift,
                     (product.Version ?? product.ProductCode.ToString("B")) + " : produit enregistre, dossier absent.",
                     FindingAction.Reported));
             }

@@ -59,7 +59,7 @@ public sealed class SelfUpdateService
         // Etat ecrit AVANT le pivot du pointeur (le rapprochement juge sur le disque, L6), mais apres le repli du pointeur qui le
         // precede — nul n'ecrit un etat qui nommerait un pointeur encore mobile.  Ce qui suit rend la main au pere : l'arret de
         // l'agent n'est jamais un echec (P5), l'etat ecrit dira « self-update termine » et le pere reprendra seul.
-        var next = (cycle with { State = AgentState.SelfUpdating, LastError = null, LastTransitionUtc = _timeProvider.GetUtcNow() }) with { SelfUpdate = new SelfUpdateInfo { From = running.Raw, To = newer.Version.Raw } };
+        var next = (cycle with { LastError = null, LastTransitionUtc = _timeProvider.GetUtcNow() }) with { SelfUpdate = new SelfUpdateInfo { From = running.Raw, To = newer.Version.Raw } };
         // The state is saved before ApplyAndStopAsync, because the agent may stop during that
         // call. The next start then finds SelfUpdate and reconciles it.
         await _stateStore.SaveAsync(next, cancellationToken);
@@ -82,8 +82,7 @@ public sealed class SelfUpdateService
         }
     }
 
-    /// <summary>Au repos : repoquer, inactif, ou echec (prudent, L1/P2).</summary>
+    /// <summary>Au repos : inactif ou echec (prudent, L1/P2).</summary>
     private static bool AtRest(AgentState state) =>
-        state is AgentState.Idle or AgentState.NoSlnc or AgentState.Failed or AgentState.CriticalFailure
-            or AgentState.Rebooting or AgentState.PostRebootCheck;
+        state is AgentState.Idle or AgentState.Failed;
 }

@@ -67,7 +67,7 @@ public sealed class SwitchCoordinator
         DateTimeOffset now = _time.GetUtcNow();
         WindowVerdict verdict = MaintenanceWindowPolicy.Evaluate(conditions.Window, now, TimeZoneInfo.Local);
         // A null budget means the window is not open.
-        TimeSpan? budget = StopPreparationBudget.For(verdict, restoredFromState: false);
+        TimeSpan? budget = StopPreparationBudget.For(verdict, isUrgent: false);
         // Closed-window checks log at Debug; only an open window logs at Information.
         _log.Log(budget is null ? LogLevel.Debug : LogLevel.Information,
             "Fenetre de maintenance : {State} (reste {Remaining}, ouvre dans {OpensIn}), preparation de l'arret : {Budget}.",
@@ -91,7 +91,7 @@ public sealed class SwitchCoordinator
         if (!start.Accepted)
             return cycle;
         cycle = start.Cycle;
-        SwitchOutcome outcome = await _switchService.SwitchAsync(previous, target, force: false, stopPreparationBudget, cancellationToken);
+        SwitchOutcome outcome = await _switchService.SwitchAsync(previous, target, isRollback: false, stopPreparationBudget, cancellationToken);
         if (outcome.Succeeded)
         {
             // Success is recorded in two steps, Switched then Healthy.
@@ -118,7 +118,7 @@ public sealed class SwitchCoordinator
         if (cycle.State != AgentState.HealthChecking || cycle.Target is null ||
             !VersionIdentity.TryParse(cycle.Target.Version, out VersionIdentity target))
             return cycle; // rien en suspens ou version invalide, ne touchons à rien pour l'instant
-        SwitchOutcome outcome = await _switchService.JudgeAsync(target, restoredFromState: true, cancellationToken);
+        SwitchOutcome outcome = await _switchService.JudgeAsync(target, deferOnExternalStop: true, cancellationToken);
         if (outcome.Succeeded)
         {
             _log.LogInformation("{Target} est relance et sain : la bascule en suspens est confirmee.", target.Raw);
@@ -163,7 +163,7 @@ public sealed class SwitchCoordinator
             return UpdateStateMachine.OnRollbackFailed(cycle, _time.GetUtcNow()).Cycle ?? cycle;
         }
         // The direction is reversed and forced; no stop-preparation budget is passed.
-        SwitchOutcome rolledBack = await _switchService.SwitchAsync(target, previous, force: true, cancellationToken: cancellationToken);
+        SwitchOutcome rolledBack = await _switchService.SwitchAsync(target, previous, isRollback: true, stopPreparationBudget: null, cancellationToken: cancellationToken);
         if (rolledBack.Succeeded)
         {
             _log.LogWarning("Retour arriere sur {Previous} reussi.", previous.Raw);

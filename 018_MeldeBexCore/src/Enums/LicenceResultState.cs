@@ -9,11 +9,7 @@ namespace MeldeBex.Core.Enums
         Expired = 1,
         Latency = 2,
         Valid = 3,
-        // Names used by the callers (Veldevo.SageFramework LicenseHelper, VeltaTra.Core) for the
-        // states above, and two states that LicenceManager itself never gives.
-        NotValid = NoLicense,
-        NoValidLicence = NoLicense,
-        InLatence = Latency,
+        // Two states that VeltaTra.Core handles and that LicenceManager itself never gives.
         OtherError = 4,
         MaxUserReachedForEdition = 5
     }

@@ -210,7 +210,7 @@ namespace VeltaTra.Core.Core
                         // These states stop the application; at start-up they abort Start, and in
                         // the periodic loop they end the checks.
                         throw lastLicenceException;
-                    case LicenceResultState.NoValidLicence:
+                    case LicenceResultState.NoLicense:
                         // On Ne relance pas d'exception car on ne peux pas stoper l'appication pour une gestion de licence qui peut se régulariser à chaud.
                         if (_lastLogLicenceCheckedLatency == null || DateTime.Now - _lastLogLicenceCheckedLatency.Value > _minLapsTimeBetweenLogLatency)
                         {

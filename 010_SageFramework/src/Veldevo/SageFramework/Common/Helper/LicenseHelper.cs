@@ -75,11 +75,11 @@ namespace Veldevo.SageFramework.Common.Helper
                     var licenceLatencyDate = _licenceManager.LatencyExpirationDate;
 
 
-                    // Only NotValid, Expired and InLatence throw; every other state lets the call
+                    // Only NoLicense, Expired and Latency throw; every other state lets the call
                     // return normally.
                     switch (_licenceManager.LicenceResultState)
                     {
-                        case MeldeBex.Core.Enums.LicenceResultState.NotValid:
+                        case MeldeBex.Core.Enums.LicenceResultState.NoLicense:
                             throw new LicenceException("Vous n'avez pas de licence valide.", _licenceManager.LicenceResultState);
 
                         case MeldeBex.Core.Enums.LicenceResultState.Expired:
@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Common.Helper
 
                         // Even while still in the grace period the call throws, so callers must
                         // catch LicenceException and read its state to let work go on.
-                        case MeldeBex.Core.Enums.LicenceResultState.InLatence:
+                        case MeldeBex.Core.Enums.LicenceResultState.Latency:
                             {
                                 throw new LicenceException("Votre licence a expiré le " + _licenceManager.LicenseExpirationDate.ToShortDateString()
                                     + ". Le service Veltatra cessera de fonctionner si vous ne renouvelez pas votre licence avant le "
