@@ -3,7 +3,6 @@ using VeltaTra.Model.DataContract;
 using VeltaTra.Proxy.Helpers;
 using System.Collections.Generic;
 using System;
-using VeltaTra.Helpers.Tools;
 
 namespace VeltaTra.Proxy
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using VeltaTra.Helpers.Tools;
 using VeltaTra.Model.DataContract;
 using VeltaTra.Proxy.Helpers;
 using VeltaTra.ServiceContracts.ServiceContract;

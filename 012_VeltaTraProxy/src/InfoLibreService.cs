@@ -2,7 +2,6 @@ using VeltaTra.ServiceContracts.ServiceContract;
 using VeltaTra.Model.DataContract;
 using VeltaTra.Proxy.Helpers;
 using System.Collections.Generic;
-using VeltaTra.Helpers.Tools;
 
 namespace VeltaTra.Proxy
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using VeltaTra.Helpers.Tools;
 using VeltaTra.Model.DataContract;
 using VeltaTra.Proxy.Helpers;
 using VeltaTra.ServiceContracts.ServiceContract;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using VeltaTra.Helpers.Tools;
 using VeltaTra.Model.DataContract;
 using VeltaTra.Proxy.Helpers;
 using VeltaTra.ServiceContracts.ServiceContract;

@@ -30,7 +30,7 @@ namespace Keygen.Data
 
 		/// <summary>Ignore la valeur de int à int?.</summary>
 		/// <param name="source">La valeur source à processer.</param>
-		public static int? Ignore(this int source, int value)
+		public static int? Ignore(this int source, int value = 0)
 		{
 			return (source != value ? source : (int?)null);
 		}

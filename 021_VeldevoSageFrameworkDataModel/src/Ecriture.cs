@@ -41,5 +41,7 @@ namespace Veldevo.SageFramework.DataModel
         public String IdSessionSAC { get; set; }
         public String CodeIsoDevise { get; set; }
         public Decimal Quantite { get; set; }
+        public int NumCloture { get; set; }
+        public Guid? GuidFichierPdf { get; set; }
     }
 }

@@ -62,5 +62,12 @@ namespace Veldevo.SageFramework.DataModel
         public bool EstTypeRemiseExceptionnelle { get; set; }
         public new string ReferenceExterne { get { return base.ReferenceExterne; } set { base.ReferenceExterne = value; } }
         public new TypeMouvement TypeMouvement { get { return base.TypeMouvement; } set { base.TypeMouvement = value; } }
+        public TypeTauxTaxe TypeTaux1 { get; set; }
+        public TypeTauxTaxe TypeTaux2 { get; set; }
+        public TypeTauxTaxe TypeTaux3 { get; set; }
+        public TypeTaxe TypeTaxe1 { get; set; }
+        public TypeTaxe TypeTaxe2 { get; set; }
+        public TypeTaxe TypeTaxe3 { get; set; }
+        public bool PrixUnitaireDeviseCalculeAutomatiquement { get; set; }
     }
 }

@@ -21,5 +21,7 @@ namespace Veldevo.SageFramework.DataModel
         public System.DateTime DateModification { get; set; }
         public System.DateTime DateCreation { get; set; }
         public string UtilisateurCreateur { get; set; }
+        public decimal PoidsNet { get; set; }
+        public decimal PoidsBrut { get; set; }
     }
 }

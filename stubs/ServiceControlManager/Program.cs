@@ -1,5 +1,5 @@
 // Stand-in for sc.exe and the service control manager: services are JSON files under
-// $SCM_STANDIN_ROOT (else a temp folder); "start" runs the image path with /bin/sh in the
+// $SCM_STANDIN_ROOT (else a temp folder); "start" runs the image path with /bin/sh in its own session in the
 // background, "stop" ends it. Verbs: create, query, start, stop, config binPath=, control.
 // Output and exit codes follow sc.exe (1056 already running, 1060 no such service,
 // 1062 not started, 1052 control not accepted; WIN32_EXIT_CODE 1067 after an unrequested end).
@@ -41,7 +41,7 @@ switch (args[0].ToLowerInvariant())
         if (Alive(service.Pid)) { Console.WriteLine("[SC] StartService FAILED 1056"); return 1056; }
         var log = Path.Combine(root, args[1] + ".log");
         var shell = Process.Start(new ProcessStartInfo("/bin/sh",
-            ["-c", "/bin/sh \"$0\" >>\"$1\" 2>&1 </dev/null & echo $!", service.BinPath, log]) { RedirectStandardOutput = true })!;
+            ["-c", "setsid /bin/sh \"$0\" >>\"$1\" 2>&1 </dev/null & echo $!", service.BinPath, log]) { RedirectStandardOutput = true })!;
         var pid = int.Parse(shell.StandardOutput.ReadToEnd().Trim());
         shell.WaitForExit();
         Save(service with { Pid = pid, ExitCode = 0 });

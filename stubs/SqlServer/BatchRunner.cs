@@ -24,6 +24,7 @@ sealed class TSqlException : Exception
 static class Names
 {
     static readonly Dictionary<string, Dictionary<string, string>> cache = new();
+    static readonly Dictionary<string, List<string>> allNames = new();
 
     /// <summary>Table, column and schema names of the database, as created, keyed case-insensitively.</summary>
     public static NameMap For(NpgsqlConnection pg, string database)
@@ -38,11 +39,15 @@ static class Names
 UNION SELECT table_name FROM information_schema.tables WHERE table_schema NOT IN ('pg_catalog','information_schema')
 UNION SELECT column_name FROM information_schema.columns WHERE table_schema NOT IN ('pg_catalog','information_schema')", pg);
                 using var r = cmd.ExecuteReader();
-                while (r.Read()) known.TryAdd(r.GetString(0), r.GetString(0));
+                var all = new List<string>();
+                while (r.Read()) { known.TryAdd(r.GetString(0), r.GetString(0)); all.Add(r.GetString(0)); }
                 cache[database] = known;
+                allNames[database] = all;
             }
         }
-        return new NameMap(known);
+        var map = new NameMap(known);
+        foreach (var n in allNames[database]) map.AddExact(n);
+        return map;
     }
 }
 
@@ -65,9 +70,11 @@ sealed class BatchRunner : IDisposable
 
     public void Dispose() { try { tx?.Rollback(); } catch { } }
 
+    /// <summary>A pooled connection taken again: no open transaction, no #temp table.</summary>
     public void ResetConnection()
     {
         if (tx != null) { try { tx.Rollback(); } catch { } tx = null; }
+        try { Exec("DISCARD TEMP"); } catch { }
     }
 
     byte[] TxDescriptor => BitConverter.GetBytes(txId);
@@ -203,6 +210,7 @@ sealed class BatchRunner : IDisposable
     TdsWriter Execute(string sql, Dictionary<string, Variable> variables)
     {
         vars = variables;
+        vars["@@ROWCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = 0 };
         output = new TdsWriter();
         bool savepoint = tx != null;
         try
@@ -295,7 +303,7 @@ sealed class BatchRunner : IDisposable
         if (first.Is("COMMIT")) { Commit(output); return; }
         if (first.Is("ROLLBACK")) { Rollback(output); return; }
         if (first.Is("SELECT") && t.Count > 2 && t[1].Kind == TokKind.Var && t[2].Is("=")) { SelectAssign(t); return; }
-        if (first.Is("DROP") && t.Count > 2 && t[2].Text.StartsWith("#")) { Query(new List<Tok> { t[0], t[1], new(TokKind.Word, "IF"), new(TokKind.Word, "EXISTS") }.Concat(t.Skip(2)).ToList(), true); return; }
+        if (first.Is("DROP") && t.Count > 2 && t[2].Text.StartsWith("#")) { Query(new List<Tok> { t[0], t[1], new(TokKind.Word, "IF"), new(TokKind.Word, "EXISTS") }.Concat(t.Skip(2)).ToList()); return; }
         if ((first.Is("EXEC") || first.Is("EXECUTE")) && t.Any(x => x.Is("CB_IsRecordLock")))
         {
             // Sage's record lock probe: no Sage application holds a lock on this database
@@ -305,7 +313,7 @@ sealed class BatchRunner : IDisposable
         }
         if (first.Is("EXEC") || first.Is("EXECUTE"))
             throw new TSqlException(2812, $"Could not find stored procedure '{(t.Count > 1 ? t[1].Text : "")}'.");
-        Query(t, true);
+        Query(t);
     }
 
     void Declare(List<Tok> t)
@@ -386,7 +394,7 @@ sealed class BatchRunner : IDisposable
             }
             q.Add(t[i]);
         }
-        var rows = Rows(q, out _);
+        var rows = Rows(q);
         if (rows.Count == 0) return;
         var last = rows[rows.Count - 1];
         for (int i = 0; i < targets.Count; i++) Assign(targets[i], last[i]);
@@ -394,13 +402,12 @@ sealed class BatchRunner : IDisposable
 
     object Scalar(List<Tok> t)
     {
-        var rows = Rows(t, out _);
+        var rows = Rows(t);
         return rows.Count > 0 && rows[0].Length > 0 ? rows[0][0] : null;
     }
 
-    List<object[]> Rows(List<Tok> t, out NpgsqlDataReader unused)
+    List<object[]> Rows(List<Tok> t)
     {
-        unused = null;
         var list = new List<object[]>();
         using var cmd = Command(t, out _);
         using var r = cmd.ExecuteReader();
@@ -429,7 +436,7 @@ sealed class BatchRunner : IDisposable
         return cmd;
     }
 
-    void Query(List<Tok> t, bool more)
+    void Query(List<Tok> t)
     {
         using var cmd = Command(t, out string sql);
         using var r = cmd.ExecuteReader();
@@ -440,6 +447,7 @@ sealed class BatchRunner : IDisposable
         {
             int affected = r.RecordsAffected;
             r.Close();
+            vars["@@ROWCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = Math.Max(affected, 0) };
             if (curCmd != 0 && curCmd != 0xC1) output.Done(done, (ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), curCmd, Math.Max(affected, 0));
             else output.Done(done, TdsWriter.DoneMore, curCmd, 0);
             return;
@@ -493,6 +501,7 @@ sealed class BatchRunner : IDisposable
             }
             cols.Add(c);
         }
+        vars["@@ROWCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = rows.Count };
         output.ColMetadata(cols);
         foreach (var row in rows) output.Row(cols, row);
         output.Done(done, (ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), 0xC1, rows.Count);

@@ -28,7 +28,7 @@ static class TSqlTranslator
         "VALUES","UPDATE","SET","DELETE","CASE","WHEN","THEN","ELSE","END","IF","BEGIN","DECLARE","CREATE","TABLE","DROP","WITH",
         "OVER","PARTITION","ESCAPE","COLLATE","PERCENT","TRAN","TRANSACTION","COMMIT","ROLLBACK","PRIMARY","KEY","IDENTITY","DEFAULT",
         "CONSTRAINT","NOCOUNT","OFF","EXCEPT","INTERSECT","TRUE","FALSE","LATERAL","LIMIT","TEMP","RECURSIVE","UNIQUE","CHECK",
-        "FOREIGN","REFERENCES","INDEX","TRUNCATE","ROWS","ONLY","ANY","SOME","OUTPUT","EXEC","EXECUTE","PRINT","RETURN","WHILE",
+        "FOREIGN","REFERENCES","INDEX","TRUNCATE","ROWS","ROW","ONLY","OFFSET","FETCH","NEXT","FIRST","ANY","SOME","OUTPUT","EXEC","EXECUTE","PRINT","RETURN","WHILE",
         "ISOLATION","LEVEL","READ","COMMITTED","UNCOMMITTED","REPEATABLE","SERIALIZABLE","ANSI_NULLS","QUOTED_IDENTIFIER","XACT_ABORT",
         "DATEFORMAT","LANGUAGE","ARITHABORT","CONCAT_NULL_YIELDS_NULL","ANSI_WARNINGS","ANSI_PADDING","NUMERIC_ROUNDABORT","LOCK_TIMEOUT",
         "INT","INTEGER","SMALLINT","BIGINT","TINYINT","NUMERIC","DECIMAL","VARCHAR","NVARCHAR","CHAR","NCHAR","TEXT","NTEXT","DATETIME",
@@ -52,7 +52,7 @@ static class TSqlTranslator
     {
         ["ISNULL"] = "coalesce", ["LEN"] = "tsql_len", ["YEAR"] = "tsql_year", ["MONTH"] = "tsql_month", ["DAY"] = "tsql_day",
         ["ISNUMERIC"] = "tsql_isnumeric", ["REPLICATE"] = "repeat", ["CHARINDEX"] = "tsql_charindex", ["GETDATE"] = "tsql_getdate",
-        ["DATALENGTH"] = "octet_length", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
+        ["DATALENGTH"] = "octet_length", ["SPACE"] = "tsql_space", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
         // string functions keep citext (case-insensitive comparisons) on citext input
         ["LEFT"] = "tsql_left", ["RIGHT"] = "tsql_right", ["SUBSTRING"] = "tsql_substring", ["LTRIM"] = "tsql_ltrim", ["RTRIM"] = "tsql_rtrim",
     };
@@ -257,6 +257,11 @@ static class TSqlTranslator
         var t = new List<Tok>(input);
         RemoveTableHints(t);
         RewriteStringTypes(t);
+        // DELETE alias FROM table alias WHERE ... → DELETE FROM table alias WHERE ...
+        if (t.Count > 3 && t[0].Is("DELETE") && (t[1].Kind == TokKind.Word || t[1].Kind == TokKind.QIdent) && !t[1].Is("FROM") && t[2].Is("FROM")) t.RemoveAt(1);
+        // INSERT [INTO] / DELETE [FROM]: the keyword T-SQL lets out
+        if (t.Count > 1 && t[0].Is("INSERT") && !t[1].Is("INTO")) t.Insert(1, new Tok(TokKind.Word, "INTO"));
+        if (t.Count > 1 && t[0].Is("DELETE") && !t[1].Is("FROM")) t.Insert(1, new Tok(TokKind.Word, "FROM"));
         RewriteTop(t);
         RewriteApply(t);
         RewriteCollate(t);
@@ -278,7 +283,7 @@ static class TSqlTranslator
                     break;
                 case TokKind.Var:
                     if (k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { text = "CAST(lastval() AS numeric(38,0))"; break; }
-                    if (k.Text.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase) || k.Text.Equals("@@ERROR", StringComparison.OrdinalIgnoreCase)) { text = "0"; break; }
+                    if (k.Text.Equals("@@ERROR", StringComparison.OrdinalIgnoreCase)) { text = "0"; break; }
                     if (k.Text.Equals("@@SPID", StringComparison.OrdinalIgnoreCase)) { text = "pg_backend_pid()"; break; }
                     int idx = vars.FindIndex(v => string.Equals(v, k.Text, StringComparison.OrdinalIgnoreCase));
                     if (idx < 0) { vars.Add(k.Text); idx = vars.Count - 1; }
@@ -342,29 +347,13 @@ static class TSqlTranslator
         throw new InvalidOperationException(k.Text);
     }
 
+    /// <summary>Target type of CAST/CONVERT/TRY_CAST (string types are citext already): PostgreSQL spelling; bytea takes no length.</summary>
     static string TranslateType(List<Tok> type)
     {
-        var sb = new StringBuilder();
-        foreach (var k in type)
-        {
-            string s = k.Kind == TokKind.Word && TypeMap.TryGetValue(k.Text, out var m) ? m : k.Text;
-            if (k.Is("MAX")) { // varchar(max) -> text
-                var str = sb.ToString();
-                int p = str.LastIndexOf('(');
-                sb.Clear().Append(str.Substring(0, p).Replace("varchar", "text").Replace("VARCHAR", "text").Replace("bytea", "bytea"));
-                sb.Append("\u0001");
-                continue;
-            }
-            if (s == ")" && sb.ToString().EndsWith("\u0001")) { sb.Length--; continue; }
-            if (sb.Length > 0 && s != "(" && s != ")" && s != "," && !sb.ToString().EndsWith("(")) sb.Append(' ');
-            if (s == "(" && sb.ToString().Contains("bytea")) { sb.Append("\u0002"); continue; }
-            sb.Append(s);
-        }
-        var r = sb.ToString();
-        // bytea takes no length
-        int b = r.IndexOf('\u0002');
-        if (b >= 0) { int e = r.IndexOf(')', b); r = r.Substring(0, b) + (e >= 0 ? r.Substring(e + 1) : ""); }
-        return r;
+        if (type.Count == 0) return "citext";
+        string name = type[0].Kind == TokKind.Word && TypeMap.TryGetValue(type[0].Text, out var m) ? m : type[0].Text;
+        if (name == "bytea" || name == "citext" || name == "timestamp" || type.Count == 1) return name;
+        return name + string.Concat(type.Skip(1).Select(k => k.Text));
     }
 
     static string TranslateWord(List<Tok> t, int i, NameMap names, bool recursive)
@@ -386,11 +375,17 @@ static class TSqlTranslator
             if (k.Is("TRAN")) return "TRANSACTION";
             return k.Text;
         }
-        if (call && !names.IsKnown(k.Text) && !(prev != null && (prev.Is("WITH") || prev.Is(",") && IsCteName(t, i)))) return k.Text; // a function
+        if (call && !names.IsTable(k.Text) && !(prev != null && (prev.Is("WITH") || prev.Is(",") && IsCteName(t, i)))) return k.Text; // a function
         return Quote(names.Canonical(k.Text));
     }
 
-    static bool IsCteName(List<Tok> t, int i) => t.Count > 0 && t[0].Is("WITH") && i + 1 < t.Count && (t[i + 1].Is("AS") || t[i + 1].Is("("));
+    static bool IsCteName(List<Tok> t, int i)
+    {
+        if (t.Count == 0 || !t[0].Is("WITH") || i + 1 >= t.Count || !(t[i + 1].Is("AS") || t[i + 1].Is("("))) return false;
+        int d = 0;
+        for (int j = 0; j < i; j++) { if (t[j].Is("(")) d++; else if (t[j].Is(")")) d--; }
+        return d == 0;
+    }
 
     static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
 
@@ -585,14 +580,23 @@ static class TSqlTranslator
 sealed class NameMap
 {
     readonly Dictionary<string, string> known;
+    readonly HashSet<string> exact;
     readonly Dictionary<string, string> seen = new(StringComparer.OrdinalIgnoreCase);
 
-    public NameMap(Dictionary<string, string> known) { this.known = known; }
+    public NameMap(Dictionary<string, string> known)
+    {
+        this.known = known;
+        exact = new HashSet<string>(known.Keys, StringComparer.Ordinal);
+    }
 
-    public bool IsKnown(string name) => known.ContainsKey(name) || seen.ContainsKey(name);
+    /// <summary>Adds a name of the database whose spelling differs only in case from another (a column named like its table).</summary>
+    public void AddExact(string name) => exact.Add(name);
+
+    public bool IsTable(string name) => known.ContainsKey(name);
 
     public string Canonical(string name)
     {
+        if (exact.Contains(name)) return name;
         if (known.TryGetValue(name, out var c)) return c;
         if (seen.TryGetValue(name, out c)) return c;
         seen[name] = name;

@@ -1,6 +1,7 @@
 using System;
 using VeltaTra.Model.DataContract;
 using SQLite;
+using AuthenticationType = Veldevo.SageFramework.DataModel.AuthenticationType;
 
 namespace VeltaTra.Core.Configuration
 {

@@ -34,11 +34,22 @@ namespace VeltaTra.Core.Configuration
         private readonly IEnumerable<VersionSage> _defaultUserNotRequiredVersion =
             new VersionSage[]
             {
-              VersionSage.Decembre2023,
-              VersionSage.Decembre2024,
+              // Decembre2023 / Decembre2024 in the original naming: the two releases after V11
+              // (12.00 and 12.10), the last ones the data model (021) knows.
+              VersionSage.V100C_V12,
+              VersionSage.V100C_V12_10,
             };
 
         public IEnumerable<VersionSage> DefaultUserNotRequiredVersions => _defaultUserNotRequiredVersion;
+
+        public ConfigurationService()
+        {
+            // The encryptable field list first: the one-time encryption run by
+            // CreateDatabaseIfNotExist goes through it.
+            InitEncryptableFields();
+            FillData();
+            CreateDatabaseIfNotExist();
+        }
 
         public string GetDbPath()
         {

@@ -9,6 +9,11 @@ namespace VeltaTra.Core.Helpers
 {
 	internal static class JSonHelper
 	{
+		internal static JObject GetJObjectFrom64(String data)
+		{
+			return GetJObjectFrom64(data, false);
+		}
+
 		internal static JObject GetJObjectFrom64(String data, Boolean dataCanBeNullOrEmpty)
 		{
 			if (String.IsNullOrEmpty(data))

@@ -1,0 +1,11 @@
+namespace Veldevo.SageFramework.DataModel
+{
+    /// <summary>
+    /// Statistic field of third parties (P_STATISTIQUE).
+    /// </summary>
+    public class StatistiqueTiers
+    {
+        public short Indice { get; set; }
+        public string Intitule { get; set; }
+    }
+}
