@@ -1,6 +1,5 @@
 using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.OM.Classes;
 
 namespace LibraryOM100CV8
 {

@@ -1,6 +1,5 @@
 using LibraryOM100CV8;
 using Objets100cLibV8_05;
-using Veldevo.SageFramework.Common.Interfaces;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 

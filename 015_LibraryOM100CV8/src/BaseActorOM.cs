@@ -2,12 +2,8 @@ using Veldevo.SageFramework.Common.Extensions;
 using System;
 using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.Comparers;
-using Veldevo.SageFramework.Common.Interfaces;
-using Veldevo.SageFramework.Common.OM.Classes;
 using System.Text;
-using Veldevo.SageFramework.Common.Enums;
 using Veldevo.SageFramework.Common.Exceptions;
-using Veldevo.SageFramework.Common.Helpers;
 
 namespace LibraryOM100CV8
 {

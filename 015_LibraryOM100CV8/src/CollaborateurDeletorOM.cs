@@ -1,6 +1,5 @@
 using LibraryOM100CV8;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using System;

@@ -1,7 +1,6 @@
 using LibraryOM100CV8;
 using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using System;

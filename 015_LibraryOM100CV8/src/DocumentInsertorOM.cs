@@ -1,7 +1,5 @@
 using Objets100cLibV8_05;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.OM.Classes;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;

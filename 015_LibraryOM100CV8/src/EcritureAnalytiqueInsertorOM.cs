@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Interfaces;
-using Veldevo.SageFramework.Common.OM.Classes;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.DataModel;
 

@@ -4,7 +4,6 @@ using SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.Common.ItemActors;
 using SageFramework.Common.OM.Classes;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.Mapper;
 using Veldevo.SageFramework.Common.Extensions;
 using System;
 using System.Collections.Generic;

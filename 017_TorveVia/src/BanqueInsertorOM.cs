@@ -5,6 +5,7 @@ using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using System;
 using System.Collections.Generic;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace TorveVia
 {

@@ -4,6 +4,7 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using System;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace TorveVia
 {

@@ -1,7 +1,6 @@
 using TorveVia.Dtos;
 using Objets100cLib;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Classes;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;

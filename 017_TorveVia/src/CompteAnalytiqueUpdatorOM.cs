@@ -1,9 +1,6 @@
-using TorveVia.Mappers;
 using Objets100cLib;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
 using System;
-using Veldevo.SageFramework.Common.OM.Classes;
 
 namespace TorveVia
 {

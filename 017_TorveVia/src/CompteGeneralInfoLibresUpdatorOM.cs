@@ -1,12 +1,8 @@
-using TorveVia.Mappers.DateTimeHandlers;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
-using TorveVia.Helpers;
 using System.Collections.Generic;
 using Objets100cLib;
 using System;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.OM.Classes;
 
 namespace TorveVia
 {

@@ -1,6 +1,4 @@
 using Objets100cLib;
-using Veldevo.SageFramework.Common.OM.Classes;
-using Veldevo.SageFramework.Common.OM.Interfaces;
 using System;
 
 namespace TorveVia

@@ -1,10 +1,6 @@
 using Objets100cLib;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
-using TorveVia.Mappers;
-using TorveVia.Mappers.DateTimeHandlers;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.OM.Classes;
 
 namespace TorveVia
 {

@@ -1,11 +1,7 @@
 using Objets100cLib;
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
-using TorveVia.Mappers;
 using System;
-using TorveVia.Mappers.DateTimeHandlers;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.OM.Classes;
 
 namespace TorveVia
 {

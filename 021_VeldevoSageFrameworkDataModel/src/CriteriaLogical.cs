@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.DataModel
         public CriteriaLogical(LogicalOperator @operator, params Criteria[] operandCollection)
         {
             Operator = @operator;
-            OperandCollection = operandCollection;
+            OperandCollection = operandCollection?.ToList();
         }
 
         public CriteriaLogical(LogicalOperator @operator, IEnumerable<Criteria> operandCollection)
@@ -24,6 +24,6 @@ namespace Veldevo.SageFramework.DataModel
         }
 
         public LogicalOperator Operator { get; set; }
-        public Criteria[] OperandCollection { get; set; }
+        public List<Criteria> OperandCollection { get; set; }
     }
 }

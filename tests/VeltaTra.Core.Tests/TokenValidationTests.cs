@@ -2,7 +2,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.ServiceModel;
-using System.ServiceModel.Web;
+using System.Text;
 using VeltaTra.Core.Configuration;
 using Xunit;
 
@@ -12,37 +12,46 @@ namespace VeltaTra.Core.Tests
     public interface IPingService
     {
         [OperationContract]
-        [WebGet(UriTemplate = "ping")]
         string Ping();
     }
 
     public class PingService : IPingService
     {
-        public string Ping() { return "pong"; }
+        public static int Calls;
+
+        public string Ping() { Calls++; return "pong"; }
     }
 
     /// <summary>
-    /// A host as ServiceHostHelper builds it for an environment, called over HTTP.
+    /// A host as ServiceHostHelper builds it for an environment, called over SOAP (Mono's WCF cannot write
+    /// a fault on a REST endpoint, see the note in TokenValidationServiceBehavior).
     /// </summary>
     public class TokenValidationTests
     {
+        private const string PING = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><Ping xmlns=\"http://tempuri.org/\"/></s:Body></s:Envelope>";
+
         [Theory]
-        [InlineData("jeton", null, HttpStatusCode.Unauthorized)]
-        [InlineData("jeton", "faux", HttpStatusCode.Unauthorized)]
-        [InlineData("jeton", "Bearer jeton", HttpStatusCode.Unauthorized)]
-        [InlineData("jeton", "jeton", HttpStatusCode.OK)]
-        [InlineData(null, "jeton", HttpStatusCode.BadRequest)]
-        [InlineData(null, null, HttpStatusCode.OK)]
-        public void TheAuthorizationHeaderMustBeTheEnvironmentToken(string token, string authorization, HttpStatusCode expected)
+        [InlineData("jeton", null, false)]
+        [InlineData("jeton", "faux", false)]
+        [InlineData("jeton", "Bearer jeton", false)]
+        [InlineData("jeton", "jeton", true)]
+        [InlineData(null, "jeton", false)]
+        [InlineData(null, null, true)]
+        public void OnlyACallCarryingTheEnvironmentTokenReachesTheService(string token, string authorization, bool passes)
         {
-            int port = FreePort();
-            var host = ServiceHostHelper.Instance.GetServiceHostHttp(typeof(PingService), typeof(IPingService), "localhost", port, "Démo", true, true, token);
+            var host = ServiceHostHelper.Instance.GetServiceHostHttp(typeof(PingService), typeof(IPingService), "localhost", FreePort(), "Démo", true, false, token);
             host.Open();
             try
             {
                 string baseAddress = host.BaseAddresses[0].AbsoluteUri;
-                Assert.Equal(expected, Get(baseAddress + "/rest/ping", authorization));
-                Assert.Equal(HttpStatusCode.OK, Get(baseAddress + "?wsdl", token));
+                PingService.Calls = 0;
+
+                var ping = new HttpRequestMessage(HttpMethod.Post, baseAddress + "/soap") { Content = new StringContent(PING, Encoding.UTF8, "text/xml") };
+                ping.Headers.Add("SOAPAction", "\"http://tempuri.org/IPingService/Ping\"");
+                Assert.Equal(passes, Send(ping, authorization) == HttpStatusCode.OK);
+                Assert.Equal(passes ? 1 : 0, PingService.Calls);
+
+                Assert.Equal(HttpStatusCode.OK, Send(new HttpRequestMessage(HttpMethod.Get, baseAddress + "?wsdl"), token));
             }
             finally
             {
@@ -50,10 +59,10 @@ namespace VeltaTra.Core.Tests
             }
         }
 
-        private static HttpStatusCode Get(string url, string authorization)
+        private static HttpStatusCode Send(HttpRequestMessage request, string authorization)
         {
             using (var client = new HttpClient())
-            using (var request = new HttpRequestMessage(HttpMethod.Get, url))
+            using (request)
             {
                 if (authorization != null)
                 {

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Common;
-using SageFramework2.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -123,9 +123,13 @@ public sealed class UpdateCycleRunner : BackgroundService
         {
             (cycle, retry) = await DownloadAsync(cycle, target, cancellationToken);
         }
+        // L'etat est ecrit apres chaque etape : le rapprochement repart de la derniere ecrite.
+        await _stateStore.SaveAsync(cycle, cancellationToken);
         cycle = await _verification.RunAsync(cycle, cancellationToken);
+        await _stateStore.SaveAsync(cycle, cancellationToken);
         cycle = await _install.RunAsync(cycle, cancellationToken);
         cycle = _switch.AwaitWindow(cycle);
+        await _stateStore.SaveAsync(cycle, cancellationToken);
         cycle = await _switch.TrySwitchAsync(cycle,
             new SwitchConditions(response.MaintenanceWindow, response.Flags.Urgent), cancellationToken);
         await _stateStore.SaveAsync(cycle, cancellationToken);

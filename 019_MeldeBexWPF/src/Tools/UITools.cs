@@ -57,14 +57,23 @@ namespace MeldeBex.WPF.Tools
                 NegativeButtonText = Resources.DefaultCancelButtonText,
             };
 
-            // Callers run on worker threads too: the dialog is always opened on the UI thread.
-            var dispatcher = Application.Current?.Dispatcher;
-            if (dispatcher == null)
+            // Without an application (no UI) there is nothing to show the message on.
+            var application = Application.Current;
+            if (application == null)
                 return Task.FromResult(MessageDialogResult.Canceled);
 
-            return dispatcher.Invoke(() =>
+            return ShowOnUIThread(application, window, title, message, style, settings);
+        }
+
+        private static Task<MessageDialogResult> ShowOnUIThread(Application application, Window window, string title, string message, MessageDialogStyle style, MetroDialogSettings settings)
+        {
+            // Callers run on worker threads too: the dialog is always opened on the UI thread.
+            return application.Dispatcher.Invoke(() =>
             {
-                var metroWindow = (window ?? Application.Current.MainWindow) as MetroWindow;
+                var metroWindow = (window ?? application.MainWindow) as MetroWindow;
+                if (metroWindow == null)
+                    return Task.FromResult(MessageDialogResult.Canceled);
+
                 return metroWindow.ShowMessageAsync(title, message, style, settings);
             });
         }

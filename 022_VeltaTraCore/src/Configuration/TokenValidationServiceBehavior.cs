@@ -110,7 +110,7 @@ namespace VeltaTra.Core.Configuration
             // A request with no web context is rejected with 400 before the token is looked at.
             if (WebOperationContext.Current == null)
             {
-                throw new WebFaultException(HttpStatusCode.BadRequest);
+                throw WebFault(HttpStatusCode.BadRequest, null);
             }
 
             // The whole Authorization header value is compared, with no scheme parsing. For
@@ -127,18 +127,28 @@ namespace VeltaTra.Core.Configuration
             // side lets the request through.
             if (!tokenData && requestData)
             {
-                throw new WebFaultException<string>(INVALID_TOKEN_MSG, HttpStatusCode.BadRequest);
+                throw WebFault(HttpStatusCode.BadRequest, INVALID_TOKEN_MSG);
             }
             else if (tokenData && !requestData)
             {
-                throw new WebFaultException<string>(INVALID_TOKEN_MSG, HttpStatusCode.Unauthorized);
+                throw WebFault(HttpStatusCode.Unauthorized, INVALID_TOKEN_MSG);
             }
             else if (tokenData && requestToken != token)
             {
-                throw new WebFaultException<string>(INVALID_TOKEN_MSG, HttpStatusCode.Unauthorized);
+                throw WebFault(HttpStatusCode.Unauthorized, INVALID_TOKEN_MSG);
             }
             // No correlation state is needed because BeforeSendReply does nothing.
             return null;
+        }
+
+        /// <summary>
+        /// Built apart from AfterReceiveRequest: Mono's System.ServiceModel.Web has no WebFaultException,
+        /// and a method naming it fails to compile there, which would reject every request. Under Mono a
+        /// refused request then ends in a fault (TypeLoadException) instead of the status code.
+        /// </summary>
+        private static System.Exception WebFault(HttpStatusCode statusCode, string message)
+        {
+            return message == null ? new WebFaultException(statusCode) : new WebFaultException<string>(message, statusCode);
         }
 
         /// <summary>

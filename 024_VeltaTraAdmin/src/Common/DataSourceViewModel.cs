@@ -9,6 +9,7 @@ using VeltaTra.Admin.Helpers;
 using VeltaTra.Admin.ViewModel;
 using VeltaTra.Core.Configuration;
 using VeltaTra.Model.DataContract;
+using AuthenticationType = Veldevo.SageFramework.DataModel.AuthenticationType;
 
 namespace VeltaTra.Admin.Common
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows;
-using SageFramework.Common.OM.Connexion;
+using SageFramework.ConnectionTesting;
 using System.Runtime.CompilerServices;
 using CommunityToolkit.Mvvm.Input;
 using Veldevo.SageFramework.Common.Extensions;
@@ -19,7 +19,8 @@ using VeltaTra.Model.Attributes;
 using VeltaTra.Model.DataContract;
 using CommunityToolkit.Mvvm.Messaging;
 using SageFramework.Common.OM.Helpers;
-using SageFramework.Common.OM.Environments;
+using MeldeBex.WPF.Tools;
+using AuthenticationType = Veldevo.SageFramework.DataModel.AuthenticationType;
 
 namespace VeltaTra.Admin.ViewModel
 {

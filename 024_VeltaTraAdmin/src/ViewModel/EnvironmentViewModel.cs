@@ -8,7 +8,7 @@ using System.Linq;
 using VeltaTra.Admin.Common;
 using VeltaTra.Core.Configuration;
 using VeltaTra.Proxy;
-using VeltaTra.Proxy.Log;
+using MeldeBex.WPF.Tools;
 
 namespace VeltaTra.Admin.ViewModel
 {

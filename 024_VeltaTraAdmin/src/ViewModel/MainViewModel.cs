@@ -1,7 +1,6 @@
 using MeldeBex.Core.Classes.Parameters;
 
 using MeldeBex.WPF.Interfaces;
-using MeldeBex.WPF.Sample;
 using MeldeBex.WPF.ViewModel;
 using System;
 using System.Collections.Generic;
@@ -62,11 +61,11 @@ namespace VeltaTra.Admin.ViewModel
             // Licence parameters for this product, read as a Windows service application with the
             // licence form shown.
             LicenseManagementParameters licenseManagementParameters = new LicenseManagementParameters(
-                                                                                productName: PRODUCT_NAME,
-                                                                                productVersion: version,
-                                                                                publicKey: PUBLIC_KEY,
-                                                                                isWindowsServiceApplication: IS_WINDOWS_SERVICE_APP,
-                                                                                displayForm: DISPLAY_FORM)
+                                                                                applicationName: PRODUCT_NAME,
+                                                                                applicationVersion: version,
+                                                                                applicationPublicKey: PUBLIC_KEY,
+                                                                                isWindowsServiceApp: IS_WINDOWS_SERVICE_APP,
+                                                                                displayForms: DISPLAY_FORM)
             {
                 CanDefineSeller = true,
                 DefaultSellerName = "Northwind-Seller",

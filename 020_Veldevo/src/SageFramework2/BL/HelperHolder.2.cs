@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Bll.Interface;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Interface.Helpers;
-using SageFramework.Common.BaseBL;
 using SageFramework.Common.Interfaces;
 using SageFramework2.Common;
 using System;

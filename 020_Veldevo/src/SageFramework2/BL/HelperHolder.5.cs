@@ -1,15 +1,11 @@
 #region Using Directives
 
 using Veldevo.SageFramework.Common.ItemActors;
-using SageFramework.Common.Enums;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM;
 using SageFramework.Common;
-using SageFramework.Common.BO;
 using System;
-using SageFramework.Common.Exceptions;
 using SageFramework2.Common;
-using Veldevo.SageFramework.Common.BL;
 
 #endregion
 

@@ -1,49 +1,21 @@
 #region Using Directives
 
-using LibraryOM.ModelV10;
-using LibraryOM.Model;
-using LibraryOM;
-using nsOM;
-using nsOM.V10;
-using nsOM.V11;
-using nsOM.V12;
-using nsOM.V8;
-using nsOM.V9;
-using nsOM.V7;
 
-using nsOM.VOP;
-using nsOM.VOC;
-using nsOM.VSL;
-using nsOM.VPA;
 
-using LibraryOM.ModelV11;
-using LibraryOM.ModelV12;
-using LibraryOM.ModelV8;
-using LibraryOM.ModelV9;
 
 using TorveVia;
 
 using SageFramework;
 using SageFramework.Common;
-using SageFramework.Common.Checkers;
-using SageFramework.Common.Helpers;
-using SageFramework.Common.Mappers;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.Actors.Interfaces;
 using C = SageFramework.Common.Helpers.ConstanteHelper;
 
 
 using SageFramework2.Common;
-using SageFramework2.Common.Checkers;
-using SageFramework2.Common.Helpers;
-using SageFramework2.Common.Mappers;
 
 using Veldevo.SageFramework.Common.ItemActors;
-using Veldevo.SageFramework.Common.Checkers;
 using IFDH = Veldevo.SageFramework.Common.Helpers.IFormateurDonnees;
 using FDH = Veldevo.SageFramework.Common.Helpers.FormateurDonneesHelper;
-using Veldevo.SageFramework.Common.Helpers;
-using Veldevo.SageFramework.Common.Loggers.Interfaces;
 
 #endregion
 

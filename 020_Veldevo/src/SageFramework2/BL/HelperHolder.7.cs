@@ -1,15 +1,8 @@
 using Objets100cLib;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Interface.CBI.Mapper;
-using Veldevo.SageFramework.Common.Interface.Extentions.DataAccess;
-using Veldevo.SageFramework.Common.Interface.Extentions.OM;
-using Veldevo.SageFramework.Common.Interface.Factories;
-using Veldevo.SageFramework.Common.Interface.Factories.Helpers;
 using Veldevo.SageFramework.Common.Interface.Helpers;
 using Veldevo.SageFramework.Common.Interface.Helpers.Checkers;
 using Veldevo.SageFramework.Common.ItemActors;
-using SageFramework.CBI.Document;
-using SageFramework.Comptabilite;
 using SageFramework.Common;
 using SageFramework.Common.Interfaces;
 using SageFramework2.Common;

@@ -1,10 +1,6 @@
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Common;
-using Veldevo.SageFramework.Common.Data;
 using Veldevo.SageFramework.Common.ItemActors;
 using SageFramework.Common.Interfaces;
-using SageFramework2.Controller.DL;
-using SageFramework2.DataModel;
 using System;
 using System.Collections.Generic;
 

@@ -6,6 +6,7 @@ using SageFramework2.BL.ItemActors;
 using SageFramework2.Common;
 using System;
 using System.Collections.Generic;
+using Veldevo.SageFramework.Common.Extensions;
 
 
 namespace SageFramework2.Managers

@@ -1,11 +1,11 @@
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Helper;
 using SageFramework.Common.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using SageFramework2.Common;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Managers
 {

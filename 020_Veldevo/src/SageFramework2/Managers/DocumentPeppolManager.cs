@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Exceptions;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL;
 using SageFramework2.Common;

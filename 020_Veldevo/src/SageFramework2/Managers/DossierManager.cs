@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SageFramework2.Mappers;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Exceptions;
 using SageFramework.Common.Interfaces;
 using SageFramework2.Common;
 

@@ -5,7 +5,6 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.Common;
-using SageFramework2.Common.Interfaces;
 using Veldevo.SageFramework.Common.Helper;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Extensions;

@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.BL;
 using SageFramework2.Common;
-using SageFramework2.Generic;
 using System.Collections.Generic;
 
 namespace SageFramework2.Managers

@@ -2,7 +2,6 @@ namespace SageFramework2.Managers
 {
     using BL;
     using Common;
-    using Generic;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.DataModel;
     using System;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.InternalDtos;
-using ZALVOTRA.SageFramework2.Common;
+using SageFramework2.BL.InternalDtos;
+using SageFramework2.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;

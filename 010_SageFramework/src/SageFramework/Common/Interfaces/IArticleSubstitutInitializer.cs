@@ -1,4 +1,4 @@
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.DataModel;
 using System;
 

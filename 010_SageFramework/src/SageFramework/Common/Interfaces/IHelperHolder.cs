@@ -1,13 +1,10 @@
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Interface.Helpers.Checkers;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
-using SageFramework.Common.Mapper;
 using SageFramework2.Common;
-using SageFramework2.Common.Interfaces.Readers;
 using System;
 
 namespace SageFramework.Common.Interfaces

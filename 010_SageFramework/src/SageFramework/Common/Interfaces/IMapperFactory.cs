@@ -12,7 +12,7 @@ namespace SageFramework.Common.Interfaces
         /// Returns the default mapper for T, while GetAllMappers returns every mapper registered
         /// for T.
         /// </summary>
-        IMapper<T> GetDefaultMapper<T>();
-        List<IMapper<T>> GetAllMappers<T>();
+        IMapper<T> GetDefaultMapper<T>() where T : class;
+        List<IMapper<T>> GetAllMappers<T>() where T : class;
     }
 }

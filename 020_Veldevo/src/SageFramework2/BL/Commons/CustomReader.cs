@@ -2,7 +2,6 @@ using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Repositories;
 using System.Data;
-using Veldevo.SageFramework.DataModel.Attributes;
 using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.BL.Commons

@@ -1,5 +1,5 @@
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;

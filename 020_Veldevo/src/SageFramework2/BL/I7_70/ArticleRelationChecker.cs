@@ -2,7 +2,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.I7_70;
 using SageFramework2.BL.ItemActors;
-using SageFramework2.BL.Provider;
 using SageFramework2.Dal.Commons;
 using SageFramework2.Repositories;
 using System;

@@ -1,6 +1,4 @@
-using Veldevo.SageFramework.CommonException;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Constants;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Veldevo.SageFramework.CommonException;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;

@@ -1,6 +1,7 @@
 using System;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.BL.I7_70
 {

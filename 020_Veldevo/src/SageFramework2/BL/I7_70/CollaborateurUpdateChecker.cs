@@ -2,7 +2,7 @@ using System;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.DataModel.DbFields;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.BL.I7_70
 {

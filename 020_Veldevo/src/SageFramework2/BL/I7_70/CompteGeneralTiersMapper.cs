@@ -2,7 +2,6 @@ using SageFramework.Common.Interfaces;
 using System;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Exceptions;
 using SageFramework2.Dal.I7_70;
 using SageFramework2.BL.ItemActors;
 

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Common.Interface.FunctionHelpers;
 using Veldevo.SageFramework.Common.Interface.Helpers.Checkers;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;

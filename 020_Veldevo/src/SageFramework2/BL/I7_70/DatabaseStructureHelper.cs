@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Helper.SageConnector;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 using SageFramework2.Dal.Commons;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Dallab;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;

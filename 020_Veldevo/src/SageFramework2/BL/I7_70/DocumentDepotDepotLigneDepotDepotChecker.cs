@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.SageManager;
 using SageFramework2.BL.ItemActors;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using ZALVOTRA.SageFramework2.Dal.Commons;
+using SageFramework2.Dal.Commons;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 using SageFramework2.Dal.Commons;

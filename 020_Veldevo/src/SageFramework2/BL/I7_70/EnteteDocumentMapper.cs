@@ -1,8 +1,6 @@
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework2.BL.Commons.Extensions;
-using SageFramework2.BL.Commons.ListFinders;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;
 using System;

@@ -1,4 +1,4 @@
-using ZALVOTRA.SageFramework2.BL.AbstractMappers;
+using SageFramework2.BL.AbstractMappers;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Common.Dtos;
-using ZALVOTRA.SageFramework2.Tools.EqualityComparers;
+using SageFramework2.Tools.EqualityComparers;
 using Veldevo.SageFramework.Common.Helper;
 
 namespace SageFramework2.BL.I7_70

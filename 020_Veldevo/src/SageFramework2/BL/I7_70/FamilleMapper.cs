@@ -3,7 +3,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;
-using SageFramework2.Factories;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,9 +1,6 @@
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Parse.Helpers;
-using SageFramework.Common.Exceptions.ParametrageGescomException;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
-using SpcBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;

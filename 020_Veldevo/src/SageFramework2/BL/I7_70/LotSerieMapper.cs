@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework2.Dal.Interfaces.Repositories;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;

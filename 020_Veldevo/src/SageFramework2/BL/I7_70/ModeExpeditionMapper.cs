@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework2.Dal.Interfaces.Repositories;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
-using SageFramework2.Commons.Plumbing;
 using SageFramework2.Dal.I7_70;
-using SageFramework2.Commons.Adapters;
 
 namespace SageFramework2.BL.I7_70
 {

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework2.Dal.Interfaces.GenericAccess;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
-using SageFramework2.BL.Services;
 using SageFramework2.Dal.I7_70;
-using SageFramework2.Commons.Adapters;
 
 namespace SageFramework2.BL.I7_70
 {

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework2.Dal.Interfaces.GenericAccess;
-using Veldevo.SageFramework2.Dal.Interfaces.Repositories;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;
-using SageFramework2.Commons.Adapters;
 
 namespace SageFramework2.BL.I7_70
 {

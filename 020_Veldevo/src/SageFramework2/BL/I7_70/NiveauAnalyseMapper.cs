@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Helpers.CriteriaHelper;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;

@@ -5,7 +5,6 @@ using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 using SageFramework2.Dal;
 using SageFramework2.Dal.Commons;
-using SageFramework2.DataModel;
 using SageFramework2.Tools;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Helpers.CriteriaHelper;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;

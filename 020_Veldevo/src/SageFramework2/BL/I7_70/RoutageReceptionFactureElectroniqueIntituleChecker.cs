@@ -1,7 +1,5 @@
-using SageFramework.Common.Constants;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
-using Veldevo.SageFramework.CommonException;
 using Veldevo.SageFramework.DataModel;
 
 namespace SageFramework2.BL.I7_70

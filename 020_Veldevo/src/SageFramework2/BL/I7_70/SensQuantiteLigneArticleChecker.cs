@@ -2,8 +2,6 @@ using System;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
-using SageFramework2.Dal.Decorators;
-using SageFramework2.Dal.Mappers;
 
 namespace SageFramework2.BL.I7_70
 {

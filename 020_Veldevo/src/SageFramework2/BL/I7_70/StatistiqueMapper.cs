@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework2.BL.Commons.Managers;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;
 

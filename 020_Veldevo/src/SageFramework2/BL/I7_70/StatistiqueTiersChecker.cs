@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Helpers;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
-using SageFramework2.BL.ItemHelpersChecker;
 
 namespace SageFramework2.BL.I7_70 {
 

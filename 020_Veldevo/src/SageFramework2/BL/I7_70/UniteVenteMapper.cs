@@ -4,7 +4,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I7_70;
-using SageFramework2.Repositories.I7_70;
 
 namespace SageFramework2.BL.I7_70
 {

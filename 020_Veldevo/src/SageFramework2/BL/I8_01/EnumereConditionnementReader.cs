@@ -1,9 +1,7 @@
-using Veldevo.SageFramework.Common.Attributes;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal.I8_01;
-using SageFramework2.Parameters;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.Common.Attributes;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;

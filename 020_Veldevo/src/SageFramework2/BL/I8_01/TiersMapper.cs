@@ -2,7 +2,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.AbstractMappers;
 using SageFramework2.Dal.I8_01;
-using SageFramework2.Dal.Manager;
 using SageFramework2.Tools;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal.Interface;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;

@@ -5,7 +5,6 @@ using System.Linq;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Common.ItemActors;
-using SageFramework.Common.DataReaders;
 using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.ItemActors

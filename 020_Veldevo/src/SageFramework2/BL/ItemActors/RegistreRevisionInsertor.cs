@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using SageFramework2.Dal.Commons;
-using ZALVOTRA.SageFramework2.Tools;
+using SageFramework2.Tools;
 using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using SageFramework2.Dal.Commons;
-using ZALVOTRA.SageFramework2.Tools;
+using SageFramework2.Tools;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Interfaces;
 

@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Interfaces;
-using SageFramework.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,12 +1,9 @@
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Dtos.Intitule;
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework2.BL.Commons.Enumerations;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C;
 using System;

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Helpers;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C;
 using System;

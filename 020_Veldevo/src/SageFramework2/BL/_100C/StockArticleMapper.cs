@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Helpers;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C;
 using System;

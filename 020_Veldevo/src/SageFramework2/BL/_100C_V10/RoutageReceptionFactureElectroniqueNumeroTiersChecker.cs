@@ -2,7 +2,6 @@ using System;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.BL.ItemActors;
 using SageFramework.Common.Interfaces;
-using SageFramework2.DAL;
 
 namespace SageFramework2.BL._100C_V10
 {

@@ -1,7 +1,7 @@
 using Veldevo.SageFramework.DataModel;
 using System.Collections.Generic;
 using System.Data;
-using ZALVOTRA.SageFramework2.BL.AbstractMappers;
+using SageFramework2.BL.AbstractMappers;
 
 namespace SageFramework2.BL._100C_V12
 {

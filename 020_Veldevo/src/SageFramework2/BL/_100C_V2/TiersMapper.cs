@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework.DataModel.Interfaces;
 using SageFramework2.BL.AbstractMappers;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V2;

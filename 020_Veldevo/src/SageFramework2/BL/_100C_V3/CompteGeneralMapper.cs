@@ -6,6 +6,7 @@ using SageFramework2.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.BL._100C_V3
 {

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.Interfaces.Mapper;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V5;
 

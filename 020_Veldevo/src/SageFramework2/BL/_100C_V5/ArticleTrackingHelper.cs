@@ -1,5 +1,5 @@
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.Dtos.Tracking;
+using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 using System;

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
-using SageFramework.Common.Queries;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.Interfaces.Mapping;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal._100C_V5;
 using SageFramework2.BL.AbstractMappers;
 using SageFramework2.Tools;
-using Veldevo.SageFramework.Common.Criterias;
 
 namespace SageFramework2.BL._100C_V5
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.Common.Queries;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.Interfaces.Mapping;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal;
 using SageFramework2.Dal.Commons;
@@ -12,7 +10,6 @@ using SageFramework2.BL.Commons.Mappers;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Common.Criterias;
 
 namespace SageFramework2.BL._100C_V5
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.Common.Queries;
 using SageFramework.Common.Interfaces;
-using SageFramework.Common.Interfaces.Mapping;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal._100C_V5;
 using Veldevo.SageFramework.Common.Extensions;

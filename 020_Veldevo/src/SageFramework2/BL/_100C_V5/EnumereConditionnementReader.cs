@@ -2,7 +2,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V5;
-using SageFramework2.Interfaces.Repository;
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using Veldevo.SageFramework.Common.Dtos;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V5;
-using SageFramework2.Interfaces.Repository;
 
 namespace SageFramework2.BL._100C_V5
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Enums;
-using SageFramework.Common.Extensions;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V5;

@@ -5,7 +5,6 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
-using SageFramework2.BL.Commons.Models;
 using SageFramework2.Dal._100C_V5;
 
 namespace SageFramework2.BL._100C_V5

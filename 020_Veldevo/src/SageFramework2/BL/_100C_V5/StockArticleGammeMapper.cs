@@ -7,7 +7,6 @@ using SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 
 using SageFramework2.BL.Commons.Mappers;
-using SageFramework2.BL.Commons.Mappers.Extensions;
 using SageFramework2.Dal._100C_V5;
 using Veldevo.SageFramework.Common.Extensions;
 

@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Extensions;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.AbstractMappers;
 using SageFramework2.BL.Commons.Mappers;

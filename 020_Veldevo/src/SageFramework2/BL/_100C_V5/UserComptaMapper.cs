@@ -4,7 +4,6 @@ using SageFramework.Common;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V5;
-using SageFramework2.Dal.Commons.RepoContexts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.DataModelIntrospection;
 using SageFramework.Common;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;

@@ -1,11 +1,9 @@
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Enumerations;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V6;
-using SageFramework2.Interfaces.Repository;
 using System;
 using System.Collections.Generic;
 using System.Linq;

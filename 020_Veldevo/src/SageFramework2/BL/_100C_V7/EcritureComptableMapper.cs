@@ -1,7 +1,5 @@
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.AutreDataType;
-using SageFramework.Common.Helpers;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V7;

@@ -3,7 +3,6 @@ namespace SageFramework2.BL._100C_V7
     using Veldevo.SageFramework.Common.Extensions;
     using Veldevo.SageFramework.DataModel;
     using SageFramework2.BL.AbstractMappers;
-    using SageFramework2.Dac;
     using SageFramework2.Dal._100C_V7;
     using System;
     

@@ -10,7 +10,6 @@ using Veldevo.SageFramework.Interface.Helpers;
 
 using SageFramework.Common.Interfaces;
 
-using Veldevo.SageFramework.DataModel.Annotations;
 
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V7;

@@ -7,7 +7,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.Commons.Mappers;
 using SageFramework2.Dal._100C_V8;
-using SageFramework2.Repositories._100C_V8;
 using SageFramework2.Tools;
 
 namespace SageFramework2.BL._100C_V8

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Common.Container;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Saisie;
-using Veldevo.SageFramework.Common.Services;
 using Veldevo.SageFramework.Dal;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Commons;

@@ -1,5 +1,6 @@
 namespace SageFramework2.Dal.I7_70
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using Veldevo.SageFramework.Dal.Interface;
     using System;
     using System.Data;

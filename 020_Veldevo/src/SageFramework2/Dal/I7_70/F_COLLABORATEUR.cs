@@ -1,8 +1,6 @@
 using System;
-using Veldevo.SageFramework.DataModel.Commons;
 using Veldevo.SageFramework.Dal.Common;
 using SageFramework2.Dal.Commons;
-using SageFramework2.DataModel;
 
 namespace SageFramework2.Dal.I7_70
 {

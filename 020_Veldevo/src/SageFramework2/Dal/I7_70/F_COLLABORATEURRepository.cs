@@ -3,7 +3,6 @@ using SageFramework2.Dal.Repositories;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SageFramework2.Dal.Interfaces;
 using SageFramework2.Tools;
 
 namespace SageFramework2.Dal.I7_70

@@ -1,8 +1,6 @@
 using System;
-using Veldevo.SageFramework.DataModel.CptaMoiData;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.CptaSysteme;
 
 using Veldevo.SageFramework.Dal.Common;
 namespace SageFramework2.Dal.I7_70

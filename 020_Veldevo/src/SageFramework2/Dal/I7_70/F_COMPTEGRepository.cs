@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using SageFramework2.Dal.Repositories;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 
 
 /**

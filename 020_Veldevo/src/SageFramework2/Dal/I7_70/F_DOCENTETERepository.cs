@@ -1,10 +1,10 @@
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.Entities;
 using SageFramework2.Tools;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal.I7_70
 {

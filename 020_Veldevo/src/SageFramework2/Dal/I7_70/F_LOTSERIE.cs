@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Attributs;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Commons;
 using SageFramework2.Dal.Commons;
 
 namespace SageFramework2.Dal.I7_70

@@ -5,7 +5,7 @@ using System.Data;
 using SageFramework2.Dal.Repositories;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Tools;
-using SageFramework2.Dal.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 #endregion
 
 namespace SageFramework2.Dal.I7_70

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal.I7_70;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.DataModel.Repositories;
 using System;
 using System.Data;
 using System.Data.SqlClient;

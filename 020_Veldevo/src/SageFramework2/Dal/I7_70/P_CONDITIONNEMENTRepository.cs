@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework.Common.Extensions;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;

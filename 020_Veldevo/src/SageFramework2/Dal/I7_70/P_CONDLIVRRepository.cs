@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework.Common.Extensions;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;

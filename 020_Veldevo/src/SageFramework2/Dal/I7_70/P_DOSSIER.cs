@@ -1,12 +1,7 @@
 namespace SageFramework2.Dal.I7_70
 {
 	using System;
-	using SageFramework2.Dal.I7_70.Parameters;
 	using Veldevo.SageFramework.Dal.Common;
-	using Sage.CI.SageData.Components.Common;
-	using Sage.CI.SageData.Framework.Intf;
-	using Sage.CI.SageData.Framework.Attributes;
-	using Sage.CI.SageData.Framework.Extensions;
 	using SageFramework2.Dal.Commons;
 	using Newtonsoft.Json;
 

@@ -3,11 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.DataModel.Common;
-using Veldevo.SageFramework.DataModel.Specializations;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.DataModel.Common;
-using SageFramework2.DataModel.Specializations;
 
 namespace SageFramework2.Dal.I7_70
 {

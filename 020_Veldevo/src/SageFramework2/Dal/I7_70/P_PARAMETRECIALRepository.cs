@@ -2,11 +2,10 @@ using Newtonsoft.Json;
 using Veldevo.SageFramework.Dal.Interface;
 using System.Data;
 using System.Data.SqlClient;
-using SageFramework2.Command;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;
-using Veldevo.SageFramework.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 
 
 namespace SageFramework2.Dal.I7_70

@@ -1,7 +1,4 @@
-using Veldevo.SageFramework.Common.Attributes;
-using Veldevo.SageFramework.Common.Container;
 using Veldevo.SageFramework.Dal;
-using Veldevo.SageFramework.Exceptions;
 using SageFramework2.Dal.Commons;
 using System;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Data;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.Common;
 using System.Data.Common;
-using SageFramework2.Dal.Common;
 using SageFramework2.Dal.Repositories;
 
 namespace SageFramework2.Dal.I8_01

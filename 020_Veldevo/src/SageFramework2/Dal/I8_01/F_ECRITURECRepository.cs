@@ -2,9 +2,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SageFramework2.Dal.DataModel;
-using SageFramework2.Dal.Enums;
-using SageFramework2.Dal.Interfaces;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 

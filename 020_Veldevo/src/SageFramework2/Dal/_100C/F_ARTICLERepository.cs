@@ -1,7 +1,5 @@
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Dal.Enum;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Sql;
 using SageFramework2.Dal;
 using SageFramework2.Dal.Repositories;
 using System;

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Reflection.Emit;
 using SageFramework2.Tools;
 using SageFramework2.Dal.Repositories;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.DataModel._100C;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C
 {

@@ -4,6 +4,7 @@ using SageFramework2.Tools;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V10
 {

@@ -1,7 +1,4 @@
-using Veldevo.SageFramework.Common.DataModel;
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework2.Core.Entities.V10;
-using SageFramework2.Core.Entities.V10.DataModel;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework2.Models._1000C.Tables;
 using SageFramework2.Tools;
 using System;
 using System.Data;

@@ -3,7 +3,6 @@ namespace SageFramework2.Dal._100C_V11
 	using System;
 	using Veldevo.SageFramework.Dal.Common;
 	using SageFramework2.Dal.Commons;
-	using SageFramework2.Dal.Entities;
 
 	/// <summary>
 	/// F_COMPTET Base class.

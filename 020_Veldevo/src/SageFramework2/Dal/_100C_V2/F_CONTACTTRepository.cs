@@ -1,5 +1,6 @@
 namespace SageFramework2.Dal._100C_V2
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using System.Data;
     using System.Data.SqlClient;
 

@@ -1,7 +1,5 @@
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework2.Common.Objects;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.DataModel;
 using SageFramework2.Tools;
 using System.Data;
 using System.Data.SqlClient;

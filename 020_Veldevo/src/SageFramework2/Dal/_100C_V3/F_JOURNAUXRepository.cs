@@ -4,15 +4,12 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal.Attributes;
-using SageFramework2.Dal.Helpers;
-using SageFramework2.Dal.Interface;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.Services;
-using SageFramework2.Services.Interfaces;
 using SageFramework2.Tools;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 namespace SageFramework2.Dal._100C_V3
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using Veldevo.SageFramework.DataModel.Entities;
 using SageFramework2.Dal.Repositories;
 using Veldevo.SageFramework.Dal.Interface;
 

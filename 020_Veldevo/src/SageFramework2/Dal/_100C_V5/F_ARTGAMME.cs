@@ -1,6 +1,5 @@
 using System;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Csla;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common;
 

@@ -3,8 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework.Dal.common;
 using SageFramework2.Dal.Repositories;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V5
 {

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.DataModel.Common;
 using System;
 
 namespace SageFramework2.Dal._100C_V5

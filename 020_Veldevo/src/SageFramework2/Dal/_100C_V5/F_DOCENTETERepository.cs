@@ -1,5 +1,6 @@
 namespace SageFramework2.Dal._100C_V5
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Commons;
-using Veldevo.SageFramework.Dal.Criterias;
-using Veldevo.SageFramework.Dal.Parameters;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Common;
 
 namespace SageFramework2.Dal._100C_V5
 {

@@ -1,7 +1,5 @@
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.DataModel.Commons;
 using Veldevo.SageFramework.Dal.Interface;
-using SageFramework2.Dal.Interfaces;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Helper;
 using SageFramework2.Dal.Repositories;
 using Veldevo.SageFramework.Dal.Interface;
+using Veldevo.SageFramework.Common.Extensions;
 
 
 

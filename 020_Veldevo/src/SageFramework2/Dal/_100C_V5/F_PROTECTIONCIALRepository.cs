@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using SageFramework2.Tools;
-using SageFramework2.Classes;
 
 namespace SageFramework2.Dal._100C_V5
 {

@@ -6,6 +6,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using SageFramework2.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V5
 {

@@ -5,8 +5,8 @@ using Veldevo.SageFramework.Common.Helper;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Implementation;
 using SageFramework2.Tools;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V5
 {

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal;
-using SageFramework2.Dal.Models;
 using SageFramework2.Dal.Repositories;
 using System;
 using System.Data;

@@ -1,9 +1,9 @@
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.DataModel.Business;
 using SageFramework2.Tools;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V6
 {

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using SageFramework2.Tools;
 using SageFramework2.Dal.Repositories;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace SageFramework2.Dal._100C_V6   
 {

@@ -1,8 +1,6 @@
 using System;
 using SageFramework.Common.OM;
-using SageFramework2.Dal.Attribute;
 using SageFramework2.Dal.Commons;
-using SageFramework2.Dal.LinqToSage;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace SageFramework2.Dal._100C_V6

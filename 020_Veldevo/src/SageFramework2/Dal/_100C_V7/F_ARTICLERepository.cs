@@ -1,10 +1,7 @@
 using Veldevo.SageFramework.Common.Helper;
-using SageFramework2.Dal.DataModel;
 using SageFramework2.Dal.Repositories;
 using System;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Repository;
-using Veldevo.SageFramework.Common.Log;
 using System.Data;
 using System.Data.SqlClient;
 

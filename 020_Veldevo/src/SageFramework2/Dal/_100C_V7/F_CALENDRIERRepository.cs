@@ -2,9 +2,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Repositories;
 using System.Data;
 using System.Data.SqlClient;
-using SageFramework2.DataModel._100C;
-using SageFramework2.Dal._100C_V7.Calendrier;
-using SageFramework2.DataModel._100C_V7;
 using System;
 
 

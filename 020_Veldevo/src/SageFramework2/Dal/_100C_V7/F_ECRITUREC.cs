@@ -1,8 +1,5 @@
 using System;
-using Veldevo.SageFramework.Dal.Interfaces;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Common.OM;
-using Veldevo.SageFramework.Common.OM.Extension;
 namespace SageFramework2.Dal._100C_V7
 {
     /// <summary>

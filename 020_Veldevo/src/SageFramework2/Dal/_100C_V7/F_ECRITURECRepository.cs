@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.Schema.Management;
 using SageFramework2.Tools;
 
 namespace SageFramework2.Dal._100C_V7

@@ -1,18 +1,11 @@
-using Veldevo.SageFramework.DataModel.Errors;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework;
 using SageFramework2.Dal.Repositories;
-using SageFramework2.Dal.Repositories.SQL2.Helpers;
-using SageFramework2.Dal.SQL2;
-using SageFramework2.DataModel;
-using SageFramework2.DataModel.Interfaces;
-using SageFramework2.Dal.Filters;
 using SageFramework2.Tools;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using static SageFramework2.Dal.Testings.SqlQueryHelper;
 
 namespace SageFramework2.Dal._100C_V8
 {

@@ -1,5 +1,4 @@
 using System;
-using SageFramework2.Dal.Collection;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Dal.Common;
 

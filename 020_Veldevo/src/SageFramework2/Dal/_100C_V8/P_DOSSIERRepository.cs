@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.DataModel.Models.DbModel;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 using System;

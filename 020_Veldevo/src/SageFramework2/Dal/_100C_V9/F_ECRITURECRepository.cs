@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.DataModel.Sage.V9;
 using SageFramework2.Dal.Repositories;
 using SageFramework2.Tools;
 

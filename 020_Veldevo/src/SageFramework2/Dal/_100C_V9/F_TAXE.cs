@@ -3,12 +3,7 @@ using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Common;
 using SageFramework.Common.OM;
-using SageFramework.Common.Tools;
-using Veldevo.SageFramework.DataModel.Common;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Odbc;
-using SageFramework2.Dal.Commons.SageToGed;
-using Veldevo.SageFramework.Dal.Dal._100C.Logic;
 
 
 namespace SageFramework2.Dal._100C_V9

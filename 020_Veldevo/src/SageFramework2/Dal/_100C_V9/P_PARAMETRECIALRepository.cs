@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Repositories;
 using System.Data.SqlClient;
 using System.Data;
-using SageFramework2.Dal.Common;
 using SageFramework2.Tools;
 
 namespace SageFramework2.Dal._100C_V9

@@ -1,5 +1,4 @@
 using System;
-using Sage.Data;
 using SageFramework2.Dal.Commons;
 
 namespace SageFramework2.Dal._100C_V9

@@ -1,6 +1,6 @@
 using System;
 
-namespace ZALVOTRA.SageFramework2.Tools
+namespace SageFramework2.Tools
 {
     /// <summary>
     /// Converts raw database values to typed ones; null and DBNull both map to the type's default,

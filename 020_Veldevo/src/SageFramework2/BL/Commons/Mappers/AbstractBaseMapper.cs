@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.DataModel;
-using SageFramework.Common.Extensions;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
 using SageFramework2.Criterias;

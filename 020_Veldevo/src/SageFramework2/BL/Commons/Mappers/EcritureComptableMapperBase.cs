@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
-using SageFramework2.BL.CompanyInfo;
 using SageFramework2.Criterias;
 using SageFramework2.Dal.Commons;
 using SageFramework2.Repositories;

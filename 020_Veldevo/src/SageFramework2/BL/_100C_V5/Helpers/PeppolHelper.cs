@@ -8,7 +8,6 @@ namespace SageFramework2.BL._100C_V5.Helpers
     using SageFramework.Common.Interfaces;
     using SageFramework2.BL.I7_70;
     using SageFramework2.Common;
-    using SageFramework2.DataAccess;
     using System;
     using System.Collections.Generic;
     using System.Data;

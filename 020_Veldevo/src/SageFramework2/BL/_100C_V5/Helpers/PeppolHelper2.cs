@@ -4,7 +4,6 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Singleton;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.MaestriaOM;
 using SageFramework.Common.Interfaces;
 using System;
 using System.Collections.Generic;

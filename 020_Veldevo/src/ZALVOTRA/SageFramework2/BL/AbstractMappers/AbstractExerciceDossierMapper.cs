@@ -1,4 +1,4 @@
-using ZALVOTRA.SageFramework2.Tools;
+using SageFramework2.Tools;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
 using SageFramework2.BL.ItemActors;
@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace ZALVOTRA.SageFramework2.BL.AbstractMappers
+namespace SageFramework2.BL.AbstractMappers
 {
     /// <summary>
     /// Reads fiscal-year periods from a single result row; subclasses supply the query and map the

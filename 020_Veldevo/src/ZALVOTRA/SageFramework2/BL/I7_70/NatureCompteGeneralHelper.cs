@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class NatureCompteGeneralHelper : AbstractHelperHolderable, INatureCompteGeneralHelper
     {

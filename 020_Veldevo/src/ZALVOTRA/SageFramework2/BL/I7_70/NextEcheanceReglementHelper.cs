@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class NextEcheanceReglementHelper : AbstractHelperHolderable, INextEcheanceReglementHelper
     {

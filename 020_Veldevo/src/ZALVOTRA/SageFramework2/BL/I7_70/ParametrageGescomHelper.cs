@@ -1,9 +1,8 @@
-using ZALVOTRA.SageFramework2.BL.ItemActors;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class ParametrageGescomHelper : AbstractHelperHolderable, IParametrageGescomHelper
     {

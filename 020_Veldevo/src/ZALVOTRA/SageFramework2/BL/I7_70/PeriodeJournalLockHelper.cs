@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
-using ZALVOTRA.SageFramework2.Dal.Commons;
+using SageFramework2.BL.ItemActors;
+using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Interfaces;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     /// <summary>
     /// Keeps the cbMarq of every period this instance locked so that they can all be unlocked

@@ -1,8 +1,7 @@
-using ZALVOTRA.SageFramework2.BL.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class PreferencesHelper : AbstractHelperHolderable, IPreferencesHelper
     {

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
-using ZALVOTRA.SageFramework2.Dal.Commons;
+using SageFramework2.BL.ItemActors;
+using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class PresenceRegistreRevisionOnEcritureComptableInsertionChecker : AbstractHelperHolderable, IPresenceRegistreRevisionOnEcritureComptableInsertionChecker
     {

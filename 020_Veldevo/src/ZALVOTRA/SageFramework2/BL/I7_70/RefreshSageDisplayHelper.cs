@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     internal class RefreshSageDisplayHelper : AbstractHelperHolderable, IRefreshSageDisplayHelper
     {

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZALVOTRA.SageFramework2.BL.ItemActors;
-using Veldevo.SageFramework.Common.Interfaces;
+using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.DataModel;
 
-namespace ZALVOTRA.SageFramework2.BL.I7_70
+namespace SageFramework2.BL.I7_70
 {
     /// <summary>
     /// Rejects a batch in which any start date is before the minimum database date.

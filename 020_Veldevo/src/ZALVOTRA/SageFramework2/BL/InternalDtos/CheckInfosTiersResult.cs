@@ -1,4 +1,4 @@
-namespace ZALVOTRA.SageFramework2.BL.InternalDtos
+namespace SageFramework2.BL.InternalDtos
 {
     /// <summary>
     /// Carries the outcome of a check made before writing a third party.

@@ -5,7 +5,7 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.Common;
 
-namespace ZALVOTRA.SageFramework2.BL.Managers
+namespace SageFramework2.BL.Managers
 {
     /// <summary>
     /// Manager for revision-register records, bound to the Commercial application; every operation

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ZALVOTRA.SageFramework2.Dal.Commons
+namespace SageFramework2.Dal.Commons
 {
     /// <summary>
     /// Builds SQL text fragments; values are concatenated into the text, not passed as parameters.

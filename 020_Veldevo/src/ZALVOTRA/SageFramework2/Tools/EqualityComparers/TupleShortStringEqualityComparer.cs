@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZALVOTRA.SageFramework2.Tools.EqualityComparers
+namespace SageFramework2.Tools.EqualityComparers
 {
     /// <summary>
     /// Compares (short, string) pairs with the string part case-insensitive, so ("a") and ("A")

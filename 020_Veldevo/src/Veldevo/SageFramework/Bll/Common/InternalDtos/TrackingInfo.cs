@@ -6,24 +6,24 @@ namespace Veldevo.SageFramework.Bll.Common.InternalDtos
     /// Property bag where only GuidUtilisateur can be null. The numeric fields default to 0 and the
     /// strings to null.
     /// </summary>
-    internal class TrackingInfo
+    public class TrackingInfo
     {
-        internal TrackingInfo()
+        public TrackingInfo()
         {
         }
 
-        internal int ItemId { get; set; }
+        public int ItemId { get; set; }
 
-        internal string DescriptionId { get; set; }
+        public string DescriptionId { get; set; }
 
-        internal Nullable<Guid> GuidUtilisateur { get; set; }
+        public Nullable<Guid> GuidUtilisateur { get; set; }
 
-        internal string Createur { get; set; }
+        public string Createur { get; set; }
 
-        internal string DescriptionValeur { get; set; }
+        public string DescriptionValeur { get; set; }
 
-        internal string NomTable { get; set; }
+        public string NomTable { get; set; }
 
-        internal short TypeOperation { get; set; }
+        public short TypeOperation { get; set; }
     }
 }

@@ -1,14 +1,7 @@
 using System.Transactions;
-using Veldevo.SageFramework.Bll.I7_70.Core;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObjectRepository;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObject;
-using Veldevo.SageFramework.Bll.I7_70.Extensions;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Core;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.I7_70.Syracuse.WebService;
-using Veldevo.SageFramework.Dal.I7_70.Dto.Syracuse;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll.Common;
@@ -18,7 +11,6 @@ using DataModel = Veldevo.SageFramework.DataModel;
 using Dal = Veldevo.SageFramework.Dal.I7_70;
 using System.Linq;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Dal.I7_70.SqlHelper.Helper.Common;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper
 {

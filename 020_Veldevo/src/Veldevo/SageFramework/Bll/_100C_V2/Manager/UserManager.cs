@@ -6,7 +6,6 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using DalCom = Veldevo.SageFramework.Dal.I7_70.Dto;
-using Sage.Data;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Manager
 {

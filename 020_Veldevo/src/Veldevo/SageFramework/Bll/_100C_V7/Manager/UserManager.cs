@@ -4,7 +4,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal._100C_V7.Dto;
 using Veldevo.SageFramework.Dal._100C_V7.Repository;
-using Sage.Data;
 using System;
 using System.Linq;
 using System.Security.Cryptography;

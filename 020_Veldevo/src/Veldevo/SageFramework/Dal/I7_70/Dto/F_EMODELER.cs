@@ -1,7 +1,6 @@
 using System;
 using System.Data.Odbc;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
-using Veldevo.SageFramework.Bll.SageDtos.Interface;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Dto

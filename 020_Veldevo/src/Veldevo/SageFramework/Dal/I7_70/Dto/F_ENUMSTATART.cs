@@ -1,5 +1,4 @@
 using System;
-using Veldevo.SageFramework.Bll.SageDtos.Interface;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Dto

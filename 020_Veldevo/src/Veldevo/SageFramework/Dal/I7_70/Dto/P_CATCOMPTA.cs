@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Attributes;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Helpers;
-using Veldevo.SageFramework.Dal.Serializer;
 namespace Veldevo.SageFramework.Dal.I7_70.Dto
 {
     /// <summary>

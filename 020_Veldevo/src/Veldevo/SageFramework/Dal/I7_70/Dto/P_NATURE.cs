@@ -2,7 +2,6 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 {
    using System;
    using System.Xml.Serialization;
-   using Veldevo.SageFramework.Dal.Common.Lib;
    using Veldevo.SageFramework.Dal.Common;
 
    /// <summary>

@@ -1,4 +1,3 @@
-using LibrairieStd;
 using Veldevo.SageFramework.Dal.Common;
 using System;
 using System.CodeDom;

@@ -4,11 +4,9 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 
-using Veldevo.SageFramework.Dal.I7_70.Dal;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 
 // Ajout des évènements (spécifiques)
-using Veldevo.SageFramework.Dal.I7_70.Events;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Repository
 {

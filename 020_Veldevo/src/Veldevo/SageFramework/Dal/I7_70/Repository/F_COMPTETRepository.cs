@@ -4,7 +4,6 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.Interface;
 using System.Data;
-using Veldevo.SageFramework.Exception;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Repository
 {

@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
-using Veldevo.SageFramework.Dal.I7_70.IRepository;
 using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Enums;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Repository{

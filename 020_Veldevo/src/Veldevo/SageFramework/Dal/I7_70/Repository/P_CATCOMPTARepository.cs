@@ -4,6 +4,7 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Repository
 {

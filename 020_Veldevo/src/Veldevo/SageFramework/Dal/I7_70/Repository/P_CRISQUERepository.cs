@@ -1,6 +1,4 @@
-using Veldevo.SageFramework.Dal.Common.Paging;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
-using Veldevo.SageFramework.Dal.I7_70.Util;
 
 namespace Veldevo.SageFramework.Dal.I7_70.Repository
 {

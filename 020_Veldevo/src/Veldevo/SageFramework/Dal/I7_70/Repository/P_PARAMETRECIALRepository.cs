@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Dal.I7_70.Repository
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using Common;
     using Interface;
     using System;

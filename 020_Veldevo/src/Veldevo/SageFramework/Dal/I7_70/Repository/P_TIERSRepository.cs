@@ -2,7 +2,6 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
-using Veldevo.SageFramework.Dal.I7_70.Provider;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Veldevo.SageFramework.Bll.InternalDtos.Attributes;
 using Veldevo.SageFramework.Dal.Common;
 namespace Veldevo.SageFramework.Dal.I8_01.Dto
 {

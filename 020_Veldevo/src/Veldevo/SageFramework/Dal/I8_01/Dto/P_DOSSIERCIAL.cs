@@ -1,6 +1,5 @@
 using System;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.DataModel.V2_1;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Dto
 {

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.DataModel.V2_1;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Dto
 {

@@ -3,7 +3,6 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 	using System;
 
 	using Veldevo.SageFramework.Dal.Common;
-	using Veldevo.SageFramework.Business.Common;
 
 
 	

@@ -1,5 +1,4 @@
 using System;
-using Veldevo.SageFramework.Utility.Common;
 using Veldevo.SageFramework.Dal.Common;
 using System.Runtime.Serialization;
 

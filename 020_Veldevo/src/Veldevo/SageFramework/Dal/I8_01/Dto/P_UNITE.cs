@@ -1,7 +1,6 @@
 using System;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Common.AttributeV1;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Dto
 {

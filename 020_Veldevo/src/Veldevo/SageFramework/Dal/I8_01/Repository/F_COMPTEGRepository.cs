@@ -3,9 +3,7 @@ using Veldevo.SageFramework.Dal.I8_01.Dto;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Bases;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Dto;
 using Veldevo.SageFramework.Dal.Interface;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.Interface;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository
 {

@@ -5,7 +5,6 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
     using System.Data.SqlClient;
     using Veldevo.SageFramework.Dal.Common;
     using Veldevo.SageFramework.Dal.I8_01.Dto;
-    using Veldevo.SageFramework.Dal.I8_01.IRepository;
     using Veldevo.SageFramework.Dal.Interface;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Veldevo.SageFramework.Dal.I8_01.Repository
 {
-    using iMSPC;
 
     using System;
     using System.Data;

@@ -3,6 +3,7 @@ using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.Interface;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository
 {

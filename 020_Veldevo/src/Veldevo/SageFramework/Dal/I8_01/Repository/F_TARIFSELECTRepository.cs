@@ -1,10 +1,10 @@
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Context.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository
 {

@@ -1,9 +1,9 @@
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Exceptions;
 using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
+using Veldevo.SageFramework.Common.Extensions;
 
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository

@@ -1,11 +1,8 @@
-using Veldevo.SageFramework.Dal.Common.Extensions;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.I8_01.UnitOfWork;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.I8_01.Context;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 
 namespace Veldevo.SageFramework.Dal.I8_01.Repository

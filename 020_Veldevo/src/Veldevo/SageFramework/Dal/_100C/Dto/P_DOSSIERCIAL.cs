@@ -1,9 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Dal;
-using Veldevo.SageFramework.Dal.Common.OmIndependant;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Data;
 
 namespace Veldevo.SageFramework.Dal._100C.Dto
 {

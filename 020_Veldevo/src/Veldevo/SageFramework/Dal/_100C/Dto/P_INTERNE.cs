@@ -1,6 +1,3 @@
-using Sage.DataAccess;
-using Veldevo.SageFramework.Common.Converter;
-using Veldevo.SageFramework.Common.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
 

@@ -1,8 +1,5 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Model.Descriptions.Inter;
-using Veldevo.SageFramework.Mvc.Util;
-using Sage.Omhelpers;
 using System;
 using System.Data;
 using Veldevo.SageFramework.Dal._100C.Dto;

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C.Repository
 {

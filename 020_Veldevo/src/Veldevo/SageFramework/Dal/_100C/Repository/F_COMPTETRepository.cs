@@ -1,4 +1,5 @@
 using System.Data;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C.Repository
 {

@@ -1,13 +1,13 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 
-using Sage.Data;
 
 using Veldevo.SageFramework.Dal._100C.Dto;
 
 using System.Data;
 using System.Data.SqlClient;
 using System;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C.Repository {
     /// <summary>

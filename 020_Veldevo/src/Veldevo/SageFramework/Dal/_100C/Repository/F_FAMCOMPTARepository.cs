@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Exceptions;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;

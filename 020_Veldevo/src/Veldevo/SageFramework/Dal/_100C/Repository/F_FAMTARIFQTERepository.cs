@@ -1,10 +1,10 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C.Dto;
-using Veldevo.SageFramework.Dal._100C.Repository.Interface;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 namespace Veldevo.SageFramework.Dal._100C.Repository
 {
 	/// <summary>

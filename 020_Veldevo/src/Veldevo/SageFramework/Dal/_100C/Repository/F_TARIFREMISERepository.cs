@@ -1,7 +1,6 @@
 #region Using Statement
 
 using Veldevo.SageFramework.Dal._100C.Dto;
-using Veldevo.SageFramework.Dal._100C.Interface;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 

@@ -9,8 +9,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal.Common;
 
-using Veldevo.SageFramework.Dal.Criterion;
-using Veldevo.SageFramework.Dal.Criterion.Operator;
 
 namespace Veldevo.SageFramework.Dal._100C.Repository
 {

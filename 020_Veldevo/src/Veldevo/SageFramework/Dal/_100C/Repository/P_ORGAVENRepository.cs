@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Dal._100C.Repository
 {
+	using Veldevo.SageFramework.Common.Extensions;
 	using System;
 	using System.Data;
 	using System.Data.SqlClient;

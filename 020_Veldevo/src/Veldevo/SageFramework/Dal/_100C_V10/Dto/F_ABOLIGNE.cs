@@ -4,7 +4,6 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
     using System.Data.Sql;
     using System.Data.SqlClient;
     using Veldevo.SageFramework.Dal.Common;
-    using Veldevo.CustomBindingList.DataModel;
 
     /// <summary>
     /// One row of a subscription line, exposed as properties. Every setter follows the same rule:

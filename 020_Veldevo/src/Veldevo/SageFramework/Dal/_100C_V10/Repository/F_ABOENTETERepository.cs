@@ -1,16 +1,11 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Common.Extensions;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.DaoDescription;
-using Veldevo.SageFramework.Dal.Common.Logging;
-using Veldevo.SageFramework.Dal.Common.Schema;
 using Veldevo.SageFramework.Dal.Interface;
 using System.Linq.Expressions;
-using Veldevo.SageFramework.Dal.Common.Describer;
-using Veldevo.SageFramework.Dal.Common.Dao;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V10.Repository
 {

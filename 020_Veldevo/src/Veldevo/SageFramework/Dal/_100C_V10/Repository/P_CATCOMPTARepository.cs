@@ -3,10 +3,9 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Exceptions;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
-using Veldevo.SageFramework.Dal.Criteria;
 using Veldevo.SageFramework.Dal.Common;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V10.Repository
 {

@@ -6,9 +6,6 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
 	using System.Data;
 	using Veldevo.SageFramework.DataModel;
 	using System.Linq.Expressions;
-    using Veldevo.SageFramework.Dal._100C_V2.Validations;
-	using Veldevo.SageFramework.Dal._100C_V2.Interfaces;
-	using Veldevo.SageFramework.Common.DataModel;
 	
 	/// <summary>
 	/// Maps this class to the table dbo.P_ORGASTO through LINQ to SQL. The class holds one D_Valide

@@ -4,11 +4,6 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
-using Veldevo.SageFramework.ExceptionManagement.Core.Configuration;
-using Veldevo.SageFramework.ExceptionManagement.Core;
-using Veldevo.SageFramework.ExceptionManagement.Core.Interfaces;
-using Veldevo.SageFramework.ExceptionManagement.Core.Enums;
-using Veldevo.SageFramework.ExceptionManagement.Core.Dto;
 
 namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 {

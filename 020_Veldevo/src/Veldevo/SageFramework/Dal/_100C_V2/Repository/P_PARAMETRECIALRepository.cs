@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
-using Veldevo.SageFramework.Dal.Common.Interface;
 using Veldevo.SageFramework.Dal.Common;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Dal.Common.Attributes;
-using Veldevo.SageFramework.DataModel.Criterias;
 using Veldevo.SageFramework.Dal.Common;
 
 #pragma warning disable 1591

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Attrebut;
 using Veldevo.SageFramework.Dal.Interface;
 
 namespace Veldevo.SageFramework.Dal._100C_V3.Repository

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using Sage.Data;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;

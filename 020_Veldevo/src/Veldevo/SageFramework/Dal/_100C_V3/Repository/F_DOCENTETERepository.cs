@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V3.Repository
 {

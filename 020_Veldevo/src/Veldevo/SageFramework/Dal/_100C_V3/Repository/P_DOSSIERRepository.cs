@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
+using Veldevo.SageFramework.Common.Extensions;
 using static System.DBNull;
 
 #endregion

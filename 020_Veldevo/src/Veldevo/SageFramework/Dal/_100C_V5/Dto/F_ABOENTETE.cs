@@ -1,6 +1,5 @@
 using System;
 using Veldevo.SageFramework.Dal.Common;
-using Sage.ObjetCommercial;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 {

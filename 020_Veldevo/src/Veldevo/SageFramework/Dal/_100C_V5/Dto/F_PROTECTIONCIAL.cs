@@ -2,7 +2,6 @@ using System;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Newtonsoft.Json;
-using Veldevo.SageFramework.Common.Utils;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 {

@@ -1,7 +1,6 @@
 using System;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Dto;
 
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Dto

@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Sage.Data;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -7,8 +7,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using SageFramework.Common;
 using SageFramework.Common.OM;
-using Sage.Objets.Common;
-using Veldevo.SageFramework.Dal._100C_V5.Helper.Exceptions;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {

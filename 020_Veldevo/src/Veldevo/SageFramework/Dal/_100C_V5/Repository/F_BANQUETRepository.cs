@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {
     /// <summary>

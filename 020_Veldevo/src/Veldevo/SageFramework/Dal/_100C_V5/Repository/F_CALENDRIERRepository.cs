@@ -5,6 +5,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using System.Linq.Expressions;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {

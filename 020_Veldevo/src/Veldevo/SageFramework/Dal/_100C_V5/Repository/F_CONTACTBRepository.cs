@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Interface;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.Common;
 

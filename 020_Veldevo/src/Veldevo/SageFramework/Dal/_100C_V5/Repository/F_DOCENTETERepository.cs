@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository

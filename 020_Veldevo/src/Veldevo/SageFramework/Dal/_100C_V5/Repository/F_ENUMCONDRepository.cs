@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Repository.Interface;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using System;

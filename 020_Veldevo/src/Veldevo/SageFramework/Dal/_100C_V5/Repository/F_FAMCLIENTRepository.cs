@@ -4,6 +4,7 @@ using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {

@@ -1,12 +1,12 @@
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using Veldevo.SageFramework.Dal.Interface;
     using System;
     using System.Data;
     using System.Data.SqlClient;
     using Veldevo.SageFramework.Dal._100C_V5.Dto;
     using Veldevo.SageFramework.Dal.Common;
-    using Veldevo.SageFramework.Dal.Common.Attribut;
 
 
     /// <summary>

@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal._100C_V5.Dao;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.DataModel.Converter;
-using Sage.ObjetCommercial;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 {

@@ -1,6 +1,4 @@
 using System;
-using Sage.Data;
-using Veldevo.SageFramework.DataModel.Attribute;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Dal._100C_V6.Dto

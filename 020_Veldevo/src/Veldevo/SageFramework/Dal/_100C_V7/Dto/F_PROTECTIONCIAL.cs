@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.CustomAttributes;
-using Veldevo.SageFramework.DataModel.Type;
 
 namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 {

@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using Veldevo.SageFramework.Dal._100C_V7.Dto;
     using Veldevo.SageFramework.Dal.Common;
     using Veldevo.SageFramework.Dal.Interface;

@@ -1,5 +1,4 @@
 using System;
-using Veldevo.SageFramework.Config;
 using Veldevo.SageFramework.Dal;
 using Veldevo.SageFramework.Dal.Common;
 

@@ -1,5 +1,4 @@
 using System;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Dal._100C_V9.Dto {

@@ -1,6 +1,4 @@
 using Veldevo.SageFramework.Dal._100C_V9.Dto;
-using Veldevo.SageFramework.Dal.Command;
-using Veldevo.SageFramework.Dal.Command.Enum;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll.I7_70.Core;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common;
 

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.I7_70.Dmi.Contract.JournalEcritureManager;
-using SageFramework.Common.OM.Entities;
 using SageFramework.Common.OM;
-using Veldevo.SageFramework.Common.I7_70.Dmi.VersionsOM;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Dtos.Inscriptions.Financier;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
 {

@@ -1,8 +1,4 @@
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Common.Mapper;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Comptabilite.Mapper;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Vente.Mapper;
-using Veldevo.SageFramework.Bll.I7_70.Mapper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Common.Extensions;

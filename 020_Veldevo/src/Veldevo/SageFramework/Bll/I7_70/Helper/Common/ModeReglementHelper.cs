@@ -1,11 +1,6 @@
 using System.Transactions;
-using Veldevo.SageFramework.Bll.I7_70.Core;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObjectRepository;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObject;
-using Veldevo.SageFramework.Bll.I7_70.Extensions;
 using Veldevo.SageFramework.Common;
 using DataModel = Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Extensions;
 using Veldevo.SageFramework.Bll.Common;
 using System;
 

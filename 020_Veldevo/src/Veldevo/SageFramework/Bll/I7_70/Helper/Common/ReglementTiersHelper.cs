@@ -4,6 +4,7 @@ using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
+using Veldevo.SageFramework.Common.Extensions;
 using Dto = Veldevo.SageFramework.Dal.I7_70.Dto;
 
 

@@ -1,8 +1,4 @@
 using System.Transactions;
-using Veldevo.SageFramework.Bll.I7_70.Core;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObjectRepository;
-using Veldevo.SageFramework.Bll.I7_70.BusinessObject;
-using Veldevo.SageFramework.Bll.I7_70.Extensions;
 using Veldevo.SageFramework.Common;
 using DataModel = Veldevo.SageFramework.DataModel;
 using Dal = Veldevo.SageFramework.Dal.I7_70;

@@ -1,16 +1,9 @@
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
 {
     using System.Transactions;
-    using Veldevo.SageFramework.Bll.I7_70.Core;
-    using Veldevo.SageFramework.Bll.I7_70.BusinessObjectRepository;
-    using Veldevo.SageFramework.Bll.I7_70.BusinessObject;
-    using Veldevo.SageFramework.Bll.I7_70.Extensions;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.DataModel;
-    using Veldevo.SageFramework.DataModel.Core;
     using Veldevo.SageFramework.Dal.Common;
-    using Veldevo.SageFramework.Dal.I7_70.Syracuse.WebService;
-    using Veldevo.SageFramework.Dal.I7_70.Dto.Syracuse;
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using Veldevo.SageFramework.Interface.Helpers;

@@ -1,24 +1,18 @@
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Managers.Gecomaes;
-using Sage.Objets.Commun.Requis;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Errors;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.OM;
 using SageFramework2.Common;
-using SageFramework2.Common.Errors;
-using Sage.Objets.Gescom.Consts;
 using SageFramework2.BL.I7_70;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
-using Veldevo.SageFramework.Dal.I7_70.GestEntity;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

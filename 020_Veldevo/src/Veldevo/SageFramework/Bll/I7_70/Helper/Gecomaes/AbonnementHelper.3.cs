@@ -6,18 +6,9 @@ using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.I7_70.Dto;
-using Veldevo.SageFramework.Dal.Common.I7_70.Repository;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Bll.Pref.Common;
-using Veldevo.SageFramework.Bll.I7_70.Pref.Common;
-using Veldevo.SageFramework.Common.I7_70.Pref.Common;
-using Veldevo.SageFramework.WebApiClient;
-using Veldevo.SageFramework.Bll.I7_70.Pref;
-using Veldevo.SageFramework.Dal.I7_70.Dto.Pref;
-using Veldevo.SageFramework.Dal.I7_70.Repository.Pref;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

@@ -5,7 +5,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 	using System.Data.SqlClient;
 	using System.Linq;
 	using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-	using Veldevo.SageFramework.Bll.I7_70.Utils;
 	using Veldevo.SageFramework.Dal.I7_70.Dto;
 	using Veldevo.SageFramework.Dal.I7_70.Repository;
 	using Veldevo.SageFramework.DataModel;

@@ -2,8 +2,6 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Common;
-using Veldevo.SageFramework.DataModel.Enums;
 using System;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes

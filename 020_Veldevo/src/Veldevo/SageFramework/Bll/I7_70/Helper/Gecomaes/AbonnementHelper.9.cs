@@ -2,18 +2,11 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Constants;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Dao;
-using Veldevo.SageFramework.DataModel.Enums;
 using System;
 using System.Linq;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Exceptions;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Enums;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Bll.I7_70.Impl.Common;
-using static Veldevo.SageFramework.Bll.I7_70.Impl.Common.LogHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

@@ -1,6 +1,7 @@
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using System;
 using System.Linq;
+using Veldevo.SageFramework.Common.Extensions;
 
 using CommonRules = Veldevo.SageFramework.Bll.Common.Rules;
 using CommonText = Veldevo.SageFramework.Bll.Common.TextHelper;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Module;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.Common.Extensions;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Data;

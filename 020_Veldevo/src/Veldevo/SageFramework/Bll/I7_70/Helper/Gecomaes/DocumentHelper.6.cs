@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Generic;
 using Veldevo.SageFramework.Bll.I7_70.Manager;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll.I7_70.Helper.Compta;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.DataModel;
 using System;
@@ -9,7 +8,6 @@ using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using System.Data;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Common.Enum;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

@@ -2,19 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using Veldevo.SageFramework.Bll.I7_70.Common;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Dal.I7_70;
-using Veldevo.SageFramework.Dal.I7_70.Bll;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.DataModel.Gecomaes;
 using Veldevo.SageFramework.Dal.Common;
 using System.Data;
-using Veldevo.SageFramework.DataModel.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes

@@ -8,8 +8,6 @@ using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Stock;
-using Veldevo.SageFramework.Interface.Bll.Base;
 using Veldevo.SageFramework.Interface.Helpers;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Bll.Common.Helper;
-using Veldevo.SageFramework.Bll.Exceptions;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
 using Veldevo.SageFramework.Common;

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Veldevo.SageFramework.Bll.Helper;
-using Veldevo.SageFramework.Bll.I7_70.ApiDtoBllAdapter;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.Bll.Common.ConfigurationManager;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.ConfigurationManager;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.I7_70.Context;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Bll.Common.Cfg;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

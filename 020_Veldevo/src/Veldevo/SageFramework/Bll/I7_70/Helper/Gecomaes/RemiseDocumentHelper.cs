@@ -6,7 +6,6 @@ using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.Om.Interface.Gecomaes;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

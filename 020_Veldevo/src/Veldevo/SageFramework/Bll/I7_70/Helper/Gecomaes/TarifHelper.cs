@@ -5,11 +5,9 @@ using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Manager;
 using Veldevo.SageFramework.Bll.I7_70.Manager.Common;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.I7_70;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
-using Veldevo.SageFramework.Manager.Common;
 using DtInternal = Veldevo.SageFramework.Bll.InternalDtos;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes

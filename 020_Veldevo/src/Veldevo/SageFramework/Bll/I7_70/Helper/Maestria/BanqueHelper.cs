@@ -1,9 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Exceptions;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.ExportSchema;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;

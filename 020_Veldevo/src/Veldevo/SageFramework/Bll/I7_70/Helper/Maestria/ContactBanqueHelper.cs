@@ -6,8 +6,6 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using System;
 using System.Linq;
-using Veldevo.SageFramework.DataModel.Option;
-using Veldevo.SageFramework.DataModel.EntityBase;
 using Veldevo.SageFramework.Bll.Common;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria

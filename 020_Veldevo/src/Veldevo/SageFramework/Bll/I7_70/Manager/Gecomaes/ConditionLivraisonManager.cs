@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll.I7_70.Mapper;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.I7_70.Repository;

@@ -4,21 +4,15 @@ using System.Linq;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Exception;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Helper;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
-using Veldevo.SageFramework.Dal.Model;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Data;
-using Veldevo.SageFramework.Common.Aspect.Cache;
-using Veldevo.SageFramework.Common.Helper.Cache;
-using Veldevo.SageFramework.Dto;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 {

@@ -15,6 +15,7 @@ using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.Interface;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

@@ -5,7 +5,6 @@ using System.Text;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Bll.V1_00.CommonManager;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

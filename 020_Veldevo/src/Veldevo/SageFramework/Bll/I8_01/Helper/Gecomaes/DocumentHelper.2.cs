@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I8_01.IManager.Gecomaes;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal.I8_01.Dto;

@@ -5,10 +5,7 @@ using System.Linq;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
-using Veldevo.SageFramework.Dal.I8_01.RepositoryStrategy;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Provider.I8_01.Helper;
-using Veldevo.SageFramework.Provider.Sage.Helper;
 using LibraryOM = SageFramework.Common.OM.LibraryOM;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes

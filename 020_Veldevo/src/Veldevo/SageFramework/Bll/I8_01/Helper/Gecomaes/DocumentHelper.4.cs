@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Bll.Managers;
 using Veldevo.SageFramework.Dal.I8_01;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Common.Extensions;

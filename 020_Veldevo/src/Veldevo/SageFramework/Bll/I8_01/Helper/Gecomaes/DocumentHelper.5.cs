@@ -1,11 +1,7 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Generic.Gecomaes;
-using Veldevo.SageFramework.Bll.I8_01.Common;
 using Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Dal.I8_01.Dao.Factory;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
-using Veldevo.SageFramework.Dal.I8_01.Helper;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.DataModel;
 using System;

@@ -1,6 +1,5 @@
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {
-   using Fmk;
    using Veldevo.SageFramework.Common.Exceptions;
    using Veldevo.SageFramework.Common.Helper;
    using Veldevo.SageFramework.DataModel;

@@ -7,7 +7,6 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I8_01;
-using Veldevo.SageFramework.Dal.I8_01.Criteria;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.Interface;

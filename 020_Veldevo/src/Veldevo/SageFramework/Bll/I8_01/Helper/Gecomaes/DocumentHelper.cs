@@ -7,7 +7,6 @@ using Veldevo.SageFramework.Dal.Common;
 
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
-using Veldevo.SageFramework.Dal.I8_01.Helper.Common;
 
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;

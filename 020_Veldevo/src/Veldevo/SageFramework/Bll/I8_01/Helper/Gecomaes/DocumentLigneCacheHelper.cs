@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.Bll.I7_50.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;

@@ -5,7 +5,6 @@ using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Bll.AbstractClass;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +13,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Maestria;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 {

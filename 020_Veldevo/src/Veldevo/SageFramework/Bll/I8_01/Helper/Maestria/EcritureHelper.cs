@@ -1,8 +1,6 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Exceptions;
 using Veldevo.SageFramework.Bll.I8_01.Manager.Maestria;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Extensions.CollectionExtensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
@@ -16,7 +14,6 @@ using System.Text;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.I7_70.Normalizer;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common.Extensions;
 

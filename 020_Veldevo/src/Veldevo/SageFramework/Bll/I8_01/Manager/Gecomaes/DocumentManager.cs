@@ -12,10 +12,7 @@ using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.DataModel.Checkers;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.DataModel.Validators;
-using Veldevo.SageFramework.DataModel.Validators.Document;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes

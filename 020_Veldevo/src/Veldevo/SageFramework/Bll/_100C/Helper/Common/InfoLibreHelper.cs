@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Helper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Tools;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using System;

@@ -3,7 +3,6 @@
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Common.Type;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.Common;
@@ -20,7 +19,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
-using Veldevo.SageFramework.DataModel._100C;
 
 #endregion
 

@@ -10,8 +10,6 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
-using Veldevo.SageFramework.DataModel.Common.EnumsDm;
-using Veldevo.Framework.DataAccess;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;

@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
-using Veldevo.SageFramework.Bll._100C.Factory.Gecomaes;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Dal._100C.Dao.Gecomaees;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.DataModel;
 

@@ -9,13 +9,8 @@ using Veldevo.SageFramework.DataModel;
 using DM = Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.DataModel.Mapper;
-using Veldevo.SageFramework.Common.Enum;
-using Veldevo.SageFramework.Common.Format.Message.Interface;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Sage.Data;
-using Veldevo.SageFramework.Dal._100C.CriteriaMapper;
 
 // On disable warning sur le nommage des variables car mapping de champs SQL
 #pragma warning disable IDE1006

@@ -4,6 +4,7 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using System;
 using System.Collections.Generic;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using System.Data.SqlClient;
-using Veldevo.SageFramework.Dal.I7_70.Common;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -5,6 +5,7 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

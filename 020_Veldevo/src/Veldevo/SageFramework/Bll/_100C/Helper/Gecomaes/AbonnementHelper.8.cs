@@ -5,10 +5,8 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Dal._100C.Connector;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
-using Veldevo.SageFramework.Manager;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

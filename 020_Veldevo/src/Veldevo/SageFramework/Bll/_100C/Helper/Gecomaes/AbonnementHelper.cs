@@ -5,18 +5,11 @@ using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.DataModel.Gecomaes;
-using Veldevo.SageFramework.DataModel.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sage.Connections;
-using Veldevo.SageFramework.Dal._100C.Context;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Statistiques.Pro;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Common.Message;
-using Veldevo.SageFramework.Dal._70.Repository;
 using System.Data.SqlClient;
 #endregion
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes

@@ -6,7 +6,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
     using Veldevo.SageFramework.Bll._100C.Helper.Common;
     using Veldevo.SageFramework.Common.Comparers;
     using Veldevo.SageFramework.Common.Extensions;
-    using Veldevo.SageFramework.Dal._100C.Dto.ColumnFieldConsts;
     using Veldevo.SageFramework.Dal._100C.Repository;
     using Veldevo.SageFramework.DataModel;
 

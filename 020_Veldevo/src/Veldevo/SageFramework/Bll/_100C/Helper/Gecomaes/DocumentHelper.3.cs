@@ -2,18 +2,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {
     using Newtonsoft.Json;
     using Veldevo.SageFramework.Bll;
-    using Veldevo.SageFramework.Bll.Configuration;
     using Veldevo.SageFramework.Bll._100C.Helper;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.DataModel;
-    using Veldevo.SageFramework.Impl._100C.Manager;
     using System;
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
     using Veldevo.SageFramework.Dal._100C.Dto;
-    using Veldevo.SageFramework.Dal._100C.Manager;
     using Veldevo.SageFramework.Dal._100C.Repository;
 
     internal partial class DocumentHelper : AbstractSageManagerable

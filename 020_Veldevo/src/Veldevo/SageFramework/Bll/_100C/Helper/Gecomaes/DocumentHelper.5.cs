@@ -1,19 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.Bll._100C.Common.Params;
-using Veldevo.SageFramework.Bll._100C.Helper.Cial;
-using Veldevo.SageFramework.Bll._100C.Helper.Compta;
-using Veldevo.SageFramework.Bll._100C.Helper.Gescom;
-using Veldevo.SageFramework.Bll._100C.Helper.Infra;
 using Veldevo.SageFramework.Bll._100C.Manager;
-using Veldevo.SageFramework.Bll._100C.Objects;
-using Veldevo.SageFramework.Bll.Common.Exceptions;
-using Veldevo.SageFramework.Common.Base;
-using Veldevo.SageFramework.Common.Enums;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Helpers;
-using Veldevo.SageFramework.Common.Objects;
-using Veldevo.SageFramework.Dal._100C.Dao.Interface;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.DataModel;
 

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Dal._100C.DbAccess;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
-using Veldevo.SageFramework.Dal._100C.RepositoryExtension;
 using Veldevo.SageFramework.Bll.Common;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Logging;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.DataModel;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll._100C.Helper.Maestria.Generals;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.Interface;

@@ -1,6 +1,5 @@
 #region Using
 
-using Veldevo.SageFramework.Bll._100C.InternalDtos;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;

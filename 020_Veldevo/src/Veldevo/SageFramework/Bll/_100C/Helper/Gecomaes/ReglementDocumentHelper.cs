@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.ArgumentValidation;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Extensions;
 using Veldevo.SageFramework.Dal.Interface;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll._100C.Helper.Gecomaes;
-using Veldevo.SageFramework.Bll._100C.Manager.Gecomaes.Shared;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;

@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Bll._100C.Helper.Maestria;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Exceptions;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll._100C_V10.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;
@@ -7,13 +6,13 @@ using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V8;
-using Veldevo.SageFramework.Dal._70_V5.Dto;
 using Veldevo.SageFramework.DataModel;
 using SageFramework2.BL.I7_70;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

@@ -6,17 +6,12 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Messaging.Messages.Ssdi;
-using Veldevo.SageFramework.Common.Translation;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Base;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
-using Veldevo.SageFramework.Dal.SageDb;
-using Veldevo.SageFramework.DataModel.Extensions;
 using Veldevo.SageFramework.Interface.Helpers;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes

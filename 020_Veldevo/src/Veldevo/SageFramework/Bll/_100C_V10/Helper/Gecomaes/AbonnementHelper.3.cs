@@ -1,7 +1,4 @@
-using Veldevo.SageFramework.Bll.Common.Converters;
-using Veldevo.SageFramework.Bll.Common.Exceptions;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Bll.Common.Utils;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
@@ -9,7 +6,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
-using Sage.Sage100c;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

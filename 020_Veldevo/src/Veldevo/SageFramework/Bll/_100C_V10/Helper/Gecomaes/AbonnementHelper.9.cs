@@ -1,10 +1,8 @@
-using Veldevo.SageFramework.Bll._100C_V10.ObjectManager;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Exceptions;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using System;

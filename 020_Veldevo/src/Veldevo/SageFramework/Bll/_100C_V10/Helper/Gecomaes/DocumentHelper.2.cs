@@ -6,8 +6,6 @@ using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.Common.Exceptions;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Dal._100C.Dto.DocumentAchatPrime;
-using Veldevo.SageFramework.Dal._100C.Dto.DocumentVentePrime;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.DataModel;

@@ -1,6 +1,5 @@
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {
-    using Veldevo.SageFramework.Bll._100C_V10.Abstract;
     using Veldevo.SageFramework.Bll.Common;
     using Veldevo.SageFramework.Common.Extensions;
     using Veldevo.SageFramework.Dal._100C_V10.Dto;

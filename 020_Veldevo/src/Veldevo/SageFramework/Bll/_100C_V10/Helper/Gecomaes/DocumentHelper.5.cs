@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.Constants;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Constants.LogProcessus;
 using Veldevo.SageFramework.Bll.Common;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes

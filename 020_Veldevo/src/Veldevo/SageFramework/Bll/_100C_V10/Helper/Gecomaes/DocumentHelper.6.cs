@@ -1,15 +1,10 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Common.Business;
-using Veldevo.SageFramework.Common.DAL.Dto;
-using Veldevo.SageFramework.Common.DAL.Repository;
-using Veldevo.SageFramework.Common.DataModel;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
-using Veldevo.SageFramework.Dal._100C_V8.DataModel;
 using Veldevo.SageFramework.Dal._100C_V8.Dto;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;
 using Veldevo.SageFramework.DataModel;

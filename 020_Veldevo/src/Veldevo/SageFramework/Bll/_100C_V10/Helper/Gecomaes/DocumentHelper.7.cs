@@ -1,35 +1,16 @@
 using Newtonsoft.Json;
-using Veldevo.SageFramework.Bll._100C_V10.Construct;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V8.Dto;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;
 using Veldevo.SageFramework.Dal._100C_V9.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Common;
-using Veldevo.SageFramework.DataModel.Constructs.CommonConstruct.Journal;
-using Veldevo.SageFramework.DataModel.Constructs.ComptabiliteConstruct;
-using Veldevo.SageFramework.DataModel.Event;
-using Veldevo.SageFramework.DataModel.Extensions;
-using Veldevo.SageFramework.DataModel.GestionCommercialeConstruct.Builder;
-using Veldevo.SageFramework.DataModel.Log;
-using Veldevo.SageFramework.DataModel.StockConstruct;
-using Veldevo.SageFramework.DataModel.StockConstruct.Extensions;
-using Veldevo.SageFramework.DataModel.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Veldevo.SageFramework.DataModel.GestionCommercialeConstruct.GestionDocumentConstruct;
-using Veldevo.SageFramework.DataModel.ParametrageGeneralConstruct;
-using Veldevo.SageFramework.DataModel.ParametrageGeneralConstruct.ParametrageComptaConstruct;
-using Veldevo.SageFramework.DataModel.ParametrageGeneralConstruct.ParametrageComptaConstruct.MoyenReglementConstruct;
-using Veldevo.SageFramework.DataModel.ParametrageGeneralConstruct.ParametrageGecomaesConstruct;
-using Veldevo.SageFramework.DataModel.ParametrageGeneralConstruct.ParametrageGecomaesConstruct.CollaborateurConstruct;
-using Veldevo.SageFramework.DataModel.ReglementTiersConstruct;
 using Exception = System.Exception;
 using System.Data.SqlClient;
 
-using Veldevo.SageFramework.DataModel.GestionCommercialeConstruct.GestionDocumentConstruct.LigneDocumentConstruct;
 
 
 

@@ -1,11 +1,8 @@
-using Veldevo.SageFramework.Bll._100C_V10.Converter;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Common.Type;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
-using Veldevo.SageFramework.Dal.Common.Dto;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,11 +1,7 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.Exceptions;
-using Veldevo.SageFramework.Bll.Only.Exceptions;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Bll.Only.Helpers.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;

@@ -3,8 +3,6 @@ using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModelMapper;
-using Veldevo.SageFramework.Helper;
 using Veldevo.SageFramework.Interface.Helpers;
 using SageFramework.Common.OM;
 using SageFramework2.BL.I7_70;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll.Code;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
@@ -8,8 +7,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Interface.Managers;
-using Veldevo.SageFramework.Interface.Util;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

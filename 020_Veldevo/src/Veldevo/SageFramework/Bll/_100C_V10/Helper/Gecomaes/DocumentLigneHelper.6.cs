@@ -3,22 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using LibrairieGeCoMaeSPC;
-using Veldevo.SageFramework.Bll._100C_V10.Helper.Common;
-using Veldevo.SageFramework.Bll.Helper.LogProvider;
 using Veldevo.SageFramework.Bll.I7_70.Helper;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Bll.Interface;
-using Veldevo.SageFramework.Bll.Interface.ManagerInterface;
-using Veldevo.SageFramework.Bll.Tools;
-using Veldevo.SageFramework.Bll.Tools.StringUtils;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V10;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interface.Tools;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

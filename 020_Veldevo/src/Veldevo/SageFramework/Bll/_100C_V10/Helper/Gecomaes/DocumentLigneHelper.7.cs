@@ -2,7 +2,6 @@ using SageFramework2.BL.I7_70;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.Bll._100C_V10.Dal;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;

@@ -18,7 +18,6 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interface.Managerables;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

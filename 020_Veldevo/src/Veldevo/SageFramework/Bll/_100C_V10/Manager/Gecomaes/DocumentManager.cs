@@ -9,7 +9,6 @@ using RepoDTO = Veldevo.SageFramework.Dal._100C_V10.Repository;
 using RepoDTO_SAGE_7_70_COMPTA = Veldevo.SageFramework.Dal._100C_V8.Repository;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Converter;
 using Veldevo.SageFramework.Common.Helper;
 using DataModel = Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;

@@ -9,6 +9,7 @@ using Veldevo.SageFramework.Dal;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.Interface.Bll.Gecomaes;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Bll._100C_V2.Manager;
 using Veldevo.SageFramework.Bll._100C_V2.Manager.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
-using Veldevo.SageFramework.Dal._100C_V2.Dto.Derived;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;

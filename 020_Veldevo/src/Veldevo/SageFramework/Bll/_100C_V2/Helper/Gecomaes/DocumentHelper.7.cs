@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

@@ -1,11 +1,9 @@
 using LibraryOM100CV12;
 using Newtonsoft.Json;
-using Veldevo.SageFramework.Business.Gecomaes;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.Interface.Bll.Gecomaes;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

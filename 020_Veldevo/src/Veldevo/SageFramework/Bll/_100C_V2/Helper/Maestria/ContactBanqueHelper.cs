@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Maestria
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using System;
     using System.Linq;
     using Veldevo.SageFramework.Bll.Common;

@@ -10,7 +10,6 @@ using Veldevo.SageFramework.Dal._100C_V3.Repository;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Common.Sage;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Dal.Common;
 using Client = Veldevo.SageFramework.DataModel.Client;

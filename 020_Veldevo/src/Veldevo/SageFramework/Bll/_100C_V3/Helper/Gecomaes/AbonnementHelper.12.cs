@@ -1,16 +1,7 @@
-using Veldevo.SageFramework.Bll._100C_V3.Cache;
-using Veldevo.SageFramework.Bll._100C_V3.Sql;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.AyantDroit;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Log;
-using Veldevo.SageFramework.Common.Sql;
 using Veldevo.SageFramework.Dal._100C.Dto;
-using Veldevo.SageFramework.Dal._100C.Sql;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Cache;
-using Veldevo.SageFramework.DataModel.Helper;
-using Veldevo.SageFramework.DataModel.Paginator;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -3,12 +3,10 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.StoredProcedure;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using Veldevo.SageFramework.Bll._100C_V3.Helper.StoredProcedure;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

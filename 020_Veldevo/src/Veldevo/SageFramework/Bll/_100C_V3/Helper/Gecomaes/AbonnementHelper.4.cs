@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.Bll._100C_V3.Adaptator;
 using Veldevo.SageFramework.DataModel;
 using Sage100Adaptator = Veldevo.SageFramework.Bll._100C_V3.Adaptator;
-using Veldevo.SageFramework.Bll._100C_V3.Mapper;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Common.Configuration;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using F_ABONNEMENT = Veldevo.SageFramework.Dal._100C.Dto.F_ABONNEMENT;

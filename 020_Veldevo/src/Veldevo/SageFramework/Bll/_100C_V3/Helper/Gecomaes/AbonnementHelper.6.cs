@@ -4,9 +4,6 @@ using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
 using System;
-using Veldevo.SageFramework.Bll.Attributes;
-using Veldevo.SageFramework.Dal._100C.Interop;
-using Veldevo.SageFramework.DataModel.Exceptions;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -5,12 +5,9 @@ using System.Linq.Expressions;
 using Veldevo.SageFramework.Bll._100C.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Statistiques;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
-using Veldevo.SageFramework.Dal._100C.Repository.DM;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Statistiques;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -1,22 +1,9 @@
-using Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.External;
 using Veldevo.SageFramework.Dal._100C.Dto;
-using Veldevo.SageFramework.Dal.I7_70.Interface;
-using Veldevo.SageFramework.OM.v7;
-using Veldevo.SageFramework.OM.v7.Core;
-using Veldevo.SageFramework.OM.v7.Cpta;
-using Veldevo.SageFramework.OM.v7.Factory;
-using Veldevo.SageFramework.OM.v7.Gecomaes;
-using Veldevo.SageFramework.OM.v7.Graph;
-using Veldevo.SageFramework.OM.v7.Gran;
-using Veldevo.SageFramework.OM.v7.Grc;
-using Veldevo.SageFramework.OM.v7.LinqToSage;
-using Sage.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,7 +11,6 @@ using System.Linq;
 using Timer = System.Timers.Timer;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Dal._100C.Helpers;
 
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes

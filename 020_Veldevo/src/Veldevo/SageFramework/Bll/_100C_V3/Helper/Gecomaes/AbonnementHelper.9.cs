@@ -3,10 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C.Dto;
-using Veldevo.SageFramework.Dal._100C.Predicate;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.Sage.DBConnect;
 
 using SageFramework = Veldevo.SageFramework.Bll._100C_V3;
 

@@ -9,7 +9,6 @@ using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.DataModel.Exceptions;
 
 using DM = Veldevo.SageFramework.DataModel;
 using ComparisonOperator = Veldevo.SageFramework.DataModel.ComparisonOperator;

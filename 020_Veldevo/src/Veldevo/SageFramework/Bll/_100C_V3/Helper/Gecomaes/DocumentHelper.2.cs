@@ -1,13 +1,10 @@
 using Veldevo.SageFramework.Bll._100C.Helper;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V3.Helper.Common;
-using Veldevo.SageFramework.Bll.Helper;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.Common.Exceptions;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal;
-using Veldevo.SageFramework.Dal._100C.LibInfoLibre;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.DataModel;
 using System;

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Data;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;

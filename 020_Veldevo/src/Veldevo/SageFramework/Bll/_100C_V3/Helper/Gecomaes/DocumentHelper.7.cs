@@ -8,7 +8,6 @@ using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
-using Veldevo.SageFramework.Dal._100C_V2.Repository.Interface;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

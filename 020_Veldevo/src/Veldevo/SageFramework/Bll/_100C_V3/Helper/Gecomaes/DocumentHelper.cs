@@ -4,7 +4,6 @@ using System.Linq;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
-using Veldevo.SageFramework.Dal._100C.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;

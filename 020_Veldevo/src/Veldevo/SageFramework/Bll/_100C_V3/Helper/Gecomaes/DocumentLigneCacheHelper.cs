@@ -4,7 +4,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Bll.Interface;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Documents;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

@@ -8,8 +8,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
     using Bll;
     using Bll.Common.Helper;
     using Common;
-    using Common.Sage.Helpers;
-    using ConstantValues;
     using Dal._100C_V3.Dto;
     using Dal._100C_V3.Repository;
     using Dal.Common;

@@ -9,7 +9,6 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Bll.Interface.Common;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
@@ -21,6 +20,7 @@ using Veldevo.SageFramework.Dal._100C_V3.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Checkers;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using System;

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria;
 using Veldevo.SageFramework.Bll.I7_70.Helper;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Factories;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
 using Veldevo.SageFramework.DataModel;

@@ -1,5 +1,3 @@
-using Veldevo.SageFramework.Bll._100C_V5.Helper.Gescom;
-using Veldevo.SageFramework.Bll._100C_V5.Helper.Compta;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using LibraryOM;
-using LibraryOM.API;
 using TorveVia;
-using Veldevo.SageFramework.Common.Cache;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Validators;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
@@ -16,8 +12,6 @@ using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Common.Enums;
-using Sage.Data;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
 {

@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Exception;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V5;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;

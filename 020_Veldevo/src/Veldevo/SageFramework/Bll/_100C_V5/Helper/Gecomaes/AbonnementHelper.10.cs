@@ -10,6 +10,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.OM;
+using Veldevo.SageFramework.Common.Extensions;
 using Arrondis = Veldevo.SageFramework.Common.Arrondis;
 using ConditionnementHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.ConditionnementHelper;
 using DeviseHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.DeviseHelper;

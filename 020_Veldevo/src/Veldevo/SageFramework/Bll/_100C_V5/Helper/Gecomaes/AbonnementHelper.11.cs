@@ -7,14 +7,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     using Common.Dtos;
     using Common.Extensions;
     using Common.Helper;
-    using Common.Manager.Implements;
     using DataModel;
     using Dal._100C_V5.Dto;
     using Dal._100C_V5.Repository;
-    using Dal._100C_V5.Repository.Repositories100CV5;
-    using Dal._100C_V5.Repository.RepositoryInterfaces100CV5;
-    using Dal._100C_V5.Repository.RepositoryInterfaces100CV5.GEC;
-    using Dal.Common.Interface;
     using Interface.Helpers;
 
     internal partial class AbonnementHelper : AbstractSageManagerable

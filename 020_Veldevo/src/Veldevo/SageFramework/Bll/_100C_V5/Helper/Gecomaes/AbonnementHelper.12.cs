@@ -1,4 +1,3 @@
-using LibrairieStandard;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;
@@ -6,11 +5,7 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Extension;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
-using Veldevo.SageFramework.Dal._100C_V5.Repository.Interface;
-using Veldevo.SageFramework.Helper.SageParameterTelecharge;
-using Veldevo.SageFramework.Interface.Dal;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll._100C_V5.Business;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.DataModel;
 using System;

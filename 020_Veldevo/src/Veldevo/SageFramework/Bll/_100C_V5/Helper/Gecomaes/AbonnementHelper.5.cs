@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.ExtensionMethods;
-using Veldevo.SageFramework.Bll.Common.Helpers;
-using Veldevo.SageFramework.Bll.Helpers.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Model.Geco;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

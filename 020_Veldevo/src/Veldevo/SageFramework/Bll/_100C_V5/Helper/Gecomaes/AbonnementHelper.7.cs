@@ -1,9 +1,6 @@
-using Veldevo.SageFramework.Bll._100C.Exception;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Helper.Gecomaes;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Extension.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using System;

@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DocumentLigneStaticFunctionHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Sage.DocumentLigneStaticFunctionHelper;
-using static Veldevo.SageFramework.Dal._100C_V5.Helper.Sage.DocumentLigneStaticFunctionHelper;
-using Veldevo.SageFramework.Dal._100C_V5.Helper.Sage;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

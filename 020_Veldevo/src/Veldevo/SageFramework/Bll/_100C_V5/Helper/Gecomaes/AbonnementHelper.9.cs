@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Read;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Linq;

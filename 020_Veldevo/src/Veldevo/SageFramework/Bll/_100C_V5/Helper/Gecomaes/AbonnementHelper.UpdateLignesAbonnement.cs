@@ -3,20 +3,14 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V5.BaseClass;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V5.Helpers.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.Factory;
-using Veldevo.SageFramework.Common._100C.Extensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using SageFramework.Common.OM._100C_V5.BaseClasses;
-using SageFramework.Common.OM._100C_V5.Interfaces;
-using Sage.Data;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

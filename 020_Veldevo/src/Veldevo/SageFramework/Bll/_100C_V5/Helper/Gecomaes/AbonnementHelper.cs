@@ -8,20 +8,13 @@ using Veldevo.SageFramework.Dal;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal.Gecomaes.Repository;
-using Veldevo.SageFramework.Dal.Gecomaes.Dto;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.DataModel.FormulaParsing;
-using Veldevo.SageFramework.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I5_50.Helper.Gecomaes;
-using Veldevo.SageFramework.Bll.Exceptions;
 using I100E_20_Compta = Veldevo.SageFramework.Bll.I7_70.Helper.Common.I100E_20_Compta;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Bll._100C_V5.Helper.Common.UdfUdl;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Extensions;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

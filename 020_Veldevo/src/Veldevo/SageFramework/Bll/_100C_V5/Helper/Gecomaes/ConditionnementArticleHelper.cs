@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.BusinessService.Extensions;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
@@ -8,7 +7,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.Extensions;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

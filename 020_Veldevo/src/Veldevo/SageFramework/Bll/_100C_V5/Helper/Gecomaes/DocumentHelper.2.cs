@@ -13,9 +13,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 
     using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-    using Veldevo.SageFramework.Common.OM.Entity;
-    using Veldevo.SageFramework.Common.OM.Helper;
-    using Veldevo.SageFramework.Dal._100C_V5.Utils.Helper;
     using Document = DataModel.Document;
 
     internal partial class DocumentHelper : AbstractSageManagerable

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.Converter;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using System;

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 
-using Veldevo.SageFramework.Common.Helper.Extension;
-using Veldevo.SageFramework.DataModel.Helper.Comparer;
 
 using DataModel = Veldevo.SageFramework.DataModel;
 using Common = Veldevo.SageFramework.Common;

@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll.Common.CustomException;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;

@@ -1,5 +1,4 @@
 using Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes;
-using Veldevo.SageFramework.Bll.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.Interface;
@@ -8,7 +7,6 @@ using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interface.Managers;
 using System;
 using System.Collections.Generic;
 using System.Data;

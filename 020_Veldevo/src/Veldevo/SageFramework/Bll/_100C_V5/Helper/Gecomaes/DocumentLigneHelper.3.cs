@@ -1,6 +1,4 @@
-using Veldevo.SageFramework.Bll.GecomaesBll;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Common.BusinessProperties;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;

@@ -6,7 +6,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Manager;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes

@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
-using Veldevo.SageFramework.DataModel.Extensions;
 using Veldevo.SageFramework.Interface.Helpers;
 using I7_70 = Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 

@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
-using Veldevo.SageFramework.Dal.Common.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

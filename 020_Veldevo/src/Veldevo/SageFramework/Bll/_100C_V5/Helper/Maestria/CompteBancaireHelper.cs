@@ -1,4 +1,3 @@
-using Veldevo.SageFramework.Bll._100C_V5.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Maestria;

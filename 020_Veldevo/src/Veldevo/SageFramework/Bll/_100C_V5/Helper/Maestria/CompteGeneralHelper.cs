@@ -11,6 +11,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
+using Veldevo.SageFramework.Common.Extensions;
 using F_COMPTEG = Veldevo.SageFramework.Dal._100C_V5.Dto.F_COMPTEG;
 using F_COMPTEGRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_COMPTEGRepository;
 

@@ -1,6 +1,4 @@
-using GlobalFactory;
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.Sql;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;

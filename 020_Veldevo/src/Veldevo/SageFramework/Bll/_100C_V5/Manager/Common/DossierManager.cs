@@ -1,6 +1,5 @@
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;

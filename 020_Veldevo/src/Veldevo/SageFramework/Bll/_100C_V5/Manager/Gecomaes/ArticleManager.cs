@@ -12,7 +12,6 @@ using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Graph;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.Interface;

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.Secteur_Specific.Code_Client;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Common;
 using Veldevo.SageFramework.DataModel.Enum;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes

@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Dal._100C_V5.Common;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 
-using Veldevo.GEA.Framework.Librairies.SageV5_3.Helper;
-using Veldevo.GEA.Framework.Librairies.SageV5_3.Helper.Model;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;

@@ -9,7 +9,6 @@ using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.DatabaseFactory;
 using Veldevo.SageFramework.Dal.Interface;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Veldevo.GEA.Framework.Librairies.SageV5_3.Helper;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Dal.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 

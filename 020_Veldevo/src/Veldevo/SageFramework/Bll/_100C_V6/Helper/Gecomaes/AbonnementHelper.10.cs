@@ -1,13 +1,9 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.InternalDws.Group.Facade;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Bll.InternalDtos.Interface;
-using Veldevo.SageFramework.Bll.WsInterface;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Log;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;

@@ -3,17 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Compta;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.GescomHelpers;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Helpers;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Fwk.Sql;
-using Veldevo.SageFramework.Fwk.Sql.Query;
+using Veldevo.SageFramework.Common.Extensions;
 using _100CV6Dal = Veldevo.SageFramework.Dal._100C_V6;
 using _100CV5Dal = Veldevo.SageFramework.Dal._100C_V5;
 

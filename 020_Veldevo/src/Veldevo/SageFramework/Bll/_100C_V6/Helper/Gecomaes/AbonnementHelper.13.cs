@@ -6,7 +6,6 @@
   using Veldevo.SageFramework.Dal._100C_V3.Repository;
   using Veldevo.SageFramework.Dal._100C_V5.Dto;
   using Veldevo.SageFramework.Dal._100C_V5.Repository;
-  using Veldevo.SageFramework.Dal._100C_V5.View;
   using Veldevo.SageFramework.Dal._100C_V6.Dto;
   using Veldevo.SageFramework.Dal._100C_V6.Repository;
   using Veldevo.SageFramework.DataModel;

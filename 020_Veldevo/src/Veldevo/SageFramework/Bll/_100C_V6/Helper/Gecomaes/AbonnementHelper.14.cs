@@ -4,16 +4,12 @@ using System.Collections.Generic;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Enum;
-using Veldevo.SageFramework.Common.Error;
-using Veldevo.SageFramework.Common.Extentions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interop._100C_V6;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -5,7 +5,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.EventArg.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.Bll._100C_V6.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
+using Veldevo.SageFramework.Common.Extensions;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -1,15 +1,10 @@
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Erp;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal._100C_V5.Mapper;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
-using Sage.CIAL.GestionCommercialeServices.Parametres;
-using Sage.CIAL.GestionCommercialeServices.Saisie.V100;
-using Sage.CIAL.GestionCommercialeServices.ToolsServices.V100;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,6 @@ using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Helper.SagePointDeVente;
-using Veldevo.SageFramework.Common.Extensions.DateTimeExtension;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;

@@ -1,27 +1,16 @@
 using BLL = Veldevo.SageFramework.DataModel;
 using DAL = Veldevo.SageFramework.Dal._100C_V6;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Bll.Common.Manager;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Mapping.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Mapping.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Mapping.Dto.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Mapping.DataModel.Common;
 using Veldevo.SageFramework.Common.Exceptions;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Comparers;
-using Veldevo.SageFramework.Common.Constants;
-using Veldevo.SageFramework.Common.Proxy.Client;
-using Veldevo.SageFramework.Common.Utilities;
-using Veldevo.SageFramework.Dal._100C_V6.Constants;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using BLL_DOCUMENTS =  Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.Enum;
-using Veldevo.SageFramework.Common.Proxy.Exceptions;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes

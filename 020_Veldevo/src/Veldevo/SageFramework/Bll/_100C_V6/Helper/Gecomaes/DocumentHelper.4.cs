@@ -4,14 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Bll._100C_V6.Mapper;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Dal._100C_V6;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes.Allocation;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes.ColonneLibre;
-using Veldevo.SageFramework.Dal._100C_V6.Repository.Gecomaes;
 using Veldevo.SageFramework.Bll._100C_V6.Helper;
 
 #endregion

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 
-using Veldevo.SageFramework.Common.Logging;
 
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Common.SumUp;
-using Veldevo.SageFramework.DataModel.Full_IPTC;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

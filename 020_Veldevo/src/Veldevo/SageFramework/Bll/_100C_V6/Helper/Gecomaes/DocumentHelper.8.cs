@@ -7,28 +7,17 @@ using System.Linq.Expressions;
 using System.Transactions;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Common.SageData;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.Interface;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
-using Veldevo.SageFramework.Bll.Interface.Helper.Gecomaes.Document;
-using Veldevo.SageFramework.Common.Exception;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Helper.Collection;
-using Veldevo.SageFramework.Common.Helper.String;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Interface.Repository;
-using Veldevo.SageFramework.Dal._100C_V6.Builder;
-using Veldevo.SageFramework.Dal._100C_V6.Builder.Interface;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.DataModel.Dto.API.Gecomaes.Document.Create;
-using Veldevo.SageFramework.DataModel.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interface.Managers;
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {
     internal partial class DocumentHelper : AbstractSageManagerable

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.ApplicationContext;
-using Veldevo.SageFramework.Bll._100C_V2.Abstract;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll._100C.Helper;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
@@ -15,10 +13,7 @@ using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.Dal;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Interface.Common;
-using Veldevo.SageFramework.Interface.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.OM;
 using Veldevo.SageFramework.Bll.I7_70.Helper;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 

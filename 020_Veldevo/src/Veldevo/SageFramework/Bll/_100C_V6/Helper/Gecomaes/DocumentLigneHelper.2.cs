@@ -1,7 +1,6 @@
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;

@@ -1,7 +1,4 @@
-using Veldevo.SageFramework.Bll._100C_V6.Checker.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Common.Extentions;
-using Veldevo.SageFramework.Common.Helpers;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;

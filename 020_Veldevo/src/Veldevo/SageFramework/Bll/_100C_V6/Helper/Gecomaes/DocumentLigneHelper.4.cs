@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V6;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;

@@ -7,7 +7,6 @@ using System.Text;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
-using Veldevo.SageFramework.Codes;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;

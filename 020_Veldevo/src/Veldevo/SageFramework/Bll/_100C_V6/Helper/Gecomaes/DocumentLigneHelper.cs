@@ -1,14 +1,9 @@
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Helper.Common.obj1;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using Veldevo.SageFramework.Bll.I7_70.Manager.Interface.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Dtos;
-using Veldevo.SageFramework.Dtos.Gecomaes;
-using Veldevo.SageFramework.Global;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Linq;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Maestria;
-using Veldevo.SageFramework.Bll.Maestria.Manager;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;

@@ -1,11 +1,7 @@
 namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
     using System;
     using System.Collections.Generic;
-    using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
-    using Veldevo.SageFramework.Bll._100C_V6.Helper.Evterio;
-    using Veldevo.SageFramework.Bll.I7_70.Helper.Evterio;
     using Veldevo.SageFramework.Common;
-    using Veldevo.SageFramework.Common.Settings;
     using Veldevo.SageFramework.DataModel;
     using Veldevo.SageFramework.DataModel.Enum;
 

@@ -3,8 +3,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
     using System.Collections.Generic;
     using System.Linq;
     using System.Data.SqlClient;
-    using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
-    using Veldevo.SageFramework.Bll._100C_V6.Helper.Evterio;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.Dal._100C_V6.Dto;
     using Veldevo.SageFramework.Dal._100C_V6.Repository;

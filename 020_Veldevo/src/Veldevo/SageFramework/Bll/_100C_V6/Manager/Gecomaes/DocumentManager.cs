@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Gest;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Common;

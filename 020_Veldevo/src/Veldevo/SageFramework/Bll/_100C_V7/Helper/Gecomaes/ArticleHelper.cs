@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V7.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;

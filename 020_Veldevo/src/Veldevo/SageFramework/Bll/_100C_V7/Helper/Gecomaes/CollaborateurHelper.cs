@@ -1,10 +1,8 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.Mapping;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V7.Dto;
 using Veldevo.SageFramework.Dal.Common;
-using Veldevo.SageFramework.Dal.Common.DatabaseContext;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;

@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Veldevo.SageFramework.Bll._100C_V5.Helpers;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V5.Helper.Newgen;
-using Veldevo.SageFramework.Bll._100C_V5.Extensions;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
-using Veldevo.SageFramework.Dal._100C_V6.Services;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
-using static Veldevo.SageFramework.Bll._100C_V5.Helper.Common.DashBoardHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

@@ -1,10 +1,7 @@
-using Veldevo.SageFramework.Bll._100C_V7.Tools;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
-using Veldevo.SageFramework.DataCommon;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
-using Sage100c.Externalizable;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,17 +1,13 @@
-using Veldevo.SageFramework.Bll._100C_V6.GecomService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veldevo.SageFramework.Bll.Extensions;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Bll.Enums;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Bll.Helper.Maestria;
 using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
 using System.Data.SqlClient;
 

@@ -1,11 +1,7 @@
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes;
-using Veldevo.SageFramework.Bll.Common.ExtentionsMethods;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Bll.Common.Message;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
-using Veldevo.SageFramework.Common.Cache;
-using Veldevo.SageFramework.Common.Entity;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.Dal.Interface;

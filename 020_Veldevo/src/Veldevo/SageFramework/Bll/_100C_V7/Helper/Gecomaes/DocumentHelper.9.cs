@@ -5,16 +5,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Common;
 
-using Veldevo.SageFramework.Bll._100C_V4.Helper;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V6.Helper.Action;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using Veldevo.SageFramework.Dal._100C_V6.Helper.Attachments;
 
 #endregion
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Veldevo.SageFramework.Bll._100C.Helper.Dtos;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll.Common.Exception;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
@@ -14,7 +12,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Interface.Helpers;
 using SageFramework.Common.Interfaces;
-using Veldevo.SageFramework.Common.Entities;
 using Veldevo.SageFramework.Bll.Common.Helper;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 

@@ -4,7 +4,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
     using System.Collections.Generic;
     using System.Linq;
     using Veldevo.SageFramework.Bll._100C.Helper.Common;
-    using Veldevo.SageFramework.Bll._100C.Helper.SageObject;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.DataModel;
     using Veldevo.SageFramework.Dal._100C_V5.Dto;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
-using Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.Interface;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.DataModel;

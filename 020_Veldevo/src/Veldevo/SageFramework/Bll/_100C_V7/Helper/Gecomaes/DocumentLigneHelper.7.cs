@@ -1,15 +1,10 @@
 using Newtonsoft.Json;
 using SageFramework2.BL.I7_70;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Algorithmics;
 using Veldevo.SageFramework.Common.Dtos;
-using Veldevo.SageFramework.Common.Dtos.Request;
 using Veldevo.SageFramework.Common.Exceptions;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Helper;
-using Veldevo.SageFramework.Common.Helper.ValidationHelpers;
-using Veldevo.SageFramework.Common.Regex;
-using Veldevo.SageFramework.Common.RegularExpressions;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
@@ -18,23 +13,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-using Veldevo.SageFramework.Bll.I7_70.Helper.ValidationHelpers;
-using Veldevo.SageFramework.Common.MappingHelper;
-using Veldevo.SageFramework.Bll._100C_V5.Helpers.Gecomaes.GecomaesHelpers;
-using Veldevo.SageFramework.Bll.Common.SageExceptionV2;
-using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.GecomaesHelpers;
 using SageFramework.Common.OM;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.OM.I7_70.Helpers;
-using Veldevo.SageFramework.Common.Gecomaes;
-using Veldevo.SageFramework.Bll._100C_V7.Helpers.Gecomaes.GecomaesHelpers;
 using Veldevo.SageFramework.Dal._100C_V7.Dto;
-using Veldevo.SageFramework.Dal._100C_V7.Dao;
-using Veldevo.SageFramework.Dal._100C_V7.Mapping;
-using Veldevo.SageFramework.Common.Constants;
-using Veldevo.SageFramework.OM.I7_70.Dtos.Request;
-using Veldevo.SageFramework.Common.Constants.Comptability;
-using Veldevo.SageFramework.Common.Constants.Common;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

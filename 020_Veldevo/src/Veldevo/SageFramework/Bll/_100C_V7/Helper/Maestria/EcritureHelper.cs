@@ -16,9 +16,6 @@ using Veldevo.SageFramework.Dal.Interface;
 using System.Data;
 using System.Text;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Dal.Common.Cache;
-using Veldevo.SageFramework.Bll._100C_V7.Factory;
-using Veldevo.SageFramework.Interface.Maestria.Manager;
 using Veldevo.SageFramework.Dal;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria

@@ -11,7 +11,6 @@ using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal._100C_V7;
 using Veldevo.SageFramework.Dal._100C_V7.Dto;
 using Veldevo.SageFramework.Dal._100C_V7.Repository;
-using Veldevo.SageFramework.Dal._100C_V7.Repository.Helper;
 using Veldevo.SageFramework.Dal.Common;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria

@@ -4,18 +4,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
     using Veldevo.SageFramework.Bll.Common.InternalDtos;
     using Veldevo.SageFramework.Bll._100C.Helper.Common;
     using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
-    using Veldevo.SageFramework.Bll._100C_V6.Helper.Common;
     using Veldevo.SageFramework.Common;
     using Veldevo.SageFramework.Common.Comparers;
     using Veldevo.SageFramework.Common.Extensions;
-    using Veldevo.SageFramework.Common.Utilities;
     using Veldevo.SageFramework.DataModel;
-    using Veldevo.SageFramework.DataModel.DbCacheSettings;
     using Veldevo.SageFramework.DataModel.Enum;
-    using Veldevo.SageFramework.Dal._100C_V6.Dao;
     using Veldevo.SageFramework.Dal._100C_V6.Dto;
     using Veldevo.SageFramework.Dal._100C_V6.Repository;
-    using Veldevo.SageFramework.Helper._100C.Helper.Common;
     using System;
     using System.Collections.Generic;
     using System.Linq;

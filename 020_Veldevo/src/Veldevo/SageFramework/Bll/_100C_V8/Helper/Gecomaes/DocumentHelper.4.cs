@@ -5,7 +5,6 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.Bll.Common;
-using static Veldevo.SageFramework.Bll._100C_V8.Common.Mapping;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

@@ -1,11 +1,8 @@
 using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Common.Constantes;
-using Veldevo.SageFramework.Bll.Common.Exceptions;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.OM;
-using SageFramework.Common.OM.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

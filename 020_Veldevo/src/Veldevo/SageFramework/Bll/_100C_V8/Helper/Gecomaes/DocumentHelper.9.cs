@@ -1,20 +1,16 @@
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
-using Veldevo.SageFramework.Bll.Helper.Common;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
-using Veldevo.SageFramework.Dal.Interface.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.DataModel;
-using Veldevo.SageFramework.Interface.Accessories;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static Veldevo.SageFramework.Dal.Interface.IGenericRepositoryV1;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

@@ -8,7 +8,6 @@ using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Dal._100C_V8.Dto;
-using Veldevo.SageFramework.Bll._100C_V8.ExtensionMethod;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
-using Veldevo.SageFramework.Bll._100C.Helper.Production;
 using Veldevo.SageFramework.Bll._100C.Manager;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Conversion;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
-using Veldevo.SageFramework.Dal.Repository;
 using Veldevo.SageFramework.Interface.Helpers;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes

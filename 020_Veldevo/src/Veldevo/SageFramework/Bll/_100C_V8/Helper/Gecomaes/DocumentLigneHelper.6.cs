@@ -1,9 +1,6 @@
-using Veldevo.SageFramework.Bll.MappersHelpers;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using Veldevo.SageFramework.Dal.GenericRepository;
-using Veldevo.SageFramework.Dal.StaticFunctionHelpers;
 using Veldevo.SageFramework.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
 using System;

@@ -8,7 +8,6 @@ using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Interface.Helpers;
-using Veldevo.SageFramework.Interface.DataProviders;
 using SageFramework2.BL.I7_70;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes

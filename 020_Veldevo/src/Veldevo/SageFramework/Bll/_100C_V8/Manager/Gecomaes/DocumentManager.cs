@@ -2,7 +2,6 @@ using Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using Veldevo.SageFramework.Checker;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;

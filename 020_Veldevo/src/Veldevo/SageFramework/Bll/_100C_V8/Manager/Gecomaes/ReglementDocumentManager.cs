@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Common.Factories;
 using DataModel = Veldevo.SageFramework.DataModel;
 using Bll = Veldevo.SageFramework.Bll;
 using Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes;

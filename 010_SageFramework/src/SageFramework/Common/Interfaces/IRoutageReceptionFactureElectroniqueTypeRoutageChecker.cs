@@ -1,0 +1,9 @@
+using System;
+using Veldevo.SageFramework.DataModel;
+
+namespace SageFramework.Common.Interfaces
+{
+    internal interface IRoutageReceptionFactureElectroniqueTypeRoutageChecker : IChecker<RoutageReceptionFactureElectronique>, IDisposable
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Veldevo.SageFramework.Interface.Helpers
+{
+    /// <summary>
+    /// Reads the users of the accounting application (F_PROTECTIONCPTA).
+    /// </summary>
+    public interface IUserComptaHelper : IUserNameReader
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Veldevo.SageFramework.Dal.Common
+{
+    /// <summary>
+    /// Whether a column may be written by an update.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class AllowUpdateAttribute : Attribute
+    {
+        public AllowUpdateAttribute(bool allowUpdate)
+        {
+            AllowUpdate = allowUpdate;
+        }
+
+        public bool AllowUpdate { get; private set; }
+    }
+}
