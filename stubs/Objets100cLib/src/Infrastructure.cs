@@ -28,6 +28,7 @@ namespace Objets100cLib
     {
         int Count { get; }
         object this[int index] { get; }
+        object AddNew();
     }
 
     public interface IBITypeObjectFactory
