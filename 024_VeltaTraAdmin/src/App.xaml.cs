@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Microsoft.Extensions.DependencyInjection;
-using VeltaTra.Admin.View;
 using VeltaTra.Core.Configuration;
 
 namespace VeltaTra.Admin
@@ -25,12 +24,6 @@ namespace VeltaTra.Admin
             var services = new ServiceCollection();
             services.AddSingleton<IConfigurationService, ConfigurationService>();
             return services.BuildServiceProvider();
-        }
-
-        private void OnStartup(object sender, StartupEventArgs e)
-        {
-            MainWindow = new MainWindow();
-            MainWindow.Show();
         }
     }
 }

@@ -336,4 +336,15 @@ namespace Objets100cLib
         CompteGReportTypeDetail = 2,
     }
 
+
+    public enum FactApplicationType
+    {
+    }
+
+    public enum ContactCivilite
+    {
+        CtCiviliteM = 0,
+        CtCiviliteMle = 2,
+        CtCiviliteInconnu = 3,
+    }
 }

@@ -3,15 +3,14 @@ using System.IO;
 using System.Linq;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Logging;
-using VeltaTra.Core.Helpers;
 using Xunit;
 
 namespace Veldevo.SageFramework.Logging.Tests
 {
-    public class LogManagerTests
+    public class AppLoggerTests
     {
         [Fact]
-        public void WriteLogWritesACorrelatedClefLineInTheAppFolder()
+        public void InformationWritesACorrelatedClefLineInTheAppFolder()
         {
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Guid token = Guid.NewGuid();
@@ -20,8 +19,8 @@ namespace Veldevo.SageFramework.Logging.Tests
             {
                 Assert.Same(AppLogger.Instance, SageLog.App);
                 CorrelationContext.CurrentCallToken = token;
-                LogManager.Instance.WriteLog("Démarrage de VeltaTra.");
-                LogManager.Instance.WriteException(new InvalidOperationException("Licence refusée"));
+                AppLogger.Instance.Information("Démarrage de VeltaTra.");
+                AppLogger.Instance.Error(new InvalidOperationException("Licence refusée"), "Erreur");
                 AppLogger.Instance.Debug("below the level");
             }
             finally
@@ -32,7 +31,7 @@ namespace Veldevo.SageFramework.Logging.Tests
 
             string[] lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(root, "App"), "app-*.clef").Single());
             Assert.Equal(2, lines.Length);
-            Assert.Contains("\"Message\":\"Démarrage de VeltaTra.\"", lines[0]);
+            Assert.Contains("\"@mt\":\"Démarrage de VeltaTra.\"", lines[0]);
             Assert.Contains("\"CallToken\":\"" + token.ToString("N") + "\"", lines[0]);
             Assert.Contains("\"@l\":\"Error\"", lines[1]);
             Assert.Contains("Licence refusée", lines[1]);
