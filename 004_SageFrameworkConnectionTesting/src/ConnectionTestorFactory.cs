@@ -50,23 +50,23 @@ namespace SageFramework.ConnectionTesting
             {
                 switch (sageVersion)
                 {
-                    case VersionSage.CV8:
+                    case VersionSage.V100C_V8:
                         connectionTestor = new LibraryOM100CV8.ConnectionTestor();
                         break;
-                    case VersionSage.CV9:
+                    case VersionSage.V100C_V9:
                         connectionTestor = new LibraryOM100CV9.ConnectionTestor();
                         break;
-                    case VersionSage.CV10:
+                    case VersionSage.V100C_V10:
                         connectionTestor = new LibraryOM100CV10.ConnectionTestor();
                         break;
-                    case VersionSage.V11:
+                    case VersionSage.V100C_V11:
                         connectionTestor = new LibraryOM100CV11.ConnectionTestor();
                         break;
                     // V12 through V15 share the CV12 testor.
-                    case VersionSage.V12:
-                    case VersionSage.V13:
-                    case VersionSage.V14:
-                    case VersionSage.V15:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
+                    case VersionSage.V100C_V12_20:
+                    case VersionSage.V100C_V12_25:
                         connectionTestor = new LibraryOM100CV12.ConnectionTestor();
                         break;
                     // Any version not listed here throws, so the method never returns null.

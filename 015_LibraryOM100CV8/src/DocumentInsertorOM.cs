@@ -606,7 +606,7 @@ namespace LibraryOM100CV8
                 }
 
                 // Verification compatabilité type de tiers
-                if (docWS.Domaine == DomaineDocument.DomaineVente ||
+                if (docWS.Domaine == DomaineDocument.Vente ||
                     docWS.Domaine == DomaineDocument.DomaineVenteLiaison)
                 {
                     if (!(tiersPayeurOM is IBOClient3))
@@ -614,7 +614,7 @@ namespace LibraryOM100CV8
                         throw new Exception("Le tiers payeur pour un client doit être un client !");
                     }
                 }
-                if (docWS.Domaine == DomaineDocument.DomaineAchat && !(tiersPayeurOM is IBOFournisseur3))
+                if (docWS.Domaine == DomaineDocument.Achat && !(tiersPayeurOM is IBOFournisseur3))
                 {
                     throw new Exception("Le tiers payeur pour un fournisseur doit être un fournisseur !");
                 }

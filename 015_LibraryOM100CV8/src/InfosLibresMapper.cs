@@ -75,10 +75,10 @@ namespace LibraryOM100CV8
 			{
 				case FieldTypeMontant:
 				case FieldTypeValeur:
-					return TypeInfoLibre.Money;
+					return TypeInfoLibre.Decimal;
 				case FieldTypeDate:
 				case FieldTypeDateLongue:
-					return TypeInfoLibre.Date;
+					return TypeInfoLibre.SmallDate;
 				case FieldTypeTexte:
 					return TypeInfoLibre.String;
 				case FieldTypeMemo:
@@ -130,7 +130,7 @@ namespace LibraryOM100CV8
 
 		private static object ConvertToTypedValue(WsInfoLibre infoLibre, object value)
 		{
-			if (infoLibre.Type == TypeInfoLibre.Money)
+			if (infoLibre.Type == TypeInfoLibre.Decimal)
 			{
 				// Parsing uses the current culture's decimal separator.
 				if (!decimal.TryParse(value.ToString(), out var decimalValue))

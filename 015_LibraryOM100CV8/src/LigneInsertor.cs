@@ -427,7 +427,7 @@ namespace LibraryOM100CV8
                 case DomaineDocument.Stock:
                     docOM = appGescom.FactoryDocumentStock.ReadPiece(docTypeOM, numPiece);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     docOM = appGescom.FactoryDocumentInterne.ReadPiece(docTypeOM, numPiece);
                     break;
             }

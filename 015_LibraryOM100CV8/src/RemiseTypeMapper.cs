@@ -12,8 +12,8 @@ namespace LibraryOM100CV8
         private static readonly Dictionary<RemiseTypeLigne, RemiseType> _map = new Dictionary<RemiseTypeLigne, RemiseType>
         {
             { RemiseTypeLigne.Montant, RemiseType.RemiseTypeMontant },
-            { RemiseTypeLigne.PourCent, RemiseType.RemiseTypePourcent },
-            { RemiseTypeLigne.Unite, RemiseType.RemiseTypeUnite }
+            { RemiseTypeLigne.Pourcentage, RemiseType.RemiseTypePourcent },
+            { RemiseTypeLigne.Quantite, RemiseType.RemiseTypeUnite }
         };
 
         public static RemiseType ConvertWSTypeToOMType(RemiseTypeLigne typeWS)

@@ -15,7 +15,7 @@ internal class CompteAnalytiqueStatutTypeMapperMapper : EnumMapperWSOM
         { StatutAffaire.EnPrepa, CompteAStatutType.aStatutEnPrepa },
         { StatutAffaire.Cree, CompteAStatutType.aStatutCree },
         { StatutAffaire.Accepte, CompteAStatutType.aStatutAccepte },
-        { StatutAffaire.Encours, CompteAStatutType.aStatutEncours },
+        { StatutAffaire.EnCours, CompteAStatutType.aStatutEncours },
         { StatutAffaire.Transmis, CompteAStatutType.aStatutTransmis },
         { StatutAffaire.Cloture, CompteAStatutType.aStatutCloture }
     };

@@ -180,7 +180,7 @@ namespace TorveVia
                     {
                         // Line splitting per lot applies only to sales. Purchase lines receive
                         // their lots directly from the request, with no split.
-                        if (domaineDocument == DomaineDocument.Ventes)
+                        if (domaineDocument == DomaineDocument.Vente)
                         {
                             List<IBODocumentVenteLigne3> listDocumentVenteLigne = docTransformer.ListLignesATransformer.Cast<IBODocumentVenteLigne3>().ToList();
 
@@ -275,26 +275,26 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.DevisVente, null));
 
                 // Transformation en commande de ventes
-                rules.Add(new DocumentTransformationRule(TypeDocument.CommandeVente, new HashSet<TypeDocument>() { TypeDocument.DevisVente }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeCommandeVente, new HashSet<TypeDocument>() { TypeDocument.DevisVente }));
 
                 // Transformation en préparation de livraison de ventes
-                rules.Add(new DocumentTransformationRule(TypeDocument.PreparationLivraison, new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.CommandeVente }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.PreparationDeLivraisonVente, new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.BonDeCommandeVente }));
 
                 // Transformation en bon de livraison de ventes
-                rules.Add(new DocumentTransformationRule(TypeDocument.BonLivraisonVente, new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.CommandeVente, TypeDocument.PreparationLivraison }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeLivraisonVente, new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.BonDeCommandeVente, TypeDocument.PreparationDeLivraisonVente }));
 
                 // Transformation en bon de retour
-                rules.Add(new DocumentTransformationRule(TypeDocument.BonRetourVente, new HashSet<TypeDocument>() { TypeDocument.FactureVente }, true));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeRetourVente, new HashSet<TypeDocument>() { TypeDocument.FactureVente }, true));
 
                 // Transformation en bon d'avoir
                 rules.Add(new DocumentTransformationRule(TypeDocument.BonAvoirVente, new HashSet<TypeDocument>() { TypeDocument.FactureVente }, true));
 
                 // Transformation en facture de ventes
                 rules.Add(new DocumentTransformationRule(TypeDocument.FactureVente,
-                    new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.CommandeVente, TypeDocument.PreparationLivraison, TypeDocument.BonLivraisonVente, TypeDocument.BonRetourVente, TypeDocument.BonAvoirVente, TypeDocument.FactureVente }));
+                    new HashSet<TypeDocument>() { TypeDocument.DevisVente, TypeDocument.BonDeCommandeVente, TypeDocument.PreparationDeLivraisonVente, TypeDocument.BonDeLivraisonVente, TypeDocument.BonDeRetourVente, TypeDocument.BonAvoirVente, TypeDocument.FactureVente }));
 
                 // Transformation en facture comptabilisée de ventes
-                rules.Add(new DocumentTransformationRule(TypeDocument.FactureComptabiliseVente, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.FactureComptabiliseeVente, null));
 
                 // ACHAT
 
@@ -302,40 +302,40 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.DemandeAchat, null));
 
                 // Transformation en préparation de commande d'achat
-                rules.Add(new DocumentTransformationRule(TypeDocument.PreparationCommandeAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.PreparationDeCommandeAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat }));
 
                 // Transformation en bon de commande d'achat
-                rules.Add(new DocumentTransformationRule(TypeDocument.CommandeAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationCommandeAchat }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeCommandeAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationDeCommandeAchat }));
 
                 // Transformation en bon de livraison d'achat
-                rules.Add(new DocumentTransformationRule(TypeDocument.ReceptionAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationCommandeAchat, TypeDocument.CommandeAchat }));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeLivraisonAchat, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationDeCommandeAchat, TypeDocument.BonDeCommandeAchat }));
 
                 // Transformation en bon de retour d'achat
-                rules.Add(new DocumentTransformationRule(TypeDocument.BonRetourAchat, new HashSet<TypeDocument>() { TypeDocument.FactureAchat }, true));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeRetourAchat, new HashSet<TypeDocument>() { TypeDocument.FactureAchat }, true));
 
                 // Transformation en bon d'avoir d'achat
                 rules.Add(new DocumentTransformationRule(TypeDocument.BonAvoirAchat, new HashSet<TypeDocument>() { TypeDocument.FactureAchat }, true));
 
                 // Transformation en facture d'achat
                 rules.Add(new DocumentTransformationRule(TypeDocument.FactureAchat,
-                    new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationCommandeAchat, TypeDocument.CommandeAchat, TypeDocument.ReceptionAchat, TypeDocument.BonRetourAchat, TypeDocument.BonAvoirAchat, TypeDocument.FactureAchat }));
+                    new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.PreparationDeCommandeAchat, TypeDocument.BonDeCommandeAchat, TypeDocument.BonDeLivraisonAchat, TypeDocument.BonDeRetourAchat, TypeDocument.BonAvoirAchat, TypeDocument.FactureAchat }));
 
                 // Transformation en facture comptabilisée d'achat
-                rules.Add(new DocumentTransformationRule(TypeDocument.FactureAchatComptabilisee, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.FactureComptabiliseeAchat, null));
 
                 // STOCK
 
                 // Transformation en entrée
-                rules.Add(new DocumentTransformationRule(TypeDocument.Entree, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.MouvementEntreeStock, null));
 
                 // Transformation en sortie
-                rules.Add(new DocumentTransformationRule(TypeDocument.Sortie, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.MouvementDeSortieStock, null));
 
                 // Transformation en ajustement
                 rules.Add(new DocumentTransformationRule(TypeDocument.Ajustement, null));
 
                 // Transformation en virement de dépôt
-                rules.Add(new DocumentTransformationRule(TypeDocument.VirementDepot, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.VirementDeDepotDepotStock, null));
 
                 // Transformation en Of prévisionel
                 rules.Add(new DocumentTransformationRule(TypeDocument.DocumentFabricationPrevisionnel, null));
@@ -344,7 +344,7 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.Fabrication, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel }, true));
 
                 // Transformation en bon de fabrication
-                rules.Add(new DocumentTransformationRule(TypeDocument.BonFabrication, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel, TypeDocument.Fabrication }, true));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel, TypeDocument.Fabrication }, true));
 
                 // INTERNES
 
@@ -361,13 +361,13 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.IntervTeleService, null));
 
                 // Transformation en devis Ofs
-                rules.Add(new DocumentTransformationRule(TypeDocument.IntervDevis, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DevisVente, null));
 
                 // Transformation en Ofs accepte
                 rules.Add(new DocumentTransformationRule(TypeDocument.IntervForfait, null));
 
                 // Transformation en demande
-                rules.Add(new DocumentTransformationRule(TypeDocument.Demande, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DemandeAchat, null));
 
                 try
                 {
@@ -507,13 +507,13 @@ namespace TorveVia
                     );
 
                 // Stock and internal domains match neither branch and get no lot assignment.
-                if (domaineDocument == DomaineDocument.Ventes)
+                if (domaineDocument == DomaineDocument.Vente)
                 {
                     TraitementLignesVenteAtransformer(
                         docTransformer,
                         dicoDicoLigneByLineIdByDocumentKey);
                 }
-                else if (domaineDocument == DomaineDocument.Achats)
+                else if (domaineDocument == DomaineDocument.Achat)
                 {
                     TraitementLignesAchatAtransformer(
                         docTransformer,
@@ -1370,11 +1370,11 @@ namespace TorveVia
             {
                 switch (domaineDocument)
                 {
-                    case DomaineDocument.Ventes:
+                    case DomaineDocument.Vente:
                         var bodocventeRes = docTransformer.ListDocumentsResult[1] as IBODocumentVente3;
                         return bodocventeRes.DO_Piece;
 
-                    case DomaineDocument.Achats:
+                    case DomaineDocument.Achat:
                         var bodocAchatRes = docTransformer.ListDocumentsResult[1] as IBODocumentAchat3;
                         return bodocAchatRes.DO_Piece;
                 }
@@ -1487,16 +1487,16 @@ namespace TorveVia
 
             switch (domaineDocument)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     idSouche = CheckSoucheDocumentOrigineVente(infosDocOrigineTransformationList);
                     break;
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     idSouche = CheckSoucheDocumentOrigineAchat(infosDocOrigineTransformationList);
                     break;
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
 
             // Stays -1 when the origin list is empty, and that stops the transformation.
@@ -1590,16 +1590,16 @@ namespace TorveVia
         {
             switch (domaineDocument)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     CheckAllTiersOfOrigineDocumentVenteAreSame(infosDocOrigineTransformationList);
                     break;
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     CheckAllTiersOfOrigineDocumentAchatAreSame(infosDocOrigineTransformationList);
                     break;
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
         }
 
@@ -1684,14 +1684,14 @@ namespace TorveVia
 
             switch (domaine)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     return GetFirstDocumentOrigineDomaineVente(docOrigine);
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     return GetFirstDocumentOrigineDomaineAchat(docOrigine);
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
         }
 
@@ -1717,14 +1717,14 @@ namespace TorveVia
 
             switch (domaine)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     return GetTiersOfDocumentOrigineDomaineVente(docOrigine);
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     return GetTiersOfDocumentOrigineDomaineAchat(docOrigine);
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
         }
 
@@ -1749,14 +1749,14 @@ namespace TorveVia
         {
             switch (domaine)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     return GetDocumentVenteIfExist(typeDocument, numeroDocument);
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     return GetDocumentAchatIfExist(typeDocument, numeroDocument);
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
         }
 
@@ -1828,11 +1828,11 @@ namespace TorveVia
                 // Any domain other than sales or purchases fills nothing. CanProcess then decides.
                 switch (domaineDocument)
                 {
-                    case DomaineDocument.Ventes:
+                    case DomaineDocument.Vente:
                         FillDocumentDestinationVenteInfos(processDocument, informationsDocumentDestinationTransformation, soucheDestination, docOrigineFirstRead);
                         break;
 
-                    case DomaineDocument.Achats:
+                    case DomaineDocument.Achat:
                         FillDocumentDestinationAchatInfos(processDocument, informationsDocumentDestinationTransformation, soucheDestination, docOrigineFirstRead);
                         break;
                 }
@@ -1841,7 +1841,7 @@ namespace TorveVia
                 {
                     processDocument.Process();
 
-                    if (domaineDocument == DomaineDocument.Ventes || domaineDocument == DomaineDocument.Achats)
+                    if (domaineDocument == DomaineDocument.Vente || domaineDocument == DomaineDocument.Achat)
                     {
                         // The created header becomes the destination. On failure it can then be
                         // removed if it ended up empty.
@@ -2476,7 +2476,7 @@ namespace TorveVia
                             new Order()
                             {
                                 FieldName = "Id",
-                                OrderType = OrderType.Ascending
+                                OrderType = OrderType.Asc
                             },
                         };
 
@@ -2812,10 +2812,10 @@ namespace TorveVia
             {
                 switch (domaineDocument)
                 {
-                    case DomaineDocument.Ventes:
+                    case DomaineDocument.Vente:
                         throw new System.ApplicationException("Erreur : le client '" + tiersDestination.CT_Num + "' du document de destination est différent du client '" + _tiersDocOrigine.CT_Num + "' des documents d'origine !");
 
-                    case DomaineDocument.Achats:
+                    case DomaineDocument.Achat:
                         throw new System.ApplicationException("Erreur : le fournisseur '" + tiersDestination.CT_Num + "' du document de destination est différent du fournisseur '" + _tiersDocOrigine.CT_Num + "' des documents d'origine !");
                 }
             }
@@ -2900,10 +2900,10 @@ namespace TorveVia
         {
             switch (domaineDocument)
             {
-                case DomaineDocument.Ventes:
+                case DomaineDocument.Vente:
                     return ReadExistingPieceVente(documentType, numeroDocument);
 
-                case DomaineDocument.Achats:
+                case DomaineDocument.Achat:
                     return ReadExistingPieceAchat(documentType, numeroDocument);
 
                 default:
@@ -3063,11 +3063,11 @@ namespace TorveVia
                 // Purchases choose the field from the destination type, not from the origin line.
                 switch (typeDocumentDestination)
                 {
-                    case TypeDocument.CommandeAchat:
+                    case TypeDocument.BonDeCommandeAchat:
                         ligne.DL_QteBC = quantite;
                         break;
 
-                    case TypeDocument.ReceptionAchat:
+                    case TypeDocument.BonDeLivraisonAchat:
                         ligne.DL_QteBL = quantite;
                         break;
 
@@ -3165,7 +3165,7 @@ namespace TorveVia
                     break;
 
                 default:
-                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Ventes} ou {DomaineDocument.Achats} !");
+                    throw new System.ApplicationException($"Il y a une incohérence dans le processus de transformation. Il n'est possible de transformer que des documents des domaine {DomaineDocument.Vente} ou {DomaineDocument.Achat} !");
             }
         }
 
@@ -3222,11 +3222,11 @@ namespace TorveVia
 
                     switch (domaineDocument)
                     {
-                        case DomaineDocument.Ventes:
+                        case DomaineDocument.Vente:
                             boDocEnteteOrigine = ReadPieceVente(docOrigineType, infosDocOrigine.NumeroDocument);
                             break;
 
-                        case DomaineDocument.Achats:
+                        case DomaineDocument.Achat:
                             boDocEnteteOrigine = ReadPieceAchat(docOrigineType, infosDocOrigine.NumeroDocument);
                             break;
                     }
@@ -3241,12 +3241,12 @@ namespace TorveVia
 
                         switch (domaineDocument)
                         {
-                            case DomaineDocument.Ventes:
+                            case DomaineDocument.Vente:
                                 AddDocumentLinesVente(
                                     docTransformer, typeDocumentDestination, boDocEnteteOrigine, dicoQuantiteALivrerByDlNo, informationsDocumentsOrigines);
                                 break;
 
-                            case DomaineDocument.Achats:
+                            case DomaineDocument.Achat:
                                 AddDocumentLinesAchat(
                                     docTransformer, typeDocumentDestination, boDocEnteteOrigine, dicoQuantiteALivrerByDlNo, informationsDocumentsOrigines);
                                 break;
@@ -3632,42 +3632,42 @@ namespace TorveVia
             switch (typeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.ReceptionAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatComptabilisee:
-                    return DomaineDocument.Achats;
+                case TypeDocument.FactureComptabiliseeAchat:
+                    return DomaineDocument.Achat;
 
                 case TypeDocument.DevisVente:
-                case TypeDocument.CommandeVente:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabiliseVente:
-                    return DomaineDocument.Ventes;
+                case TypeDocument.FactureComptabiliseeVente:
+                    return DomaineDocument.Vente;
 
-                case TypeDocument.Entree:
-                case TypeDocument.Sortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.Ajustement:
-                case TypeDocument.VirementDepot:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.DocumentFabricationPrevisionnel:
                 case TypeDocument.Fabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeFabricationStock:
                     return DomaineDocument.Stock;
 
                 case TypeDocument.PlanIntervention:
                 case TypeDocument.IntervAtelier:
                 case TypeDocument.IntervTerrain:
                 case TypeDocument.IntervTeleService:
-                case TypeDocument.IntervDevis:
+                case TypeDocument.DevisVente:
                 case TypeDocument.IntervForfait:
-                case TypeDocument.Demande:
-                    return DomaineDocument.Interne;
+                case TypeDocument.DemandeAchat:
+                    return DomaineDocument.DocumentInterne;
 
                 default:
                     throw new ApplicationException($"Impossible d'obtenir le domaine de document à partir du type '{typeDocument}' !");

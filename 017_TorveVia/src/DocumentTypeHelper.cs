@@ -20,66 +20,66 @@ namespace TorveVia
         {
             switch (typedocWS)
             {
-                case TypeDocument.DEVIS:
+                case TypeDocument.DevisVente:
                     return DocumentType.DocumentTypeVenteDevis;
-                case TypeDocument.COMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     return DocumentType.DocumentTypeVenteCommande;
-                case TypeDocument.PREPARATION:
+                case TypeDocument.PreparationDeLivraisonVente:
                     return DocumentType.DocumentTypeVentePrepaLivraison;
-                case TypeDocument.LIVRAISON:
+                case TypeDocument.BonDeLivraisonVente:
                     return DocumentType.DocumentTypeVenteLivraison;
-                case TypeDocument.RETOUR:
+                case TypeDocument.BonDeRetourVente:
                     return DocumentType.DocumentTypeVenteReprise;
-                case TypeDocument.AVOIR:
+                case TypeDocument.BonAvoirVente:
                     return DocumentType.DocumentTypeVenteAvoir;
-                case TypeDocument.FACTURE:
+                case TypeDocument.FactureVente:
                     return DocumentType.DocumentTypeVenteFacture;
-                case TypeDocument.FACTURECOMPTA:
+                case TypeDocument.FactureVente:
                     return DocumentType.DocumentTypeVenteFactureCpta;
                 // PRECOMMANDE maps to a purchase order and COMMANDEFONS to a confirmed purchase
                 // order, not to the plain order.
-                case TypeDocument.DEMANDEACHAT:
+                case TypeDocument.DemandeAchat:
                     return DocumentType.DocumentTypeAchatDemande;
-                case TypeDocument.PRECOMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     return DocumentType.DocumentTypeAchatCommande;
-                case TypeDocument.COMMANDEFONS:
+                case TypeDocument.BonDeCommandeVente:
                     return DocumentType.DocumentTypeAchatCommandeConf;
-                case TypeDocument.RECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     return DocumentType.DocumentTypeAchatLivraison;
-                case TypeDocument.RETOURFONS:
+                case TypeDocument.BonDeRetourVente:
                     return DocumentType.DocumentTypeAchatReprise;
-                case TypeDocument.AVOIRFONS:
+                case TypeDocument.BonAvoirVente:
                     return DocumentType.DocumentTypeAchatAvoir;
                 case TypeDocument.FACTFONS:
                     return DocumentType.DocumentTypeAchatFacture;
                 case TypeDocument.FACTCOMPTAFONS:
                     return DocumentType.DocumentTypeAchatFactureCpta;
-                case TypeDocument.MOUVEMENTENTREE:
+                case TypeDocument.MouvementEntreeStock:
                     return DocumentType.DocumentTypeStockMouvIn;
-                case TypeDocument.MOUVEMENTSORTIE:
+                case TypeDocument.MouvementDeSortieStock:
                     return DocumentType.DocumentTypeStockMouvOut;
-                case TypeDocument.DEPRECIATION:
+                case TypeDocument.DepreciationDeStock:
                     return DocumentType.DocumentTypeStockDeprec;
-                case TypeDocument.VIREMENT:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return DocumentType.DocumentTypeStockVirement;
-                case TypeDocument.PREPARATIONFABRICATION:
+                case TypeDocument.PreparationDeFabricationStock:
                     return DocumentType.DocumentTypeStockPreparation;
-                case TypeDocument.ORDREFABRICATION:
+                case TypeDocument.OrdreDeFabricationStock:
                     return DocumentType.DocumentTypeStockOrdreFabrication;
                 case TypeDocument.FABRICATION:
                     return DocumentType.DocumentTypeStockFabrication;
                 // The seven internal types map one to one by their number.
-                case TypeDocument.INTERNE1:
+                case TypeDocument.DocumentInterne1:
                     return DocumentType.DocumentTypeInterne1;
-                case TypeDocument.INTERNE2:
+                case TypeDocument.DocumentInterne2:
                     return DocumentType.DocumentTypeInterne2;
-                case TypeDocument.INTERNE3:
+                case TypeDocument.DocumentInterne3:
                     return DocumentType.DocumentTypeInterne3;
-                case TypeDocument.INTERNE4:
+                case TypeDocument.DocumentInterne4:
                     return DocumentType.DocumentTypeInterne4;
-                case TypeDocument.INTERNE5:
+                case TypeDocument.DocumentInterne5:
                     return DocumentType.DocumentTypeInterne5;
-                case TypeDocument.INTERNE6:
+                case TypeDocument.DocumentInterne6:
                     return DocumentType.DocumentTypeInterne6;
                 case TypeDocument.INTERNE7:
                     return DocumentType.DocumentTypeInterne7;
@@ -101,63 +101,63 @@ namespace TorveVia
             switch (typedocOM)
             {
                 case DocumentType.DocumentTypeVenteDevis:
-                    return TypeDocument.DEVIS;
+                    return TypeDocument.DevisVente;
                 case DocumentType.DocumentTypeVenteCommande:
-                    return TypeDocument.COMMANDE;
+                    return TypeDocument.BonDeCommandeVente;
                 case DocumentType.DocumentTypeVentePrepaLivraison:
-                    return TypeDocument.PREPARATION;
+                    return TypeDocument.PreparationDeLivraisonVente;
                 case DocumentType.DocumentTypeVenteLivraison:
-                    return TypeDocument.LIVRAISON;
+                    return TypeDocument.BonDeLivraisonVente;
                 case DocumentType.DocumentTypeVenteReprise:
-                    return TypeDocument.RETOUR;
+                    return TypeDocument.BonDeRetourVente;
                 case DocumentType.DocumentTypeVenteAvoir:
-                    return TypeDocument.AVOIR;
+                    return TypeDocument.BonAvoirVente;
                 case DocumentType.DocumentTypeVenteFacture:
-                    return TypeDocument.FACTURE;
+                    return TypeDocument.FactureVente;
                 case DocumentType.DocumentTypeVenteFactureCpta:
-                    return TypeDocument.FACTURECOMPTA;
+                    return TypeDocument.FactureVente;
                 case DocumentType.DocumentTypeAchatDemande:
-                    return TypeDocument.DEMANDEACHAT;
+                    return TypeDocument.DemandeAchat;
                 case DocumentType.DocumentTypeAchatCommande:
-                    return TypeDocument.PRECOMMANDE;
+                    return TypeDocument.BonDeCommandeVente;
                 case DocumentType.DocumentTypeAchatCommandeConf:
-                    return TypeDocument.COMMANDEFONS;
+                    return TypeDocument.BonDeCommandeVente;
                 case DocumentType.DocumentTypeAchatLivraison:
-                    return TypeDocument.RECEPTION;
+                    return TypeDocument.BonDeLivraisonAchat;
                 case DocumentType.DocumentTypeAchatReprise:
-                    return TypeDocument.RETOURFONS;
+                    return TypeDocument.BonDeRetourVente;
                 case DocumentType.DocumentTypeAchatAvoir:
-                    return TypeDocument.AVOIRFONS;
+                    return TypeDocument.BonAvoirVente;
                 case DocumentType.DocumentTypeAchatFacture:
                     return TypeDocument.FACTFONS;
                 case DocumentType.DocumentTypeAchatFactureCpta:
                     return TypeDocument.FACTCOMPTAFONS;
                 case DocumentType.DocumentTypeStockMouvIn:
-                    return TypeDocument.MOUVEMENTENTREE;
+                    return TypeDocument.MouvementEntreeStock;
                 case DocumentType.DocumentTypeStockMouvOut:
-                    return TypeDocument.MOUVEMENTSORTIE;
+                    return TypeDocument.MouvementDeSortieStock;
                 case DocumentType.DocumentTypeStockDeprec:
-                    return TypeDocument.DEPRECIATION;
+                    return TypeDocument.DepreciationDeStock;
                 case DocumentType.DocumentTypeStockVirement:
-                    return TypeDocument.VIREMENT;
+                    return TypeDocument.VirementDeDepotDepotStock;
                 case DocumentType.DocumentTypeStockPreparation:
-                    return TypeDocument.PREPARATIONFABRICATION;
+                    return TypeDocument.PreparationDeFabricationStock;
                 case DocumentType.DocumentTypeStockOrdreFabrication:
-                    return TypeDocument.ORDREFABRICATION;
+                    return TypeDocument.OrdreDeFabricationStock;
                 case DocumentType.DocumentTypeStockFabrication:
                     return TypeDocument.FABRICATION;
                 case DocumentType.DocumentTypeInterne1:
-                    return TypeDocument.INTERNE1;
+                    return TypeDocument.DocumentInterne1;
                 case DocumentType.DocumentTypeInterne2:
-                    return TypeDocument.INTERNE2;
+                    return TypeDocument.DocumentInterne2;
                 case DocumentType.DocumentTypeInterne3:
-                    return TypeDocument.INTERNE3;
+                    return TypeDocument.DocumentInterne3;
                 case DocumentType.DocumentTypeInterne4:
-                    return TypeDocument.INTERNE4;
+                    return TypeDocument.DocumentInterne4;
                 case DocumentType.DocumentTypeInterne5:
-                    return TypeDocument.INTERNE5;
+                    return TypeDocument.DocumentInterne5;
                 case DocumentType.DocumentTypeInterne6:
-                    return TypeDocument.INTERNE6;
+                    return TypeDocument.DocumentInterne6;
                 case DocumentType.DocumentTypeInterne7:
                     return TypeDocument.INTERNE7;
                 // Unlike the reverse method, this list is joined with "," and no space.

@@ -15,7 +15,7 @@ namespace TorveVia
         {
             { TypeFraisModeExpedition.NonDefini,        DocumentFraisType.DFraisType_NonDefini },
             { TypeFraisModeExpedition.Pourcentage,      DocumentFraisType.DFraisType_Pourcentage },
-            { TypeFraisModeExpedition.Global,           DocumentFraisType.DFraisType_Global },
+            { TypeFraisModeExpedition.MontantForfaitaire,           DocumentFraisType.DFraisType_Global },
             { TypeFraisModeExpedition.Port,             DocumentFraisType.DFraisType_Port },
             { TypeFraisModeExpedition.Emballage,        DocumentFraisType.DFraisType_Emballage },
         };

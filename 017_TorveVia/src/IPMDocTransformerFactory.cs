@@ -26,13 +26,13 @@ namespace TorveVia
         {
             switch (typeDocument)
             {
-                case TypeDocument.BC:
+                case TypeDocument.BonDeCommandeVente:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Commander();
 
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Preparer();
 
-                case TypeDocument.BL:
+                case TypeDocument.BonDeLivraisonVente:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Livrer();
 
                 case TypeDocument.FA:

@@ -80,10 +80,10 @@ namespace TorveVia
         private TypeInfoLibre ConvertInfoLibreTypeToWsType(FieldType omType)
          => omType switch
          {
-             FieldType.Decimal or FieldType.Float => TypeInfoLibre.Numerique,
-             FieldType.Date or FieldType.Time => TypeInfoLibre.Date,
+             FieldType.Decimal or FieldType.Float => TypeInfoLibre.Decimal,
+             FieldType.Date or FieldType.Time => TypeInfoLibre.SmallDate,
              FieldType.Bool => TypeInfoLibre.Booleen,
-             FieldType.Memo => TypeInfoLibre.Texte,
+             FieldType.Memo => TypeInfoLibre.String,
              _ => throw new Exception($"Le type d'information libre '{omType}' n'a pas d'équivalent.")
          };
 
@@ -140,7 +140,7 @@ namespace TorveVia
         {
             return infoLibre.Type switch
             {
-                TypeInfoLibre.Numerique => decimal.TryParse(value.ToString(), out decimal decValue)
+                TypeInfoLibre.Decimal => decimal.TryParse(value.ToString(), out decimal decValue)
                     ? decValue
                     : throw new ArgumentException("La valeur de l'information libre '" + infoLibre.Name + "' n'est pas un nombre décimal valide."),
                 _ => value.ToString()

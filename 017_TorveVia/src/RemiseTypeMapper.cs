@@ -14,7 +14,7 @@ namespace TorveVia
         {
             { RemiseTypeLigne.NonDefini,        RemiseType.Remise_NonDefini },
             { RemiseTypeLigne.Pourcentage,      RemiseType.Remise_Pourcentage },
-            { RemiseTypeLigne.Valeur,           RemiseType.Remise_Valeur },
+            { RemiseTypeLigne.Montant,           RemiseType.Remise_Valeur },
         };
 
         // --- Méthodes publiques ---

@@ -3,6 +3,21 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Comparison used when building a filter; Like and NotLike apply pattern matching.
     /// </summary>
+    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // member on the left; one mapping for the whole code base.
+    // Equals <- EGAL, EQUAL, Egal, EgalInsensible, Eq, Equal, EqualIgnoreCase, EqualNoCaseSensitive, EqualString,
+    //     EqualTo, EqualWithoutDiacritic, Equality, EqualsIgnoreCase, EqualsTo, IdenticalTo, IsEqual, IsEqualTo
+    // GreaterThan <- Greater, Superior, UnSafeGreaterThan
+    // GreaterThanOrEqualTo <- GREATER_OR_EQUAL, Ge, GreaterOrEqual, GreaterOrEqualThan, GreaterThanOrEqual,
+    //     GreaterThanOrEqualWithTime, GreatherOrEqualsThan, SupEgal
+    // LessThan <- Inferieur, Lesser, UnSafeLessThan
+    // LessThanOrEqualTo <- InfEgal, LOWER_OR_EQUAL, Le, LessOrEqual, LessOrEqualThan, LessOrEqualsThan,
+    //     LessThanOrEqual, LowerThanOrEqualWithTime
+    // Like <- Contient, LIKE, LikeBothSide, StartWith, StartsWithGiveWild
+    // NotEqualTo <- Diff, Difference, Different, DifferentFrom, DifferentTo, Différent, DoesNotEqual, IsDifferent,
+    //     IsNot, IsNotEqual, IsNotEqualTo, NOT_EQUAL, Ne, NotEq, NotEqual, NotEquals
+    // NotLike <- Notlike
+    // 3 other names (17 references) name no defined member (another version) and were left as is.
     public enum ComparisonOperator
     {
         Equals = 0,

@@ -3,6 +3,10 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Life stage of a project.
     /// </summary>
+    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // member on the left; one mapping for the whole code base.
+    // EnCours <- Encours
+    // 4 other names (4 references) name no defined member (another version) and were left as is.
     public enum StatutAffaire
     {
         Proposition = 0,

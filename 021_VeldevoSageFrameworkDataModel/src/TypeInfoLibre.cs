@@ -5,6 +5,13 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Data type of a custom field.
     /// </summary>
+    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // member on the left; one mapping for the whole code base.
+    // Decimal <- DECIMAL, Double, Décimal, Money, Number, Numeric, Numerique
+    // LongDate <- DATETIME, DateHeure, DateTime
+    // SmallDate <- DATE, Date
+    // String <- Alphanumeric, CARACTERE, Text, Texte
+    // 4 other names (6 references) name no defined member (another version) and were left as is.
     public enum TypeInfoLibre
     {
         String = 0,

@@ -60,11 +60,11 @@ namespace SageFramework.Common.OM.Helpers
         {
             _dicoOMVersionToString = new Dictionary<VersionSage, string>()
             {
-                { VersionSage.Sage2022_v20220 , "7.0.0.1" },
-                { VersionSage.Sage2023_v202300 , "8.0.0.1" },
-                { VersionSage.Sage2024_v202400 , "9.0.0.1" },
-                { VersionSage.Sage2025_v202500 , "10.0.0.1" },
-                { VersionSage.Sage2026_v202600 , "11.0.0.1" }
+                { VersionSage.V100C_V7 , "7.0.0.1" },
+                { VersionSage.V100C_V8 , "8.0.0.1" },
+                { VersionSage.V100C_V9 , "9.0.0.1" },
+                { VersionSage.V100C_V10 , "10.0.0.1" },
+                { VersionSage.V100C_V11 , "11.0.0.1" }
             };
         }
 

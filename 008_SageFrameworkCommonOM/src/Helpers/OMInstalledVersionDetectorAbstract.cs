@@ -22,33 +22,33 @@ namespace SageFramework.Common.OM.Helpers
         {
             _dicoOMVersionStringMatching = new Dictionary<string, VersionSage>()
             {
-                { "7.0", VersionSage.Sage2022_v20220 },
-                { "8.0", VersionSage.Sage2023_v202300 },
-                { "9.0", VersionSage.Sage2024_v202400 },
-                { "10.0", VersionSage.Sage2025_v202500 },
-                { "11.0", VersionSage.Sage2026_v202600 },
-                { "12.0", VersionSage.Sage2027_v202700 },
-                { "12.1", VersionSage.Sage2028_v202710 },
+                { "7.0", VersionSage.V100C_V7 },
+                { "8.0", VersionSage.V100C_V8 },
+                { "9.0", VersionSage.V100C_V9 },
+                { "10.0", VersionSage.V100C_V10 },
+                { "11.0", VersionSage.V100C_V11 },
+                { "12.0", VersionSage.V100C_V12 },
+                { "12.1", VersionSage.V100C_V12_10 },
 
-                { "7.00", VersionSage.Sage2022_v20220 },
-                { "7.20", VersionSage.Sage2022_v20220 },
+                { "7.00", VersionSage.V100C_V7 },
+                { "7.20", VersionSage.V100C_V7 },
 
-                {  "8.00", VersionSage.Sage2023_v202300 },
-                {  "8.05", VersionSage.Sage2023_v202300 },
+                {  "8.00", VersionSage.V100C_V8 },
+                {  "8.05", VersionSage.V100C_V8 },
 
-                {  "9.00", VersionSage.Sage2024_v202400 },
-                {  "9.02", VersionSage.Sage2024_v202400 },
+                {  "9.00", VersionSage.V100C_V9 },
+                {  "9.02", VersionSage.V100C_V9 },
 
-                { "10.00", VersionSage.Sage2025_v202500 },
-                { "10.10", VersionSage.Sage2025_v202500 },
-                { "10.11", VersionSage.Sage2025_v202500 },
+                { "10.00", VersionSage.V100C_V10 },
+                { "10.10", VersionSage.V100C_V10 },
+                { "10.11", VersionSage.V100C_V10 },
 
-                { "11.00", VersionSage.Sage2026_v202600 },
-                { "12.00", VersionSage.Sage2027_v202700 },
-                { "12.10", VersionSage.Sage2028_v202710 },
+                { "11.00", VersionSage.V100C_V11 },
+                { "12.00", VersionSage.V100C_V12 },
+                { "12.10", VersionSage.V100C_V12_10 },
 
-                { "a.0", VersionSage.Sage2025_v202500 },
-                { "b.0", VersionSage.Sage2026_v202600 }
+                { "a.0", VersionSage.V100C_V10 },
+                { "b.0", VersionSage.V100C_V11 }
             };
         }
 

@@ -63,6 +63,7 @@ namespace Objets100cLib
 
     public interface IBOArticleTarifFournisseur3 : IBIPersistObject
     {
+        IBOFournisseur3 Fournisseur { get; set; }
     }
 
     public interface IBOArticleTarifFournisseurFactory3 : IBITypeObjectFactory
@@ -81,7 +82,7 @@ namespace Objets100cLib
 
     public interface IBOArticleDepotLotFactory : IBITypeObjectFactory
     {
-        IBICollection QueryNonEpuiseNoSerie();
+        IBICollection QueryNonEpuiseNoSerie(string numeroSerie);
     }
 
     public interface IBODepot3 : IBIPersistObject

@@ -17,7 +17,7 @@ namespace Objets100cLib
         string DO_Ref { get; set; }
         DomaineType DO_Domaine { get; }
         DocumentType DO_Type { get; }
-        int DO_Souche { get; set; }
+        short DO_Souche { get; set; }
         IBISouche Souche { get; set; }
         void SetDefaultDO_Piece();
         IBOCollaborateur Collaborateur { get; set; }

@@ -337,6 +337,11 @@ namespace Objets100cLib
     }
 
 
+    public enum DeviseMode
+    {
+        DeviseMultMulti = 0,
+    }
+
     public enum FactApplicationType
     {
     }

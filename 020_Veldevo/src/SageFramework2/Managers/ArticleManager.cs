@@ -18,7 +18,7 @@ namespace SageFramework2.Managers
     internal class ArticleManager : AbstractSageManagerable, IArticleManager
     {
         public ArticleManager(ISageManager sageManager)
-            : base(sageManager, new List<TypeApplicationSage>() { TypeApplicationSage.Gescom })
+            : base(sageManager, new List<TypeApplicationSage>() { TypeApplicationSage.GestionCommerciale })
         {
         }
 

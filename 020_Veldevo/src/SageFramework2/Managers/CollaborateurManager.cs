@@ -60,8 +60,8 @@ namespace SageFramework2.Managers
             if (string.IsNullOrEmpty(nom)) { throw new ArgumentNullException("nom"); }
 
             var criterias = new List<Criteria>();
-            criterias.Add(new CriteriaComparison("Nom", ComparisonOperator.Equal, nom));
-            criterias.Add(new CriteriaComparison("Prenom", ComparisonOperator.Equal, prenom ?? string.Empty));
+            criterias.Add(new CriteriaComparison("Nom", ComparisonOperator.Equals, nom));
+            criterias.Add(new CriteriaComparison("Prenom", ComparisonOperator.Equals, prenom ?? string.Empty));
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criterias);
 
             // When several members share the name, the first row returned is used, with no

@@ -28,7 +28,7 @@ namespace SageFramework2.Managers
             // A Like comparison, so a compte holding wildcard characters can match several
             // accounts; only the first one returned is kept.
             var criteria1 = new CriteriaComparison("CA_Num", ComparisonOperator.Like, compte);
-            var criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            var criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
 
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });
 
@@ -49,7 +49,7 @@ namespace SageFramework2.Managers
         {
             // Filters on the property name IdPlanAnalytique, whereas GetCompteAnalytique filters
             // on the column name N_Analytique.
-            Criteria criteria = new CriteriaComparison("IdPlanAnalytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria criteria = new CriteriaComparison("IdPlanAnalytique", ComparisonOperator.Equals, idPlanAnalytique);
             IList<CompteAnalytique> result = ExecuteOnHelperHolder(helperHolder =>
             {
                 return helperHolder.CompteAnalytiqueMapper.GetList(criteria, orders);

@@ -38,7 +38,7 @@ namespace SageFramework2.Managers
                 return null;
             }
 
-            Criteria criteria = new CriteriaComparison("NumeroCompte", ComparisonOperator.Equal, compte);
+            Criteria criteria = new CriteriaComparison("NumeroCompte", ComparisonOperator.Equals, compte);
 
             return GetList(criteria).FirstOrDefault();
         }

@@ -102,7 +102,7 @@ namespace SageFramework2.Managers
       /// <returns></returns>
       public int GetCountDocumentInterne(Criteria criteria = null)
       {
-         return this.GetCountDocumentPrivate(DomaineDocument.Interne, criteria);
+         return this.GetCountDocumentPrivate(DomaineDocument.DocumentInterne, criteria);
       }
 
       /// <summary>
@@ -121,7 +121,7 @@ namespace SageFramework2.Managers
       /// </summary>
       private Criteria GetCriteriaByDomaineDocument(DomaineDocument domaine, Criteria criteria = null)
       {
-         var criteriaGo = new CriteriaComparison("Domaine", ComparisonOperator.EqualsTo, domaine);
+         var criteriaGo = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaine);
          Criteria initialCriteria = null;
          if (criteria == null)
          {
@@ -267,18 +267,16 @@ namespace SageFramework2.Managers
          switch (type)
          {
             case TypeDocument.Vente:
-            case TypeDocument.Devis:
-            case TypeDocument.Cde_Ve:
-            case TypeDocument.Bl:
-            case TypeDocument.Bl_Repris:
-            case TypeDocument.Facture:
+            case TypeDocument.DevisVente:
+            case TypeDocument.BonDeCommandeVente:
+            case TypeDocument.BonDeLivraisonVente:
+            case TypeDocument.FactureVente:
             case TypeDocument.Fact_Echus:
-            case TypeDocument.A_Facturer:
                doc = new DocumentVente(type);
                break;
             case TypeDocument.Achat:
             case TypeDocument.BonResto:
-            case TypeDocument.DemandePrix:
+            case TypeDocument.DemandeAchat:
             case TypeDocument.Cdea:
             case TypeDocument.Ba:
             case TypeDocument.Fafa:
@@ -287,7 +285,7 @@ namespace SageFramework2.Managers
                break;
             case TypeDocument.Depot_Souhait:
             case TypeDocument.Depot_Sortie:
-            case TypeDocument.Depot_Transfert:
+            case TypeDocument.VirementDeDepotDepotStock:
             case TypeDocument.Depot_Entree:
                doc = new DocumentDepotDepot();
                break;
@@ -818,7 +816,7 @@ namespace SageFramework2.Managers
       private int GetCountDocumentPrivate(DomaineDocument domaine, Criteria initialCriteria)
       {
          var criteriaSage =
-            new CriteriaComparison("Domaine", ComparisonOperator.EqualsTo, domaine);
+            new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaine);
          Criteria criteria = null;
          if (initialCriteria == null)
          {

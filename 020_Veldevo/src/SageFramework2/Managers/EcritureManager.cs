@@ -22,7 +22,7 @@ namespace SageFramework2.Managers
         /// Instantiates a new Ecriture manager, with the manager passed as parameter.
         /// </summary>
         public EcritureManager(ISageManager manager)
-            : base(manager, TypeApplicationSage.Comptable)
+            : base(manager, TypeApplicationSage.Comptabilite)
         {
         }
 
@@ -109,7 +109,7 @@ namespace SageFramework2.Managers
             // Si le montant de l'écriture analytique est équivalent à 0, c'est une ligne de saisie (suite à la suppression de la ligne dans Sage)
             var criteriaIdEcriture = new CriteriaIn("IdEcriture", true, idEcritureCollection.Cast<Object>());
             // Lines whose amount is 0 are left out, in line with the rule stated above.
-            var criteriaFilterNonZero = new CriteriaComparison("Montant", ComparisonOperator.Ne, 0);
+            var criteriaFilterNonZero = new CriteriaComparison("Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaIdEcriture, criteriaFilterNonZero });
 
             // Entries with no non-zero analytic line get no key in the dictionary, so callers must
@@ -163,7 +163,7 @@ namespace SageFramework2.Managers
         /// </summary>        
         public IList<Ecriture> GetEcrituresByCompteGeneral(string compteGeneral, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {            
-            Criteria criteria = new CriteriaComparison(nameof(Ecriture.CompteGeneral), ComparisonOperator.Eq, compteGeneral);
+            Criteria criteria = new CriteriaComparison(nameof(Ecriture.CompteGeneral), ComparisonOperator.Equals, compteGeneral);
             return GetByCriteriaWithPeriode(criteria, periode, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
 
@@ -173,7 +173,7 @@ namespace SageFramework2.Managers
         /// </summary>        
         public IList<Ecriture> GetEcrituresByJournal(string codeJournal, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteria = new CriteriaComparison(nameof(Ecriture.CodeJournal), ComparisonOperator.Eq, codeJournal);
+            Criteria criteria = new CriteriaComparison(nameof(Ecriture.CodeJournal), ComparisonOperator.Equals, codeJournal);
             return GetByCriteriaWithPeriode(criteria, periode, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
 
@@ -182,7 +182,7 @@ namespace SageFramework2.Managers
         /// </summary>        
         public IList<Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {            
-            Criteria criteria = new CriteriaComparison(nameof(Ecriture.NumeroTiers), ComparisonOperator.Eq, numeroTiers);
+            Criteria criteria = new CriteriaComparison(nameof(Ecriture.NumeroTiers), ComparisonOperator.Equals, numeroTiers);
             return GetByCriteriaWithPeriode(criteria, periode, orders, pageNumber, rowsPerPage);
         }
 
@@ -224,8 +224,8 @@ namespace SageFramework2.Managers
                 if (periode != null)
                 {
                     const string dateEcritureKey = nameof(Ecriture.DateEcriture);
-                    Criteria critereDateMini = new CriteriaComparison(dateEcritureKey, ComparisonOperator.Ge, periode.Debut);
-                    Criteria critereDateMaxi = new CriteriaComparison(dateEcritureKey, ComparisonOperator.Le, periode.Fin);
+                    Criteria critereDateMini = new CriteriaComparison(dateEcritureKey, ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                    Criteria critereDateMaxi = new CriteriaComparison(dateEcritureKey, ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
                     var criteres = new List<Criteria> { critereDateMini, critereDateMaxi };
 
@@ -297,7 +297,7 @@ namespace SageFramework2.Managers
         /// <returns>La liste des enveloppes d’écritures analytiques.</returns>
         public IList<EcritureAnalytique> GetListAnalytique(int idEcriture, int idPlanAnalytique)
         {
-            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison("IdEcriture", ComparisonOperator.Eq, idEcriture), new CriteriaComparison("IdPlanAnalytique", ComparisonOperator.Eq, idPlanAnalytique) });
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison("IdEcriture", ComparisonOperator.Equals, idEcriture), new CriteriaComparison("IdPlanAnalytique", ComparisonOperator.Equals, idPlanAnalytique) });
             return ExecuteOnHelperHolder(helperHolder => helperHolder.EcritureAnalytiqueMapper.GetByCriteria(criteria)
                 );
         }
@@ -309,13 +309,13 @@ namespace SageFramework2.Managers
             var criteria = new List<Criteria>();
 
             // Si le montant de l'écriture analytique est équivalent à 0, c'est une ligne de saisie (suite à la suppression de la ligne dans Sage)
-            var criteriaNomZero = new CriteriaComparison(nameof(EcritureAnalytique.Montant), ComparisonOperator.Ne, 0);
+            var criteriaNomZero = new CriteriaComparison(nameof(EcritureAnalytique.Montant), ComparisonOperator.NotEqualTo, 0);
             criteria.Add(criteriaNomZero);
 
             // A plan number of 0 means no filter on the plan.
             if (idPlanAnalytique != 0)
             {
-                var criteriaIdPlanAnalytique = new CriteriaComparison(nameof(EcritureAnalytique.IdPlanAnalytique), ComparisonOperator.Eq, idPlanAnalytique);
+                var criteriaIdPlanAnalytique = new CriteriaComparison(nameof(EcritureAnalytique.IdPlanAnalytique), ComparisonOperator.Equals, idPlanAnalytique);
                 criteria.Add(criteriaIdPlanAnalytique);
             }
 
@@ -471,7 +471,7 @@ namespace SageFramework2.Managers
                     if (tiers != null && useSageProcess) //Traitement de la saisie d'un compte général collectif (compte tiers)
                     {
                         //Variables nécessaires pour la lecture des réglements d'un tiers
-                        var listeOrderReglement = new List<Order> { new Order(nameof(ConditionReglement.NbJour), OrderType.Ascending) };
+                        var listeOrderReglement = new List<Order> { new Order(nameof(ConditionReglement.NbJour), OrderType.Asc) };
                         var nextEcheanceReglementHelper = helperHolder.NextEcheanceReglementHelper;
                         var reglementReader = helperHolder.ReglementTiersHelper;
 

@@ -36,7 +36,7 @@ namespace SageFramework2.Managers
         /// </summary>
         public IList<CombinaisonGammeArticle> GetCombinaisonGammeListByRefArticle(string refArticle)
         {
-            var criteria = new CriteriaComparison("RefArticle", ComparisonOperator.Equal, refArticle);
+            var criteria = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
             return GetCombinaisonGammeList(criteria);
         }
 

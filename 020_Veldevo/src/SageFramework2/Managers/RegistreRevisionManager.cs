@@ -48,7 +48,7 @@ namespace SageFramework2.Managers
         /// </summary>
         public RegistreRevision RegistreRevision(int idEcriture)
         {
-            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equal, idEcriture);
+            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equals, idEcriture);
             return ExecuteOnHelperHolder(helperHolder => helperHolder.RegistreRevisionMapper.GetByCriteria(criteria,
                 null,1,1).FirstOrDefault());
         }

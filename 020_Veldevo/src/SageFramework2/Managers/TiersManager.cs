@@ -38,7 +38,7 @@ namespace SageFramework2.Managers
                 return null;
             }
 
-            var c = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var c = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(c).FirstOrDefault();
         }
 
@@ -53,8 +53,8 @@ namespace SageFramework2.Managers
                 return null;
             }
 
-            CriteriaComparison c1 = new CriteriaComparison("TypeTiers", ComparisonOperator.Equal, type);
-            CriteriaComparison c2 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            CriteriaComparison c1 = new CriteriaComparison("TypeTiers", ComparisonOperator.Equals, type);
+            CriteriaComparison c2 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             var c = new CriteriaLogical(LogicalOperator.And, new[] { c1, c2 });
 
             return GetList(c).FirstOrDefault();
@@ -243,7 +243,7 @@ namespace SageFramework2.Managers
                         helperHolder.TiersMapper.Update(tiers);
                         // Display refresh for this number runs after the save and inside the
                         // transaction.
-                        helperHolder.UtilitiesHelper.RefreshSageTiersDisplay(tiers.NumeroTiers, OperationType.Update);
+                        helperHolder.UtilitiesHelper.RefreshSageTiersDisplay(tiers.NumeroTiers, OperationType.MiseAJour);
                     });                
             }
         }
@@ -322,7 +322,7 @@ namespace SageFramework2.Managers
 		{
 			Criteria c;
 
-			var c2 = new CriteriaComparison("TypeTiers", ComparisonOperator.Equal, typeTiers);
+			var c2 = new CriteriaComparison("TypeTiers", ComparisonOperator.Equals, typeTiers);
 
 			if (criteria == null)
 			{

@@ -21,7 +21,7 @@ namespace SageFramework2.Managers
 		/// </summary>
 		private static readonly IEnumerable<TypeApplicationSage> typeApplications = new List<TypeApplicationSage>
 		                               	{
-		                               		TypeApplicationSage.Gescom
+		                               		TypeApplicationSage.GestionCommerciale
 		                               	};
 
 		public TransformationDocumentManager(ISageManager manager) : base(manager, typeApplications)

@@ -19,7 +19,7 @@ namespace SageFramework2.Tools
         {
             // Only date and date-time free-information types are accepted, since they set the
             // allowed range.
-            if (typeInfoLibreDate != TypeInfoLibre.Date && typeInfoLibreDate != TypeInfoLibre.DateHeure)
+            if (typeInfoLibreDate != TypeInfoLibre.SmallDate && typeInfoLibreDate != TypeInfoLibre.LongDate)
                 throw new ArgumentException("Le paramètre typeInfoLibreDate doit être un type d'information libre date !");
 
             DateTime minDateTime = SqlSmallDateTime.MinValue;
@@ -27,7 +27,7 @@ namespace SageFramework2.Tools
 
             // Date-time fields use the wider SqlDateTime range; plain dates keep the
             // SqlSmallDateTime range.
-            if (typeInfoLibreDate == TypeInfoLibre.DateHeure)
+            if (typeInfoLibreDate == TypeInfoLibre.LongDate)
             {
                 minDateTime = SqlDateTime.MinValue;
                 maxDateTime = SqlDateTime.MaxValue;

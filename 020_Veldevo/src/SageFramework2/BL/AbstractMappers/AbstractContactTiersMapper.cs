@@ -24,7 +24,7 @@ namespace SageFramework2.BL.AbstractMappers
         /// </summary>
         public ContactTiers CheckContactTiers(string numeroTiers, string contactName, string contactFirstName)
         {
-            var critNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var critNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             var critName = new CriteriaComparison("Nom", ComparisonOperator.Like, contactName, true);
             var critFirstName = new CriteriaComparison("Prenom", ComparisonOperator.Like, string.IsNullOrEmpty(contactFirstName) ? string.Empty : contactFirstName, true);
 
@@ -40,8 +40,8 @@ namespace SageFramework2.BL.AbstractMappers
         public ContactTiers GetContactTiers(string numeroTiers, int idContact)
         {
             var crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] {
-                new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers),
-                new CriteriaComparison("Id", ComparisonOperator.Equal, idContact) });
+                new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers),
+                new CriteriaComparison("Id", ComparisonOperator.Equals, idContact) });
 
             return GetList(crit).FirstOrDefault();
         }
@@ -61,7 +61,7 @@ namespace SageFramework2.BL.AbstractMappers
 
         public IList<ContactTiers> GetListByTiers(string numeroTiers, List<Order> orders = null)
         {
-            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
 
             return GetList(criteria, orders);
         }

@@ -24,12 +24,12 @@ namespace SageFramework2.BL.AbstractMappers
     where Repo : ISageRepository<DbObjectType>
     {
         internal AbstractTiersMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.SAGE100, TypeApplicationSage.GESCOM100 })
+            : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.SAGE100, TypeApplicationSage.GestionCommerciale })
         { }
 
         public Tiers GetById(string numeroTiers)
         {
-            var crit = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var crit = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             Tiers infObject = GetByCriteria(crit).FirstOrDefault();
             return infObject;
         }

@@ -179,8 +179,8 @@ namespace SageFramework2.BL.I7_70
 		{
 			// Both the third-party number and the address id must match, so an id that belongs to
 			// another third party returns null.
-			Criteria numeroTiersCriteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-			Criteria idCriteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idAdresse);
+			Criteria numeroTiersCriteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+			Criteria idCriteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idAdresse);
 			Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { numeroTiersCriteria, idCriteria });
 
 			return GetList(criteria).FirstOrDefault();
@@ -196,8 +196,8 @@ namespace SageFramework2.BL.I7_70
 		{
 			// The label is compared without regard to case, so "Depot" and "DEPOT" find the same
 			// address; the first match is returned when several exist.
-			Criteria raisonSocialeCriteria = new CriteriaComparison("Intitule", ComparisonOperator.EqualIgnoreCase, intitule, true);
-			Criteria numeroTiersCriteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+			Criteria raisonSocialeCriteria = new CriteriaComparison("Intitule", ComparisonOperator.Equals, intitule, true);
+			Criteria numeroTiersCriteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
 			Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { raisonSocialeCriteria, numeroTiersCriteria });
 
 			return GetList(criteria).FirstOrDefault();
@@ -229,7 +229,7 @@ namespace SageFramework2.BL.I7_70
 		/// <returns></returns>
 		public IList<AdresseLivraison> GetListByTiers(string numeroTiers, List<Order> orders = null)
 		{
-			Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+			Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
 
 			return GetList(criteria, orders);
 		}

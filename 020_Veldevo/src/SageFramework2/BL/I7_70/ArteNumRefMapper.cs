@@ -88,15 +88,15 @@ namespace SageFramework2.BL.I7_70
 		/// <returns></returns>
 		public ArteNumRef GetArteNumRef(string referenceArticle, int idGamme1, int idGamme2 = 0)
         {
-			Criteria referenceArticleCriteria = new CriteriaComparison("ARRef", ComparisonOperator.Equal, referenceArticle);
-			Criteria gamme1Criteria = new CriteriaComparison("AGNo1", ComparisonOperator.Equal, idGamme1);
+			Criteria referenceArticleCriteria = new CriteriaComparison("ARRef", ComparisonOperator.Equals, referenceArticle);
+			Criteria gamme1Criteria = new CriteriaComparison("AGNo1", ComparisonOperator.Equals, idGamme1);
 			List<Criteria> lstCriteria = new List<Criteria> { referenceArticleCriteria, gamme1Criteria };
 
 			// A second id of 0 leaves the second variant out of the search, so the first
 			// combination matching the item and first id is returned whatever its second id.
 			if (idGamme2 != 0)
 			{
-				Criteria gamme2Criteria = new CriteriaComparison("AGNo2", ComparisonOperator.Equal, idGamme2);
+				Criteria gamme2Criteria = new CriteriaComparison("AGNo2", ComparisonOperator.Equals, idGamme2);
 				lstCriteria.Add(gamme2Criteria);
 			}
 

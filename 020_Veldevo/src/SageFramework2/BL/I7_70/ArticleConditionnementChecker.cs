@@ -23,10 +23,10 @@ namespace SageFramework2.BL.I7_70
             short idConditionnement = articleStandard.IdConditionnement;
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.PasDeStock || typeSuiviStock == TypeSuiviStock.Lot)
+                if (typeSuiviStock == TypeSuiviStock.Aucun || typeSuiviStock == TypeSuiviStock.ParLot)
                 {
                     throw new System.ArgumentException($"Un article dont le type de suivi de stock est égal " +
-                        $"à {TypeSuiviStock.PasDeStock} ou {TypeSuiviStock.Lot} ne peut pas avoir de conditionnement !");
+                        $"à {TypeSuiviStock.Aucun} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
                 }
 
                 this.HelperHolder.ConditionnementHelper.CheckExists(idConditionnement);

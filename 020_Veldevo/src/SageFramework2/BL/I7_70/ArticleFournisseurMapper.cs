@@ -43,8 +43,8 @@ namespace SageFramework2.BL.I7_70
 		{
 			// Both the item reference and the supplier number must match; the first match is
 			// returned, or null when none exists.
-			Criteria refArtCrit = new CriteriaComparison("IdArticle", ComparisonOperator.Equal, refArticle);
-			Criteria idTiersCrit = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idTiers);
+			Criteria refArtCrit = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+			Criteria idTiersCrit = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
 
 			Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { refArtCrit, idTiersCrit });
 			return GetByCriteria(criteria).FirstOrDefault();

@@ -27,8 +27,8 @@ namespace SageFramework2.BL.I7_70
             }
 
             // Lot and serial-number stock tracking cannot be combined with a ranged item.
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Lot
-                || articleGamme.TypeSuiviStock == TypeSuiviStock.NumeroSerie)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot
+                || articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }

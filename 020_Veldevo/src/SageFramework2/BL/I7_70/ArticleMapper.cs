@@ -53,7 +53,7 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
 
             return GetByCriteria(criteria).FirstOrDefault();
         }
@@ -638,7 +638,7 @@ namespace SageFramework2.BL.I7_70
             // replaced by the stored values whenever StatistiqueArticles is non-empty.
             if (blObjectType.StatistiqueArticles != null && blObjectType.StatistiqueArticles.Any())
             {
-                var critere = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, blObjectType.Reference);
+                var critere = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, blObjectType.Reference);
                 var articleBdd = GetByCriteria(critere).FirstOrDefault();
 
                 blObjectType.Statistique1 = articleBdd.Statistique1;
@@ -690,7 +690,7 @@ namespace SageFramework2.BL.I7_70
             {
                 colName = "TypeArticle";
             }
-            return new CriteriaComparison(colName, ComparisonOperator.NotEqual, 2);
+            return new CriteriaComparison(colName, ComparisonOperator.NotEqualTo, 2);
         }
 
         private static void MapFraisFixe(Article article, F_ARTICLE fArticle)

@@ -37,7 +37,7 @@ namespace SageFramework2.BL.I7_70
             }
 
             // Variable entry requires some nomenclature type other than Aucun.
-            if (article.TypeNomenclature == TypeNomenclature.Aucun && article.SaisieVariable)
+            if (article.TypeNomenclature == TypeNomenclature.Aucune && article.SaisieVariable)
             {
                 throw new Exception("La saisie variable n'est utilisable que dans le cas d'un article à nomenclature.");
             }

@@ -34,7 +34,7 @@ namespace SageFramework2.BL.I7_70
         {
             // "Id" is a business-side name; CompleteStandardFieldDico maps it to CAL_No for the
             // query.
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Eq, idCalendrier);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idCalendrier);
             var resultats = this.GetByCriteria(criteria, null, 0, 0);
             // Returns null when no row has that number or the base query gives null.
             return resultats == null ? null : resultats.FirstOrDefault();

@@ -41,7 +41,7 @@ namespace SageFramework2.BL.I7_70
         /// <returns>La liste des catégories comptables.</returns>
         public IEnumerable<CategorieComptable> GetCategorieComptablesStock()
         {
-            return GetCategorieComptables(DomaineDocument.Stocks);
+            return GetCategorieComptables(DomaineDocument.Stock);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace SageFramework2.BL.I7_70
                     AddToListIfValide(49, pCatCompta?.CA_ComptaVen49, retVal);
                     AddToListIfValide(50, pCatCompta?.CA_ComptaVen50, retVal);
                     break;
-                case DomaineDocument.Stocks:
+                case DomaineDocument.Stock:
                     AddToListIfValide(1, pCatCompta?.CA_ComptaSto01, retVal);
                     AddToListIfValide(2, pCatCompta?.CA_ComptaSto02, retVal);
                     AddToListIfValide(3, pCatCompta?.CA_ComptaSto03, retVal);

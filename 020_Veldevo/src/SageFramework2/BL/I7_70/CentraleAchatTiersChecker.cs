@@ -111,7 +111,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         private void CheckClientNonReferenceCommeCentraleAchatThrowExceptionIfTrue(Client client)
         {
-            var criteria = new CriteriaComparison("NumeroCentraleAchat", ComparisonOperator.Equal,
+            var criteria = new CriteriaComparison("NumeroCentraleAchat", ComparisonOperator.Equals,
                 client.NumeroTiers);
 
             if (HelperHolder.TiersMapper.GetCountByCriteria(criteria) > 0)

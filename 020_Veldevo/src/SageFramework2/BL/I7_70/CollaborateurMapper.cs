@@ -180,7 +180,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Id is translated to CO_No through the field dictionary; FirstOrDefault yields null
             // when no record has that number.
-            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equal, idCollaborateur)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equals, idCollaborateur)).FirstOrDefault();
         }
     }
 }

@@ -27,11 +27,11 @@ namespace SageFramework2.BL.I7_70
             // Vérifions qu'il n'y a pas déjà un collaborateur avec nom prénom
 
             List<Criteria> criterias = new List<Criteria>();
-            criterias.Add(new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom));
-            criterias.Add(new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty));
+            criterias.Add(new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom));
+            criterias.Add(new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty));
             if(id > 0)
             {
-                criterias.Add(new CriteriaComparison("Id", ComparisonOperator.NotEqual, id));
+                criterias.Add(new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, id));
             }
             Criteria where = new CriteriaLogical(LogicalOperator.And, criterias) ;
             if (this.HelperHolder.SageManager.Gecomaes.CollaborateurManager.GetCount(where) > 0)

@@ -71,7 +71,7 @@ FROM
             // stable.
             if (orders == null || orders.Count == 0)
             {
-                orderParam = new List<Order>() { new Order("RefArticle", OrderType.Ascending) };
+                orderParam = new List<Order>() { new Order("RefArticle", OrderType.Asc) };
             }
             else
             {

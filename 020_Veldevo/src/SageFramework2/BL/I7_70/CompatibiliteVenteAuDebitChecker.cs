@@ -24,8 +24,8 @@ namespace SageFramework2.BL.I7_70
             {
                 // Serial and lot tracking are checked first, so a range article tracked by lot
                 // gets the tracking message, not the range one.
-                if (article.TypeSuiviStock == TypeSuiviStock.En_Seriel ||
-                    article.TypeSuiviStock == TypeSuiviStock.En_Lot)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise ||
+                    article.TypeSuiviStock == TypeSuiviStock.ParLot)
                     throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !",
                         article.TypeSuiviStock.ToString(), article.Reference));
             }

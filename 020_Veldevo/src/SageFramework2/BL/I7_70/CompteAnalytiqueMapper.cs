@@ -30,7 +30,7 @@ namespace SageFramework2.BL.I7_70
             // The section is compared with Like, so any wildcard characters in the argument are
             // applied as a pattern, and the first match is returned when several rows fit.
             var critCom = new CriteriaComparison("CA_Num", ComparisonOperator.Like, compte);
-            var critCom2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            var critCom2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             var crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critCom, critCom2 });
             return GetByCriteria(crit).FirstOrDefault();
         }

@@ -34,7 +34,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public CompteGeneral GetById(string numeroCompte)
         {
-            var crit = new CriteriaComparison(nameof(CompteGeneral.NumeroCompte), ComparisonOperator.Equal, numeroCompte);
+            var crit = new CriteriaComparison(nameof(CompteGeneral.NumeroCompte), ComparisonOperator.Equals, numeroCompte);
             return GetByCriteria(crit).FirstOrDefault();
         }
 

@@ -178,8 +178,8 @@ namespace SageFramework2.BL.I7_70
 		{
 			// Both the article reference and the packaging number must match; only the first
 			// result is returned, or null when there is none.
-			var referenceCriteria = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, arRef);
-			var conditionnementCriteria = new CriteriaComparison("CO_No", ComparisonOperator.EqualTo, coNo);
+			var referenceCriteria = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, arRef);
+			var conditionnementCriteria = new CriteriaComparison("CO_No", ComparisonOperator.Equals, coNo);
 			var finalCriteria = new CriteriaLogical(LogicalOperator.And, new[] { referenceCriteria, conditionnementCriteria });
 			return this.GetByCriteria(finalCriteria).FirstOrDefault();
 		}

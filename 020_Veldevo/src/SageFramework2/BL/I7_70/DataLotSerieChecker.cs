@@ -54,7 +54,7 @@ namespace SageFramework2.BL.I7_70
 
                 // Check Sérial :
                 // --------------
-                if (article.TypeSuiviStock == TypeSuiviStock.Serialiser && Math.Abs(ligneArticle.Quantite) > 1)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, existenceChecker))
                     {

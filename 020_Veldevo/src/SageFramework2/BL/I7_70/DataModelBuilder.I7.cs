@@ -70,15 +70,15 @@ namespace SageFramework2.BL.I7_70
             {
                 // Another account counts as a duplicate when it differs by plan or by section, so
                 // the account's own row never matches itself.
-                CriteriaComparison criteriaIdPlanAnalytique = new CriteriaComparison(nameof(compteAnalytique.IdPlanAnalytique), ComparisonOperator.Different, compteAnalytique.IdPlanAnalytique);
-                CriteriaComparison criteriaSection = new CriteriaComparison(nameof(compteAnalytique.Section), ComparisonOperator.Different, compteAnalytique.Section);
+                CriteriaComparison criteriaIdPlanAnalytique = new CriteriaComparison(nameof(compteAnalytique.IdPlanAnalytique), ComparisonOperator.NotEqualTo, compteAnalytique.IdPlanAnalytique);
+                CriteriaComparison criteriaSection = new CriteriaComparison(nameof(compteAnalytique.Section), ComparisonOperator.NotEqualTo, compteAnalytique.Section);
                 // Built as (Section differs OR plan differs) AND Raccourci equals; for example,
                 // plan 1, section "ABC", shortcut "X" conflicts with plan 2, section "ABC",
                 // shortcut "X".
-                CriteriaLogical criteriaIdPlanAnalytiqueOrSection = new CriteriaLogical(LogicalOperator.OR, new Criteria[] { criteriaSection, criteriaIdPlanAnalytique });
+                CriteriaLogical criteriaIdPlanAnalytiqueOrSection = new CriteriaLogical(LogicalOperator.Or, new Criteria[] { criteriaSection, criteriaIdPlanAnalytique });
 
                 CriteriaComparison criteriaAscendant = new CriteriaComparison(nameof(compteAnalytique.Raccourci), ComparisonOperator.Equals, compteAnalytique.Raccourci);
-                CriteriaLogical criteriaRaccourci = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { criteriaIdPlanAnalytiqueOrSection, criteriaAscendant });
+                CriteriaLogical criteriaRaccourci = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaIdPlanAnalytiqueOrSection, criteriaAscendant });
 
 
                 if (HelperHolder.CompteAnalytiqueMapper.GetCountByCriteria(criteriaRaccourci) > 0)
@@ -219,7 +219,7 @@ namespace SageFramework2.BL.I7_70
             CriteriaComparison criteriaArReference = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, artRef);
             CriteriaComparison criteriaFamilleNo = new CriteriaComparison("CO_No", ComparisonOperator.Equals, coNo);
 
-            CriteriaLogical criteriaConditionnement = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { criteriaArReference, criteriaFamilleNo });
+            CriteriaLogical criteriaConditionnement = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaArReference, criteriaFamilleNo });
 
             return GetByCriteria(criteriaConditionnement).FirstOrDefault();
         }
@@ -267,14 +267,14 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         protected override Criteria PreTraitementCriteria(Criteria criteria = null)
         {
-            Criteria emptyString = new CriteriaComparison("P_CONDITIONNEMENT", ComparisonOperator.Different, string.Empty);
-            Criteria nullString = new CriteriaComparison("P_CONDITIONNEMENT", ComparisonOperator.Different, null);
+            Criteria emptyString = new CriteriaComparison("P_CONDITIONNEMENT", ComparisonOperator.NotEqualTo, string.Empty);
+            Criteria nullString = new CriteriaComparison("P_CONDITIONNEMENT", ComparisonOperator.NotEqualTo, null);
 
             IEnumerable<Criteria> rangeppList = criteria == null ?
                 new Criteria[] { emptyString, nullString } :
                 new Criteria[] { emptyString, nullString, criteria };
 
-            return new CriteriaLogical(LogicalOperator.AND, rangeppList);
+            return new CriteriaLogical(LogicalOperator.And, rangeppList);
         }
     }
 }

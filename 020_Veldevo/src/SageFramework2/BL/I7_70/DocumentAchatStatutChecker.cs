@@ -77,7 +77,7 @@ namespace SageFramework2.BL.I7_70
                     cbValeur = Convert.ToBoolean(row.D_Saisie);
                     break;
 
-                case StatutDocument.Confirmation:
+                case StatutDocument.Confirme:
                     cbValeur = Convert.ToBoolean(row.D_Confirme);
                     break;
 

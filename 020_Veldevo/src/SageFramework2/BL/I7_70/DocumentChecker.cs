@@ -70,16 +70,16 @@ namespace SageFramework2.BL.I7_70
             // branch is needed.
             switch (document.Domaine)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     HelperHolder.DocumentVenteChecker.CheckInfos(document);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     HelperHolder.DocumentAchatChecker.CheckInfos(document);
                     break;
-                case DomaineDocument.STOCK:
+                case DomaineDocument.Stock:
                     HelperHolder.DocumentStockChecker.CheckInfos(document);
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     HelperHolder.DocumentInterneChecker.CheckInfos(document);
                     break;
             }
@@ -133,7 +133,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         private static void CheckProvenanceValidity(ProvenanceDocument provenanceDocument)
         {
-            var provenancesAcceptables = new HashSet<ProvenanceDocument> { ProvenanceDocument.NORMALE, ProvenanceDocument.AVOIR, ProvenanceDocument.RETOUR };
+            var provenancesAcceptables = new HashSet<ProvenanceDocument> { ProvenanceDocument.Normale, ProvenanceDocument.FactureAvoir, ProvenanceDocument.FactureDeRetour };
 
             if (!provenancesAcceptables.Contains(provenanceDocument))
             {
@@ -149,9 +149,9 @@ namespace SageFramework2.BL.I7_70
         {
             //Dans les webservices toutes les provenances sont acceptées, mais, la PUF contrôle un peu plus fort et il n'assure que certaines combinaisons
 
-            var isProvenanceRetourOuAvoir = provenanceDocument == ProvenanceDocument.RETOUR || provenanceDocument == ProvenanceDocument.AVOIR;
+            var isProvenanceRetourOuAvoir = provenanceDocument == ProvenanceDocument.FactureDeRetour || provenanceDocument == ProvenanceDocument.FactureAvoir;
 
-            var isFacture = typeDocument == TypeDocument.FACTURE_ACHAT || typeDocument == TypeDocument.FACTURE_VENTE;
+            var isFacture = typeDocument == TypeDocument.FactureAchat || typeDocument == TypeDocument.FactureVente;
             if (isProvenanceRetourOuAvoir)
             {
                 if (!isFacture)

@@ -220,7 +220,7 @@ namespace SageFramework2.BL.I7_70
                     // On prend en compte les lots/séries dans les articles en attente pour les gérer comme n'importe quel autre article (possibilité d'avoir négatif).
                     // Exemple d'utilisation : Faire un BL.D du stock kitté vers le stock non kitté pour déclencher la synchronisation.
 
-                    IList<LotSerie> lotsSeries = HelperHolder.LotSerieMapper.Get(refArticle, numLotSerie, depotOrigineId, TypeMouvement.Entree, false);
+                    IList<LotSerie> lotsSeries = HelperHolder.LotSerieMapper.Get(refArticle, numLotSerie, depotOrigineId, TypeMouvement.EntreeQuantite, false);
                     // A null result and an empty list are treated alike: no entry lot/serial with
                     // this number for the article on the origin depot stops the check.
                     if ((lotsSeries?.Count ?? 0) == 0)

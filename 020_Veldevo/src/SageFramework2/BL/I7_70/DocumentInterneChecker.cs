@@ -35,14 +35,14 @@ namespace SageFramework2.BL.I7_70
 
         public void CheckInfos(Document document)
         {
-            if (document.Domaine != DomaineDocument.INTERNE)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
-                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.INTERNE, GetType().Name));
+                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.DocumentInterne, GetType().Name));
             }
 
             // Every other internal type needs a configured label, a client third party and
             // existing souche, tariff category, shipping mode, delivery address and currency.
-            if (document.TypeDocument != TypeDocument.INT_SAISIE_REALISE)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 if (HelperHolder.DocumentTypeInterneLibelleHelper.GetDocumentTypeInterneLibelle(document.TypeDocument) == null)
                 {

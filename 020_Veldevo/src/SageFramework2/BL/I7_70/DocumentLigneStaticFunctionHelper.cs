@@ -39,33 +39,33 @@ namespace SageFramework2.BL.I7_70
             {
                 // A delivery preparation takes a location only for articles without serial or lot
                 // tracking.
-                case TypeDocument.PreparationLivraison:
-                    if (typeSuiviStock == TypeSuiviStock.Serie || typeSuiviStock == TypeSuiviStock.Lot)
+                case TypeDocument.PreparationDeLivraisonVente:
+                    if (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
                     {
                         return false;
                     }
 
                     return true;
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.PreparationFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
                     return false;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -78,8 +78,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(typeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.ComplementEmplacement:
@@ -100,7 +100,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            return typeSuiviStock != TypeSuiviStock.AucunSuivi && typeSuiviStock <= TypeSuiviStock.Lot;
+            return typeSuiviStock != TypeSuiviStock.Aucun && typeSuiviStock <= TypeSuiviStock.ParLot;
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -110,7 +110,7 @@ namespace SageFramework2.BL.I7_70
 
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.Lot || article.TypeSuiviStock == TypeSuiviStock.Serie;
+            return article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise;
         }
 
         /// <summary>
@@ -133,13 +133,13 @@ namespace SageFramework2.BL.I7_70
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
 
                 case TypeDocument.BonAvoirAchat:
@@ -147,26 +147,26 @@ namespace SageFramework2.BL.I7_70
 
                 // Outgoing documents are checked only for positive quantities. A negative quantity
                 // puts stock back, so it cannot drive stock below zero.
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     return !quantiteEstNegative && stockEstNegatif;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return !quantiteEstNegative && stockEstNegatif;
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return !quantiteEstNegative && stockEstNegatif;
 
                 // Transfers and manufacturing documents are always checked, whatever the sign of
                 // the quantity and whatever the preference.
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 // A customer invoice moves stock out like a delivery. Internal and supplier
                 // invoices are not checked here.
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Interne:
@@ -197,7 +197,7 @@ namespace SageFramework2.BL.I7_70
 
                 // A purchase receipt normally adds stock, so only a negative quantity, which
                 // removes stock, needs a check.
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantiteEstNegative && stockEstNegatif;
 
                 case TypeDocument.DocumentInterne1:
@@ -211,9 +211,9 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.Ouverture:
                         case TypeMouvementStockDocInterne.ComplementEmplacement:
@@ -244,34 +244,34 @@ namespace SageFramework2.BL.I7_70
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
 
                 case TypeDocument.BonAvoirAchat:
                     return false;
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     return !quantiteEstNegative && stockNegatifInterdit;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return !quantiteEstNegative && stockNegatifInterdit;
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return !quantiteEstNegative && stockNegatifInterdit;
 
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Interne:
@@ -300,7 +300,7 @@ namespace SageFramework2.BL.I7_70
                             return false;
                     }
 
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantiteEstNegative && stockNegatifInterdit;
 
                 case TypeDocument.DocumentInterne1:
@@ -312,9 +312,9 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.Ouverture:
                         case TypeMouvementStockDocInterne.ComplementEmplacement:
@@ -338,24 +338,24 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
 
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Interne:
@@ -411,23 +411,23 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
 
@@ -440,8 +440,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -460,17 +460,17 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
@@ -490,8 +490,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -509,18 +509,18 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
@@ -540,8 +540,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -559,17 +559,17 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
@@ -589,8 +589,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -608,16 +608,16 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.MouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -626,14 +626,14 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    return existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree;
+                    return existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
 
                 case TypeDocument.FactureAchat:
                     // A purchase invoice counts as an entry only for client provenance with a
                     // positive quantity.
                     return document.Provenance == ProvenanceDocument.Client && quantite > decimal.Zero;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
@@ -656,17 +656,17 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     // Supplier-provenance invoices forbid lot or serial entry. Every other
                     // provenance returns false here.
@@ -681,8 +681,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
                         default:
                             return true;
@@ -699,7 +699,7 @@ namespace SageFramework2.BL.I7_70
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
             decimal quantiteEffective = quantite;
-            if (document.TypeDocument == TypeDocument.Facture || document.TypeDocument == TypeDocument.FactureAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
@@ -721,32 +721,32 @@ namespace SageFramework2.BL.I7_70
         {
             if (!EstArticleASuiviStock(article.TypeSuiviStock))
             {
-                return TypeMouvement.None;
+                return TypeMouvement.Aucun;
             }
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.MouvementEntree:
-                    return TypeMouvement.Entree;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
+                    return TypeMouvement.EntreeQuantite;
 
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DocumentInterne7:
-                    return TypeMouvement.Sortie;
+                    return TypeMouvement.SortieQuantite;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         // A sales invoice of internal provenance is an entry, while a purchase
                         // invoice of internal provenance is an exit. These are mirrored on
                         // purpose, so do not merge the two switches.
                         case ProvenanceDocument.Interne:
-                            return TypeMouvement.Entree;
+                            return TypeMouvement.EntreeQuantite;
                         case ProvenanceDocument.Client:
-                            return TypeMouvement.Sortie;
+                            return TypeMouvement.SortieQuantite;
                     }
 
                     break;
@@ -755,11 +755,11 @@ namespace SageFramework2.BL.I7_70
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Interne:
-                            return TypeMouvement.Sortie;
+                            return TypeMouvement.SortieQuantite;
                         case ProvenanceDocument.Fournisseur:
                             return TypeMouvement.Avoir;
                         case ProvenanceDocument.Client:
-                            return TypeMouvement.Entree;
+                            return TypeMouvement.EntreeQuantite;
                     }
 
                     break;
@@ -778,16 +778,16 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                            return TypeMouvement.Entree;
-                        case TypeMouvementStockDocInterne.Sortie:
-                            return TypeMouvement.Sortie;
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            return TypeMouvement.EntreeQuantite;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return TypeMouvement.SortieQuantite;
                     }
 
                     break;
             }
 
-            return TypeMouvement.None;
+            return TypeMouvement.Aucun;
         }
 
         /// <summary>
@@ -874,17 +874,17 @@ namespace SageFramework2.BL.I7_70
             // type returns false.
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
 
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument == ProvenanceDocument.Client)
                     {
                         return true;

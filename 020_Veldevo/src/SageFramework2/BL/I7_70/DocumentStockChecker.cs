@@ -34,9 +34,9 @@ namespace SageFramework2.BL.I7_70
 
         public void CheckInfos(Document document)
         {
-            if (document.Domaine != DomaineDocument.STOCK)
+            if (document.Domaine != DomaineDocument.Stock)
             {
-                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.STOCK, GetType().Name));
+                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.Stock, GetType().Name));
             }
 
             var numeroDepot = document.NumeroTiers;

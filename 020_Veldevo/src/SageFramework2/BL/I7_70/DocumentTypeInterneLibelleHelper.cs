@@ -18,12 +18,12 @@ namespace SageFramework2.BL.I7_70
             new Dictionary<short, TypeDocument>
             {
                 { 1, TypeDocument.INT_ESPECE },
-                { 2, TypeDocument.INT_DEMANDE_PRIX },
+                { 2, TypeDocument.DemandeAchat },
                 { 3, TypeDocument.INT_OBSERVATION },
                 { 4, TypeDocument.INT_PRET },
                 { 5, TypeDocument.INT_SAISIE_INVENTAIRE },
                 { 6, TypeDocument.INT_INFORMATION },
-                { 7, TypeDocument.INT_SAISIE_REALISE }
+                { 7, TypeDocument.SaisieDuRealise }
             };
 
         public DocumentTypeInterneLibelleHelper(IHelperHolder helperHolder)

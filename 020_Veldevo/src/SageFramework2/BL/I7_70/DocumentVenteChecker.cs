@@ -35,9 +35,9 @@ namespace SageFramework2.BL.I7_70
 
         public void CheckInfos(Document document)
         {
-            if (document.Domaine != DomaineDocument.VENTE)
+            if (document.Domaine != DomaineDocument.Vente)
             {
-                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.VENTE, GetType().Name));
+                throw new Exception(String.Format("Le document n'est pas de type {0}, il ne peut pas être utilisé dans le {1} !", DomaineDocument.Vente, GetType().Name));
             }
             // Also throws if the third party does not exist or is not valid for this document
             // type.

@@ -67,7 +67,7 @@ namespace SageFramework2.BL.I7_70
 		public List<EcritureAnalytique> GetEcrituresAnalytiquesByIdEcriture(int id)
 		{
 			// IdEcriture is translated to EC_No through the field dictionary.
-			var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.EqualTo, id);
+			var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equals, id);
 			return GetByCriteria(criteria);
 		}
 

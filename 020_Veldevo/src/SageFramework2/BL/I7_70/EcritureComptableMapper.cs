@@ -15,7 +15,7 @@ namespace SageFramework2.BL.I7_70
     /// </summary>
     internal class EcritureComptableMapper : EcritureComptableMapperBase<F_ECRITUREC, F_ECRITURECRepository>, IEcritureComptableMapper, IDisposable
     {
-        public EcritureComptableMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Gescom })
+        public EcritureComptableMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.GestionCommerciale })
         {
         }
 

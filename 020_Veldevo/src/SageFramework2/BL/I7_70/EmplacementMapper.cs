@@ -31,8 +31,8 @@ namespace SageFramework2.BL.I7_70
             {
                 throw new ArgumentNullException("idEmplacement");
             }
-            Criteria left = new CriteriaComparison("IdDepot", ComparisonOperator.Equal, idDepot);
-            Criteria right = new CriteriaComparison("Id", ComparisonOperator.Equal, idEmplacement);
+            Criteria left = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
+            Criteria right = new CriteriaComparison("Id", ComparisonOperator.Equals, idEmplacement);
             // Both depot and location number must match; when no row matches, the result is null
             // rather than an exception.
             return this.GetByCriteria(new CriteriaLogical(LogicalOperator.And, new Criteria[] { left, right }), null, 0, 0).FirstOrDefault<Emplacement>();

@@ -196,32 +196,32 @@ namespace SageFramework2.BL.I7_70
 
             switch (dbObject.DO_Type ?? default)
             {
-                case (short)TypeDocument.CommandeAchat:
-                case (short)TypeDocument.BonLivraisonAchat:
-                case (short)TypeDocument.BonRetourAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourAchat:
                 case (short)TypeDocument.BonAchatComptant:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureComptableAchat:
-                case (short)TypeDocument.AvoirAchat:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.BonAvoirAchat:
                     result = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 
-                case (short)TypeDocument.Devis:
-                case (short)TypeDocument.CommandeClient:
-                case (short)TypeDocument.PrepaCommandeClient:
-                case (short)TypeDocument.BonLivraisonVente:
-                case (short)TypeDocument.BonRetourVente:
-                case (short)TypeDocument.BonCommandeVente:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureComptableVentes:
-                case (short)TypeDocument.AvoirVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 
                 // For depot-to-depot transfers DE_No holds the origin depot and DO_Tiers holds the
                 // destination depot number.
-                case (short)TypeDocument.DepotDepotDevis:
-                case (short)TypeDocument.DepotDepotDbtPrepa:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.DepotDepotDbtValE:
                 case (short)TypeDocument.DepotDepotDbtValS:
                     {

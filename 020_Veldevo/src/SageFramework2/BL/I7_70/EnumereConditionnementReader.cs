@@ -21,7 +21,7 @@ namespace SageFramework2.BL.I7_70
 			List<EnumereConditionnement> result = null;
 			if (idConditionnement > 0)
 			{ 
-				var criteria = new CriteriaComparison("IdConditionnement", ComparisonOperator.Equal, idConditionnement);
+				var criteria = new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement);
 				result = this.GetByCriteria(criteria);
 			}
 			return result ?? new List<EnumereConditionnement>();

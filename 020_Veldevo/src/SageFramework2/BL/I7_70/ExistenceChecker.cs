@@ -58,7 +58,7 @@ namespace SageFramework2.BL.I7_70
         /// <summary>
         /// This fixed pair of application types is kept in a static field shared by every instance.
         /// </summary>
-        private static IReadOnlyCollection<TypeApplicationSage> _allTypeApplicationSage = new[] { TypeApplicationSage.Gecom, TypeApplicationSage.Gess };
+        private static IReadOnlyCollection<TypeApplicationSage> _allTypeApplicationSage = new[] { TypeApplicationSage.GestionCommerciale, TypeApplicationSage.Gess };
 
         /// <summary>
         /// Guards only the lazy creation in CreateIfNull, for every cache of this instance.
@@ -409,7 +409,7 @@ namespace SageFramework2.BL.I7_70
             if (DicoCollaborateurByMatricule.TryGetValue(matricule, out cachedCollaborateur))
                 return cachedCollaborateur;
 
-            Criteria critere = new CriteriaComparison("Matricule", ComparisonOperator.Equal, matricule);
+            Criteria critere = new CriteriaComparison("Matricule", ComparisonOperator.Equals, matricule);
             IList<Collaborateur> collaborateurs = this.HelperHolder.SageManager.Gecomaes.CollaborateurManager.GetList(critere, null, 0, 0);
 
             // More than one collaborateur with the same matricule is treated as inconsistent data.
@@ -819,7 +819,7 @@ namespace SageFramework2.BL.I7_70
 
         public void ThrowExceptionIftryingToChangeNumeroTiersOnExistingAdresseLivraison(AdresseLivraison adresse, string errorMessage = null)
         {
-            var adresseInDbCriteria = new CriteriaComparison("Id", ComparisonOperator.Equal, adresse.Id);
+            var adresseInDbCriteria = new CriteriaComparison("Id", ComparisonOperator.Equals, adresse.Id);
             // The address is looked up by Id alone, so the comparison below is against the tiers
             // stored in the database.
             var adresseInDb = this.HelperHolder.AdresseLivraisonMapper.GetList(adresseInDbCriteria, null, 0, 0).FirstOrDefault();

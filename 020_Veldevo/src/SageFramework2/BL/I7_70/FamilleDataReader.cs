@@ -25,7 +25,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public FamilleData GetFamille(string codeFamille)
         {
-            Criteria criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equal, codeFamille);
+            Criteria criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 

@@ -36,7 +36,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public Famille GetFamille(string codeFamille)
         {
-            var filter = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equal, codeFamille);
+            var filter = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille);
             return GetByCriteria(filter).FirstOrDefault();
         }
 

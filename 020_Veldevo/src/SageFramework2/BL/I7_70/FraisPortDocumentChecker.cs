@@ -28,7 +28,7 @@ namespace SageFramework2.BL.I7_70
                 if (document.FraisExpedition.Value != 0)
                 {
                     //initialisation du TypeFraisModeExpedition pour éviter les problèmes de cohérence
-                    document.TypeFraisExpedition = TypeFraisModeExpedition.FIXE;
+                    document.TypeFraisExpedition = TypeFraisModeExpedition.MontantForfaitaire;
 
                     //initialisation ficheFranco
                     document.FrancoDePort = 0;

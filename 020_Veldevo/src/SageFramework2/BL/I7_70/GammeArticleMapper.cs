@@ -176,8 +176,8 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            var critere1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critere2 = new CriteriaComparison("AG_Type", ComparisonOperator.Equal, indexGamme);
+            var critere1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critere2 = new CriteriaComparison("AG_Type", ComparisonOperator.Equals, indexGamme);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critere1, critere2 });
 
             return GetByCriteria(criteria);

@@ -40,7 +40,7 @@ namespace SageFramework2.BL.I7_70
                 LogicalOperator.And,
                 new Criteria[]
                 {
-                    new CriteriaComparison("G_Type", ComparisonOperator.Equal, 0),
+                    new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0),
                     new CriteriaComparison("G_Intitule", ComparisonOperator.IsNotNull, string.Empty)
                 });
 
@@ -75,8 +75,8 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public int GetCountByCbMarqAndType(int cbMarq, int type)
         {
-            var critere1 = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, cbMarq);
-            var critere2 = new CriteriaComparison("G_Type", ComparisonOperator.Equal, type);
+            var critere1 = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, cbMarq);
+            var critere2 = new CriteriaComparison("G_Type", ComparisonOperator.Equals, type);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critere1, critere2 });
             var count = GetCountByCriteria(criteria);
 

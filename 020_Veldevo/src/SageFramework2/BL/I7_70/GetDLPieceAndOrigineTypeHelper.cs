@@ -43,7 +43,7 @@ namespace SageFramework2.BL.I7_70
 
                     // Default only; it is never returned unless a piece is found, because empty
                     // docPrec rows are dropped below.
-                    TypeDocument origineType = TypeDocument.BONLIVRAISON;
+                    TypeDocument origineType = TypeDocument.BonDeLivraisonVente;
                     string docPrec = "";
 
                     // The most advanced earlier stage wins. For sales the order is BL, then PL,
@@ -51,27 +51,27 @@ namespace SageFramework2.BL.I7_70
                     // (COMMANDE, BC piece).
                     switch (_domaineDocument)
                     {
-                        case DomaineDocument.VENTE:
+                        case DomaineDocument.Vente:
 
                             if (!string.IsNullOrEmpty(dlPieceBL))
                             {
-                                origineType = TypeDocument.BONLIVRAISON;
+                                origineType = TypeDocument.BonDeLivraisonVente;
                                 docPrec = dlPieceBL;
                             }
                             else if (!string.IsNullOrEmpty(dlPiecePL))
                             {
-                                origineType =TypeDocument.PREPALIVRAISON;
+                                origineType =TypeDocument.BonDeLivraisonVente;
                                 docPrec = dlPiecePL;
 
                             }
                             else if (!string.IsNullOrEmpty(dlPieceBC))
                             {
-                                origineType = TypeDocument.COMMANDE;
+                                origineType = TypeDocument.BonDeCommandeVente;
                                 docPrec = dlPieceBC;
                             }
                             else if (!string.IsNullOrEmpty(dlPieceDE))
                             {
-                                origineType = TypeDocument.DEVIS;
+                                origineType = TypeDocument.DevisVente;
                                 docPrec = dlPieceDE;
                             }
 
@@ -79,7 +79,7 @@ namespace SageFramework2.BL.I7_70
 
                         // Purchases have no PL stage, and the same columns map to purchase
                         // document types.
-                        case DomaineDocument.ACHAT:
+                        case DomaineDocument.Achat:
                             if (!string.IsNullOrEmpty(dlPieceBL))
                             {
                                 origineType = TypeDocument.BONARRIVAGE;
@@ -87,12 +87,12 @@ namespace SageFramework2.BL.I7_70
                             }
                             else if (!string.IsNullOrEmpty(dlPieceBC))
                             {
-                                origineType = TypeDocument.BONCOMMANDE;
+                                origineType = TypeDocument.BonDeCommandeVente;
                                 docPrec = dlPieceBC;
                             }
                             else if (!string.IsNullOrEmpty(dlPieceDE))
                             {
-                                origineType = TypeDocument.DEMANDE_PRIX;
+                                origineType = TypeDocument.DemandeAchat;
                                 docPrec = dlPieceDE;
                             }
                             break;

@@ -41,12 +41,12 @@ namespace SageFramework2.BL.I7_70
                                                                                                 infoLibre.Name,
                                                                                                 businessObjectTypeName);
 
-                if (databaseObject.Type == TypeInfoLibre.CARACTERE && infoLibre.Value != null)
+                if (databaseObject.Type == TypeInfoLibre.String && infoLibre.Value != null)
                 {
                     infoLibre.Value = StringTool.LimitText(infoLibre.Value.ToString(), databaseObject.Size);
                 }
 
-                if (databaseObject.Type == TypeInfoLibre.DATETIME || databaseObject.Type == TypeInfoLibre.DATE)
+                if (databaseObject.Type == TypeInfoLibre.LongDate || databaseObject.Type == TypeInfoLibre.SmallDate)
                 {
                     if (infoLibre.Value != null && infoLibre.Value != DBNull.Value)
                     {
@@ -82,14 +82,14 @@ namespace SageFramework2.BL.I7_70
                 {
                     switch (databaseObject.Type)
                     {
-                        case TypeInfoLibre.DECIMAL:
+                        case TypeInfoLibre.Decimal:
                             CheckCastableToDecimal(infoLibre.Value);
                             break;
-                        case TypeInfoLibre.DATE:
-                        case TypeInfoLibre.DATETIME:
+                        case TypeInfoLibre.SmallDate:
+                        case TypeInfoLibre.LongDate:
                             CheckCastableOrPastableToDate(infoLibre, databaseObject.Type);
                             break;
-                        case TypeInfoLibre.CARACTERE:
+                        case TypeInfoLibre.String:
                             // Counts chars, so for example a 12-char value against Size 10 throws.
                             int length = infoLibre.Value.ToString().Count();
                             if (length > databaseObject.Size)

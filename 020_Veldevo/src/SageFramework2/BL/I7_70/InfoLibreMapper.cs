@@ -98,7 +98,7 @@ namespace SageFramework2.BL.I7_70
                 switch (Convert.ToInt16(rLibre["CB_Type"]))
                 {
                     case 3:
-                        infoLibre.Type = TypeInfoLibre.Numeric;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
 
                     case 7:
@@ -106,14 +106,14 @@ namespace SageFramework2.BL.I7_70
                         break;
 
                     case 9:
-                        infoLibre.Type = TypeInfoLibre.Text;
+                        infoLibre.Type = TypeInfoLibre.String;
                         // The stored length is reduced by one, so a CB_Len of 36 gives a Size of
                         // 35.
                         infoLibre.Size = Convert.ToInt16(rLibre["CB_Len"]) - 1;
                         break;
 
                     case 14:
-                        infoLibre.Type = TypeInfoLibre.Date;
+                        infoLibre.Type = TypeInfoLibre.SmallDate;
                         break;
 
                     case 20:
@@ -121,7 +121,7 @@ namespace SageFramework2.BL.I7_70
                         break;
 
                     case 22:
-                        infoLibre.Type = TypeInfoLibre.Text;
+                        infoLibre.Type = TypeInfoLibre.String;
                         infoLibre.Size = Convert.ToInt16(rLibre["CB_Len"]) - 1;
                         break;
                 }

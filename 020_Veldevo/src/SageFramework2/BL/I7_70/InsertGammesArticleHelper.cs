@@ -36,7 +36,7 @@ namespace SageFramework2.BL.I7_70
             var arteNumRefMapper = HelperHolder.ArteNumRefMapper;
             // Entries with an empty EG_Enumere are left out, so only the values themselves become
             // range rows.
-            var noChildHierarchyCriteria = new CriteriaComparison("EG_Enumere", ComparisonOperator.IsDifferent, string.Empty);
+            var noChildHierarchyCriteria = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqualTo, string.Empty);
             foreach (var indiceGamme in indiceGammeCollection)
             {
                 CriteriaIn enumeresGammeIn = null;
@@ -55,7 +55,7 @@ namespace SageFramework2.BL.I7_70
                             enumeresGammeIn = new CriteriaIn("EG_Enumere", includeEnumeres2, enumeresGamme2);
                         break;
                 }
-                var idGammeCriteria = new CriteriaComparison("EG_Champ", ComparisonOperator.EqualTo, idGamme);
+                var idGammeCriteria = new CriteriaComparison("EG_Champ", ComparisonOperator.Equals, idGamme);
                 // With no list, every value of the range is inserted.
                 var criterias = enumeresGammeIn != null
                     ? new Criteria[] { idGammeCriteria, noChildHierarchyCriteria, enumeresGammeIn }

@@ -29,7 +29,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Filters on the business name CodeJournal, which the dictionary maps to JO_Num. With
             // StartsWith, the code "VT" also matches "VTE", and the first match is returned.
-            var filter = new CriteriaComparison("CodeJournal", ComparisonOperator.StartsWithGiveWild, code);
+            var filter = new CriteriaComparison("CodeJournal", ComparisonOperator.Like, code);
             return GetByCriteria(filter).FirstOrDefault();
         }
 

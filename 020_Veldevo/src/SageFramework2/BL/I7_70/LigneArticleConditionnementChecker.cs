@@ -40,8 +40,7 @@ namespace SageFramework2.BL.I7_70
 				
 				switch (document.Domaine)
 				{
-					case DomaineDocument.DevisVente:
-					case DomaineDocument.CommandeVente:
+					case DomaineDocument.Vente:
 						var articleStandard = article as ArticleStandard;
 						// An IdConditionnement above zero marks a standard item that uses
 						// packagings; any other item kind never takes this path.
@@ -86,7 +85,7 @@ namespace SageFramework2.BL.I7_70
 						}
 
 						break;
-					case DomaineDocument.BonCommandeAchat:
+					case DomaineDocument.Achat:
 						// The supplier is the document's third party; a missing price-list entry
 						// falls back to the item's sales-unit rules.
 						var articleFournisseur = LigneDocumentCacheHelper.GetArticleFournisseur(article.Reference, document.NumeroTiers);

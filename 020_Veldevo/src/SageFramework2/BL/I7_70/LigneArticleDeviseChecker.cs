@@ -60,7 +60,7 @@ namespace SageFramework2.BL.I7_70
                 if (prixUnitaireDevise != 0 && prixUnitaire != 0)
                 {
                     // QuotationDevise = Directe
-                    decimal prixUnitaireDeviseCheck = (devise.Cotation == CotationDevise.CotationDirecte)
+                    decimal prixUnitaireDeviseCheck = (devise.Cotation == CotationDevise.Certain)
                                                           ? Math.Round(prixUnitaire * coursDevise, floatingPoint)
                                                           : Math.Round(prixUnitaire / coursDevise, floatingPoint);
                     // The comparison is exact after rounding to the currency decimals. With a
@@ -92,7 +92,7 @@ namespace SageFramework2.BL.I7_70
                         //      PrixUnitaire =  PrixUnitaireDevise /  Cours
                         // QuotationDevise = Indirecte
                         //      PrixUnitaire = PrixUnitaireDevise *  Cours
-                        ligneArticle.PrixUnitaire = (devise.Cotation == CotationDevise.CotationDirecte)
+                        ligneArticle.PrixUnitaire = (devise.Cotation == CotationDevise.Certain)
                                                         ? Math.Round(prixUnitaireDevise / coursDevise, floatingPoint)
                                                         : Math.Round(prixUnitaireDevise * coursDevise, floatingPoint);
                     }
@@ -102,7 +102,7 @@ namespace SageFramework2.BL.I7_70
                         //      PrixUnitaireDevise =  PrixUnitaire *  Cours
                         // QuotationDevise = Indirecte
                         //      PrixUnitaireDevise =  PrixUnitaire /  Cours
-                        ligneArticle.PrixUnitaireDevise = (devise.Cotation == CotationDevise.CotationDirecte)
+                        ligneArticle.PrixUnitaireDevise = (devise.Cotation == CotationDevise.Certain)
                                                               ? Math.Round(prixUnitaire * coursDevise, floatingPoint)
                                                               : Math.Round(prixUnitaire / coursDevise, floatingPoint);
                     }

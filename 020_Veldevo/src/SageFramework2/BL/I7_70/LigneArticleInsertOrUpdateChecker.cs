@@ -136,7 +136,7 @@ namespace SageFramework2.BL.I7_70
 
                 // This check runs last in the iteration, so the lines of a rejected article have
                 // already been modified when the exception is thrown.
-                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.Commande ||
+                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat ||
                                                   document.TypeDocument == TypeDocument.BonReservation ||
                                                   document.TypeDocument == TypeDocument.AcompteClient))
                     throw new ArgumentException(
@@ -152,7 +152,7 @@ namespace SageFramework2.BL.I7_70
 
         private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
         {
-            if (typeSuiviStock == TypeSuiviStock.AucunSuivi && domaine == DomaineDocument.Stock)
+            if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
                 throw new ArgumentException(
                     "Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
         }
@@ -371,11 +371,11 @@ namespace SageFramework2.BL.I7_70
                         // For delivery-type documents, the first transit location holding this
                         // article is preferred, whatever its quantity. Otherwise the default
                         // location is used.
-                        if (document.TypeDocument == TypeDocument.BonLivraison ||
-                            (document.TypeDocument == TypeDocument.ReportDevis &&
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                            (document.TypeDocument == TypeDocument.DemandeAchat &&
                              document.Provenance == ProvenanceDocument.Vente) ||
                             document.TypeDocument == TypeDocument.BonReservation ||
-                            (document.TypeDocument == TypeDocument.BonretourFournisseur &&
+                            (document.TypeDocument == TypeDocument.BonDeRetourAchat &&
                              document.Provenance == ProvenanceDocument.Achat) ||
                             document.TypeDocument == TypeDocument.Vente)
                         {

@@ -50,7 +50,7 @@ namespace SageFramework2.BL.I7_70
                 switch (document.Domaine)
                 {
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                     {
                         // Cas vente et magasin
                         // Dans ce cas, les conditionnements (QuantiteConditionnement et Conditionnement)
@@ -132,7 +132,7 @@ namespace SageFramework2.BL.I7_70
             TypeDocument typeDocument = document.TypeDocument;
 
             return (provenanceDocument == ProvenanceDocument.Vente || provenanceDocument == ProvenanceDocument.Achat) &&
-                   (typeDocument == TypeDocument.BonRetour || typeDocument == TypeDocument.AvoirBonRetour);
+                   (typeDocument == TypeDocument.BonDeRetourAchat || typeDocument == TypeDocument.BonAvoirAchat);
         }
 
         /// <summary>

@@ -153,7 +153,7 @@ namespace SageFramework2.BL.I7_70
 
                 // Depot and location stock are checked only for articles tracked at lot level;
                 // other tracking types stop after the lot/serial check.
-                if (article.TypeSuiviStock == TypeSuiviStock.Lot)
+                if (article.TypeSuiviStock == TypeSuiviStock.ParLot)
                 {
                     // Cas article stocké au niveau du lot uniquement
 

@@ -51,7 +51,7 @@ namespace SageFramework2.BL.I7_70
                 {
                     // Only quantities above 1 are rejected for serialised items, so 0 and 1 pass;
                     // negatives never reach here because the branch above has already thrown.
-                    if (article.TypeSuiviStock == TypeSuiviStock.Sérialisé && quantiteLigne > 1)
+                    if (article.TypeSuiviStock == TypeSuiviStock.Serialise && quantiteLigne > 1)
                     {
                         throw new Exception(string.Format("La quantité de l'article sérialisé '{0}' sur un document de type '{1}' doit être définie à 1 ou -1 !", refArticle, TypeDocument.DocumentDepotDepot));
                     }

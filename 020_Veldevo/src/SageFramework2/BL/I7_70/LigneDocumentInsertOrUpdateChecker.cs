@@ -74,7 +74,7 @@ namespace SageFramework2.BL.I7_70
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             // Both posted invoices and posted credit notes are refused.
-            if (typeDocument == TypeDocument.FactureComptabilise || typeDocument == TypeDocument.AvoirComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.BonAvoirVente)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }

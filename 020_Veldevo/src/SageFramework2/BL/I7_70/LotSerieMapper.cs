@@ -43,16 +43,16 @@ namespace SageFramework2.BL.I7_70
 
             var listCriteria = new List<Criteria>()
                                    {
-                                       new CriteriaComparison("RefArticle", ComparisonOperator.Egal, refArticle ), 
-                                       new CriteriaComparison("NumLotSerie", ComparisonOperator.Egal, numLotSerie ), 
-                                       new CriteriaComparison("IdDepot", ComparisonOperator.Egal, idDepot ),
-                                       new CriteriaComparison("TypeMouvement", ComparisonOperator.Egal, typeMouvement ),
-                                       new CriteriaComparison("EstEpuise", ComparisonOperator.Egal, lotEpuise)
+                                       new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle ), 
+                                       new CriteriaComparison("NumLotSerie", ComparisonOperator.Equals, numLotSerie ), 
+                                       new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot ),
+                                       new CriteriaComparison("TypeMouvement", ComparisonOperator.Equals, typeMouvement ),
+                                       new CriteriaComparison("EstEpuise", ComparisonOperator.Equals, lotEpuise)
                                    };
 
             // All criteria must hold at once, so a lot is returned only for this exact article,
             // number, depot, movement type and exhaustion flag.
-            Criteria criteria = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, listCriteria);
 
             return GetByCriteria(criteria);
         }
@@ -80,7 +80,7 @@ namespace SageFramework2.BL.I7_70
             // Only non-exhausted output lots count. Each contributes remaining minus reserved,
             // e.g. remaining 10 and reserved 3 gives 7; lots summing to nothing yield 0. A lot
             // reserved beyond its remainder lowers the total.
-            return Get(refArticle, numLotSerie, idDepot, TypeMouvement.Sortie, false).Sum(ls => ls.QuantiteRestante - ls.QuantiteReserve);
+            return Get(refArticle, numLotSerie, idDepot, TypeMouvement.SortieQuantite, false).Sum(ls => ls.QuantiteRestante - ls.QuantiteReserve);
         }
 
         #region Implements AbstractMapper

@@ -32,11 +32,11 @@ namespace SageFramework2.BL.I7_70
             {
                 if (documentPouDepotDepot.IdDepotOrigine == 0)
                 {
-                    throw new Exception(String.Format("Le champ '{0}.{1}' est obligatoire pour les documents de type {2} !", typeof(DocumentDepotDepot).Name, "IdDepotOrigine", TypeDocument.VIREMENT_DEPOT));
+                    throw new Exception(String.Format("Le champ '{0}.{1}' est obligatoire pour les documents de type {2} !", typeof(DocumentDepotDepot).Name, "IdDepotOrigine", TypeDocument.VirementDeDepotDepotStock));
                 }
                 if (documentPouDepotDepot.IdDepotDestination == 0)
                 {
-                    throw new Exception(String.Format("Le champ '{0}.{1}' est obligatoire pour les documents de type {2} !", typeof(DocumentDepotDepot).Name, "IdDepotDestination", TypeDocument.VIREMENT_DEPOT));
+                    throw new Exception(String.Format("Le champ '{0}.{1}' est obligatoire pour les documents de type {2} !", typeof(DocumentDepotDepot).Name, "IdDepotDestination", TypeDocument.VirementDeDepotDepotStock));
                 }
                 document.NumeroTiers = documentPouDepotDepot.IdDepotDestination.ToString();
                 document.IdDepot = documentPouDepotDepot.IdDepotOrigine;

@@ -22,14 +22,14 @@ namespace SageFramework2.BL.I7_70
         public ModeleReglement GetByIndice(int indice)
         {
             // Returns null when no model has this number or its label is empty.
-            return GetList(new CriteriaComparison("MR_No", ComparisonOperator.Egal, indice)).FirstOrDefault();
+            return GetList(new CriteriaComparison("MR_No", ComparisonOperator.Equals, indice)).FirstOrDefault();
         }
 
         public ModeleReglement GetByName(string name)
         {
             // Matches labels that contain the name, not equal it; with several matches the first
             // one returned by the query wins.
-            return GetList(new CriteriaComparison("MR_Intitule", ComparisonOperator.Contient, name)).FirstOrDefault();
+            return GetList(new CriteriaComparison("MR_Intitule", ComparisonOperator.Like, name)).FirstOrDefault();
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace SageFramework2.BL.I7_70
                     // zero.
                     ecriture.Parite = devise.Cours == decimal.Zero ? decimal.One : devise.Cours;
                 }
-                ecriture.Montant = Math.Round(devise.Cotation == CotationDevise.Indirecte 
+                ecriture.Montant = Math.Round(devise.Cotation == CotationDevise.Incertain 
                     ? (ecriture.MontantDevise / ecriture.Parite) 
                     : (ecriture.Parite * ecriture.MontantDevise)
                     , (int) arrondis.NombreDecimalesMontant);
@@ -85,7 +85,7 @@ namespace SageFramework2.BL.I7_70
                 {
                     // The rate is derived from the two amounts and rounded to 6 decimals.
                     // Indirect: 100 foreign / 50 base = 2. Direct: 50 base / 100 foreign = 0.5.
-                    ecriture.Parite = Math.Round(devise.Cotation == CotationDevise.Indirecte
+                    ecriture.Parite = Math.Round(devise.Cotation == CotationDevise.Incertain
                         ? (ecriture.MontantDevise / ecriture.Montant)
                         : (ecriture.Montant / ecriture.MontantDevise), 6);
                     return;

@@ -103,7 +103,7 @@ namespace SageFramework2.BL.I7_70
             // Exponent applied to the exchange rate: with a direct quotation it is 1, so the price
             // is multiplied by the rate; otherwise it is -1, so the price is divided by it. With
             // rate 1.1 and price 100 this gives 110, or about 90.91.
-            var cotationDevise = devise != null && devise.Cotation == CotationDevise.Directe ? 1 : -1;
+            var cotationDevise = devise != null && devise.Cotation == CotationDevise.Certain ? 1 : -1;
 
             if (!(domaine == DomaineDocument.Affaire))
             {
@@ -270,7 +270,7 @@ namespace SageFramework2.BL.I7_70
                 if (devise != null)
                 {
                     cours = coursDevise;
-                    cotationDevise = devise.Cotation == CotationDevise.Directe ? -1 : 1;
+                    cotationDevise = devise.Cotation == CotationDevise.Certain ? -1 : 1;
                 }
 
                 foreach (var remiseDd in remisesCollection)
@@ -366,13 +366,13 @@ namespace SageFramework2.BL.I7_70
             {
                 switch (taxeData.TypeValeur)
                 {
-                    case TypeTauxTaxe.Pourcentage:
+                    case TypeTauxTaxe.Taux:
                         return ((valeurReference * taxeData.ValeurTaxe) / 100);
 
-                    case TypeTauxTaxe.UnitePiece:
+                    case TypeTauxTaxe.Quantite:
                         return (quantite * taxeData.ValeurTaxe);
 
-                    case TypeTauxTaxe.Euro:
+                    case TypeTauxTaxe.Montant:
                         return taxeData.ValeurTaxe;
                 }
             }
@@ -389,14 +389,14 @@ namespace SageFramework2.BL.I7_70
             {
                 switch (taxeData.TypeValeur)
                 {
-                    case TypeTauxTaxe.Pourcentage:
+                    case TypeTauxTaxe.Taux:
                         var taux = taxeData.ValeurTaxe / 100;
                         return ((taux * valeurReference) / (1 + taux));
 
-                    case TypeTauxTaxe.UnitePiece:
+                    case TypeTauxTaxe.Quantite:
                         return quantite * taxeData.ValeurTaxe;
 
-                    case TypeTauxTaxe.Euro:
+                    case TypeTauxTaxe.Montant:
                         return taxeData.ValeurTaxe;
                 }
             }
@@ -441,9 +441,9 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         private static decimal CalculValeurTaxeReverse(decimal valeurReference, decimal quantite, IEnumerable<TaxeData> taxeDataCollection)
         {
-            var taxesPourcentage = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.Pourcentage);
-            var taxesUnitePiece = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.UnitePiece);
-            var taxesEuro = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.Euro);
+            var taxesPourcentage = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.Taux);
+            var taxesUnitePiece = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.Quantite);
+            var taxesEuro = taxeDataCollection.Where(o => o.TypeValeur == TypeTauxTaxe.Montant);
 
             var montantTaxesUnitePieces = taxesUnitePiece.Sum(o => o.ValeurTaxe) * quantite;
             var montantTaxesEuro = taxesEuro.Sum(o => o.ValeurTaxe);

@@ -80,7 +80,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public Veldevo.SageFramework.DataModel.NiveauAnalyse GetById(short idNiveauAnalyse)
         {
-            Veldevo.SageFramework.DataModel.Criteria criteriaIdNiveau = new Veldevo.SageFramework.DataModel.CriteriaComparison(nameof(Veldevo.SageFramework.DataModel.Article.Id), Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idNiveauAnalyse);
+            Veldevo.SageFramework.DataModel.Criteria criteriaIdNiveau = new Veldevo.SageFramework.DataModel.CriteriaComparison(nameof(Veldevo.SageFramework.DataModel.Article.Id), Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idNiveauAnalyse);
             return this.GetByCriteria(criteriaIdNiveau).FirstOrDefault();
         }
     }

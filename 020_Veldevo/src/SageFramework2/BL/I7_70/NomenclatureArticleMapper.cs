@@ -23,17 +23,17 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public List<NomenclatureArticle> GetNomenclature(string refArticle, int idGamme1 = 0, int idGamme2 = 0)
         {
-            Criteria criteriaRefArticle = new CriteriaComparison(nameof(F_NOMENCLAT.AR_Ref), ComparisonOperator.Equal, refArticle);
-            Criteria criteriaGamme1 = new CriteriaComparison(nameof(F_NOMENCLAT.AG_No1Comp), ComparisonOperator.Equal, idGamme1);
-            Criteria criteriaGamme2 = new CriteriaComparison(nameof(F_NOMENCLAT.AG_No2Comp), ComparisonOperator.Equal, idGamme2);
+            Criteria criteriaRefArticle = new CriteriaComparison(nameof(F_NOMENCLAT.AR_Ref), ComparisonOperator.Equals, refArticle);
+            Criteria criteriaGamme1 = new CriteriaComparison(nameof(F_NOMENCLAT.AG_No1Comp), ComparisonOperator.Equals, idGamme1);
+            Criteria criteriaGamme2 = new CriteriaComparison(nameof(F_NOMENCLAT.AG_No2Comp), ComparisonOperator.Equals, idGamme2);
 
             // All three conditions must hold; leaving out a gamme condition would mix the lines of
             // every gamme variant of the article.
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaGamme1, criteriaGamme2);
             List<Order> orders = new List<Order>()
             {
-                new Order(nameof(NomenclatureArticle.Operation), OrderType.Ascending),
-                new Order(nameof(NomenclatureArticle.IndexOrdre), OrderType.Ascending)
+                new Order(nameof(NomenclatureArticle.Operation), OrderType.Asc),
+                new Order(nameof(NomenclatureArticle.IndexOrdre), OrderType.Asc)
             };
             return this.GetByCriteria(criteria, orders);
         }

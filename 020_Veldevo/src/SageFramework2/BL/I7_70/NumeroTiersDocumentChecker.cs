@@ -31,16 +31,16 @@ namespace SageFramework2.BL.I7_70
             // Stock documents and other domains get only the existence check.
             switch (domaineDocument)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     HelperHolder.NumeroTiersDocumentVenteChecker.Check(tiers, typeDocument);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     if (!(tiers is Fournisseur))
                     {
                         throw new ArgumentException("Le tiers '" + numeroTiers + "' n'est pas un fournisseur !");
                     }
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     if (!(tiers is Client))
                     {
                         throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");

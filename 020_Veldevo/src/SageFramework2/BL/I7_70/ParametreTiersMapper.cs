@@ -23,7 +23,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public ParametresTiers GetNumerotationTiers(TypeTiers typeTiers)
         {
-            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, 1 + ((int)typeTiers));
+            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, 1 + ((int)typeTiers));
             return this.GetByCriteria(criteria).FirstOrDefault();
         }
 

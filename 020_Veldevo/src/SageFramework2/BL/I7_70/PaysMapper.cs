@@ -84,7 +84,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Excludes countries whose title is an empty string, so that MapToBusinessObject does
             // not return null for them.
-            Criteria criteria = new CriteriaComparison(nameof(Pays.Intitule), ComparisonOperator.Different, "");
+            Criteria criteria = new CriteriaComparison(nameof(Pays.Intitule), ComparisonOperator.NotEqualTo, "");
             return this.GetByCriteria(criteria);
         }
     }

@@ -17,7 +17,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public IEnumerable<ReglementTiers> GetListByTiers(string numeroTiers, List<Order> orders = null)
         {
-            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             // Equality is matched by the mapper; null orders are passed through unchanged.
             return HelperHolder.ReglementTiersMapper.GetByCriteria(criteria, orders);
         }

@@ -45,29 +45,27 @@ namespace SageFramework2.BL.I7_70
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisClient:
-                case TypeDocument.CdeClient:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.RetourClient:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CdeFournisseur:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return new Tuple<bool, string>(false, string.Format("les documents de type {0}", document.TypeDocument));
 
-                case TypeDocument.Livraison:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.ReceptionfFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                     return new Tuple<bool, string>(true, string.Empty);
 
                 // For invoices the answer depends on where the invoice came from: direct or linked
                 // invoices accept negatives, invoices built from a preparation do not, and any
                 // other origin throws.
-                case TypeDocument.Facture:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Direct:
@@ -107,9 +105,9 @@ namespace SageFramework2.BL.I7_70
             switch (docInterneInfo.TypeMouvementStockDocInterne)
             {
                 case TypeMouvementStockDocInterne.Neutre:
-                case TypeMouvementStockDocInterne.Rien:
-                case TypeMouvementStockDocInterne.Entree:
-                case TypeMouvementStockDocInterne.Sortie:
+                case TypeMouvementStockDocInterne.Aucun:
+                case TypeMouvementStockDocInterne.EntreeStock:
+                case TypeMouvementStockDocInterne.SortieStock:
                 case TypeMouvementStockDocInterne.Inventaire:
                     return new Tuple<bool, string>(false, string.Format("les documents interne de type {0}", docInterneInfo.TypeMouvementStockDocInterne));
 

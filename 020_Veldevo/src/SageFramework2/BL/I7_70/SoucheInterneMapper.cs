@@ -85,7 +85,7 @@ namespace SageFramework2.BL.I7_70
         public List<SoucheInterne> GetList()
         {
             // Filters out unused slots, which carry an empty label.
-            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.IsNotEqual, string.Empty);
+            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             return GetByCriteria(criteria);
         }
 
@@ -96,7 +96,7 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.IsEqual, nomSouche);
+            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.Equals, nomSouche);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 
@@ -109,8 +109,8 @@ namespace SageFramework2.BL.I7_70
             }
 
             // The label filter keeps unused slots from matching even when their index matches.
-            Criteria isNotNull = new CriteriaComparison("Intitule", ComparisonOperator.IsNotEqual, string.Empty);
-            Criteria sameIndice = new CriteriaComparison("Id", ComparisonOperator.IsEqual, indice);
+            Criteria isNotNull = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, string.Empty);
+            Criteria sameIndice = new CriteriaComparison("Id", ComparisonOperator.Equals, indice);
             var criteria = new CriteriaLogical(LogicalOperator.And, new[] { sameIndice, isNotNull });
             return GetByCriteria(criteria).FirstOrDefault();
         }

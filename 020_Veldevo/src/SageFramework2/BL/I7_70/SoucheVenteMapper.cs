@@ -110,7 +110,7 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            Criteria critere = new CriteriaComparison("Intitule", ComparisonOperator.IdenticalTo, nomSouche);
+            Criteria critere = new CriteriaComparison("Intitule", ComparisonOperator.Equals, nomSouche);
 
             return GetByCriteria(critere).FirstOrDefault();
         }
@@ -125,7 +125,7 @@ namespace SageFramework2.BL.I7_70
 
             // Requiring a label means an index that matches only an unlabelled row yields null.
             Criteria critereExistenceIntitule = new CriteriaComparison("Intitule", ComparisonOperator.IsNotNull, string.Empty);
-            Criteria critereSoucheParIndice = new CriteriaComparison("Id", ComparisonOperator.IdenticalTo, indice);
+            Criteria critereSoucheParIndice = new CriteriaComparison("Id", ComparisonOperator.Equals, indice);
             Criteria critere = new CriteriaLogical(LogicalOperator.And, critereSoucheParIndice, critereExistenceIntitule);
 
             return GetByCriteria(critere).FirstOrDefault();

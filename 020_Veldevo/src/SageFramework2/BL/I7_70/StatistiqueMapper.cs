@@ -22,14 +22,14 @@ namespace SageFramework2.BL.I7_70
 
         public Statistique GetByIndice(int indice)
         {
-            return GetList(new CriteriaComparison("N_Statistique", ComparisonOperator.IdenticalTo, indice)).FirstOrDefault();
+            return GetList(new CriteriaComparison("N_Statistique", ComparisonOperator.Equals, indice)).FirstOrDefault();
         }
 
         public Statistique GetByName(string name)
         {
             // This is a prefix match, so "Reg" also matches "Region". When several labels share
             // the prefix, the first row returned wins.
-            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.StartWith, name)).FirstOrDefault();
+            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.Like, name)).FirstOrDefault();
         }
 
         public List<Statistique> GetList(Criteria criteria = null,

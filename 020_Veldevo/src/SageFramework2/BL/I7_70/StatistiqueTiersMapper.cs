@@ -28,14 +28,14 @@ namespace SageFramework2.BL.I7_70
         public StatistiqueTiers GetByIndice(short id)
         {
             // "Indice" is translated to the cbIndice column.
-            Criteria critere = new CriteriaComparison("Indice", ComparisonOperator.IdenticalTo, id);
+            Criteria critere = new CriteriaComparison("Indice", ComparisonOperator.Equals, id);
 
             return GetByCriteria(critere).FirstOrDefault();
         }
 
         public StatistiqueTiers GetByName(string name)
         {
-            Criteria critere = new CriteriaComparison("Intitule", ComparisonOperator.IdenticalTo, name);
+            Criteria critere = new CriteriaComparison("Intitule", ComparisonOperator.Equals, name);
 
             return GetByCriteria(critere).FirstOrDefault();
         }

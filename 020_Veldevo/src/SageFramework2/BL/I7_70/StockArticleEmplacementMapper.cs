@@ -28,9 +28,9 @@ namespace SageFramework2.BL.I7_70
         {
             // Item, depot and location together pick one row. FirstOrDefault gives null when none
             // match.
-            Criteria critereRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.IdenticalTo, refArticle);
-            Criteria critereIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.IdenticalTo, idDepot);
-            Criteria critereIdEmplacement = new CriteriaComparison("IdEmplacement", ComparisonOperator.IdenticalTo, idEmplacement);
+            Criteria critereRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
+            Criteria critereIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
+            Criteria critereIdEmplacement = new CriteriaComparison("IdEmplacement", ComparisonOperator.Equals, idEmplacement);
 
             Criteria critere = new CriteriaLogical(LogicalOperator.And, critereRefArticle, critereIdDepot, critereIdEmplacement);
 

@@ -28,10 +28,10 @@ namespace SageFramework2.BL.I7_70
         {
             // idGamme1 is always filtered. idGamme2 is filtered only when non-zero, so with 0 any
             // second variant matches and the first row returned wins.
-            Criteria critereRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.IdenticalTo, refArticle);
-            Criteria critereIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.IdenticalTo, idDepot);
-            Criteria critereIdEmplacement = new CriteriaComparison("IdEmplacement", ComparisonOperator.IdenticalTo, idEmplacement);
-            Criteria critereIdGamme1 = new CriteriaComparison("IdGamme1", ComparisonOperator.IdenticalTo, idGamme1);
+            Criteria critereRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
+            Criteria critereIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
+            Criteria critereIdEmplacement = new CriteriaComparison("IdEmplacement", ComparisonOperator.Equals, idEmplacement);
+            Criteria critereIdGamme1 = new CriteriaComparison("IdGamme1", ComparisonOperator.Equals, idGamme1);
 
             List<Criteria> listecritere = new List<Criteria>
                                               {
@@ -45,7 +45,7 @@ namespace SageFramework2.BL.I7_70
             // for explicitly.
             if (idGamme2 != 0)
             {
-                Criteria critereIdGamme2 = new CriteriaComparison("IdGamme2", ComparisonOperator.IdenticalTo, idGamme2);
+                Criteria critereIdGamme2 = new CriteriaComparison("IdGamme2", ComparisonOperator.Equals, idGamme2);
                 listecritere.Add(critereIdGamme2);
             }
 

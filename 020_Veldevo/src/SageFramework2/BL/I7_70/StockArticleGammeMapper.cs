@@ -54,15 +54,15 @@ namespace SageFramework2.BL.I7_70
             var piecesCriteria =
                 new List<Criteria>
                 {
-                    new CriteriaComparison("RefArticle", ComparisonOperator.EqualTo, arRef),
-                    new CriteriaComparison("IdDepot", ComparisonOperator.EqualTo, idDepot),
-                    new CriteriaComparison("IdGamme1", ComparisonOperator.EqualTo, idGamme1),
+                    new CriteriaComparison("RefArticle", ComparisonOperator.Equals, arRef),
+                    new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot),
+                    new CriteriaComparison("IdGamme1", ComparisonOperator.Equals, idGamme1),
                 };
             // With idGamme2 left at 0 the second variant is not filtered, so rows with any second
             // variant can match and only the first one is returned.
             if (idGamme2 != 0)
             {
-                piecesCriteria.Add(new CriteriaComparison("IdGamme2", ComparisonOperator.EqualTo, idGamme2));
+                piecesCriteria.Add(new CriteriaComparison("IdGamme2", ComparisonOperator.Equals, idGamme2));
             }
             var crit = new CriteriaLogical(LogicalOperator.And, piecesCriteria);
 

@@ -30,8 +30,8 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public StockDepot GetByRefArticleAndIdDepot(string refArticle, int idDepot)
         {
-            Criteria myFirstCriteria = new CriteriaComparison("RefArticle", ComparisonOperator.EqualTo, refArticle);
-            Criteria mySecondCriteria = new CriteriaComparison("IdDepot", ComparisonOperator.EqualTo, idDepot);
+            Criteria myFirstCriteria = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
+            Criteria mySecondCriteria = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
 
             Criteria myTotalCriteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { myFirstCriteria, mySecondCriteria });
 

@@ -10,9 +10,9 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            if (typeSuiviStock != TypeSuiviStock.None)
+            if (typeSuiviStock != TypeSuiviStock.Aucun)
             {
-                if (typeSuiviStock >= TypeSuiviStock.Serie && typeSuiviStock <= TypeSuiviStock.Lot)
+                if (typeSuiviStock >= TypeSuiviStock.Serialise && typeSuiviStock <= TypeSuiviStock.ParLot)
                 {
                     return true;
                 }
@@ -26,9 +26,9 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public static bool EstArticleEnSuiviFIFOLIFO(TypeSuiviStock typeSuiviStock)
         {
-            if (typeSuiviStock != TypeSuiviStock.Fifo)
+            if (typeSuiviStock != TypeSuiviStock.FIFO)
             {
-                return typeSuiviStock == TypeSuiviStock.Lifo;
+                return typeSuiviStock == TypeSuiviStock.LIFO;
             }
             return true;
         }
@@ -38,9 +38,9 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public static bool EstArticleLotSerie(TypeSuiviStock typeSuiviStock)
         {
-            if (typeSuiviStock != TypeSuiviStock.Lot)
+            if (typeSuiviStock != TypeSuiviStock.ParLot)
             {
-                return typeSuiviStock == TypeSuiviStock.Serie;
+                return typeSuiviStock == TypeSuiviStock.Serialise;
             }
             return true;
         }

@@ -31,7 +31,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public Taxe GetByCodeTaxe(string codeTaxe)
         {
-            var piecesCriteria = new CriteriaComparison("CodeTaxe", ComparisonOperator.EqualTo, codeTaxe);
+            var piecesCriteria = new CriteriaComparison("CodeTaxe", ComparisonOperator.Equals, codeTaxe);
 
             return GetByCriteria(piecesCriteria).FirstOrDefault();
         }

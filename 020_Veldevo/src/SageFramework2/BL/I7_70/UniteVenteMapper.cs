@@ -31,7 +31,7 @@ namespace SageFramework2.BL.I7_70
 
         public UniteVente GetUniteVenteByName(string name)
         {
-            Criteria criteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Egal, name);
+            Criteria criteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Equals, name);
             return GetUniteVente(criteria);
         }
 
@@ -39,7 +39,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Filters on cbIndice, the same column MapToBusinessObject reads into Id, while the
             // field dictionary maps "Id" to cbMarq instead.
-            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Egal, id);
+            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, id);
             return GetUniteVente(criteria);
         }
         #endregion
@@ -82,10 +82,10 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         protected override Criteria PreTraitementCriteria(Criteria criteria = null)
         {
-            Criteria emptyCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Difference, string.Empty);
-            Criteria nullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Difference, null);
+            Criteria emptyCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
+            Criteria nullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, null);
             IEnumerable<Criteria> criterias = criteria == null ? new Criteria[] { emptyCriteria, nullCriteria } : new Criteria[] { emptyCriteria, nullCriteria, criteria };
-            return new CriteriaLogical(LogicalOperator.ET, criterias);
+            return new CriteriaLogical(LogicalOperator.And, criterias);
         }
 
         private UniteVente GetUniteVente(Criteria criteria)

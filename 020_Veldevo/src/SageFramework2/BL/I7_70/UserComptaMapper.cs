@@ -26,7 +26,7 @@ namespace SageFramework2.BL.I7_70
         {
             get
             {
-                return TypeApplicationSage.Compta;
+                return TypeApplicationSage.Comptabilite;
             }
         }
         #endregion

@@ -55,7 +55,7 @@ namespace SageFramework2.BL.I8_01
                 return null;
             }
 
-            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 
@@ -653,7 +653,7 @@ namespace SageFramework2.BL.I8_01
             {
                 Criteria criStatistiqueMappee = new CriteriaComparison(
                     SqlFieldNameArRef,
-                    ComparisonOperator.Equal,
+                    ComparisonOperator.Equals,
                     blObjectType.Reference
                     );
                 // Rereads the stored row by reference. If no row exists, FirstOrDefault returns
@@ -708,7 +708,7 @@ namespace SageFramework2.BL.I8_01
                 property = nameof(Article.TypeArticle);
             }
 
-            return new CriteriaComparison(property, ComparisonOperator.NotEqual,
+            return new CriteriaComparison(property, ComparisonOperator.NotEqualTo,
                 (int) TypeArticle.ArticleRessourceIndispensableCommePrerequis);
         }
 

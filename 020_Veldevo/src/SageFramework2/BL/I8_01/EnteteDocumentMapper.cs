@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I8_01
     /// </summary>
     class EnteteDocumentMapper : AbstractMapper<Document, F_DOCENTETE, F_DOCENTETERepository>, IEnteteDocumentMapper
     {
-        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.SageCial) { }
+        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.GestionCommerciale) { }
 
         #region IEnteteDocumentMapper Members
 
@@ -27,8 +27,8 @@ namespace SageFramework2.BL.I8_01
         /// </summary>
         public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteria1 = new CriteriaComparison("TypeDocument", ComparisonOperator.EqualsTo, typeDocument);
-            var criteria2 = new CriteriaComparison("NumeroDocument", ComparisonOperator.EqualsTo, numeroDocument);
+            var criteria1 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var criteria2 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria1, criteria2 });
 
             return GetByCriteria(criteria).FirstOrDefault();
@@ -176,36 +176,36 @@ namespace SageFramework2.BL.I8_01
             switch(dbObject.DO_Type
                            .GetValueOrDefault())
             {
-                case (short)TypeDocument.DevisAchat:
-                case (short)TypeDocument.CommandeAchat:
-                case (short)TypeDocument.BonReceptionAchat:
-                case (short)TypeDocument.BonRetourAchat:
-                case (short)TypeDocument.AvoirAchat:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourAchat:
+                case (short)TypeDocument.BonAvoirAchat:
                 case (short)TypeDocument.FactureAchat:
                     result = new DocumentAchat((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
-                case (short)TypeDocument.Devis:
-                case (short)TypeDocument.CommandeClient:
-                case (short)TypeDocument.PreparationLivraison:
-                case (short)TypeDocument.BonLivraison:
-                case (short)TypeDocument.BonRetourClient:
-                case (short)TypeDocument.FactureSurBL:
-                case (short)TypeDocument.FactureDirecte:
-                case (short)TypeDocument.AvoirFinancier:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
-                case (short)TypeDocument.BonTransfertFuturStockEntree:
-                case (short)TypeDocument.BonTransfertFuturStockSortie:
-                case (short)TypeDocument.TransfertEntreDepotsDemande:
-                case (short)TypeDocument.TransfertEntreDepots:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
                     // Unlike the other branches, the transfer class gets no type argument, so the
                     // four transfer kinds lose their exact DO_Type in the business object.
                     result = new DocumentDepotDepot();
                     break;
-                case (short)TypeDocument.BonEntree:
-                case (short)TypeDocument.BonSortie:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.InventaireStock:
                     result = new DocumentStock((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
@@ -213,7 +213,7 @@ namespace SageFramework2.BL.I8_01
                 case (short)TypeDocument.OperationInterne:
                 case (short)TypeDocument.NonValorise:
                 case (short)TypeDocument.BesoinInterne:
-                case (short)TypeDocument.OF:
+                case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.ProjetEnCours:
                 case (short)TypeDocument.ClientEnAttente:
                 case (short)TypeDocument.ListeQuantitative:

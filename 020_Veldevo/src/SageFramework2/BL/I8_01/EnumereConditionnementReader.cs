@@ -31,7 +31,7 @@ namespace SageFramework2.BL.I8_01
                 // The criterion names the business property, not the column; it relies on the
                 // IdConditionnement to EC_Champ entry added in CompleteStandardFieldDico.
                 var criteria = new CriteriaComparison(nameof(EnumereConditionnement.IdConditionnement),
-                    ComparisonOperator.Eq, idConditionnement);
+                    ComparisonOperator.Equals, idConditionnement);
                 result = GetByCriteria(criteria);
             }
 

@@ -27,7 +27,7 @@ namespace SageFramework2.BL.I8_01
             // The criterion uses the column name directly rather than the business property name;
             // the dictionary maps CodeFamille to that same column, and the lookup depends on
             // GetByCriteria accepting it as given.
-            var criteria = new CriteriaComparison(nameof(F_FAMILLE.FA_CodeFamille), ComparisonOperator.Eq, codeFamille);
+            var criteria = new CriteriaComparison(nameof(F_FAMILLE.FA_CodeFamille), ComparisonOperator.Equals, codeFamille);
             
             // Returns null when no family has the code; if several match, only the first returned
             // is kept.

@@ -88,7 +88,7 @@ namespace SageFramework2.BL.ItemActors
 
                 Article articleUpdated = mapper.GetArticle(article.Reference);
                 mapper.CopyData(articleUpdated, article);
-                HelperHolder.UtilitiesHelper.RefreshSageArticleDisplay(article.Reference, OperationType.Modification);
+                HelperHolder.UtilitiesHelper.RefreshSageArticleDisplay(article.Reference, OperationType.MiseAJour);
             });
         }
 

@@ -16,7 +16,7 @@ namespace SageFramework2.BL.ItemActors
             {             
                 // A failing refresh rolls back this update too.
                 HelperHolder.CompteAnalytiqueMapper.Update(compteAnalytique);
-                HelperHolder.UtilitiesHelper.RefreshSageCompteAnalytiqueDisplay(compteAnalytique.IdPlanAnalytique, compteAnalytique.Section, OperationType.Modification);
+                HelperHolder.UtilitiesHelper.RefreshSageCompteAnalytiqueDisplay(compteAnalytique.IdPlanAnalytique, compteAnalytique.Section, OperationType.MiseAJour);
             });
         }
     }

@@ -118,7 +118,7 @@ namespace SageFramework2.BL.ItemActors
                     // several refreshes for that code.
                     jmouvKeyHashset.Select(o => o.CodeJournal).ToList().ForEach(o =>
                     {
-                        refreshSageDisplayHelper.RefreshSageJournalDisplay(o, OperationType.Creation);
+                        refreshSageDisplayHelper.RefreshSageJournalDisplay(o, OperationType.Insertion);
                     });
                 });
 

@@ -32,7 +32,7 @@ namespace SageFramework2.BL.ItemActors
                     HelperHolder.CompteGeneralTiersHelper.InsertDefaultCompteGeneralTiers(tiers, guidCreateur);
                     HelperHolder.ModeleReglementTiersHelper.AppliquerModeleReglement(tiers.NumeroTiers, tiers.IdModeleReglement, guidCreateur);
                     // The display refresh runs inside the transaction, after every insert.
-                    HelperHolder.UtilitiesHelper.RefreshSageTiersDisplay(tiers.NumeroTiers, OperationType.Insert);
+                    HelperHolder.UtilitiesHelper.RefreshSageTiersDisplay(tiers.NumeroTiers, OperationType.Insertion);
                 }
             );
         }

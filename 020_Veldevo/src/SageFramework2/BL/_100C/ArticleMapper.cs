@@ -48,7 +48,7 @@ namespace SageFramework2.BL._100C
         {
             if (string.IsNullOrEmpty(reference)) return null;
             Criteria criteria =
-                new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+                new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
 
             return GetByCriteria(criteria).FirstOrDefault();
         }
@@ -662,7 +662,7 @@ namespace SageFramework2.BL._100C
             if (blObjectType.StatistiqueArticles != null && blObjectType.StatistiqueArticles.Any())
             {
                 Criteria criteria =
-                    new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal,
+                    new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals,
                     blObjectType.Reference);
 
                 // Goes through GetByCriteria, so the type restriction also applies here.
@@ -721,7 +721,7 @@ namespace SageFramework2.BL._100C
             if (!useSqlName)
                 fieldName = "TypeArticle";
 
-            return new CriteriaComparison(fieldName, ComparisonOperator.NotEqual, 2);
+            return new CriteriaComparison(fieldName, ComparisonOperator.NotEqualTo, 2);
         }
 
         #endregion ArticleGammeDal

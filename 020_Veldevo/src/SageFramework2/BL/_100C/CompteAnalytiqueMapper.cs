@@ -41,7 +41,7 @@ namespace SageFramework2.BL._100C
             // Like is used with the section as given; any wildcard characters inside it act as a
             // pattern, and only the first match is returned.
             var criteria1 = new CriteriaComparison("CA_Num", ComparisonOperator.Like, compte);
-            var criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            var criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             // Both criteria must hold: a section number identifies an account only within its
             // analytic plan.
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });

@@ -15,15 +15,15 @@ namespace SageFramework2.BL._100C {
 	/// </summary>
 	class EnteteDocumentMapper : AbstractMapper<Document, F_DOCENTETE, F_DOCENTETERepository>, SageFramework.Common.Interfaces.IEnteteDocumentMapper, IDisposable {
 
-		public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.Commercial) { }
+		public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.GestionCommerciale) { }
 
 		/// <summary>
 		/// Returns null when no header matches; if several match, the first one returned by the
 		/// query wins.
 		/// </summary>
 		public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument) {
-			var criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-			var criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+			var criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+			var criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
 			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
 			return this.GetByCriteria(criteria, null, 0, 0).FirstOrDefault();
 		}

@@ -71,7 +71,7 @@ namespace SageFramework2.BL._100C {
 		public List<Pays> GetList() {
 			// Filters out countries with an empty label, the same rows MapToBusinessObject would
 			// turn into null.
-			var criteria = new CriteriaComparison("Intitule", ComparisonOperator.NotEqual, "");
+			var criteria = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, "");
 			return this.GetByCriteria(criteria, null, 0, 0);
 		}
 	}

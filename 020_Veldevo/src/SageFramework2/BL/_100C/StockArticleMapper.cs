@@ -21,8 +21,8 @@ namespace SageFramework2.BL._100C {
 		/// Returns null when the article has no stock row in that warehouse.
 		/// </summary>
 		public StockDepot GetByRefArticleAndIdDepot(string refArticle, int idDepot) {
-			var criteriaRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.Equal, refArticle);
-			var criteriaIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Equal, idDepot);
+			var criteriaRefArticle = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
+			var criteriaIdDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
 			var criteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { criteriaRefArticle, criteriaIdDepot });
 			return this.GetByCriteria(criteria, null, 0, 0).FirstOrDefault();
 		}

@@ -14,7 +14,7 @@ namespace SageFramework2.BL._100C;
 /// </summary>
 internal class TaxeMapper : AbstractMapper<Taxe, F_TAXE, F_TAXERepository>, ITaxeMapper
 {
-    public TaxeMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Commercial })
+    public TaxeMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.GestionCommerciale })
     {
     }
 
@@ -23,7 +23,7 @@ internal class TaxeMapper : AbstractMapper<Taxe, F_TAXE, F_TAXERepository>, ITax
     /// </summary>
     public Taxe GetByCodeTaxe(string codeTaxe)
     {
-        Criteria criteria = new CriteriaComparison(nameof(Taxe.CodeTaxe), ComparisonOperator.Equal, codeTaxe);
+        Criteria criteria = new CriteriaComparison(nameof(Taxe.CodeTaxe), ComparisonOperator.Equals, codeTaxe);
         return GetByCriteria(criteria).FirstOrDefault();
     }
 

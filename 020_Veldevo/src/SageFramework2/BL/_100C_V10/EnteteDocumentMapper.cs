@@ -30,7 +30,7 @@ namespace SageFramework2.BL._100C_V10
 		{
 			var criteriaTypeDoc = new CriteriaComparison(Document.FIELD_TypeDocument, ComparisonOperator.Égal, typeDocument);
 			var criteriaNumDoc = new CriteriaComparison(Document.FIELD_NumeroDocument, ComparisonOperator.Égal, numeroDocument);
-			var criteria = new CriteriaLogical(LogicalOperator.Et, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
+			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
 			// Both criteria must hold, so a number shared by two document types still resolves to
 			// a single type.
 			return GetByCriteria(criteria).FirstOrDefault();

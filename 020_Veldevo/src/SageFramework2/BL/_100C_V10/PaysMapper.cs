@@ -92,7 +92,7 @@ namespace SageFramework2.BL._100C_V10
 		{
 			// Filters on a label that differs from the empty string, matching the rule above; rows
 			// with a null label are excluded too, since SQL comparisons with NULL are not true.
-			var criteria = new CriteriaComparison(Pays.FIELD_Intitule, ComparisonOperator.Différent, "");
+			var criteria = new CriteriaComparison(Pays.FIELD_Intitule, ComparisonOperator.NotEqualTo, "");
 			return GetByCriteria(criteria);
 		}
 	}

@@ -37,10 +37,10 @@ namespace SageFramework2.BL._100C_V10
         /// </summary>
         public List<RoutageReceptionFactureElectronique> GetByNumeroTiers(string numeroTiers)
         {
-            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             var orderBy = new List<Order>()
             {
-                new Order("Index", OrderType.Ascending)
+                new Order("Index", OrderType.Asc)
             };
 
             return GetByCriteria(criteria, orderBy, 0, 0);
@@ -55,7 +55,7 @@ namespace SageFramework2.BL._100C_V10
         {
             var cbMarq = InsertAndGetCbMarq(routageReceptionFactureElectronique, guidCreateur, false);
             // If the inserted row cannot be read back, result is null and the copies below fail.
-            var result = GetByCriteria(new CriteriaComparison("cbMarq", ComparisonOperator.Equal, cbMarq), null, 0, 0).FirstOrDefault();
+            var result = GetByCriteria(new CriteriaComparison("cbMarq", ComparisonOperator.Equals, cbMarq), null, 0, 0).FirstOrDefault();
 
             routageReceptionFactureElectronique.IdentifiantUnique = result.IdentifiantUnique;
             routageReceptionFactureElectronique.CodeRoutage = result.CodeRoutage;

@@ -233,7 +233,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     public Collaborateur GetById(int idCollaborateur)
     {
-      return this.GetByCriteria((Criteria)new CriteriaComparison("Id", ComparisonOperator.Equal, (object)idCollaborateur), (SortCriteria)null, 0, 0).FirstOrDefault<Collaborateur>();
+      return this.GetByCriteria((Criteria)new CriteriaComparison("Id", ComparisonOperator.Equals, (object)idCollaborateur), (SortCriteria)null, 0, 0).FirstOrDefault<Collaborateur>();
     }
   }
 }

@@ -12,7 +12,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     internal class EnteteDocumentMapper : Commons.Mappers.AbstractMapper<Document, Dal._100C_V2.F_DOCENTETE, Dal._100C_V2.F_DOCENTETERepository>, SageFramework.Common.Interfaces.IEnteteDocumentMapper
     {
-        public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GESTION_COMMERCIALE })
+        public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale })
         {
         }
 
@@ -22,8 +22,8 @@ namespace SageFramework2.BL._100C_V2
         /// </summary>
         public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
         {
-            var whereTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Egal, typeDocument);
-            var whereNoDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Egal, numeroDocument);
+            var whereTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var whereNoDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var whereRef = new CriteriaLogical(LogicalOperator.And, new Criteria[] { whereTypeDoc, whereNoDoc });
 
             // The criteria use business property names, which are translated to columns through
@@ -175,32 +175,32 @@ namespace SageFramework2.BL._100C_V2
 
             switch (dbObject.DO_Type)
             {
-                case (short)TypeDocument.DEVISVENTE:
-                case (short)TypeDocument.COMMANDEVENTE:
-                case (short)TypeDocument.BONPREPARATIONVENTE:
-                case (short)TypeDocument.BONLIVRAISONVENTE:
-                case (short)TypeDocument.BONRETOURVENTE:
-                case (short)TypeDocument.FACTUREDONNEEAVOIRVENTE:
-                case (short)TypeDocument.FACTUREDONNEEDIRECTVENTE:
-                case (short)TypeDocument.FACTUREGLOBALEVENTEDEPRECIE:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureVente:
                     blObject = new DocumentVente((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
-                case (short)TypeDocument.DEVISACHAT:
-                case (short)TypeDocument.COMMANDEACHAT:
-                case (short)TypeDocument.BONPREPARATIONACHAT:
-                case (short)TypeDocument.BONLIVRAISONACHAT:
-                case (short)TypeDocument.BONRETOURACHAT:
-                case (short)TypeDocument.FACTUREDONNEEAVOIRACHAT:
-                case (short)TypeDocument.FACTUREDONNEEDIRECTACHAT:
-                case (short)TypeDocument.FACTUREGLOBALEACHATDEPRECIE:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureVente:
                     blObject = new DocumentAchat((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
-                case (short)TypeDocument.BORDEREAUDEPOTLIVRAISONDEPOTDEPOT:
-                case (short)TypeDocument.BORDEREAUDEPOTPREPARATIONDEPOTDEPOT:
-                case (short)TypeDocument.BORDEREAUDEPOTFACTUREDEPOTDEPOT:
-                case (short)TypeDocument.BORDEREAUDEPOTRETOURDEPOTDEPOT:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonDeRetourVente:
                     // Depot-to-depot slips keep no type in the constructor, unlike the other
                     // families.
                     blObject = new DocumentDepotDepot();
@@ -208,7 +208,7 @@ namespace SageFramework2.BL._100C_V2
 
                 case (short)TypeDocument.BONENTREE:
                 case (short)TypeDocument.BONSORTIE:
-                case (short)TypeDocument.BONTRANSFERT:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
                     blObject = new DocumentStock((TypeDocument)dbObject.DO_Type.Value);
                     break;
 

@@ -200,7 +200,7 @@ namespace SageFramework2.BL._100C_V3
         public CompteGeneral GetById(string numeroCompte)
         {
             // Returns null when no account has this number.
-            return GetByCriteria(new CriteriaComparison("NumeroCompte", ComparisonOperator.Equal, numeroCompte))
+            return GetByCriteria(new CriteriaComparison("NumeroCompte", ComparisonOperator.Equals, numeroCompte))
            .FirstOrDefault();
         }
         #endregion

@@ -153,7 +153,7 @@ WHERE
 
             // An entry that does not exist throws here, before the file lookup. This keeps "no
             // entry" apart from "no file".
-            if (HelperHolder.EcritureComptableMapper.GetCountByCriteria(new CriteriaComparison(nameof(Ecriture.Id), ComparisonOperator.Equal, idEcriture)) <= 0)
+            if (HelperHolder.EcritureComptableMapper.GetCountByCriteria(new CriteriaComparison(nameof(Ecriture.Id), ComparisonOperator.Equals, idEcriture)) <= 0)
                 throw new Exception($"L'écriture '{idEcriture}' n'existe pas !");
 
             List<EcritureAvecFileStream> result = GetDocumentFileStreamList(new List<int> { idEcriture });

@@ -27,7 +27,7 @@ namespace SageFramework2.BL._100C_V3
         /// </summary>
         public Journal GetJournal( string code )
         {
-            return GetByCriteria( new CriteriaComparison( "CodeJournal", ComparisonOperator.Egal, code ) ).FirstOrDefault();
+            return GetByCriteria( new CriteriaComparison( "CodeJournal", ComparisonOperator.Equals, code ) ).FirstOrDefault();
         }
         
         #region Membres de AbstractMapper

@@ -179,8 +179,8 @@ namespace SageFramework2.BL._100C_V5
 
         public AdresseLivraison GetAdresseLivraison(string numeroTiers, int idAdresse)
         {
-            var criteriaTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            var criteriaIdAdresse = new CriteriaComparison("Id", ComparisonOperator.Equal, idAdresse);
+            var criteriaTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            var criteriaIdAdresse = new CriteriaComparison("Id", ComparisonOperator.Equals, idAdresse);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTiers, criteriaIdAdresse });
             return GetList(criteria).FirstOrDefault();
         }
@@ -189,8 +189,8 @@ namespace SageFramework2.BL._100C_V5
         {
             // The label comparison ignores diacritics, so "Dépôt" and "Depot" count as the same
             // label.
-            var criteriaIntitule = new CriteriaComparison("Intitule", ComparisonOperator.EqualWithoutDiacritic, intitule, true);
-            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteriaIntitule = new CriteriaComparison("Intitule", ComparisonOperator.Equals, intitule, true);
+            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaIntitule, criteriaNumeroTiers });
             return GetList(criteria).FirstOrDefault();
         }
@@ -210,7 +210,7 @@ namespace SageFramework2.BL._100C_V5
 
         public IList<AdresseLivraison> GetListByTiers(string numeroTiers, List<Order> orders = null)
         {
-            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria, orders);
         }
 

@@ -75,13 +75,13 @@ namespace SageFramework2.BL._100C_V5
         {
             // These criteria use the business names registered in CompleteStandardFieldDico, so
             // renaming a key there means renaming it here.
-            Criteria criteriaRef = new CriteriaComparison("ARRef", ComparisonOperator.Equal, referenceArticle);
-            Criteria criteriaGamme1 = new CriteriaComparison("AGNo1", ComparisonOperator.Equal, idGamme1);
+            Criteria criteriaRef = new CriteriaComparison("ARRef", ComparisonOperator.Equals, referenceArticle);
+            Criteria criteriaGamme1 = new CriteriaComparison("AGNo1", ComparisonOperator.Equals, idGamme1);
 
             var criteriaList = new List<Criteria> { criteriaRef, criteriaGamme1 };
             if (idGamme2 != 0)
             {
-                Criteria criteriaGamme2 = new CriteriaComparison("AGNo2", ComparisonOperator.Equal, idGamme2);
+                Criteria criteriaGamme2 = new CriteriaComparison("AGNo2", ComparisonOperator.Equals, idGamme2);
                 criteriaList.Add(criteriaGamme2);
             }
 

@@ -29,8 +29,8 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public ArticleFournisseur GetArticleFournisseur(string refArticle, string idTiers)
         {
-            Criteria criteriaIdArticle = new CriteriaComparison("IdArticle", ComparisonOperator.Equal, refArticle);
-            Criteria criteriaIdTiers = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idTiers);
+            Criteria criteriaIdArticle = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+            Criteria criteriaIdTiers = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaIdArticle, criteriaIdTiers);
 
             return GetByCriteria(criteria).FirstOrDefault();

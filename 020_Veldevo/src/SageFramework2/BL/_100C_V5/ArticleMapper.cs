@@ -664,7 +664,7 @@ namespace SageFramework2.BL._100C_V5
 				fieldName = "TypeArticle";
 			}
 
-			return new CriteriaComparison(fieldName, ComparisonOperator.NotEquals, (int) TypeArticle.Commentaire);
+			return new CriteriaComparison(fieldName, ComparisonOperator.NotEqualTo, (int) TypeArticle.Commentaire);
 		}
 
 		private void MapFraisFixe(Article article, F_ARTICLE fArticle)

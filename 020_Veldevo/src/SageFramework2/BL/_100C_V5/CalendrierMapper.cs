@@ -34,7 +34,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public Calendrier GetById(int idCalendrier)
         {
-            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equal, idCalendrier);
+            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equals, idCalendrier);
             List<Calendrier> calendriers = GetByCriteria(critere);
             return calendriers?.FirstOrDefault();
         }

@@ -208,7 +208,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public Collaborateur GetById(int idCollaborateur)
         {
-            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equal, idCollaborateur);
+            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equals, idCollaborateur);
             return GetByCriteria(critere).FirstOrDefault();
         }
     }

@@ -35,7 +35,7 @@ namespace SageFramework2.BL._100C_V5
             // The account number is matched with a Like comparison and the plan with an exact
             // comparison, and the two are joined by And. A row must meet both.
             CriteriaComparison criteria1 = new CriteriaComparison("CA_Num", ComparisonOperator.Like, compte);
-            CriteriaComparison criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            CriteriaComparison criteria2 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });
 
             // Only the first match is returned. When no row satisfies both conditions, the result

@@ -38,7 +38,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public CompteGeneral GetById(string numeroCompte)
         {
-            var criteria = new CriteriaComparison("NumeroCompte", ComparisonOperator.Equal, numeroCompte);
+            var criteria = new CriteriaComparison("NumeroCompte", ComparisonOperator.Equals, numeroCompte);
             return GetByCriteria(criteria).FirstOrDefault();
         }
         /// <summary>

@@ -52,12 +52,12 @@ namespace SageFramework2.BL._100C_V5
             // missing here makes Check throw.
             _dicoTypeDocumentCbIndice = new Dictionary<TypeDocument, int>
             {
-                {TypeDocument.DevisAchat, 2},
-                {TypeDocument.BonCommande, 3},
-                {TypeDocument.BonReception, 4},
+                {TypeDocument.DemandeAchat, 2},
+                {TypeDocument.BonDeCommandeAchat, 3},
+                {TypeDocument.BonDeLivraisonAchat, 4},
                 {TypeDocument.FactureAchat, 5},
-                {TypeDocument.BonRetour, 6},
-                {TypeDocument.AvoirAchat, 7},
+                {TypeDocument.BonDeRetourAchat, 6},
+                {TypeDocument.BonAvoirAchat, 7},
                 {TypeDocument.Atrage, 10 }
             };
         }

@@ -45,14 +45,14 @@ namespace SageFramework2.BL._100C_V5
             // looked up with cbIndice = 11. A type missing from this list makes Check throw.
             _dicoTypeDocumentCbIndice = new Dictionary<TypeDocument, int>
             {
-                { TypeDocument.Devis, 1 },
-                { TypeDocument.CommandeClient, 2 },
-                { TypeDocument.BonLivraison, 3 },
-                { TypeDocument.Avoir, 4 },
-                { TypeDocument.Retour, 5 },
-                { TypeDocument.BonRetour, 6 },
-                { TypeDocument.BonPreparation, 7 },
-                { TypeDocument.Facture, 11 }
+                { TypeDocument.DevisVente, 1 },
+                { TypeDocument.BonDeCommandeVente, 2 },
+                { TypeDocument.BonDeLivraisonVente, 3 },
+                { TypeDocument.BonAvoirVente, 4 },
+                { TypeDocument.BonDeRetourVente, 5 },
+                { TypeDocument.BonDeRetourVente, 6 },
+                { TypeDocument.PreparationDeLivraisonVente, 7 },
+                { TypeDocument.FactureVente, 11 }
             };
         }
         #region Check

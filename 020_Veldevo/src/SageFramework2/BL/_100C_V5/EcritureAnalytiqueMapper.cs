@@ -64,7 +64,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public List<EcritureAnalytique> GetEcrituresAnalytiquesByIdEcriture(int id)
         {
-            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equals, id);
             return GetByCriteria(criteria);
         }
 

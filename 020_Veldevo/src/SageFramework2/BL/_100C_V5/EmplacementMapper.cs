@@ -34,8 +34,8 @@ namespace SageFramework2.BL._100C_V5
 
             // Criteria use business property names, which the base class translates to columns
             // through the dictionary built in CompleteStandardFieldDico.
-            var criteriaDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Egal, idDepot);
-            var criteriaId = new CriteriaComparison("Id", ComparisonOperator.Egal, idEmplacement);
+            var criteriaDepot = new CriteriaComparison("IdDepot", ComparisonOperator.Equals, idDepot);
+            var criteriaId = new CriteriaComparison("Id", ComparisonOperator.Equals, idEmplacement);
             var criteriaLogical = new CriteriaLogical(LogicalOperator.And, new[] { criteriaDepot, criteriaId });
 
             // Returns null when no location matches both the warehouse and the location id.

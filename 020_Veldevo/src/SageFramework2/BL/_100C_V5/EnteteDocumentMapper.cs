@@ -19,7 +19,7 @@ namespace SageFramework2.BL._100C_V5
         /// Restricted to the commercial management application.
         /// </summary>
         public EnteteDocumentMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new[] { TypeApplicationSage.SageGestionCommerciale })
+            : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale })
         { }
 
         /// <summary>
@@ -28,8 +28,8 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteriaTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Egal, typeDocument);
-            var criteriaNumeroDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Egal, numeroDocument);
+            var criteriaTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var criteriaNumeroDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var criteriaLogical = new CriteriaLogical(LogicalOperator.And, new[] { criteriaTypeDoc, criteriaNumeroDoc });
 
             return GetByCriteria(criteriaLogical).FirstOrDefault();

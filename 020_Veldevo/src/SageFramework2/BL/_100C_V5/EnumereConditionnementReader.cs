@@ -29,7 +29,7 @@ namespace SageFramework2.BL._100C_V5
             // Zero or negative ids skip the query and yield an empty list, never null.
             if (idConditionnement > 0)
             {
-                Criteria criteria = new CriteriaComparison("IdConditionnement", ComparisonOperator.Egal, idConditionnement);
+                Criteria criteria = new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement);
                 items = GetByCriteria(criteria);
             }
 

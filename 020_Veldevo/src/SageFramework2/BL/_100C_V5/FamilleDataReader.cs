@@ -28,7 +28,7 @@ namespace SageFramework2.BL._100C_V5
         {
             // The criterion names the column FA_CodeFamille, not the CodeFamille property, so it
             // relies on how the criteria layer resolves that key.
-            Criteria criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Egal, codeFamille);
+            Criteria criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 

@@ -127,8 +127,8 @@ namespace SageFramework2.BL._100C_V5
                 return null;
             }
 
-            var criteriaRefArticle = new Veldevo.SageFramework.DataModel.CriteriaComparison("AR_Ref", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, refArticle);
-            var criteriaTypeGamme = new Veldevo.SageFramework.DataModel.CriteriaComparison("AG_Type", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, indexGamme);
+            var criteriaRefArticle = new Veldevo.SageFramework.DataModel.CriteriaComparison("AR_Ref", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, refArticle);
+            var criteriaTypeGamme = new Veldevo.SageFramework.DataModel.CriteriaComparison("AG_Type", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, indexGamme);
 
             var criteria = new Veldevo.SageFramework.DataModel.CriteriaLogical(Veldevo.SageFramework.DataModel.LogicalOperator.And, new Veldevo.SageFramework.DataModel.Criteria[] { criteriaRefArticle, criteriaTypeGamme });
 

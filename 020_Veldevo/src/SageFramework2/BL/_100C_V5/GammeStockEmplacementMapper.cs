@@ -26,16 +26,16 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public StockEmplacement Get(string refArticle, int idDepot, int idEmplacement, int idGamme1, int idGamme2 = 0)
         {
-            var criteriaRefArticle = new Veldevo.SageFramework.DataModel.CriteriaComparison("RefArticle", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, refArticle);
-            var criteriaDepot = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdDepot", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idDepot);
-            var criteriaEmplacement = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdEmplacement", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idEmplacement);
-            var criteriaGamme1 = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdGamme1", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idGamme1);
+            var criteriaRefArticle = new Veldevo.SageFramework.DataModel.CriteriaComparison("RefArticle", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, refArticle);
+            var criteriaDepot = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdDepot", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idDepot);
+            var criteriaEmplacement = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdEmplacement", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idEmplacement);
+            var criteriaGamme1 = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdGamme1", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idGamme1);
 
             var criteriaList = new List<Veldevo.SageFramework.DataModel.Criteria> { criteriaRefArticle, criteriaDepot, criteriaEmplacement, criteriaGamme1 };
 
             if (idGamme2 != 0)
             {
-                var criteriaGamme2 = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdGamme2", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idGamme2);
+                var criteriaGamme2 = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdGamme2", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idGamme2);
                 criteriaList.Add(criteriaGamme2);
             }
 

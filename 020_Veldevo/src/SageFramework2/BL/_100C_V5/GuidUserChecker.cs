@@ -92,12 +92,12 @@ namespace SageFramework2.BL._100C_V5
         private UtilisateurSage GetUtilisateurSage(Guid? userGuid, IEnumerable<TypeApplicationSage> typeApplicationSageCollection)
         {
             UtilisateurSage utilisateurSage = null;
-            if (typeApplicationSageCollection.Contains(TypeApplicationSage.Compta))
+            if (typeApplicationSageCollection.Contains(TypeApplicationSage.Comptabilite))
             {
                 utilisateurSage = HelperHolder.UserComptaMapper.GetUtilisateurActifByGuid(userGuid);
             }
 
-            if (utilisateurSage == null && typeApplicationSageCollection.Contains(TypeApplicationSage.Gescom) && HelperHolder.DatabaseStructureHelper.HaveGescomInstalled())
+            if (utilisateurSage == null && typeApplicationSageCollection.Contains(TypeApplicationSage.GestionCommerciale) && HelperHolder.DatabaseStructureHelper.HaveGescomInstalled())
             {
                 utilisateurSage = HelperHolder.UserGescomMapper.GetUtilisateurActifByGuid(userGuid);
             }
@@ -117,11 +117,11 @@ namespace SageFramework2.BL._100C_V5
             Func<string, UtilisateurSage> funcDelegate = null;
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     defaultUserName = sageConfig.MaestriaDefaultUserName;
                     funcDelegate = GetUtilisateurSageComptaByName;
                     break;
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     defaultUserName = sageConfig.GescomDefaultUserName;
                     funcDelegate = GetUtilisateurSageGescomByName;
                     break;

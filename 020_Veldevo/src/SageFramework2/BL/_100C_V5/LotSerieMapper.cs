@@ -38,11 +38,11 @@ namespace SageFramework2.BL._100C_V5
 
             var criterias = new List<Veldevo.SageFramework.DataModel.Criteria>
             {
-                    new Veldevo.SageFramework.DataModel.CriteriaComparison("RefArticle", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, refArticle),
-                    new Veldevo.SageFramework.DataModel.CriteriaComparison("NumLotSerie", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, numLotSerie),
-                    new Veldevo.SageFramework.DataModel.CriteriaComparison("IdDepot", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, idDepot),
-                    new Veldevo.SageFramework.DataModel.CriteriaComparison("TypeMouvement", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, typeMouvement),
-                    new Veldevo.SageFramework.DataModel.CriteriaComparison("EstEpuise", Veldevo.SageFramework.DataModel.ComparisonOperator.Equal, lotEpuise),
+                    new Veldevo.SageFramework.DataModel.CriteriaComparison("RefArticle", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, refArticle),
+                    new Veldevo.SageFramework.DataModel.CriteriaComparison("NumLotSerie", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, numLotSerie),
+                    new Veldevo.SageFramework.DataModel.CriteriaComparison("IdDepot", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idDepot),
+                    new Veldevo.SageFramework.DataModel.CriteriaComparison("TypeMouvement", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, typeMouvement),
+                    new Veldevo.SageFramework.DataModel.CriteriaComparison("EstEpuise", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, lotEpuise),
             };
 
             var criteria = new Veldevo.SageFramework.DataModel.CriteriaLogical(Veldevo.SageFramework.DataModel.LogicalOperator.And, criterias);
@@ -73,7 +73,7 @@ namespace SageFramework2.BL._100C_V5
             }
 
             // Only entry movements are counted; exit rows are excluded.
-            var list = Get(refArticle, numLotSerie, idDepot, TypeMouvement.Entree, false);
+            var list = Get(refArticle, numLotSerie, idDepot, TypeMouvement.EntreeQuantite, false);
 
             return list.Sum(ls => ls.QuantiteRestante - ls.QuantiteReserve);
         }

@@ -23,18 +23,18 @@ namespace SageFramework2.BL._100C_V5
 		/// </summary>
 		public List<NomenclatureArticle> GetNomenclature(string refArticle, int idGamme1 = 0, int idGamme2 = 0)
 		{
-			Criteria crit1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
+			Criteria crit1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
 			// Criteria use column names directly, but the orders below use business property names
 			// that are resolved through the dictionary.
-			Criteria crit2 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equal, idGamme1);
-			Criteria crit3 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equal, idGamme2);
+			Criteria crit2 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equals, idGamme1);
+			Criteria crit3 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equals, idGamme2);
 
 			Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit1, crit2, crit3 });
 
 			List<Order> orders = new List<Order>() 
 			{
-				new Order("Operation", OrderType.Ascendant),
-				new Order("IndexOrdre", OrderType.Ascendant)
+				new Order("Operation", OrderType.Asc),
+				new Order("IndexOrdre", OrderType.Asc)
 			};
 
 			return this.GetByCriteria(crit, orders);

@@ -92,7 +92,7 @@ namespace SageFramework2.BL._100C_V5
 		public List<Pays> GetList()
 		{
 			// "Intitule" is the business name, which the dictionary resolves to PA_Intitule.
-			Criteria critAllPays = new CriteriaComparison("Intitule", ComparisonOperator.Different, "");
+			Criteria critAllPays = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, "");
 			return GetByCriteria(critAllPays);
 		}
 	}

@@ -37,7 +37,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public Statistique GetByName(string name)
         {
-            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.Contient, name)).FirstOrDefault();
+            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.Like, name)).FirstOrDefault();
         }
 
         /// <summary>

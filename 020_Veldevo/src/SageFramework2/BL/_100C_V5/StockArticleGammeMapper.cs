@@ -32,15 +32,15 @@ namespace SageFramework2.BL._100C_V5
             if (idDepot == 0) throw new ArgumentNullException(nameof(idDepot));
             if (idGamme1 == 0) throw new ArgumentNullException(nameof(idGamme1));
 
-            var critererArRef = new CriteriaComparison(nameof(StockDepot.RefArticle), ComparisonOperator.Equal, arRef);
-            var critererIdDepot = new CriteriaComparison(nameof(StockDepot.IdDepot), ComparisonOperator.Equal, idDepot);
-            var critererIdGamme1 = new CriteriaComparison(nameof(StockDepot.IdGamme1), ComparisonOperator.Equal, idGamme1);
+            var critererArRef = new CriteriaComparison(nameof(StockDepot.RefArticle), ComparisonOperator.Equals, arRef);
+            var critererIdDepot = new CriteriaComparison(nameof(StockDepot.IdDepot), ComparisonOperator.Equals, idDepot);
+            var critererIdGamme1 = new CriteriaComparison(nameof(StockDepot.IdGamme1), ComparisonOperator.Equals, idGamme1);
             var listeCriteres = new List<Criteria> { critererArRef, critererIdDepot, critererIdGamme1 };
             // A zero second variant would otherwise filter on AG_No2 = 0 and miss rows for
             // single-variant articles.
             if (idGamme2 != 0)
             {
-                var critererIdGamme2 = new CriteriaComparison(nameof(StockDepot.IdGamme2), ComparisonOperator.Equal, idGamme2);
+                var critererIdGamme2 = new CriteriaComparison(nameof(StockDepot.IdGamme2), ComparisonOperator.Equals, idGamme2);
                 listeCriteres.Add(critererIdGamme2);
             }
             var criteresLogicAnd = new CriteriaLogical(LogicalOperator.And, listeCriteres);

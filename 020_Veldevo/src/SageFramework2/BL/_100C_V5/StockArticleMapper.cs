@@ -26,8 +26,8 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public StockDepot GetByRefArticleAndIdDepot(string refArticle, int idDepot)
         {
-            var critererArRef = new CriteriaComparison(nameof(StockDepot.RefArticle), ComparisonOperator.Equal, refArticle);
-            var critererIdDepot = new CriteriaComparison(nameof(StockDepot.IdDepot), ComparisonOperator.Equal, idDepot);
+            var critererArRef = new CriteriaComparison(nameof(StockDepot.RefArticle), ComparisonOperator.Equals, refArticle);
+            var critererIdDepot = new CriteriaComparison(nameof(StockDepot.IdDepot), ComparisonOperator.Equals, idDepot);
             var criteresLogicAnd = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { critererArRef, critererIdDepot });
 
             return GetByCriteria(criteresLogicAnd).FirstOrDefault();

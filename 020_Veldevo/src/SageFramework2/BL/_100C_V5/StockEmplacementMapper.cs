@@ -26,9 +26,9 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public StockEmplacement Get(string refArticle, int idDepot, int idEmplacement)
         {
-            var critererArRef = new CriteriaComparison(nameof(StockEmplacement.RefArticle), ComparisonOperator.Equal, refArticle);
-            var critererIdDepot = new CriteriaComparison(nameof(StockEmplacement.IdDepot), ComparisonOperator.Equal, idDepot);
-            var critererIdEmplacement = new CriteriaComparison(nameof(StockEmplacement.IdEmplacement), ComparisonOperator.Equal, idEmplacement);
+            var critererArRef = new CriteriaComparison(nameof(StockEmplacement.RefArticle), ComparisonOperator.Equals, refArticle);
+            var critererIdDepot = new CriteriaComparison(nameof(StockEmplacement.IdDepot), ComparisonOperator.Equals, idDepot);
+            var critererIdEmplacement = new CriteriaComparison(nameof(StockEmplacement.IdEmplacement), ComparisonOperator.Equals, idEmplacement);
             var criteresLogicAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critererArRef, critererIdDepot, critererIdEmplacement });
 
             // Returns null when there is no row for this location.

@@ -31,7 +31,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         public Taxe GetByCodeTaxe(string codeTaxe)
         {
-            var criterer = new CriteriaComparison(nameof(Taxe.CodeTaxe), ComparisonOperator.Equal, codeTaxe);
+            var criterer = new CriteriaComparison(nameof(Taxe.CodeTaxe), ComparisonOperator.Equals, codeTaxe);
             return GetByCriteria(criterer).FirstOrDefault();
         }
         #endregion

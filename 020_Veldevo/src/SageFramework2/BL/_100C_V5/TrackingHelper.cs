@@ -76,18 +76,18 @@ namespace SageFramework2.BL._100C_V5
             {
                 // Sales and purchase delivery notes share one label, e.g. "Bon de livraison
                 // BL00012".
-                case TypeDocument.BLClient:
-                case TypeDocument.BRECommande:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
                     return $"Bon de livraison {document.NumeroDocument}";
-                case TypeDocument.FARECommande:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.FactClient:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.AvoirDisponible:
                             return $"Facture d'avoir {document.NumeroDocument}";
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return $"Facture de retour {document.NumeroDocument}";
-                        case ProvenanceDocument.Classique:
+                        case ProvenanceDocument.Normale:
                             return $"Facture {document.NumeroDocument}";
                     }
                     break;

@@ -41,7 +41,7 @@ namespace SageFramework2.BL._100C_V5
 
         #region IUserNameReader
 
-        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.Compta;
+        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.Comptabilite;
 
         public string ReadUserNameFromCbCreationUser(Guid? guid)
         {
@@ -137,7 +137,7 @@ namespace SageFramework2.BL._100C_V5
 
             // "Prot_disabled" is given as a column name, not as a business name from the field
             // dictionary; the active filter depends on the column keeping this name.
-            Criteria crit = new CriteriaLogical(LogicalOperator.Et, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
+            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
                                                                                    , new CriteriaComparison("Prot_disabled", ComparisonOperator.Égal, 0) });
 
             return GetByCriteria(crit).FirstOrDefault();

@@ -55,7 +55,7 @@ namespace SageFramework2.BL._100C_V5
 
         #region IUserNameReader
 
-        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.Gescom;
+        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.GestionCommerciale;
 
         public string ReadUserNameFromCbCreationUser(Guid? guid)
         {
@@ -147,7 +147,7 @@ namespace SageFramework2.BL._100C_V5
             }
 
             // Both conditions must hold: same guid and Prot_disabled = 0.
-            Criteria crit = new CriteriaLogical(LogicalOperator.Et, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
+            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
                                                                                    , new CriteriaComparison("Prot_disabled", ComparisonOperator.Égal, 0) });
 
             return GetByCriteria(crit).FirstOrDefault();

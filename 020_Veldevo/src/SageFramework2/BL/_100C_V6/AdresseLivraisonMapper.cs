@@ -236,8 +236,8 @@ namespace SageFramework2.BL._100C_V6
         {
             // Both criteria must match, so an Id that belongs to another third party yields null
             // rather than that address.
-            var criteria1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            var criteria2 = new CriteriaComparison("Id", ComparisonOperator.Equal, idAdresse);
+            var criteria1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            var criteria2 = new CriteriaComparison("Id", ComparisonOperator.Equals, idAdresse);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });
             return GetList(criteria).FirstOrDefault();
         }
@@ -254,7 +254,7 @@ namespace SageFramework2.BL._100C_V6
             // the first hit, or null when nothing matches; the meaning of the final true argument
             // is left to CriteriaComparison.
             var criteriaIntitule = new CriteriaComparison("Intitule", ComparisonOperator.Like, intitule, true);
-            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaIntitule, criteriaNumeroTiers });
 
             return GetList(criteria).FirstOrDefault();
@@ -297,7 +297,7 @@ namespace SageFramework2.BL._100C_V6
         {
             // Returns every address of the third party with no paging; the number is compared as
             // given and is not upper-cased as it is on write.
-            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            var criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria, orders);
         }
 

@@ -272,7 +272,7 @@ namespace SageFramework2.BL._100C_V6
         public Collaborateur GetById(int idCollaborateur)
         {
             // Returns null when no staff member has this Id.
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idCollaborateur);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idCollaborateur);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 

@@ -25,8 +25,8 @@ namespace SageFramework2.BL._100C_V6
         /// </summary>
         public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteria01 = new CriteriaComparison("TypeDocument", ComparisonOperator.EqualTo, typeDocument);
-            var criteria02 = new CriteriaComparison("NumeroDocument", ComparisonOperator.EqualTo, numeroDocument);
+            var criteria01 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var criteria02 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
 
             var localCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria01, criteria02 });
 
@@ -176,46 +176,46 @@ namespace SageFramework2.BL._100C_V6
             // listed cases; any unlisted type throws instead of producing a partial document.
             switch (dbObject.DO_Type ?? 0)
             {
-                case (short)TypeDocument.DevisAchat:
-                case (short)TypeDocument.CommandeAchat:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureComptaAchat:
-                case (short)TypeDocument.BLAchat:
-                case (short)TypeDocument.BLAchatAuto:
-                case (short)TypeDocument.BLAchatComptant:
-                case (short)TypeDocument.AvoirAchat:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonAvoirAchat:
                     document = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
-                case (short)TypeDocument.Devis:
-                case (short)TypeDocument.BonCommande:
-                case (short)TypeDocument.PreparationLivraison:
-                case (short)TypeDocument.BonLivraison:
-                case (short)TypeDocument.BonLivraisonComptant:
-                case (short)TypeDocument.Facture:
-                case (short)TypeDocument.FactureComptaVente:
-                case (short)TypeDocument.AvoirVente:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonAvoirVente:
                     document = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 // Depot-to-depot types build a DocumentDepotDepot without passing the type, unlike
                 // the other branches.
-                case (short)TypeDocument.BonTransfert:
-                case (short)TypeDocument.BonTransfertValorise:
-                case (short)TypeDocument.BonReception:
-                case (short)TypeDocument.BonRetour:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourVente:
                     document = new DocumentDepotDepot();
                     break;
                 case (short)TypeDocument.Inventaire:
-                case (short)TypeDocument.BonSortie:
-                case (short)TypeDocument.BonEntree:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.MouvementEntreeStock:
                     document = new DocumentStock((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 case (short)TypeDocument.CommandeInterne:
-                case (short)TypeDocument.DemandeTransfert:
-                case (short)TypeDocument.DemandeEntree:
-                case (short)TypeDocument.DemandeSortie:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.DemandeAchat:
                 case (short)TypeDocument.Consignation:
                 case (short)TypeDocument.Deconsignation:
-                case (short)TypeDocument.DemandeConge:
+                case (short)TypeDocument.DemandeAchat:
                     document = new DocumentInterne((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 default:

@@ -62,7 +62,7 @@ namespace SageFramework2.BL._100C_V7
         {
             // Null or empty references short-circuit to null without a query.
             if (string.IsNullOrEmpty(reference)) return null;
-            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            var criteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 
@@ -643,7 +643,7 @@ namespace SageFramework2.BL._100C_V7
 
             // The useSqlName flag switches between the SQL column name and the business property
             // name used by the criteria translation.
-            return new CriteriaComparison(fieldName, ComparisonOperator.NotEqual, (int)TypeArticle.Commentaire);
+            return new CriteriaComparison(fieldName, ComparisonOperator.NotEqualTo, (int)TypeArticle.Commentaire);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace SageFramework2.BL._100C_V7
 
         public Calendrier GetById(int idCalendrier)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Egal, idCalendrier);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idCalendrier);
             List<Calendrier> calendriers = GetByCriteria(criteria);
             // Guards against GetByCriteria returning null. Without a match the result is also
             // null, through FirstOrDefault.

@@ -230,7 +230,7 @@ namespace SageFramework2.BL._100C_V7
         public Collaborateur GetById(int idCollaborateur)
         {
             // Returns null when no collaborator has this Id.
-            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Egal, idCollaborateur)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equals, idCollaborateur)).FirstOrDefault();
         }
     }
 }

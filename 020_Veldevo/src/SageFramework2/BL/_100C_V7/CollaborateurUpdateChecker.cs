@@ -39,7 +39,7 @@ namespace SageFramework2.BL._100C_V7
                 return;
             }
 
-            var criteria = new CriteriaComparison("IdChefVente", ComparisonOperator.Equal, collaborateur.Id);
+            var criteria = new CriteriaComparison("IdChefVente", ComparisonOperator.Equals, collaborateur.Id);
 
             var listeVendeursAssocies = this.HelperHolder.SageManager.Gecomaes.CollaborateurManager.GetList(criteria);
 

@@ -33,7 +33,7 @@ namespace SageFramework2.BL._100C_V7
 
 		public TypeApplicationSage TypeApplicationSage
 		{
-			get { return TypeApplicationSage.COMPTABILITE; }
+			get { return TypeApplicationSage.Comptabilite; }
 		}
 
 		public string ReadUserNameFromCbCreationUser(Guid? guid)

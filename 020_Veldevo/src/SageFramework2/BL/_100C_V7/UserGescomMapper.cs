@@ -33,7 +33,7 @@ namespace SageFramework2.BL._100C_V7
 
 		public TypeApplicationSage TypeApplicationSage
 		{
-			get { return TypeApplicationSage.GESTION_COMMERCIALE; }
+			get { return TypeApplicationSage.GestionCommerciale; }
 		}
 
 		public string ReadUserNameFromCbCreationUser(Guid? guid)

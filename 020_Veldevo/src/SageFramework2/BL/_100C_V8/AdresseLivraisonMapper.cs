@@ -185,10 +185,10 @@ namespace SageFramework2.BL._100C_V8
         /// </summary>
         public AdresseLivraison GetAdresseLivraison(string numeroTiers, int idAdresse)
         {
-            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
-            Criteria criteriaAdresse = new CriteriaComparison("Id", ComparisonOperator.Egal, idAdresse);
+            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaAdresse = new CriteriaComparison("Id", ComparisonOperator.Equals, idAdresse);
 
-            Criteria criteria = new CriteriaLogical(LogicalOperator.ET, new Criteria[] { criteriaNumTiers, criteriaAdresse });
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaNumTiers, criteriaAdresse });
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -197,9 +197,9 @@ namespace SageFramework2.BL._100C_V8
             // Label matched with Like; the first matching address of the customer is returned, or
             // null.
             Criteria criteriaIntitule = new CriteriaComparison("Intitule", ComparisonOperator.Like, intitule, true);
-            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
+            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
 
-            Criteria criteria = new CriteriaLogical(LogicalOperator.ET, new Criteria[] { criteriaIntitule, criteriaNumTiers });
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaIntitule, criteriaNumTiers });
 
             return GetList(criteria).FirstOrDefault();
         }
@@ -220,7 +220,7 @@ namespace SageFramework2.BL._100C_V8
 
         public IList<AdresseLivraison> GetListByTiers(string numeroTiers, List<Order> orders = null)
         {
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria, orders);
         }
         #endregion

@@ -23,7 +23,7 @@ namespace SageFramework2.BL._100C_V8
         /// </summary>
         public Journal GetJournal(string code)
         {
-            return GetByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Equal, code)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, code)).FirstOrDefault();
         }
 
         protected override void CompleteStandardFieldDico(Dictionary<string, string> mapProperties)

@@ -23,7 +23,7 @@ namespace SageFramework2.BL._100C_V9
         /// </summary>
         public MentionExonerationTaxe GetById(int id)
         {
-            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equality, id)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equals, id)).FirstOrDefault();
         }
 
         /// <summary>

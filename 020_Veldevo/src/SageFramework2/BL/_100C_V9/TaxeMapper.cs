@@ -24,7 +24,7 @@ namespace SageFramework2.BL._100C_V9
         /// </summary>
         public Taxe GetByCodeTaxe(string codeTaxe)
         {
-            var criteria = new CriteriaComparison("CodeTaxe", ComparisonOperator.Equality, codeTaxe);
+            var criteria = new CriteriaComparison("CodeTaxe", ComparisonOperator.Equals, codeTaxe);
             return GetByCriteria(criteria).FirstOrDefault();
         }
 

@@ -56,11 +56,11 @@ namespace SageFramework2.Dal.Commons
         public void SetInfoLibreValue(string fieldName, object value)
         {
             TypeInfoLibre typeInfoLibre = FreeFields[fieldName].Type;
-            if ((TypeInfoLibre.Date == typeInfoLibre || TypeInfoLibre.DateTime == typeInfoLibre) && value != null && value != DBNull.Value)
+            if ((TypeInfoLibre.SmallDate == typeInfoLibre || TypeInfoLibre.LongDate == typeInfoLibre) && value != null && value != DBNull.Value)
             {
                 DateTime minValue = SqlSmallDateTime.MinValue;
                 DateTime maxValue = SqlSmallDateTime.MaxValue;
-                if (typeInfoLibre == TypeInfoLibre.DateTime)
+                if (typeInfoLibre == TypeInfoLibre.LongDate)
                 {
                     minValue = SqlDateTime.MinValue;
                     maxValue = SqlDateTime.MaxValue;

@@ -474,13 +474,13 @@ namespace SageFramework2.Dal.Repositories
                 case TypeInfoLibre.String:
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
                     break;
-                case TypeInfoLibre.Date:
+                case TypeInfoLibre.SmallDate:
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
                     break;
-                case TypeInfoLibre.DateTime:
+                case TypeInfoLibre.LongDate:
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
                     break;
-                case TypeInfoLibre.Number:
+                case TypeInfoLibre.Decimal:
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
                     break;
             }

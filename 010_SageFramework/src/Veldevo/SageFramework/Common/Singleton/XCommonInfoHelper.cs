@@ -107,11 +107,11 @@ namespace Veldevo.SageFramework.Common.Singleton
             // when it does not exist yet.
             return new Dictionary<UnitePoids, string>
                 {
-                    { UnitePoids.Not_Specified, "TNE" },
-                    { UnitePoids.DTGRAMME, "DTN" },
-                    { UnitePoids.KILOGRAMME, "KGM" },
-                    { UnitePoids.GRAMME, "GRM" },
-                    { UnitePoids.MILLIGRAMME, "MGM" }
+                    { UnitePoids.Tonne, "TNE" },
+                    { UnitePoids.Quintal, "DTN" },
+                    { UnitePoids.Kilogramme, "KGM" },
+                    { UnitePoids.Gramme, "GRM" },
+                    { UnitePoids.Milligramme, "MGM" }
                 };
         }
 

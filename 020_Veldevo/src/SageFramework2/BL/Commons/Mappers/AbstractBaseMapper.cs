@@ -109,7 +109,7 @@ namespace SageFramework2.BL.Commons.Mappers
 
             switch (criteria.Operator)
             {
-                case ComparisonOperator.Equal:
+                case ComparisonOperator.Equals:
                     conditionalOperator = value != null ? "=" : "IS NULL";
                     break;
 
@@ -121,15 +121,15 @@ namespace SageFramework2.BL.Commons.Mappers
                     conditionalOperator = value != null ? "<" : "< NULL";
                     break;
 
-                case ComparisonOperator.GreaterThanOrEqual:
+                case ComparisonOperator.GreaterThanOrEqualTo:
                     conditionalOperator = value != null ? ">=" : ">= NULL";
                     break;
 
-                case ComparisonOperator.LessThanOrEqual:
+                case ComparisonOperator.LessThanOrEqualTo:
                     conditionalOperator = value != null ? "<=" : "<= NULL";
                     break;
 
-                case ComparisonOperator.NotEqual:
+                case ComparisonOperator.NotEqualTo:
                     conditionalOperator = value != null ? "<>" : "IS NOT NULL";
                     break;
 
@@ -145,7 +145,7 @@ namespace SageFramework2.BL.Commons.Mappers
                     conditionalOperator = value != null ? "LIKE" : "LIKE NULL";
                     break;
 
-                case ComparisonOperator.Notlike:
+                case ComparisonOperator.NotLike:
                     conditionalOperator = value != null ? "NOT LIKE" : "NOT LIKE NULL";
                     break;
             }

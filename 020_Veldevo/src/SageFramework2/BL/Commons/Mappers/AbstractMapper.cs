@@ -156,7 +156,7 @@ namespace SageFramework2.BL.Commons.Mappers
 
             // The row is read back by cbMarq, so the result reflects what the database stored. It
             // is null if no row matches.
-            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, insertedCbMarq);
+            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, insertedCbMarq);
 
             return GetByCriteria(criteria)?.FirstOrDefault();
         }

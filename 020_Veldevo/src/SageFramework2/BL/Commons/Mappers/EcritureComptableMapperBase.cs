@@ -33,7 +33,7 @@ namespace SageFramework2.BL.Commons.Mappers
         {
             // Id is resolved through the field dictionary, so the subclass must map it to a
             // column.
-            var criteria = new CriteriaComparison(nameof(Ecriture.Id), ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison(nameof(Ecriture.Id), ComparisonOperator.Equals, id);
             var ecritures = GetByCriteria(criteria);
 
             if (ecritures == null)

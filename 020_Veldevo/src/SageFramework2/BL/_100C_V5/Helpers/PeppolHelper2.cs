@@ -1255,7 +1255,7 @@ WHERE
             // Credit notes and SPC documents get -1 so that their amounts and quantities go out
             // negative. Every other provenance keeps 1. Header totals and line amounts both use
             // this factor.
-            return (provenance == ProvenanceDocument.Avoir || provenance == ProvenanceDocument.DossierSPC) ? -1 : 1;
+            return (provenance == ProvenanceDocument.FactureAvoir || provenance == ProvenanceDocument.DossierSPC) ? -1 : 1;
         }
     }
 }

@@ -45,16 +45,16 @@ namespace Veldevo.SageFramework.Bll.Common
                 // this class, or that version falls to the default and throws.
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'écritures comptables via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -75,16 +75,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'écritures analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -103,16 +103,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         // This message speaks of analytic entries although the method builds
@@ -133,16 +133,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         // This message speaks of journal entry insertion although the method
@@ -167,14 +167,14 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La transformation de document n'est pas supportée dans cette version de Sage " + VersionSageString + "!");
@@ -199,12 +199,12 @@ namespace Veldevo.SageFramework.Bll.Common
                 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
-                    case VersionSage.Sage10_510:
-                    case VersionSage.Sage10_600:
-                    case VersionSage.Sage10_700:
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentDeletors OM à implémenter");
                     default:
                         throw new Exception("La suppression de document via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -227,16 +227,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de document via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -261,16 +261,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.LigneInsertor(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.LigneInsertor(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.LigneInsertor(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.LigneInsertor(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.LigneInsertor(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de ligne de document via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -293,13 +293,13 @@ namespace Veldevo.SageFramework.Bll.Common
                 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_420:
-                    case VersionSage.Sage10_425:
-                    case VersionSage.Sage10_510:
-                    case VersionSage.Sage10_600:
-                    case VersionSage.Sage10_700:
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentLineDeletors OM à implémenter");
                     default:
                         throw new Exception("La suppresion de ligne de document via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -359,16 +359,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception($"La mise à jour des modes de règlement via objets métiers n'est pas supportée pour la version '{Config.VersionSage}' de Sage !");
@@ -394,8 +394,8 @@ namespace Veldevo.SageFramework.Bll.Common
             // version throws with the version named in the message.
             switch (Config.VersionSage)
             {
-                case VersionSage.Sage10_800:
-                case VersionSage.Sage10_900:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new LibraryOM100CV12.EcritureLettratorOM(helperHolder, pOMConnectionParameters);
                 default:
                     throw new Exception($"Le lettrage via objets métiers n'est pas supporté pour la version '{Config.VersionSage}' de Sage !");
@@ -437,14 +437,14 @@ namespace Veldevo.SageFramework.Bll.Common
 
             switch (Config.VersionSage)
             {
-                case VersionSage.Sage10_600:
+                case VersionSage.V100C_V10:
                     return new LibraryOM100CV10.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
-                case VersionSage.Sage10_700:
+                case VersionSage.V100C_V11:
                     return new LibraryOM100CV11.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
-                case VersionSage.Sage10_800:
-                case VersionSage.Sage10_900:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new LibraryOM100CV12.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
                 default:
@@ -470,14 +470,14 @@ namespace Veldevo.SageFramework.Bll.Common
 
             switch (Config.VersionSage)
             {
-                case VersionSage.Sage10_600:
+                case VersionSage.V100C_V10:
                     return new LibraryOM100CV10.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
-                case VersionSage.Sage10_700:
+                case VersionSage.V100C_V11:
                     return new LibraryOM100CV11.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
-                case VersionSage.Sage10_800:
-                case VersionSage.Sage10_900:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new LibraryOM100CV12.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
                 default:
@@ -499,16 +499,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de comptes analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -527,16 +527,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de comptes analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -560,16 +560,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -588,16 +588,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -616,16 +616,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La suppression de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -648,16 +648,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de banque via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -676,16 +676,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de banque via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -704,16 +704,16 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_425:
+                    case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_510:
+                    case VersionSage.V100C_V9:
                         return new LibraryOM100CV9.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_600:
+                    case VersionSage.V100C_V10:
                         return new LibraryOM100CV10.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_700:
+                    case VersionSage.V100C_V11:
                         return new LibraryOM100CV11.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La suppression de banque via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -736,8 +736,8 @@ namespace Veldevo.SageFramework.Bll.Common
                 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.ContactTiersInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de contacts tiers via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -761,8 +761,8 @@ namespace Veldevo.SageFramework.Bll.Common
 
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage10_800:
-                    case VersionSage.Sage10_900:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new LibraryOM100CV12.AdresseLivraisonInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'adresse de livraison via objets métiers n'est pas supportée pour cette version de Sage !");

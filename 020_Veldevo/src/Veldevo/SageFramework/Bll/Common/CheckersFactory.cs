@@ -40,10 +40,10 @@ namespace Veldevo.SageFramework.Bll.Common
             switch (VersionSage)
             {
                 // Versions before _100C_V5 use the older implementation.
-                case var version when version < VersionSage._100C_V5:
+                case var version when version < VersionSage.V100C_V5:
                     return new Bll.I7_70.Helper.Common.GuidUserChecker(Manager);
                 // The upper bound I9_12 caps support. Versions above it match no arm.
-                case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                     return new Bll._100C_V5.Helper.Common.GuidUserChecker(Manager);
             }
 
@@ -71,7 +71,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IAssuranceCreditTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12: 
+                    case var version when version <= VersionSage.V100C_V12_10: 
                         return new AssuranceCreditTiersChecker(h);
                 }
                 // Null means no checker exists for this version. It is reached only for versions
@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IIntituleTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new IntituleTiersChecker(h);
                 }
                 return null;
@@ -104,9 +104,9 @@ namespace Veldevo.SageFramework.Bll.Common
                     // The split at _100C_V3 changes the implementation. The first arm is exclusive
                     // (<) and the second inclusive (>=), so _100C_V3 itself goes to the newer
                     // class.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.CompteCollectifTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.CompteCollectifTiersChecker(h);
                 }
                 return null;
@@ -121,9 +121,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Same split as the collective account checker: versions below _100C_V3 use
                     // I7_70, and _100C_V3 up to I9_12 use _100C_V3.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.TiersPayeurTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.TiersPayeurTiersChecker(h);
                 }
                 return null;
@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ICategorieTarifaireTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CategorieTarifaireTiersChecker(h);
                 }
                 return null;
@@ -147,9 +147,9 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICategorieComptableTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.CategorieComptableTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL.I7_70.CategorieComptableTiersChecker(h);
                 }
                 return null;
@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IModeExpeditionTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ModeExpeditionTiersChecker(h);
                 }
                 return null;
@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IConditionLivraisonTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ConditionLivraisonTiersChecker(h);
                 }
                 return null;
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll.Common
            Func<IHelperHolder, IModeleReglementTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ModeleReglementTiersChecker(h);
                 }
                 return null;
@@ -200,7 +200,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDepotTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DepotTiersChecker(h);
                 }
                 return null;
@@ -213,7 +213,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICentraleAchatTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CentraleAchatTiersChecker(h);
                 }
                 return null;
@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IRepresentantTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new RepresentantTiersChecker(h);
                 }
                 return null;
@@ -238,7 +238,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IRisqueTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new RisqueTiersChecker(h);
                 }
                 return null;
@@ -250,7 +250,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IModeControleEncoursTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ModeControleEncoursTiersChecker(h);
                 }
                 return null;
@@ -262,7 +262,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IPeriodiciteTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PeriodiciteTiersChecker(h);
                 }
                 return null;
@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IAutorisationLivraisonPartielleTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new AutorisationLivraisonPartielleChecker(h);
                 }
                 return null;
@@ -286,7 +286,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IFactureParBonLivraisonTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new FactureParBonLivraisonTiersChecker(h);
                 }
                 return null;
@@ -298,7 +298,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IPrioriteLivraisonTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PrioriteLivraisonTiersChecker(h);
                 }
                 return null;
@@ -310,7 +310,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDelaiApproTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DelaiApproTiersChecker(h);
                 }
                 return null;
@@ -322,7 +322,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDelaiTransportTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DelaiTransportTiersChecker(h);
                 }
                 return null;
@@ -335,7 +335,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, INePasAppliquerPenaliteRetardTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NePasAppliquerPenaliteRetardTiersChecker(h);
                 }
                 return null;
@@ -348,7 +348,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDeviseTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DeviseTiersChecker(h);
                 }
                 return null;
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IAbregeTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new AbregeTiersChecker(h);
                 }
                 return null;
@@ -372,7 +372,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IStatistiqueTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new StatistiqueTiersChecker(h);
                 }
                 return null;
@@ -386,9 +386,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // The prospect check switches implementation at _100C_V3, matching the other
                     // third-party checkers that split there.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.EstProspectTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.EstProspectTiersChecker(h);
                 }
                 return null;
@@ -400,7 +400,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ISectionAnalytiqueTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SectionAnalytiqueTiersChecker(h);
                 }
                 return null;
@@ -412,7 +412,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IInfoLibreChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new InfoLibreChecker(h);
                 }
                 return null;
@@ -426,9 +426,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Unlike the manager-based overload above, this one returns null instead of
                     // throwing for versions beyond I9_12.
-                    case var version when version < VersionSage._100C_V5:
+                    case var version when version < VersionSage.V100C_V5:
                         return new SageFramework2.BL.I7_70.GuidUserChecker(h);
-                    case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V5.GuidUserChecker(h);
                 }
                 return null;
@@ -443,9 +443,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // Address titles split at _100C_V5. _100C_V5 itself takes the newer class.
-                    case var version when version < VersionSage._100C_V5:
+                    case var version when version < VersionSage.V100C_V5:
                         return new SageFramework2.BL.I7_70.IntituleAdresseChecker(h);
-                    case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V5.IntituleAdresseChecker(h);
                 }
                 return null;
@@ -459,7 +459,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IModeExpeditionAdresseChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ModeExpeditionAdresseChecker(h);
                 }
                 return null;
@@ -473,7 +473,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ITypeTiersAdresseChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new TypeTiersAdresseChecker(h);
                 }
                 return null;
@@ -487,7 +487,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IConditionLivraisonAdresseChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ConditionLivraisonAdresseChecker(h);
                 }
                 return null;
@@ -501,7 +501,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IContactTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ContactTiersChecker(h);
                 }
                 return null;
@@ -515,7 +515,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IConditionReglementChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ConditionReglementChecker(h);
                 }
                 return null;
@@ -530,9 +530,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // Calendars split at _100C_V7.
-                    case var version when version < VersionSage._100C_V7:
+                    case var version when version < VersionSage.V100C_V7:
                         return new SageFramework2.BL.I7_70.CalendrierTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V7 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V7 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.CalendrierTiersChecker(h);
                 }
                 return null;
@@ -548,9 +548,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Delivery transport delay on addresses splits at _100C_V6, a boundary no
                     // other method here uses.
-                    case var version when version < VersionSage._100C_V6:
+                    case var version when version < VersionSage.V100C_V6:
                         return new SageFramework2.BL.I7_70.DelaiTransportLivraisonAdresseChecker(h);
-                    case var version when version >= VersionSage._100C_V6 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V6 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V6.DelaiTransportLivraisonAdresseChecker(h);
                 }
                 return null;
@@ -564,7 +564,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ISectionCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SectionCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -578,7 +578,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IPlanAnalytiqueCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PlanAnalytiqueCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -592,7 +592,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IAbregeCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new AbregeCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -606,7 +606,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, INiveauAnalyseCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NiveauAnalyseCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -620,7 +620,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IRaccourciCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new RaccourciCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -634,7 +634,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IIntituleCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new IntituleCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -648,7 +648,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, INbSautCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NbSautCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -662,7 +662,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IEstEnSommeilCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EstEnSommeilCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -676,7 +676,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IGenererReportANouveauCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new GenererReportANouveauCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -690,7 +690,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDatesCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DatesCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -704,7 +704,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ITypeCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new TypeCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -718,7 +718,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDomaineCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DomaineCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -732,7 +732,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICollaborateurCompteAnalytiqueChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CollaborateurCompteAnalytiqueChecker(h);
                 }
                 return null;
@@ -746,7 +746,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IGammeArticleParametersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new GammeArticleParametersChecker(h);
                 }
                 return null;
@@ -760,7 +760,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleRelationChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleRelationChecker(h);
                 }
                 return null;
@@ -774,7 +774,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleReferenceChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleReferenceChecker(h);
                 }
                 return null;
@@ -788,7 +788,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleExistenceFamilleChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleExistenceFamilleChecker(h);
                 }
                 return null;
@@ -802,7 +802,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleGammesChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleGammesChecker(h);
                 }
                 return null;
@@ -816,7 +816,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleConditionnementChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleConditionnementChecker(h);
                 }
                 return null;
@@ -830,7 +830,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICatalogueHierarchieChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CatalogueHierarchieChecker(h);
                 }
                 return null;
@@ -844,7 +844,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IStatistiquesArticleChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new StatistiquesArticleChecker(h);
                 }
                 return null;
@@ -858,7 +858,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICompatibiliteVenteAuDebitChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CompatibiliteVenteAuDebitChecker(h);
                 }
                 return null;
@@ -872,7 +872,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleEnumsValidityChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleEnumsValidityChecker(h);
                 }
                 return null;
@@ -886,7 +886,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleNomenclatureChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleNomenclatureChecker(h);
                 }
                 return null;
@@ -900,7 +900,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleMandatoryFieldChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleMandatoryFieldChecker(h);
                 }
                 return null;
@@ -914,7 +914,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IArticleUpdateChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ArticleUpdateChecker(h);
                 }
                 return null;
@@ -928,7 +928,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ISuiviStockArticleChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SuiviStockArticleChecker(h);
                 }
                 return null;
@@ -945,9 +945,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // The electronic invoicing checkers all split at _100C_V10. Versions below it
                     // use the I7_70 classes.
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.FactureElectroniqueAutreIdentifiantTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.FactureElectroniqueAutreIdentifiantTiersChecker(h);
                 }
                 return null;
@@ -962,9 +962,9 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IFactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(h);
                 }
                 return null;
@@ -978,7 +978,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICodeEDITiersChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CodeEDITiersChecker(h);
                 }
                 return null;
@@ -993,9 +993,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.AssujettissementTVATiersChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.AssujettissementTVATiersChecker(h);
                 }
                 return null;
@@ -1010,9 +1010,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueCodeRoutageChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueCodeRoutageChecker(h);
                 }
                 return null;
@@ -1027,9 +1027,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueTypeRoutageChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueTypeRoutageChecker(h);
                 }
                 return null;
@@ -1044,9 +1044,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueIntituleChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueIntituleChecker(h);
                 }
                 return null;
@@ -1061,9 +1061,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueIndexChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueIndexChecker(h);
                 }
                 return null;
@@ -1078,9 +1078,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V10:
+                    case var version when version < VersionSage.V100C_V10:
                         return new SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueNumeroTiersChecker(h);
-                    case var version when version >= VersionSage._100C_V10 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueNumeroTiersChecker(h);
                 }
                 return null;
@@ -1095,7 +1095,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DateEcritureComptableChecker(h);
                 }
                 return null;
@@ -1110,7 +1110,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CodeJournalEcritureComptableChecker(h);
                 }
                 return null;
@@ -1125,7 +1125,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new MontantDataEcritureComptableInitializer(h);
                 }
                 return null;
@@ -1140,7 +1140,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CompteGeneralEcritureComptableInitializer(h);
                 }
                 return null;
@@ -1155,7 +1155,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CodeTaxeEcritureComptableChecker(h);
                 }
                 return null;
@@ -1170,7 +1170,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new IdReglementEcritureComptableChecker(h);
                 }
                 return null;
@@ -1185,7 +1185,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroTiersEcritureComptableChecker(h);
                 }
                 return null;
@@ -1200,7 +1200,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new VentilationAnalytiqueObligatoireChecker(h);
                 }
                 return null;
@@ -1215,7 +1215,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PairPlanSectionAnalytiqueChecker(h);
                 }
                 return null;
@@ -1230,7 +1230,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PlanAnalytiqueChecker(h);
                 }
                 return null;
@@ -1245,7 +1245,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new JournauxAutorisantAnalytiqueChecker(h);
                 }
                 return null;
@@ -1260,7 +1260,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CompteGeneralAutorisantAnalytiqueChecker(h);
                 }
                 return null;
@@ -1275,7 +1275,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EcheanceDataEcritureComptableChecker(h);
                 }
                 return null;
@@ -1290,7 +1290,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EquilibrePieceComptableChecker(h);
                 }
                 return null;
@@ -1305,7 +1305,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CompteTiersRequisEcritureComptableChecker(h);
                 }
                 return null;
@@ -1320,7 +1320,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ExerciceComptableValideChecker(h);
                 }
                 return null;
@@ -1335,7 +1335,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PeriodeJournalClotureeChecker(h);
                 }
                 return null;
@@ -1374,7 +1374,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CompteGeneralEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1389,7 +1389,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroTiersEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1404,7 +1404,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CodeTaxeEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1421,9 +1421,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // The title length limit splits at _100C_V5. The allowed length is therefore
                     // decided by the implementation chosen here.
-                    case var version when version < VersionSage._100C_V5:
+                    case var version when version < VersionSage.V100C_V5:
                         return new SageFramework2.BL.I7_70.IntituleEcritureComptableLenghtLimitor(h);
-                    case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V5.IntituleEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1438,9 +1438,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
+                    case VersionSage.VI7_70:
                         return new SageFramework2.BL.I7_70.ReferenceEcritureComptableLenghtLimitor(h);
-                    case var version when version > VersionSage.I7_70 && version <= VersionSage.I9_12:
+                    case var version when version > VersionSage.VI7_70 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL.I7_70.ReferenceEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1455,7 +1455,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroFactureEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1470,7 +1470,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroPieceEcritureComptableLenghtLimitor(h);
                 }
                 return null;
@@ -1487,9 +1487,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Third-party validity on journal entries splits at _100C_V3, like the
                     // third-party checkers above.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.TiersValidityEcritureComptableChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.TiersValidityEcritureComptableChecker(h);
                 }
                 return null;
@@ -1504,7 +1504,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new RegistreRevisionInsertionChecker(h);
                 }
                 return null;
@@ -1519,7 +1519,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new PresenceRegistreRevisionOnEcritureComptableInsertionChecker(h);
                 }
                 return null;
@@ -1534,7 +1534,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EcritureInfoLettrageChecker(h);
                 }
                 return null;
@@ -1549,7 +1549,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EcrituresComptablesOMChecker(h);
                 }
                 return null;
@@ -1565,9 +1565,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // The encoder property checker splits at _100C_V8, a boundary used only here.
-                    case var version when version < VersionSage._100C_V8:
+                    case var version when version < VersionSage.V100C_V8:
                         return new SageFramework2.BL.I7_70.CommonEncoderPropertyChecker(h);
-                    case var version when version >= VersionSage._100C_V8 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V8 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V8.CommonEncoderPropertyChecker(h);
                 }
                 return null;
@@ -1582,7 +1582,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new EcrituresAnalytiquesOMChecker(h);
                 }
                 return null;
@@ -1597,7 +1597,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new RegistreRevisionLienEcritureChecker(h);
                 }
                 return null;
@@ -1612,7 +1612,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SaisieModeReglementActivatedChecker(h);
                 }
                 return null;
@@ -1626,7 +1626,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, INumeroDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroDocumentChecker(h);
                 }
                 return null;
@@ -1639,7 +1639,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentDateChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentDateChecker(h);
                 }
                 return null;
@@ -1654,9 +1654,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // The document number length rule splits at _100C_V3. _100C_V3 and later use
                     // the newer class.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.NumeroDocumentLengthChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.NumeroDocumentLengthChecker(h);
                 }
                 return null;
@@ -1669,7 +1669,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IConditionLivraisonDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ConditionLivraisonDocumentChecker(h);
                 }
                 return null;
@@ -1682,7 +1682,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentVenteChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentVenteChecker(h);
                 }
                 return null;
@@ -1695,7 +1695,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICollaborateurDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CollaborateurDocumentChecker(h);
                 }
                 return null;
@@ -1711,7 +1711,7 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Every version up to I9_12 gets the _100C_V7 class here, including those
                     // before _100C_V7.
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.ChefVenteChecker(h);
                 }
                 return null;
@@ -1725,9 +1725,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V7:
+                    case var version when version < VersionSage.V100C_V7:
                         throw GetOldVersionNotImplementedException;
-                    case var version when version >= VersionSage._100C_V7 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V7 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.CollaborateurEstVendeurChecker(h);
                 }
                 return null;
@@ -1742,9 +1742,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // Employee insert, update and profile checks all split at _100C_V7.
-                    case var version when version < VersionSage._100C_V7:
+                    case var version when version < VersionSage.V100C_V7:
                         return new SageFramework2.BL.I7_70.CollaborateurInsertChecker(h);
-                    case var version when version >= VersionSage._100C_V7 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V7 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.CollaborateurInsertChecker(h);
                 }
                 return null;
@@ -1758,9 +1758,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V7:
+                    case var version when version < VersionSage.V100C_V7:
                         return new SageFramework2.BL.I7_70.CollaborateurUpdateChecker(h);
-                    case var version when version >= VersionSage._100C_V7 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V7 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.CollaborateurUpdateChecker(h);
                 }
                 return null;
@@ -1774,9 +1774,9 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version < VersionSage._100C_V7:
+                    case var version when version < VersionSage.V100C_V7:
                         return new SageFramework2.BL.I7_70.CollaborateurProfilChecker(h);
-                    case var version when version >= VersionSage._100C_V7 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V7 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V7.CollaborateurProfilChecker(h);
                 }
                 return null;
@@ -1790,7 +1790,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CollaborateurUniciteNomPrenomChecker(h);
                 }
                 return null;
@@ -1804,7 +1804,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new BanqueInsertChecker(h);
                 }
                 return null;
@@ -1819,7 +1819,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new BanqueUpdateChecker(h);
                 }
                 return null;
@@ -1834,7 +1834,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new BanqueCodeBicChecker(h);
                 }
                 return null;
@@ -1848,7 +1848,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IFraisPortDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new FraisPortDocumentChecker(h);
                 }
                 return null;
@@ -1861,7 +1861,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IMandatoryFieldsDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new MandatoryFieldsDocumentChecker(h);
                 }
                 return null;
@@ -1874,7 +1874,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, INumeroTiersDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new NumeroTiersDocumentChecker(h);
                 }
                 return null;
@@ -1888,9 +1888,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // Sales document third-party number checks split at _100C_V3.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.NumeroTiersDocumentVenteChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.NumeroTiersDocumentVenteChecker(h);
                 }
                 return null;
@@ -1903,7 +1903,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ITiersPayeurDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new TiersPayeurDocumentChecker(h);
                 }
                 return null;
@@ -1916,7 +1916,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IModeleReglementChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new ModeleReglementChecker(h);
                 }
                 return null;
@@ -1929,7 +1929,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, IDepotChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DepotChecker(h);
                 }
                 return null;
@@ -1942,7 +1942,7 @@ namespace Veldevo.SageFramework.Bll.Common
             Func<IHelperHolder, ICodeAffaireChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CodeAffaireChecker(h);
                 }
                 return null;
@@ -1955,7 +1955,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentAchatChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentAchatChecker(h);
                 }
                 return null;
@@ -1968,7 +1968,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentStockChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentStockChecker(h);
                 }
                 return null;
@@ -1981,7 +1981,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentInterneChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentInterneChecker(h);
                 }
                 return null;
@@ -1995,9 +1995,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // The paying third party on sales documents splits at _100C_V3.
-                    case var version when version < VersionSage._100C_V3:
+                    case var version when version < VersionSage.V100C_V3:
                         return new SageFramework2.BL.I7_70.TiersPayeurDocumentVenteChecker(h);
-                    case var version when version >= VersionSage._100C_V3 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V3 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V3.TiersPayeurDocumentVenteChecker(h);
                 }
                 return null;
@@ -2010,7 +2010,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ICentraleAchatDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new CentraleAchatDocumentChecker(h);
                 }
                 return null;
@@ -2023,7 +2023,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ISpcChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SpcChecker(h);
                 }
                return null;
@@ -2036,7 +2036,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneDocumentMandatoryFieldsAndExistenceChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneDocumentMandatoryFieldsAndExistenceChecker(h);
                 }
                return null;
@@ -2049,7 +2049,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleMandatoryFieldsAndExistenceChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleMandatoryFieldsAndExistenceChecker(h);
                 }
                return null;
@@ -2062,7 +2062,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneOMChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:                   
+                    case var version when version <= VersionSage.V100C_V12_10:                   
                         return new LigneOMChecker(h);
                 }
                return null;
@@ -2075,7 +2075,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneDepotDepotMandatoryFieldsAndExistenceChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneDepotDepotMandatoryFieldsAndExistenceChecker(h);
                 }
                return null;
@@ -2088,7 +2088,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentDepotDepotLigneDepotDepotChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentDepotDepotLigneDepotDepotChecker(h);
                 }
                return null;
@@ -2101,7 +2101,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                     return new DocumentChecker(h);
                 }
                return null;
@@ -2114,7 +2114,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentInsertionExistenceChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentInsertionExistenceChecker(h);
                 }
                return null;
@@ -2127,7 +2127,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILignesDocumentConsistencyChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LignesDocumentConsistencyChecker(h);
                 }
                return null;
@@ -2140,7 +2140,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, IDocumentAndLignesOMChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new DocumentAndLignesOMChecker(h);
                 }
                return null;
@@ -2153,7 +2153,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleQuantiteChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleQuantiteChecker(h);
                 }
                return null;
@@ -2166,7 +2166,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ISensQuantiteLigneArticleChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SensQuantiteLigneArticleChecker(h);
                 }
                return null;
@@ -2179,7 +2179,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneDocumentInsertOrUpdateChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneDocumentInsertOrUpdateChecker(h);
                 }
                return null;
@@ -2192,7 +2192,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleConditionnementChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleConditionnementChecker(h);
                 }
                return null;
@@ -2205,7 +2205,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleStockChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleStockChecker(h);
                 }
                return null;
@@ -2218,7 +2218,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleInsertOrUpdateChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleInsertOrUpdateChecker(h);
                 }
                return null;
@@ -2233,9 +2233,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // Versions before _100C_V5 throw instead of returning null, so callers get an
                     // exception, not a missing checker. Above I9_12 the lambda still returns null.
-                    case var version when version < VersionSage._100C_V5:
+                    case var version when version < VersionSage.V100C_V5:
                         throw new Exception("IDocumentVenteStatutChecker n'est pas implémenté dans cette version de Sage !");
-                    case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V5.DocumentVenteStatutChecker(h);
                 }
               return null;
@@ -2250,9 +2250,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     // The purchase status checker keeps an I7_70 class for versions before
                     // _100C_V5, whereas the sales status checker throws for those versions.
-                    case var version when version < VersionSage._100C_V5:
+                    case var version when version < VersionSage.V100C_V5:
                         return new SageFramework2.BL.I7_70.DocumentAchatStatutChecker(h);
-                    case var version when version >= VersionSage._100C_V5 && version <= VersionSage.I9_12:
+                    case var version when version >= VersionSage.V100C_V5 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V5.DocumentAchatStatutChecker(h);
                 }
                 return null;
@@ -2265,7 +2265,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ILigneArticleDeviseChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new LigneArticleDeviseChecker(h);
                 }
                return null;
@@ -2278,7 +2278,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ISaisieDeviseCompteGeneralEcritureComptableChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SaisieDeviseCompteGeneralEcritureComptableChecker(h);
                 }
                return null;
@@ -2291,7 +2291,7 @@ namespace Veldevo.SageFramework.Bll.Common
              Func<IHelperHolder, ISaisieQuantiteCompteGeneralEcritureComptableChecker> func = h => {
                 switch (h.VersionSage)
                 {
-                    case var version when version <= VersionSage.I9_12:
+                    case var version when version <= VersionSage.V100C_V12_10:
                         return new SaisieQuantiteCompteGeneralEcritureComptableChecker(h);
                 }
                return null;

@@ -35,8 +35,8 @@ namespace Veldevo.SageFramework.Bll.Common
             // through I9_20 being declared with consecutive, increasing values, and on no _100C
             // value falling inside that span. Any enum member whose value lies between the two
             // bounds is accepted here, even if no switch elsewhere lists it.
-            if (versionSage >= DataModel.VersionSage.I7_00
-                && versionSage <= DataModel.VersionSage.I9_20)
+            if (versionSage >= DataModel.VersionSage.VI7_70
+                && versionSage <= DataModel.VersionSage.V100C_V4)
             {
                 // Both range branches receive this.Manager. This overload has no holder to pass,
                 // unlike the holder-based GetNewUserCacheHelper further down.
@@ -46,8 +46,8 @@ namespace Veldevo.SageFramework.Bll.Common
             // _100C_V12 to _100C_V14. An enum member whose value lies between those two is
             // accepted by this range, but it reaches the default branch in every switch-based
             // method.
-            if (versionSage >= DataModel.VersionSage._100C_V5
-                && versionSage <= DataModel.VersionSage._100C_V14)
+            if (versionSage >= DataModel.VersionSage.V100C_V5
+                && versionSage <= DataModel.VersionSage.V100C_V12_10)
             {
                 return new _100C_V5.Helper.Common.UserCacheHelper(this.Manager);
             }
@@ -69,30 +69,30 @@ namespace Veldevo.SageFramework.Bll.Common
             // version is recognised.
             switch (VersionSage)
             {
-                case DataModel.VersionSage.I7_00:
-                case DataModel.VersionSage.I8_00:
-                case DataModel.VersionSage.I8_01:
-                case DataModel.VersionSage.I9_00:
-                case DataModel.VersionSage.I9_10:
-                case DataModel.VersionSage.I9_20:
+                case DataModel.VersionSage.VI7_70:
+                case DataModel.VersionSage.VI8_01:
+                case DataModel.VersionSage.V100C:
+                case DataModel.VersionSage.V100C_V2:
+                case DataModel.VersionSage.V100C_V3:
+                case DataModel.VersionSage.V100C_V4:
                     // This null is a deliberate branch for the I-series, not a failure. It is
                     // distinct from the exception thrown in the default below for unknown
                     // versions.
                     return null;
 
-                case DataModel.VersionSage._100C_V5:
-                case DataModel.VersionSage._100C_V6:
+                case DataModel.VersionSage.V100C_V5:
+                case DataModel.VersionSage.V100C_V6:
                     // _100C_V5 and _100C_V6 share the _100C_V5 implementation. From _100C_V7
                     // onward a different class is used.
                     return new _100C_V5.Helper.Gecomaes.UserGescomHelper(Manager);
 
-                case DataModel.VersionSage._100C_V7:
-                case DataModel.VersionSage._100C_V8:
-                case DataModel.VersionSage._100C_V9:
-                case DataModel.VersionSage._100C_V10:
-                case DataModel.VersionSage._100C_V11:
-                case DataModel.VersionSage._100C_V12:
-                case DataModel.VersionSage._100C_V14:
+                case DataModel.VersionSage.V100C_V7:
+                case DataModel.VersionSage.V100C_V8:
+                case DataModel.VersionSage.V100C_V9:
+                case DataModel.VersionSage.V100C_V10:
+                case DataModel.VersionSage.V100C_V11:
+                case DataModel.VersionSage.V100C_V12:
+                case DataModel.VersionSage.V100C_V12_10:
                     // All versions from _100C_V7 up to _100C_V14 share the _100C_V7
                     // implementation. Adding a later version requires a new case here, or it
                     // throws.
@@ -117,27 +117,27 @@ namespace Veldevo.SageFramework.Bll.Common
             // compta.
             switch (VersionSage)
             {
-                case DataModel.VersionSage.I7_00:
-                case DataModel.VersionSage.I8_00:
-                case DataModel.VersionSage.I8_01:
-                case DataModel.VersionSage.I9_00:
-                case DataModel.VersionSage.I9_10:
-                case DataModel.VersionSage.I9_20:
+                case DataModel.VersionSage.VI7_70:
+                case DataModel.VersionSage.VI8_01:
+                case DataModel.VersionSage.V100C:
+                case DataModel.VersionSage.V100C_V2:
+                case DataModel.VersionSage.V100C_V3:
+                case DataModel.VersionSage.V100C_V4:
                     // Null here is the intended result for the I-series. Only the default below
                     // signals an unknown version, by throwing.
                     return null;
 
-                case DataModel.VersionSage._100C_V5:
-                case DataModel.VersionSage._100C_V6:
+                case DataModel.VersionSage.V100C_V5:
+                case DataModel.VersionSage.V100C_V6:
                     return new _100C_V5.Helper.Maestria.UserMaestriaHelper(Manager);
 
-                case DataModel.VersionSage._100C_V7:
-                case DataModel.VersionSage._100C_V8:
-                case DataModel.VersionSage._100C_V9:
-                case DataModel.VersionSage._100C_V10:
-                case DataModel.VersionSage._100C_V11:
-                case DataModel.VersionSage._100C_V12:
-                case DataModel.VersionSage._100C_V14:
+                case DataModel.VersionSage.V100C_V7:
+                case DataModel.VersionSage.V100C_V8:
+                case DataModel.VersionSage.V100C_V9:
+                case DataModel.VersionSage.V100C_V10:
+                case DataModel.VersionSage.V100C_V11:
+                case DataModel.VersionSage.V100C_V12:
+                case DataModel.VersionSage.V100C_V12_10:
                     return new _100C_V7.Helper.Maestria.UserMaestriaHelper(Manager);
 
                 default:
@@ -157,28 +157,28 @@ namespace Veldevo.SageFramework.Bll.Common
             // split into three groups. An unknown version still throws in the default.
             switch (VersionSage)
             {
-                case DataModel.VersionSage.I7_00:
-                case DataModel.VersionSage.I8_00:
-                case DataModel.VersionSage.I8_01:
-                case DataModel.VersionSage.I9_00:
-                case DataModel.VersionSage.I9_10:
-                case DataModel.VersionSage.I9_20:
+                case DataModel.VersionSage.VI7_70:
+                case DataModel.VersionSage.VI8_01:
+                case DataModel.VersionSage.V100C:
+                case DataModel.VersionSage.V100C_V2:
+                case DataModel.VersionSage.V100C_V3:
+                case DataModel.VersionSage.V100C_V4:
                     // All I-series versions share the I7_70 implementation.
                     return new I7_70.Helper.Gecomaes.CalendrierHelper(this.Manager);
 
-                case DataModel.VersionSage._100C_V5:
-                case DataModel.VersionSage._100C_V6:
+                case DataModel.VersionSage.V100C_V5:
+                case DataModel.VersionSage.V100C_V6:
                     // _100C_V5 and _100C_V6 share one implementation. The boundary matches the one
                     // used by the gescom and compta helpers.
                     return new _100C_V5.Helper.Gecomaes.CalendrierHelper(this.Manager);
 
-                case DataModel.VersionSage._100C_V7:
-                case DataModel.VersionSage._100C_V8:
-                case DataModel.VersionSage._100C_V9:
-                case DataModel.VersionSage._100C_V10:
-                case DataModel.VersionSage._100C_V11:
-                case DataModel.VersionSage._100C_V12:
-                case DataModel.VersionSage._100C_V14:
+                case DataModel.VersionSage.V100C_V7:
+                case DataModel.VersionSage.V100C_V8:
+                case DataModel.VersionSage.V100C_V9:
+                case DataModel.VersionSage.V100C_V10:
+                case DataModel.VersionSage.V100C_V11:
+                case DataModel.VersionSage.V100C_V12:
+                case DataModel.VersionSage.V100C_V12_10:
                     return new _100C_V7.Helper.Gecomaes.CalendrierHelper(this.Manager);
 
                 default:
@@ -246,24 +246,24 @@ namespace Veldevo.SageFramework.Bll.Common
                     // _100C series.
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
                             // I7_00 through I9_00 use the I7_70 implementation.
                             return new SageFramework2.BL.I7_70.CompteGeneralTiersHelper(h);
 
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // I9_10 and I9_20 share the _100C_V3 implementation with the whole
                             // _100C series. Moving either of them changes behaviour for that
                             // I-series database.
@@ -292,21 +292,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.UtilitiesHelper(h);
 
                         // Only an unlisted version reaches this line. Adding a new enum member
@@ -331,21 +331,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.ModeleReglementTiersHelper(h);
 
                         // Unlisted versions get null here rather than an exception.
@@ -369,16 +369,16 @@ namespace Veldevo.SageFramework.Bll.Common
                     // holder. Both overloads depend on the enum's numeric ordering in the same
                     // way.
                     DataModel.VersionSage versionSage = h.VersionSage;
-                    if (versionSage >= DataModel.VersionSage.I7_00
-                        && versionSage <= DataModel.VersionSage.I9_20)
+                    if (versionSage >= DataModel.VersionSage.VI7_70
+                        && versionSage <= DataModel.VersionSage.V100C_V4)
                     {
                         // The I-series gets the SageFramework2 I7_70 cache helper, built on the
                         // holder. The parameterless overload instead builds the older
                         // Helper.Common class on the manager.
                         return new SageFramework2.BL.I7_70.UserCacheHelper(h);
                     }
-                    if (versionSage >= DataModel.VersionSage._100C_V5
-                        && versionSage <= DataModel.VersionSage._100C_V14)
+                    if (versionSage >= DataModel.VersionSage.V100C_V5
+                        && versionSage <= DataModel.VersionSage.V100C_V12_10)
                     {
                         // Every version from _100C_V5 to _100C_V14 inclusive gets the _100C_V5
                         // implementation.
@@ -405,25 +405,25 @@ namespace Veldevo.SageFramework.Bll.Common
                     // implementation. From _100C_V8 on, a separate class is used.
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
                             // This group includes _100C_V5 to _100C_V7 as well as all I-series
                             // versions.
                             return new SageFramework2.BL.I7_70.AdresseLivraisonHelper(h);
 
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // _100C_V8 and later share the _100C_V8 implementation. A new later
                             // version needs a case here, or it gets null.
                             return new SageFramework2.BL._100C_V8.AdresseLivraisonHelper(h);
@@ -447,21 +447,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.ParametreTiersHelper(h);
 
                         default:
@@ -484,23 +484,23 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
                             return new SageFramework2.BL.I7_70.ParametrageGescomHelper(h);
 
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Same class as the group above. Changing only this line affects
                             // _100C_V10 onward without touching earlier versions.
                             return new SageFramework2.BL.I7_70.ParametrageGescomHelper(h);
@@ -525,21 +525,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.InfoLibreHelper(h);
 
                         default:
@@ -562,27 +562,27 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             // PeppolHelper takes this factory's Manager, not the holder. The
                             // lambda therefore captures the factory instance as well as reading
                             // h.VersionSage. The version comes from the holder, but the object is
                             // built on the factory's manager.
                             return new SageFramework2.BL.I7_70.Helpers.PeppolHelper(Manager);
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // The _100C series gets PeppolHelper2, which is also built on the
                             // factory's Manager rather than on h. Both branches depend on the
                             // factory that created the lambda.
@@ -608,21 +608,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.ArticleStatistiqueReader(h);
 
                         default:
@@ -646,21 +646,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.StatistiqueArticleReader(h);
 
                         default:
@@ -682,21 +682,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.ConditionnementHelper(h);
 
                         default:
@@ -719,28 +719,28 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
+                        case DataModel.VersionSage.VI7_70:
                             // Only I7_00 reaches the I7_70 reader here. Moving I8_00 up to this
                             // group would change its reader.
                             return new SageFramework2.BL.I7_70.FamilleDataReader(h);
 
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             // I8_00 is grouped with I8_01 and later, not with I7_00.
                             return new SageFramework2.BL.I8_01.FamilleDataReader(h);
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // All _100C versions share the _100C_V5 reader.
                             return new SageFramework2.BL._100C_V5.FamilleDataReader(h);
 
@@ -765,27 +765,27 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
+                        case DataModel.VersionSage.VI7_70:
                             // Only I7_00 gets the I7_70 reader.
                             return new SageFramework2.BL.I7_70.EnumereConditionnementReader(h);
 
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             // I8_00 through I9_20 share the I8_01 reader.
                             return new SageFramework2.BL.I8_01.EnumereConditionnementReader(h);
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // All _100C versions share the _100C_V5 reader.
                             return new SageFramework2.BL._100C_V5.EnumereConditionnementReader(h);
 
@@ -808,21 +808,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.InsertGammesArticleHelper(h);
 
                         default:
@@ -844,21 +844,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.InsertConditionnementArticleHelper(h);
 
                         default:
@@ -881,21 +881,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.ArticleCatalogueInitializer(h);
 
                         default:
@@ -917,21 +917,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleCodeFiscalInitializer(h);
 
                             default:
@@ -953,21 +953,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleCodeBarresInitializer(h);
 
                             default:
@@ -989,21 +989,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleCoefficientInitializer(h);
 
                             default:
@@ -1025,21 +1025,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePoidsBrutInitializer(h);
 
                             default:
@@ -1061,21 +1061,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePoidsNetInitializer(h);
 
                             default:
@@ -1097,21 +1097,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleCoutStandardInitializer(h);
 
                             default:
@@ -1133,21 +1133,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleDelaiLivraisonInitializer(h);
 
                             default:
@@ -1169,21 +1169,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleDelaiFabricationInitializer(h);
 
                             default:
@@ -1205,21 +1205,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleDelaiSecuriteInitializer(h);
 
                             default:
@@ -1241,21 +1241,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleCodeEDIInitializer(h);
 
                             default:
@@ -1277,21 +1277,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleGarantieInitializer(h);
 
                             default:
@@ -1313,21 +1313,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleLanguesInitializer(h);
 
                             default:
@@ -1349,21 +1349,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleNbColisInitializer(h);
 
                             default:
@@ -1385,21 +1385,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePaysInitializer(h);
 
                             default:
@@ -1421,21 +1421,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePhotoInitializer(h);
 
                             default:
@@ -1457,21 +1457,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePrevisionInitializer(h);
 
                             default:
@@ -1493,21 +1493,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticlePrixInitializer(h);
 
                             default:
@@ -1529,21 +1529,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleQuantitesInitializer(h);
 
                             default:
@@ -1565,21 +1565,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleSubstitutInitializer(h);
 
                             default:
@@ -1601,21 +1601,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleUniteVenteInitializer(h);
 
                             default:
@@ -1638,21 +1638,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArticleDelaiPeremptionInitializer(h);
 
                             default:
@@ -1675,23 +1675,23 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             return new SageFramework2.BL.I7_70.TrackingHelper(h);
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every _100C version from _100C_V5 up shares this implementation.
                             return new SageFramework2.BL._100C_V5.TrackingHelper(h);
 
@@ -1714,21 +1714,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.TarifClientHelper(h);
 
                         default:
@@ -1752,23 +1752,23 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             return new SageFramework2.BL.I7_70.ArticleTrackingHelper(h);
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // All _100C versions share the _100C_V5 article tracking helper.
                             return new SageFramework2.BL._100C_V5.ArticleTrackingHelper(h);
 
@@ -1791,21 +1791,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.PeriodeJournalHelper(h);
                             default:
                                 return null;
@@ -1826,21 +1826,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.RefreshSageDisplayHelper(h);
                             default:
                                 return null;
@@ -1862,21 +1862,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.PeriodeJournalLockHelper(h);
 
                             default:
@@ -1898,21 +1898,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.NumeroPieceComptableHelper(h);
                         default:
                             return null;
@@ -1933,21 +1933,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.LastPieceReader(h);
                         default:
                             return null;
@@ -1968,21 +1968,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.NumeroClotureReader(h);
                         default:
                             return null;
@@ -2003,21 +2003,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.EcNoByCbMarqReader(h);
 
                             default:
@@ -2039,21 +2039,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.EcritureLightDataReader(h);
 
                             default:
@@ -2075,21 +2075,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.LettrageEcritureHelper(h);
 
                             default:
@@ -2111,21 +2111,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.NextEcheanceReglementHelper(h);
 
                             default:
@@ -2147,21 +2147,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ReglementTiersHelper(h);
 
                             default:
@@ -2184,21 +2184,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.EcritureCollectionPostInsertReader(h);
 
                             default:
@@ -2220,21 +2220,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.RegistreRevisionDateDebutChecker(h);
 
                             default:
@@ -2257,21 +2257,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.RegistreRevisionDateFinChecker(h);
 
                             default:
@@ -2293,21 +2293,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.GetDlNoByDlLigneAndDoPieceHelper(h);
 
                             default:
@@ -2329,21 +2329,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.GetDLPieceAndOrigineTypeHelper(h);
 
                             default:
@@ -2365,21 +2365,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.SqlOMHelper(h);
 
                             default:
@@ -2401,21 +2401,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.DeviseDossierHelper(h);
 
                         default:
@@ -2437,21 +2437,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.NatureCompteGeneralHelper(h);
 
                         default:
@@ -2474,21 +2474,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.TypeNatureCompteToTypeTiersConvertor(h);
 
                         default:
@@ -2511,21 +2511,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.DocumentTypeInterneLibelleHelper(h);
 
                         default:
@@ -2549,21 +2549,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // The helper is built from the helperHolder argument of
                             // GetNewCodeIsoDeviseHelper, which the lambda captures. It is not
                             // built from h. Whatever holder Create passes in as h is used only to
@@ -2591,21 +2591,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // As in GetNewCodeIsoDeviseHelper, the instance is built from the
                             // captured helperHolder argument, not from h. Only the version switch
                             // reads h.
@@ -2632,21 +2632,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every version listed above throws NotImplementedException here, so
                             // this method never returns a working helper for a known version. Only
                             // a VersionSage outside these fifteen values reaches the default and
@@ -2674,21 +2674,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Same pattern as the concrete document helper: every listed version
                             // throws NotImplementedException, and only unlisted versions fall
                             // through to null.
@@ -2712,21 +2712,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Only unlisted
                             // versions reach the null default below.
                             throw new NotImplementedException("DocumentExpeditionModeHelper à implémenter");
@@ -2749,21 +2749,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Only a version
                             // outside the list reaches the null default below.
                             throw new NotImplementedException("DocumentFraisPortHelper à implémenter");
@@ -2786,21 +2786,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Replacing this
                             // throw with a constructor call is what enables the helper for all
                             // fifteen versions at once.
@@ -2824,21 +2824,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Only unlisted
                             // versions get null.
                             throw new NotImplementedException("DocumentLigneHelper à implémenter");
@@ -2861,21 +2861,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Only unlisted
                             // versions get null.
                             throw new NotImplementedException("DocumentModeleReglementHelper à implémenter");
@@ -2898,21 +2898,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // Every listed version throws NotImplementedException. Only unlisted
                             // versions get null.
                             throw new NotImplementedException("DocumentTypeLibelleHelper à implémenter");
@@ -2936,21 +2936,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.PreferencesHelper(h);
 
                         default:
@@ -2972,21 +2972,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.LotSerieStockEmplacementHelper(h);
 
                         default:
@@ -3008,21 +3008,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.LigneDocumentCacheHelper(h);
 
                         default:
@@ -3044,21 +3044,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ArrondiHelper(h);
 
                             default:
@@ -3082,21 +3082,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.DataLotSerieChecker(h);
 
                         default:
@@ -3118,21 +3118,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.LigneArticleConditionnementChecker(h);
 
                         default:
@@ -3155,21 +3155,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.LigneDocumentNomenclatureHelper(h);
 
                         default:
@@ -3192,21 +3192,21 @@ namespace Veldevo.SageFramework.Bll.Common
                     {
                         switch (h.VersionSage)
                         {
-                            case DataModel.VersionSage.I7_00:
-                            case DataModel.VersionSage.I8_00:
-                            case DataModel.VersionSage.I8_01:
-                            case DataModel.VersionSage.I9_00:
-                            case DataModel.VersionSage.I9_10:
-                            case DataModel.VersionSage.I9_20:
-                            case DataModel.VersionSage._100C_V5:
-                            case DataModel.VersionSage._100C_V6:
-                            case DataModel.VersionSage._100C_V7:
-                            case DataModel.VersionSage._100C_V8:
-                            case DataModel.VersionSage._100C_V9:
-                            case DataModel.VersionSage._100C_V10:
-                            case DataModel.VersionSage._100C_V11:
-                            case DataModel.VersionSage._100C_V12:
-                            case DataModel.VersionSage._100C_V14:
+                            case DataModel.VersionSage.VI7_70:
+                            case DataModel.VersionSage.VI8_01:
+                            case DataModel.VersionSage.V100C:
+                            case DataModel.VersionSage.V100C_V2:
+                            case DataModel.VersionSage.V100C_V3:
+                            case DataModel.VersionSage.V100C_V4:
+                            case DataModel.VersionSage.V100C_V5:
+                            case DataModel.VersionSage.V100C_V6:
+                            case DataModel.VersionSage.V100C_V7:
+                            case DataModel.VersionSage.V100C_V8:
+                            case DataModel.VersionSage.V100C_V9:
+                            case DataModel.VersionSage.V100C_V10:
+                            case DataModel.VersionSage.V100C_V11:
+                            case DataModel.VersionSage.V100C_V12:
+                            case DataModel.VersionSage.V100C_V12_10:
                                 return new SageFramework2.BL.I7_70.ApplyAccountingCurrencyIfMatchHelper(h);
 
                             default:
@@ -3229,12 +3229,12 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
                             // The I-series versions throw the base class's old-version exception
                             // from inside the lambda, instead of returning null as the default
                             // branch does. The exception surfaces wherever Create invokes the
@@ -3242,15 +3242,15 @@ namespace Veldevo.SageFramework.Bll.Common
                             // listed version with something other than NotImplementedException.
                             throw base.GetOldVersionNotImplementedException;
 
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             // All _100C versions share the _100C_V5 text-limit implementation.
                             // There is no I7_70 one for this helper.
                             return new SageFramework2.BL._100C_V5.CompteGeneralTextLimitHelper(h);
@@ -3276,21 +3276,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.CollaborateurTextLimitHelper(h);
 
                         default:
@@ -3312,21 +3312,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.BanqueTextLimitHelper(h);
 
                         default:
@@ -3348,21 +3348,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.CompteAnalytiqueTextLimitHelper(h);
 
                         default:
@@ -3386,19 +3386,19 @@ namespace Veldevo.SageFramework.Bll.Common
                         // I7_00 and I8_00 are not listed in this switch, so they fall to the
                         // default and get null. Every other method here covers them. The listed
                         // versions, including the whole _100C series, share the I7_70 class.
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.AdresseLivraisonLimitHelper(h);
 
                         // Besides unknown versions, this default also catches I7_00 and I8_00.
@@ -3422,21 +3422,21 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        case DataModel.VersionSage.I7_00:
-                        case DataModel.VersionSage.I8_00:
-                        case DataModel.VersionSage.I8_01:
-                        case DataModel.VersionSage.I9_00:
-                        case DataModel.VersionSage.I9_10:
-                        case DataModel.VersionSage.I9_20:
-                        case DataModel.VersionSage._100C_V5:
-                        case DataModel.VersionSage._100C_V6:
-                        case DataModel.VersionSage._100C_V7:
-                        case DataModel.VersionSage._100C_V8:
-                        case DataModel.VersionSage._100C_V9:
-                        case DataModel.VersionSage._100C_V10:
-                        case DataModel.VersionSage._100C_V11:
-                        case DataModel.VersionSage._100C_V12:
-                        case DataModel.VersionSage._100C_V14:
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
+                        case DataModel.VersionSage.V100C:
+                        case DataModel.VersionSage.V100C_V2:
+                        case DataModel.VersionSage.V100C_V3:
+                        case DataModel.VersionSage.V100C_V4:
+                        case DataModel.VersionSage.V100C_V5:
+                        case DataModel.VersionSage.V100C_V6:
+                        case DataModel.VersionSage.V100C_V7:
+                        case DataModel.VersionSage.V100C_V8:
+                        case DataModel.VersionSage.V100C_V9:
+                        case DataModel.VersionSage.V100C_V10:
+                        case DataModel.VersionSage.V100C_V11:
+                        case DataModel.VersionSage.V100C_V12:
+                        case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.MontantEcritureAnalytiqueChecker(h);
 
                         // Reached only by a version outside the fifteen listed. Adding a new enum

@@ -48,32 +48,32 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (helperHolder.VersionSage)
                 {
-                    case VersionSage.I7_70: return new global::SageFramework2.BL.I7_70.TiersMapper(h);
-                    case VersionSage.I8_01: return new global::SageFramework2.BL.I8_01.TiersMapper(h);
-                    case VersionSage.I100_Cial1: return new global::SageFramework2.BL._100C.TiersMapper(h);
-                    case VersionSage.I100_Cial2: return new global::SageFramework2.BL._100C_V2.TiersMapper(h);
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70: return new global::SageFramework2.BL.I7_70.TiersMapper(h);
+                    case VersionSage.VI8_01: return new global::SageFramework2.BL.I8_01.TiersMapper(h);
+                    case VersionSage.V100C: return new global::SageFramework2.BL._100C.TiersMapper(h);
+                    case VersionSage.V100C_V2: return new global::SageFramework2.BL._100C_V2.TiersMapper(h);
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V3.TiersMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.TiersMapper(h);
 
                     // I100_Cial7, 8 and 9 share one tiers class, so a change there affects all
                     // three.
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
                         return new global::SageFramework2.BL._100C_V7.TiersMapper(h);
-                    case VersionSage.I100_Cial10:
+                    case VersionSage.V100C_V10:
                         return new global::SageFramework2.BL._100C_V10.TiersMapper(h);
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
                         return new global::SageFramework2.BL._100C_V11.TiersMapper(h);
                     // I100_Cial12_10 has its own tiers mapper, while I100_Cial12 shares the
                     // _100C_V11 class with I100_Cial11. A release after I100_Cial12_10 needs its
                     // own case, or it gets null.
-                    case VersionSage.I100_Cial12_10: return new global::SageFramework2.BL._100C_V12_10.TiersMapper(h);
+                    case VersionSage.V100C_V12_10: return new global::SageFramework2.BL._100C_V12_10.TiersMapper(h);
                     default:
                         return null;
                 }
@@ -92,23 +92,23 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.UserComptaMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.UserComptaMapper(h);
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V7.UserComptaMapper(h);
                     default:
                         return null;
@@ -128,24 +128,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.UserGescomMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.UserGescomMapper(h);
 
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V7.UserGescomMapper(h);
                     default:
                         return null;
@@ -165,21 +165,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (helperHolder.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.ParametreTiersMapper(h);
                     default:
                         return null;
@@ -199,22 +199,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.ModeleReglementTiersMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.ModeleReglementTiersMapper(h);
                     default:
                         return null;
@@ -233,22 +233,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.ReglementTiersMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.ReglementTiersMapper(h);
                     default:
                         return null;
@@ -268,24 +268,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
                         return new global::SageFramework2.BL.I7_70.CompteGeneralMapper(h);
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V3.CompteGeneralMapper(h);
 
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.CompteGeneralMapper(h);
 
                     default:
@@ -302,24 +302,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.CompteAnalytiqueMapper(h);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C.CompteAnalytiqueMapper(h);
 
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.CompteAnalytiqueMapper(h);
 
                     default:
@@ -339,21 +339,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.InfoLibreMapper(h);
                     default:
                         return null;
@@ -371,21 +371,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.NatureCompteGeneralMapper(h);
 
                     default:
@@ -401,24 +401,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
                         return new global::SageFramework2.BL.I7_70.CategorieComptableMapper(h);
                     // From I100_Cial10 on, the accounting-category mapper comes from _100C_V10.
                     // I7_70 through I100_Cial9 all share the I7_70 class.
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V10.CategorieComptableMapper(h);
 
                     default:
@@ -438,29 +438,29 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
                         return new global::SageFramework2.BL.I7_70.CollaborateurMapper(h);
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V2.CollaborateurMapper(h);
                     // I100_Cial5 and I100_Cial6 each have their own collaborator class. The
                     // release groups before and after them share classes.
-                    case VersionSage.I100_Cial5:
+                    case VersionSage.V100C_V5:
                         return new global::SageFramework2.BL._100C_V5.CollaborateurMapper(h);
 
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V6.CollaborateurMapper(h);
 
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V7.CollaborateurMapper(h);
 
                     default:
@@ -479,24 +479,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
                         return new global::SageFramework2.BL.I7_70.ModeExpeditionMapper(h);
                     // From I100_Cial3 on, every release shares the _100C_V3 shipping-mode class.
                     // I7_70 through I100_Cial2 share the I7_70 class.
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V3.ModeExpeditionMapper(h);
 
                     default:
@@ -515,21 +515,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.CategorieTarifaireMapper(h);
 
                     default:
@@ -548,22 +548,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.ModeleReglementMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.ModeleReglementMapper(h);
 
                     default:
@@ -582,21 +582,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.StockMapper(h);
 
                     default:
@@ -615,22 +615,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.StatistiqueMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.StatistiqueMapper(h);
 
                     default:
@@ -649,21 +649,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.FamilleStatistiqueMapper(h);
 
                     default:
@@ -682,21 +682,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.RisqueMapper(h);
 
                     default:
@@ -715,21 +715,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.PeriodiciteMapper(h);
 
                     default:
@@ -748,21 +748,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.DeviseMapper(h);
 
                     default:
@@ -781,21 +781,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.CompteGeneralTiersMapper(h);
 
                     default:
@@ -814,26 +814,26 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.AdresseLivraisonMapper(h);
                     // I100_Cial5 alone uses _100C_V5. I100_Cial6 and I100_Cial7 share _100C_V6,
                     // and from I100_Cial8 on _100C_V8 applies.
-                    case VersionSage.I100_Cial5:
+                    case VersionSage.V100C_V5:
                         return new global::SageFramework2.BL._100C_V5.AdresseLivraisonMapper(h);
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
                         return new global::SageFramework2.BL._100C_V6.AdresseLivraisonMapper(h);
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V8.AdresseLivraisonMapper(h);
                     default:
                         return null;
@@ -851,28 +851,28 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
                         return new global::SageFramework2.BL.I7_70.ContactTiersMapper(h);
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V2.ContactTiersMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
                         return new global::SageFramework2.BL._100C_V5.ContactTiersMapper(h);
 
                     // I100_Cial11, I100_Cial12 and I100_Cial12_10 share the _100C_V11 contact
                     // class. I100_Cial5 through I100_Cial10 share _100C_V5, and I100_Cial2 through
                     // I100_Cial4 share _100C_V2.
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V11.ContactTiersMapper(h);
                     default:
                         return null;
@@ -891,28 +891,28 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
                         return new global::SageFramework2.BL.I7_70.JournalMapper(h);
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V3.JournalMapper(h);
                     // I100_Cial5 alone uses _100C_V5. I100_Cial6 and I100_Cial7 share _100C_V6,
                     // and I100_Cial8 through I100_Cial12_10 share _100C_V8. This is the same split
                     // as the delivery-address mapper.
-                    case VersionSage.I100_Cial5:
+                    case VersionSage.V100C_V5:
                         return new global::SageFramework2.BL._100C_V5.JournalMapper(h);
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
                         return new global::SageFramework2.BL._100C_V6.JournalMapper(h);
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V8.JournalMapper(h);
 
                     default:
@@ -937,17 +937,17 @@ namespace Veldevo.SageFramework.Bll.Common
                     // All releases from I100_Cial3 through I100_Cial12_10 share the _100C_V3
                     // class. A new release added to the other switches also needs a case here, or
                     // it falls to the null default.
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V3.DocumentFilesMapper(h);
 
                     default:
@@ -966,21 +966,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.ConditionLivraisonMapper(h);
                     default:
                         return null;
@@ -998,24 +998,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.CalendrierMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.CalendrierMapper(h);
 
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V7.CalendrierMapper(h);
 
                     default:
@@ -1035,26 +1035,26 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
                         // The I7_70 class is built with no constructor arguments and does not
                         // receive the holder. The _100C_V9 class used from I100_Cial9 on does
                         // receive it. Releases I7_70 through I100_Cial8 therefore get a mapper
                         // that does not depend on the holder.
                         return new global::SageFramework2.BL.I7_70.MentionExonerationTaxeMapper();
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V9.MentionExonerationTaxeMapper(h);
                     default:
                         return null;
@@ -1074,25 +1074,25 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.TaxeMapper(h, null);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C.TaxeMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
                         return new global::SageFramework2.BL._100C_V5.TaxeMapper(h);
 
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V9.TaxeMapper(h);
                     default:
                         return null;
@@ -1110,21 +1110,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.PlanAnalytiqueMapper(h);
 
                     default:
@@ -1143,21 +1143,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.NiveauAnalyseMapper(h);
 
                     default:
@@ -1176,22 +1176,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
                         return new global::SageFramework2.BL.I7_70.ParametrageGescomMapper(h);
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.ParametrageGescomMapper(h);
 
                     default:
@@ -1210,21 +1210,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.EnumGammeReader(helperHolder);
                     default:
                         return null;
@@ -1242,21 +1242,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.GammeMapper(h);
                     default:
                         return null;
@@ -1274,22 +1274,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.GammeArticleMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.GammeArticleMapper(h);
                     default:
                         return null;
@@ -1316,21 +1316,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.CombinaisonArticleReader(h);
                     default:
                         return null;
@@ -1349,25 +1349,25 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
+                    case VersionSage.VI7_70:
                         return new global::SageFramework2.BL.I7_70.ArticleMapper(h);
-                    case VersionSage.I8_01:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I8_01.ArticleMapper(h);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C.ArticleMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.ArticleMapper(h);
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V7.ArticleMapper(h);
                     default:
                         return null;
@@ -1385,21 +1385,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.UniteVenteMapper(helperHolder);
                     default:
                         return null;
@@ -1417,22 +1417,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.CatalogueMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.CatalogueMapper(helperHolder);
                     default:
                         return null;
@@ -1450,21 +1450,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.ArticleFournisseurMapper(helperHolder);
                     default:
                         return null;
@@ -1482,22 +1482,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.NomenclatureArticleMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.NomenclatureArticleMapper(helperHolder);
                     default:
                         return null;
@@ -1515,21 +1515,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.FamilleMapper(helperHolder);
                     default:
                         return null;
@@ -1547,21 +1547,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.ConditionnementArticleMapper(helperHolder);
                     default:
                         return null;
@@ -1579,21 +1579,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.EnumGammeMapper(helperHolder);
                     default:
                         return null;
@@ -1611,22 +1611,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.ArteNumRefMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.ArteNumRefMapper(helperHolder);
                     default:
                         return null;
@@ -1641,24 +1641,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.PaysMapper(helperHolder);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C.PaysMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
                         return new global::SageFramework2.BL._100C_V5.PaysMapper(helperHolder);
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V10.PaysMapper(helperHolder);
                     default:
                         return null;
@@ -1676,21 +1676,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.IntituleStatistiquesMapper(helperHolder);
                     default:
                         return null;
@@ -1705,24 +1705,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
                         return new global::SageFramework2.BL.I7_70.RoutageReceptionFactureElectroniqueMapper(helperHolder);
                     // From I100_Cial10 on, e-invoice reception routing uses the _100C_V10 class.
                     // Earlier listed releases share the I7_70 class.
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V10.RoutageReceptionFactureElectroniqueMapper(helperHolder);
                     default:
                         return null;
@@ -1741,21 +1741,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.StatistiqueTiersMapper(helperHolder);
                     default:
                         return null;
@@ -1774,22 +1774,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
                         return new global::SageFramework2.BL.I7_70.EnumereStatistiqueTiersMapper(helperHolder);
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.EnumereStatistiqueTiersMapper(helperHolder);
                     default:
                         return null;
@@ -1809,29 +1809,29 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.EcritureComptableMapper(helperHolder);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
                         return new global::SageFramework2.BL._100C.EcritureComptableMapper(helperHolder);
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V3.EcritureComptableMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
                         return new global::SageFramework2.BL._100C_V5.EcritureComptableMapper(helperHolder);
                     // I100_Cial7 and I100_Cial8 each have a dedicated class. I100_Cial9 and later
                     // share _100C_V9.
-                    case VersionSage.I100_Cial7:
+                    case VersionSage.V100C_V7:
                         return new global::SageFramework2.BL._100C_V7.EcritureComptableMapper(helperHolder);
-                    case VersionSage.I100_Cial8:
+                    case VersionSage.V100C_V8:
                         return new global::SageFramework2.BL._100C_V8.EcritureComptableMapper(helperHolder);
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V9.EcritureComptableMapper(helperHolder);
                     default:
                         return null;
@@ -1850,22 +1850,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.EcritureAnalytiqueMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.EcritureAnalytiqueMapper(helperHolder);
                     default:
                         return null;
@@ -1883,26 +1883,26 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
+                    case VersionSage.VI7_70:
                         return new global::SageFramework2.BL.I7_70.PeriodeJournalMapper(helperHolder);
                     // The I8_01 class also serves I100_Cial1 to I100_Cial4, so a change to it
                     // affects five releases. Only I7_70 keeps the I7_70 class in this method.
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I8_01.PeriodeJournalMapper(helperHolder);
 
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.PeriodeJournalMapper(helperHolder);
                     default:
                         return null;
@@ -1921,22 +1921,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.RegistreRevisionMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.RegistreRevisionMapper(helperHolder);
                     default:
                         return null;
@@ -1954,21 +1954,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.LettrageReader(helperHolder);
                     default:
                         return null;
@@ -1983,24 +1983,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
                         return new global::SageFramework2.BL.I7_70.ExerciceDossierMapper(helperHolder);
                     // I100_Cial12 and I100_Cial12_10 use the _100C_V12 class. All earlier listed
                     // releases, up to and including I100_Cial11, keep the I7_70 class.
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V12.ExerciceDossierMapper(helperHolder);
                     default:
                         return null;
@@ -2018,21 +2018,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.SoucheVenteMapper(helperHolder);
                     default:
                         return null;
@@ -2050,21 +2050,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.SoucheAchatMapper(helperHolder);
                     default:
                         return null;
@@ -2082,21 +2082,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL.I7_70.SoucheInterneMapper(helperHolder);
                     default:
                         return null;
@@ -2111,21 +2111,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentConditionReglementMapper à implémenter");
                     default:
                         return null;
@@ -2140,21 +2140,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentInterneInfoMapper à implémenter");
                     default:
                         return null;
@@ -2169,21 +2169,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentLineMapper à implémenter");
                     default:
                         return null;
@@ -2198,21 +2198,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("DocumentMapper à implémenter");
                     default:
                         return null;
@@ -2230,22 +2230,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.EmplacementMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.EmplacementMapper(h);
 
                     default:
@@ -2264,22 +2264,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.StockArticleEmplacementMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         // From I100_Cial5 on, the class is named StockEmplacementMapper, not
                         // StockArticleEmplacementMapper. It is returned through the
                         // IStockArticleEmplacementMapper interface, so callers cannot tell the two
@@ -2303,22 +2303,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.StockArticleGammeEmplacementMapper(h);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         // From I100_Cial5 on, the class is named GammeStockEmplacementMapper, not
                         // StockArticleGammeEmplacementMapper. It is returned through the same
                         // interface as the older class.
@@ -2337,24 +2337,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
                         return new global::SageFramework2.BL.I7_70.PreferencesMapper(h);
                     // From I100_Cial9 on, preferences use _100C_V9. I7_70 through I100_Cial8 share
                     // the I7_70 class.
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V9.PreferencesMapper(h);
 
                     default:
@@ -2370,21 +2370,21 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         throw new NotImplementedException("IDocumentMapper");
                     default:
                         return null;
@@ -2404,27 +2404,27 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
+                    case VersionSage.VI7_70:
                         return new global::SageFramework2.BL.I7_70.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I8_01:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I8_01.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I100_Cial1:
+                    case VersionSage.V100C:
                         return new global::SageFramework2.BL._100C.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C_V2.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
+                    case VersionSage.V100C_V5:
                         return new global::SageFramework2.BL._100C_V5.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
                         return new global::SageFramework2.BL._100C_V6.EnteteDocumentMapper(helperHolder);
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V10.EnteteDocumentMapper(helperHolder);
                     default:
                         return null;
@@ -2439,23 +2439,23 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.StockArticleMapper(helperHolder);
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL._100C.StockArticleMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.StockArticleMapper(helperHolder);
                     default:
                         return null;
@@ -2473,24 +2473,24 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
                         return new global::SageFramework2.BL.I7_70.StockArticleGammeMapper(helperHolder);
                     // The _100C_V5 class starts at I100_Cial1 here, not at I100_Cial5 as in most
                     // other methods. A change to that class affects every 100 release.
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.StockArticleGammeMapper(helperHolder);
                     default:
                         return null;
@@ -2509,22 +2509,22 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 switch (h.VersionSage)
                 {
-                    case VersionSage.I7_70:
-                    case VersionSage.I8_01:
-                    case VersionSage.I100_Cial1:
-                    case VersionSage.I100_Cial2:
-                    case VersionSage.I100_Cial3:
-                    case VersionSage.I100_Cial4:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         return new global::SageFramework2.BL.I7_70.LotSerieMapper(helperHolder);
-                    case VersionSage.I100_Cial5:
-                    case VersionSage.I100_Cial6:
-                    case VersionSage.I100_Cial7:
-                    case VersionSage.I100_Cial8:
-                    case VersionSage.I100_Cial9:
-                    case VersionSage.I100_Cial10:
-                    case VersionSage.I100_Cial11:
-                    case VersionSage.I100_Cial12:
-                    case VersionSage.I100_Cial12_10:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         return new global::SageFramework2.BL._100C_V5.LotSerieMapper(helperHolder);
                     default:
                         return null;

@@ -29,10 +29,10 @@ namespace Veldevo.SageFramework.Bll.Common
         {
             switch (provenance)
             {
-                case ProvenanceDocument.Retour:
+                case ProvenanceDocument.FactureDeRetour:
                     return " de retour";
 
-                case ProvenanceDocument.Avoir:
+                case ProvenanceDocument.FactureAvoir:
                     return " d'avoir";
 
                 default:

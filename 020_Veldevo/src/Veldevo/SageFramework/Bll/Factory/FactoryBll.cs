@@ -128,28 +128,28 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
                     return new I7_70.Manager.DossierCommercialManager(Manager);
-                case VersionSage._100C_V1:
+                case VersionSage.V100C_V2:
                     return new _100C_V2.Manager.DossierCommercialManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.DossierCommercialManager(Manager);
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
                     return new _100C_V5.Manager.DossierCommercialManager(Manager);
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V7:
                     return new _100C_V7.Manager.DossierCommercialManager(Manager);
-                case VersionSage._100C_V8:
+                case VersionSage.V100C_V8:
                     return new _100C_V8.Manager.DossierCommercialManager(Manager);
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V9.Manager.DossierCommercialManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -166,27 +166,27 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
                     return new I7_70.Manager.UserManager(Manager);
 
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V2.Manager.UserManager(Manager);
 
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
                     return new _100C_V5.Manager.UserManager(Manager);
 
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V7.Manager.UserManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -203,23 +203,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.InfoLibreManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C.Manager.InfoLibreManager(Manager);
 
                 default:
@@ -237,25 +237,25 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new SageFramework2.BL.I7_70.DateValuesHolder();
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new SageFramework2.BL._100C.DateValuesHolder();
 
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new SageFramework2.BL._100C_V5.DateValuesHolder();
                 default:
                     throw GetVersionNotImplementedException;
@@ -272,21 +272,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.UtilitiesManager(Manager);
 
                 default:
@@ -304,23 +304,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Common.DateManager();
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C.Manager.Common.DateManager();
 
                 default:
@@ -337,21 +337,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.RisqueManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -367,21 +367,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.PeriodiciteManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -397,21 +397,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.DeviseManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -438,21 +438,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.ServiceContactManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -468,21 +468,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.TypeContactManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -509,23 +509,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I7_70.Manager.Common.ModeleReglementManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Common.ModeleReglementManager(Manager);
 
                 default:
@@ -553,23 +553,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I7_70.Manager.Common.ReglementTiersManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Common.ReglementTiersManager(Manager);
 
                 default:
@@ -596,21 +596,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.DatabaseStructureManager(Manager);
                 default:
                     throw GetVersionNotImplementedException;
@@ -665,23 +665,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I7_70.Manager.Maestria.ModeReglementManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Maestria.ModeReglementManager(Manager);
 
                 default:
@@ -719,27 +719,27 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Maestria.CompteGeneralManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
                     return new _100C.Manager.Maestria.CompteGeneralManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.Maestria.CompteGeneralManager(Manager);
 
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Maestria.CompteGeneralManager(Manager);
 
                 default:
@@ -787,25 +787,25 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I7_70.Manager.Maestria.BanqueTiersManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
                     return new _100C_V5.Manager.Maestria.BanqueTiersManager(Manager);
 
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V7.Manager.Maestria.BanqueTiersManager(Manager);
 
                 default:
@@ -831,27 +831,27 @@ namespace Veldevo.SageFramework.Bll.Factory
             // one.
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
+                case VersionSage.VI7_70:
                     return new I7_70.Manager.Maestria.BanqueManager(Manager);
 
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I8_01.Manager.Maestria.BanqueManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
                     return new _100C_V5.Manager.Maestria.BanqueManager(Manager);
 
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V7.Manager.Maestria.BanqueManager(Manager);
 
                 default:
@@ -869,27 +869,27 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
+                case VersionSage.VI7_70:
                     return new I7_70.Manager.Maestria.CompteBancaireManager(Manager);
 
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I8_01.Manager.Maestria.CompteBancaireManager(Manager);
 
-                case VersionSage._100C_V6:
+                case VersionSage.V100C_V6:
                     return new _100C_V5.Manager.Maestria.CompteBancaireManager(Manager);
 
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V6.Manager.Maestria.CompteBancaireManager(Manager);
 
                 default:
@@ -906,21 +906,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Maestria.StructureCompteManager(Manager);
 
                 default:
@@ -937,25 +937,25 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
                     return new I7_70.Manager.Maestria.ContactBanqueManager(Manager);
 
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V2.Manager.Maestria.ContactBanqueManager(Manager);
 
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Maestria.ContactBanqueManager(Manager);
 
                 default:
@@ -1005,21 +1005,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Gecomaes.CategorieTarifaireManager(this.Manager);
 
                 default:
@@ -1047,23 +1047,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
                     return new I7_70.Manager.Gecomaes.ModeExpeditionManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V3.Manager.Gecomaes.ModeExpeditionManager(Manager);
 
                 default:
@@ -1093,23 +1093,23 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new I7_70.Manager.Gecomaes.FamilleManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Gecomaes.FamilleManager(Manager);
 
                 default:
@@ -1129,29 +1129,29 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
+                case VersionSage.VI7_70:
                     return new I7_70.Manager.Gecomaes.ArticleManager(Manager);
 
-                case VersionSage.i7_V19:
+                case VersionSage.VI8_01:
                     return new I8_01.Manager.Gecomaes.ArticleManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new _100C.Manager.Gecomaes.ArticleManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
                     return new _100C_V5.Manager.Gecomaes.ArticleManager(Manager);
 
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V7.Manager.Gecomaes.ArticleManager(Manager);
 
                 default:
@@ -1179,25 +1179,25 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Gecomaes.StockManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new _100C.Manager.Gecomaes.StockManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Gecomaes.StockManager(Manager);
 
                 default:
@@ -1216,29 +1216,29 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
+                case VersionSage.VI7_70:
                     return new I7_70.Manager.Gecomaes.FichierLieManager(Manager);
 
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
                     return new I8_01.Manager.Gecomaes.FichierLieManager(Manager);
 
-                case VersionSage._100C_V1:
+                case VersionSage.V100C_V2:
                     return new _100C_V2.Manager.Gecomaes.FichierLieManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.Gecomaes.FichierLieManager(Manager);
 
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Gecomaes.FichierLieManager(Manager);
 
                 default:
@@ -1267,33 +1267,33 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage.i7_V20:
+                case VersionSage.V100C:
                     return new _100C.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage._100C_V1:
+                case VersionSage.V100C_V2:
                     return new _100C_V2.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage._100C_V5:
+                case VersionSage.V100C_V5:
                     return new _100C_V5.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
                     return new _100C_V6.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V8.Manager.Gecomaes.ReglementDocumentManager(Manager);
 
                 default:
@@ -1310,25 +1310,25 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Gecomaes.TarifManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
                     return new _100C.Manager.Gecomaes.TarifManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Manager.Gecomaes.TarifManager(Manager);
 
                 default:
@@ -1346,21 +1346,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V5.Helper.Gecomaes.PrixUnitaireReader(Manager);
 
                 default:
@@ -1384,29 +1384,29 @@ namespace Veldevo.SageFramework.Bll.Factory
             // their own implementation, and V7 onward share one.
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
                     return new I7_70.Manager.Gecomaes.CollaborateurManager(Manager);
 
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V2.Manager.Gecomaes.CollaborateurManager(Manager);
 
-                case VersionSage._100C_V5:
+                case VersionSage.V100C_V5:
                     return new _100C_V5.Manager.Gecomaes.CollaborateurManager(Manager);
 
-                case VersionSage._100C_V6:
+                case VersionSage.V100C_V6:
                     return new _100C_V6.Manager.Gecomaes.CollaborateurManager(Manager);
 
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V7.Manager.Gecomaes.CollaborateurManager(Manager);
 
                 default:
@@ -1431,39 +1431,39 @@ namespace Veldevo.SageFramework.Bll.Factory
             // V10 one.
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
+                case VersionSage.VI7_70:
                     return new I7_70.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage.i7_V19:
+                case VersionSage.VI8_01:
                     return new I8_01.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage.i7_V20:
+                case VersionSage.V100C:
                     return new _100C.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V1:
+                case VersionSage.V100C_V2:
                     return new _100C_V2.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V5:
+                case VersionSage.V100C_V5:
                     return new _100C_V5.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V6:
+                case VersionSage.V100C_V6:
                     return new _100C_V6.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V7:
+                case VersionSage.V100C_V7:
                     return new _100C_V7.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
                     return new _100C_V8.Manager.Gecomaes.DocumentManager(Manager);
 
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V10.Manager.Gecomaes.DocumentManager(Manager);
 
                 default:
@@ -1500,31 +1500,31 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
                     return new I7_70.Manager.Gecomaes.AbonnementManager(Manager);
 
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
                     return new _100C.Manager.Gecomaes.AbonnementManager(Manager);
 
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
                     return new _100C_V3.Manager.Gecomaes.AbonnementManager(Manager);
 
-                case VersionSage._100C_V5:
+                case VersionSage.V100C_V5:
                     return new _100C_V5.Manager.Gecomaes.AbonnementManager(Manager);
 
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
                     return new _100C_V6.Manager.Gecomaes.AbonnementManager(Manager);
 
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new _100C_V10.Manager.Gecomaes.AbonnementManager(Manager);
 
                 default:
@@ -1541,21 +1541,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new I7_70.Manager.Common.PreferenceManager(Manager);
 
                 default:
@@ -1593,21 +1593,21 @@ namespace Veldevo.SageFramework.Bll.Factory
 
             switch (this.Config.VersionSage)
             {
-                case VersionSage.i7_V18:
-                case VersionSage.i7_V19:
-                case VersionSage.i7_V20:
-                case VersionSage._100C_V1:
-                case VersionSage._100C_V2:
-                case VersionSage._100C_V3:
-                case VersionSage._100C_V5:
-                case VersionSage._100C_V6:
-                case VersionSage._100C_V7:
-                case VersionSage._100C_V8:
-                case VersionSage._100C_V9:
-                case VersionSage._100C_V10:
-                case VersionSage._100C_V11:
-                case VersionSage._100C_V12:
-                case VersionSage._100C_V13:
+                case VersionSage.VI7_70:
+                case VersionSage.VI8_01:
+                case VersionSage.V100C:
+                case VersionSage.V100C_V2:
+                case VersionSage.V100C_V3:
+                case VersionSage.V100C_V4:
+                case VersionSage.V100C_V5:
+                case VersionSage.V100C_V6:
+                case VersionSage.V100C_V7:
+                case VersionSage.V100C_V8:
+                case VersionSage.V100C_V9:
+                case VersionSage.V100C_V10:
+                case VersionSage.V100C_V11:
+                case VersionSage.V100C_V12:
+                case VersionSage.V100C_V12_10:
                     return new GlobalFactory(Manager);
                 default:
                     throw GetVersionNotImplementedException;

@@ -5,7 +5,7 @@ namespace Veldevo.SageFramework.Dal.Common
     /// <summary>
     /// Whether a column may be written by an update.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class AllowUpdateAttribute : Attribute
     {
         public AllowUpdateAttribute(bool allowUpdate)

@@ -5,7 +5,7 @@ namespace Veldevo.SageFramework.Dal.Common
     /// <summary>
     /// Marks a column that holds the same value as another column of the record.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = true)]
     public sealed class DuplicateWithAttribute : Attribute
     {
         public DuplicateWithAttribute(int order, string propertyName)

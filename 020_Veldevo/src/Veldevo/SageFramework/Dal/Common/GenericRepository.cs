@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Dal.Common
                 int end = pageNumber * rowsPerPage;
 
                 if (orders == null)
-                    orders = new List<Order>() { new Order("cbMarq", OrderType.ASC) };
+                    orders = new List<Order>() { new Order("cbMarq", OrderType.Asc) };
 
                 List<string> orderList = new List<string>();
                 foreach (Order order in orders)

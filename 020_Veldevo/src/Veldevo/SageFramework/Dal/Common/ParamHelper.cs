@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Dal.Common
             string strOperator = null;
             switch (criteriaTmp.Operator)
             {
-                case ComparisonOperator.Equal:
+                case ComparisonOperator.Equals:
                     strOperator = criteriaTmp.Value != null ? "=" : "IS NULL";
                     break;
 
@@ -65,23 +65,23 @@ namespace Veldevo.SageFramework.Dal.Common
                     strOperator = criteriaTmp.Value != null ? "<" : "< NULL";
                     break;
 
-                case ComparisonOperator.GreaterThanOrEqual:
+                case ComparisonOperator.GreaterThanOrEqualTo:
                     strOperator = criteriaTmp.Value != null ? ">=" : ">= NULL";
                     break;
 
-                case ComparisonOperator.LessThanOrEqual:
+                case ComparisonOperator.LessThanOrEqualTo:
                     strOperator = criteriaTmp.Value != null ? "<=" : "<= NULL";
                     break;
 
-                case ComparisonOperator.NotEqual:
+                case ComparisonOperator.NotEqualTo:
                     strOperator = criteriaTmp.Value != null ? "<>" : "IS NOT NULL";
                     break;
 
-                case ComparisonOperator.UnSafeGreaterThan:
+                case ComparisonOperator.GreaterThan:
                     strOperator = criteriaTmp.Value != null ? "!>" : "!> NULL";
                     break;
 
-                case ComparisonOperator.UnSafeLessThan:
+                case ComparisonOperator.LessThan:
                     strOperator = criteriaTmp.Value != null ? "!<" : "!< NULL";
                     break;
 

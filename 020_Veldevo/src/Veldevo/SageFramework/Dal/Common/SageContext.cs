@@ -208,7 +208,7 @@ namespace Veldevo.SageFramework.Dal.Common
         {
             Logger?.Log("GetConnectionString");
 
-            if (Config.AuthenticationType == AuthenticationType.Integrated)
+            if (Config.AuthenticationType == AuthenticationType.Windows)
             {
                 return string.Format(SqlServerConnectionStringIntegratedSecurityFormat, Config.ServerName, Config.DbName);
             }

@@ -159,8 +159,8 @@ namespace Veldevo.SageFramework.Dal.Common
 
             // Out-of-range dates are clamped to the nearest SQL bound. For example, year 1800
             // stored in a Date field becomes the SqlSmallDateTime minimum.
-            if ((fieldType == TypeInfoLibre.Date ||
-                fieldType == TypeInfoLibre.DateTime) &&
+            if ((fieldType == TypeInfoLibre.SmallDate ||
+                fieldType == TypeInfoLibre.LongDate) &&
                 value != null && value != DBNull.Value)
             {
                 //dirty hack :
@@ -171,7 +171,7 @@ namespace Veldevo.SageFramework.Dal.Common
                 DateTime max = SqlSmallDateTime.MaxValue;
                 // A DateTime field gets the wider SqlDateTime range; a Date field keeps the
                 // SmallDateTime range.
-                if (fieldType == TypeInfoLibre.DateTime)
+                if (fieldType == TypeInfoLibre.LongDate)
                 {
                     min = SqlDateTime.MinValue;
                     max = SqlDateTime.MaxValue;

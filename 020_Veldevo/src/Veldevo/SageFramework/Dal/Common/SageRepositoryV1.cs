@@ -587,14 +587,14 @@ namespace Veldevo.SageFramework.Dal.Common
             }
             switch (freeField.Type)
             {
-                case TypeInfoLibre.Alphanumeric:
+                case TypeInfoLibre.String:
                     // Any other type leaves SqlDbType to be inferred from the value.
                     p.SqlDbType = SqlDbType.VarChar;
                     break;
-                case TypeInfoLibre.Date:
+                case TypeInfoLibre.SmallDate:
                     p.SqlDbType = SqlDbType.SmallDateTime;
                     break;
-                case TypeInfoLibre.DateTime:
+                case TypeInfoLibre.LongDate:
                     p.SqlDbType = SqlDbType.DateTime;
                     break;
                 case TypeInfoLibre.Decimal:

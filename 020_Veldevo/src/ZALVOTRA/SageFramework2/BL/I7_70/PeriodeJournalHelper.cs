@@ -25,8 +25,8 @@ namespace SageFramework2.BL.I7_70
             foreach (var line in jmouvKeyHashset)
             {
                 var criteriaJournalDate = new CriteriaLogical(LogicalOperator.And, new[] {
-                    new CriteriaComparison(CodeJournalPropertyName, ComparisonOperator.Equal, line.CodeJournal),
-                    new CriteriaComparison(MoisAnneePropertyName, ComparisonOperator.Equal, line.JmDate) });
+                    new CriteriaComparison(CodeJournalPropertyName, ComparisonOperator.Equals, line.CodeJournal),
+                    new CriteriaComparison(MoisAnneePropertyName, ComparisonOperator.Equals, line.JmDate) });
                 criteriaList.Add(criteriaJournalDate);
             }
             // One OR of (journal AND month) pairs fetches all existing periods in a single query.

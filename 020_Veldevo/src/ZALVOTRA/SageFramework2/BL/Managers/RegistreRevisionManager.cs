@@ -13,7 +13,7 @@ namespace SageFramework2.BL.Managers
     /// </summary>
     internal class RegistreRevisionManager : AbstractSageManagerable, IRegistreRevisionManager
     {
-        public RegistreRevisionManager(ISageManager manager) : base(manager, TypeApplicationSage.Commercial) { }
+        public RegistreRevisionManager(ISageManager manager) : base(manager, TypeApplicationSage.GestionCommerciale) { }
 
         /// <summary>
         /// guidUtilisateur is accepted but never passed on; deletion is by entry id only.
@@ -42,7 +42,7 @@ namespace SageFramework2.BL.Managers
         {
             // Filters on IdEcriture with page 1 of size 1, so at most one record is read; returns
             // null when the entry has none.
-            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Egal, idEcriture);
+            var criteria = new CriteriaComparison("IdEcriture", ComparisonOperator.Equals, idEcriture);
             return ExecuteOnHelperHolder(helperHolder => helperHolder.RegistreRevisionMapper.GetByCriteria(criteria, null, 1, 1).FirstOrDefault());
         }
     }

@@ -34,34 +34,31 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             PrixUnitaireLigneArticle value = null;
             switch (parameters.TypeDocument)
             {
-                case TypeDocument.DEVIS:
-                case TypeDocument.COMMANDE:
-                case TypeDocument.LIVRAISON:
-                case TypeDocument.FACTURE:
-                case TypeDocument.AVOIR:
-                case TypeDocument.FACTURECOMPTABILISEE:
-                case TypeDocument.BONDELIVRAISON:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.TICKET:
                     value = DeterminePrixArticleDocumentVente(parameters, article);
                     break;
-                case TypeDocument.DEMANDEAPPROVISIONNEMENT:
-                case TypeDocument.BONDECOMMANDE:
-                case TypeDocument.BONDERETOUR:
-                case TypeDocument.BONDERECEPTION:
-                case TypeDocument.FACTUREFOURNISSEUR:
-                case TypeDocument.FACTURECOMPTABILISEEFOURNITURE:
-                case TypeDocument.AVOIRFOURNISSEUR:
-                case TypeDocument.FACTURECOMPTABLEAVOIRFOURNISSEUR:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonAvoirVente:
                     value = DeterminePrixArticleDocumentAchat(parameters, article);
                     break;
-                case TypeDocument.BONDEENTREEDESTOCK:
+                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.INVENTAIRE:
-                case TypeDocument.TRANSFERTENTREE:
-                case TypeDocument.TRANSFERTRECU:
+                case TypeDocument.VirementDeDepotDepotStock:
                     value = DeterminePrixArticleDocumentEntreeStock(parameters, article);
                     break;
-                case TypeDocument.BONDESORTIEDESTOCK:
-                case TypeDocument.TRANSFERTSORTIE:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     value = DeterminePrixArticleDocumentSortieStock(parameters, article);
                     break;
                 case TypeDocument.BESOIN:
@@ -848,23 +845,23 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             {
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.I7_50:
-                    case VersionSage.I7_60:
-                    case VersionSage.I7_70:
-                    case VersionSage.I7_71:
-                    case VersionSage.I7_72:
-                    case VersionSage.I7_80:
+                    case VersionSage.VI7_70:
+                    case VersionSage.VI8_01:
+                    case VersionSage.V100C:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
+                    case VersionSage.V100C_V4:
                         prixUnitaireReader = new I7_70.Helper.Gecomaes.PrixUnitaireReader(Manager);
                         break;
-                    case VersionSage.V5:
-                    case VersionSage.V6:
-                    case VersionSage.V7:
-                    case VersionSage.V80:
-                    case VersionSage.V90:
-                    case VersionSage.V100:
-                    case VersionSage.V110:
-                    case VersionSage.V120:
-                    case VersionSage.V130:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                         prixUnitaireReader = new _100C_V5.Helper.Gecomaes.PrixUnitaireReader(Manager);
                         break;
                     default:

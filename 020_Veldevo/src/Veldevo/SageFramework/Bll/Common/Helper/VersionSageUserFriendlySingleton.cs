@@ -56,13 +56,13 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             // Désigner les versions Sage ici
             _userFriendlyDico = new Dictionary<VersionSage, string>()
             {
-                { VersionSage.I7,      "I7"      },
-                { VersionSage.I8,      "I8"      },
-                { VersionSage.I100C,   "100C"    },
-                { VersionSage.I100C2,  "100C V2" },
-                { VersionSage.I100C3,  "100C V3" },
-                { VersionSage.I100C4,  "100C V4" },
-                { VersionSage.I100C5,  "100C V5" },
+                { VersionSage.VI7_70,      "I7"      },
+                { VersionSage.VI8_01,      "I8"      },
+                { VersionSage.V100C,   "100C"    },
+                { VersionSage.V100C_V2,  "100C V2" },
+                { VersionSage.V100C_V3,  "100C V3" },
+                { VersionSage.V100C_V4,  "100C V4" },
+                { VersionSage.V100C_V5,  "100C V5" },
             };
         }
     }

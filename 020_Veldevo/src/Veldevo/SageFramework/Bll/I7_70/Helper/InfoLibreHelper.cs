@@ -66,12 +66,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper
                     case TypeInfoLibre.Decimal:
                         CheckCastableToDecimal(infoLibreToCheck.Value);
                         break;
-                    case TypeInfoLibre.DateHeure:
-                    case TypeInfoLibre.Date:
+                    case TypeInfoLibre.LongDate:
+                    case TypeInfoLibre.SmallDate:
                         // Has a side effect: the value is replaced by the normalised date.
                         CheckCastableOrPastableToDate(infoLibreToCheck, infolibreFromDb.Type);
                         break;
-                    case TypeInfoLibre.Texte:
+                    case TypeInfoLibre.String:
                         // Length counts UTF-16 chars of the value's string form; a size-10 field
                         // rejects an 11-char value.
                         Int32 infoValueLength = infoLibreToCheck.Value.ToString().Count();
@@ -130,12 +130,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper
                     // type.
                     i.Type = infoLibreFromDb.Type;
 
-                    if (infoLibreFromDb.Type == TypeInfoLibre.Texte && i.Value != null)
+                    if (infoLibreFromDb.Type == TypeInfoLibre.String && i.Value != null)
                         i.Value = TextHelper.LimitText(i.Value.ToString(), infoLibreFromDb.Size);
 
                     // DBNull is skipped here because ConvertToDate would reject its empty string
                     // form.
-                    if ((infoLibreFromDb.Type == TypeInfoLibre.Date || infoLibreFromDb.Type == TypeInfoLibre.DateHeure))
+                    if ((infoLibreFromDb.Type == TypeInfoLibre.SmallDate || infoLibreFromDb.Type == TypeInfoLibre.LongDate))
                         if (i.Value != null && i.Value != DBNull.Value)
                         {
                             i.Value = ConvertToDate(i.Value, infoLibreFromDb.Type);
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper
             /// </summary>
             private DateTime ConvertToDate(object value, TypeInfoLibre typeInfoLibreDate)
             {
-                if (typeInfoLibreDate != TypeInfoLibre.DateHeure && typeInfoLibreDate != TypeInfoLibre.Date)
+                if (typeInfoLibreDate != TypeInfoLibre.LongDate && typeInfoLibreDate != TypeInfoLibre.SmallDate)
                     throw new ArgumentException("Le paramètre typeInfoLibreDate doit être un type d'information libre date !");
 
                 var dateMin = SqlSmallDateTime.MinValue;

@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
                         info.Type = TypeInfoLibre.Integer;
                         break;
                     case 7: // Date
-                        info.Type = TypeInfoLibre.Date;
+                        info.Type = TypeInfoLibre.SmallDate;
                         break;
                     case 9: // String
                         info.Type = TypeInfoLibre.String;
@@ -181,11 +181,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
                         info.Size = Convert.ToInt16(row["CB_Len"]) - 1;
                         break;
                     case 14: // Numeric / Double
-                        info.Type = TypeInfoLibre.Double;
+                        info.Type = TypeInfoLibre.Decimal;
                         break;
                     case 20: // Memo
                         // Memo fields are reported with the Date type here.
-                        info.Type = TypeInfoLibre.Date;
+                        info.Type = TypeInfoLibre.SmallDate;
                         break;
                     case 22: // Table
                         info.Type = TypeInfoLibre.String;

@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
             {
                 case TypeApplicationSage.Comptabilite:
                     return CheckUserPasswordCompta(user, pwdEncrypte);
-                case TypeApplicationSage.Commercial:
+                case TypeApplicationSage.GestionCommerciale:
                     return CheckUserPasswordGescom(user, pwdEncrypte);
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
                     case TypeApplicationSage.Comptabilite:
                         this.ChangeUserPasswordCpta(user, newPwdEncrypte);
                         break;
-                    case TypeApplicationSage.Commercial:
+                    case TypeApplicationSage.GestionCommerciale:
                         this.ChangeUserPasswordGescom(user, newPwdEncrypte);
                         break;
                     default:
@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
                     // The raw password is passed where the check expects an encrypted one, so it
                     // is compared as given to the stored value.
                     return ConnectUserCompta(user, password);
-                case TypeApplicationSage.Commercial:
+                case TypeApplicationSage.GestionCommerciale:
                     return ConnectUserGescom(user, password);
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
         /// </summary>
         private bool CheckUserPasswordCompta(string user, string pwdEncrypted, out F_PROTECTIONCPTA protCpta)
         {
-            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Egal, user);
+            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, user);
 
             var pProtectionRep = GetNewF_PROTECTIONCPTARepository();
             // Only the first row for the user name is checked if several match.
@@ -163,7 +163,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
 
         private void ChangeUserPasswordCpta(string user, string newPwdEncrypted)
         {
-            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Egal, user);
+            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, user);
 
             var pProtectionRep = GetNewF_PROTECTIONCPTARepository();
             var fprotCpta = pProtectionRep.GetByCriteria(criteria).FirstOrDefault();
@@ -204,7 +204,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
         /// </summary>
         private bool CheckUserPasswordGescom(string user, string pwdEncrypted,out F_PROTECTIONCIAL protCial)
         {
-            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Egal, user);
+            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, user);
 
             var protectionRep = GetNewF_PROTECTIONCIALRepository();
             protCial = protectionRep.GetByCriteria(criteria).FirstOrDefault();
@@ -224,7 +224,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
 
         private void ChangeUserPasswordGescom(string user, string newPwdEncrypted)
         {
-            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Egal, user);
+            var criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, user);
 
             var pProtectionRep = GetNewF_PROTECTIONCIALRepository();
             var fprotCpta = pProtectionRep.GetByCriteria(criteria).FirstOrDefault();

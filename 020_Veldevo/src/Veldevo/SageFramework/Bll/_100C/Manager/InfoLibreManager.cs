@@ -222,7 +222,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager
                         infoLibre.Type = TypeInfoLibre.Bool;
                         break;
                     case 7:
-                        infoLibre.Type = TypeInfoLibre.Numeric;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
                     case 9:
                         infoLibre.Type = TypeInfoLibre.String;
@@ -231,10 +231,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager
                         infoLibre.Size = Convert.ToInt16(ligne["CB_Len"]) - 1;
                         break;
                     case 14:
-                        infoLibre.Type = TypeInfoLibre.Date;
+                        infoLibre.Type = TypeInfoLibre.SmallDate;
                         break;
                     case 20:
-                        infoLibre.Type = TypeInfoLibre.Numeric;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
                     // Code 22 is the only type CheckInfoLibreTypeTable accepts as a field with a
                     // list of allowed values.

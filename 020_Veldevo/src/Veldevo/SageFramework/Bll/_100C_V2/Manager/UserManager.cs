@@ -28,9 +28,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return CheckUserPasswordCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return CheckUserPasswordGescom(user, password);
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
@@ -41,10 +41,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     ChangeUserPasswordCompta(user, oldPassword, newPassword);
                     return;
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     ChangeUserPasswordGescom(user, oldPassword, newPassword);
                     return;
                 default:
@@ -60,9 +60,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return ConnectUserCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return ConnectUserGescom(user, password);
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));

@@ -28,9 +28,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return CheckUserPasswordCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return CheckUserPasswordGescom(user, password);
                 default:
                     throw new ArgumentException(String.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !",
@@ -42,10 +42,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     ChangeUserPasswordCompta(user, oldPassword, newPassword);
                     break;
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     ChangeUserPasswordGescom(user, oldPassword, newPassword);
                     break;
                 default:
@@ -62,9 +62,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return ConnectUserCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return ConnectUserGescom(user, password);
                 default:
                     throw new ArgumentException(String.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !",
@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager
         /// </summary>
         private F_PROTECTIONCPTA GetUserCompta(string user, F_PROTECTIONCPTARepository repository = null)
         {
-            CriteriaComparison criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equal, user);
+            CriteriaComparison criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, user);
             if (repository == null)
             {
                 repository = GetNewF_PROTECTIONCPTARepository();
@@ -229,7 +229,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager
         /// </summary>
         private F_PROTECTIONCIAL GetUserGescom(string userName, F_PROTECTIONCIALRepository repository = null)
         {
-            CriteriaComparison criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equal, userName);
+            CriteriaComparison criteria = new CriteriaComparison("PROT_User", ComparisonOperator.Equals, userName);
 
             if (repository == null)
             {

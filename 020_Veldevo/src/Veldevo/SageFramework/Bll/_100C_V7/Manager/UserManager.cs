@@ -34,9 +34,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return CheckUserPasswordCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return CheckUserPasswordGescom(user, password);
                 default:
                     throw new ArgumentException(String.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
@@ -47,10 +47,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     ChangeUserPasswordCompta(user, oldPassword, newPassword);
                     break;
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     ChangeUserPasswordGescom(user, oldPassword, newPassword);
                     break;
                 default:
@@ -66,9 +66,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager
         {
             switch (typeApplicationSage)
             {
-                case TypeApplicationSage.Compta:
+                case TypeApplicationSage.Comptabilite:
                     return ConnectUserCompta(user, password);
-                case TypeApplicationSage.Gescom:
+                case TypeApplicationSage.GestionCommerciale:
                     return ConnectUserGescom(user, password);
                 default:
                     throw new ArgumentException(String.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));

@@ -5,7 +5,7 @@ namespace Veldevo.SageFramework.Dal.Common.DtoAttributes
     /// <summary>
     /// Key column a property is stored in.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class SageKeyFieldAttribute : Attribute
     {
         public SageKeyFieldAttribute(string name)

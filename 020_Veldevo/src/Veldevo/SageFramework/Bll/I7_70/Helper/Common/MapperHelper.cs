@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
                 // The OR of batches also holds for a NOT IN request, because each batch keeps the
                 // IsIn flag as it was given. Every batch is still read as its own NOT IN, and the
                 // results are joined by OR.
-                return new CriteriaLogical(LogicalOperator.OR, criteriaList);
+                return new CriteriaLogical(LogicalOperator.Or, criteriaList);
             }
             else if (criteria is CriteriaLogical)
             {

@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private Int32 GetIdDepotPrincipal()
         {
-            Depot depot = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            Depot depot = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depot == null)
             {
                 throw new ApplicationException("Il n'y a aucun dépot défini comme principal dans la base Sage !");
@@ -179,12 +179,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 if (!ModeleAbonnementDico.TryGetValue(modeleName, out modele))
                 {
-                    Criteria criteriaTiers = new CriteriaComparison("Modele", ComparisonOperator.Equal, modeleName);
-                    Criteria criteriaTypeDoc = new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.MODELE);
-                    Criteria criteriaTypeTiers = new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers);
+                    Criteria criteriaTiers = new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName);
+                    Criteria criteriaTypeDoc = new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele);
+                    Criteria criteriaTypeTiers = new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers);
                     // The name, the MODELE document type and the tiers type must all match. Only
                     // the first matching subscription is used.
-                    Criteria djaCriteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { criteriaTiers, criteriaTypeDoc, criteriaTypeTiers });
+                    Criteria djaCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTiers, criteriaTypeDoc, criteriaTypeTiers });
 
                     modele = GetAbonnementList(djaCriteria).FirstOrDefault();
                     if (modele != null)

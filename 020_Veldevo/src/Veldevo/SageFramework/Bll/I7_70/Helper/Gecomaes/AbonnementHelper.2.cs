@@ -191,7 +191,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (repository == null)
                 repository = new F_ABOLIGNERepository(this.Context);
 
-            Criteria criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equal, idLigne);
+            Criteria criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equals, idLigne);
             List<InfoLibre> listInfosLibresDb = this.Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
             // The line is read together with the custom field columns defined for subscription
             // lines, so their values can be set on the returned row.
@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             //gestion affichage de SAGE
-            this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.UPDATE);
+            this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
         }
 
 
@@ -277,7 +277,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (repository == null)
                 repository = new F_ABOENTETERepository(this.Context);
 
-            Criteria criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             List<InfoLibre> listInfosLibresDb = this.Manager.InfoLibreManager.GetInfosLibresAbonnement();
             // The header is read together with the custom field columns defined for subscriptions.
             var entetes = repository.GetByCriteria(criteria, infoLibreColumns: listInfosLibresDb);

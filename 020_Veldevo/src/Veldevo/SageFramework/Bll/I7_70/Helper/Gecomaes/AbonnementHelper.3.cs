@@ -286,9 +286,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     LogicalOperator.And,
                     new Criteria[]
                     {
-                        new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele),
-                        new CriteriaComparison("Modele", ComparisonOperator.Equal, nomModele),
-                        new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers)
+                        new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                        new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
+                        new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers)
                     });
 
                 List<Abonnement> aboList = GetAbonnementList(criteria, null, 0, 0);

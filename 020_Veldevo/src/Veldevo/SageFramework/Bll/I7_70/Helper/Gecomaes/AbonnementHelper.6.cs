@@ -215,7 +215,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			var abonnement = new List<AbonnementEntete>();
 
-			var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Egal, idAbonnement);
+			var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 			var critereParam = this.Mapper.MapCritereParam(criteria, EntityType.AbonnementEntete);
 			var infosLibres = this.ListInfoLibreDocument;
 
@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			var abonnementLigneRepository = new F_ABOLIGNERepository(this.Context);
 
-			var abonnementCrit = new CriteriaComparison("IdAbonnement", ComparisonOperator.Egal, idAbonnement);
+			var abonnementCrit = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 			var abonnementCritParam = this.Mapper.MapCritereParam(abonnementCrit, EntityType.AbonnementLigne);
 
 			var nbLignesAbonnement = abonnementLigneRepository.GetCountByCriteria(abonnementCritParam);

@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             var data = new List<AbonnementLigne>();
             F_ABOLIGNERepository fAboLigneRepository = new F_ABOLIGNERepository(Context);
-            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria parameterCriteria = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
             // The zero arguments are passed with no sort order, and line free-information fields
             // are loaded with each line.
@@ -442,7 +442,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (aboTypeTiers)
             {
                 case AbonnementTypeTiers.Client: // CLIENT
-                    return DomaineDocument.VenteComptoir;
+                    return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur: // FOURNISSEUR
                     return DomaineDocument.Achat;
                 case AbonnementTypeTiers.CentraleAchat: // CENTRALE D'ACHAT

@@ -272,7 +272,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(int idAbonnement)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(criteria).FirstOrDefault();
         }
 

@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       }
 
       F_FAMILLE fFamille = GetNewF_FAMILLERepository()
-        .GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.EqualTo, article.CodeFamille))
+        .GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, article.CodeFamille))
         .FirstOrDefault();
       if (fFamille == null)
       {
@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
       // Only Composant articles keep their manufacturing fields, checked against 0–999 (0–9999 for
       // the number of parcels). Every other type has them reset, with QuantiteCompose set to 1.
-      if (article.TypeNomenclature == TypeNomenclature.Composant)
+      if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant)
       {
         if ((article.DelaiFabrication < 0) || (article.DelaiFabrication > 999))
         {
@@ -1027,7 +1027,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       }
 
       return fFamilleRepository
-        .GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.EqualTo, codeFamille))
+        .GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille))
         .FirstOrDefault();
     }
 
@@ -1069,8 +1069,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         if (idGamme != 0)
         {
-          Criteria criteriaCheckGammeId = new CriteriaComparison("cbMarq", ComparisonOperator.EqualTo, idGamme);
-          Criteria criteriaCheckGammeType = new CriteriaComparison("G_Type", ComparisonOperator.EqualTo, 0);
+          Criteria criteriaCheckGammeId = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, idGamme);
+          Criteria criteriaCheckGammeType = new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0);
           Criteria criteriaCheckGamme = new CriteriaLogical(LogicalOperator.And, criteriaCheckGammeId, criteriaCheckGammeType);
           if (gammeRepository.GetCountByCriteria(criteriaCheckGamme) != 1)
           {
@@ -1663,7 +1663,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
     private F_ARTICLE GetF_ARTICLE(string refArticle)
     {
       return GetNewF_ARTICLERepository()
-        .GetByCriteria(new CriteriaComparison("AR_ref", ComparisonOperator.EqualTo, refArticle))
+        .GetByCriteria(new CriteriaComparison("AR_ref", ComparisonOperator.Equals, refArticle))
         .FirstOrDefault();
     }
 

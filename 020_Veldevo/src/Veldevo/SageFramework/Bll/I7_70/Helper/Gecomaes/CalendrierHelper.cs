@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 return null;
             }
 
-            var fCalendrier = GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Equal, idCalendrier)).FirstOrDefault();
+            var fCalendrier = GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Equals, idCalendrier)).FirstOrDefault();
 
             if (fCalendrier == null)
             {

@@ -42,8 +42,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             # region Unicité
 
             var criteriaNames = new DomainModel.Criteria[] {
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equal, (object)collaborateur.Nom),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equal, (object)(collaborateur.Prenom ?? string.Empty))
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Nom),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, (object)(collaborateur.Prenom ?? string.Empty))
             };
 
             var criteria = new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, criteriaNames);
@@ -86,9 +86,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             var criteriaNames = new DomainModel.Criteria[] {
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equal, (object)collaborateur.Nom),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equal, (object)(collaborateur.Prenom ?? string.Empty)),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqual, (object)collaborateur.Id)
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Nom),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, (object)(collaborateur.Prenom ?? string.Empty)),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, (object)collaborateur.Id)
             };
 
             var criteria = new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, criteriaNames);
@@ -116,14 +116,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 return;
             }
 
-            DomainModel.Criteria criteriaMatricule = new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Matricule), DomainModel.ComparisonOperator.Equal, (object)collaborateur.Matricule);
+            DomainModel.Criteria criteriaMatricule = new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Matricule), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Matricule);
 
             // Id 0 marks a new record, so there is no own row to exclude. For any other id, that
             // row is left out of the count.
             var criteria = collaborateur.Id == 0
                 ? criteriaMatricule
                 : new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, new DomainModel.Criteria[] { criteriaMatricule,
-                              new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqual, (object)collaborateur.Id) });
+                              new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, (object)collaborateur.Id) });
 
             if (Manager.Gecomaes.CollaborateurManager.GetCount(criteria) > 0)
             {

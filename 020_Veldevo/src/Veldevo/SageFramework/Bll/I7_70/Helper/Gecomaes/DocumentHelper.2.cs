@@ -20,8 +20,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             var fDocEnteteRepository = new F_DOCENTETERepository(this.Context);
 
-            var criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteriaDocument = new CriteriaLogical(LogicalOperator.And, criteriaTypeDocument, criteriaNumeroDocument);
             // Type and number identify a single header, so only the first match is used. No match
             // means the document does not exist.
@@ -51,7 +51,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     fDocEnteteRepository.Update(fDocEnTete);
                     // The display refresh runs inside the transaction, after the update.
-                    this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Modification);
+                    this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
                 }
             );
         }

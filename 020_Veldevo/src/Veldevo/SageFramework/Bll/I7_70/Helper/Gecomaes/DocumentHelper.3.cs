@@ -175,14 +175,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 DataModel.CriteriaComparison typeCrit = new("DO_Type", DataModel.ComparisonOperator.Equals, doc.TypeDocument);
                 DataModel.CriteriaComparison numCrit = new("DO_Piece", DataModel.ComparisonOperator.Equals, doc.NumeroDocument);
-                return new DataModel.CriteriaLogical(DataModel.LogicalOperator.AND, new DataModel.CriteriaComparison[] { typeCrit, numCrit });
+                return new DataModel.CriteriaLogical(DataModel.LogicalOperator.And, new DataModel.CriteriaComparison[] { typeCrit, numCrit });
             }).ToList();
 
             // A single document is queried with its AND criterion directly; several are combined
             // as an OR of (type AND number) pairs.
             DataModel.Criteria crit = lstCriteria.Count == 1
                 ? lstCriteria.First()
-                : new DataModel.CriteriaLogical(DataModel.LogicalOperator.OR, lstCriteria.ToArray());
+                : new DataModel.CriteriaLogical(DataModel.LogicalOperator.Or, lstCriteria.ToArray());
 
             // Documents trouvés
             List<(string NumeroDocument, DataModel.TypeDocument TypeDocument)> documents = GetList(crit).Select(doc => (doc.NumeroDocument, doc.TypeDocument)).ToList();
@@ -255,12 +255,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 DataModel.CriteriaComparison typeCrit = new("DO_Type", DataModel.ComparisonOperator.Equals, doc.TypeDocument);
                 DataModel.CriteriaComparison numCrit = new("DO_Piece", DataModel.ComparisonOperator.Equals, doc.NumeroDocument);
-                return new DataModel.CriteriaLogical(DataModel.LogicalOperator.AND, new DataModel.CriteriaComparison[] { typeCrit, numCrit });
+                return new DataModel.CriteriaLogical(DataModel.LogicalOperator.And, new DataModel.CriteriaComparison[] { typeCrit, numCrit });
             }).ToList();
 
             DataModel.Criteria crit = lstCriteria.Count == 1
                 ? lstCriteria.First()
-                : new DataModel.CriteriaLogical(DataModel.LogicalOperator.OR, lstCriteria.ToArray());
+                : new DataModel.CriteriaLogical(DataModel.LogicalOperator.Or, lstCriteria.ToArray());
             // Free information fields are requested with the headers so that mapping can set them
             // as well as the standard columns.
             return repository.GetByCriteria(crit, infosLibres: infosLibres).ToList();

@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         internal string GetTypeDocumentString(Document document)
         {
             var strTypeDocInterne = string.Empty;
-            if (document.Domaine != DomaineDocument.Interne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 var typeDocLib = this.GetDocumentTypeLibelleBase().FirstOrDefault(o =>
                     o.TypeDocument == document.TypeDocument);
@@ -126,8 +126,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 repository = this.GetNewF_DOCENTETERepository();
             }
 
-            var criteriaDocType = new CriteriaComparison("DO_Type", ComparisonOperator.Egal, typeDocument);
-            var criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Egal, numeroDocument);
+            var criteriaDocType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaDocType, criteriaNumDoc });
             // Free information fields are loaded only on request. Otherwise null is passed to the
             // repository.
@@ -178,19 +178,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var critereActivite = new CriteriaComparison("DO_Type", ComparisonOperator.Inferieur, (int)TypeDocument.PreparationCommande);
+            var critereActivite = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.PreparationDeCommandeAchat);
             criterias.Add(critereActivite);
 
-            var critereAutre = new CriteriaComparison("DO_Type", ComparisonOperator.Inferieur, (int)TypeDocument.RegulationPasUtilisePreventEcrituresDoublons);
+            var critereAutre = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.RegulationPasUtilisePreventEcrituresDoublons);
             criterias.Add(critereAutre);
 
-            var critereSql = new CriteriaComparison("DO_Type", ComparisonOperator.Inferieur, (int)TypeDocument.RapportReceptionFournisseur);
+            var critereSql = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.BonDeLivraisonAchat);
             criterias.Add(critereSql);
 
-            var critereBalanceEntree = new CriteriaComparison("DO_Type", ComparisonOperator.Inferieur, (int)TypeDocument.SaisieTemps);
+            var critereBalanceEntree = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.SaisieTemps);
             criterias.Add(critereBalanceEntree);
 
-            var critereException = new CriteriaComparison("DO_Type", ComparisonOperator.Inferieur, (int)TypeDocument.FeuilleTemps);
+            var critereException = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.FeuilleTemps);
             criterias.Add(critereException);
 
             var result = new CriteriaLogical(LogicalOperator.And, criterias);
@@ -356,7 +356,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Avoir || typeDocument == TypeDocument.Facture)
+            if (typeDocument == TypeDocument.BonAvoirAchat || typeDocument == TypeDocument.FactureAchat)
             {
                 return false;
             }
@@ -368,12 +368,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
                     return false;
 
                 default:
@@ -387,14 +384,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.BalanceEntree:
                 case TypeDocument.BalanceSortie:
-                case TypeDocument.Avoir:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonRetourSaisie:
-                case TypeDocument.Facture:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
                 case TypeDocument.PropositionCommerciale:
                 case TypeDocument.Proforma:
                 case TypeDocument.Regul:
@@ -402,7 +395,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 // A FactureSaisie whose provenance is Inegoce keeps its depot. Every other
                 // provenance allows the change.
-                case TypeDocument.FactureSaisie:
+                case TypeDocument.FactureAchat:
                     {
                         if (provenance == ProvenanceDocument.Inegoce)
                         { return false; }
@@ -411,20 +404,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         { return true; }
                     }
 
-                case TypeDocument.BonRetourEnCours:
-                case TypeDocument.BonRetourClos:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonRetourStocke:
-                case TypeDocument.BonRetourRetire:
-                case TypeDocument.BonRetourRetireSaisie:
-                case TypeDocument.BonRetourRetireEnCours:
-                case TypeDocument.BonRetourRetireClos:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.RegulationPasUtilisePreventEcrituresDoublons:
-                case TypeDocument.DemandeOrdre:
+                case TypeDocument.DemandeAchat:
                     return true;
 
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Externe:
                 case TypeDocument.Interne:
                 case TypeDocument.PrixRevient:
@@ -462,9 +449,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.Regul:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.PropositionCommerciale:
                 case TypeDocument.Proforma:
                     return false;
@@ -478,13 +463,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Facture:
-                case TypeDocument.Avoir:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.Regul:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
                 case TypeDocument.PropositionCommerciale:
                 case TypeDocument.Proforma:
                 case TypeDocument.InterneArchive:
@@ -497,7 +479,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Avoir || typeDocument == TypeDocument.Facture)
+            if (typeDocument == TypeDocument.BonAvoirAchat || typeDocument == TypeDocument.FactureAchat)
             {
                 return false;
             }
@@ -511,9 +493,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.Regul:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.PropositionCommerciale:
                 case TypeDocument.Proforma:
                     return false;
@@ -527,12 +507,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.ChequeorEspece:
-                case TypeDocument.FactureDirecte:
-                case TypeDocument.FactureComptaTiers:
-                case TypeDocument.FactureMsgSansPreReservation:
                 case TypeDocument.PropositionCommerciale:
                 case TypeDocument.Proforma:
                 case TypeDocument.Regul:

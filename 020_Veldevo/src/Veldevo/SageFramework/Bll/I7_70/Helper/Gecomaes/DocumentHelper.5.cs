@@ -154,7 +154,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
                 && document.Provenance != ProvenanceDocument.FactureAcompte
                 && document.Provenance != ProvenanceDocument.FactureNonVentilable)
             {
@@ -188,20 +188,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // whatever GetNewF_DOCENTETE put there.
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.BonAPreparer:
                 case TypeDocument.BonAccordClient:
-                case TypeDocument.Commande:
-                case TypeDocument.FactureProForma:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureAchat:
                     entity.DO_Regime = (short)21;
                     entity.DO_Transaction = (short)11;
                     break;
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     // A provenance other than 0, 1 or 2 leaves both fields unset.
                     switch ((int)document.Provenance)
                     {
@@ -285,7 +285,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 entity.DO_Souche = (short)(document.IdSouche - 1);
             }
 
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 entity.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -374,7 +374,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureNonComptabilisee
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
                 && document.Provenance != ProvenanceDocument.FactureAcompte
                 && document.Provenance != ProvenanceDocument.FactureNonVentilable)
             {
@@ -407,19 +407,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.CommandeFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.DemandePrix:
+                case TypeDocument.BonDeLivraisonAchat:
                     entity.DO_Regime = (short)11;
                     entity.DO_Transaction = (short)11;
                     break;
-                case TypeDocument.RetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MarchandiseARecevoir:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
-                case TypeDocument.FactureNonComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     // A provenance other than 0, 1 or 2 leaves DO_Regime and DO_Transaction unset.
                     switch ((int)document.Provenance)
                     {
@@ -600,9 +599,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Only transfers, withdrawal slips and entry slips get a delivery date. Other types
             // keep the unset value from GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.TransfertStock ||
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock ||
                 document.TypeDocument == TypeDocument.BonRetrait ||
-                document.TypeDocument == TypeDocument.BonEntree)
+                document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 entity.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
@@ -657,7 +656,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Imprim = (short)(document.EstImprime ? 1 : 0);
             entity.DO_Contact = document.Contact;
             // A production output slip has no third party, so no customer data is loaded.
-            if (document.TypeDocument != TypeDocument.BonSortieProduction)
+            if (document.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 MapInfoFromF_COMPTET(entity, document.NumeroTiers);
             }
@@ -751,7 +750,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Piece = document.NumeroDocument;
             // This block runs last so that it overrides anything the document supplied for these
             // fields on a production output slip.
-            if (document.TypeDocument == TypeDocument.BonSortieProduction)
+            if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 entity.DO_NbFacture = 0;
                 entity.CG_Num = null;

@@ -55,16 +55,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (typeDocument)
             {
                 // Les factures et les factures comptabilisées partagent la même numérotation
-                case (TypeDocument.Facture):
-                case (TypeDocument.FactureComptabilisee):
-                    listTypeIncompatible.Add(TypeDocument.FactureComptabilisee);
-                    listTypeIncompatible.Add(TypeDocument.Facture);
+                case (TypeDocument.FactureVente):
+                case (TypeDocument.FactureComptabiliseeVente):
+                    listTypeIncompatible.Add(TypeDocument.FactureComptabiliseeVente);
+                    listTypeIncompatible.Add(TypeDocument.FactureVente);
                     break;
                 // Idem pour les factures d'achat
-                case (TypeDocument.Achat_Facture):
-                case (TypeDocument.Achat_FactureComptabilisee):
-                    listTypeIncompatible.Add(TypeDocument.Achat_FactureComptabilisee);
-                    listTypeIncompatible.Add(TypeDocument.Achat_Facture);
+                case (TypeDocument.FactureAchat):
+                case (TypeDocument.FactureComptabiliseeAchat):
+                    listTypeIncompatible.Add(TypeDocument.FactureComptabiliseeAchat);
+                    listTypeIncompatible.Add(TypeDocument.FactureAchat);
                     break;
                 default:
                     listTypeIncompatible.Add(typeDocument);
@@ -72,9 +72,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             CriteriaIn criteriaType = new CriteriaIn("TypeDocument", true, listTypeIncompatible.Cast<object>().ToList());
-            CriteriaComparison criteriaNumPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal,
+            CriteriaComparison criteriaNumPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals,
                 numPiece);
-            return new CriteriaLogical(LogicalOperator.AndOperator, new Criteria[] { criteriaType, criteriaNumPiece });
+            return new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaType, criteriaNumPiece });
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // A main depot is required; when none is found an exception is thrown instead of
             // defaulting.
-            Criteria criteria = new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true);
+            Criteria criteria = new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true);
             var firstOrDefault = this.Manager.Gecomaes.StockManager.GetListDepot(criteria).FirstOrDefault();
             if (firstOrDefault == null)
                 throw new Exception("Impossible de trouver le dépôt principal !");
@@ -128,9 +128,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// <returns></returns>
         private int GetAdressePrincipale(string numeroTiers)
         {
-            CriteriaComparison criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            CriteriaComparison criteriaEstPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
-            CriteriaLogical criteria = new CriteriaLogical(LogicalOperator.AndOperator, new Criteria[] { criteriaNumeroTiers, criteriaEstPrincipale });
+            CriteriaComparison criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            CriteriaComparison criteriaEstPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
+            CriteriaLogical criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaNumeroTiers, criteriaEstPrincipale });
 
             // Returns 0 when the tiers has no main delivery address, so callers must treat 0 as
             // "none".
@@ -156,22 +156,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Devis:
+                    case TypeDocument.DevisVente:
                         return 1;
-                    case TypeDocument.Commande:
+                    case TypeDocument.BonDeCommandeVente:
                         return 2;
-                    case TypeDocument.PreparationLivraison:
+                    case TypeDocument.PreparationDeLivraisonVente:
                         return 3;
-                    case TypeDocument.Livraison:
+                    case TypeDocument.BonDeLivraisonVente:
                         return 4;
-                    case TypeDocument.Retour:
+                    case TypeDocument.BonDeRetourVente:
                         return 5;
-                    case TypeDocument.Avoir:
+                    case TypeDocument.BonAvoirVente:
                         return 6;
-                    case TypeDocument.Facture:
+                    case TypeDocument.FactureVente:
                         switch (provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                                 return 7;
                             case ProvenanceDocument.DocVersFacture:
                                 return 8;
@@ -179,7 +179,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 return 9;
                         }
                         break;
-                    case TypeDocument.FactureComptabilisee:
+                    case TypeDocument.FactureComptabiliseeVente:
                         return 10;
                 }
             }
@@ -188,20 +188,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // Purchase numbering has no column 1, so the purchase mappings start at 2.
                 switch (type)
                 {
-                    case TypeDocument.Achat_Preparationcommaande:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         return 2;
                     case TypeDocument.Achat_Bonachat:
                         return 3;
-                    case TypeDocument.Achat_BonLivraison:
+                    case TypeDocument.BonDeLivraisonAchat:
                         return 4;
-                    case TypeDocument.Achat_BonRetour:
+                    case TypeDocument.BonDeRetourAchat:
                         return 5;
-                    case TypeDocument.Achat_bonavoir:
+                    case TypeDocument.BonAvoirAchat:
                         return 6;
-                    case TypeDocument.Achat_Facture:
+                    case TypeDocument.FactureAchat:
                         switch (provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                                 return 7;
                             case ProvenanceDocument.DocVersFacture:
                                 return 8;
@@ -209,7 +209,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 return 9;
                         }
                         break;
-                    case TypeDocument.Achat_FactureComptabilisee:
+                    case TypeDocument.FactureComptabiliseeAchat:
                         return 10;
                 }
             }
@@ -217,17 +217,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Stock_MouvementEntree:
+                    case TypeDocument.MouvementEntreeStock:
                         return 1;
-                    case TypeDocument.Stock_MouvementSortie:
+                    case TypeDocument.MouvementDeSortieStock:
                         return 2;
-                    case TypeDocument.Stock_DepreciationTock:
+                    case TypeDocument.DepreciationDeStock:
                         return 3;
-                    case TypeDocument.Stock_VirementStock:
+                    case TypeDocument.VirementDeDepotDepotStock:
                         return 4;
-                    case TypeDocument.Fabrication_PreparationFabrication:
+                    case TypeDocument.PreparationDeFabricationStock:
                         return 5;
-                    case TypeDocument.Fabrication_OrdreFabrication:
+                    case TypeDocument.OrdreDeFabricationStock:
                         return 6;
                     case TypeDocument.Fabrication_Fabrication:
                         return 7;
@@ -239,17 +239,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // internal types.
                 switch (type)
                 {
-                    case TypeDocument.Interne1:
+                    case TypeDocument.DocumentInterne1:
                         return 1;
-                    case TypeDocument.Interne2:
+                    case TypeDocument.DocumentInterne2:
                         return 2;
-                    case TypeDocument.Interne3:
+                    case TypeDocument.DocumentInterne3:
                         return 3;
-                    case TypeDocument.Interne4:
+                    case TypeDocument.DocumentInterne4:
                         return 4;
-                    case TypeDocument.Interne5:
+                    case TypeDocument.DocumentInterne5:
                         return 5;
-                    case TypeDocument.Interne6:
+                    case TypeDocument.DocumentInterne6:
                         return 6;
                     case TypeDocument.Interne7:
                         return 7;
@@ -445,27 +445,27 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             return new List<DocumentTypeLibelle>
             {
-                new DocumentTypeLibelle {Libelle = "Devis", TypeDocument = TypeDocument.Devis},
-                new DocumentTypeLibelle {Libelle = "Bon de commande", TypeDocument = TypeDocument.Commande},
-                new DocumentTypeLibelle {Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationLivraison},
-                new DocumentTypeLibelle {Libelle = "Bon de livraison", TypeDocument = TypeDocument.Livraison},
-                new DocumentTypeLibelle {Libelle = "Bon de retour", TypeDocument = TypeDocument.Retour},
-                new DocumentTypeLibelle {Libelle = "Bon d’avoir", TypeDocument = TypeDocument.Avoir},
-                new DocumentTypeLibelle {Libelle = "Facture", TypeDocument = TypeDocument.Facture},
-                new DocumentTypeLibelle {Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabilisee},
-                new DocumentTypeLibelle {Libelle = "Préparation de Commande", TypeDocument = TypeDocument.Achat_Preparationcommaande},
+                new DocumentTypeLibelle {Libelle = "Devis", TypeDocument = TypeDocument.DevisVente},
+                new DocumentTypeLibelle {Libelle = "Bon de commande", TypeDocument = TypeDocument.BonDeCommandeVente},
+                new DocumentTypeLibelle {Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationDeLivraisonVente},
+                new DocumentTypeLibelle {Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonVente},
+                new DocumentTypeLibelle {Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourVente},
+                new DocumentTypeLibelle {Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirVente},
+                new DocumentTypeLibelle {Libelle = "Facture", TypeDocument = TypeDocument.FactureVente},
+                new DocumentTypeLibelle {Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeVente},
+                new DocumentTypeLibelle {Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationDeCommandeAchat},
                 new DocumentTypeLibelle {Libelle = "Bon de Commande", TypeDocument = TypeDocument.Achat_Bonachat},
-                new DocumentTypeLibelle {Libelle = "Bon de livraison", TypeDocument = TypeDocument.Achat_BonLivraison},
-                new DocumentTypeLibelle {Libelle = "Bon de retour", TypeDocument = TypeDocument.Achat_BonRetour},
-                new DocumentTypeLibelle {Libelle = "Bon d’avoir", TypeDocument = TypeDocument.Achat_bonavoir},
-                new DocumentTypeLibelle {Libelle = "Facture", TypeDocument = TypeDocument.Achat_Facture},
-                new DocumentTypeLibelle {Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.Achat_FactureComptabilisee},
-                new DocumentTypeLibelle {Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.Stock_MouvementEntree},
-                new DocumentTypeLibelle {Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.Stock_MouvementSortie},
-                new DocumentTypeLibelle {Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.Stock_DepreciationTock},
-                new DocumentTypeLibelle {Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.Stock_VirementStock},
-                new DocumentTypeLibelle {Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.Fabrication_PreparationFabrication},
-                new DocumentTypeLibelle {Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.Fabrication_OrdreFabrication},
+                new DocumentTypeLibelle {Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonAchat},
+                new DocumentTypeLibelle {Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourAchat},
+                new DocumentTypeLibelle {Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirAchat},
+                new DocumentTypeLibelle {Libelle = "Facture", TypeDocument = TypeDocument.FactureAchat},
+                new DocumentTypeLibelle {Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeAchat},
+                new DocumentTypeLibelle {Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntreeStock},
+                new DocumentTypeLibelle {Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock},
+                new DocumentTypeLibelle {Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock},
+                new DocumentTypeLibelle {Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotDepotStock},
+                new DocumentTypeLibelle {Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabricationStock},
+                new DocumentTypeLibelle {Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock},
                 new DocumentTypeLibelle {Libelle = "Bon de fabrication", TypeDocument = TypeDocument.Fabrication_Fabrication}
             };
         }
@@ -485,22 +485,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 switch (interne.cbIndice)
                 {
                     case 1:
-                        result.Add(new DocumentTypeLibelle() {Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne1});
+                        result.Add(new DocumentTypeLibelle() {Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1});
                         break;
                     case 2:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne2 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne3 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne4 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne5 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne6 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
                         result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne7 });

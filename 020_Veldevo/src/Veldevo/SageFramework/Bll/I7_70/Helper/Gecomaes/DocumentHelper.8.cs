@@ -67,7 +67,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // "Saisie du réalisé" documents skip the tiers, series, tariff, shipping, delivery,
             // currency and purchasing-group checks. They only must not carry a purchasing group.
             // Depot, section, staff and language are checked for every internal document.
-            if ( document.TypeDocument != TypeDocument.SaisieRealise )
+            if ( document.TypeDocument != TypeDocument.SaisieDuRealise )
             {
                 // Contrôle du type du document.
                 if ( GetDocumentTypeInterneLibelle().Where( o => o.TypeDocument == document.TypeDocument ).FirstOrDefault() == null )
@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             // Contrôle que le dépôt existe bien dans la base. 
             if ( idDepot > 0
-                    && Manager.Gecomaes.StockManager.GetListDepot( new CriteriaComparison( "Id", ComparisonOperator.Equal, idDepot ) ).FirstOrDefault() == null )
+                    && Manager.Gecomaes.StockManager.GetListDepot( new CriteriaComparison( "Id", ComparisonOperator.Equals, idDepot ) ).FirstOrDefault() == null )
                 throw new Exception( string.Format( "Le dépôt '{0}' n'existe pas !", idDepot ) );
             return idDepot;
         }
@@ -363,7 +363,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             throw new ArgumentException( "Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas de type Acheteur ou Contrôleur !" );
                         break;
                     case DomaineDocument.Stock:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         // Pas de contrôle.
                         break;
                     case DomaineDocument.Vente:
@@ -622,8 +622,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     && document.Domaine != DomaineDocument.Vente )
                 throw new Exception( "L'échéancier n'est accessible que sur des documents d'achat et de vente !" );
             
-            if ( document.TypeDocument == TypeDocument.FactureAchatComptabilise
-                    || document.TypeDocument == TypeDocument.FactureVenteComptabilise )
+            if ( document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
+                    || document.TypeDocument == TypeDocument.FactureComptabiliseeVente )
                 throw new Exception( "Il est impossible de modifier les réglements d'une facture comptabilisée !" );
             
             if ( document.EstValide == true )

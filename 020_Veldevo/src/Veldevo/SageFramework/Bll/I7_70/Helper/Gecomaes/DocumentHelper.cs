@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -270,7 +270,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // The inverse purchase request type does not exist in this Sage version and is
             // rejected before any other check.
-            if (document.TypeDocument == TypeDocument.DemandeAchatInverse)
+            if (document.TypeDocument == TypeDocument.DemandeAchat)
             {
                 throw new Exception("Le type de document 'Demande d'achat' n'existe pas dans la version " + VersionSageString + " de Sage !");
             }
@@ -298,7 +298,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -328,8 +328,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            Criteria criteriaTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeDoc, criteriaNumDoc);
             List<InfoLibre> infoLibresDocument = Manager.InfoLibreManager.GetInfosLibresDocument();
 
@@ -368,26 +368,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // type.
                 if (indice != 0)
                 {
-                    TypeDocument typeDocument = TypeDocument._DocInterne_1;
+                    TypeDocument typeDocument = TypeDocument.DocumentInterne1;
                     switch (indice)
                     {
                         case 1:
-                            typeDocument = TypeDocument._DocInterne_1;
+                            typeDocument = TypeDocument.DocumentInterne1;
                             break;
                         case 2:
-                            typeDocument = TypeDocument._DocInterne_2;
+                            typeDocument = TypeDocument.DocumentInterne2;
                             break;
                         case 3:
-                            typeDocument = TypeDocument._DocInterne_3;
+                            typeDocument = TypeDocument.DocumentInterne3;
                             break;
                         case 4:
-                            typeDocument = TypeDocument._DocInterne_4;
+                            typeDocument = TypeDocument.DocumentInterne4;
                             break;
                         case 5:
-                            typeDocument = TypeDocument._DocInterne_5;
+                            typeDocument = TypeDocument.DocumentInterne5;
                             break;
                         case 6:
-                            typeDocument = TypeDocument._DocInterne_6;
+                            typeDocument = TypeDocument.DocumentInterne6;
                             break;
                         case 7:
                             typeDocument = TypeDocument._DocInterne_7;
@@ -417,7 +417,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // the model's terms are used in the order the manager returns them.
             if (document.IdModeleReglement == 0)
             {
-                List<Order> orders = new List<Order>() { new Order(nameof(ReglementTiers.NbJour), OrderType.Ascending) };
+                List<Order> orders = new List<Order>() { new Order(nameof(ReglementTiers.NbJour), OrderType.Asc) };
                 listCondReglement = Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, orders).ToList();
             }
             else

@@ -843,7 +843,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     case TypeArticle.ARTICLE:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
-                    case TypeArticle.GAMME:
+                    case TypeArticle.Gamme:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         // For a ranged article without a tariff for these gammes, the client's
                         // tariff for the article as a whole is used.

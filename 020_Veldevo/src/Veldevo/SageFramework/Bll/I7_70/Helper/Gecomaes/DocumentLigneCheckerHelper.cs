@@ -396,11 +396,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     CheckEmplacement(ligneArticle.IdDepot, ligneArticle.IdEmplacement);
                 }
-                else if (document.TypeDocument == TypeDocument.AchatReception
-                      || (document.TypeDocument == TypeDocument.VenteLivraison && document.Provenance == ProvenanceDocument.Sage)
-                      || document.TypeDocument == TypeDocument.VenteLivraisonRetour
-                      || (document.TypeDocument == TypeDocument.AchatAvoirDepreciation && document.Provenance == ProvenanceDocument.Client)
-                      || document.TypeDocument == TypeDocument.AchatAvoirDepreciationRetour)
+                else if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat
+                      || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Sage)
+                      || document.TypeDocument == TypeDocument.BonDeRetourVente
+                      || (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance == ProvenanceDocument.Client)
+                      || document.TypeDocument == TypeDocument.BonAvoirAchat)
                 {
                     // Receptions and returns go to the first transit location of the depot when
                     // there is one, and otherwise to the default location.
@@ -422,7 +422,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         switch (prioriteDestockage)
                         {
                             case PrioriteDestockage.PlusGrandeQuantite:
-                                listStockEmplacement = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Normal).OrderByDescending(o => o.QteStock).ToList();
+                                listStockEmplacement = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
                                 if (listStockEmplacement != null && listStockEmplacement.Count > 0)
                                 {
                                     // The list is sorted by descending stock, so this picks the
@@ -541,7 +541,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // A serial article with a quantity other than ±1 is rejected on documents that
                 // manage serial stock. On other documents the serial number is cleared, because
                 // one number cannot cover several units.
-                if (article.TypeSuiviStock == TypeSuiviStock.Numeroserie && Math.Abs(ligneArticle.Quantite) > 1)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper) == true)
                     {
@@ -675,8 +675,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // deleted. Montant lines need enough stock to remove their quantity.
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.LotArticle:
-                case TypeSuiviStock.Numeroserie:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.MontantArticle:
@@ -704,10 +704,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatRetourFacComptabilisee:
-                case TypeDocument.AchatRetourFacComptabilisee2:
-                case TypeDocument.AchatRetourFacNonComptabilisee:
-                case TypeDocument.AchatRetourFacNonComptabilisee2:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.AchatLigneReassort:
                 case TypeDocument.TrEntreeTemporaire:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
@@ -976,7 +973,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     if (document.TypeDocument == TypeDocument.TrSortie)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if ((article.TypeSuiviStock == TypeSuiviStock.Numeroserie || article.TypeSuiviStock == TypeSuiviStock.LotArticle)
+                        if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                             && String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie) == false)
                         {
                             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
@@ -1183,10 +1180,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             string type = string.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.Composant:
+                case TypeNomenclature.CommercialeComposant:
                     type = "composant";
                     break;
-                case TypeNomenclature.Lie:
+                case TypeNomenclature.ArticleLie:
                     type = "lié";
                     break;
             }

@@ -303,7 +303,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         internal LigneDocument GetLigneDocument(Int32 idLigne)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idLigne);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idLigne);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -420,28 +420,28 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (objet.DO_Type)
             {
-                case (int)TypeDocument.VenteDevis:
-                case (int)TypeDocument.VenteCommande:
-                case (int)TypeDocument.VentePreparationLivraison:
-                case (int)TypeDocument.VenteLivraison:
-                case (int)TypeDocument.VenteRetour:
-                case (int)TypeDocument.VenteAvoir:
-                case (int)TypeDocument.VenteFacture:
-                case (int)TypeDocument.VenteFactureComptabilisee:
-                case (int)TypeDocument.AchatPreparationCommande:
-                case (int)TypeDocument.AchatCommande:
-                case (int)TypeDocument.AchatLivraison:
-                case (int)TypeDocument.AchatRetour:
-                case (int)TypeDocument.AchatAvoir:
-                case (int)TypeDocument.AchatFacture:
-                case (int)TypeDocument.AchatFactureComptabilisee:
-                case (int)TypeDocument.StockMouvementEntree:
-                case (int)TypeDocument.StockMouvementSortie:
-                case (int)TypeDocument.StockDepreciation:
-                case (int)TypeDocument.StockVirement:
-                case (int)TypeDocument.StockPreparationFabrication:
-                case (int)TypeDocument.StockOrdreFabrication:
-                case (int)TypeDocument.StockBonFabrication:
+                case (int)TypeDocument.DevisVente:
+                case (int)TypeDocument.BonDeCommandeVente:
+                case (int)TypeDocument.PreparationDeLivraisonVente:
+                case (int)TypeDocument.BonDeLivraisonVente:
+                case (int)TypeDocument.BonDeRetourVente:
+                case (int)TypeDocument.BonAvoirVente:
+                case (int)TypeDocument.FactureVente:
+                case (int)TypeDocument.FactureComptabiliseeVente:
+                case (int)TypeDocument.PreparationDeCommandeAchat:
+                case (int)TypeDocument.BonDeCommandeAchat:
+                case (int)TypeDocument.BonDeLivraisonAchat:
+                case (int)TypeDocument.BonDeRetourAchat:
+                case (int)TypeDocument.BonAvoirAchat:
+                case (int)TypeDocument.FactureAchat:
+                case (int)TypeDocument.FactureComptabiliseeAchat:
+                case (int)TypeDocument.MouvementEntreeStock:
+                case (int)TypeDocument.MouvementDeSortieStock:
+                case (int)TypeDocument.DepreciationDeStock:
+                case (int)TypeDocument.VirementDeDepotDepotStock:
+                case (int)TypeDocument.PreparationDeFabricationStock:
+                case (int)TypeDocument.OrdreDeFabricationStock:
+                case (int)TypeDocument.BonDeFabricationStock:
                 case (int)TypeDocument.DocumentInterne1:
                 case (int)TypeDocument.DocumentInterne2:
                 case (int)TypeDocument.DocumentInterne3:
@@ -1011,9 +1011,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteCommande:
-                case TypeDocument.VentePreparationLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
@@ -1022,24 +1022,24 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         // Tracking modes not listed in a switch leave DL_PrixRU as it was, which
                         // is 0 on a new row.
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                     }
                     break;
-                case TypeDocument.VenteLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                         default:
@@ -1047,14 +1047,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.VenteRetour:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.VenteAvoir:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_PrixRU = 0;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Creation:
@@ -1064,8 +1064,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                                 default:
@@ -1082,16 +1082,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFrais, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1099,20 +1099,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
-                case TypeDocument.AchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -1121,8 +1121,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -1130,7 +1130,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Duplication:
@@ -1142,8 +1142,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
                             }
@@ -1151,9 +1151,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         case ProvenanceDocument.Creation:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -1172,8 +1172,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -1190,24 +1190,24 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1225,13 +1225,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Ecart:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 default:
@@ -1239,15 +1239,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // With no lot or serial number, DL_PrixRU is left unchanged.
                                     if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                                     {
@@ -1336,7 +1336,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             // Verification de la ligne
-            Criteria criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            Criteria criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
             var infosLibresLigneList = Manager.InfoLibreManager.GetInfosLibresLigneDocument();
             F_DOCLIGNE fDocLigne = repository.GetByCriteria(criteria, null, 0, 0, infosLibresLigneList).FirstOrDefault();
             if (fDocLigne == null)
@@ -1366,19 +1366,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.VenteRetour:
+                case TypeDocument.BonDeRetourVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
-                case TypeDocument.VenteAvoir:
+                case TypeDocument.BonAvoirVente:
                     cmup = 0;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Creation:
@@ -1392,17 +1392,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     cmup = 0;
                     break;
-                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1410,17 +1410,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
                             cmup = 0;
                             break;
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                         case TypeSuiviStock.Reservable:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // This case and the matching AchatFacture duplication case use the
                             // whole line amount, not a unit cost. They are also rounded with the
                             // amount decimals, not the price decimals.
@@ -1428,12 +1428,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1441,15 +1441,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Creation:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                                     break;
                                 case TypeSuiviStock.Aucun:
@@ -1463,11 +1463,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
                                     break;
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.LotSerie:
                                 case TypeSuiviStock.Reservable:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     cmup = montantHT;
                                     break;
                             }
@@ -1475,9 +1475,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         case ProvenanceDocument.Transformation:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                                 case TypeSuiviStock.Aucun:
@@ -1492,24 +1492,24 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             cmup = montantHT / quantite;
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             cmup = montantHT / quantite;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -1556,9 +1556,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     return arrondi.NombreDecimalesMontant;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Duplication)
                     {
                         return arrondi.NombreDecimalesMontant;
@@ -1601,7 +1601,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private static short GetDlTNomenclature(Article article, Document document)
         {
             // Gestion pas dans cette version
-            if (document.TypeDocument == TypeDocument.StockOrdreFabrication || document.TypeDocument == TypeDocument.StockBonFabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1661,7 +1661,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             Article article = GetArticle(ligneArticle.RefArticle);
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
             // Gamme ids are stored only for gamme articles. Other articles keep 0.
-            if (article.TypeArticle == TypeArticle.ArticleGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -1670,7 +1670,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Assemblages, BonsTravail lines and stock issues do not store the given unit price
             // here.
-            if (article.TypeNomenclature != TypeNomenclature.Assemblage && ligneArticle.Domaine != DomaineDocument.BonsTravail && ligneArticle.TypeDocument != TypeDocument.StockMouvementSortie)
+            if (article.TypeNomenclature != TypeNomenclature.Assemblage && ligneArticle.Domaine != DomaineDocument.BonsTravail && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Int16 arrondi = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondi);
@@ -1834,7 +1834,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 fDocLigne.DL_PUBC = 0;
             }
-            else if (ligneArticle.TypeDocument == TypeDocument.StockMouvementEntree || ligneArticle.TypeDocument == TypeDocument.StockMouvementSortie)
+            else if (ligneArticle.TypeDocument == TypeDocument.MouvementEntreeStock || ligneArticle.TypeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 fDocLigne.DL_PUBC = 0;
             }
@@ -2148,7 +2148,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                     return Decimal.Zero;
                 case DomaineDocument.Achat:
-                case DomaineDocument.DocIntern:
+                case DomaineDocument.DocumentInterne:
                 default:
                     throw new NotImplementedException($"L'obtention du prix unitaire pour le domaine '{document.Domaine}' n'est pas gérée dans cette version du framework !");
             }
@@ -2349,7 +2349,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.Aucun:
+                case TypeNomenclature.Aucune:
                 case TypeNomenclature.Stocke:
                 case TypeNomenclature.Virtuel:
                     fDocLigneArticle.DL_Valorise = 1;
@@ -2415,7 +2415,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     fDocLigne.AC_RefClient = "";
                     break;
-                case DomaineDocument.DocIntern:
+                case DomaineDocument.DocumentInterne:
                 default:
                     break;
             }
@@ -2526,8 +2526,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Transformation:
@@ -2560,7 +2560,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.BonsTravail:
-                case DomaineDocument.DocIntern:
+                case DomaineDocument.DocumentInterne:
                 case DomaineDocument.ReservationRessources:
                     break;
             }
@@ -2680,21 +2680,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatCommande:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBC = Decimal.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -2704,18 +2704,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatCommande:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -2727,7 +2727,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // For internal documents, the BL quantity is set unless the movement is Ecart
                     // or Entree.
-                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Ecart && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Entree)
+                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Ecart && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -2739,14 +2739,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Creation:
@@ -2852,17 +2852,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatCommande:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
             }
@@ -2872,16 +2872,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -2891,7 +2891,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         fDocLigne.DL_DateBL = document.Date;
                     }
@@ -2903,11 +2903,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     break;
             }
@@ -3008,8 +3008,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.VenteFactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
                     throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }
         }

@@ -38,27 +38,27 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (typeDocument)
 			{
-				case TypeDocument.BonPreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					// On a delivery preparation, lot- and serial-tracked articles are not given
 					// storage locations.
-					if (typeSuiviStock == TypeSuiviStock.SuiviSerie || typeSuiviStock == TypeSuiviStock.SuiviLot)
+					if (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
 						return false;
 					else
 						return true;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.Facture:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.BonCommandeAchat:
-				case TypeDocument.BonReception:
-				case TypeDocument.BonRetourAchat:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.Ticket:
 					return true;
 
@@ -86,14 +86,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (typeSuiviStock)
 			{
-				case TypeSuiviStock.SansGestion:
+				case TypeSuiviStock.Aucun:
 					return false;
 
 				case TypeSuiviStock.SuiviStock:
-				case TypeSuiviStock.SuiviSerie:
-				case TypeSuiviStock.SuiviFIFO:
-				case TypeSuiviStock.SuiviLIFO:
-				case TypeSuiviStock.SuiviLot:
+				case TypeSuiviStock.Serialise:
+				case TypeSuiviStock.FIFO:
+				case TypeSuiviStock.LIFO:
+				case TypeSuiviStock.ParLot:
 					return true;
 
 				default:
@@ -103,14 +103,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 		internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
 		{
-			return article.TypeSuiviStock == TypeSuiviStock.SuiviFIFO ||
-				article.TypeSuiviStock == TypeSuiviStock.SuiviLIFO;
+			return article.TypeSuiviStock == TypeSuiviStock.FIFO ||
+				article.TypeSuiviStock == TypeSuiviStock.LIFO;
 		}
 
 		internal static bool EstArticleEnSuiviStockLotSerie(Article article)
 		{
-			return article.TypeSuiviStock == TypeSuiviStock.SuiviLot ||
-				article.TypeSuiviStock == TypeSuiviStock.SuiviSerie;
+			return article.TypeSuiviStock == TypeSuiviStock.ParLot ||
+				article.TypeSuiviStock == TypeSuiviStock.Serialise;
 		}
 
 		internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
@@ -127,40 +127,40 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonCommande:
-				case TypeDocument.BonPreparationLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
 				case TypeDocument.DemandeAchat:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.BonCommandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					return false;
 
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 					return false;
 
-				case TypeDocument.BonRetourAchat:
+				case TypeDocument.BonDeRetourAchat:
 					return !quantiteNegative && gestionStockNegatifAutorisee; // vérification avec un bon de retour d'achat
 
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					return !quantiteNegative && gestionStockNegatifAutorisee;
 
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.MouvementDeSortieStock:
 					return !quantiteNegative && gestionStockNegatifAutorisee;
 
-				case TypeDocument.VirementDepot: //cas des transferts internes entre dépôts
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.VirementDeDepotDepotStock: //cas des transferts internes entre dépôts
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 					// Transfers and manufacturing documents are always checked, regardless of sign
 					// and of the negative-stock preference.
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
 							return false;
 
 						case ProvenanceDocument.Normale:
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							// A purchase invoice coming from a return removes stock whatever the
 							// sign, so the check depends on the preference alone.
 							return gestionStockNegatifAutorisee;
@@ -184,14 +184,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							// sufficiency.
 							return quantiteNegative && gestionStockNegatifAutorisee;
 
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return false;
 
 						default:
 							return false;
 					}
 
-				case TypeDocument.BonReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					// A receipt adds stock for positive quantities; only a negative entry, which
 					// withdraws stock, needs the check.
 					return quantiteNegative && gestionStockNegatifAutorisee;
@@ -227,31 +227,31 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.BonCommande:
-				case TypeDocument.BonPreparationLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.BonCommandeAchat:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
 					return false;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.BonReception:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonAvoirAchat:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return false;
 
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return true;
 
 						default:
@@ -261,11 +261,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return false;
 
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return true;
 
 						default:
@@ -301,23 +301,23 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonCommande:
-				case TypeDocument.BonPreparationLivraison:
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.Facture:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.BonCommandeAchat:
-				case TypeDocument.BonReception:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.Ticket:
 					return true;
 				
@@ -351,22 +351,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.BonReception:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return true;
 
 						default:
@@ -399,22 +399,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.BonReception:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.Ticket:
 					return true;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return true;
 
 						default:
@@ -447,22 +447,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.BonReception:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return true;
 						default:
 							return false;
@@ -493,19 +493,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					// Goods enter stock with a lot or serial only in the document's incoming
 					// direction: a positive receipt or sale return, or a negative delivery that
 					// reverses the exit.
 					return quantite > 0;
 
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					return quantite < 0;
 				
-				case TypeDocument.BonRetourVente:
+				case TypeDocument.BonDeRetourVente:
 					return quantite > 0;
 
-				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementEntreeStock:
 					return true;
 
 				case TypeDocument.DocumentInterne1:
@@ -529,7 +529,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					// positive quantity; returns and credit notes never do.
 					return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
@@ -537,7 +537,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							// returned invoice a positive one does.
 							return quantite < 0;
 
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return quantite > 0;
 
 						default:
@@ -557,21 +557,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.BonCommandeAchat:
-				case TypeDocument.AvoirAchat:
-				case TypeDocument.Depreciation:
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.DepreciationDeStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					// Only credit-note invoices forbid lots; normal and return invoices require
 					// them.
-					return document.Provenance == ProvenanceDocument.Avoir;
+					return document.Provenance == ProvenanceDocument.FactureAvoir;
 
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -605,12 +605,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
 							quantiteAContrôler = -quantiteAContrôler;
 							break;
 					}
@@ -625,86 +625,86 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// An article without stock tracking never moves stock, whatever the document.
 			if (!EstArticleASuiviStock(article.TypeSuiviStock))
 			{
-				return TypeMouvement.SansMouvementStock;
+				return TypeMouvement.Aucun;
 			}
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.BonReception:
-				case TypeDocument.MouvementEntree:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.MouvementEntreeStock:
 					// A negative entry reverses the document's natural direction: for these
 					// incoming documents it becomes an exit.
 					if (!quantiteSaisiePositive)
-						return TypeMouvement.SortieStock;
+						return TypeMouvement.SortieQuantite;
 					else
-						return TypeMouvement.EntreeStock;
+						return TypeMouvement.EntreeQuantite;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetourAchat:
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.Ticket:
 					// Outgoing documents: a negative quantity turns the exit into an entry.
 					if (!quantiteSaisiePositive)
-						return TypeMouvement.EntreeStock;
+						return TypeMouvement.EntreeQuantite;
 					else
-						return TypeMouvement.SortieStock;
+						return TypeMouvement.SortieQuantite;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							// A sale invoice from a return brings goods back, so a positive
 							// quantity is an entry, unlike a normal sale invoice.
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 							else
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 
 						case ProvenanceDocument.Normale:
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 							else
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 
 						default:
-							return TypeMouvement.SansMouvementStock;
+							return TypeMouvement.Aucun;
 					}
 
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							// A purchase invoice from a return sends goods back to the supplier,
 							// so a positive quantity is an exit.
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 							else
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							// Purchase credit notes only produce financial movements, never
 							// physical stock ones.
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.EntreeFinanciere;
+								return TypeMouvement.EntreeFrancs;
 							else
-								return TypeMouvement.SortieFinanciere;
+								return TypeMouvement.SortieFrancs;
 
 						case ProvenanceDocument.Normale:
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 							else
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 
 						default:
-							return TypeMouvement.SansMouvementStock;
+							return TypeMouvement.Aucun;
 					}
 
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 					if (!quantiteSaisiePositive)
-						return TypeMouvement.EntreeFinanciere;
+						return TypeMouvement.EntreeFrancs;
 					else
-						return TypeMouvement.SortieFinanciere;
+						return TypeMouvement.SortieFrancs;
 
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -717,22 +717,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 							else
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 
 						case TypeMouvementStockDocInterne.SortieStock:
 							if (!quantiteSaisiePositive)
-								return TypeMouvement.EntreeStock;
+								return TypeMouvement.EntreeQuantite;
 							else
-								return TypeMouvement.SortieStock;
+								return TypeMouvement.SortieQuantite;
 
 						default:
-							return TypeMouvement.SansMouvementStock;
+							return TypeMouvement.Aucun;
 					}
 
 				default:
-					return TypeMouvement.SansMouvementStock;
+					return TypeMouvement.Aucun;
 			}
 		}
 
@@ -741,7 +741,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// Returns and credit notes get a negative factor so the weight follows the sign
 			// convention used in GetQuantiteEffective.
 			int positif = 1;
-			if (provenance == ProvenanceDocument.Retour || provenance == ProvenanceDocument.Avoir)
+			if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
 			{
 				positif = -1;
 			}
@@ -821,17 +821,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (typeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.BonCommande:
-				case TypeDocument.BonPreparationLivraison:
-				case TypeDocument.BonLivraison:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
 					return true;
 
-				case TypeDocument.BonRetourVente:
-				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
 					return false;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					if (provenanceDocument == ProvenanceDocument.Normale)
 						return true;
 					else

@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (article.TypeSuiviStock)
 			{
-				case TypeSuiviStock.Lot:
+				case TypeSuiviStock.ParLot:
 				case TypeSuiviStock.LotEtSerie:
 					// A negative line quantity reverses the usual direction. Whether the lot
 					// enters or leaves depends on the document type and its origin, and the
@@ -171,22 +171,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					{
 						if (document.Provenance == ProvenanceDocument.Imei)
 						{
-							if (document.TypeDocument == TypeDocument.RetourSav)
+							if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
-							if (document.TypeDocument == TypeDocument.Facture)
+							if (document.TypeDocument == TypeDocument.FactureAchat)
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
 						}
 						else
 						{
-							if (document.TypeDocument == TypeDocument.Bl || (document.TypeDocument == TypeDocument.Facture && document.Provenance == ProvenanceDocument.Piece))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Piece))
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
-							if (document.TypeDocument == TypeDocument.Reception || (document.TypeDocument == TypeDocument.RetourSav && document.Provenance == ProvenanceDocument.Piece))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Piece))
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			F_LOTSERIERepository repository = GetNewF_LOTSERIERepository();
 			switch (article.TypeSuiviStock)
             {
-				case TypeSuiviStock.Lot:
+				case TypeSuiviStock.ParLot:
 				case TypeSuiviStock.LotEtSerie:
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), repository);
                     break;
@@ -299,21 +299,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fartStock.AS_QteRes += quantite;
 					break;
-				case TypeDocument.BonPreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fartStock.AS_QtePrepa += quantite;
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.Bl:
+				case TypeDocument.BonDeLivraisonAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.Reception:
+				case TypeDocument.BonDeLivraisonAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
@@ -321,7 +321,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.CommandeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
@@ -329,7 +329,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.RetourSav:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -355,7 +355,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -372,15 +372,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonAvoirAchat:
 					// A credit note changes value only. The net amount is signed by the quantity,
 					// so a positive quantity lowers the value and a negative one raises it.
 					fartStock.AS_MontSto -= (coefficient * montantHT);
 					break;
-				case TypeDocument.BonCommande:
+				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.DevisFournisseur:
+				case TypeDocument.DemandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
 				case TypeDocument.AbonnementIntervention:
@@ -391,7 +391,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationCommande:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fartStock.AS_MontSto -= (coefficient * montant);
 					fartStock.AS_QteSto -= quantite;
 					break;
@@ -406,11 +406,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fartStock.AS_MontSto += montant;
 							fartStock.AS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fartStock.AS_MontSto -= montant;
 							fartStock.AS_QteSto -= quantite;
 							break;
@@ -484,21 +484,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStock.GS_QteRes += quantite;
 					break;
-				case TypeDocument.BonPreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.Bl:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.Reception:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
@@ -506,7 +506,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.CommandeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
@@ -514,7 +514,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.RetourSav:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -539,7 +539,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -556,13 +556,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonAvoirAchat:
 					fGamStock.GS_MontSto -= (coefficient * montantHT);
 					break;
-				case TypeDocument.BonCommande:
+				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
-				case TypeDocument.DevisFournisseur:
+				case TypeDocument.DemandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
 				case TypeDocument.AbonnementIntervention:
@@ -573,7 +573,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationCommande:
+				case TypeDocument.PreparationDeCommandeAchat:
 					// Unlike the item-level overload, which uses the cost-based value here, the
 					// variant value for this document type is moved by the signed net amount.
 					fGamStock.GS_MontSto -= (coefficient * montantHT);
@@ -588,11 +588,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fGamStock.GS_MontSto += montant;
 							fGamStock.GS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStock.GS_MontSto -= montant;
 							fGamStock.GS_QteSto -= quantite;
 							break;
@@ -664,13 +664,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonPreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.Bl:
+				case TypeDocument.BonDeLivraisonAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -685,21 +685,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.Reception:
+				case TypeDocument.BonDeLivraisonAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.CommandeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.RetourSav:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -714,9 +714,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.BonCommande:
-				case TypeDocument.DevisFournisseur:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.DemandeAchat:
 					break;
 				case TypeDocument.AbonnementIntervention:
 					fArtStockEmpl.AE_QteSto += quantite;
@@ -725,10 +725,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.PreparationCommande:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
@@ -740,10 +740,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fArtStockEmpl.AE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fArtStockEmpl.AE_QteSto -= quantite;
 							break;
 					}
@@ -802,13 +802,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonPreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.Bl:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -823,21 +823,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.Reception:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.CommandeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.RetourSav:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Piece:
@@ -852,9 +852,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.BonCommande:
-				case TypeDocument.DevisFournisseur:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.DemandeAchat:
 					break;
 				case TypeDocument.AbonnementIntervention:
 					fGamStockEmpl.GE_QteSto += quantite;
@@ -863,10 +863,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.PreparationCommande:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
@@ -878,10 +878,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fGamStockEmpl.GE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStockEmpl.GE_QteSto -= quantite;
 							break;
 					}
@@ -1040,7 +1040,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				new SqlParameter("@LsNoSerie", numSerie)
 			};
 
-			List<Order> orders = new List<Order> { new Order("LS_Peremption", OrderType.ASC), new Order("ls_noserie", OrderType.ASC) };
+			List<Order> orders = new List<Order> { new Order("LS_Peremption", OrderType.Asc), new Order("ls_noserie", OrderType.Asc) };
 			IEnumerable<F_LOTSERIE> result = repository.GetByWhere(whereClause, parameters, orders);
 			return result.ToList();
 		}
@@ -1164,7 +1164,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
 			F_LOTSERIERepository repository = GetNewF_LOTSERIERepository();
 			string whereClause = "AR_ref = @arRef AND ls_mvtstock = 1 AND LS_NoSerie = @lsNoSerie";
-			Order order = new Order("cbMarq", OrderType.DESC);
+			Order order = new Order("cbMarq", OrderType.Desc);
 			List<SqlParameter> parameters = new List<SqlParameter>()
 			{
 				new SqlParameter("@arRef", refArticle),

@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     if (document.TypeFrancoPort == TypeFrancoModeExpedition.PairEnFrancoPort)
                     {
-                        if (document.TypePrixFrancoPort.Value == TypePrix.Ht)
+                        if (document.TypePrixFrancoPort.Value == TypePrix.HT)
                         {
                             document.TypePrixFrancoPort = TypePrix.None;
                         }

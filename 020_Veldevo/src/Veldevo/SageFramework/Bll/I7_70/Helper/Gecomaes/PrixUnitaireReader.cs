@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // of 3 becomes the key "a03", since "D2" pads it to two digits.
             F_TARIFQTE f_TARIFQTE = NewF_TARIFQTERepository.GetByWhere("AR_Ref = @AR_Ref AND TQ_RefCF = @TQ_Ref AND TQ_BorneSup >= @TQ_BorneSup",
                 new List<SqlParameter> { new SqlParameter("@AR_Ref", referenceArticle), new SqlParameter("@TQ_Ref", f_ArtClient.CT_Num == null ? $"a{f_ArtClient.AC_Categorie.Value.ToString("D2")}" : f_ArtClient.CT_Num), new SqlParameter("@TQ_BorneSup", quantite) },
-                new List<DataModel.Order> { new DataModel.Order("TQ_BorneSup", DataModel.OrderType.Ascending) }).FirstOrDefault();
+                new List<DataModel.Order> { new DataModel.Order("TQ_BorneSup", DataModel.OrderType.Asc) }).FirstOrDefault();
             return f_TARIFQTE;
         }
 
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // keys only on the supplier CT_Num and has no category fallback.
             F_TARIFQTE f_TARIFQTE = NewF_TARIFQTERepository.GetByWhere("AR_Ref = @AR_Ref AND TQ_RefCF = @TQ_Ref AND TQ_BorneSup >= @TQ_BorneSup",
                 new List<SqlParameter> { new SqlParameter("@AR_Ref", referenceArticle), new SqlParameter("@TQ_Ref", f_ArtFourniss.CT_Num), new SqlParameter("@TQ_BorneSup", quantite) },
-                new List<DataModel.Order> { new DataModel.Order("TQ_BorneSup", DataModel.OrderType.Ascending) }).FirstOrDefault();
+                new List<DataModel.Order> { new DataModel.Order("TQ_BorneSup", DataModel.OrderType.Asc) }).FirstOrDefault();
             return f_TARIFQTE;
         }
         public IF_TarifGam GetF_TarifGamme(IF_TarifArtClient f_ArtClient, string referenceArticle, int idGamme1, int idGamme2)

@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     fFodRegReadRepository.Insert(fDoDRegl);
                     // The row is read back by its cbMarq, so the insert has to fill cbMarq for
                     // this lookup to find the new row and its DR_No.
-                    var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.IsEqualTo, fDoDRegl.cbMarq);
+                    var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDoDRegl.cbMarq);
 
                     fDoDRegl = fFodRegReadRepository.GetByCriteria(criteria).FirstOrDefault();
                     // If the row is not found, reglement.Id keeps the value it had before the
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // The two posted invoice types cannot receive a payment schedule, so they are rejected
             // before any database work.
-            if ((typeDocument == TypeDocument.FactureCom) || (typeDocument == TypeDocument.FactureResultat))
+            if ((typeDocument == TypeDocument.FactureVente) || (typeDocument == TypeDocument.FactureVente))
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

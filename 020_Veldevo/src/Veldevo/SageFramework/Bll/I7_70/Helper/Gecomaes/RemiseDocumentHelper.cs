@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 }
                 else
                 {
-                    listRemisesApplicables.Add(NatureRemise.ARTTarif, remiseFArtclientTarifQte);
+                    listRemisesApplicables.Add(NatureRemise.Article, remiseFArtclientTarifQte);
                 }
             }
 
@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Always added, even when the third party is not found and the value is null. So the
             // count below is never zero, and one source plus this entry already goes to conflict
             // resolution.
-            listRemisesApplicables.Add(NatureRemise.Tiers, remiseSurFicheTiers);
+            listRemisesApplicables.Add(NatureRemise.FicheTiers, remiseSurFicheTiers);
 
             //Remise sur famille client.
             Article article = GetRemiseReader().GetArticle(ligneArticle.RefArticle);
@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             RemiseArticle remiseInfoFamClient = GetRemiseInfoFamClient(document.NumeroTiers, article.CodeFamille);
             if (remiseInfoFamClient != null)
             {
-                listRemisesApplicables.Add(NatureRemise.FamilleClient, remiseInfoFamClient);
+                listRemisesApplicables.Add(NatureRemise.FamilleTiers, remiseInfoFamClient);
             }
 
             // Calcul de la remise via F_FAMTARIF (A partir du niveau de conflit = 6)
@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         return new List<RemiseArticle>();
                     }
-                    listRemisesApplicables.Add(NatureRemise.FamilleTarif, remiseFamTarif);
+                    listRemisesApplicables.Add(NatureRemise.FamilleCategorieTarifaire, remiseFamTarif);
                 }
             }
             
@@ -144,13 +144,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 }
                 else
                 {
-                    listRemisesApplicables.Add(NatureRemise.ARTTarif, remiseFArtFournissFTarifQte);
+                    listRemisesApplicables.Add(NatureRemise.Article, remiseFArtFournissFTarifQte);
                 }
             }
 
             // Calcul de la remise sur fiche du fournisseur
             RemiseArticle remiseTiers = GetTauxRemiseFicheTiers(document.NumeroTiers);
-            listRemisesApplicables.Add(NatureRemise.Tiers, remiseTiers);
+            listRemisesApplicables.Add(NatureRemise.FicheTiers, remiseTiers);
 
             // Calcul de la remise sur famille comptable lié au tarif
             RemiseArticle remiseInfoFamFourniss = GetRemiseInfoFamFourniss(document.NumeroTiers, ligneArticle.RefArticle,
@@ -167,7 +167,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     // The supplier family discount is stored under the FamilleClient key, because
                     // the shared conflict code reads it from there.
-                    listRemisesApplicables.Add(NatureRemise.FamilleClient, remiseInfoFamFourniss);
+                    listRemisesApplicables.Add(NatureRemise.FamilleTiers, remiseInfoFamFourniss);
                 }
             }
 
@@ -454,13 +454,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     listRemisesApplicables.Values.ToList().ForEach(r => { remiseArticles.Add(r); });
                     break;
                 case (int)RemisesConflit.Tarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.ARTTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Article]);
                     break;
                 case (int)RemisesConflit.Client:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
                     break;
                 case (int)RemisesConflit.Tiers:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Tiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FicheTiers]);
                     break;
                 case (int)RemisesConflit.ToutesPositives:
                     // This filter only drops sources whose Remises list is null. Zero-valued
@@ -474,19 +474,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     listRemisesApplicables.Values.ToList().ForEach(r => { remiseArticles.Add(r); });
                     break;
                 case (int)RemisesConflit.TarifAndFamilleClient:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.ARTTarif]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Article]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
                     break;
                 case (int)RemisesConflit.FamilleClientAndFamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.FamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.TiersAndFamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Tiers]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FicheTiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.ToutesPositivesAvecFamilleTarif:
                     listRemisesApplicables.Values.Where(r => r.Remises != null).ToList().ForEach(p => { remiseArticles.Add(p); });
@@ -495,7 +495,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // Add here puts that source in the list a second time.
                 case (int)RemisesConflit.CascadeAvecFamilleTarif:
                     remiseArticles = GetRemisesCascadeVente(configRemiseConflit);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
             }
             return remiseArticles;
@@ -510,14 +510,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private List<RemiseArticle> GetRemisesCascadeVente(int configRemiseConflit)
         {
             List<RemiseArticle> remiseArticles = new List<RemiseArticle>();
-            RemiseArticle remiseArticle = listRemisesApplicables[NatureRemise.ARTTarif];
+            RemiseArticle remiseArticle = listRemisesApplicables[NatureRemise.Article];
             //Premiere remise artTarif s'il y en a une active
             if (remiseArticle != null)
             {
                 remiseArticles.Add(new RemiseArticle
                 {Remises = remiseArticle.Remises.Where(o => o.ValeurRemise != decimal.Zero).ToList()});
             }
-            RemiseArticle remiseFamClient = listRemisesApplicables[NatureRemise.FamilleClient];
+            RemiseArticle remiseFamClient = listRemisesApplicables[NatureRemise.FamilleTiers];
             if (remiseFamClient != null)
             {
                 // The family entry is added only when none of its values is non-zero, so whatever
@@ -531,7 +531,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (configRemiseConflit == (int) RemisesConflit.CascadeAvecFamilleTarif)
             {
                 // Famille Tarif
-                RemiseArticle remiseArticleFamTarif = listRemisesApplicables[NatureRemise.FamilleTarif];
+                RemiseArticle remiseArticleFamTarif = listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire];
                 if (remiseArticleFamTarif != null)
                 {
                     remiseArticles.Add(new RemiseArticle
@@ -542,7 +542,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             // remises Tiers
-            RemiseArticle remisetiers = listRemisesApplicables[NatureRemise.Tiers];
+            RemiseArticle remisetiers = listRemisesApplicables[NatureRemise.FicheTiers];
             if (remisetiers != null)
             {
                 remiseArticles.Add(new RemiseArticle
@@ -705,15 +705,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (configRemiseConflit)
             {
                 case (int)RemisesConflit.Tarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.ARTTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Article]);
                     break;
                 case (int)RemisesConflit.Fourniss:
                     // The supplier family rule reads the FamilleClient key, where GetRemisesAchat
                     // stores it.
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
                     break;
                 case (int)RemisesConflit.Tiers:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Tiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FicheTiers]);
                     break;
                 case (int)RemisesConflit.ToutesPositives:
                     listRemisesApplicables.Values.Where(r => r.Remises != null).ToList().ForEach(p => { remiseArticles.Add(p); });
@@ -722,26 +722,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     remiseArticles = GetRemisesCascadeAchat(configRemiseConflit);
                     break;
                 case (int)RemisesConflit.TarifAndFamilleClient:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.ARTTarif]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Article]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
                     break;
                 case (int)RemisesConflit.FamilleClientAndFamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleClient]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.FamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.TiersAndFamilleTarif:
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.Tiers]);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FicheTiers]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
                 case (int)RemisesConflit.ToutesPositivesAvecFamilleTarif:
                     listRemisesApplicables.Values.Where(r => r.Remises != null).ToList().ForEach(p => { remiseArticles.Add(p); });
                     break;
                 case (int)RemisesConflit.CascadeAvecFamilleTarif:
                     remiseArticles = GetRemisesCascadeAchat(configRemiseConflit);
-                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleTarif]);
+                    remiseArticles.Add(listRemisesApplicables[NatureRemise.FamilleCategorieTarifaire]);
                     break;
             }
 
@@ -758,14 +758,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 List<RemiseArticle> remiseArticles = new List<RemiseArticle>();
 
-                RemiseArticle remiseArticle = listRemisesApplicables[NatureRemise.ARTTarif];
+                RemiseArticle remiseArticle = listRemisesApplicables[NatureRemise.Article];
                 if (remiseArticle != null)
                 {
                     remiseArticles.Add(new RemiseArticle
                     { Remises = remiseArticle.Remises.Where(o => o.ValeurRemise != decimal.Zero).ToList() });
                 }
 
-                RemiseArticle remiseFamClient = listRemisesApplicables[NatureRemise.FamilleClient];
+                RemiseArticle remiseFamClient = listRemisesApplicables[NatureRemise.FamilleTiers];
                 if (remiseFamClient != null)
                 {
                     // As on the sale side, the family entry is added only when all of its values
@@ -778,7 +778,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 }
 
                 // Tiers
-                RemiseArticle remisetiers = listRemisesApplicables[NatureRemise.Tiers];
+                RemiseArticle remisetiers = listRemisesApplicables[NatureRemise.FicheTiers];
                 if (remisetiers != null)
                 {
                     remiseArticles.Add(new RemiseArticle
@@ -801,28 +801,28 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 switch (Config.VersionSage)
                 {
-                    case VersionSage.Sage_I7_V70:
+                    case VersionSage.VI7_70:
                         remiseReader = new RemiseReader(Manager);
                         break;
-                    case VersionSage.Sage_I8_V01:
+                    case VersionSage.VI8_01:
                         remiseReader = new Bll.I8_01.Helper.Gecomaes.RemiseReader(Manager);
                         break;
-                    case VersionSage.Sage_100C_V0:
+                    case VersionSage.V100C:
                     case VersionSage.Sage_100C_V1:
-                    case VersionSage.Sage_100C_V2:
-                    case VersionSage.Sage_100C_V3:
+                    case VersionSage.V100C_V2:
+                    case VersionSage.V100C_V3:
                         remiseReader = new Bll._100C.Helper.Gecomaes.RemiseReader(Manager);
                         break;
-                    case VersionSage.Sage_100C_V4:
-                    case VersionSage.Sage_100C_V5:
-                    case VersionSage.Sage_100C_V6:
-                    case VersionSage.Sage_100C_V7:
-                    case VersionSage.Sage_100C_V8:
-                    case VersionSage.Sage_100C_V9:
-                    case VersionSage.Sage_100C_V10:
-                    case VersionSage.Sage_100C_V11:
-                    case VersionSage.Sage_100C_V12:
-                    case VersionSage.Sage_100C_V13:
+                    case VersionSage.V100C_V4:
+                    case VersionSage.V100C_V5:
+                    case VersionSage.V100C_V6:
+                    case VersionSage.V100C_V7:
+                    case VersionSage.V100C_V8:
+                    case VersionSage.V100C_V9:
+                    case VersionSage.V100C_V10:
+                    case VersionSage.V100C_V11:
+                    case VersionSage.V100C_V12:
+                    case VersionSage.V100C_V12_10:
                     case VersionSage.Sage_100C_V14:
                         remiseReader = new Bll._100C_V5.Helper.Gecomaes.RemiseReader(Manager);
                         break;

@@ -52,10 +52,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.Bl:
-                case TypeDocument.Avoir:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.Inventaire:
                 case TypeDocument.Regularisation:
                 case TypeDocument.Consommation:
@@ -63,18 +63,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.Transert:
                 case TypeDocument.Reserve:
                     return new Tuple<bool, string>(false, string.Format(@"les documents de type {0}", document.TypeDocument));
-                case TypeDocument.Facture:
-                case TypeDocument.Retour:
-                case TypeDocument.BonSortie:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.TicketDeCaisse:
                     return new Tuple<bool, string>(true, string.Empty);
                 // For these two types the answer depends on where the document came from: a stock
                 // origin forbids negatives, and an origin not listed throws.
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Classique:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.BonSortie:
                             return new Tuple<bool, string>(true, string.Empty);
                         case ProvenanceDocument.Stock:

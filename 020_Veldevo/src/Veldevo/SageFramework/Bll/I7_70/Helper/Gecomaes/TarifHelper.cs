@@ -398,7 +398,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 						switch (couple.Item2)
 						{
-							case RemiseTypeLigne.Valeur:
+							case RemiseTypeLigne.Montant:
 								prixCalcul -= couple.Item1 / volume;
 								break;
 							case RemiseTypeLigne.Pourcentage:
@@ -430,7 +430,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 						switch (couple.Item2)
 						{
-							case RemiseTypeLigne.Valeur:
+							case RemiseTypeLigne.Montant:
 								prixCalcul -= couple.Item1 / volume;
 								break;
 							case RemiseTypeLigne.Pourcentage:

@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             // Repeats the abbreviation uniqueness check on the mapped row, whose abbreviation has
             // already been cut to the column length, and it queries through the repository passed
             // in by the caller.
-            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Egal, fEbanque.EB_Abrege);
+            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equals, fEbanque.EB_Abrege);
 
             var fEbanques = repository.GetByCriteria(criteria);
             var newFEbanque = fEbanques.FirstOrDefault();
@@ -265,15 +265,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 
             #region Check doublon sur banque, guichet, compte , devise
 
-            var critBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Egal, fEbanque.EB_Banque);
-            var critGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Egal, fEbanque.EB_Guichet);
-            var critCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Egal, fEbanque.EB_Compte);
-            var critDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Egal, fEbanque.N_Devise);
+            var critBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Equals, fEbanque.EB_Banque);
+            var critGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equals, fEbanque.EB_Guichet);
+            var critCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Equals, fEbanque.EB_Compte);
+            var critDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equals, fEbanque.N_Devise);
 
 
             // The four conditions are combined with AND, so the same bank, branch and account
             // number with a different currency is still accepted.
-            criteria = new CriteriaLogical(LogicalOperator.Et, critBanque, critGuichet, critCompte, critDevise);
+            criteria = new CriteriaLogical(LogicalOperator.And, critBanque, critGuichet, critCompte, critDevise);
 
             fEbanques = repository.GetByCriteria(criteria);
             newFEbanque = fEbanques.FirstOrDefault();

@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             if (repository == null)
                 repository = new F_COMPTEGRepository(Context);
 
-            Criteria c = new CriteriaComparison("CG_Num", ComparisonOperator.EGAL, numeroCompte);
+            Criteria c = new CriteriaComparison("CG_Num", ComparisonOperator.Equals, numeroCompte);
             var inflist = Manager.InfoLibreManager.GetInfosLibresCompteGeneral();
             F_COMPTEG existing = repository.GetByCriteria(c, null, 0, 0, inflist).FirstOrDefault();
 

@@ -498,7 +498,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria {
                 repository = GetNewF_ECRITURECRepository();
             }
 
-            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
 
             // Info libres de l'écriture
             var infoLibreEcriture = this.Manager.InfoLibreManager.GetInfosLibresEcriture();
@@ -557,8 +557,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria {
 
             List<Criteria> jmOuvCriteria = new List<Criteria>();
             foreach (var ecriturePeriode in ecrituresPeriodes) {
-                Criteria jOnum = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, ecriturePeriode.CodeJournal);
-                Criteria jmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, ecriturePeriode.JmDate);
+                Criteria jOnum = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, ecriturePeriode.CodeJournal);
+                Criteria jmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, ecriturePeriode.JmDate);
                 Criteria criteriaEcriture = new CriteriaLogical(LogicalOperator.And, jOnum, jmDate);
                 jmOuvCriteria.Add(criteriaEcriture);
             }

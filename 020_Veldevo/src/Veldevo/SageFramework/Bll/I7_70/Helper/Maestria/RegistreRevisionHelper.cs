@@ -67,7 +67,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 	    internal RegistreRevision GetRegistreRevision(int idEcriture)
 	    {
 	        var repo = GetNewF_REGREVISIONRepository();
-	        var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+	        var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
 	        // Relies on the one-row-per-entry rule; extra rows would be ignored.
 	        return GetList(criteria).FirstOrDefault();
 	    }
@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 
 	    private void CheckLienEcritureRegistreRevision(int idEcriture)
 	    {
-	        var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+	        var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
 	        if (GetList(criteria).Any())
 	        {
 	            throw new ArgumentException($"Il existe déjà un registre de révision sur l'écriture {idEcriture} !");

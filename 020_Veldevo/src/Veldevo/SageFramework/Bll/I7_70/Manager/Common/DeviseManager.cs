@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
             P_DEVISERepository repository = new P_DEVISERepository(Context);
             P_DEVISE obj = repository.GetByCriteria(
-                new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice))
+                new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice))
                                      .FirstOrDefault();
             if (obj == null)
             {

@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
             F_MODELERRepository repository = GetNewF_MODELERRepository();
             ModeReglementHelper helper = GetNewModeReglementHelper();
             // Models are looked up by MR_No, the model number, not by cbIndice.
-            var model = repository.GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.Equal, indice));
+            var model = repository.GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.Equals, indice));
 
             return helper.Map(model.FirstOrDefault());
         }
@@ -101,10 +101,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
             // Lines are sorted by ER_NbJour ascending, so they come out in due-date order.
             repository.GetByCriteria(
-                new CriteriaComparison("MR_No", ComparisonOperator.Equal, indice),
+                new CriteriaComparison("MR_No", ComparisonOperator.Equals, indice),
                 new List<Order>
                 {
-                    new Order("ER_NbJour", OrderType.Ascending)
+                    new Order("ER_NbJour", OrderType.Asc)
                 })
                       .ForEach(o => data.Add(helper.Map(o)));
 

@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
             // FirstOrDefault gives null when no row matches, and Map turns that null into a null
             // result.
-            return Map(repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault());
+            return Map(repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault());
         }
 
         /// <summary>

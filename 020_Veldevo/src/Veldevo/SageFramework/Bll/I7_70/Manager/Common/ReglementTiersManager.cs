@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         {
             // The filter uses the model property name NumeroTiers, not a column name, and the
             // tiers number is matched with strict equality.
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             // No paging is applied, so every payment of the tiers is returned.
             return GetList(criteria, orders);
         }

@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
             P_CRISQUERepository repository = new P_CRISQUERepository(Context);
 
-            return Map(repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault());
+            return Map(repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault());
         }
 
         /// <summary>

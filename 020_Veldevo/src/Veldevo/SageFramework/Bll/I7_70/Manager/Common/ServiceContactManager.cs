@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 				return null;
 			}
 			P_SERVICECPTARepository repo = new P_SERVICECPTARepository(Context);
-			P_SERVICECPTA o = repo.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault();
+			P_SERVICECPTA o = repo.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
 			if(o == null)
 			{
 				return null;

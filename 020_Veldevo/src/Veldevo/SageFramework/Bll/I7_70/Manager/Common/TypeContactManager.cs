@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 			}
 			P_CONTACTRepository repo = new P_CONTACTRepository(Context);
 			// Only the first matching row is used if several share the index.
-			P_CONTACT o = repo.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault();
+			P_CONTACT o = repo.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
 			if(o == null)
 			{
 				return null;

@@ -31,8 +31,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             // with no ordering or paging.
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
             {
-                new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele),
-                new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, abonnementTypeTiers)
+                new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
             });
 
             return GetAbonnementList(criteria);
@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         public IList<AbonnementPeriode> GetHistoriqueByIdAbonnement(int idAbonnement)
         {
             var helper = GetNewAbonnementHelper();
-            var crit = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var crit = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 
             return helper.GetAbonnementPeriodeList(crit);
         }
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
                 // Refreshes the display only after all three inserts have succeeded, and inside
                 // the same transaction.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insertion);
             });
 
             return abonnement.Id;
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

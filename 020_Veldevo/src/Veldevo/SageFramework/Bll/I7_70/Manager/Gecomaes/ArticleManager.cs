@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             ArticleHelper helper = GetNewArticleHelper();
             F_ARTICLERepository repository= GetNewF_ARTICLERepository();
             List<InfoLibre> infosLibres = Manager.InfoLibreManager.GetInfosLibresArticle().ToList();
-            Criteria crtReference = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            Criteria crtReference = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             Criteria crtRestrictionType = GetAllowedTypeRestrictionCriteria(useSqlName: true); 
             Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, crtReference, crtRestrictionType);
             F_ARTICLE fArticle = repository.GetByCriteria(crtCompleted, infoLibres: infosLibres).FirstOrDefault();
@@ -101,14 +101,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 return null;
 
             F_NOMENCLATRepository repository = GetNewF_NOMENCLATRepository();
-            Criteria crtReference = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle);
-            Criteria crtIdCritere1 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equal, idGamme1);
-            Criteria crtIdCritere2 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equal, idGamme2);
+            Criteria crtReference = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle);
+            Criteria crtIdCritere1 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equals, idGamme1);
+            Criteria crtIdCritere2 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equals, idGamme2);
             Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, crtReference, crtIdCritere1, crtIdCritere2);
             List<Order> orders = new List<Order>
             {
-                new Order("NO_Operation", OrderType.Ascendant),
-                new Order("NO_Ordre", OrderType.Ascendant)
+                new Order("NO_Operation", OrderType.Asc),
+                new Order("NO_Ordre", OrderType.Asc)
             };
             List<F_NOMENCLAT> data = repository.GetByCriteria(crtCompleted, orders);
             ArticleHelper helper = GetNewArticleHelper();
@@ -155,7 +155,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 Article fArticleCreate = GetArticle(article.Reference);
                 helper.CopyData(fArticleCreate, article);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Create);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Insertion);
             });
         }
 
@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 Article fArticleUpDate = GetArticle(article.Reference);
                 helper.CopyData(fArticleUpDate, article);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.MiseAJour);
             });
         }
         #endregion Update
@@ -263,7 +263,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         #region Gestion des gammes
         private bool FArticleExiste(F_ARTICLERepository repository, string arRef, out F_ARTICLE fArticle)
         {
-            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, arRef)).FirstOrDefault();
+            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, arRef)).FirstOrDefault();
 
             return fArticle != null;
         }
@@ -286,7 +286,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             F_ARTGAMMERepository fArtGammeRepository = GetNewF_ARTGAMMERepository();
             F_ENUMGAMMERepository fEnumGammeRepository = GetNewF_ENUMGAMMERepository();
             F_ARTENUMREFRepository fArtEnumRefRepository = GetNewF_ARTENUMREFRepository();
-            CriteriaComparison criteriaDifferentEmpty = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqual, string.Empty);
+            CriteriaComparison criteriaDifferentEmpty = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqualTo, string.Empty);
             foreach (short indiceGamme in indiceGammeCollection)
             {
                 int idGamme = 0;
@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 if (idGamme != 0)
                 {
                     Criteria criteriaInEnumeres = new CriteriaIn("EG_Enumere", inclureEnum, enumeres);
-                    CriteriaComparison criteriaIdGamme = new CriteriaComparison("EG_Champ", ComparisonOperator.Equal, idGamme);
+                    CriteriaComparison criteriaIdGamme = new CriteriaComparison("EG_Champ", ComparisonOperator.Equals, idGamme);
                     List<Criteria> criterias = new List<Criteria>
                     {
                         criteriaIdGamme,
@@ -369,10 +369,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             TypeNomenclature typeNomenclature = (TypeNomenclature)fArticle.AR_Nomencl.Value;
 
-            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.PMP || typeSuiviStock == TypeSuiviStock.Lot))
+            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.CMUP || typeSuiviStock == TypeSuiviStock.ParLot))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
 
-            if (typeSuiviStock != TypeSuiviStock.SuiviNonGere && (typeNomenclature == TypeNomenclature.Augmentee || typeNomenclature == TypeNomenclature.Modificative))
+            if (typeSuiviStock != TypeSuiviStock.Aucun && (typeNomenclature == TypeNomenclature.Augmentee || typeNomenclature == TypeNomenclature.Modificative))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
 
 
@@ -390,8 +390,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             else if (fArticle.AR_Condition != 0)
             {
                 IRepository<P_CONDITIONNEMENT> repository = GetNewP_CONDITIONNEMENTRepository();
-                Criteria criteriaDifferentEmpty = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqual, string.Empty);
-                CriteriaComparison criteriaEqualIndice = new CriteriaComparison("CbIndice", ComparisonOperator.Equal, fArticle.AR_Condition);
+                Criteria criteriaDifferentEmpty = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqualTo, string.Empty);
+                CriteriaComparison criteriaEqualIndice = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, fArticle.AR_Condition);
                 Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, criteriaDifferentEmpty, criteriaEqualIndice);
                 var conditionnement = repository.GetByCriteria(crtCompleted).FirstOrDefault();
                 if (conditionnement == null)
@@ -566,8 +566,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             if (fArticle.CO_No != null)
             {
                 var fConditionRepository= GetNewF_CONDITIONRepository();
-                Criteria criteriaRef = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, fArticle.AR_Ref);
-                Criteria criteriaCoNo = new CriteriaComparison("CO_No", ComparisonOperator.Equal, fArticle.CO_No);
+                Criteria criteriaRef = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, fArticle.AR_Ref);
+                Criteria criteriaCoNo = new CriteriaComparison("CO_No", ComparisonOperator.Equals, fArticle.CO_No);
                 Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, criteriaRef, criteriaCoNo);
 
                 fCondition = fConditionRepository.GetByCriteria(crtCompleted).FirstOrDefault();
@@ -582,7 +582,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         {
             if (fArticleRepository == null)
                 fArticleRepository = GetNewF_ARTICLERepository();
-            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle)).FirstOrDefault();
+            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle)).FirstOrDefault();
         }
 
         private static void CheckArgumentsEnumeres(Article article, IEnumerable<string> enumeresGamme1, bool? includeEnumeres1, IEnumerable<string> enumeresGamme2, bool? includeEnumeres2)
@@ -618,12 +618,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         }
         public UniteVente GetUniteVenteById(int id)
         {
-            return GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Equal, id));
+            return GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Equals, id));
         }
 
         public UniteVente GetUniteVenteByName(string name)
         {
-            return GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Equal, name));
+            return GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Equals, name));
         }
 
 
@@ -640,8 +640,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             ArticleHelper helper = GetNewArticleHelper();
 
 
-            Criteria crtNullIntitule = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, null);
-            Criteria crtEmptyIntitule = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, string.Empty);
+            Criteria crtNullIntitule = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, null);
+            Criteria crtEmptyIntitule = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             List<Criteria> criterias = new List<Criteria> { crtNullIntitule, crtEmptyIntitule };
             if (criteria != null)
                 criterias.Add(criteria);
@@ -938,10 +938,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 if (!string.IsNullOrEmpty(statValue))
                 {
                     // récupérer dans F_ENUMSTATART suivant le SA_Enumere fourni
-                    Criteria crtStatValueChamp = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, statValue);
+                    Criteria crtStatValueChamp = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, statValue);
                     F_ENUMSTATART fEnumStatArt = enumStatArtRep.GetByCriteria(crtStatValueChamp).FirstOrDefault();
                     // récupérer dans P_INTSTATART suivant le SA_No
-                    crtStatValueChamp = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, fEnumStatArt.SA_Champ);
+                    crtStatValueChamp = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, fEnumStatArt.SA_Champ);
                     P_INTSTATART pIntStatArt = intStatArtRep.GetByCriteria(crtStatValueChamp).FirstOrDefault();
 
                     articleStatistiqueList.Add(helper.Map(pIntStatArt, fEnumStatArt));
@@ -963,7 +963,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             foreach (var statistique in article.StatistiqueArticles)
             {
                 string fixedValeurStatistique = statistique.Valeur?.Trim();
-                var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, fixedValeurStatistique, false);
+                var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, fixedValeurStatistique, false);
                 var enumeration = F_ENUMSTATARTRepository.GetByCriteria(criteria).FirstOrDefault();
                 if (enumeration == null)
                     throw new ArgumentException("La statistique " + fixedValeurStatistique + " n'existe pas.");
@@ -1003,8 +1003,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         public ArticleFournisseur GetArticleFournisseur(string refArticle, string idTiers)
         {
-            Criteria crtRefArticle = new CriteriaComparison("IdArticle", ComparisonOperator.Equal, refArticle);
-            Criteria crtIdTiers = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idTiers);
+            Criteria crtRefArticle = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+            Criteria crtIdTiers = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
             Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, crtRefArticle, crtIdTiers);
             IList<ArticleFournisseur> data = GetArticleFournisseurList(crtCompleted);
 
@@ -1049,7 +1049,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             IList<EnumereConditionnement> enumereConditionnements = null;
             if (idConditionnement > 0)
             {
-                enumereConditionnements = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equal, idConditionnement));
+                enumereConditionnements = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement));
             }
             if(enumereConditionnements == null)
             {
@@ -1069,7 +1069,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         public IList<ConditionnementArticle> GetConditionnementArticleListByRefArticle(string refArticle)
         {
-            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equal, refArticle));
+            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equals, refArticle));
         }
 
         #endregion

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             var cattarifRepository = new P_CATTARIFRepository(Context);
             // Only the first row is used if several rows share the same index.
-            var queryResult = cattarifRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Egal, indice)).FirstOrDefault();
+            var queryResult = cattarifRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;
@@ -55,7 +55,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var cattarifRepository = new P_CATTARIFRepository(Context);
             // The match ignores case, so "Tarif A" and "tarif a" find the same row; if several
             // match, the first one returned wins.
-            var queryResult = cattarifRepository.GetByCriteria(new CriteriaComparison("CT_Intitule", ComparisonOperator.EgalInsensible, name)).FirstOrDefault();
+            var queryResult = cattarifRepository.GetByCriteria(new CriteriaComparison("CT_Intitule", ComparisonOperator.Equals, name)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;

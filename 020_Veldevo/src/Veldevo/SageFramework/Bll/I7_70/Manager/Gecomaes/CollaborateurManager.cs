@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 return null;
 
             var helper = GetNewCollaborateurHelper();
-            var fcollab = GetNewF_COLLABORATEURRepository().GetByCriteria(new CriteriaComparison(nameof(F_COLLABORATEUR.CO_No), ComparisonOperator.Equal, idCollaborateur)).FirstOrDefault();
+            var fcollab = GetNewF_COLLABORATEURRepository().GetByCriteria(new CriteriaComparison(nameof(F_COLLABORATEUR.CO_No), ComparisonOperator.Equals, idCollaborateur)).FirstOrDefault();
             return fcollab == null ? null : helper.Map(fcollab);
         }
 
@@ -37,10 +37,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             if (String.IsNullOrEmpty(nom))
                 throw new ArgumentNullException(nameof(nom));
 
-            var critereNom = new CriteriaComparison(nameof(F_COLLABORATEUR.Nom), ComparisonOperator.Equal, nom);
+            var critereNom = new CriteriaComparison(nameof(F_COLLABORATEUR.Nom), ComparisonOperator.Equals, nom);
             // A null first name is matched as an empty string, so a staff member with a non-empty
             // first name is never found when only the name is given.
-            var critereprenom = new CriteriaComparison(nameof(F_COLLABORATEUR.Prenom), ComparisonOperator.Equal, prenom ?? string.Empty);
+            var critereprenom = new CriteriaComparison(nameof(F_COLLABORATEUR.Prenom), ComparisonOperator.Equals, prenom ?? string.Empty);
             Criteria critere = new CriteriaLogical(LogicalOperator.And, critereprenom, critereNom);
 
             // Goes through GetList so the criteria pass through Mapper.MapCritereParam; with
@@ -107,11 +107,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             repository.Insert(fcollab);
 
             // On refait le mapping pour avoir que les données de GECO
-            var criterecbMarq = new CriteriaComparison(nameof(F_COLLABORATEUR.cbMarq), ComparisonOperator.Equal, fcollab.cbMarq);
+            var criterecbMarq = new CriteriaComparison(nameof(F_COLLABORATEUR.cbMarq), ComparisonOperator.Equals, fcollab.cbMarq);
             fcollab = repository.GetByCriteria(criterecbMarq).FirstOrDefault();
             helper.Map(fcollab, collaborateur);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Create);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Insertion);
         }
 
         public void Update(Collaborateur collaborateur)
@@ -139,11 +139,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             repository.Update(fcollab);
 
             // On refait le mapping pour avoir que les données de GECO
-            var criterecbMarq = new CriteriaComparison(nameof(F_COLLABORATEUR.cbMarq), ComparisonOperator.Equal, fcollab.cbMarq);
+            var criterecbMarq = new CriteriaComparison(nameof(F_COLLABORATEUR.cbMarq), ComparisonOperator.Equals, fcollab.cbMarq);
             fcollab = repository.GetByCriteria(criterecbMarq).FirstOrDefault();
             helper.Map(fcollab, collaborateur);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.MiseAJour);
         }
 
         public void Delete(int idCollaborateur)
@@ -175,7 +175,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         #region Methodes privées
         private static F_COLLABORATEUR GetFCollaborateurByCoNo(int coNo, F_COLLABORATEURRepository repository)
         {
-            var critere = new CriteriaComparison(nameof(F_COLLABORATEUR.CO_No), ComparisonOperator.Equal, coNo);
+            var critere = new CriteriaComparison(nameof(F_COLLABORATEUR.CO_No), ComparisonOperator.Equals, coNo);
 
             return repository.GetByCriteria(critere).FirstOrDefault();
         }

@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var condlivrRepository = new P_CONDLIVRRepository(Context);
-            var queryResult = condlivrRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Egal, indice)).FirstOrDefault();
+            var queryResult = condlivrRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;
@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var condlivrRepository = new P_CONDLIVRRepository(Context);
             // Case-insensitive match on the label; when several rows match, only the first is
             // kept.
-            var queryResult = condlivrRepository.GetByCriteria(new CriteriaComparison("C_Intitule", ComparisonOperator.EgalInsensible, name)).FirstOrDefault();
+            var queryResult = condlivrRepository.GetByCriteria(new CriteriaComparison("C_Intitule", ComparisonOperator.Equals, name)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;

@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Liste d'entêtes de documents interne</returns>
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
+            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Nombre de documents interne</returns>
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne));
+            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne));
         }
 
         /// <summary>
@@ -159,8 +159,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         {
             // Both sales and purchase posted-invoice types are excluded, so "en cours" means every
             // document of the domain except posted invoices.
-            var critFactureComptaVente = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqual, (int)TypeDocument.FactureComptabilisée);
-            var critFactureComptaAchat = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqual, (int)TypeDocument.FactureComptabiliseeFournisseur);
+            var critFactureComptaVente = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            var critFactureComptaAchat = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critFactureComptaVente, critFactureComptaAchat);
             // The domain filter is ANDed onto the invoice exclusions.
             criteria = GetCriteriaByDomaineDocument(criteria, domaine);
@@ -175,8 +175,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Un document si il existe null sinon</returns>
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critTypeDoc, critNumDoc);
             IList<Document> docList = GetList(criteria);
 
@@ -197,8 +197,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Liste de lignes d'un document</returns>
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critTypeDoc, critNumDoc);
             return GetNewDocumentLigneHelper().GetList(criteria);
         }
@@ -228,9 +228,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Liste de lignes d'un document à partir d'une date</returns>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
+            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critTypeDoc, critNumDoc, critDate);
             return GetNewDocumentLigneHelper().GetList(criteria);
         }
@@ -243,8 +243,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <returns>Nombre de lignes d'un document</returns>
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria critTypeDoc = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria critWhere = new CriteriaLogical(LogicalOperator.And, critTypeDoc, critNumDoc);
             return GetNewDocumentLigneHelper().GetCount(critWhere);
         }
@@ -284,26 +284,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             // in the internal labels. DemandeAchat throws, and any other value returns null.
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.AvoirCommercial:
-                case TypeDocument.FactureComptabilisée:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Commande:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReceptionFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
-                case TypeDocument.BonEntree:
-                case TypeDocument.Préparation:
-                case TypeDocument.DemandeTransfert:
-                case TypeDocument.BonSortie:
-                case TypeDocument.Transfert:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.Inventaire:
                 case TypeDocument.Ajustement:
                     // FirstOrDefault returns null if the label list has no entry for the type.
@@ -614,8 +606,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <param name="guidUtilisateur">Guid de l'utilisateur pour de la sécurité des actions</param>
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
-            // Only TypeDocument.Devis and TypeDocument.DemandeAchat pass this guard.
-            if (typeDocument != TypeDocument.Devis && typeDocument != TypeDocument.DemandeAchat)
+            // Only TypeDocument.DemandeAchat and TypeDocument.DemandeAchat pass this guard.
+            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -874,7 +866,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             Criteria result = null;
             // The domain filter is always added. A null criteria yields the domain filter alone,
             // and any other criteria is ANDed with it.
-            var domaineCriteria = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, domaineDocument);
+            var domaineCriteria = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 result = domaineCriteria;
@@ -898,30 +890,27 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             Document document = null;
             switch (type)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.Commande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.AvoirCommercial:
-                case TypeDocument.FactureComptabilisée:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentVente(type);
                     break;
-                case TypeDocument.CommandeFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.BonReceptionFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
-                case TypeDocument.BonEntree:
-                case TypeDocument.Préparation:
-                case TypeDocument.DemandeTransfert:
-                case TypeDocument.BonSortie:
-                case TypeDocument.Transfert:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.Inventaire:
                 case TypeDocument.Ajustement:
                     document = new DocumentStock(type);
@@ -953,8 +942,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         private string InsertEntetePrivate(Document document, Guid? guidCreateurChecked, bool useSageProcess = true)
         {
             if (document == null) throw new ArgumentNullException();
-            // Only TypeDocument.FactureComptabilisée is refused at this point.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisée)
+            // Only TypeDocument.FactureComptabiliseeAchat is refused at this point.
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1121,7 +1110,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 documentLigneHelper.GestionStock(ligneDto, additionalData, ligneDto.DL_Qte.Value, indiceMvt,guidCreateurChecked);
                 // The article's purchase price is updated only for supplier receipt notes and
                 // purchase notes. No other document type touches it.
-                if (ligneArticle.TypeDocument == TypeDocument.BonReceptionFournisseur || ligneArticle.TypeDocument == TypeDocument.BonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.BonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1153,7 +1142,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             var repository = GetNewF_DOCLIGNERepository();
             repository.Insert(ligneDto);
-            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, ligneDto.cbMarq);
+            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, ligneDto.cbMarq);
             ligneDto = repository.GetByCriteria(criteria).FirstOrDefault();
             if (ligneDto != null)
             {
@@ -1174,7 +1163,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             var repository = GetNewF_DOCLIGNERepository();
             repository.Insert(ligneDto);
-            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, ligneDto.cbMarq);
+            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, ligneDto.cbMarq);
             ligneDto = repository.GetByCriteria(criteria).FirstOrDefault();
             if (ligneDto != null)
             {

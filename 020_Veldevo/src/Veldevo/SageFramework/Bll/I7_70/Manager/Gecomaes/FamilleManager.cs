@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         public IList<Famille> GetByType(TypeFamille typeFamille, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             // Filters on the public field name; GetList maps it to the stored column.
-            Criteria criteria = new CriteriaComparison("TypeFamille", ComparisonOperator.Equal, typeFamille);
+            Criteria criteria = new CriteriaComparison("TypeFamille", ComparisonOperator.Equals, typeFamille);
             return this.GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             FamilleHelper helper = GetNewFamilleHelper();
 
             // Only the first match is kept when several rows share the code.
-            F_FAMILLE dto = GetNewF_FAMILLERepository().GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equal, codeFamille)).FirstOrDefault();
+            F_FAMILLE dto = GetNewF_FAMILLERepository().GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille)).FirstOrDefault();
 
             if (dto == null)
             {

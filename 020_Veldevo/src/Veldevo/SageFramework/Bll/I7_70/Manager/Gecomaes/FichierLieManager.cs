@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         public FichierLieArticle GetFichierLieArticleById(int id)
         {
-            var critereToMap = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            var critereToMap = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var critMapped = Mapper.MapCritereParam(critereToMap, EntityType.FichierLieArticle);
 
             var repo = GetNewF_ARTICLEMEDIARepository();
@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var data = new List<FichierLieArticle>();
             var repo = GetNewF_ARTICLEMEDIARepository();
             var helper = GetNewFichierLieHelper();
-            var critereToMap = new CriteriaComparison("Reference", ComparisonOperator.Equal, refArticle);
+            var critereToMap = new CriteriaComparison("Reference", ComparisonOperator.Equals, refArticle);
             var critMapped = Mapper.MapCritereParam(critereToMap, EntityType.FichierLieArticle);
 
             repo.GetByCriteria(critMapped).ForEach(o => { data.Add(helper.Map(o)); });
@@ -161,7 +161,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private F_ARTICLEMEDIARepository GetNewF_ARTICLEMEDIARepository() { return new F_ARTICLEMEDIARepository(Context); }

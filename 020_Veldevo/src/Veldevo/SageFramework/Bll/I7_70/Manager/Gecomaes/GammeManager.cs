@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             GammeHelper gammeHelper = this.GetNewGammeHelper();
 
             // Keeps only ranges of type 0 whose label is not empty.
-            List<P_GAMME> data = gammeRepository.GetByCriteria(new CriteriaLogical(LogicalOperator.And, new[] { new CriteriaComparison("G_Type", ComparisonOperator.Equal, 0), new CriteriaComparison("G_Intitule", ComparisonOperator.NotEqual, string.Empty) }));
+            List<P_GAMME> data = gammeRepository.GetByCriteria(new CriteriaLogical(LogicalOperator.And, new[] { new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0), new CriteriaComparison("G_Intitule", ComparisonOperator.NotEqualTo, string.Empty) }));
 
             List<Gamme> gammeList = new List<Gamme>();
 
@@ -129,7 +129,7 @@ FROM
         public IList<CombinaisonGammeArticle> GetCombinaisonGammeListByRefArticle(string refArticle)
         {
             // An empty or null reference is not rejected here; it is passed on as a filter value.
-            Criteria criteria = new CriteriaComparison("RefArticle", ComparisonOperator.Equal, refArticle);
+            Criteria criteria = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
             return this.GetCombinaisonGammeList(criteria);
         }
         public IList<string> GetEnumGammeByIntituleGamme(string intituleGamme, int pageNumber = 0, int rowsPerPage = 0)
@@ -179,8 +179,8 @@ FROM
             GammeHelper gammeHelper = this.GetNewGammeHelper();
             F_ARTGAMMERepository repository = this.GetNewF_ARTGAMMERepository();
 
-            CriteriaComparison criteriaRef = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            CriteriaComparison criteriaIndex = new CriteriaComparison("AG_Type", ComparisonOperator.Equal, indexGamme);
+            CriteriaComparison criteriaRef = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            CriteriaComparison criteriaIndex = new CriteriaComparison("AG_Type", ComparisonOperator.Equals, indexGamme);
 
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaRef, criteriaIndex });
             List<F_ARTGAMME> dtos = repository.GetByCriteria(criteria);

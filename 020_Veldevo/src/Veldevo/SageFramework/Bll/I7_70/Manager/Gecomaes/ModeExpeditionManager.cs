@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var expeditionRepository = new Dal.I7_70.Repository.P_EXPEDITIONRepository(Context);
-            var queryResult = expeditionRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Egal, indice)).FirstOrDefault();
+            var queryResult = expeditionRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;
@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var expeditionRepository = new Dal.I7_70.Repository.P_EXPEDITIONRepository(Context);
             // Case-insensitive match on the label; with duplicates, the first row returned is
             // used.
-            var queryResult = expeditionRepository.GetByCriteria(new CriteriaComparison("E_Intitule", ComparisonOperator.EgalInsensible, name)).FirstOrDefault();
+            var queryResult = expeditionRepository.GetByCriteria(new CriteriaComparison("E_Intitule", ComparisonOperator.Equals, name)).FirstOrDefault();
             if (queryResult == null)
             {
                 return null;

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             // The IsNotNull filter drops unnamed rows, and sorting on CbIndice keeps the list in
             // index order.
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Ascending) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty);
             // The value is named criteriaBanque, but it filters on the series index, not on a
             // bank.
-            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             var criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanque, criteriaIsNotNull });
 
             // Only the first match is used, so a duplicate index never raises an error.
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var repository = new P_SOUCHEACHATRepository(Context);
             // Exact equality only, so any difference in case or spacing depends on how the
             // database compares text.
-            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equal, nomSouche);
+            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equals, nomSouche);
             // If two series share a name, whichever row the query returns first is used.
             var souche = repository.GetByCriteria(criteria).FirstOrDefault();
             if (souche == null)
@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var repository = new P_SOUCHEVENTERepository(Context);
             var souchehelper = new SoucheHelper(Manager);
 
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Ascending) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             var repository = new P_SOUCHEVENTERepository(Context);
             var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty);
-            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             var criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanque, criteriaIsNotNull });
 
             var souche = repository.GetByCriteria(criteriaAnd).FirstOrDefault();
@@ -147,7 +147,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var repository = new P_SOUCHEVENTERepository(Context);
-            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equal, nomSouche);
+            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equals, nomSouche);
             var souche = repository.GetByCriteria(criteria).FirstOrDefault();
             if (souche == null)
             {
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var repository = new P_SOUCHEINTERNERepository(Context);
             var souchehelper = new SoucheHelper(Manager);
 
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Ascending) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             var repository = new P_SOUCHEINTERNERepository(Context);
             var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty);
-            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+            var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             var criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanque, criteriaIsNotNull });
 
             var souche = repository.GetByCriteria(criteriaAnd).FirstOrDefault();
@@ -214,7 +214,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var repository = new P_SOUCHEINTERNERepository(Context);
-            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equal, nomSouche);
+            var criteria = new CriteriaComparison("S_Intitule", ComparisonOperator.Equals, nomSouche);
             var souche = repository.GetByCriteria(criteria).FirstOrDefault();
             if (souche == null)
             {

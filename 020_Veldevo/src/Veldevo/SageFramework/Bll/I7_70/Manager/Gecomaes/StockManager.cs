@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         public Depot GetDepot(int idDepot)
         {
             // "Id" is a model name. The mapper inside GetListDepot turns it into the table column.
-            return GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot)).FirstOrDefault();
+            return GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot)).FirstOrDefault();
         }
         #endregion
         #region Stock
@@ -190,8 +190,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         public StockDepot GetStockByRefArticle(string refArticle, int idDepot)
         {
-            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
             var crit = new CriteriaLogical(LogicalOperator.And, critArt, critDepot);
 
@@ -205,10 +205,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         public StockDepot GetStockByRefArticleGamme(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
-            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equal, idGamme1);
-            var critGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equal, idGamme2);
+            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var critGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
 
             var crit = new CriteriaLogical(LogicalOperator.And, critArt, critDepot, critGamme1, critGamme2);
 
@@ -275,26 +275,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var data = new List<LotSerie>();
 
             // Criteres
-            var critArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
+            var critArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
             // Lots flagged as exhausted are excluded even if they show a remaining quantity.
-            var critNonEpuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.Equal, 0);
+            var critNonEpuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.Equals, 0);
             // The comparison is strict. With the default qteDispo of 0, lots with exactly 0
             // remaining are excluded.
-            var critDispo = new CriteriaComparison("LS_QteRestant", ComparisonOperator.Greater, qteDispo);
+            var critDispo = new CriteriaComparison("LS_QteRestant", ComparisonOperator.GreaterThan, qteDispo);
             var cols = new List<Criteria>() { critArticle, critNonEpuise, critDispo };
             // An idDepot of 0 or less drops the warehouse filter, so lots from every warehouse are
             // returned.
             if (idDepot > 0)
             {
-                var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+                var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
                 cols.Add(critDepot);
             }
 
             // Ordres de tri
             var orders = new List<Order>(){
-                new Order("LS_Peremption", OrderType.Ascending),
-                new Order("LS_NoSerie", OrderType.Ascending),
-                new Order("Cbmarq", OrderType.Ascending)
+                new Order("LS_Peremption", OrderType.Asc),
+                new Order("LS_NoSerie", OrderType.Asc),
+                new Order("Cbmarq", OrderType.Asc)
             };
 
             var helper = GetNewStockHelper();
@@ -403,7 +403,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         public IList<Emplacement> GetListEmplacementByDepot(int idDepot)
         {
             var data = new List<Emplacement>();
-            var crit = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var crit = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
             var helper = GetNewStockHelper();
             GetNewF_DEPOTEMPLRepository().GetByCriteria(crit).ForEach(o => data.Add(helper.Map(o)));
@@ -415,8 +415,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// </summary>
         public Emplacement GetEmplacement(int idDepot, int idEmplacement)
         {
-            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
             var crit = new CriteriaLogical(LogicalOperator.And, critDepot, critEmpla);
 
             var helper = GetNewStockHelper();
@@ -438,15 +438,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             IList<StockEmplacement> data = new List<StockEmplacement>();
 
             // Criteres
-            var critArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equal, idGamme1);
-            var critGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equal, idGamme2);
+            var critArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var critGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
             var cols = new List<Criteria>() { critArticle, critDepot, critGamme1, critGamme2 };
             // A null idEmplacement means all locations of the item variant in the warehouse.
             if (idEmplacement.HasValue)
             {
-                var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+                var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 cols.Add(critEmpla);
             }
 
@@ -468,14 +468,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         {
             IList<StockEmplacement> data = new List<StockEmplacement>();
 
-            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var critArt = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
             var cols = new List<Criteria>() { critArt, critDepot };
             // A null idEmplacement means all locations of the item in the warehouse.
             if (idEmplacement.HasValue)
             {
-                var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+                var critEmpla = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 cols.Add(critEmpla);
             }
             var repo = GetNewF_ARTSTOCKEMPLRepository();

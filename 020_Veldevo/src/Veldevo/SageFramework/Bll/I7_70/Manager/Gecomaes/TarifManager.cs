@@ -129,8 +129,8 @@ FROM
                 // The default sort uses SQL aliases, which are not mapped, unlike caller orders.
                 pOrder = new List<Order>
                 {
-                    new Order(SqlFieldNameRefArticle, OrderType.Ascendant),
-                    new Order(SqlFieldNameCategorieTarifaire, OrderType.Ascendant)
+                    new Order(SqlFieldNameRefArticle, OrderType.Asc),
+                    new Order(SqlFieldNameCategorieTarifaire, OrderType.Asc)
                 };
             }
             else
@@ -159,7 +159,7 @@ FROM
         /// <returns>Liste des tarifs pour l'article spécifié.</returns>
         public IList<TarifArticle> GetListTarifArticle(String refArticle)
         {
-            Criteria critere = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+            Criteria critere = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             return GetListTarifArticles(critere);
         }
 
@@ -191,16 +191,16 @@ FROM
             }
             else
             {
-                Criteria CritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
-                Criteria CritereIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Egal, idCategorieTarifaire);
-                Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Egal, intituleGamme1);
-                Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Egal, intituleGamme2);
+                Criteria CritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+                Criteria CritereIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
+                Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
+                Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
 
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, CritereRefArticle, CritereIdCategorieTarifaire, CritereNomGamme1, CritereNomGamme2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, CritereRefArticle, CritereIdCategorieTarifaire, CritereNomGamme1, CritereNomGamme2);
                 List<Order> orders = new List<Order>
                 {
-                    new Order(BusinessFieldNameRefArticle, OrderType.Ascendant), 
-                    new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Ascendant)
+                    new Order(BusinessFieldNameRefArticle, OrderType.Asc), 
+                    new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Asc)
                 };
 
                 IList<TarifArticle> tarifArticleList = GetListTarifArticleGamme(critere, orders);
@@ -230,18 +230,18 @@ FROM
         {
             IList<TarifArticle> tarifArticleList = null;
 
-            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Egal, idCategorieTarifaire);
+            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
             List<Order> orders = new List<Order>
             {
-                new Order(BusinessFieldNameRefArticle, OrderType.Ascendant),
-                new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Ascendant)
+                new Order(BusinessFieldNameRefArticle, OrderType.Asc),
+                new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Asc)
             };
             // With no gamme id, the plain article query is enough. Its rows always carry gamme ids
             // of 0.
             if (idGamme1 == 0 && idGamme2 == 0)
             {
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteria2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
                 tarifArticleList = GetListTarifArticles(critere, orders);
             }
             else
@@ -256,17 +256,17 @@ FROM
                 // filters on article and category alone, through the gamme query.
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     criteriaList.Add(criteriaIdGamme1);
 
                     if (idGamme2 != 0)
                     {
-                        Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
+                        Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                         criteriaList.Add(criteriaIdGamme2);
                     }
                 }
 
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteriaList);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, criteriaList);
                 tarifArticleList = GetListTarifArticleGamme(critere, orders);
             }
 
@@ -386,8 +386,8 @@ FROM
                 // Without orders, rows come out by article and then client.
                 pOrders = new List<Order>
                 {
-                    new Order(SqlFieldNameRefArticle, OrderType.Ascendant), 
-                    new Order(SqlFieldNameNumeroTiers, OrderType.Ascendant)
+                    new Order(SqlFieldNameRefArticle, OrderType.Asc), 
+                    new Order(SqlFieldNameNumeroTiers, OrderType.Asc)
                 };
             }
             else
@@ -414,7 +414,7 @@ FROM
         /// <param name="numeroTiers"></param>
         public IList<TarifClient> GetListTarifClient(String numeroTiers)
         {
-            Criteria critere = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
+            Criteria critere = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
             return GetListTarifClients(critere);
         }
 
@@ -447,15 +447,15 @@ FROM
             }
             else
             {
-                Criteria CritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
-                Criteria CritereNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
-                Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Egal, intituleGamme1);
-                Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Egal, intituleGamme2);
+                Criteria CritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+                Criteria CritereNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
+                Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
+                Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
 
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, CritereRefArticle, CritereNumeroTiers, CritereNomGamme1, CritereNomGamme2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, CritereRefArticle, CritereNumeroTiers, CritereNomGamme1, CritereNomGamme2);
                 List<Order> orders = new List<Order>
                 {
-                    new Order(BusinessFieldNameRefArticle, OrderType.Ascendant)
+                    new Order(BusinessFieldNameRefArticle, OrderType.Asc)
                 };
 
                 IList<TarifClient> tarifClientList = GetListTarifClientGamme(critere, orders);
@@ -483,22 +483,22 @@ FROM
         {
             IList<TarifClient> tarifClientList = null;
 
-            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
 
             if (idGamme1 == 0 && idGamme2 == 0)
             {
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteria2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
                 tarifClientList = GetListTarifClients(critere);
             }
             else
             {
-                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
-                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
+                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
 
                 // Both gamme ids are always filtered here, so a 0 for the second axis only matches
                 // combinations without a second axis.
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria2, criteria1, criteriaIdGamme1, criteriaIdGamme2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria2, criteria1, criteriaIdGamme1, criteriaIdGamme2);
                 tarifClientList = GetListTarifClientGamme(critere);
             }
 
@@ -524,7 +524,7 @@ FROM
         {
             IList<TarifClient> tarifClientList = null;
 
-            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+            Criteria criteria1 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             // With no gamme id, lines come from the plain client query. Otherwise both ids are
             // filtered on the gamme query.
             if (idGamme1 == 0 && idGamme2 == 0)
@@ -533,10 +533,10 @@ FROM
             }
             else
             {
-                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
-                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
+                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
 
-                Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteriaIdGamme1, criteriaIdGamme2);
+                Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteriaIdGamme1, criteriaIdGamme2);
                 tarifClientList = GetListTarifClientGamme(critere);
             }
 
@@ -909,12 +909,12 @@ FROM
             var listCriteria = new List<Criteria>();
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(pRefArticle);
             }
             if (!string.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria pNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
+                Criteria pNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 listCriteria.Add(pNumeroTiers);
             }
 
@@ -924,7 +924,7 @@ FROM
             // Cas sans gamme
             if (idGamme1 == 0 && idGamme2 == 0)
             {
-                var pCritere = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                var pCritere = new CriteriaLogical(LogicalOperator.And, listCriteria);
                 tarifClientList.AddRange(GetListTarifClients(pCritere).ToList());
             }
 
@@ -937,15 +937,15 @@ FROM
             {
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     listCriteria.Add(criteriaIdGamme1);
                 }
                 if (idGamme2 != 0)
                 {
-                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
+                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                     listCriteria.Add(criteriaIdGamme2);
                 }
-                var pCritere = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                var pCritere = new CriteriaLogical(LogicalOperator.And, listCriteria);
                 tarifClientList.AddRange(GetListTarifClientGamme(pCritere));
             }
 
@@ -995,13 +995,13 @@ FROM
             var listCriteria = new List<Criteria>();
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(pRefArticle);
             }
 
             if (!string.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria pNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
+                Criteria pNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 listCriteria.Add(pNumeroTiers);
             }
 
@@ -1011,7 +1011,7 @@ FROM
             // Cas sans gamme
             if (string.IsNullOrWhiteSpace(intituleGamme1) && string.IsNullOrWhiteSpace(intituleGamme2))
             {
-                var pCritere = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                var pCritere = new CriteriaLogical(LogicalOperator.And, listCriteria);
                 tarifClientList.AddRange(GetListTarifClients(pCritere).ToList());
             }
 
@@ -1022,15 +1022,15 @@ FROM
             {
                 if (!string.IsNullOrWhiteSpace(intituleGamme1))
                 {
-                    Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Egal, intituleGamme1);
+                    Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
                     listCriteria.Add(CritereNomGamme1);
                 }
                 if (!string.IsNullOrWhiteSpace(intituleGamme2))
                 {
-                    Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Egal, intituleGamme2);
+                    Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
                     listCriteria.Add(CritereNomGamme2);
                 }
-                var pCritere = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                var pCritere = new CriteriaLogical(LogicalOperator.And, listCriteria);
                 tarifClientList.AddRange(GetListTarifClientGamme(pCritere));
             }
 
@@ -1082,14 +1082,14 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(pRefArticle);
             }
 
             // Category 0 adds no category filter, so every category is listed.
             if (idCategorieTarifaire != 0)
             {
-                Criteria pCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Egal, idCategorieTarifaire);
+                Criteria pCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
                 listCriteria.Add(pCategorieTarifaire);
             }
 
@@ -1098,7 +1098,7 @@ FROM
             var tarifArticleList = new List<TarifArticle>();
 
             // Cas sans gamme
-            Criteria critereLogical = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+            Criteria critereLogical = new CriteriaLogical(LogicalOperator.And, listCriteria);
 
             if (idGamme1 == 0 && idGamme2 == 0)
             {
@@ -1112,16 +1112,16 @@ FROM
             {
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     listCriteria.Add(criteriaIdGamme1);
                 }
                 if (idGamme2 != 0)
                 {
-                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
+                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                     listCriteria.Add(criteriaIdGamme2);
                 }
                 // Rebuilt because listCriteria now holds the gamme filters too.
-                critereLogical = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                critereLogical = new CriteriaLogical(LogicalOperator.And, listCriteria);
 
                 tarifArticleList.AddRange(GetListTarifArticleGamme(critereLogical, null));
             }
@@ -1172,13 +1172,13 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(pRefArticle);
             }
 
             if (idCategorieTarifaire != 0)
             {
-                Criteria pCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Egal, idCategorieTarifaire);
+                Criteria pCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
                 listCriteria.Add(pCategorieTarifaire);
             }
 
@@ -1186,7 +1186,7 @@ FROM
             var tarifArticleList = new List<TarifArticle>();
 
             // Cas sans gamme
-            Criteria critereLogical = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+            Criteria critereLogical = new CriteriaLogical(LogicalOperator.And, listCriteria);
 
             // Both labels blank means no gamme, so only plain category lines are read.
             if (string.IsNullOrWhiteSpace(intituleGamme1) && string.IsNullOrWhiteSpace(intituleGamme2))
@@ -1201,16 +1201,16 @@ FROM
             {
                 if (!string.IsNullOrWhiteSpace(intituleGamme1))
                 {
-                    Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Egal, intituleGamme1);
+                    Criteria CritereNomGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
                     listCriteria.Add(CritereNomGamme1);
                 }
                 if (!string.IsNullOrWhiteSpace(intituleGamme2))
                 {
-                    Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Egal, intituleGamme2);
+                    Criteria CritereNomGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
                     listCriteria.Add(CritereNomGamme2);
                 }
 
-                critereLogical = new CriteriaLogical(LogicalOperator.ET, listCriteria);
+                critereLogical = new CriteriaLogical(LogicalOperator.And, listCriteria);
 
                 tarifArticleList.AddRange(GetListTarifArticleGamme(critereLogical, null));
             }
@@ -1343,8 +1343,8 @@ FROM
             {
                 pOrders = new List<Order>
                 {
-                    new Order(BusinessFieldNameRefArticle, OrderType.Ascendant),
-                    new Order("IdFournisseur", OrderType.Ascendant)
+                    new Order(BusinessFieldNameRefArticle, OrderType.Asc),
+                    new Order("IdFournisseur", OrderType.Asc)
                 };
             }
             else
@@ -1376,9 +1376,9 @@ FROM
         public IList<TarifFournisseur> GetListTarifFournisseurs(String idFournisseur, String refArticle)
         {
             // IdFournisseur is a column alias of the supplier query, not a business constant.
-            Criteria criteria1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Egal, idFournisseur);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
-            Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteria2);
+            Criteria criteria1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
             return GetListTarifFournisseurs(critere);
         }
 
@@ -1391,7 +1391,7 @@ FROM
         /// <returns>Tous les tarifs fournisseur de l'ID passé en paramètre.</returns>
         public IList<TarifFournisseur> GetListTarifFournisseursByIdFournisseur(String idFournisseur, int pageNumber = 0, int rowsPerPage = 0)
         {
-            Criteria critere = new CriteriaComparison("IdFournisseur", ComparisonOperator.Egal, idFournisseur);
+            Criteria critere = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
             return GetListTarifFournisseurs(critere, null, pageNumber, rowsPerPage);
         }
 
@@ -1402,7 +1402,7 @@ FROM
         /// <returns>Une liste de tarif fournisseurs correspondant à la référence article.</returns>
         public IList<TarifFournisseur> GetListTarifFournisseursByArticle(String refArticle)
         {
-            Criteria critere = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+            Criteria critere = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             return GetListTarifFournisseurs(critere);
         }
 
@@ -1416,11 +1416,11 @@ FROM
         /// <returns></returns>
         public TarifFournisseur GetTarifFournisseur(String idFournisseur, String refArticle, Int32 idGamme1 = 0, Int32 idGamme2 = 0)
         {
-            Criteria criteria1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Egal, idFournisseur);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
-            Criteria criteria3 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Egal, idGamme1);
-            Criteria criteria4 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Egal, idGamme2);
-            Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteria2, criteria3, criteria4);
+            Criteria criteria1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteria3 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+            Criteria criteria4 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2, criteria3, criteria4);
             // All four keys are always filtered, so a non-gamme article is found only with both
             // ids left at 0.
             return GetListTarifFournisseurs(critere).FirstOrDefault();
@@ -1474,7 +1474,7 @@ FROM
         /// enregistrement ne match la requête.</returns>
         public IList<RemiseFamilleClient> GetListRemiseFamilleClientsParFamille(String codeFamille)
         {
-            Criteria critere = new CriteriaComparison("CodeFamille", ComparisonOperator.Egal, codeFamille);
+            Criteria critere = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, codeFamille);
             return GetListRemiseFamilleClients(critere);
         }
 
@@ -1487,7 +1487,7 @@ FROM
         /// enregistrement ne match la requête.</returns>
         public IList<RemiseFamilleClient> GetListRemiseFamilleClientsParClient(String numeroTiers)
         {
-            Criteria critere = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
+            Criteria critere = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
             return GetListRemiseFamilleClients(critere);
         }
 
@@ -1500,9 +1500,9 @@ FROM
         /// enregistrement ne match la requête.</returns>
         public RemiseFamilleClient GetRemiseFamilleClient(String codeFamille, String numeroTiers)
         {
-            Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Egal, codeFamille);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
-            Criteria critere = new CriteriaLogical(LogicalOperator.ET, criteria1, criteria2);
+            Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, codeFamille);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
             // The first match is returned. Code family and third party are expected to identify at
             // most one row.
             return GetListRemiseFamilleClients(critere).FirstOrDefault();
@@ -1547,7 +1547,7 @@ FROM
 
                 foreach (String pCodeFamille in codeFamilleList)
                 {
-                    Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(pCodeFamille, OperationType.Creer);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(pCodeFamille, OperationType.Insertion);
                 }
             }
             );
@@ -1594,9 +1594,9 @@ FROM
                     pRemiseFamilleClientHelper.CheckInfosUpdate(pRemiseFamilleClient);
 
                     // Requête pour récupérer l'objet en base
-                    var pCriteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Egal, pRemiseFamilleClient.CodeFamille);
-                    var pCriteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, pRemiseFamilleClient.NumeroTiers);
-                    var pCritere = new CriteriaLogical(LogicalOperator.ET, pCriteria1, pCriteria2);
+                    var pCriteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, pRemiseFamilleClient.CodeFamille);
+                    var pCriteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, pRemiseFamilleClient.NumeroTiers);
+                    var pCritere = new CriteriaLogical(LogicalOperator.And, pCriteria1, pCriteria2);
                     var pCriteriaDal = Mapper.MapCritereParam(pCritere, EntityType.RemiseFamilleClient);
 
                     // CheckInfosUpdate has validated the pair, and the stored row is then re-read
@@ -1613,7 +1613,7 @@ FROM
                 }
                 foreach (String pCodeFamille in codeFamilleList)
                 {
-                    Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(pCodeFamille, OperationType.Modifier);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(pCodeFamille, OperationType.MiseAJour);
                 }
             }
             );
@@ -1899,8 +1899,8 @@ FROM
             {
                 pOrder = new List<Order>
                 {
-                    new Order(SqlFieldNameRefArticle, OrderType.Ascendant), 
-                    new Order(SqlFieldNameCategorieTarifaire, OrderType.Ascendant)
+                    new Order(SqlFieldNameRefArticle, OrderType.Asc), 
+                    new Order(SqlFieldNameCategorieTarifaire, OrderType.Asc)
                 };
             }
             else
@@ -2026,7 +2026,7 @@ FROM
             {
                 pOrders = new List<Order>
                 {
-                    new Order(SqlFieldNameRefArticle, OrderType.Ascendant)
+                    new Order(SqlFieldNameRefArticle, OrderType.Asc)
                 };
             }
             else
@@ -2093,13 +2093,13 @@ FROM
 
             if (idCategorieTarifaire != 0)
             {
-                Criteria pCritereCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Egal, idCategorieTarifaire);
+                Criteria pCritereCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
                 listeCriteres.Add(pCritereCategorieTarifaire);
             }
 
             if (!String.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pCritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pCritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listeCriteres.Add(pCritereRefArticle);
             }
 
@@ -2110,8 +2110,8 @@ FROM
             if (quantiteMontant != 0)
             {
                 // Both bounds are inclusive: BorneMin <= quantity <= BorneMax.
-                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.InfEgal, quantiteMontant);
-                var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.SupEgal, quantiteMontant);
+                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThanOrEqualTo, quantiteMontant);
+                var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listeCriteres.Add(pCritereQuantiteMontantBorneInf);
                 listeCriteres.Add(pCritereQuantiteMontantBorneSup);
             }
@@ -2120,11 +2120,11 @@ FROM
             {
                 // The nullable is unwrapped so the criterion compares with the enum value, not a
                 // nullable.
-                Criteria pCritereTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Egal, (TypeTarificationQuantiteMontant)typeTarification);
+                Criteria pCritereTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equals, (TypeTarificationQuantiteMontant)typeTarification);
                 listeCriteres.Add(pCritereTypeTarification);
             }
 
-            Criteria pCritere = new CriteriaLogical(LogicalOperator.ET, listeCriteres);
+            Criteria pCritere = new CriteriaLogical(LogicalOperator.And, listeCriteres);
             return GetListRemise(pCritere);
         }
 
@@ -2142,13 +2142,13 @@ FROM
 
             if (!String.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria pCritereNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Egal, numeroTiers);
+                Criteria pCritereNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 listeCriteres.Add(pCritereNumeroTiers);
             }
 
             if (!String.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria pCritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Egal, refArticle);
+                Criteria pCritereRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listeCriteres.Add(pCritereRefArticle);
             }
 
@@ -2156,19 +2156,19 @@ FROM
             {
                 // Same inclusive bound filter as for categories, applied to the client's tiers.
                 // Zero skips it and returns every tier.
-                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.InfEgal, quantiteMontant);
-                var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.SupEgal, quantiteMontant);
+                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThanOrEqualTo, quantiteMontant);
+                var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listeCriteres.Add(pCritereQuantiteMontantBorneInf);
                 listeCriteres.Add(pCritereQuantiteMontantBorneSup);
             }
 
             if (typeTarification != null)
             {
-                var pCritereTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Egal, (TypeTarificationQuantiteMontant)typeTarification);
+                var pCritereTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equals, (TypeTarificationQuantiteMontant)typeTarification);
                 listeCriteres.Add(pCritereTypeTarification);
             }
 
-            var pCritere = new CriteriaLogical(LogicalOperator.ET, listeCriteres);
+            var pCritere = new CriteriaLogical(LogicalOperator.And, listeCriteres);
             return GetListRemise(pCritere);
         }
 
@@ -2267,9 +2267,9 @@ LEFT JOIN " + Context.SchemaPrefix + @"P_CATTARIF pct WITH (NOLOCK) ON pct.cbind
                 // come out in ascending order.
                 pOrders = new List<Order>
                 {
-                    new Order(BusinessFieldNameRefArticle, OrderType.Ascendant),
-                    new Order(BusinessFieldNameNumeroTiers, OrderType.Ascendant),
-                    new Order("BorneMin", OrderType.Ascendant)
+                    new Order(BusinessFieldNameRefArticle, OrderType.Asc),
+                    new Order(BusinessFieldNameNumeroTiers, OrderType.Asc),
+                    new Order("BorneMin", OrderType.Asc)
                 };
             }
             else
@@ -2653,7 +2653,7 @@ LEFT JOIN " + Context.SchemaPrefix + @"P_CATTARIF pct WITH (NOLOCK) ON pct.cbind
         {
             // Returns the given id, or the current user's id when the configuration allows a
             // missing id.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         /// </summary>
         public Banque GetById(int banqueId)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Egal, banqueId);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, banqueId);
             var criteriaMapped = Mapper.MapCritereParam(criteria, Helper.Common.EntityType.Banque);
             var banqueRepository = new F_BANQUERepository(Context);
             return GetNewBanqueHelper().Map(banqueRepository.GetByCriteria(criteriaMapped).FirstOrDefault());
@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         /// </summary>
         public Banque GetByAbrege(string abrege)
         {
-            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Egal, abrege);
+            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equals, abrege);
             var criteriaMapped = Mapper.MapCritereParam(criteria, Helper.Common.EntityType.Banque);
             var banqueRepository = new F_BANQUERepository(Context);
             return GetNewBanqueHelper().Map(banqueRepository.GetByCriteria(criteriaMapped).FirstOrDefault());
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                 banqueRepository.Insert(newBanque);
                 // The inserted row is read back by cbMarq to learn the BQ_No assigned on insert;
                 // that number is then copied into banque.Id.
-                var newBanqueCriteria = new CriteriaComparison("cbMarq", ComparisonOperator.Egal, newBanque.cbMarq);
+                var newBanqueCriteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, newBanque.cbMarq);
                 newBanque = banqueRepository.GetByCriteria(newBanqueCriteria).FirstOrDefault();
                 if (newBanque != null)
                 {
@@ -98,7 +98,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                 }
 
                 // Runs inside the transaction, so a failure here rolls back the insert as well.
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Ajouter);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Insertion);
             });
         }
 
@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
 
             ExecuteInTransaction(() =>
             {
-                var critere = new CriteriaComparison("Id", ComparisonOperator.Egal, banque.Id);
+                var critere = new CriteriaComparison("Id", ComparisonOperator.Equals, banque.Id);
                 var critereMapped = Mapper.MapCritereParam(critere, Helper.Common.EntityType.Banque);
                 // The existence check and the update run in the same transaction, so no other
                 // change can slip in between the read and the write.
@@ -136,7 +136,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                 existingBanque = banqueHelper.Map(banque, null, existingBanque);
 
                 banqueRepository.Update(existingBanque);
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Modifier);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.MiseAJour);
             });
         }
 
@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             });
         }
 
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         private BanqueHelper GetNewBanqueHelper() => new BanqueHelper(Manager);
     }
 }

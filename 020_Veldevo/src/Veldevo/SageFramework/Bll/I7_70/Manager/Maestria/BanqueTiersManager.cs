@@ -54,8 +54,8 @@ FROM
             {
                 o = new List<Order>
                 {
-                    new Order("CT_Num", OrderType.Ascendant),
-                    new Order("BT_Num", OrderType.Ascendant)
+                    new Order("CT_Num", OrderType.Asc),
+                    new Order("BT_Num", OrderType.Asc)
                 };
             }
             else
@@ -133,7 +133,7 @@ FROM
                     DefinirBanquePrincipaleTiers(banqueTiers.NumeroTiers, banqueTiers.Index);
                 }
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insertion);
             });
         }
 
@@ -191,8 +191,8 @@ FROM
 
                 trackingHelper.AddTrackingInfo(trackingInfo);
 
-                // The display is refreshed with OperationType.Insert here, not Update.
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insert);
+                // The display is refreshed with OperationType.Insertion here, not Update.
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insertion);
             });
         }
 
@@ -327,7 +327,7 @@ FROM
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             var checker = GlobalFactory.Checkers.GetNewGuidUserChecker();
-            return checker.CheckUserGuid(guidCreateur, TypeApplicationSage.COMPTABILITE);
+            return checker.CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private BanqueTiers GetBanqueTiersThrowArgumentExceptionIfNull(int idBanqueTiers)

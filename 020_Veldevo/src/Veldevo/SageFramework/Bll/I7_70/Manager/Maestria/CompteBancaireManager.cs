@@ -107,7 +107,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                     compteBancaire.Id = fEbanque.EB_No.GetValueOrDefault();
                 }
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Insertion);
             });
         }
 
@@ -163,7 +163,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                     trackingHelper.AddTrackingInfo(trackingInfo);
                 }
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.MiseAJour);
             });
         }
 
@@ -269,7 +269,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             var checker = GlobalFactory.Checkers.GetNewGuidUserChecker();
-            return checker.CheckUserGuid(guidCreateur, TypeApplicationSage.COMPTABILITE);
+            return checker.CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
         
         #endregion PrivateMethod

@@ -88,7 +88,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             mapper.CheckInfosCompteGeneral(compte);
 
             // recherche si le compteg existe déjà
-            F_COMPTEG dto = repository.GetByCriteria( new CriteriaComparison("CG_Num", ComparisonOperator.Equal, compte.NumeroCompte), null, 0, 0).FirstOrDefault();
+            F_COMPTEG dto = repository.GetByCriteria( new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte), null, 0, 0).FirstOrDefault();
             if (dto != null) {
                 throw new Exception(string.Format("Le compte général '{0}' existe déjà !", compte.NumeroCompte));
             }
@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             // Insertion du compteg
             repository.Insert(dto);
             // The display is refreshed with dto.CG_Num, the mapped value, not compte.NumeroCompte.
-            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(dto.CG_Num, DataModel.Enum.OperationType.Insert);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(dto.CG_Num, DataModel.Enum.OperationType.Insertion);
         }
         
         /// <summary>

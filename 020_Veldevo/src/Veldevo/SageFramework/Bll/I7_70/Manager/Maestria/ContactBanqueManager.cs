@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
 
             // The filter is written against the data-model property name "Id" and translated by
             // MapCritereParam into the table column before it reaches the repository.
-            Criteria crit = new CriteriaComparison("Id", ComparisonOperator.Equal, idContact);
+            Criteria crit = new CriteriaComparison("Id", ComparisonOperator.Equals, idContact);
             Criteria criteria = Mapper.MapCritereParam(crit, EntityType.ContactBanque);
 
             F_CONTACTB contact = repository.GetByCriteria(criteria).FirstOrDefault();
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
 
         public IList<ContactBanque> GetListByBanque(int idBanque, List<Order> orders = null)
         {
-            Criteria criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equal, idBanque);
+            Criteria criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equals, idBanque);
             // Page 0 with 0 rows per page is the same unpaged call that GetList gets from its
             // default arguments.
             return GetList(criteria, orders, 0, 0);
@@ -136,7 +136,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                 repository.Insert(dto);
 
                 // Récupération de l'identifiant généré par le trigger Sage
-                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, dto.cbMarq);
+                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, dto.cbMarq);
                 dto = repository.GetByCriteria(criteria).FirstOrDefault();
                 // If the row can't be found again, contact.Id is left as it was and no error is
                 // raised.
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                 }
 
                 // récupération du DTO
-                Criteria crit = new CriteriaComparison("Id", ComparisonOperator.Equal, contact.Id);
+                Criteria crit = new CriteriaComparison("Id", ComparisonOperator.Equals, contact.Id);
                 Criteria criteria = Mapper.MapCritereParam(crit, EntityType.ContactBanque);
                 F_CONTACTB dto = repository.GetByCriteria(criteria).FirstOrDefault();
                 if (dto == null)

@@ -253,7 +253,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
                     InsertRegistreRevisitionOfEcritures(ecritureListJoin, guidCreateur, helper);
 
                     //rafraichissement des écritures dans les journaux
-                    ecritureListJoin.Select(o => o.CodeJournal).Distinct().ToList().ForEach(o => { Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Add); });
+                    ecritureListJoin.Select(o => o.CodeJournal).Distinct().ToList().ForEach(o => { Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Insertion); });
                 });
 
                 // The read-back happens after the transaction and before the locks are released.
@@ -382,7 +382,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             if (tiers != null && useSageProcess)
             {
                 ReglementTiersHelper reglementTiersHelper = new ReglementTiersHelper(Manager);
-                List<Order> orders = new List<Order>() { new Order("NbJour", OrderType.Ascending) };
+                List<Order> orders = new List<Order>() { new Order("NbJour", OrderType.Asc) };
                 List<ReglementTiers> reglementTiersList = Manager.CommonManager.ReglementTiersManager.GetListByTiers(ecriture.NumeroTiers, orders).ToList();
 
                 // Percentage splits apply to the amount before any split is taken, not to what is
@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             mainCounterpart.CompteGeneralContrepartie = mainCommon.CompteGeneral;
             mainCounterpart.NumeroTiers = null;
             mainCounterpart.NumeroTiersContrepartie = mainCommon.NumeroTiers;
-            mainCounterpart.Sens = mainCommon.Sens == SensEcriture.Crédit ? SensEcriture.Débit : SensEcriture.Crédit;
+            mainCounterpart.Sens = mainCommon.Sens == SensEcriture.Credit ? SensEcriture.Debit : SensEcriture.Credit;
             mainCounterpart.IdReglement = (short)0;
             mainCounterpart.DateEcheance = DateTime.MinValue;
 
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             // Entries with no analytic lines, or only zero-amount ones, are absent from the
             // returned dictionary rather than mapped to an empty sequence.
             Criteria criteriaEcritureNo = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>(), false);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaEcritureNo, criteriaMontant });
 
             List<EcritureAnalytique> list = new List<EcritureAnalytique>();
@@ -580,7 +580,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repo = GetNewF_ECRITUREARepository();
             Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteriaMontant });
 
             repo.GetByCriteria(finalCriteria).ForEach(o => data.Add(helper.Map(o)));
@@ -595,7 +595,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repo = GetNewF_ECRITUREARepository();
             Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteriaPlanAnalytique = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteriaMontant, criteriaPlanAnalytique });
 
@@ -612,7 +612,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             F_ECRITUREARepository repo = GetNewF_ECRITUREARepository();
 
             List<Criteria> criteriaList = new List<Criteria>();
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             criteriaList.Add(criteriaMontant);
             // A plan id of 0 or less, or an empty section, drops that filter. With neither given,
             // every non-zero analytic line is returned.
@@ -698,7 +698,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             // key, and the caller leaves their property untouched.
             IEnumerable<object> listEcritureNo = idEcritureCollection.Distinct().Cast<object>().ToList();
             Criteria criteriaEcritureNo = new CriteriaIn("EC_No", true, listEcritureNo);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaMontant, criteriaEcritureNo });
 
             List<EcritureAnalytique> list = new List<EcritureAnalytique>();
@@ -714,7 +714,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         {
             // Resolves the creator id through the user checker for Maestria; the result, not the
             // argument, is used for every later insert.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private void InsertAnalytiquesPrivate(List<EcritureAnalytique> list, EcritureHelper ecritureHelper, Guid? guidCreateur)

@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
 
             ModeReglement cpt = null;
 
-            P_REGLEMENT dto = GetNewP_REGLEMENTRepository().GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault();
+            P_REGLEMENT dto = GetNewP_REGLEMENTRepository().GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
             if (dto != null)
             {
                 // A row with an empty R_Intitule counts as an unused slot and yields null, the

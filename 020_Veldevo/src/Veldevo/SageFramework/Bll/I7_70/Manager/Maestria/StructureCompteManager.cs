@@ -24,7 +24,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         {
             P_BANQUESTRUCTRepository repository = new P_BANQUESTRUCTRepository(this.Context);
             StructureCompteHelper structureCompteHelper = new StructureCompteHelper(this.Manager);
-            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, (int)structure + 1);
+            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, (int)structure + 1);
 
             // If no row has that index, Map receives null.
             return structureCompteHelper.Map(repository.GetByCriteria(criteria).FirstOrDefault());
@@ -57,7 +57,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
 
             // récupération de l'objet à modifier
             P_BANQUESTRUCTRepository repository = new P_BANQUESTRUCTRepository(this.Context);
-            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, structureCompte.StructureCompteBancaire + 1);
+            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, structureCompte.StructureCompteBancaire + 1);
             P_BANQUESTRUCT pBanqueStruct = repository.GetByCriteria(criteria).FirstOrDefault();
 
             // mapping de l'objet DataModel vers l'objet DTO
@@ -69,7 +69,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             ExecuteInTransaction(() =>
             {
                 repository.Update(pBanqueStruct);
-                Manager.CommonManager.UtilitiesManager.RefreshSageStructureBanqueDisplay(structureCompte.StructureCompteBancaire, DataModel.Enum.OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageStructureBanqueDisplay(structureCompte.StructureCompteBancaire, DataModel.Enum.OperationType.MiseAJour);
             });
         }
     }

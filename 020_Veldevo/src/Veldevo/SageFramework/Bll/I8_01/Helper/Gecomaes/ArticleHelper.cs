@@ -89,9 +89,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 if (this._intituleStatistiques == null)
                 {
                     var intStatArtRepository = GetNewP_INTSTATARTRepository();
-                    Criteria criteria1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsDifferent, (object)null);
-                    Criteria criteria2 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsDifferent, string.Empty);
-                    Criteria criteria3 = new CriteriaLogical(LogicalOperator.AND, criteria1, criteria2);
+                    Criteria criteria1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, (object)null);
+                    Criteria criteria2 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
+                    Criteria criteria3 = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
                     var pIntStatArtList = intStatArtRepository.GetByCriteria(criteria3);
                     var _intituleStatistiques = new List<IntituleStatistique>();
                     foreach (P_INTSTATART pIntStatArt in pIntStatArtList)
@@ -158,7 +158,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 throw new Exception(string.Format(MandatoryFieldErrorFormat, "Article.CodeFamille"));
             }
 
-            var fFamille = this.GetNewF_FAMILLERepository().GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.IsEqual, article.CodeFamille)).FirstOrDefault();
+            var fFamille = this.GetNewF_FAMILLERepository().GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, article.CodeFamille)).FirstOrDefault();
             if (fFamille == null)
             {
                 throw new Exception(string.Format("La famille '{0}' n'existe pas !", article.CodeFamille));
@@ -229,7 +229,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             this.CheckCompatibiliteVenteAuDebit(article, useSageProcess);
 
             // 2016-07-27 - Correction bug 10677.788
-            if (article.TypeSuiviStock != TypeSuiviStock.AucunSuiviStock)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 // Any stock tracking rules out the Manager and Situ bill-of-materials types.
                 if (article.TypeNomenclature == TypeNomenclature.Manager || article.TypeNomenclature == TypeNomenclature.Situ)
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 }
             }
 
-            if (article.TypeNomenclature == TypeNomenclature.AucuneNomenclature)
+            if (article.TypeNomenclature == TypeNomenclature.Aucune)
             {
                 if (article.SaisieVariable)
                 {
@@ -1144,7 +1144,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             articleTo.DateModification = articleFrom.DateModification;
             articleTo.EstEnPrixTTTC = articleFrom.EstEnPrixTTTC;
 
-            if (articleFrom.TypeArticle == TypeArticle.ArticleGamme && articleTo.TypeArticle == TypeArticle.ArticleGamme)
+            if (articleFrom.TypeArticle == TypeArticle.Gamme && articleTo.TypeArticle == TypeArticle.Gamme)
             {
                 ArticleGamme gammeFrom = articleFrom as ArticleGamme;
                 ArticleGamme gammeTo = articleTo as ArticleGamme;
@@ -1152,7 +1152,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 gammeTo.IdGamme2 = gammeFrom.IdGamme2;
             }
 
-            if (articleFrom.TypeArticle == TypeArticle.ArticleStandard && articleTo.TypeArticle == TypeArticle.ArticleStandard)
+            if (articleFrom.TypeArticle == TypeArticle.Standard && articleTo.TypeArticle == TypeArticle.Standard)
             {
                 ArticleStandard standardFrom = articleFrom as ArticleStandard;
                 ArticleStandard standardTo = articleTo as ArticleStandard;
@@ -1170,7 +1170,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 fFamilleRepository = GetNewF_FAMILLERepository();
             }
-            return fFamilleRepository.GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.IsEqual, codeFamille)).FirstOrDefault();
+            return fFamilleRepository.GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille)).FirstOrDefault();
         }
 
 
@@ -1212,9 +1212,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 }
                 if (idGamme != 0)
                 {
-                    Criteria criteria1 = new CriteriaComparison("cbMarq", ComparisonOperator.IsEqual, idGamme);
-                    Criteria criteria2 = new CriteriaComparison("G_Type", ComparisonOperator.IsEqual, 0);
-                    Criteria critera3 = new CriteriaLogical(LogicalOperator.AND, criteria1, criteria2);
+                    Criteria criteria1 = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, idGamme);
+                    Criteria criteria2 = new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0);
+                    Criteria critera3 = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
                     var nbGamme = pGammeRepository.GetCountByCriteria(critera3);
                     if (nbGamme != 1)
                     {
@@ -1875,7 +1875,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private F_ARTICLE GetF_ARTICLE(string refArticle)
         {
             F_ARTICLERepository articleRepository = this.GetNewF_ARTICLERepository();
-            CriteriaComparison criteriaArticle = new CriteriaComparison("AR_ref", ComparisonOperator.IsEqual, refArticle);
+            CriteriaComparison criteriaArticle = new CriteriaComparison("AR_ref", ComparisonOperator.Equals, refArticle);
             var articleList = articleRepository.GetByCriteria(criteriaArticle);
 
             var articleInDatabase = articleList.FirstOrDefault();

@@ -18,9 +18,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             // On verifie que le document existe
             var repository = new F_DOCENTETERepository(Context);
-            var filterTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
+            var filterTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
             var filterNumDoc =
-                new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+                new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { filterTypeDoc, filterNumDoc });
             var fDocEnTete = repository.GetByCriteria(criteria).FirstOrDefault();
 

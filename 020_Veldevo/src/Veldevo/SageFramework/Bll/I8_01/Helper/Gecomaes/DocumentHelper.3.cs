@@ -78,7 +78,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Every domain other than Interne takes its label from the commercial type list. Only
             // Interne uses the internal document list, whose label also carries the stock movement
             // type.
-            if (document.Domaine != DomaineDocument.Interne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 // Document commercial
                 DocumentTypeLibelle documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
@@ -183,19 +183,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Types 8, 18, 27, 30 and 47 are always excluded, and every exclusion is ANDed with
             // the caller's criteria. A null criteria still yields a filter that holds only these
             // exclusions.
-            Criteria criteriaTypeDocDC = new CriteriaComparison("DO_Type", ComparisonOperator.DoesNotEqual, 8);
+            Criteria criteriaTypeDocDC = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 8);
             criterias.Add(criteriaTypeDocDC);
 
-            Criteria criteriaTypeDocOV = new CriteriaComparison("DO_Type", ComparisonOperator.DoesNotEqual, 18);
+            Criteria criteriaTypeDocOV = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 18);
             criterias.Add(criteriaTypeDocOV);
 
-            Criteria criteriaTypeDocBA = new CriteriaComparison("DO_Type", ComparisonOperator.DoesNotEqual, 27);
+            Criteria criteriaTypeDocBA = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 27);
             criterias.Add(criteriaTypeDocBA);
 
-            Criteria criteriaTypeDocBE = new CriteriaComparison("DO_Type", ComparisonOperator.DoesNotEqual, 30);
+            Criteria criteriaTypeDocBE = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 30);
             criterias.Add(criteriaTypeDocBE);
 
-            Criteria criteriaTypeDocBC = new CriteriaComparison("DO_Type", ComparisonOperator.DoesNotEqual, 47);
+            Criteria criteriaTypeDocBC = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 47);
             criterias.Add(criteriaTypeDocBC);
 
             // All the conditions are joined with AND. A document only matches if it passes the
@@ -351,7 +351,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureProFormaCombustible)
+            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -362,7 +362,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.Don
-                || typeDocument == TypeDocument.FactureProFormaCombustible
+                || typeDocument == TypeDocument.FactureVente
                 || typeDocument == TypeDocument.Commercant
                 || typeDocument == TypeDocument.ArticleLocation
                 || typeDocument == TypeDocument.Consignation
@@ -381,12 +381,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private bool CanUpdateChampsDepot(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureComptant
-                || typeDocument == TypeDocument.RetourFournisseurComptant
-                || typeDocument == TypeDocument.PreparationCommande
-                || typeDocument == TypeDocument.BonReception
+            if (typeDocument == TypeDocument.FactureVente
+                || typeDocument == TypeDocument.BonDeRetourAchat
+                || typeDocument == TypeDocument.PreparationDeCommandeAchat
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
                 || typeDocument == TypeDocument.Don
-                || typeDocument == TypeDocument.FactureProFormaCombustible
+                || typeDocument == TypeDocument.FactureVente
                 || typeDocument == TypeDocument.Commercant
                 || typeDocument == TypeDocument.ArticleLocation
                 || typeDocument == TypeDocument.Consignation
@@ -397,7 +397,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 return false;
             }
-            else if (typeDocument == TypeDocument.BonAvoir)
+            else if (typeDocument == TypeDocument.BonAvoirVente)
             {
                 // A BonAvoir keeps its depot only when its origin is SageAlite. From any other
                 // origin the depot can be changed.
@@ -407,9 +407,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 }
                 return true;
             }
-            else if (typeDocument == TypeDocument.AvoirVente || typeDocument == TypeDocument.RetourClientFacture || typeDocument == TypeDocument.BonSortiePourCorrectionComptable || typeDocument == TypeDocument.TypeRecette ||
-                     typeDocument == TypeDocument.FactureVenteExportation || typeDocument == TypeDocument.BonRetourPourAvoir || typeDocument == TypeDocument.TypeDepenseGeneral ||
-                     typeDocument == TypeDocument.RetourClientNonFacture || typeDocument == TypeDocument.FactureVenteInternationalisee || typeDocument == TypeDocument.BonRetourFournisseur)
+            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || typeDocument == TypeDocument.TypeRecette ||
+                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.TypeDepenseGeneral ||
+                     typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return true;
             }
@@ -463,7 +463,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.Don
-                || typeDocument == TypeDocument.FactureProFormaCombustible
+                || typeDocument == TypeDocument.FactureVente
                 || typeDocument == TypeDocument.Commercant
                 || typeDocument == TypeDocument.Consignation
                 || typeDocument == TypeDocument.ArticleLocation
@@ -481,7 +481,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureProFormaCombustible)
+            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -508,7 +508,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.Don ||
-                typeDocument == TypeDocument.FactureProFormaCombustible ||
+                typeDocument == TypeDocument.FactureVente ||
                 typeDocument == TypeDocument.Commercant ||
                 typeDocument == TypeDocument.Consignation ||
                 typeDocument == TypeDocument.ArticleLocation ||

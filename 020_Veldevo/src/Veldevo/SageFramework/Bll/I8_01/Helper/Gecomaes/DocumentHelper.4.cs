@@ -155,7 +155,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Type = (Int16)document.TypeDocument;
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
-            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureDirect &&
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente &&
                 document.Provenance != ProvenanceDocument.GECOMAEBOXE &&
                 document.Provenance != ProvenanceDocument.ZCOMMERCIALE)
             {
@@ -195,20 +195,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // GetNewF_DOCENTETE set them.
             switch ((TypeDocument)document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.ArticleCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
                     F_DOCENTETE.DO_Regime = (Int16)21;
                     F_DOCENTETE.DO_Transaction = 11;
                     break;
-                case TypeDocument.BonRetour:
-                case TypeDocument.AvoirFinancier:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     F_DOCENTETE.DO_Regime = (Int16)25;
                     F_DOCENTETE.DO_Transaction = 21;
                     break;
-                case TypeDocument.FactureDirect:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.LOCAL:
@@ -216,7 +215,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             F_DOCENTETE.DO_Transaction = 11;
                             break;
                         case ProvenanceDocument.ONLINE:
-                        case ProvenanceDocument.AVOIR:
+                        case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
                             break;
@@ -295,7 +294,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 F_DOCENTETE.DO_Souche = (Int16)(document.IdSouche - 1);
             }
 
-            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureDirect)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
                 F_DOCENTETE.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -426,15 +425,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // notes share the pair used by sales credits.
             switch ((TypeDocument)document.TypeDocument)
             {
-                case TypeDocument.DemandePrix:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     F_DOCENTETE.DO_Regime = (Int16)11;
                     F_DOCENTETE.DO_Transaction = 11;
                     break;
-                case TypeDocument.DebitBonRetourAchat:
-                case TypeDocument.AvoirFinancierAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     F_DOCENTETE.DO_Regime = (Int16)25;
                     F_DOCENTETE.DO_Transaction = 21;
                     break;
@@ -446,7 +445,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             F_DOCENTETE.DO_Transaction = 11;
                             break;
                         case ProvenanceDocument.ONLINE:
-                        case ProvenanceDocument.AVOIR:
+                        case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
                             break;
@@ -615,7 +614,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Regime = 0;
             F_DOCENTETE.DO_Transaction = 0;
 
-            if ((TypeDocument)document.TypeDocument == TypeDocument.Transfert)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // For a transfer, the two inputs are swapped. NumeroTiers carries the depot
                 // number, stored in DE_No, and IdDepot is stored as text in DO_Tiers. A
@@ -628,9 +627,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 F_DOCENTETE.DO_Tiers = document.NumeroTiers;
             }
 
-            if ((TypeDocument)document.TypeDocument == TypeDocument.BonPreparationAjustement || 
-                (TypeDocument)document.TypeDocument == TypeDocument.BonEntreeAjustement || 
-                (TypeDocument)document.TypeDocument == TypeDocument.BonSortieAjustement)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.PreparationDeLivraisonVente || 
+                (TypeDocument)document.TypeDocument == TypeDocument.MouvementEntreeStock || 
+                (TypeDocument)document.TypeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 // Only adjustment documents get a delivery date. Other stock documents keep the
                 // value from GetNewF_DOCENTETE.

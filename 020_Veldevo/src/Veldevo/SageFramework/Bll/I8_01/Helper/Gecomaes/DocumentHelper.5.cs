@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             List<InfoLibre> infoLibres = this.Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
             // The partner's free information fields are loaded with the account. An unknown
             // account number throws instead of leaving the header half filled.
-            F_COMPTET fcomptet = F_COMPTETRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers), null, 0, 0, infoLibres).FirstOrDefault();
+            F_COMPTET fcomptet = F_COMPTETRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), null, 0, 0, infoLibres).FirstOrDefault();
             if (fcomptet == null)
                 throw new Exception(String.Format("Le tiers '{0}' n'existe pas !", numeroTiers));
 
@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // partner's own rate is kept.
                 if (!string.IsNullOrWhiteSpace(numCentrale) && numCentrale != fcomptet.CT_Num)
                 {
-                    F_COMPTET fcomptet2 = F_COMPTETRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numCentrale), null, 0, 0, infoLibres).FirstOrDefault();
+                    F_COMPTET fcomptet2 = F_COMPTETRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numCentrale), null, 0, 0, infoLibres).FirstOrDefault();
                     if (fcomptet2 != null)
                     {
                         txEscompte = fcomptet2.CT_Taux02.GetValueOrDefault();
@@ -190,13 +190,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // provenance together. Missing nullable fields cast to 0.
             int indice = this.GetIndiceOrga(typeDocument, domaine, provenanceDocument);
 
-            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+            Criteria criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             bool isSaisieOrga = false;
             bool isConfirmeOrga = false;
 
             // Domains other than sales, purchase and internal skip the lookup. Both organisation
             // flags then stay false, so the status falls to SORTI unless draft handling applies.
-            if (domaine == DomaineDocument.VENTE)
+            if (domaine == DomaineDocument.Vente)
             {
                 P_ORGAVENRepository P_ORGAVENRepository = new P_ORGAVENRepository(this.Context);
                 P_ORGAVEN P_ORGAVEN = P_ORGAVENRepository.GetByCriteria(criteria).FirstOrDefault();
@@ -218,7 +218,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaine == DomaineDocument.ACHAT)
+            else if (domaine == DomaineDocument.Achat)
             {
                 P_ORGAACHRepository P_ORGAACHRepository = new P_ORGAACHRepository(this.Context);
                 P_ORGAACH P_ORGAACH = P_ORGAACHRepository.GetByCriteria(criteria).FirstOrDefault();
@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaine == DomaineDocument.INTERNE)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 P_INTERNERepository P_INTERNERepository = new P_INTERNERepository(this.Context);
                 P_INTERNE P_INTERNE = P_INTERNERepository.GetByCriteria(criteria).FirstOrDefault();
@@ -305,7 +305,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             // Internal and stock documents carry no shipping costs, and their header fields are
             // left unchanged.
-            if (document.Domaine == DomaineDocument.INTERNE || document.Domaine == DomaineDocument.STOCK)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
             {
                 return;
             }

@@ -61,10 +61,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
          List<TypeDocument> listeTYpeDocument = new List<TypeDocument>();
          switch (typeDocument)
          {
-            case TypeDocument.BonFacture:
-            case TypeDocument.FactureComptabilisee:
-               listeTYpeDocument.Add(TypeDocument.FactureComptabilisee);
-               listeTYpeDocument.Add(TypeDocument.BonFacture);
+            case TypeDocument.FactureVente:
+            case TypeDocument.FactureComptabiliseeVente:
+               listeTYpeDocument.Add(TypeDocument.FactureComptabiliseeVente);
+               listeTYpeDocument.Add(TypeDocument.FactureVente);
                break;
 
             case TypeDocument.FactureAchat:
@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
          // CriteriaIn needs a list of objects, so the enum values are cast to object.
          Criteria critereTypeDocument = new CriteriaIn("TypeDocument", true, listeTYpeDocument.Cast<object>().ToList());
-         Criteria critereNumeroPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Egal, numPiece);
+         Criteria critereNumeroPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
          return new CriteriaLogical(LogicalOperator.And, critereTypeDocument, critereNumeroPiece);
       }
 
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
       /// </summary>
       private int GetIdDepotPrincipal()
       {
-         Depot depot = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Egal, true), null, 0, 0).FirstOrDefault();
+         Depot depot = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true), null, 0, 0).FirstOrDefault();
          if (depot == null)
          {
             throw new Exception("Impossible de trouver le dépôt principal !");
@@ -132,8 +132,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
       /// <param name="numeroTiers">Le numéro de tiers.</param>
       private int GetAdressePrincipale(string numeroTiers)
       {
-         Criteria critereNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
-         Criteria critereEstPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Egal, true);
+         Criteria critereNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+         Criteria critereEstPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
          Criteria critere = new CriteriaLogical(LogicalOperator.And, critereNumeroTiers, critereEstPrincipale);
 
          var v = this.Manager.Gecomaes.AdresseLivraisonManager.GetList(critere).FirstOrDefault();
@@ -158,37 +158,37 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
          {
             switch (type)
             {
-               case TypeDocument.Devis:
+               case TypeDocument.DevisVente:
                   return 1;
 
-               case TypeDocument.BonCommande:
+               case TypeDocument.BonDeCommandeVente:
                   return 2;
 
-               case TypeDocument.BonPreparation:
+               case TypeDocument.PreparationDeLivraisonVente:
                   return 3;
 
-               case TypeDocument.BonLivraison:
+               case TypeDocument.BonDeLivraisonVente:
                   return 4;
 
-               case TypeDocument.BonRetour:
+               case TypeDocument.BonDeRetourVente:
                   return 5;
 
-               case TypeDocument.BonAvoir:
+               case TypeDocument.BonAvoirVente:
                   return 6;
 
                // For an invoice, the origin picks the column: normal is 7, credit note is 8 and
                // down payment is 9. Any other origin falls through to 0.
-               case TypeDocument.BonFacture:
+               case TypeDocument.FactureVente:
                   switch (provenance)
                   {
-                     case ProvenanceDocument.Normal: return 7;
+                     case ProvenanceDocument.Normale: return 7;
                      case ProvenanceDocument.AvoirDocOrigine: return 8;
                      case ProvenanceDocument.AcompteDocOrigine: return 9;
                      default: break;
                   }
                   break;
 
-               case TypeDocument.FactureComptabilisee:
+               case TypeDocument.FactureComptabiliseeVente:
                   return 10;
 
                default: break;
@@ -200,16 +200,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
          {
             switch (type)
             {
-               case TypeDocument.PreparationAchat:
+               case TypeDocument.PreparationDeCommandeAchat:
                   return 2;
 
-               case TypeDocument.CommandeAchat:
+               case TypeDocument.BonDeCommandeAchat:
                   return 3;
 
-               case TypeDocument.BonReceptionAchat:
+               case TypeDocument.BonDeLivraisonAchat:
                   return 4;
 
-               case TypeDocument.BonRetourAchat:
+               case TypeDocument.BonDeRetourAchat:
                   return 5;
 
                case TypeDocument.BonAvoirAchat:
@@ -218,7 +218,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                case TypeDocument.FactureAchat:
                   switch (provenance)
                   {
-                     case ProvenanceDocument.Normal: return 7;
+                     case ProvenanceDocument.Normale: return 7;
                      case ProvenanceDocument.AvoirDocOrigine: return 8;
                      case ProvenanceDocument.AcompteDocOrigine: return 9;
                      default: break;
@@ -237,25 +237,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
          {
             switch (type)
             {
-               case TypeDocument.MouvementEntree:
+               case TypeDocument.MouvementEntreeStock:
                   return 1;
 
-               case TypeDocument.MouvementDeSortie:
+               case TypeDocument.MouvementDeSortieStock:
                   return 2;
 
-               case TypeDocument.Depreciation:
+               case TypeDocument.DepreciationDeStock:
                   return 3;
 
-               case TypeDocument.VirementDepotaDepot:
+               case TypeDocument.VirementDeDepotDepotStock:
                   return 4;
 
-               case TypeDocument.PreparationFabrication:
+               case TypeDocument.PreparationDeFabricationStock:
                   return 5;
 
-               case TypeDocument.OrdreFabrication:
+               case TypeDocument.OrdreDeFabricationStock:
                   return 6;
 
-               case TypeDocument.BonFabrication:
+               case TypeDocument.BonDeFabricationStock:
                   return 7;
 
                default: break;
@@ -266,22 +266,22 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
          // Any domain that is not sales, purchase or stock is read as internal documents.
          switch (type)
          {
-            case TypeDocument.DocInterne01:
+            case TypeDocument.DocumentInterne1:
                return 1;
 
-            case TypeDocument.DocInterne02:
+            case TypeDocument.DocumentInterne2:
                return 2;
 
-            case TypeDocument.DocInterne03:
+            case TypeDocument.DocumentInterne3:
                return 3;
 
-            case TypeDocument.DocInterne04:
+            case TypeDocument.DocumentInterne4:
                return 4;
 
-            case TypeDocument.DocInterne05:
+            case TypeDocument.DocumentInterne5:
                return 5;
 
-            case TypeDocument.DocInterne06:
+            case TypeDocument.DocumentInterne6:
                return 6;
 
             case TypeDocument.DocInterne07:
@@ -523,62 +523,62 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             new DocumentTypeLibelle()
             {
                Libelle = "Devis",
-               TypeDocument = TypeDocument.Devis
+               TypeDocument = TypeDocument.DevisVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de commande",
-               TypeDocument = TypeDocument.BonCommande
+               TypeDocument = TypeDocument.BonDeCommandeVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Préparation de livraison",
-               TypeDocument = TypeDocument.BonPreparation
+               TypeDocument = TypeDocument.PreparationDeLivraisonVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de livraison",
-               TypeDocument = TypeDocument.BonLivraison
+               TypeDocument = TypeDocument.BonDeLivraisonVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de retour",
-               TypeDocument = TypeDocument.BonRetour
+               TypeDocument = TypeDocument.BonDeRetourVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon d’avoir",
-               TypeDocument = TypeDocument.BonAvoir
+               TypeDocument = TypeDocument.BonAvoirVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Facture",
-               TypeDocument = TypeDocument.BonFacture
+               TypeDocument = TypeDocument.FactureVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Facture comptabilisée",
-               TypeDocument = TypeDocument.FactureComptabilisee
+               TypeDocument = TypeDocument.FactureComptabiliseeVente
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Préparation de Commande",
-               TypeDocument = TypeDocument.PreparationAchat
+               TypeDocument = TypeDocument.PreparationDeCommandeAchat
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de Commande",
-               TypeDocument = TypeDocument.CommandeAchat
+               TypeDocument = TypeDocument.BonDeCommandeAchat
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de livraison",
-               TypeDocument = TypeDocument.BonReceptionAchat
+               TypeDocument = TypeDocument.BonDeLivraisonAchat
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de retour",
-               TypeDocument = TypeDocument.BonRetourAchat
+               TypeDocument = TypeDocument.BonDeRetourAchat
             },
             new DocumentTypeLibelle()
             {
@@ -598,37 +598,37 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             new DocumentTypeLibelle()
             {
                Libelle = "Mouvement d’entrée",
-               TypeDocument = TypeDocument.MouvementEntree
+               TypeDocument = TypeDocument.MouvementEntreeStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Mouvement de sortie",
-               TypeDocument = TypeDocument.MouvementDeSortie
+               TypeDocument = TypeDocument.MouvementDeSortieStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Dépréciation de stock",
-               TypeDocument = TypeDocument.Depreciation
+               TypeDocument = TypeDocument.DepreciationDeStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Virement de dépôt à dépôt",
-               TypeDocument = TypeDocument.VirementDepotaDepot
+               TypeDocument = TypeDocument.VirementDeDepotDepotStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Préparation de fabrication",
-               TypeDocument = TypeDocument.PreparationFabrication
+               TypeDocument = TypeDocument.PreparationDeFabricationStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Ordre de fabrication",
-               TypeDocument = TypeDocument.OrdreFabrication
+               TypeDocument = TypeDocument.OrdreDeFabricationStock
             },
             new DocumentTypeLibelle()
             {
                Libelle = "Bon de fabrication",
-               TypeDocument = TypeDocument.BonFabrication
+               TypeDocument = TypeDocument.BonDeFabricationStock
             }
          };
          return list;
@@ -655,7 +655,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne01
+                        TypeDocument = TypeDocument.DocumentInterne1
                      });
                   break;
                case 2:
@@ -663,7 +663,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne02
+                        TypeDocument = TypeDocument.DocumentInterne2
                      });
                   break;
                case 3:
@@ -671,7 +671,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne03
+                        TypeDocument = TypeDocument.DocumentInterne3
                      });
                   break;
                case 4:
@@ -679,7 +679,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne04
+                        TypeDocument = TypeDocument.DocumentInterne4
                      });
                   break;
                case 5:
@@ -687,7 +687,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne05
+                        TypeDocument = TypeDocument.DocumentInterne5
                      });
                   break;
                case 6:
@@ -695,7 +695,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne06
+                        TypeDocument = TypeDocument.DocumentInterne6
                      });
                   break;
                case 7:

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // A transfer between warehouses needs a second warehouse in IdDepot, in addition to
             // the one carried by NumeroTiers.
-            if (document.TypeDocument == TypeDocument.VirementDepot)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 if (document.IdDepot == 0)
                 {
@@ -69,7 +69,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // currency and purchasing-group checks, and are only refused a purchasing group. The
             // warehouse, analytic section, staff and language checks further down apply to every
             // internal type.
-            if (document.TypeDocument != TypeDocument.SaisieRealise)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 var documentTypes = GetDocumentTypeInterneLibelle();
                 // The internal type must appear among the internal document types returned by
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // decides whether a warehouse is required.
             if (idDepot > 0)
             {
-                Depot d = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot), null, 0, 0).FirstOrDefault();
+                Depot d = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot), null, 0, 0).FirstOrDefault();
                 if (d == null)
                 {
                     throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", idDepot));
@@ -377,7 +377,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         if (!collaborateur.EstVendeur)
                         {
                             throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !");
@@ -595,8 +595,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
             }
 
-            if (document.TypeDocument == TypeDocument.FactureCptAchat
-                || document.TypeDocument == TypeDocument.FactureCptVente)
+            if (document.TypeDocument == TypeDocument.FactureAchat
+                || document.TypeDocument == TypeDocument.FactureVente)
             {
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
             }

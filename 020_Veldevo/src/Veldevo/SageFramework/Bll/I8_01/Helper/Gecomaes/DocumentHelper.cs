@@ -79,45 +79,43 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             TypeDocument typeDocument = (TypeDocument)(objet.DO_Type ?? 0);
             switch (typeDocument)
             {
-                case TypeDocument.DEVIS:
-                case TypeDocument.COMMANDE:
-                case TypeDocument.BON_LIVRAISON:
-                case TypeDocument.FACTURE_PRO_FORMA:
-                case TypeDocument.FACTURE:
-                case TypeDocument.AVOIR_CLIENT:
-                case TypeDocument.BON_RETOUR_CLIENT:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourVente:
                     document = new DocumentVente(typeDocument);
                     break;
 
-                case TypeDocument.DEMANDE_PRIX:
-                case TypeDocument.BON_COMMANDE:
-                case TypeDocument.BON_RECEPTION:
-                case TypeDocument.FACTURE_FOURNISSEUR:
-                case TypeDocument.AVOIR_FOURNISSEUR:
-                case TypeDocument.BON_RETOUR_FOURNISSEUR:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourAchat:
                     document = new DocumentAchat(typeDocument);
                     break;
 
-                case TypeDocument.BON_RECEPTION_DEPOT:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BON_EXPEDITION_DEPOT:
-                case TypeDocument.BON_TRANSFERT_DEPOT:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BON_VALORISATION:
                 case TypeDocument.INV:
                 case TypeDocument.CONTRE_MARQUE:
                     document = new DocumentStock(typeDocument);
                     break;
 
-                case TypeDocument.TRANSFERT_ENTRE_DEPOTS:
+                case TypeDocument.VirementDeDepotDepotStock:
                     document = new DocumentDepotDepot();
                     break;
 
-                case TypeDocument.BON_ENTREE:
-                case TypeDocument.BON_SORTIE:
-                case TypeDocument.BON_DE_TRANSFERT:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BON_INVENTAIRE:
-                case TypeDocument.BON_PREPARATION:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.PRODUCTION:
-                case TypeDocument.DEMANDE_DE_TRANSFERT:
                     document = new DocumentInterne(typeDocument);
                     break;
 
@@ -225,16 +223,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // field steps below then receive null.
             switch (document.Domaine)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     entete = Get_F_DOCENTETE_Vente(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     entete = Get_F_DOCENTETE_Achat(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.STOCK:
+                case DomaineDocument.Stock:
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -253,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         public void CheckInfosDocument(Document document)
         {
-            if (document.TypeDocument == TypeDocument.DEMANDE_ACHAT)
+            if (document.TypeDocument == TypeDocument.DemandeAchat)
             {
                 throw new Exception("Le type de document 'Demande d'achat' n'existe pas dans la version " + VersionSageString + " de Sage !");
             }
@@ -276,16 +274,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     CheckInfoDocumentVente(document);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     CheckInfoDocumentAchat(document);
                     break;
-                case DomaineDocument.STOCK:
+                case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -315,9 +313,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // A document is identified by its type and its piece number together; the same number
             // can exist under different types.
-            Criteria criteriaTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.EQUAL, typeDocument);
-            Criteria criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.EQUAL, numeroDocument);
-            Criteria critereParam = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
+            Criteria criteriaTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
+            Criteria critereParam = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
 
             List<InfoLibre> infoLibreList = Manager.InfoLibreManager.GetInfosLibresDocument();
             F_DOCENTETE entete = repository.GetByCriteria(critereParam, null, 0, 0, infoLibreList).FirstOrDefault();
@@ -350,29 +348,29 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     continue;
                 }
 
-                TypeDocument typeDocument = TypeDocument.BON_ENTREE;
+                TypeDocument typeDocument = TypeDocument.MouvementEntreeStock;
                 switch (item.cbIndice ?? 0)
                 {
                     case 1:
-                        typeDocument = TypeDocument.BON_ENTREE;
+                        typeDocument = TypeDocument.MouvementEntreeStock;
                         break;
                     case 2:
-                        typeDocument = TypeDocument.BON_SORTIE;
+                        typeDocument = TypeDocument.MouvementDeSortieStock;
                         break;
                     case 3:
-                        typeDocument = TypeDocument.BON_DE_TRANSFERT;
+                        typeDocument = TypeDocument.VirementDeDepotDepotStock;
                         break;
                     case 4:
                         typeDocument = TypeDocument.BON_INVENTAIRE;
                         break;
                     case 5:
-                        typeDocument = TypeDocument.BON_PREPARATION;
+                        typeDocument = TypeDocument.PreparationDeLivraisonVente;
                         break;
                     case 6:
                         typeDocument = TypeDocument.PRODUCTION;
                         break;
                     case 7:
-                        typeDocument = TypeDocument.DEMANDE_DE_TRANSFERT;
+                        typeDocument = TypeDocument.VirementDeDepotDepotStock;
                         break;
                     default:
                         break;
@@ -403,7 +401,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // Without a payment model the customer's own terms are used, sorted by number of
                 // days so the due dates come out in ascending order.
-                List<Order> orders = new List<Order>() { new Order(nameof(ReglementTiers.NbJour), OrderType.Ascending) };
+                List<Order> orders = new List<Order>() { new Order(nameof(ReglementTiers.NbJour), OrderType.Asc) };
                 listCondReg = Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, orders).ToList();
             }
             else
@@ -424,10 +422,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 switch (item.TypeRepartition)
                 {
-                    case TypeRepartitionReglement.POURCENTAGE:
+                    case TypeRepartitionReglement.Pourcentage:
                         reglement.DR_Pourcent = item.ValeurRepartition;
                         break;
-                    case TypeRepartitionReglement.MONTANT:
+                    case TypeRepartitionReglement.Montant:
                         reglement.DR_Montant = item.ValeurRepartition;
                         // The currency amount is only filled when the document uses a currency
                         // other than the company's own; for example 100 at a rate of 1.2 gives

@@ -307,7 +307,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                             break;
                         }
-                    case DomaineDocument.AchatAutomatique:
+                    case DomaineDocument.Achat:
                         {
                             break;
                         }
@@ -546,9 +546,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // These document types take stock from a transit location when one holds this article,
             // otherwise the default location.
             if (document.TypeDocument == TypeDocument.SortieProduit
-                || (document.TypeDocument == TypeDocument.LivraisonVente && document.Provenance == ProvenanceDocument.Manuelle)
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Manuelle)
                 || document.TypeDocument == TypeDocument.FabricationEpCompose
-                || (document.TypeDocument == TypeDocument.LivraisonClient && document.Provenance == ProvenanceDocument.Proforma)
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Proforma)
                 || document.TypeDocument == TypeDocument.Contremarque)
             {
                 stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
@@ -579,7 +579,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case PrioriteDestockage.PrioriteStockMaximum:
                     {
                         stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                                                               .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Normal)
+                                                                               .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
                                                                                .OrderByDescending(o => o.QteStock)
                                                                                .ToList();
 
@@ -659,7 +659,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private void CheckArticleValidePourDomaineDocument(
             TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
         {
-            if (typeSuiviStock == TypeSuiviStock.NonGere && domaine == DomaineDocument.Stock)
+            if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
             {
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
             }
@@ -671,7 +671,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeGammes(LigneArticle ligneArticle)
         {
-            if (CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle == TypeArticle.AvecGamme)
+            if (CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(ligneArticle);
                 return;
@@ -829,7 +829,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal void CheckIndexGamme(LigneArticle ligneArticle)
         {
-            if (CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle != TypeArticle.AvecGamme) return;
+            if (CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle != TypeArticle.Gamme) return;
 
             const string erreurMessage = "Il n'existe pas de Gamme '{0}' : '{1}' pour l'article '{2}' !";
 
@@ -917,9 +917,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.TarifClient:
                 case TypeDocument.TarifFournisseur:
                 case TypeDocument.ConditionnementArticle:
-                case TypeDocument.CommandeProduction:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -1720,7 +1720,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             StockDepot stockDepot = null;
 
-            if (article.TypeArticle == TypeArticle.Simple)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 stockDepot = Manager.Gecomaes.StockManager
                                        .GetStockByRefArticle(
@@ -1784,7 +1784,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 string emplacementText = string.Format(" emplacement '{0}'", idEmplacement);
 
                 string typeArticleComplementText = string.Empty;
-                if (article.TypeArticle == TypeArticle.AvecGamme)
+                if (article.TypeArticle == TypeArticle.Gamme)
                 {
                     typeArticleComplementText = string.Format(" Gamme1='{0}' et Gamme2='{1}' '{2}'", idGamme1, idGamme2, typeArticleText);
                 }
@@ -1900,7 +1900,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             var article = CacheHelper.GetArticle(refArticle);
-            if (article.TypeArticle == TypeArticle.Simple)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

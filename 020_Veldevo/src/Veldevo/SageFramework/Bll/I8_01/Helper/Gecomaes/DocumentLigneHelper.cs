@@ -195,27 +195,26 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch ((TypeDocument)objet.DO_Type)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseAchat:
-                case TypeDocument.BonEntree:
-                case TypeDocument.BonSortie:
-                case TypeDocument.Depreciation:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PrepaFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.OrdreFabricationComptabilise:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -539,7 +538,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // The price is recomputed only for a component-type article whose bill of
                     // materials can be edited during entry, and only when the components differ
                     // from the default bill of materials.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.Composant)
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant)
                     {
                         if (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                         {
@@ -1209,11 +1208,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             // On quotes, orders and delivery preparations, a price the caller
                             // entered takes priority over the stored CMUP. Lot, serial and
                             // CMUP-tracked articles get 0 here, and tracking modes not listed keep
@@ -1221,23 +1220,23 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                     }
 
                     break;
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             // For lot or serial articles, the cost is taken from the entry line of
                             // that lot or serial number.
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
@@ -1248,26 +1247,26 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
                 // Credit notes always get a unit cost of 0.
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_PrixRU = 0;
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                                 default:
@@ -1276,31 +1275,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             }
 
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                     }
 
                     break;
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     // On purchase orders, the unit cost is the purchase price including the
                     // article charges, unless the caller entered one.
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFrais, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.BlAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireAvecFrais;
                             break;
                     }
@@ -1309,7 +1308,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
@@ -1318,13 +1317,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                     // for this case.
                                     fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
                                     break;
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     // Credit invoices store a negated unit price without charges
                                     // for untracked articles.
                                     fDocLigne.DL_PrixRU = -prixUnitaireSansFrais;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
                             }
@@ -1333,30 +1332,30 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaireSansFrais, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
                             }
 
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaireSansFrais;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -1376,31 +1375,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
 
                     break;
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireSansFrais;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -1409,20 +1408,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // Only lot, serial and CMUP-tracked articles get a cost on receipt documents;
                     // other modes keep their current value.
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
                     break;
-                case TypeDocument.BonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -1430,8 +1429,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             // becomes the cost.
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1454,10 +1453,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.StockLogistique:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NonGere:
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 default:
@@ -1470,12 +1469,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.StockLogistiqueEtPrixRevient:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // Without a lot or serial number, the cost is left at its
                                     // current value.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -1599,27 +1598,27 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     // le CMUP reste à 0
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             // le CMUP reste à 0
                             break;
                     }
@@ -1627,35 +1626,35 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     break;
                 // Purchase requests and purchase orders keep a CMUP of 0.
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     // Le CMUP reste à 0
                     break;
-                case TypeDocument.BlAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             CMUP = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             CMUP = 0;
                             break;
                     }
 
                     break;
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             CMUP = 0;
                             break;
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Fifo:
-                        case TypeSuiviStock.Lifo:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.ParLot:
                             // For credit documents, the CMUP holds the total HT amount, not a
                             // per-unit amount.
                             CMUP = montantHT;
@@ -1663,15 +1662,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             CMUP = montantHT / quantite;
                             break;
                     }
@@ -1683,42 +1682,42 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     CMUP = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                                     break;
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     CMUP = 0;
                                     break;
                             }
 
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     CMUP = 0;
                                     break;
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Fifo:
-                                case TypeSuiviStock.Lifo:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.ParLot:
                                     CMUP = montantHT;
                                     break;
                             }
 
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                     // Returns on a purchase invoice use the negated HT amount per
                                     // unit for untracked articles. For example, an HT amount of
                                     // 100 for 4 units gives -25.
@@ -1733,25 +1732,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             CMUP = montantHT / quantite;
                             break;
                     }
 
                     break;
-                case TypeDocument.BonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             CMUP = montantHT / quantite;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             CMUP = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -1798,11 +1797,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             Arrondis arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
 
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Avoir)
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         return arrondis.NombreDecimalesMontant;
                     }
@@ -1846,7 +1845,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// <param name="document">Le document de départ</param>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreFabrication || document.TypeDocument == TypeDocument.OrdreFabricationComptabilise)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1907,7 +1906,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             Article article = GetArticle(ligneArticle.RefArticle);
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
-            if (article.TypeArticle == TypeArticle.ArticleGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2; 
@@ -1919,9 +1918,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Composite components, miscellaneous documents and issue documents do not take the
             // entered unit price here.
-            if (article.TypeNomenclature != TypeNomenclature.Composant
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant
                 && ligneArticle.Domaine != DomaineDocument.Divers
-                && ligneArticle.TypeDocument != TypeDocument.BonSortie)
+                && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Arrondis arrondis = CacheHelper.Arrondis;
                 short nbDec = arrondis.NombreDecimalesPrix;
@@ -2020,7 +2019,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // Gestion des stocks
-            if (article.TypeSuiviStock != TypeSuiviStock.NonGere)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 //on n'affecte pas l'id dépôt si pas de suivi de stock pour éviter d'imprimer le dépôt en clair dans les documents gmao
                 fDocLigne.DE_No = ligneArticle.IdDepot;
@@ -2092,8 +2091,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.BonEntree:
-                case TypeDocument.BonSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0;
                     return;
                 default:
@@ -2144,15 +2143,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // The flag set here is true for every type except Compose, even though its name
                 // says the opposite.
-                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Compose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 // Component lines are valued only for Composant and Compose articles.
-                bool valorise = article.TypeNomenclature == TypeNomenclature.Composant || article.TypeNomenclature == TypeNomenclature.Compose;
+                bool valorise = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
                 // Parameters supplied by the caller are used only for linked bills of materials,
                 // or for ones that can be edited during entry.
-                if ((article.TypeNomenclature != TypeNomenclature.Lie && article.AutorisationModificationNomenclatureEnSaisie)
-                    || article.TypeNomenclature == TypeNomenclature.Lie)
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie)
+                    || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     var cleParamNomenclatureDico = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -2209,13 +2208,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(Article.TypeNomenclature))
             {
-                bool articleConteneurTypeCompose = Article.TypeNomenclature != TypeNomenclature.Compose;
-                bool valorise = Article.TypeNomenclature == TypeNomenclature.Composant || Article.TypeNomenclature == TypeNomenclature.Compose;
+                bool articleConteneurTypeCompose = Article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool valorise = Article.TypeNomenclature == TypeNomenclature.CommercialeComposant || Article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
-                if ((Article.TypeNomenclature != TypeNomenclature.Lie
+                if ((Article.TypeNomenclature != TypeNomenclature.ArticleLie
                     && Article.AutorisationModificationNomenclatureEnSaisie)
-                    || Article.TypeNomenclature == TypeNomenclature.Lie)
+                    || Article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     nomenclatureArticleList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(nomenclatureArticleList);
@@ -2655,14 +2654,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 switch (article.TypeNomenclature)
                 {
-                    case TypeNomenclature.Aucun:
+                    case TypeNomenclature.Aucune:
                     case TypeNomenclature.Fabrication:
-                    case TypeNomenclature.Lie:
+                    case TypeNomenclature.ArticleLie:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         return;
                     // A Compose article is valued itself, and its components are not.
-                    case TypeNomenclature.Compose:
+                    case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
 
@@ -2678,7 +2677,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // A Composant article is not valued itself; its components keep the valued
                     // flag they were built with. The list is used without a null check, so it must
                     // not be null here.
-                    case TypeNomenclature.Composant:
+                    case TypeNomenclature.CommercialeComposant:
                         fDocLigneArticle.DL_Valorise = 0;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
 
@@ -2841,15 +2840,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return 1;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return 2;
-                        case ProvenanceDocument.Rectification:
+                        case ProvenanceDocument.Rectificatif:
                             return 3;
                         case ProvenanceDocument.Normale:
                         default:
@@ -3019,20 +3018,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
                     break;
                 default:
@@ -3044,18 +3043,18 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -3086,19 +3085,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                             break;
                         default:
@@ -3124,19 +3123,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     quantiteDeDonneurOrdre = true;
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             quantiteDeDonneurOrdre = true;
                             break;
                     }
@@ -3279,16 +3278,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
@@ -3302,16 +3301,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonEntree:
-                case TypeDocument.BonSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -3340,11 +3339,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PrepaLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.Facture:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     return;
                 default:
@@ -3365,19 +3364,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PrepaCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BlAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     dateDeDonneurOrdre = true;
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             dateDeDonneurOrdre = true;
                             break;
                     }
@@ -3402,7 +3401,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.Divers)
             {
-                fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.NonGere) ? 0 : document.IdDepot;
+                fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.Aucun) ? 0 : document.IdDepot;
             }
             else
             {
@@ -3517,8 +3516,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private void ThrowExceptionIfDocumentComptabilise(Document document)
         {
             var typeDocument = document.TypeDocument;
-            if (typeDocument == TypeDocument.FactureComptabiliseAchat
-                || typeDocument == TypeDocument.FactureComptabilisee)
+            if (typeDocument == TypeDocument.FactureComptabiliseeAchat
+                || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }

@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // Delivery preparation skips bin locations for lot/serial tracked articles,
                 // whether or not they use bins, and handles them for every other tracking type.
-                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     if (typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement || typeSuiviStock == TypeSuiviStock.LotSerie)
                     {
                         return false;
@@ -47,20 +47,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         return true;
                     }
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.AchatDivers:
                 case TypeDocument.BCFReapproStock:
                 case TypeDocument.BonRelevé:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FactureAchatSousTraitant:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonTransporteur:
                 case TypeDocument.CodageLot:
                 case TypeDocument.InventaireEmplacement:
-                case TypeDocument.BonRetourFournisseurBonEntree:
                     return true;
 
                 case TypeDocument.DocumentInterne:
@@ -72,7 +69,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // Internal documents use bin locations only when their configured movement is
                     // Entree or Sortie. Inventory, neutral and transfer movements do not.
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return true;
                     }
@@ -140,25 +137,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BCAReapproStock:
-                case TypeDocument.BonPreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.Inventaire:
-                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.AchatDivers:
                 case TypeDocument.BCFReapproStock:
                     return false;
 
-                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.FactureAchat:
                     return false;
 
                 // The check applies only to positive quantities, and only when negative stock is
                 // forbidden. A negative quantity is a return into stock here.
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.FactureAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
                 case TypeDocument.BonTransporteur:
@@ -166,7 +163,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.CodageLot:
                 case TypeDocument.InventaireEmplacement:
                     return true;
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -181,7 +178,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // For this type the sign condition depends on the origin. Internet checks
                 // regardless of sign, Sage checks only negative quantities, and eCommerce300 never
                 // checks.
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -208,11 +205,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // checked whatever the preference and sign.
                     switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.Inventaire:
                             return false;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
                         case TypeMouvementStockDocInterne.Neutre:
                             return false;
@@ -236,21 +233,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.AchatDivers:
                 case TypeDocument.BCFReapproStock:
-                case TypeDocument.BonPreparationLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.Inventaire:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.BonMainOeuvre:
                 case TypeDocument.InventaireEmplacement:
                     return false;
 
-                case TypeDocument.FactureAchatTTC:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonRelevé:
-                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.BonDeRetourVente:
                     return true;
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -262,7 +259,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             return false;
                     }
 
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -276,7 +273,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 case TypeDocument.CodageLot:
                 case TypeDocument.BCAReapproStock:
-                case TypeDocument.DemandedePrix:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.EvenementFidelite:
                     return false;
 
@@ -319,22 +316,18 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.AchatDivers:
                 case TypeDocument.BCFReapproStock:
-                case TypeDocument.BonPreparationLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.Inventaire:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonRetourFournisseurBonEntree:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonRelevé:
                 case TypeDocument.BonMainOeuvre:
                 case TypeDocument.InventaireEmplacement:
-                case TypeDocument.FactureAchatTTC:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.BCAReapproStock:
                 case TypeDocument.CodageLot:
                 case TypeDocument.BonTransporteur:
-                case TypeDocument.FactureAchatTTCSousTraitant:
-                case TypeDocument.FactureAchatSousTraitant:
                     return true;
 
                 case TypeDocument.DocumentInterne:
@@ -344,7 +337,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return true;
                     }
@@ -364,18 +357,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.BonRelevé:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.BonTransporteur:
                 case TypeDocument.InventaireEmplacement:
                     return true;
 
-                case TypeDocument.FactureAchatTTCSousTraitant:
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Sage:
@@ -392,7 +384,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return true;
                     }
@@ -411,21 +403,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetourFournisseurBonEntree:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.Inventaire:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.InventaireEmplacement:
                     return true;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonRelevé:
                 case TypeDocument.BonTransporteur:
                     return true;
 
-                case TypeDocument.FactureAchatTTCSousTraitant:
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Sage:
@@ -442,7 +432,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return true;
                     }
@@ -461,20 +451,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.Inventaire:
-                case TypeDocument.FacturezAchatniTTC:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.InventaireEmplacement:
                     return true;
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonRelevé:
                 case TypeDocument.BonTransporteur:
                     return true;
 
-                case TypeDocument.FactureAchatTTCSousTraitant:
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Sage:
@@ -491,7 +480,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return true;
                     }
@@ -518,13 +507,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return quantite > decimal.Zero;
 
                 // On a delivery note, a negative quantity is a return into stock.
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite < decimal.Zero;
 
                 case TypeDocument.Inventaire:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
                 case TypeDocument.DocumentInterne:
@@ -533,7 +522,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterneSortie:
                 case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
-                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                     {
                         return true;
                     }
@@ -542,12 +531,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         return false;
                     }
 
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Sage && quantite > decimal.Zero;
 
                 // The sign that counts as an entry is reversed between the Sage and Internet
                 // origins.
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Sage:
@@ -570,18 +559,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandedePrix:
-                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.AchatDivers:
                 case TypeDocument.BCFReapproStock:
-                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.EvenementFidelite:
                 case TypeDocument.BonMainOeuvre:
                 case TypeDocument.CodageLot:
                     return true;
 
-                case TypeDocument.FactureAchatTTCSousTraitant:
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     // For subcontractor invoices, only the eCommerce300 origin forbids lot/serial
                     // numbers.
                     return document.Provenance == ProvenanceDocument.eCommerce300;
@@ -595,7 +583,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // Internal documents forbid lot/serial numbers unless their movement is Entree
                     // or Sortie, the mirror of EstTypeDocumentNecessitantNumLotSerie.
                     TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || mouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return false;
                     }
@@ -619,7 +607,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Only these two document types are reversed. Adding another online document type here
             // changes the sign of all of its quantities.
-            if (document.TypeDocument == TypeDocument.FactureAchatTTCSousTraitant || document.TypeDocument == TypeDocument.FactureAchatSousTraitant)
+            if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
             {
                 if (document.Provenance == ProvenanceDocument.eCommerce300 || document.Provenance == ProvenanceDocument.Internet)
                 {
@@ -651,7 +639,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // exit, both forced.
                 case TypeDocument.Inventaire:
                 case TypeDocument.BonRelevé:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.OrdreDeFabricationStock:
                     if (!quantiteSaisiePositive)
                     {
                         return TypeMouvement.SortieForcee;
@@ -661,10 +649,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // On these documents a positive quantity is an exit and a negative one an entry,
                 // the reverse of the group above.
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FacturezAchatniTTC:
-                case TypeDocument.BonRetourFournisseurBonEntree:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
                     if (!quantiteSaisiePositive)
                     {
                         return TypeMouvement.EntreeForcee;
@@ -674,7 +661,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // Internet and Sage origins move stock in opposite directions for the same sign.
                 // Any other origin produces no movement.
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -701,7 +688,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             return TypeMouvement.Aucun;
                     }
 
-                case TypeDocument.FactureAchatSousTraitant:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Internet:
@@ -719,11 +706,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case ProvenanceDocument.eCommerce300:
                             if (!quantiteSaisiePositive)
                             {
-                                return TypeMouvement.Entree;
+                                return TypeMouvement.EntreeQuantite;
                             }
                             else
                             {
-                                return TypeMouvement.Sortie;
+                                return TypeMouvement.SortieQuantite;
                             }
 
                         case ProvenanceDocument.Sage:
@@ -740,14 +727,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             return TypeMouvement.Aucun;
                     }
 
-                case TypeDocument.FactureAchatTTC:
+                case TypeDocument.FactureAchat:
                     if (!quantiteSaisiePositive)
                     {
-                        return TypeMouvement.Entree;
+                        return TypeMouvement.EntreeQuantite;
                     }
                     else
                     {
-                        return TypeMouvement.Sortie;
+                        return TypeMouvement.SortieQuantite;
                     }
 
                 case TypeDocument.DocumentInterne:
@@ -762,7 +749,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             if (!quantiteSaisiePositive)
                             {
                                 return TypeMouvement.SortieForcee;
@@ -772,7 +759,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                 return TypeMouvement.EntreeForcee;
                             }
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             if (!quantiteSaisiePositive)
                             {
                                 return TypeMouvement.EntreeForcee;
@@ -821,7 +808,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     conversion = 100000;
                     break;
-                case UnitePoids.Kilo:
+                case UnitePoids.Kilogramme:
                     conversion = 1000;
                     break;
                 case UnitePoids.Gramme:
@@ -856,7 +843,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     conversion = (decimal)0.00001;
                     break;
-                case UnitePoids.Kilo:
+                case UnitePoids.Kilogramme:
                     conversion = (decimal)0.001;
                     break;
                 case UnitePoids.Gramme:
@@ -883,17 +870,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.DemandedePrix:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.BCAReapproStock:
-                case TypeDocument.BonPreparationLivraison:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
                     return true;
 
                 case TypeDocument.Inventaire:
-                case TypeDocument.BonDeRetourClient:
+                case TypeDocument.BonDeRetourVente:
                     return false;
 
-                case TypeDocument.FactureAchatTTCSousTraitant:
+                case TypeDocument.FactureAchat:
                     if (provenanceDocument != ProvenanceDocument.Sage)
                     {
                         return false;

@@ -198,11 +198,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 {
                     if (document.Provenance == ProvenanceDocument.GecomXrp)
                     { //provenance XRP est toujours en sortie
-                        if (document.TypeDocument == TypeDocument.F_DocFactureFrs)
+                        if (document.TypeDocument == TypeDocument.FactureVente)
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
-                        if (document.TypeDocument == TypeDocument.F_DocFactureCli)
+                        if (document.TypeDocument == TypeDocument.FactureVente)
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
@@ -212,14 +212,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         // && binds tighter than ||. A delivery note always re-enters stock here,
                         // whatever its origin, while a customer invoice does so only when its
                         // origin is Gecom.
-                        if (document.TypeDocument == TypeDocument.F_DocBonLivraison || document.TypeDocument == TypeDocument.F_DocFactureCli &&
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || document.TypeDocument == TypeDocument.FactureVente &&
                             document.Provenance == ProvenanceDocument.Gecom)
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
                         // The same precedence applies: a purchase receipt always takes stock out
                         // here, while a supplier invoice does so only when its origin is Gecom.
-                        if (document.TypeDocument == TypeDocument.F_DocBonAchat || document.TypeDocument == TypeDocument.F_DocFactureFrs &&
+                        if (document.TypeDocument == TypeDocument.F_DocBonAchat || document.TypeDocument == TypeDocument.FactureVente &&
                                   document.Provenance == ProvenanceDocument.Gecom)
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.F_DocFactureCli:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -375,7 +375,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.F_DocFactureFrs:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -406,25 +406,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.F_DocCdeCli:
+                case TypeDocument.BonDeCommandeVente:
                     // Orders and preparations only move the reserved, prepared or ordered
                     // counters. Physical quantity and value are left unchanged.
                     fartStock.AS_QteRes += quantite;
                     break;
-                case TypeDocument.F_DocPreparationCli:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fartStock.AS_QtePrepa += quantite;
                     break;
-                case TypeDocument.F_DocAvoirFrs:
+                case TypeDocument.BonAvoirVente:
                     // A supplier credit note changes only the value: sens times the line total is
                     // subtracted, and the quantity does not move.
                     fartStock.AS_MontSto -= sens * montantHT;
                     break;
-                case TypeDocument.F_DocBonLivraison:
-                case TypeDocument.F_DocRetourFrs:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montant;
                     break;
-                case TypeDocument.F_DocRetourCli:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.F_DocBonAchat:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montant;
@@ -433,11 +433,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocPreparationFrs:
-                case TypeDocument.F_DocCdeFrs:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
                     fartStock.AS_QteCom += quantite;
                     break;
-                case TypeDocument.F_DocBonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // A stock entry slip values the stock with the line total times sens, not with
                     // quantity times average cost.
                     fartStock.AS_MontSto += sens * montantHT;
@@ -447,7 +447,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocBonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     // A stock exit slip subtracts sens times the cost-based montant. When quantite
                     // is negative, both sens and montant are negative, so the value still drops by
                     // a positive amount.
@@ -466,11 +466,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // value other than Entree or Sortie moves nothing.
                     switch (docInterne.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fartStock.AS_MontSto += montant;
                             fartStock.AS_QteSto += quantite;
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fartStock.AS_MontSto -= montant;
                             fartStock.AS_QteSto -= quantite;
                             break;
@@ -568,18 +568,18 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.F_DocCdeCli:
+                case TypeDocument.BonDeCommandeVente:
                     fGamStock.GS_QteRes += quantite;
                     break;
-                case TypeDocument.F_DocPreparationCli:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fGamStock.GS_QtePrepa += quantite;
                     break;
-                case TypeDocument.F_DocRetourFrs:
-                case TypeDocument.F_DocBonLivraison:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montant;
                     break;
-                case TypeDocument.F_DocRetourCli:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.F_DocBonAchat:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montant;
@@ -588,7 +588,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocFactureCli:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -605,7 +605,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.F_DocFactureFrs:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -633,16 +633,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.F_DocAvoirFrs:
+                case TypeDocument.BonAvoirVente:
                     // A supplier credit note changes only the variant value, by sens times the
                     // line total; the quantity does not move.
                     fGamStock.GS_MontSto -= sens * montantHT;
                     break;
-                case TypeDocument.F_DocPreparationFrs:
-                case TypeDocument.F_DocCdeFrs:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
                     fGamStock.GS_QteCom += quantite;
                     break;
-                case TypeDocument.F_DocBonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // The variant stock entry slip is also valued with the line total times sens.
                     fGamStock.GS_MontSto += sens * montantHT;
                     fGamStock.GS_QteSto += quantite;
@@ -651,7 +651,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocBonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     // The variant stock exit slip subtracts sens times the line total, not the
                     // cost-based montant used by the F_ARTSTOCK overload.
                     fGamStock.GS_MontSto -= sens * montantHT;
@@ -667,11 +667,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     DocumentInterne docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterne.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fGamStock.GS_MontSto += montant;
                             fGamStock.GS_QteSto += quantite;
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fGamStock.GS_MontSto -= montant;
                             fGamStock.GS_QteSto -= quantite;
                             break;
@@ -761,15 +761,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 #pragma warning disable CS0728 
             switch (document.TypeDocument)
             {
-                case TypeDocument.F_DocPreparationCli:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fArtStockEmpl.AE_QtePrepa += quantite;
                     break;
-                case TypeDocument.F_DocBonLivraison:
-                case TypeDocument.F_DocRetourFrs:
-                case TypeDocument.F_DocBonSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
-                case TypeDocument.F_DocFactureCli:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -785,15 +785,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.F_DocBonAchat:
-                case TypeDocument.F_DocRetourCli:
-                case TypeDocument.F_DocBonEntree:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocFactureFrs:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -818,10 +818,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     DocumentInterne docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterne.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fArtStockEmpl.AE_QteSto += quantite;
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fArtStockEmpl.AE_QteSto -= quantite;
                             break;
                     }
@@ -905,15 +905,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 #pragma warning disable CS0728
             switch (document.TypeDocument)
             {
-                case TypeDocument.F_DocPreparationCli:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fGamStockEmpl.GE_QtePrepa += quantite;
                     break;
-                case TypeDocument.F_DocBonLivraison:
-                case TypeDocument.F_DocRetourFrs:
-                case TypeDocument.F_DocBonSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
-                case TypeDocument.F_DocFactureCli:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -929,15 +929,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.F_DocBonAchat:
-                case TypeDocument.F_DocRetourCli:
-                case TypeDocument.F_DocBonEntree:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.F_DocFactureFrs:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Gecom:
@@ -961,10 +961,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     switch (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fGamStockEmpl.GE_QteSto += quantite;
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fGamStockEmpl.GE_QteSto -= quantite;
                             break;
                     }
@@ -1161,7 +1161,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 new SqlParameter("@LsNoSerie", numSerie)
             };
 
-            var ordersLotSerie = new List<Order>() { new Order("LS_Peremption", OrderType.AscendingOrder), new Order("ls_noserie", OrderType.AscendingOrder) };
+            var ordersLotSerie = new List<Order>() { new Order("LS_Peremption", OrderType.Asc), new Order("ls_noserie", OrderType.Asc) };
 
             return repository.GetByWhere(whereLotserieSortieDisponibleByNumSerieAndArticleAndDepot, whereLotserieSortieDisponibleByNumSerieAndArticleAndDepotParams, ordersLotSerie);
         }
@@ -1248,7 +1248,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
 
-                if (article.TypeArticle == TypeArticle.ArticleGamme)
+                if (article.TypeArticle == TypeArticle.Gamme)
                 {
                     GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
                 }
@@ -1284,7 +1284,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // inverted for the stock counters to be reversed.
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
 
-                if (article.TypeArticle == TypeArticle.ArticleGamme)
+                if (article.TypeArticle == TypeArticle.Gamme)
                 {
                     GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
                 }
@@ -1326,7 +1326,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 new SqlParameter("@lsNoSerie", numeroSerie)
             };
             // Only the newest entry row for this number is read. 0 is returned when none exists.
-            var orders = new List<Order>() { new Order("cbMarq", OrderType.DescendingOrder) };
+            var orders = new List<Order>() { new Order("cbMarq", OrderType.Desc) };
 
             var lotSerie = repository.GetByWhere(whereSortieDisponibleByNumSerieAndArticle, whereSortieDisponibleByNumSerieAndArticleParams, orders, 1, 1);
             var fLotSer = lotSerie.FirstOrDefault();

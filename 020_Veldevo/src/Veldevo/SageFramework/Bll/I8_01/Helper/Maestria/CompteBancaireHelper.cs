@@ -365,7 +365,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             // On insert, any row that already has this short code is a conflict. On update, a row
             // only conflicts when its EB_No differs from the one being saved. The test runs on the
             // mapped DTO, so it compares the short code after truncation to 5 characters.
-            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equal, fEbanque.EB_Abrege);
+            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equals, fEbanque.EB_Abrege);
             F_EBANQUE fEbanque1 = repository.GetByCriteria(criteria).FirstOrDefault();
             if (fEbanque1 != null && (isInInsert || fEbanque1.EB_No != fEbanque.EB_No))
             {
@@ -373,10 +373,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
                 throw new ArgumentException($"Il existe déjà un compte bancaire avec l'abrégé '{fEbanque.EB_Abrege}' !");
             }
             // Test unicité catégorie suivant banque / guichet / compte / devise
-            CriteriaComparison criteriaBanqueCompteBancaire = new CriteriaComparison("EB_Banque", ComparisonOperator.Equal, fEbanque.EB_Banque);
-            CriteriaComparison criteriaGuichetCompteBancaire = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equal, fEbanque.EB_Guichet);
-            CriteriaComparison criteriaCompteCompteBancaire = new CriteriaComparison("EB_Compte", ComparisonOperator.Equal, fEbanque.EB_Compte);
-            CriteriaComparison criteriaDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equal, fEbanque.N_Devise);
+            CriteriaComparison criteriaBanqueCompteBancaire = new CriteriaComparison("EB_Banque", ComparisonOperator.Equals, fEbanque.EB_Banque);
+            CriteriaComparison criteriaGuichetCompteBancaire = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equals, fEbanque.EB_Guichet);
+            CriteriaComparison criteriaCompteCompteBancaire = new CriteriaComparison("EB_Compte", ComparisonOperator.Equals, fEbanque.EB_Compte);
+            CriteriaComparison criteriaDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equals, fEbanque.N_Devise);
             criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanqueCompteBancaire, criteriaGuichetCompteBancaire, criteriaCompteCompteBancaire, criteriaDevise });
             fEbanque1 = repository.GetByCriteria(criteria).FirstOrDefault();
             if (fEbanque1 != null && (isInInsert || fEbanque1.EB_No != fEbanque.EB_No))

@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
                 repository = GetNewF_ECRITURECRepository();
             }
 
-            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             var listInfoLibre = Manager.InfoLibreManager.GetInfosLibresEcriture();
 
             // The info-field definitions are passed so the repository loads them with the row. The
@@ -620,8 +620,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 
             foreach (var jmouvKey in jmouvKeyCollection)
             {
-                var criteriaJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmouvKey.CodeJournal);
-                var criteriaJMDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmouvKey.JmDate);
+                var criteriaJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmouvKey.CodeJournal);
+                var criteriaJMDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmouvKey.JmDate);
                 var criteria = new CriteriaLogical(LogicalOperator.And,
                     criteriaJournal,
                     criteriaJMDate);

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             List<InfoLibre> infoLibres = Manager.InfoLibreManager.GetInfosLibresArticle().ToList();
 
-            Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             // The type restriction is added to the reference match. An article that exists with
             // AR_Type 2 or 3 therefore comes back as null here, just as a missing article does.
             Criteria allowedType = GetAllowedTypeRestrictionCriteria(true);
@@ -121,17 +121,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             F_NOMENCLATRepository fNomenclatRepository = GetNewF_NOMENCLATRepository();
 
-            Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle);
+            Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle);
             // The default range ids of 0 select the components recorded with no range value.
-            Criteria igam1Criteria = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equal, idGamme1);
-            Criteria igam2Criteria = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equal, idGamme2);
+            Criteria igam1Criteria = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equals, idGamme1);
+            Criteria igam2Criteria = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equals, idGamme2);
             Criteria searchCriteria = new CriteriaLogical(LogicalOperator.And, new[] { refArtCriteria, igam1Criteria, igam2Criteria });
 
             // Components are ordered by operation and then by position within that operation.
             List<Order> orders = new List<Order>()
             {
-                new Order("NO_Operation", OrderType.Ascending),
-                new Order("NO_Ordre", OrderType.Ascending)
+                new Order("NO_Operation", OrderType.Asc),
+                new Order("NO_Ordre", OrderType.Asc)
             };
 
             List<F_NOMENCLAT> fNomenclatArticleList = fNomenclatRepository.GetByCriteria(searchCriteria, orders, 0, 0, null);
@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 // The article is re-read after the insert so that values filled in by the database
                 // or the mapping are copied back onto the caller's object.
                 articleHelper.CopyData(article2, article);
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Creation);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Insertion);
             });
         }
 
@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 // Mises à jour des données dupliquées
                 Article article2 = GetArticle(article.Reference);
                 helper.CopyData(article2, article);
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Modification);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.MiseAJour);
             });
         }
 
@@ -278,7 +278,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
         private bool FArticleExiste(F_ARTICLERepository repository, string arRef, out F_ARTICLE fArticle)
         {
-            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, arRef), null, 0, 0, null).FirstOrDefault();
+            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, arRef), null, 0, 0, null).FirstOrDefault();
             return fArticle != null;
         }
 
@@ -306,7 +306,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             F_ARTENUMREFRepository fArtenumrefRepository = GetNewF_ARTENUMREFRepository();
 
             // Enumerated values with an empty EG_Enumere are excluded from every axis.
-            Criteria emptyEnumereTypeCriteria = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqual, string.Empty);
+            Criteria emptyEnumereTypeCriteria = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqualTo, string.Empty);
 
             foreach (short indiceGamme in indiceGammeCollection)
             {
@@ -334,7 +334,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                     continue;
 
                 Criteria eg_EnumereCriteria = new CriteriaIn("EG_Enumere", includeEnumeres, enumeresGammeCourante, false);
-                Criteria eg_ChampCriteria = new CriteriaComparison("EG_Champ", ComparisonOperator.Equal, idGamme);
+                Criteria eg_ChampCriteria = new CriteriaComparison("EG_Champ", ComparisonOperator.Equals, idGamme);
 
                 List<Criteria> criteriaCollection = new List<Criteria>() { eg_ChampCriteria, emptyEnumereTypeCriteria };
 
@@ -427,9 +427,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // AucuneNomenclature and NomenclatureVariables; this is the same rule the thrown
             // message reports. AR_Nomencl must have a value, for the same reason as AR_SuiviStock
             // above.
-            if (suiviStock != TypeSuiviStock.AucunStock)
+            if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (typeNomenclature == TypeNomenclature.AucuneNomenclature || typeNomenclature == TypeNomenclature.NomenclatureVariables)
+                if (typeNomenclature == TypeNomenclature.Aucune || typeNomenclature == TypeNomenclature.NomenclatureVariables)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
                 }
@@ -454,8 +454,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             {
                 P_CONDITIONNEMENTRepository pConditionnementRepository = GetNewP_CONDITIONNEMENTRepository();
 
-                Criteria pConditionnementCriteria = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqual, string.Empty);
-                Criteria cbIndiceCriteria = new CriteriaComparison("CbIndice", ComparisonOperator.Equal, fArticle.AR_Condition);
+                Criteria pConditionnementCriteria = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqualTo, string.Empty);
+                Criteria cbIndiceCriteria = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, fArticle.AR_Condition);
                 Criteria searchCriteria = new CriteriaLogical(LogicalOperator.And, new[] { pConditionnementCriteria, cbIndiceCriteria });
 
                 P_CONDITIONNEMENT pConditionnement = pConditionnementRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
@@ -689,8 +689,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             {
                 F_CONDITIONRepository fConditionRepository = GetNewF_CONDITIONRepository();
 
-                Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, fArticle.AR_Ref);
-                Criteria coNoCriteria = new CriteriaComparison("CO_No", ComparisonOperator.Equal, fArticle.CO_No);
+                Criteria refArtCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, fArticle.AR_Ref);
+                Criteria coNoCriteria = new CriteriaComparison("CO_No", ComparisonOperator.Equals, fArticle.CO_No);
                 Criteria searchCriteria = new CriteriaLogical(LogicalOperator.And, new[] { refArtCriteria, coNoCriteria });
 
                 fCondition = fConditionRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
@@ -709,7 +709,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             if (fArticleRepository == null)
                 fArticleRepository = GetNewF_ARTICLERepository();
 
-            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle), null, 0, 0, null).FirstOrDefault();
+            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle), null, 0, 0, null).FirstOrDefault();
         }
 
         private static void CheckArgumentsEnumeres(Article article,
@@ -760,10 +760,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// CheckMappedValues uses.
         /// </summary>
         public UniteVente GetUniteVenteById(int id)
-            => GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Equal, id));
+            => GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Equals, id));
 
         public UniteVente GetUniteVenteByName(string name)
-            => GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Equal, name));
+            => GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Equals, name));
 
         private UniteVente GetFirstByCriteria(Criteria criteria)
             => GetListByCriteria(criteria).FirstOrDefault();
@@ -777,8 +777,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // Sales units with a null or empty label are never returned, whatever criteria are
             // added.
-            Criteria libelleNullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, null);
-            Criteria libelleBlankCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, string.Empty);
+            Criteria libelleNullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, null);
+            Criteria libelleBlankCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
 
             var criteriaCollection = new List<Criteria> { libelleNullCriteria, libelleBlankCriteria };
 
@@ -1098,9 +1098,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             {
                 if (!string.IsNullOrEmpty(saChamp))
                 {
-                    Criteria searchCriteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, saChamp);
+                    Criteria searchCriteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, saChamp);
                     Dal.I7_70.Dto.F_ENUMSTATART fEnumstatart = fEnumstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
-                    searchCriteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, fEnumstatart.SA_Champ);
+                    searchCriteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, fEnumstatart.SA_Champ);
                     Dal.I7_70.Dto.P_INTSTATART pIntstatart = pIntstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
                     articleStatistiqueList.Add(helper.Map(pIntstatart, fEnumstatart));
                 }
@@ -1129,7 +1129,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 var valeurStat = articleStatistique.Valeur?.Trim();
                 // The statistic value is looked up after trimming. An unknown value or an unknown
                 // heading throws ArgumentException.
-                var critere = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, valeurStat, false);
+                var critere = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, valeurStat, false);
                 var statistiqueArticle = fEnumstatArtRepository.GetByCriteria(critere, null, 0, 0, null).FirstOrDefault();
                 if (statistiqueArticle == null)
                     throw new ArgumentException($"La statistique {valeurStat} n'existe pas.");
@@ -1169,8 +1169,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         {
             // These are model property names; GetArticleFournisseurList maps them to SQL columns
             // before querying.
-            Criteria refArticleCriteria = new CriteriaComparison("IdArticle", ComparisonOperator.Equal, refArticle);
-            Criteria idTiersCriteria = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idTiers);
+            Criteria refArticleCriteria = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+            Criteria idTiersCriteria = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
             Criteria searchCriteria = new CriteriaLogical(LogicalOperator.And, new[] { refArticleCriteria, idTiersCriteria });
             IList<ArticleFournisseur> result = GetArticleFournisseurList(searchCriteria);
 
@@ -1186,7 +1186,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         {
             // The checker may return a different GUID from the one passed in; the returned value
             // replaces it.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
         #endregion
 
@@ -1224,7 +1224,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // never returns null.
             if (idConditionnement > 0)
             {
-                list = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equal, idConditionnement));
+                list = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement));
             }
 
             if (list == null)
@@ -1243,7 +1243,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
         public IList<ConditionnementArticle> GetConditionnementArticleListByRefArticle(string refArticle)
         {
-            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equal, refArticle));
+            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equals, refArticle));
         }
         #endregion
 

@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             return GetList(
-                    GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne),
+                    GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne),
                     orders,
                     pageNumber,
                     rowsPerPage
@@ -117,7 +117,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// <inheritdoc/>
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne));
+            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne));
         }
 
         /// <inheritdoc/>
@@ -126,8 +126,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // An open document is any document in the domain that is neither a posted sales
             // invoice nor a posted supplier invoice.
             string propTypeDocument = "TypeDocument";
-            Criteria crit1 = new CriteriaComparison(propTypeDocument, ComparisonOperator.Ne, (int)TypeDocument.FactureComptabilisee);
-            Criteria crit2 = new CriteriaComparison(propTypeDocument, ComparisonOperator.Ne, (int)TypeDocument.FactureFournisseurComptabilisee);
+            Criteria crit1 = new CriteriaComparison(propTypeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            Criteria crit2 = new CriteriaComparison(propTypeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             Criteria criropTforPreparation = new CriteriaLogical(LogicalOperator.And, crit1, crit2);
 
             Criteria criteria = GetCriteriaByDomaineDocument(criropTforPreparation, domaine);
@@ -137,8 +137,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// <inheritdoc/>
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Eq, typeDocument);
-            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Eq, numeroDocument);
+            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, critType, critNum);
 
             // Several matches are possible; only the first one in the helper's order is returned.
@@ -156,8 +156,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// <inheritdoc/>
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Eq, typeDocument);
-            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Eq, numeroDocument);
+            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, critType, critNum);
 
 
@@ -176,10 +176,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// <inheritdoc/>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Eq, typeDocument);
-            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Eq, numeroDocument);
+            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             // The date is compared with Eq, so the time part must match exactly.
-            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.Eq, date);
+            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, critType, critNum, critDate);
 
 
@@ -189,8 +189,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         /// <inheritdoc/>
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Eq, typeDocument);
-            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Eq, numeroDocument);
+            Criteria critType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, critType, critNum);
 
             return GetNewDocumentLigneHelper().GetCount(crit);
@@ -221,27 +221,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // type not listed returns null.
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureCreditee:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.PreparationAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureFournisseurComptabilisee:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.BonMontage:
                 case TypeDocument.BonDemontage:
                 case TypeDocument.BonCasse:
-                case TypeDocument.BonTransfert:
-                case TypeDocument.BonRetourstockage:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonValorisation:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -524,7 +516,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
             //Seul les types 0 et DemandeAchat (càd devis vente et devis achat), seront autorisés pour la suppression de devis
-            if (typeDocument != TypeDocument.Devis &&
+            if (typeDocument != TypeDocument.DemandeAchat &&
                 typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
@@ -766,7 +758,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         private Criteria GetCriteriaByDomaineDocument(Criteria criteria, DomaineDocument domaineDocument)
         {
             Criteria myCriteria = null;
-            Criteria critDomaine = new CriteriaComparison("Domaine", ComparisonOperator.Eq, domaineDocument);
+            Criteria critDomaine = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 myCriteria = critDomaine;
@@ -785,33 +777,32 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             switch (type)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureCreditee:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentVente(type);
                     break;
 
-                case TypeDocument.PreparationAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureFournisseurComptabilisee:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
 
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.BonMontage:
                 case TypeDocument.BonDemontage:
                 case TypeDocument.BonCasse:
-                case TypeDocument.BonTransfert:
-                case TypeDocument.BonRetourstockage:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonValorisation:
                     document = new DocumentStock(type);
                     break;
@@ -845,7 +836,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // Only a posted sales invoice is refused here. A posted supplier invoice reaches
             // CheckInfosDocument.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -902,7 +893,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 
                 //Rafraîchissement des documents
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Creation);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -1027,7 +1018,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
                 //si TypeDocument = 16 ou 13 => MAJ du champ P_PrixAch de l’Article + Gamme s’il y en a, à
                 //wCout=WArLigne.PrixRevientUnitaire
-                if (ligneArticle.TypeDocument == TypeDocument.FactureFournisseur || ligneArticle.TypeDocument == TypeDocument.BonReception)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(Manager);
 
@@ -1061,7 +1052,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             F_DOCLIGNERepository repositoryDocligne = GetNewF_DOCLIGNERepository();
             repositoryDocligne.Insert(ligne);
             //Récupération de la ligne insérée pour en récupérer l'id
-            Criteria crit = new CriteriaComparison("cbMarq", ComparisonOperator.Eq, ligne.cbMarq);
+            Criteria crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, ligne.cbMarq);
             // Text lines are read back by cbMarq, so the line Id is the stored DL_No.
             ligne = repositoryDocligne.GetByCriteria(crit).FirstOrDefault();
             if (ligne != null)
@@ -1082,7 +1073,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             F_DOCLIGNERepository repositoryDocligne = GetNewF_DOCLIGNERepository();
             repositoryDocligne.Insert(ligne);
             //Récupération de la ligne insérée pour en récupérer l'id
-            Criteria crit = new CriteriaComparison("cbMarq", ComparisonOperator.Eq, ligne.cbMarq);
+            Criteria crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, ligne.cbMarq);
             // Total lines are read back by cbMarq, so the line Id is the stored DL_No.
             ligne = repositoryDocligne.GetByCriteria(crit).FirstOrDefault();
             if (ligne != null)

@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 		public FichierLieArticle GetFichierLieArticleById(int id)
 		{
-			Criteria crit = new CriteriaComparison(FichierLieArticle.PropertyName.Id, ComparisonOperator.Equal, id);
+			Criteria crit = new CriteriaComparison(FichierLieArticle.PropertyName.Id, ComparisonOperator.Equals, id);
 			Criteria daoCrit = Mapper.MapCritereParam(crit, EntityType.FichierLieArticle);
 
 			F_ARTICLEMEDIARepository repo = GetNewF_ARTICLEMEDIARepository();
@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			List<Order> daoOrders;
 			// With no orders given, the newest rows come first, sorted by CbMarq descending.
 			if (null == orders)
-				daoOrders = new List<Order>() { new Order(F_ARTICLEMEDIA.PropertyNames.CbMarq, OrderType.Descending) };
+				daoOrders = new List<Order>() { new Order(F_ARTICLEMEDIA.PropertyNames.CbMarq, OrderType.Desc) };
 			else
 				daoOrders = Mapper.MapOrderParam(orders, EntityType.FichierLieArticle);
 
@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			F_ARTICLEMEDIARepository repo = GetNewF_ARTICLEMEDIARepository();
 			FichierLieHelper helper = GetNewFichierLieHelper();
 
-			Criteria critRefArticle = new CriteriaComparison(FichierLieArticle.PropertyName.Reference, ComparisonOperator.Equal, refArticle);
+			Criteria critRefArticle = new CriteriaComparison(FichierLieArticle.PropertyName.Reference, ComparisonOperator.Equals, refArticle);
 			Criteria daoCrit = Mapper.MapCritereParam(critRefArticle, EntityType.FichierLieArticle);
 
 			repo.GetByCriteria(daoCrit).ForEach(o => { listResult.Add(helper.Map(o)); });
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 		public FichierLieDocument GetFichierLieDocumentById(int id)
 		{
-			Criteria crit = new CriteriaComparison(FichierLieDocument.PropertyName.Id, ComparisonOperator.Equal, id);
+			Criteria crit = new CriteriaComparison(FichierLieDocument.PropertyName.Id, ComparisonOperator.Equals, id);
 			Criteria daoCrit = Mapper.MapCritereParam(crit, EntityType.FichierLieDocument);
 
 			F_DOCENTETEMEDIARepository repo = GetNewF_DOCENTETEMEDIARepository();
@@ -165,8 +165,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 			FichierLieHelper helper = GetNewFichierLieHelper();
 
-			Criteria critNumeroDocument = new CriteriaComparison(FichierLieDocument.PropertyName.NumeroDocument, ComparisonOperator.Equal, numeroDocument);
-			Criteria critTypeDocument = new CriteriaComparison(FichierLieDocument.PropertyName.TypeDocument, ComparisonOperator.Equal, typeDocument);
+			Criteria critNumeroDocument = new CriteriaComparison(FichierLieDocument.PropertyName.NumeroDocument, ComparisonOperator.Equals, numeroDocument);
+			Criteria critTypeDocument = new CriteriaComparison(FichierLieDocument.PropertyName.TypeDocument, ComparisonOperator.Equals, typeDocument);
 
 			// Both the number and the type must match, since the same number can exist under
 			// several document types.
@@ -272,7 +272,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 		/// </summary>
 		private Guid? CheckGuidCreateur(Guid? guidCreateur)
 		{
-			return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+			return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 		}
 
 		#region Repositories

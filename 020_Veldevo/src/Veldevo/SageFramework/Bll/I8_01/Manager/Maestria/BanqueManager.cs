@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
         /// </summary>
         public Banque GetById(int banqueId)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, banqueId);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, banqueId);
             var criteriaDal = Mapper.MapCritereParam(criteria, EntityType.Banque);
             var banqueRepository = new F_BANQUERepository(Context);
             var fbanque = banqueRepository.GetByCriteria(criteriaDal).FirstOrDefault();
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
         }
         public Banque GetByAbrege(string abrege)
         {
-            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equal, abrege);
+            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equals, abrege);
             var criteriaDal = Mapper.MapCritereParam(criteria, EntityType.Banque);
             var banqueRepository = new F_BANQUERepository(Context);
             var fbanque = banqueRepository.GetByCriteria(criteriaDal).FirstOrDefault();
@@ -96,7 +96,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 banqueRepository.Insert(fBanque);
                 // Reads the row back by cbMarq to get the bank number the database assigned, then
                 // copies it onto the caller's object.
-                var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fBanque.cbMarq);
+                var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fBanque.cbMarq);
                 fBanque = banqueRepository.GetByCriteria(criteria).FirstOrDefault();
                 if (fBanque != null)
                 {
@@ -124,7 +124,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             banqueHelper.CheckInfosUpdate(banque);
             ExecuteInTransaction(() =>
             {
-                var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, banque.Id);
+                var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, banque.Id);
                 var criteriaDal = Mapper.MapCritereParam(criteria, EntityType.Banque);
                 var fBanque = banqueRepository.GetByCriteria(criteriaDal).FirstOrDefault();
                 if (fBanque == null)
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 // their stored values.
                 fBanque = banqueHelper.Map(banque, null, fBanque);
                 banqueRepository.Update(fBanque);
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Modification);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.MiseAJour);
             });
         }
 
@@ -197,7 +197,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private BanqueHelper GetNewBanqueHelper()

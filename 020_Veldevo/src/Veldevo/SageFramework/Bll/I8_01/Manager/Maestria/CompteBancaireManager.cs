@@ -59,19 +59,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
         {
             // Filters accounts by the bank they belong to and returns an empty list when there are
             // none.
-            var criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equal, idBanque);
+            var criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equals, idBanque);
             return GetList(criteria);
         }
 
         public CompteBancaire GetById(int idCompteBancaire)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idCompteBancaire);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idCompteBancaire);
             return GetList(criteria).FirstOrDefault();
         }
 
         public CompteBancaire GetByAbrege(string abrege)
         {
-            var critere = new CriteriaComparison("Abrege", ComparisonOperator.Equal, abrege);
+            var critere = new CriteriaComparison("Abrege", ComparisonOperator.Equals, abrege);
             return GetList(critere).FirstOrDefault();
         }
 
@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 repository.Insert(fEbanque);
                 // Reads the row back by cbMarq to get the assigned account number; a null number
                 // becomes zero.
-                var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fEbanque.cbMarq);
+                var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fEbanque.cbMarq);
                 fEbanque = repository.GetByCriteria(criteria).FirstOrDefault();
                 if (fEbanque != null)
                 {
@@ -161,7 +161,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 {
                     trackingHelper.AddTrackingInfo(tInfo);
                 }
-                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Modification);
+                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.MiseAJour);
             });
         }
 
@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 repository = GetNewF_EBANQUERepository();
             }
 
-            var fEbanque = repository.GetByCriteria(new CriteriaComparison("EB_No", ComparisonOperator.Equal, ebNo)).FirstOrDefault();
+            var fEbanque = repository.GetByCriteria(new CriteriaComparison("EB_No", ComparisonOperator.Equals, ebNo)).FirstOrDefault();
             if (fEbanque == null)
             {
                 throw new ArgumentException($"Le compte bancaire '{ebNo}' n'existe pas !");
@@ -229,7 +229,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
 
         private bool F_EBANQUEExiste(F_EBANQUERepository repository, int ebNo, out F_EBANQUE fEbanque)
         {
-            fEbanque = repository.GetByCriteria(new CriteriaComparison("EB_No", ComparisonOperator.Equal, ebNo)).FirstOrDefault();
+            fEbanque = repository.GetByCriteria(new CriteriaComparison("EB_No", ComparisonOperator.Equals, ebNo)).FirstOrDefault();
             return (fEbanque != null);
         }
 
@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private TrackingHelper GetNewTrackingHelper()

@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             {
                 return null;
             }
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             Ecriture ecriture = GetListEcritures(criteria).FirstOrDefault();
             if (ecriture != null)
             {
@@ -105,8 +105,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.Like, codeJournal.ToUpperIgnoreNull());
             if (periode != null)
             {
-                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqual, periode.Debut);
-                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqual, periode.Fin);
+                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, criteriaDateDebut, criteriaDateFin);
             }
             return GetListEcritures(criteria, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
@@ -117,8 +117,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.Like, compteGeneral);
             if (periode != null)
             {
-                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqual, periode.Debut);
-                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqual, periode.Fin);
+                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, criteriaDateDebut, criteriaDateFin);
             }
             return GetListEcritures(criteria, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
@@ -129,8 +129,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Like, numeroTiers.ToUpperIgnoreNull());
             if (periode != null)
             {
-                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqual, periode.Debut);
-                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqual, periode.Fin);
+                Criteria criteriaDateDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaDateFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, criteriaDateDebut, criteriaDateFin);
             }
             return GetListEcritures(criteria, orders, pageNumber, rowsPerPage);
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                     InsertRegistreRevisitionOfEcritures(ecritureListJoin, guidCreateur, helper);
                     // Each journal touched has its display refreshed once, inside the transaction.
                     ecritureListJoin.Select(o => o.CodeJournal).Distinct()
-                        .ToList().ForEach(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Modification));
+                        .ToList().ForEach(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.MiseAJour));
                 });
 
                 // The numbers come from the reload above, so this must run after the transaction
@@ -488,7 +488,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 string lettre = helper.GetNextLettre(ecritureList.First());
                 ecritureList.ForEach(o =>
                 {
-                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, o.Id);
+                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, o.Id);
                     F_ECRITUREC f_Ecriturec = repository.GetByCriteria(criteria).FirstOrDefault();
                     if (f_Ecriturec == null)
                     {
@@ -561,7 +561,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
 
             // Rows with a zero amount are excluded from all cost-centre reads in this class.
             Criteria criteriaIdEcritureCollection = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>(), false);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaIdEcritureCollection, criteriaMontant);
             List<EcritureAnalytique> items = new List<EcritureAnalytique>();
             repository.GetByCriteria(criteria).ForEach(o => items.Add(helper.Map(o)));
@@ -581,8 +581,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria criteriaIdEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaIdEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaIdEcriture, criteriaMontant);
             repository.GetByCriteria(criteria).ForEach(o => items.Add(helper.Map(o)));
             return items;
@@ -602,9 +602,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria criteriaIdEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
-            Criteria criteriaIdPlanAnalytique = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria criteriaIdEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria criteriaIdPlanAnalytique = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaIdEcriture, criteriaMontant, criteriaIdPlanAnalytique);
             repository.GetByCriteria(criteria).ForEach(o => items.Add(helper.Map(o)));
             return items;
@@ -623,13 +623,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
             List<Criteria> orCriteriaList = new List<Criteria>();
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             orCriteriaList.Add(criteriaMontant);
             // A plan of 0 or less, or an empty section, removes that filter. With both absent,
             // every row with a nonzero amount is returned.
             if (idPlanAnalytique > 0)
             {
-                Criteria criteriaIdPlanAnalytique = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+                Criteria criteriaIdPlanAnalytique = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
                 orCriteriaList.Add(criteriaIdPlanAnalytique);
             }
             if (!String.IsNullOrEmpty(section))
@@ -724,7 +724,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
             IEnumerable<object> ecritureCollection = idEcritureCollection.Distinct().Cast<object>().ToList();
             Criteria criteriaEcritureList = new CriteriaIn("EC_No", true, ecritureCollection);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaMontant, criteriaEcritureList);
             List<EcritureAnalytique> items = new List<EcritureAnalytique>();
             EcritureHelper helper = GetNewEcritureHelper();
@@ -782,7 +782,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
         {
             // The creator is resolved through the user checker for this application type before
             // any write.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private void InsertAnalytiquesPrivate(List<EcritureAnalytique> list, EcritureHelper ecritureHelper, Guid? guidCreateur)

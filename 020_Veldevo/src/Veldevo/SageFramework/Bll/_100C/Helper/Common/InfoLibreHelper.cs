@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Common
             {
                 switch (infolibreFromDb.Type)
                 {
-                    case TypeInfoLibre.Texte:
+                    case TypeInfoLibre.String:
                         // Counts the characters of the string form. A 12-character value against a
                         // Size of 10 throws rather than being cut.
                         int countCar = infoLibreToCheck.Value.ToString().Count();
@@ -73,13 +73,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Common
                             throw new ArgumentException(string.Format("La longueur de {3} caractères de l'information libre {0} '{1}' de type texte dépasse la longueur définie '{2}' !", typeObjet, infolibreFromDb.Name, infolibreFromDb.Size, countCar));
                         }
                         break;
-                    case TypeInfoLibre.Décimal:
+                    case TypeInfoLibre.Decimal:
                         // Decimal and date checks throw when the value cannot be converted. Other
                         // types are not checked.
                         CheckCastableToDecimal(infoLibreToCheck.Value);
                         break;
-                    case TypeInfoLibre.Date:
-                    case TypeInfoLibre.DateHeure:
+                    case TypeInfoLibre.SmallDate:
+                    case TypeInfoLibre.LongDate:
                         CheckCastableOrPastableToDate(infoLibreToCheck, infolibreFromDb.Type);
                         break;
                     default:
@@ -153,12 +153,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Common
                 // The type always comes from the database definition, replacing whatever the
                 // caller set.
                 i.Type = infoLibreFromDb.Type;
-                if (infoLibreFromDb.Type == TypeInfoLibre.Texte && i.Value != null)
+                if (infoLibreFromDb.Type == TypeInfoLibre.String && i.Value != null)
                 {
                     i.Value = i.Value.ToString().LimitText(infoLibreFromDb.Size);
                 }
 
-                if (infoLibreFromDb.Type == TypeInfoLibre.Date || infoLibreFromDb.Type == TypeInfoLibre.DateHeure)
+                if (infoLibreFromDb.Type == TypeInfoLibre.SmallDate || infoLibreFromDb.Type == TypeInfoLibre.LongDate)
                 {
                     // Unlike the update path, DBNull is skipped here, so a database null can pass
                     // through unchanged.
@@ -177,14 +177,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Common
         private DateTime ConvertToDate(Object value, TypeInfoLibre typeInfoLibreDate)
         {
             // Only Date and DateHeure are accepted. Any other type throws ArgumentException.
-            if (typeInfoLibreDate != TypeInfoLibre.DateHeure && typeInfoLibreDate != TypeInfoLibre.Date)
+            if (typeInfoLibreDate != TypeInfoLibre.LongDate && typeInfoLibreDate != TypeInfoLibre.SmallDate)
             {
                 throw new ArgumentException("Le paramètre typeInfoLibreDate doit être un type d'information libre date !");
             }
 
             var minValue = SqlSmallDateTime.MinValue;
             var maxValue = SqlSmallDateTime.MaxValue;
-            if (typeInfoLibreDate == TypeInfoLibre.DateHeure)
+            if (typeInfoLibreDate == TypeInfoLibre.LongDate)
             {
                 minValue = SqlDateTime.MinValue;
                 maxValue = SqlDateTime.MaxValue;

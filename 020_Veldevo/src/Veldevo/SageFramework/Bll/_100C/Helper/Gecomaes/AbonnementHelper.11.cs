@@ -510,7 +510,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // Only the first depot marked as principal is used. If none is marked, an
             // ApplicationException is thrown.
-            var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depot == null)
             {
                 throw new ApplicationException("Il n'y a aucun dépot défini comme principal dans la base Sage !");
@@ -648,14 +648,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 Criteria criteria = new CriteriaLogical(
                     LogicalOperator.And,
-                    new CriteriaComparison("Modele", ComparisonOperator.Equal, modeleName),
+                    new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName),
                     new CriteriaComparison(
                         "AbonnementType",
-                        ComparisonOperator.Equal,
+                        ComparisonOperator.Equals,
                         AbonnementType.Modele),
                     new CriteriaComparison(
                         "AbonnementTypeTiers",
-                        ComparisonOperator.Equal,
+                        ComparisonOperator.Equals,
                         aboTypeTiers));
 
                 // When several models match, only the first one returned is kept.

@@ -147,7 +147,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             if (repository == null)
                 repository = new F_ABOLIGNERepository(Context);
 
-            var criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equals, idLigne);
 
             // Récupération des infosLibres de la ligne d'abonnement
             List<InfoLibre> infoLibreAsList = Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             if (newEnteteAbonnement.InfosLibres.Count() > 0)
                 UpdateInfosLibreEnteteAbonnement(newEnteteAbonnement.IdAbonnement, newEnteteAbonnement.InfosLibres);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)
@@ -214,7 +214,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             if (repository == null)
                 repository = new F_ABOENTETERepository(Context);
 
-            var criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equal, idAbonnement);
+            var criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
 
             // Récupération des infosLibres de l'entête d'abonnement
             List<InfoLibre> infoLibreAsList = Manager.InfoLibreManager.GetInfosLibresAbonnement();

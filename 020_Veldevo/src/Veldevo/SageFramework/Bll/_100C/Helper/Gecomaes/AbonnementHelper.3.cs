@@ -400,9 +400,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // there, the database query is skipped and no exception is raised.
             if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
             {
-                Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[]{new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele),
-                                         new CriteriaComparison("Modele", ComparisonOperator.Equal, nomModele),
-                                         new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers)});
+                Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[]{new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                                         new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
+                                         new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers)});
 
                 // The query also matches on the third-party type, so a client template and a
                 // supplier template may share a code.

@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var retour = new List<AbonnementEntete>();
 
-            var critereDto = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var critereDto = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             var dtoCriteria = Mapper.MapCritereParam(critereDto, EntityType.AbonnementEntete);
             var infoLibre = ListInfoLibreDocument;
 
@@ -546,7 +546,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var repoLigneAbo = new F_ABOLIGNERepository(Context);
 
-            var critereDto = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var critereDto = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             var dtoCriteria = Mapper.MapCritereParam(critereDto, EntityType.AbonnementLigne);
 
             return repoLigneAbo.GetCountByCriteria(dtoCriteria);

@@ -332,11 +332,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // validation.
             if (abonnement.AbonnementType == AbonnementType.Blanc && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
             {
-                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.RemiseValeurEuros;
+                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
-                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.RemiseValeurEuros;
+                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur2 = 0;
-                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.RemiseValeurEuros;
+                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur3 = 0;
                 return;
             }

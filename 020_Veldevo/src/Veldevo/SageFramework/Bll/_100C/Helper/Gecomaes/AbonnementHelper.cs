@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(int idAbonnement)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(criteria).FirstOrDefault();
         }
 
@@ -307,7 +307,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                                                // The refresh runs on every update, even when no
                                                // period-relevant field changed.
-                                               Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Modification);
+                                               Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.MiseAJour);
                                            });
         }      
                                      
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                                    }
                                                    // This runs once per line, so a subscription with
                                                    // several updated lines is refreshed several times.
-                                                   Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.Modification);
+                                                   Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.MiseAJour);
                                                }
                                            });
         }

@@ -60,8 +60,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				if (_intituleStatistiques == null)
 				{
 					P_INTSTATARTRepository intStatArtRepository = GetNewP_INTSTATARTRepository();
-					Criteria critereNonNull = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEquals, null);
-					Criteria critereNonVide = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEquals, string.Empty);
+					Criteria critereNonNull = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, null);
+					Criteria critereNonVide = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
 					Criteria critere = new CriteriaLogical(LogicalOperator.And, critereNonNull, critereNonVide);
 					List<P_INTSTATART> intStatArts = intStatArtRepository.GetByCriteria(critere);
 					List<IntituleStatistique> list = new List<IntituleStatistique>();
@@ -238,7 +238,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			// This check comes before the range and packaging checks, so an article that breaks
 			// several rules reports this message first.
-			if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Conditionnement || article.TypeSuiviStock == TypeSuiviStock.Lot))
+			if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Conditionnement || article.TypeSuiviStock == TypeSuiviStock.ParLot))
 			{
 				throw new Exception($"Le type de suivi de stock '{article.TypeSuiviStock}' de l'article '{article.Reference}' est incompatible avec la vente au débit !");
 			}
@@ -1034,7 +1034,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			{
 				throw new Exception($"L'article '{((Article)articleGamme).Reference}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !");
 			}
-			if (((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.Conditionnement || ((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.Lot)
+			if (((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.Conditionnement || ((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.ParLot)
 			{
 				throw new Exception($"Le type de suivi de stock '{((Article)articleGamme).TypeSuiviStock}' de l'article '{((Article)articleGamme).Reference}' est incompatible avec un article à gamme !");
 			}
@@ -1836,9 +1836,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			if (idConditionnement != 0)
 			{
-				if (typeSuiviStock == TypeSuiviStock.Conditionnement || typeSuiviStock == TypeSuiviStock.Lot)
+				if (typeSuiviStock == TypeSuiviStock.Conditionnement || typeSuiviStock == TypeSuiviStock.ParLot)
 				{
-					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Conditionnement} ou {TypeSuiviStock.Lot} ne peut pas avoir de conditionnement !");
+					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Conditionnement} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
 				}
 				GetNewConditionnementHelper().CheckExists(idConditionnement);
 			}

@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Only a control location sets DL_QteAControler to the full quantity; in any other
                 // location, an existing record keeps its previous value and a new one stays at
                 // zero.
-                if (emplacement.TypeEmplacement == TypeEmplacement.EmplacementDeControle)
+                if (emplacement.TypeEmplacement == TypeEmplacement.Contrôle)
                 {
                     fDocLigneEmpl.DL_QteAControler = fDocLigneEmpl.DL_Qte;
                 }

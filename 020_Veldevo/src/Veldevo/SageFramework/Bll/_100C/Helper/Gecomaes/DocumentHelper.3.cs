@@ -170,7 +170,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         private void CheckDocumentsExistence(ListUpdateEnteteDoc listUpdateEnteteDoc, in List<string> erreurs)
         {
             List<(string NumeroDocument, TypeDocument TypeDocument)> list1 = listUpdateEnteteDoc.Documents.Select<UpdateEnteteDocument, (string, TypeDocument)>((Func<UpdateEnteteDocument, (string, TypeDocument)>)(doc => (doc.NumeroDocument, doc.TypeDocument))).ToList<(string, TypeDocument)>();
-            List<CriteriaLogical> list2 = list1.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equal, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, (object)doc.Item1) }))).ToList<CriteriaLogical>();
+            List<CriteriaLogical> list2 = list1.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, (object)doc.Item1) }))).ToList<CriteriaLogical>();
             // A single pair is used directly instead of an OR with one term.
             CriteriaLogical criteria = list2.Count == 1 ? list2.First<CriteriaLogical>() : new CriteriaLogical(LogicalOperator.Or, list2.ToArray());
             List<(string, TypeDocument)> list3 = GetList(criteria, null, 0, 0).Select<Document, (string, TypeDocument)>((Func<Document, (string, TypeDocument)>)(doc => (doc.NumeroDocument, doc.TypeDocument))).ToList<(string, TypeDocument)>();
@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
           List<(string NumeroDocument, TypeDocument TypeDocument)> numeroDocs,
           in ListInfoLibre infosLibres)
         {
-            List<CriteriaLogical> list1 = numeroDocs.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equal, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, (object)doc.Item1) }))).ToList<CriteriaLogical>();
+            List<CriteriaLogical> list1 = numeroDocs.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, (object)doc.Item1) }))).ToList<CriteriaLogical>();
             CriteriaLogical criteria = list1.Count == 1 ? list1.First<CriteriaLogical>() : new CriteriaLogical(LogicalOperator.Or, list1.ToArray());
             return repository.GetByCriteria(criteria, (IEnumerable<SortCriteria>)null, 0, 0, infosLibres).ToList<F_DOCENTETE>();
         }

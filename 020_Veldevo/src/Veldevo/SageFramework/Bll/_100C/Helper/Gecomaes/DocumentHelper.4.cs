@@ -133,8 +133,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 repository = this.GetNewF_DOCENTETERepository();
             }
 
-            var criteriaTypeDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, typeDocument);
-            var criteriaNumeroDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, typeDocument);
+            var criteriaNumeroDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
 
             List<InfoLibre> infosLibres = null;
@@ -191,35 +191,35 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             var criteriaArchiveDocVente = new CriteriaComparison(
                 nameof(F_DOCENTETE.DO_Type),
-                ComparisonOperator.NotEqual,
+                ComparisonOperator.NotEqualTo,
                 (int)TypeDocument.ArchiveDocVente);
 
             criterias.Add(criteriaArchiveDocVente);
 
             var criteriaArchiveDocAchat = new CriteriaComparison(
               nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqual,
+              ComparisonOperator.NotEqualTo,
               (int)TypeDocument.ArchiveDocAchat);
 
             criterias.Add(criteriaArchiveDocAchat);
 
             var criteriaArchiveDocStock = new CriteriaComparison(
               nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqual,
+              ComparisonOperator.NotEqualTo,
               (int)TypeDocument.ArchiveDocStock);
 
             criterias.Add(criteriaArchiveDocStock);
 
             var criteriaTicketCaisse = new CriteriaComparison(
               nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqual,
+              ComparisonOperator.NotEqualTo,
               (int)TypeDocument.TicketCaisse);
 
             criterias.Add(criteriaTicketCaisse);
 
             var criteriaArchiveDocInterne = new CriteriaComparison(
                 nameof(F_DOCENTETE.DO_Type),
-                ComparisonOperator.NotEqual,
+                ComparisonOperator.NotEqualTo,
                 (int)TypeDocument.ArchiveDocInterne);
 
             criterias.Add(criteriaArchiveDocInterne);
@@ -239,7 +239,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var fDOCENTETE = new F_DOCENTETE
             {
                 DO_Domaine = (short)DomaineDocument.Vente,
-                DO_Type = (short)TypeDocument.DevisDocVente,
+                DO_Type = (short)TypeDocument.DevisVente,
                 DO_Piece = string.Empty,
                 DO_Date = dateMin,
                 DO_Ref = string.Empty,
@@ -383,7 +383,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             TypeDocument typeDocument,
             ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureComptabiliseeDocVente || typeDocument == TypeDocument.FactureComptabiliseeDocAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -401,12 +401,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabiliseeDocVente:
-                case TypeDocument.FactureComptabiliseeDocAchat:
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
             }
 
@@ -419,36 +419,36 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonLivraisonDocVente:
-                case TypeDocument.FactureDocVente:
-                case TypeDocument.FactureComptabiliseeDocVente:
-                case TypeDocument.BonLivraisonDocAchat:
-                case TypeDocument.BonRetourDocAchat:
-                case TypeDocument.FactureComptabiliseeDocAchat:
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
-                case TypeDocument.PreparationFabricationDocStock:
-                case TypeDocument.OrdreFabricationDocStock:
-                case TypeDocument.BonFabricationDocStock:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
                 // A purchase invoice is locked only when it comes from the web. Other provenances
                 // allow the change.
-                case TypeDocument.FactureDocAchat:
+                case TypeDocument.FactureAchat:
                     if (provenance == ProvenanceDocument.Web)
                     {
                         return false;
                     }
                     return true;
 
-                case TypeDocument.DocInterne1:
-                case TypeDocument.DocInterne2:
-                case TypeDocument.DocInterne3:
-                case TypeDocument.DocInterne4:
-                case TypeDocument.DocInterne5:
-                case TypeDocument.DocInterne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Internal documents 1 to 6 depend on their configured stock movement type.
                     // Without that configuration no answer can be given, so it throws.
                     var typeMouvementStockDocInterne =
@@ -462,7 +462,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         // Documents with no stock movement, or with an entry movement, keep their
                         // depot. Any other movement type allows the change.
                         case TypeMouvementStockDocInterne.AucunMouvementStock:
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
                     }
 
@@ -482,13 +482,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
-                case TypeDocument.PreparationFabricationDocStock:
-                case TypeDocument.OrdreFabricationDocStock:
-                case TypeDocument.BonFabricationDocStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
 
@@ -504,15 +504,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabiliseeDocVente:
-                case TypeDocument.FactureComptabiliseeDocAchat:
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
-                case TypeDocument.PreparationFabricationDocStock:
-                case TypeDocument.OrdreFabricationDocStock:
-                case TypeDocument.BonFabricationDocStock:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocInterne7:
                     return false;
             }
@@ -527,7 +527,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             TypeDocument typeDocument,
             ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureComptabiliseeDocVente || typeDocument == TypeDocument.FactureComptabiliseeDocAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -541,13 +541,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
-                case TypeDocument.PreparationFabricationDocStock:
-                case TypeDocument.OrdreFabricationDocStock:
-                case TypeDocument.BonFabricationDocStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
             return true;
@@ -559,15 +559,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabiliseeDocVente:
-                case TypeDocument.FactureComptabiliseeDocAchat:
-                case TypeDocument.MouvementEntreeDocStock:
-                case TypeDocument.MouvementSortieDocStock:
-                case TypeDocument.DepreciationDocStock:
-                case TypeDocument.VirementDocStock:
-                case TypeDocument.PreparationFabricationDocStock:
-                case TypeDocument.OrdreFabricationDocStock:
-                case TypeDocument.BonFabricationDocStock:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
 

@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             _fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only a delivery note keeps its own provenance, and only when it is neither Evolution
             // nor Automatique; every other case is forced to Neutre.
-            if (document.TypeDocument == TypeDocument.BonLivraison
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente
                 && document.Provenance != ProvenanceDocument.Evolution
                 && document.Provenance != ProvenanceDocument.Automatique)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
@@ -146,19 +146,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 switch(document.TypeDocument)
                 {
                     case TypeDocument.Cotisation:
-                    case TypeDocument.DevisPersonel:
-                    case TypeDocument.Devis:
-                    case TypeDocument.CommandePersonel:
-                    case TypeDocument.DemandePrix:
+                    case TypeDocument.DevisVente:
+                    case TypeDocument.BonDeCommandeVente:
+                    case TypeDocument.DemandeAchat:
                         _fDocEntete.DO_Regime = (short)21;
                         _fDocEntete.DO_Transaction = (short)11;
                         break;
-                    case TypeDocument.Commande:
-                    case TypeDocument.CommandeDirect:
+                    case TypeDocument.BonDeCommandeVente:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
                         break;
-                    case TypeDocument.BonLivraison:
+                    case TypeDocument.BonDeLivraisonVente:
                         // The Acquisition and Avoir provenances share one set of codes; any other
                         // provenance leaves the codes untouched.
                         switch(document.Provenance)
@@ -171,7 +169,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
                                 break;
-                            case ProvenanceDocument.Avoir:
+                            case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
                                 break;
@@ -227,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 if (document.IdSouche > 0)
                     _fDocEntete.DO_Souche = (short)(document.IdSouche - 1);
 
-                if (document.TypeDocument == TypeDocument.BonLivraison)
+                if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
                     _fDocEntete.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
                 if (!string.IsNullOrWhiteSpace(document.SectionAnalytique))
                     _fDocEntete.CA_Num = document.SectionAnalytique;
@@ -280,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Only a reservation invoice keeps its own provenance here. The document's Provenance
             // is not reset, so the switch below sees the original value, and an Evolution or
             // Automatique provenance gets no regime or transaction codes.
-            if (document.TypeDocument == TypeDocument.FactureResevation
+            if (document.TypeDocument == TypeDocument.FactureVente
                 && document.Provenance != ProvenanceDocument.Evolution
                 && document.Provenance != ProvenanceDocument.Automatique)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
@@ -311,20 +309,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 switch (document.TypeDocument)
                 {
-                    case TypeDocument.FacturePiedPage:
-                    case TypeDocument.DevisPrix:
-                    case TypeDocument.BonPreparation:
-                    case TypeDocument.DevisPrixD:
-                    case TypeDocument.CommandePreparation:
+                    case TypeDocument.FactureVente:
+                    case TypeDocument.DevisVente:
+                    case TypeDocument.PreparationDeLivraisonVente:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         _fDocEntete.DO_Regime = (short)11;
                         _fDocEntete.DO_Transaction = (short)11;
                         break;
-                    case TypeDocument.BonRetour:
-                    case TypeDocument.RetourMarchandise:
+                    case TypeDocument.BonDeRetourVente:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
                         break;
-                    case TypeDocument.FactureResevation:
+                    case TypeDocument.FactureVente:
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Neutre:
@@ -335,7 +331,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
                                 break;
-                            case ProvenanceDocument.Avoir:
+                            case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
                                 break;
@@ -453,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // For this type the two values swap roles: NumeroTiers holds the depot number and
                 // IdDepot goes into the third-party field. Convert.ToInt32 throws if NumeroTiers
                 // is not numeric, and a null becomes depot 0.
-                if (document.TypeDocument == TypeDocument.TransfertPreparation)
+                if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
                 {
                     _fDocEntete.DE_No = Convert.ToInt32(document.NumeroTiers);
                     _fDocEntete.DO_Tiers = document.IdDepot.ToString();
@@ -462,7 +458,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     _fDocEntete.DO_Tiers = document.NumeroTiers;
 
                 // Only entry, exit and transfer slips carry a delivery date.
-                if (document.TypeDocument == TypeDocument.BonEntree || document.TypeDocument == TypeDocument.BonSortie || document.TypeDocument == TypeDocument.BonTransfert)
+                if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
                 {
                     _fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
                 }
@@ -516,7 +512,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 // Offsite preparations have no customer, so the customer-record lookup is skipped
                 // for them.
-                if(document.TypeDocument != TypeDocument.PreparationDelocalise)
+                if(document.TypeDocument != TypeDocument.PreparationDeLivraisonVente)
                 {
                     MapInfoFromF_COMPTET(_fDocEntete, document.NumeroTiers);
                 }
@@ -571,7 +567,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 // Applied last so that offsite preparations drop every customer-related value
                 // assigned above, including the payer and the address.
-                if (document.TypeDocument == TypeDocument.PreparationDelocalise)
+                if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
                 {
                     _fDocEntete.DO_NbFacture = (short)0;
                     _fDocEntete.CG_Num = null;

@@ -186,7 +186,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 document.DO_Expedit = tiers.N_Expedition;
 
             }
-            else if (document.DO_Domaine == (short)DomaineDocument.Interne)
+            else if (document.DO_Domaine == (short)DomaineDocument.DocumentInterne)
             {
                 //section analytique
                 document.CA_Num = GetValidSectionAnalytiqueAffaire(tiers.CA_Num);
@@ -288,7 +288,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 }
             }
             // Gestion de l'ambiguité des trois domaines de sage gecomaes
-            else if (domaine == DomaineDocument.Interne)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 P_INTERNERepository repository = new P_INTERNERepository(this.Context);
                 P_INTERNE orga = repository.GetByCriteria(criteria).FirstOrDefault();
@@ -349,7 +349,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
-            if (document.Domaine == DomaineDocument.Interne || document.Domaine == DomaineDocument.Stock)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
                 return;
 
             // A missing shipping mode on the header looks up mode 1.

@@ -51,23 +51,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (typeDocument)
             {
                 // Facture de vente ou facture comptabilisée de vente
-                case TypeDocument.facture_vente:
-                case TypeDocument.facture_vente_comptabilisee:
-                    listType.Add(TypeDocument.facture_vente_comptabilisee);
-                    listType.Add(TypeDocument.facture_vente);
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                    listType.Add(TypeDocument.FactureComptabiliseeVente);
+                    listType.Add(TypeDocument.FactureVente);
                     break;
                 // Facture d'achat ou facture comptabilisée d'achat
-                case TypeDocument.facture_achat:
-                case TypeDocument.facture_achat_comptabilisee:
-                    listType.Add(TypeDocument.facture_achat_comptabilisee);
-                    listType.Add(TypeDocument.facture_achat);
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                    listType.Add(TypeDocument.FactureComptabiliseeAchat);
+                    listType.Add(TypeDocument.FactureAchat);
                     break;
                 default:
                     listType.Add(typeDocument);
                     break;
             }
             Criteria criteriaType = new CriteriaIn("TypeDocument", true, listType.Cast<object>().ToList());
-            Criteria criteriaNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numPiece);
+            Criteria criteriaNumDoc = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
             return new CriteriaLogical(LogicalOperator.And, new List<Criteria> { criteriaType, criteriaNumDoc });
         }
 
@@ -103,7 +103,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private int GetIdDepotPrincipal()
         {
-            var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depot == null)
             {
                 throw new Exception("Impossible de trouver le dépôt principal !");
@@ -118,8 +118,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private int GetAdressePrincipale(string numeroTiers)
         {
-            Criteria criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            Criteria criteriaPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
+            Criteria criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { criteriaNumeroTiers, criteriaPrincipale });
             var adresseLivraison = Manager.Gecomaes.AdresseLivraisonManager.GetList(criteria).FirstOrDefault();
             if (adresseLivraison != null)
@@ -140,25 +140,25 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (domaine)
             {
-                case DomaineDocument.vente:
+                case DomaineDocument.Vente:
                     switch (type)
                     {
-                        case TypeDocument.devis:
+                        case TypeDocument.DevisVente:
                             return 1;
-                        case TypeDocument.bon_commande:
+                        case TypeDocument.BonDeCommandeVente:
                             return 2;
-                        case TypeDocument.preparation_livraison:
+                        case TypeDocument.PreparationDeLivraisonVente:
                             return 3;
-                        case TypeDocument.bon_livraison:
+                        case TypeDocument.BonDeLivraisonVente:
                             return 4;
-                        case TypeDocument.bon_retour:
+                        case TypeDocument.BonDeRetourVente:
                             return 5;
-                        case TypeDocument.avoir_vente:
+                        case TypeDocument.BonAvoirVente:
                             return 6;
-                        case TypeDocument.facture_vente:
+                        case TypeDocument.FactureVente:
                             switch (provenance)
                             {
-                                case ProvenanceDocument.normal:
+                                case ProvenanceDocument.Normale:
                                     return 7;
                                 case ProvenanceDocument.echeance:
                                     return 8;
@@ -166,29 +166,29 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                     return 9;
                             }
                             break;
-                        case TypeDocument.facture_vente_comptabilisee:
+                        case TypeDocument.FactureComptabiliseeVente:
                             return 10;
                     }
                     break;
-                case DomaineDocument.achat:
+                case DomaineDocument.Achat:
                     switch (type)
                     {
-                        case TypeDocument.demande_achat:
+                        case TypeDocument.DemandeAchat:
                             return 1;
-                        case TypeDocument.preparation_commande_achat:
+                        case TypeDocument.PreparationDeCommandeAchat:
                             return 2;
-                        case TypeDocument.bon_commande_achat:
+                        case TypeDocument.BonDeCommandeAchat:
                             return 3;
-                        case TypeDocument.bon_livraison_achat:
+                        case TypeDocument.BonDeLivraisonAchat:
                             return 4;
-                        case TypeDocument.bon_retour_achat:
+                        case TypeDocument.BonDeRetourAchat:
                             return 5;
-                        case TypeDocument.avoir_achat:
+                        case TypeDocument.BonAvoirAchat:
                             return 6;
-                        case TypeDocument.facture_achat:
+                        case TypeDocument.FactureAchat:
                             switch (provenance)
                             {
-                                case ProvenanceDocument.normal:
+                                case ProvenanceDocument.Normale:
                                     return 7;
                                 case ProvenanceDocument.echeance:
                                     return 8;
@@ -196,26 +196,26 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                     return 9;
                             }
                             break;
-                        case TypeDocument.facture_achat_comptabilisee:
+                        case TypeDocument.FactureComptabiliseeAchat:
                             return 10;
                     }
                     break;
-                case DomaineDocument.stock:
+                case DomaineDocument.Stock:
                     switch (type)
                     {
-                        case TypeDocument.entree:
+                        case TypeDocument.MouvementEntreeStock:
                             return 1;
-                        case TypeDocument.sortie:
+                        case TypeDocument.MouvementDeSortieStock:
                             return 2;
-                        case TypeDocument.depreciation_stock:
+                        case TypeDocument.DepreciationDeStock:
                             return 3;
-                        case TypeDocument.transfert_depot_depot:
+                        case TypeDocument.VirementDeDepotDepotStock:
                             return 4;
-                        case TypeDocument.preparation_fabrication:
+                        case TypeDocument.PreparationDeFabricationStock:
                             return 5;
-                        case TypeDocument.ordre_fabrication:
+                        case TypeDocument.OrdreDeFabricationStock:
                             return 6;
-                        case TypeDocument.bon_fabrication:
+                        case TypeDocument.BonDeFabricationStock:
                             return 7;
                     }
                     break;
@@ -225,19 +225,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 default:
                     switch (type)
                     {
-                        case TypeDocument.pieceStandardBonEntree:
+                        case TypeDocument.MouvementEntreeStock:
                             return 1;
-                        case TypeDocument.pieceStandardBonSortie:
+                        case TypeDocument.MouvementDeSortieStock:
                             return 2;
-                        case TypeDocument.pieceStandardBonTransfert:
+                        case TypeDocument.VirementDeDepotDepotStock:
                             return 3;
                         case TypeDocument.pieceStandardBonAchat:
                             return 4;
                         case TypeDocument.pieceStandardBonVente:
                             return 5;
-                        case TypeDocument.pieceStandardBonFabrication:
+                        case TypeDocument.BonDeFabricationStock:
                             return 6;
-                        case TypeDocument.pieceStandardBonRetour:
+                        case TypeDocument.BonDeRetourVente:
                             return 7;
                     }
                     break;
@@ -454,117 +454,117 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Devis",
-                TypeDocument = TypeDocument.devis
+                TypeDocument = TypeDocument.DevisVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de commande",
-                TypeDocument = TypeDocument.bon_commande
+                TypeDocument = TypeDocument.BonDeCommandeVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Préparation de livraison",
-                TypeDocument = TypeDocument.preparation_livraison
+                TypeDocument = TypeDocument.PreparationDeLivraisonVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de livraison",
-                TypeDocument = TypeDocument.bon_livraison
+                TypeDocument = TypeDocument.BonDeLivraisonVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de retour",
-                TypeDocument = TypeDocument.bon_retour
+                TypeDocument = TypeDocument.BonDeRetourVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon d’avoir",
-                TypeDocument = TypeDocument.avoir_vente
+                TypeDocument = TypeDocument.BonAvoirVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Facture",
-                TypeDocument = TypeDocument.facture_vente
+                TypeDocument = TypeDocument.FactureVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Facture comptabilisée",
-                TypeDocument = TypeDocument.facture_vente_comptabilisee
+                TypeDocument = TypeDocument.FactureComptabiliseeVente
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Demande d'achat",
-                TypeDocument = TypeDocument.demande_achat
+                TypeDocument = TypeDocument.DemandeAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Préparation de Commande",
-                TypeDocument = TypeDocument.preparation_commande_achat
+                TypeDocument = TypeDocument.PreparationDeCommandeAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de Commande",
-                TypeDocument = TypeDocument.bon_commande_achat
+                TypeDocument = TypeDocument.BonDeCommandeAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de livraison",
-                TypeDocument = TypeDocument.bon_livraison_achat
+                TypeDocument = TypeDocument.BonDeLivraisonAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de retour",
-                TypeDocument = TypeDocument.bon_retour_achat
+                TypeDocument = TypeDocument.BonDeRetourAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon d’avoir",
-                TypeDocument = TypeDocument.avoir_achat
+                TypeDocument = TypeDocument.BonAvoirAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Facture",
-                TypeDocument = TypeDocument.facture_achat
+                TypeDocument = TypeDocument.FactureAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Facture comptabilisée",
-                TypeDocument = TypeDocument.facture_achat_comptabilisee
+                TypeDocument = TypeDocument.FactureComptabiliseeAchat
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Mouvement d’entrée",
-                TypeDocument = TypeDocument.entree
+                TypeDocument = TypeDocument.MouvementEntreeStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Mouvement de sortie",
-                TypeDocument = TypeDocument.sortie
+                TypeDocument = TypeDocument.MouvementDeSortieStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Dépréciation de stock",
-                TypeDocument = TypeDocument.depreciation_stock
+                TypeDocument = TypeDocument.DepreciationDeStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Virement de dépôt à dépôt",
-                TypeDocument = TypeDocument.transfert_depot_depot
+                TypeDocument = TypeDocument.VirementDeDepotDepotStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Préparation de fabrication",
-                TypeDocument = TypeDocument.preparation_fabrication
+                TypeDocument = TypeDocument.PreparationDeFabricationStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Ordre de fabrication",
-                TypeDocument = TypeDocument.ordre_fabrication
+                TypeDocument = TypeDocument.OrdreDeFabricationStock
             });
             listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
             {
                 Libelle = "Bon de fabrication",
-                TypeDocument = TypeDocument.bon_fabrication
+                TypeDocument = TypeDocument.BonDeFabricationStock
             });
 
             return listTypeDocumentLibelle;
@@ -589,21 +589,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonEntree
+                            TypeDocument = TypeDocument.MouvementEntreeStock
                         });
                         break;
                     case 2:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonSortie
+                            TypeDocument = TypeDocument.MouvementDeSortieStock
                         });
                         break;
                     case 3:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonTransfert
+                            TypeDocument = TypeDocument.VirementDeDepotDepotStock
                         });
                         break;
                     case 4:
@@ -624,14 +624,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonFabrication
+                            TypeDocument = TypeDocument.BonDeFabricationStock
                         });
                         break;
                     case 7:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonRetour
+                            TypeDocument = TypeDocument.BonDeRetourVente
                         });
                         break;
                 }

@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // been saved.
             if (sendMail)
             {
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(updateEnteteDoc.TypeDocument, updateEnteteDoc.NumeroDocument, Veldevo.SageFramework.DataModel.Enum.OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(updateEnteteDoc.TypeDocument, updateEnteteDoc.NumeroDocument, Veldevo.SageFramework.DataModel.Enum.OperationType.MiseAJour);
             }
 
 
@@ -281,7 +281,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             });
             fDocTrouves.ForEach(fDoc =>
             {
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type, fDoc.DO_Piece, Veldevo.SageFramework.DataModel.Enum.OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type, fDoc.DO_Piece, Veldevo.SageFramework.DataModel.Enum.OperationType.MiseAJour);
             });
         }
 

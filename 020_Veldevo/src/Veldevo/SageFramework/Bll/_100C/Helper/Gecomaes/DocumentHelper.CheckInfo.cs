@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
 
             // id depot
-            if (document.TypeDocument == TypeDocument.DocumentStockDepotVirementDepotDepot)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // A depot-to-depot transfer also needs a second depot in IdDepot. For other stock
                 // types IdDepot is not checked here.
@@ -325,7 +325,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             if (id > 0)
             {
-                var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", DataModel.ComparisonOperator.Equal, id)).FirstOrDefault();
+                var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", DataModel.ComparisonOperator.Equals, id)).FirstOrDefault();
                 if (depot == null)
                 {
                     throw new Exception($"Le dépôt '{id}' n'existe pas !");
@@ -537,7 +537,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                     // Sales and internal documents both require a salesperson.
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         if (!collaborateur.EstVendeur)
                         {
                             throw new System.ArgumentException(
@@ -792,8 +792,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
             }
 
-            if (document.TypeDocument == TypeDocument.DocumentAchatComptabiliseFacture ||
-                document.TypeDocument == TypeDocument.DocumentVenteComptabiliseFacture)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat ||
+                document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
             }

@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -280,7 +280,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -306,8 +306,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            var crit1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var crit2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var crit1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var crit2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit1, crit2 });
             var infosLibresDocument = Manager.InfoLibreManager.GetInfosLibresDocument();
             // The custom field definitions are passed so the entity returned carries its custom
@@ -357,13 +357,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             typeDocument = TypeDocument.BonEncaissement;
                             break;
                         case 4:
-                            typeDocument = TypeDocument.BonPreparationLivraison;
+                            typeDocument = TypeDocument.PreparationDeLivraisonVente;
                             break;
                         case 5:
-                            typeDocument = TypeDocument.BonTransfert;
+                            typeDocument = TypeDocument.VirementDeDepotDepotStock;
                             break;
                         case 6:
-                            typeDocument = TypeDocument.BonPreparationExpedition;
+                            typeDocument = TypeDocument.PreparationDeLivraisonVente;
                             break;
                         case 7:
                             typeDocument = TypeDocument.BonReapprovisionnement;
@@ -490,8 +490,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         internal void UpdateChampsDocument(TypeDocument typeDocument, string numeroDocument, ChampsDocumentUpdate champs, object value, Guid? guidUtilisateur)
         {
             var repository = new F_DOCENTETERepository(Context);
-            var crit1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var crit2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var crit1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var crit2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit1, crit2 });
             var fDocEnTete = repository.GetByCriteria(criteria, null, 0, 0, null).FirstOrDefault();
 
@@ -524,7 +524,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // The Sage display is refreshed in the same transaction, so a failed refresh rolls
                 // back the update.
                 repository.Update(fDocEnTete);
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Modify);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             });
         }
         #endregion

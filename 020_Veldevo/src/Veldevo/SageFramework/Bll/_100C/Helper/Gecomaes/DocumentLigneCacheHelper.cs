@@ -618,7 +618,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeArticle.AR_Article:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
-                    case TypeArticle.AR_Gamme:
+                    case TypeArticle.Gamme:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         if (tarif == null)
                         {

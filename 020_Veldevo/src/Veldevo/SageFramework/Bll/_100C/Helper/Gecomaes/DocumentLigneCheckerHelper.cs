@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // Lines of posted invoices and posted credit notes can be neither inserted nor
             // deleted.
-            if (typeDocument == TypeDocument.FactureComptabilisation || typeDocument == TypeDocument.AvoirComptabilisation)
+            if (typeDocument == TypeDocument.FactureComptabiliseeAchat || typeDocument == TypeDocument.BonAvoirAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -396,7 +396,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     document.TypeDocument == TypeDocument.BRAchat && document.Provenance == ProvenanceDocument.Livraison ||
                     document.TypeDocument == TypeDocument.FactureAchat ||
                     document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Comptabilisation ||
-                    document.TypeDocument == TypeDocument.AvoirSurFactureVente)
+                    document.TypeDocument == TypeDocument.BonAvoirVente)
                 {
                     lstStockEmpl =
                         Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot,
@@ -421,7 +421,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             lstStockEmpl =
                                 Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle,
                                     ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                    .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Normal)
+                                    .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
                                     .OrderByDescending(o => o.QteStock)
                                     .ToList();
 
@@ -495,7 +495,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
         {
-            if (typeSuiviStock == TypeSuiviStock.NonGere && domaine == DomaineDocument.Stock)
+            if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
         }
 
@@ -503,7 +503,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
 
-            if (article.TypeArticle == TypeArticle.EnGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(ligneArticle);
             }
@@ -636,7 +636,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
 
-            if (article.TypeArticle != TypeArticle.EnGamme)
+            if (article.TypeArticle != TypeArticle.Gamme)
                 return;
 
             const string messageException = "Il n'existe pas de Gamme '{0}' : '{1}' pour l'article '{2}' !";
@@ -677,7 +677,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var helperDocLigneStock = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (currArticle.TypeSuiviStock)
             {
-                case TypeSuiviStock.Lot:
+                case TypeSuiviStock.ParLot:
                 case TypeSuiviStock.Serialise:
                     helperDocLigneStock.CheckLotInNonSortie(ligneArticle.Id);
                     break;
@@ -711,12 +711,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Exchange documents are refused even when their domain is supported.
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisEchange:
-                case TypeDocument.CommandeEchange:
-                case TypeDocument.PreparationEchange:
-                case TypeDocument.LivraisonEchange:
-                case TypeDocument.FactureEchange:
-                case TypeDocument.AvoirEchange:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                     throw new Exception(string.Format(
                         @"Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !",
                         document.TypeDocument));
@@ -1011,10 +1011,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.Retour)
+                    if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
                     {
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.Lot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
+                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1089,7 +1089,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             // indirect.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (currDevise0.Cotation == CotationDevise.Direct)
+                                if (currDevise0.Cotation == CotationDevise.Certain)
                                     ligneArticle.PrixUnitaireDevise =
                                         Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, currDevise0.NbDecimales);
                                 else
@@ -1106,7 +1106,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                 // This is the inverse of the conversion above. It turns the
                                 // currency price into the base price, rounded to the price
                                 // decimals.
-                                if (currDevise.Cotation == CotationDevise.Direct)
+                                if (currDevise.Cotation == CotationDevise.Certain)
                                     ligneArticle.PrixUnitaire =
                                         Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise,
                                             arrondis.NombreDecimalesPrix);
@@ -1391,7 +1391,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 var descriptionEmplacement = string.Format(" emplacement '{0}'", idEmplacement);
                 var descriptionArticleSupplementaire = string.Empty;
 
-                if (article.TypeArticle == TypeArticle.EnGamme)
+                if (article.TypeArticle == TypeArticle.Gamme)
                 {
                     descriptionArticleSupplementaire = string.Format(" Gamme1='{0}' et Gamme2='{1}' '{2}'",
                         idGamme1, idGamme2, typeArticleText);

@@ -265,7 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		internal LigneDocument GetLigneDocument(int idLigne)
 		{
-			var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idLigne);
+			var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idLigne);
 			return GetList(criteria).FirstOrDefault();
 		}
 
@@ -349,14 +349,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			LigneDocument ligne = null;
 			switch ((TypeDocument) objet.DO_Type)
 			{
-				case TypeDocument.VenteDevis:
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
-				case TypeDocument.VenteFactureComptabilisee:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.FactureComptabiliseeVente:
                     // An empty article reference with a non-zero quantity or TTC unit price is a
                     // total line. An empty reference with both zero is a text line. Anything with
                     // a reference is an article line. The same rule applies in all three domains.
@@ -373,14 +373,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						ligne = GetNewLigneArticle(objet);
 					}
 					break;
-				case TypeDocument.AchatDemande:
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
-				case TypeDocument.AchatFacture:
-				case TypeDocument.AchatFactureComptabilisee:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.FactureComptabiliseeAchat:
 					if (string.IsNullOrEmpty(objet.AR_Ref) && (objet.DL_Qte.GetValueOrDefault() != 0 || objet.DL_PUTTC.GetValueOrDefault() != 0))
 					{
 						ligne = GetNewLigneTotal(objet);
@@ -394,13 +394,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						ligne = GetNewLigneArticle(objet);
 					}
 					break;
-				case TypeDocument.StockMouvementEntree:
-				case TypeDocument.StockMouvementSortie:
-				case TypeDocument.StockDepreciation:
-				case TypeDocument.StockVirementDepot:
-				case TypeDocument.StockPreparationFabrication:
-				case TypeDocument.StockOrdreFabrication:
-				case TypeDocument.StockBonFabrication:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.DepreciationDeStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
 				case TypeDocument.DocumentInterne3:
@@ -1024,14 +1024,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteDevis:
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = 0;
 							break;
 						case TypeSuiviStock.Aucun:
@@ -1040,11 +1040,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.VenteBonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 							break;
 						case TypeSuiviStock.Aucun:
@@ -1056,21 +1056,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.VenteBonRetour:
+				case TypeDocument.BonDeRetourVente:
 					DefinePrixRU(fDocLigne, cmupDocument, ligneArticle.PrixRevientUnitaire);
 					fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
 					break;
-				case TypeDocument.VenteBonAvoirFinancier:
+				case TypeDocument.BonAvoirVente:
 					fDocLigne.DL_PrixRU = 0;
 					break;
-				case TypeDocument.VenteFacture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.Serialise:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 									break;
 								case TypeSuiviStock.Aucun:
@@ -1082,28 +1082,28 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							fDocLigne.DL_PrixRU = 0;
 							break;
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							DefinePrixRU(fDocLigne, cmupDocument, ligneArticle.PrixRevientUnitaire);
 							fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
 							break;
 					}
 					break;
-				case TypeDocument.AchatDemande:
+				case TypeDocument.DemandeAchat:
 					DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
 					break;
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					DefinePrixRU(fDocLigne, prixUnitaireAvecFrais, ligneArticle.PrixRevientUnitaire);
 					break;
-				case TypeDocument.AchatBonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = cmupDocument;
 							break;
 						case TypeSuiviStock.Aucun:
@@ -1111,7 +1111,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AchatBonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Aucun:
@@ -1119,12 +1119,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fDocLigne.DL_PrixRU = cmupDocument;
 							break;
 						case TypeSuiviStock.Serialise:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 							break;
 					}
 					break;
-				case TypeDocument.AchatBonAvoirFinancier:
+				case TypeDocument.BonAvoirAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.CMUP:
@@ -1134,7 +1134,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fDocLigne.DL_PrixRU = prixUnitaire;
 							break;
 						case TypeSuiviStock.Serialise:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = 0;
 							break;
 						default:
@@ -1142,10 +1142,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.CMUP:
@@ -1155,7 +1155,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									fDocLigne.DL_PrixRU = -prixUnitaire;
 									break;
 								case TypeSuiviStock.Serialise:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									fDocLigne.DL_PrixRU = 0;
 									break;
 							}
@@ -1165,7 +1165,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							{
 								case TypeSuiviStock.Serialise:
 								case TypeSuiviStock.CMUP:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									DefinePrixRU(fDocLigne, cmupDocument, ligneArticle.PrixRevientUnitaire);
 									fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
 									break;
@@ -1175,7 +1175,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.CMUP:
@@ -1185,7 +1185,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									fDocLigne.DL_PrixRU = prixUnitaire;
 									break;
 								case TypeSuiviStock.Serialise:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 									break;
 							}
@@ -1202,24 +1202,24 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.StockMouvementEntree:
+				case TypeDocument.MouvementEntreeStock:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = cmupDocument;
 							break;
 					}
 					break;
-				case TypeDocument.StockMouvementSortie:
+				case TypeDocument.MouvementDeSortieStock:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.CMUP:
 							fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
 							break;
 						case TypeSuiviStock.Serialise:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 							break;
 					}
@@ -1234,16 +1234,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					// configured for that document type, not from the domain.
 					switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.AucunMouvement:
+						case TypeMouvementStockDocInterne.Aucun:
 							fDocLigne.DL_PrixRU = 0;
 							break;
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.Aucun:
 								case TypeSuiviStock.Serialise:
 								case TypeSuiviStock.CMUP:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									fDocLigne.DL_PrixRU = cmupDocument;
 									break;
 								default:
@@ -1251,7 +1251,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.Aucun:
@@ -1259,7 +1259,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									fDocLigne.DL_PrixRU = cmupDocument;
 									break;
 								case TypeSuiviStock.Serialise:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									// For lot/serial exits without a lot number, DL_PrixRU is left
 									// untouched. It keeps whatever value it already had (0 from
 									// GetNewF_DOCLIGNE).
@@ -1342,7 +1342,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			{
 				repository = GetNewF_DOCLIGNERepository();
 			}
-			var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+			var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
 			var infosLibres = Manager.InfoLibreManager.GetInfosLibresLigneDocument();
 			F_DOCLIGNE fdocligne = repository.GetByCriteria(criteria, null, 0, 0,
 				infosLibres).FirstOrDefault();
@@ -1370,43 +1370,43 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			var montantHT = fDocLigne.DL_MontantHT ?? 0;
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteDevis:
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
 					cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 					break;
-				case TypeDocument.VenteBonRetour:
+				case TypeDocument.BonDeRetourVente:
 					cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
 					break;
-				case TypeDocument.VenteBonAvoirFinancier:
+				case TypeDocument.BonAvoirVente:
 					cmup = 0;
 					break;
-				case TypeDocument.VenteFacture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
 							cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 							break;
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
 							break;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							cmup = 0;
 							break;
 					}
 					break;
-				case TypeDocument.AchatDemande:
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					cmup = 0;
 					break;
-				case TypeDocument.AchatBonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
 							break;
 						case TypeSuiviStock.Aucun:
@@ -1414,7 +1414,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AchatBonAvoirFinancier:
+				case TypeDocument.BonAvoirAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Aucun:
@@ -1424,17 +1424,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						case TypeSuiviStock.CMUP:
 						case TypeSuiviStock.FIFO:
 						case TypeSuiviStock.LIFO:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							cmup = montantHT;
 							break;
 					}
 					break;
-				case TypeDocument.AchatBonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 							break;
 						case TypeSuiviStock.Aucun:
@@ -1442,7 +1442,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
@@ -1450,7 +1450,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							{
 								case TypeSuiviStock.Serialise:
 								case TypeSuiviStock.CMUP:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
 									break;
 								case TypeSuiviStock.Aucun:
@@ -1458,7 +1458,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.Aucun:
@@ -1468,17 +1468,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 								case TypeSuiviStock.CMUP:
 								case TypeSuiviStock.FIFO:
 								case TypeSuiviStock.LIFO:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									cmup = montantHT;
 									break;
 							}
 							break;
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.Serialise:
 								case TypeSuiviStock.CMUP:
-								case TypeSuiviStock.Lot:
+								case TypeSuiviStock.ParLot:
 									cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 									break;
 								case TypeSuiviStock.Aucun:
@@ -1491,24 +1491,24 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.StockMouvementEntree:
+				case TypeDocument.MouvementEntreeStock:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.Serialise:
 						case TypeSuiviStock.CMUP:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							cmup = montantHT / quantite;
 							break;
 					}
 					break;
-				case TypeDocument.StockMouvementSortie:
+				case TypeDocument.MouvementDeSortieStock:
 					switch (article.TypeSuiviStock)
 					{
 						case TypeSuiviStock.CMUP:
 							cmup = montantHT / quantite;
 							break;
 						case TypeSuiviStock.Serialise:
-						case TypeSuiviStock.Lot:
+						case TypeSuiviStock.ParLot:
 							cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 							break;
 					}
@@ -1519,7 +1519,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.DocumentInterne4:
 				case TypeDocument.DocumentInterne5:
 				case TypeDocument.DocumentInterne6:
-					if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.AucunMouvement)
+					if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
 					{
 						cmup = 0;
 					}
@@ -1547,12 +1547,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			Arrondis arrondis = CacheHelper.Arrondis;
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.AchatBonAvoirFinancier:
+				case TypeDocument.BonAvoirAchat:
 					return arrondis.NombreDecimalesMontant;
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return arrondis.NombreDecimalesMontant;
 					}
 					break;
@@ -1590,7 +1590,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			// Manufacturing orders and manufacturing notes are rejected. Every other document gets
 			// the "no bill of materials" value.
-			if (document.TypeDocument == TypeDocument.StockOrdreFabrication || document.TypeDocument == TypeDocument.StockBonFabrication)
+			if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
 			{
 				throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
 			}
@@ -1657,7 +1657,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// later, so the caller's unit price is not copied here.
 			if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant
 			    && ligneArticle.Domaine != DomaineDocument.DocumentInterne
-			    && ligneArticle.TypeDocument != TypeDocument.StockMouvementSortie)
+			    && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
 			{
 				var nombreDecimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
 				fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, nombreDecimalesPrix);
@@ -1814,8 +1814,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 			switch ((TypeDocument)ligneArticle.TypeDocument)
 			{
-				case TypeDocument.StockMouvementEntree:
-				case TypeDocument.StockMouvementSortie:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
 					fDocLigne.DL_PUBC = 0;
 					break;
 				default:
@@ -2555,13 +2555,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument) document.TypeDocument)
 			{
-				case TypeDocument.VenteFacture:
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureVente:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return 1;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return 2;
 						case ProvenanceDocument.Refacturation:
 							return 3;
@@ -2727,22 +2727,22 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument) document.TypeDocument)
 			{
-				case TypeDocument.VenteDevis:
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
-				case TypeDocument.VenteFactureComptabilisee:
-				case TypeDocument.AchatDemande:
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
-				case TypeDocument.AchatFacture:
-				case TypeDocument.AchatFactureComptabilisee:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.FactureComptabiliseeVente:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.FactureComptabiliseeAchat:
 					fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
 					break;
 			}
@@ -2752,18 +2752,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument) document.TypeDocument)
 			{
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
-				case TypeDocument.VenteFactureComptabilisee:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
-				case TypeDocument.AchatFacture:
-				case TypeDocument.AchatFactureComptabilisee:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.FactureComptabiliseeVente:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.FactureComptabiliseeAchat:
 					fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
 					break;
 				case TypeDocument.DocumentInterne1:
@@ -2775,7 +2775,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					// Internal documents fill the BL quantity unless they have no movement or an
 					// entry-only movement.
-					if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.AucunMouvement && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Entree)
+					if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Aucun && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
 					{
 						fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
 					}
@@ -2787,17 +2787,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
 					fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
 					break;
-				case TypeDocument.VenteFacture:
+				case TypeDocument.FactureVente:
 					// Sales invoices fill the PL quantity only for normal, return and credit
 					// provenance. Re-invoicing leaves it at 0.
-					if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.Retour || document.Provenance == ProvenanceDocument.Avoir)
+					if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour || document.Provenance == ProvenanceDocument.FactureAvoir)
 					{
 						fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
 					}
@@ -2816,20 +2816,20 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.AchatDemande:
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
 					mapQuantiteDE = true;
 					break;
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Retour:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
 							mapQuantiteDE = true;
 							break;
 					}
@@ -2958,17 +2958,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteBonCommande:
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
-				case TypeDocument.AchatFacture:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.FactureAchat:
 					fDocLigne.DL_DateBC = document.Date;
 					break;
 			}
@@ -2978,16 +2978,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
-				case TypeDocument.AchatFacture:
-				case TypeDocument.StockMouvementEntree:
-				case TypeDocument.StockMouvementSortie:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.FactureAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
 					fDocLigne.DL_DateBL = document.Date;
 					break;
 				case TypeDocument.DocumentInterne1:
@@ -2998,8 +2998,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.DocumentInterne6:
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					// Internal documents get a BL date only for pure entry or pure exit movements.
-					if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree ||
-					    typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+					if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock ||
+					    typeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
 					{
 						fDocLigne.DL_DateBL = document.Date;
 					}
@@ -3011,11 +3011,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VentePreparationLivraison:
-				case TypeDocument.VenteBonLivraison:
-				case TypeDocument.VenteBonRetour:
-				case TypeDocument.VenteBonAvoirFinancier:
-				case TypeDocument.VenteFacture:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.FactureVente:
 					fDocLigne.DL_DatePL = document.Date;
 					break;
 			}
@@ -3031,20 +3031,20 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.AchatDemande:
-				case TypeDocument.AchatPreparationCommande:
-				case TypeDocument.AchatBonCommande:
-				case TypeDocument.AchatBonLivraison:
-				case TypeDocument.AchatBonRetour:
-				case TypeDocument.AchatBonAvoirFinancier:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
 					mapDateDe = true;
 					break;
-				case TypeDocument.AchatFacture:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Retour:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
 							mapDateDe = true;
 							break;
 					}
@@ -3191,8 +3191,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch ((TypeDocument)document.TypeDocument)
 			{
-				case TypeDocument.VenteFactureComptabilisee:
-				case TypeDocument.AchatFactureComptabilisee:
+				case TypeDocument.FactureComptabiliseeVente:
+				case TypeDocument.FactureComptabiliseeAchat:
 					throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
 			}
 		}

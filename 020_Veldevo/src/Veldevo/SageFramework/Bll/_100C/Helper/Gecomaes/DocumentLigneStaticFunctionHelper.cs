@@ -36,24 +36,24 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     // Delivery preparations do not take locations for lot or serial articles.
-                    if (typeSuiviStock == TypeSuiviStock.Lot || typeSuiviStock == TypeSuiviStock.Serie)
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Serialise)
                         return false;
                     return true;
-                case TypeDocument.VenteBonLivraison: return true;
-                case TypeDocument.VenteBonRetour: return true;
-                case TypeDocument.VenteFacture: return true;
-                case TypeDocument.AchatPreparationCommande: return true;
-                case TypeDocument.AchatBonCommande: return true;
-                case TypeDocument.AchatBonLivraison: return true;
-                case TypeDocument.AchatBonRetour: return true;
-                case TypeDocument.AchatFacture: return true;
-                case TypeDocument.StockMouvementEntree: return true;
-                case TypeDocument.StockMouvementSortie: return true;
-                case TypeDocument.StockVirement: return true;
-                case TypeDocument.StockOrdreFabrication: return true;
-                case TypeDocument.StockBonFabrication: return true;
+                case TypeDocument.BonDeLivraisonVente: return true;
+                case TypeDocument.BonDeRetourVente: return true;
+                case TypeDocument.FactureVente: return true;
+                case TypeDocument.PreparationDeCommandeAchat: return true;
+                case TypeDocument.BonDeCommandeAchat: return true;
+                case TypeDocument.BonDeLivraisonAchat: return true;
+                case TypeDocument.BonDeRetourAchat: return true;
+                case TypeDocument.FactureAchat: return true;
+                case TypeDocument.MouvementEntreeStock: return true;
+                case TypeDocument.MouvementDeSortieStock: return true;
+                case TypeDocument.VirementDeDepotDepotStock: return true;
+                case TypeDocument.OrdreDeFabricationStock: return true;
+                case TypeDocument.BonDeFabricationStock: return true;
                 case TypeDocument.DocumentInterne7: return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Internal documents 1 to 6 depend on their configured movement; number 7
                     // always uses locations.
                     var matchDocInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
-                    if (matchDocInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree || matchDocInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    if (matchDocInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || matchDocInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                         return true;
                     return false;
                 default: return false;
@@ -79,7 +79,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            return typeSuiviStock != TypeSuiviStock.Aucun && typeSuiviStock >= TypeSuiviStock.Serie && typeSuiviStock <= TypeSuiviStock.Lot;
+            return typeSuiviStock != TypeSuiviStock.Aucun && typeSuiviStock >= TypeSuiviStock.Serialise && typeSuiviStock <= TypeSuiviStock.ParLot;
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.Serie || article.TypeSuiviStock == TypeSuiviStock.Lot;
+            return article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
         /// <summary>
@@ -108,48 +108,48 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
 
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     return false;
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     // On exit documents only positive quantities take stock out; a negative
                     // quantity adds stock, so it needs no check.
                     return !quantiteAvecSigneNegatif && isStockNegatifDisponible;
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return !quantiteAvecSigneNegatif && isStockNegatifDisponible;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return !quantiteAvecSigneNegatif && isStockNegatifDisponible;
-                case TypeDocument.StockVirement:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // Transfers and manufacturing documents are always checked, whatever the
                     // negative stock setting.
                     return true;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         case ProvenanceDocument.Normale:
                             return !quantiteAvecSigneNegatif && isStockNegatifDisponible;
-                        case ProvenanceDocument.Rectification:
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             // A purchase return invoice takes stock out for any sign, so only the
                             // setting decides.
                             return isStockNegatifDisponible;
@@ -157,12 +157,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             // On purchase receipts, only a negative quantity removes stock, so it
                             // is the case that gets checked.
                             return quantiteAvecSigneNegatif && isStockNegatifDisponible;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         default:
                             return false;
                     }
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantiteAvecSigneNegatif && isStockNegatifDisponible;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // allowed.
                     switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -190,39 +190,39 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                     }
 
                     return false;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                     }
                     return false;
@@ -246,23 +246,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirement:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.DocumentInterne1:
@@ -273,8 +273,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         TypeMouvementStockDocInterne eTypeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (eTypeMouvement == TypeMouvementStockDocInterne.Entree ||
-                            eTypeMouvement == TypeMouvementStockDocInterne.Sortie)
+                        if (eTypeMouvement == TypeMouvementStockDocInterne.EntreeStock ||
+                            eTypeMouvement == TypeMouvementStockDocInterne.SortieStock)
                             return true;
                         return false;
                     }
@@ -289,19 +289,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirement:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument eProvenance = document.Provenance;
-                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.Retour)
+                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.FactureDeRetour)
                         return true;
                     return false;
                 case TypeDocument.DocumentInterne1:
@@ -312,8 +312,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         TypeMouvementStockDocInterne eTypeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (eTypeMouvement == TypeMouvementStockDocInterne.Entree ||
-                            eTypeMouvement == TypeMouvementStockDocInterne.Sortie)
+                        if (eTypeMouvement == TypeMouvementStockDocInterne.EntreeStock ||
+                            eTypeMouvement == TypeMouvementStockDocInterne.SortieStock)
                             return true;
                         return false;
                     }
@@ -328,20 +328,20 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirement:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument eProvenance = document.Provenance;
-                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.Retour)
+                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.FactureDeRetour)
                         return true;
                     return false;
                 case TypeDocument.DocumentInterne1:
@@ -352,8 +352,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         TypeMouvementStockDocInterne eTypeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (eTypeMouvement == TypeMouvementStockDocInterne.Entree ||
-                            eTypeMouvement == TypeMouvementStockDocInterne.Sortie)
+                        if (eTypeMouvement == TypeMouvementStockDocInterne.EntreeStock ||
+                            eTypeMouvement == TypeMouvementStockDocInterne.SortieStock)
                             return true;
                         return false;
                     }
@@ -368,19 +368,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirement:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument eProvenance = document.Provenance;
-                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.Retour)
+                    if (eProvenance == ProvenanceDocument.Normale || eProvenance == ProvenanceDocument.FactureDeRetour)
                         return true;
                     return false;
                 case TypeDocument.DocumentInterne1:
@@ -390,8 +390,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne eTypeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (eTypeMouvement == TypeMouvementStockDocInterne.Entree ||
-                        eTypeMouvement == TypeMouvementStockDocInterne.Sortie)
+                    if (eTypeMouvement == TypeMouvementStockDocInterne.EntreeStock ||
+                        eTypeMouvement == TypeMouvementStockDocInterne.SortieStock)
                         return true;
                     return false;
                 default: return false;
@@ -406,13 +406,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > decimal.Zero;
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -420,19 +420,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                         return true;
                     return false;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     // Only purchase invoices with provenance Normale bring stock in; Retour and
                     // Avoir invoices never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             return quantite < decimal.Zero;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return quantite > decimal.Zero;
                     }
                     return false;
@@ -447,18 +447,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
-                    if (document.Provenance == ProvenanceDocument.Avoir)
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                         return true;
                     return false;
                 case TypeDocument.DocumentInterne1:
@@ -468,8 +468,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne eTypeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (eTypeMouvement == TypeMouvementStockDocInterne.Entree ||
-                        eTypeMouvement == TypeMouvementStockDocInterne.Sortie)
+                    if (eTypeMouvement == TypeMouvementStockDocInterne.EntreeStock ||
+                        eTypeMouvement == TypeMouvementStockDocInterne.SortieStock)
                         return false;
                     return true;
                 default: return false;
@@ -486,12 +486,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             decimal quantiteEffective = quantite;
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             quantiteEffective = -quantite;
                             break;
                         case ProvenanceDocument.Normale:
@@ -516,60 +516,60 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     if (!quantiteSaisiePositive)
-                        return TypeMouvement.Sortie;
-                    return TypeMouvement.Entree;
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementSortie:
+                        return TypeMouvement.SortieQuantite;
+                    return TypeMouvement.EntreeQuantite;
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DocumentInterne7:
                     if (!quantiteSaisiePositive)
-                        return TypeMouvement.Entree;
-                    return TypeMouvement.Sortie;
-                case TypeDocument.VenteFacture:
+                        return TypeMouvement.EntreeQuantite;
+                    return TypeMouvement.SortieQuantite;
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Sortie;
-                            return TypeMouvement.Entree;
+                                return TypeMouvement.SortieQuantite;
+                            return TypeMouvement.EntreeQuantite;
                         case ProvenanceDocument.Normale:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Entree;
-                            return TypeMouvement.Sortie;
+                                return TypeMouvement.EntreeQuantite;
+                            return TypeMouvement.SortieQuantite;
                         // Rectification invoices and any unlisted provenance have no stock effect.
-                        case ProvenanceDocument.Rectification:
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return TypeMouvement.Aucun;
                     }
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Entree;
-                            return TypeMouvement.Sortie;
+                                return TypeMouvement.EntreeQuantite;
+                            return TypeMouvement.SortieQuantite;
                         // Purchase credit notes only change stock value, never stock quantity,
                         // hence the EnValeur moves.
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.EntreeEnValeur;
-                            return TypeMouvement.SortieEnValeur;
+                                return TypeMouvement.EntreeFrancs;
+                            return TypeMouvement.SortieFrancs;
                         case ProvenanceDocument.Normale:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Sortie;
-                            return TypeMouvement.Entree;
-                        case ProvenanceDocument.Rectification:
+                                return TypeMouvement.SortieQuantite;
+                            return TypeMouvement.EntreeQuantite;
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return TypeMouvement.Aucun;
                     }
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     if (!quantiteSaisiePositive)
-                        return TypeMouvement.EntreeEnValeur;
-                    return TypeMouvement.SortieEnValeur;
+                        return TypeMouvement.EntreeFrancs;
+                    return TypeMouvement.SortieFrancs;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -580,14 +580,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Inventaire or any other type gives no move.
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Sortie;
-                            return TypeMouvement.Entree;
-                        case TypeMouvementStockDocInterne.Sortie:
+                                return TypeMouvement.SortieQuantite;
+                            return TypeMouvement.EntreeQuantite;
+                        case TypeMouvementStockDocInterne.SortieStock:
                             if (!quantiteSaisiePositive)
-                                return TypeMouvement.Entree;
-                            return TypeMouvement.Sortie;
+                                return TypeMouvement.EntreeQuantite;
+                            return TypeMouvement.SortieQuantite;
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -608,12 +608,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Faut il inverser le signe?
             switch (provenance)
             {
-                case ProvenanceDocument.Retour:
-                case ProvenanceDocument.Avoir:
+                case ProvenanceDocument.FactureDeRetour:
+                case ProvenanceDocument.FactureAvoir:
                     signe = -1;
                     break;
                 case ProvenanceDocument.Normale:
-                case ProvenanceDocument.Rectification:
+                case ProvenanceDocument.Rectificatif:
                     break;
             }
 
@@ -627,13 +627,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     facteurConversionGramme = 100000;
                     break;
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     facteurConversionGramme = 1000;
                     break;
-                case UnitePoids.G:
+                case UnitePoids.Gramme:
                     facteurConversionGramme = decimal.One;
                     break;
-                case UnitePoids.MG:
+                case UnitePoids.Milligramme:
                     facteurConversionGramme = 0.001m;
                     break;
             }
@@ -656,13 +656,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     facteurConversionGrammes = 0.00001m;
                     break;
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     facteurConversionGrammes = 0.001m;
                     break;
-                case UnitePoids.G:
+                case UnitePoids.Gramme:
                     facteurConversionGrammes = decimal.One;
                     break;
-                case UnitePoids.MG:
+                case UnitePoids.Milligramme:
                     facteurConversionGrammes = 1000;
                     break;
             }
@@ -683,17 +683,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     bEstFacture = true;
                     break;
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     bEstFacture = false;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Normale)
                         bEstFacture = false;
                     else bEstFacture = true;

@@ -186,8 +186,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			int dlNo = fDocLigne.DL_No.Value;
 			switch (article.TypeSuiviStock)
 			{
-				case TypeSuiviStock.Serie:
-				case TypeSuiviStock.Lot:
+				case TypeSuiviStock.Serialise:
+				case TypeSuiviStock.ParLot:
 					if (qteLigne < decimal.Zero)
 					{
 						// A negative line quantity reverses the usual direction. For CblPeriode
@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						// Math.Abs is applied because lot rows always hold positive quantities.
 						if (document.Provenance == ProvenanceDocument.CblPeriode)
 						{
-							if (document.TypeDocument == TypeDocument.BonDeReception)
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, mvtStock, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
@@ -204,21 +204,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							// A negative-quantity delivery from a CblPeriode source brings the lot
 							// back into stock as a new entry row, mirroring the reception case
 							// just above.
-							if (document.TypeDocument == TypeDocument.Livraison)
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
 						}
 						else
 						{
-							if (document.TypeDocument == TypeDocument.FactureFournisseur
-								|| (document.TypeDocument == TypeDocument.Livraison && document.Provenance == ProvenanceDocument.Standard))
+							if (document.TypeDocument == TypeDocument.FactureAchat
+								|| (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Normale))
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
 
-							if (document.TypeDocument == TypeDocument.FactureComptant
-								|| (document.TypeDocument == TypeDocument.BonDeReception && document.Provenance == ProvenanceDocument.Standard))
+							if (document.TypeDocument == TypeDocument.FactureAchat
+								|| (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Normale))
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, mvtStock, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
@@ -282,8 +282,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch (article.TypeSuiviStock)
 			{
-				case TypeSuiviStock.Serie:
-				case TypeSuiviStock.Lot:
+				case TypeSuiviStock.Serialise:
+				case TypeSuiviStock.ParLot:
 					DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), fLotSerieRepository);
 					break;
 			}
@@ -339,10 +339,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			decimal totalmontantHT = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Livraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             fartStock.AS_QteSto -= quantite;
                             fartStock.AS_MontSto -= totalmontantHT;
                             break;
@@ -351,14 +351,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fartStock.AS_MontSto -= totalmontantHT;
 							// For a CblPeriode delivery, the to-control quantity is decreased only
 							// when the location is a control zone.
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fartStock.AS_QteAControler -= quantite;
 							}
 							break;
 					}
 					break;
-				case TypeDocument.BonDeReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
 						// A supplier-origin reception changes only the stock value, by the line's
@@ -366,7 +366,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						case ProvenanceDocument.ReceptionFournisseur:
 							fartStock.AS_MontSto += montantHT;
 							break;
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							// Here the value uses cmup × quantite × sign, so it is always added as
 							// a positive amount. For example, qte -2 at cmup 5 gives 5 × -2 × -1 =
 							// 10, which is added to the stock value even as the quantity drops by
@@ -374,7 +374,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							totalmontantHT = cmup * quantite * QteSign;
 							fartStock.AS_QteSto += quantite;
 							fartStock.AS_MontSto += totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fartStock.AS_QteAControler += quantite;
 							}
@@ -385,10 +385,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.DevisAchat:
+				case TypeDocument.DemandeAchat:
 					fartStock.AS_QteRes += quantite;
 					break;
-				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QtePrepa += quantite;
 					break;
 				case TypeDocument.Dossier:
@@ -396,51 +396,51 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					// the sign of the quantity, not by the average cost.
 					fartStock.AS_MontSto -= QteSign * montantHT;
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.FactureFournisseur:
+				case TypeDocument.FactureAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.Avoir:
+				case TypeDocument.BonAvoirAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += totalmontantHT;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.FactureComptant:
+				case TypeDocument.FactureAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += totalmontantHT;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
 				case TypeDocument.Document:
 					fartStock.AS_MontSto += QteSign * montantHT;
 					fartStock.AS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonDeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_MontSto -= QteSign * totalmontantHT;
 					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.ProFormaAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.ReconditionnementEntree:
 				case TypeDocument.ReconditionnementSortie:
 				case TypeDocument.MontageDemontage:
@@ -454,7 +454,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fartStock.AS_MontSto += totalmontantHT;
 							fartStock.AS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fartStock.AS_MontSto -= totalmontantHT;
 							fartStock.AS_QteSto -= quantite;
 							break;
@@ -542,60 +542,60 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.DevisAchat:
+				case TypeDocument.DemandeAchat:
 					fGamStock.GS_QteRes += quantite;
 					break;
-				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.FactureFournisseur:
+				case TypeDocument.FactureAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.Avoir:
+				case TypeDocument.BonAvoirAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += totalmontantHT;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.FactureComptant:
+				case TypeDocument.FactureAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += totalmontantHT;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.Livraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							fGamStock.GS_QteSto -= quantite;
 							fGamStock.GS_MontSto -= totalmontantHT;
 							break;
 						case ProvenanceDocument.CblPeriode:
 							fGamStock.GS_QteSto -= quantite;
 							fGamStock.GS_MontSto -= totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStock.GS_QteAControler -= quantite;
 							}
 							break;
 					}
 					break;
-				case TypeDocument.BonDeReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.ReceptionFournisseur:
 							fGamStock.GS_MontSto += montantHT;
 							break;
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							// The variant reception first works out a unit price rounded to the
 							// price decimals, then multiplies it back. For example, 100 / 3 with 2
 							// decimals gives 33.33, and × 3 gives 99.99 rather than 100. The sign
@@ -605,7 +605,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							totalmontantHT = unformatedMontantHT * quantite * QteSign;
 							fGamStock.GS_QteSto += quantite;
 							fGamStock.GS_MontSto += totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStock.GS_QteAControler += quantite;
 							}
@@ -616,10 +616,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.PreparationLivraison:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QteCom += quantite;
 					break;
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
 				case TypeDocument.Dossier:
@@ -628,18 +628,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.Document:
 					fGamStock.GS_MontSto += QteSign * montantHT;
 					fGamStock.GS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonDeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_MontSto -= QteSign * montantHT;
 					fGamStock.GS_QteSto -= quantite;
 					break;
 				case TypeDocument.ProFormaAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.ReconditionnementEntree:
 				case TypeDocument.ReconditionnementSortie:
 				case TypeDocument.MontageDemontage:
@@ -650,7 +650,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fGamStock.GS_MontSto += totalmontantHT;
 							fGamStock.GS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStock.GS_MontSto -= totalmontantHT;
 							fGamStock.GS_QteSto -= quantite;
 							break;
@@ -724,15 +724,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							fArtStockEmpl.AE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fArtStockEmpl.AE_QteAControler += quantite;
 							}
@@ -742,54 +742,54 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.FactureFournisseur:
+				case TypeDocument.FactureAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.Avoir:
+				case TypeDocument.BonAvoirAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.FactureComptant:
+				case TypeDocument.FactureAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.Livraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							fArtStockEmpl.AE_QteSto -= quantite;
 							break;
 						case ProvenanceDocument.CblPeriode:
 							fArtStockEmpl.AE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fArtStockEmpl.AE_QteAControler -= quantite;
 							}
 							break;
 					}
 					break;
-				case TypeDocument.BonDeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
 				case TypeDocument.Document:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.ProFormaAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.ReconditionnementEntree:
 				case TypeDocument.ReconditionnementSortie:
 				case TypeDocument.MontageDemontage:
@@ -799,7 +799,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						case TypeMouvementStockDocInterne.Depot:
 							fArtStockEmpl.AE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fArtStockEmpl.AE_QteSto -= quantite;
 							break;
 						default:
@@ -865,15 +865,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							fGamStockEmpl.GE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStockEmpl.GE_QteAControler += quantite;
 							}
@@ -883,54 +883,54 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.FactureFournisseur:
+				case TypeDocument.FactureAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.Avoir:
+				case TypeDocument.BonAvoirAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.FactureComptant:
+				case TypeDocument.FactureAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.Livraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Standard:
+						case ProvenanceDocument.Normale:
 							fGamStockEmpl.GE_QteSto -= quantite;
 							break;
 						case ProvenanceDocument.CblPeriode:
 							fGamStockEmpl.GE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.ZoneControle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStockEmpl.GE_QteAControler -= quantite;
 							}
 							break;
 					}
 					break;
-				case TypeDocument.BonDeRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
 				case TypeDocument.Document:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ZoneControle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.ProFormaAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.ReconditionnementEntree:
 				case TypeDocument.ReconditionnementSortie:
 				case TypeDocument.MontageDemontage:
@@ -940,7 +940,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						case TypeMouvementStockDocInterne.Depot:
 							fGamStockEmpl.GE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStockEmpl.GE_QteSto -= quantite;
 							break;
 						default:

@@ -95,7 +95,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                              f_DOCREGLRepository.Insert(newF_DOCREGL);
 
                                              //#215679 : Récupérer la valeur de la clé primaire calculée automatiquement par SQLServer pour la retourner à l'appelant STORM
-                                             Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, newF_DOCREGL.cbMarq);
+                                             Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, newF_DOCREGL.cbMarq);
                                              // The row is read back by cbMarq so that the DR_No
                                              // assigned by the database can be copied onto the
                                              // caller's Reglement. If the read finds nothing, Id
@@ -307,7 +307,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             // Posted invoices and credit notes cannot have their payment lines replaced.
-            if (typeDocument == TypeDocument.FactureComptabilisee || typeDocument == TypeDocument.AvoirComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.BonAvoirVente)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

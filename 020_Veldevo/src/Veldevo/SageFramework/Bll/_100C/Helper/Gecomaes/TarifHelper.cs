@@ -255,13 +255,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 result.Remise3 = dataRowValue != DBNull.Value ? (decimal) dataRowValue : 0;
 
                 dataRowValue = dataRow["TypeRemise1"];
-                result.TypeRemise1 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Valeur;
+                result.TypeRemise1 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Montant;
 
                 dataRowValue = dataRow["TypeRemise2"];
-                result.TypeRemise2 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Valeur;
+                result.TypeRemise2 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Montant;
 
                 dataRowValue = dataRow["TypeRemise3"];
-                result.TypeRemise3 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Valeur;
+                result.TypeRemise3 = dataRowValue != DBNull.Value ? (RemiseTypeLigne) (short) dataRowValue : RemiseTypeLigne.Montant;
 
                 dataRowValue = dataRow["TypeTarification"];
                 result.TypeTarif = dataRowValue != DBNull.Value ? (TypeTarificationQuantiteMontant) (short) dataRowValue : TypeTarificationQuantiteMontant.Montant;
@@ -425,7 +425,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                     // from the original sale price.
                                     result1 = result1 - ((result1 * item.Item1) / 100);
                                     break;
-                                case RemiseTypeLigne.Valeur:
+                                case RemiseTypeLigne.Montant:
                                     result1 = result1 - (item.Item1 / divisor);
                                     break;
                                 // MontantOuPrix subtracts the full amount without dividing by
@@ -511,7 +511,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // & qu'il y a des gammes associées au couple
             if (idGamme1 != 0)
             {
-                if (article.TypeArticle != TypeArticle.ArticleGamme)
+                if (article.TypeArticle != TypeArticle.Gamme)
                 {
                     throw new Exception(string.Format("L'article '{0}' n'est pas un article à gamme, il est impossible de lui associé un tarif à gamme.", refArticle));
                 }

@@ -550,7 +550,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
             if (repository == null)
                 repository = GetNewF_ECRITURECRepository();
 
-            Criteria cRetrieveById = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            Criteria cRetrieveById = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             var fields = Manager.InfoLibreManager.GetInfosLibresEcriture();
             F_ECRITUREC objet = repository.GetByCriteria(cRetrieveById, null, 0, 0, fields).FirstOrDefault();
 
@@ -608,8 +608,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
             var listCriteria = new List<Criteria>();
             foreach (var key in list)
             {
-                var cJoNum = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, key.CodeJournal);
-                var cJmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, key.JmDate);
+                var cJoNum = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, key.CodeJournal);
+                var cJmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, key.JmDate);
                 var cAnd = new CriteriaLogical(LogicalOperator.And, cJoNum, cJmDate);
                 listCriteria.Add(cAnd);
             }
@@ -1112,7 +1112,7 @@ ORDER BY
             //vérifie que la période du journal n'est pas complètement clôturée
             F_JMOUVRepository repositoryF_JMOUV = GetNewF_JMOUVRepository();
 
-            var cJoNum = new CriteriaComparison("JO_Num", ComparisonOperator.EqualIgnoreCase, journal);
+            var cJoNum = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, journal);
 
             var listF_JMOUV = repositoryF_JMOUV.GetByCriteria(cJoNum);
 

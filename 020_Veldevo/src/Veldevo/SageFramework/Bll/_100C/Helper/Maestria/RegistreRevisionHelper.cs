@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
         {
             var repo = GetNewF_REGREVISIONRepository();
 
-            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
 
             var result = GetList(criteria).FirstOrDefault();
             return result;
@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
 
         private void CheckLienEcritureRegistreRevision(int idEcriture)
         {
-            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
             var list = GetList(criteria);
 
             if (list.Any())

@@ -38,8 +38,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             //Requête pour les abonnements
             var modelCriteria = new CriteriaLogical(LogicalOperator.Or, new[]
             {
-                 new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.ModeleAbonnement),
-                 new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, abonnementTypeTiers)
+                 new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.ModeleAbonnement),
+                 new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
             });
             return GetAbonnementList(modelCriteria);
         }
@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         {
             var helper = GetNewAbonnementHelper();
 
-            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 
             return helper.GetAbonnementPeriodeList(criteria);
         }
@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                     InsertLigneAbonnementCollection(ligneAbonnementCollection, guidCreateur, helper);
                     // Runs last so the display refresh happens only once every part of the
                     // subscription has been written.
-                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Creation);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insertion);
                 });
                 return abonnement.Id;
         }
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// </summary>
         private System.Guid? CheckGuidCreateur(System.Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

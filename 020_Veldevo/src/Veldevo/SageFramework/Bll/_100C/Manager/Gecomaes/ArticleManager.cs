@@ -68,7 +68,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             var fArticleRepository = GetNewF_ARTICLERepository();
             List<InfoLibre> infolibres = Manager.InfoLibreManager.GetInfosLibresArticle().ToList();
 
-            Criteria reftCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Egal, reference);
+            Criteria reftCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             Criteria allowedTypeRestriction = GetAllowedTypeRestrictionCriteria(true);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, reftCriteria, allowedTypeRestriction);
             // Only the first match of the allowed types is returned; items of other types give
@@ -174,18 +174,18 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
             var fNomenclatRepository = GetNewF_NOMENCLATRepository();
 
-            Criteria refArticleCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Egal, refArticle);
+            Criteria refArticleCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle);
             // The gamme ids are matched exactly, so the default 0 returns only rows whose
             // component gamme is 0.
-            Criteria idGamme1Criteria = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Egal, idGamme1);
-            Criteria idGamme2Criteria = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Egal, idGamme2);
+            Criteria idGamme1Criteria = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equals, idGamme1);
+            Criteria idGamme2Criteria = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equals, idGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, refArticleCriteria, idGamme1Criteria, idGamme2Criteria);
 
             // Lines are sorted by operation and then by order within each operation.
             List<Order> orders = new List<Order>()
             {
-                new Order("NO_Operation", OrderType.Ascending),
-                new Order("NO_Ordre", OrderType.Ascending)
+                new Order("NO_Operation", OrderType.Asc),
+                new Order("NO_Ordre", OrderType.Asc)
             };
 
             List<F_NOMENCLAT> fNomenclatureArticleList = fNomenclatRepository.GetByCriteria(criteria, orders, 0, 0, null);
@@ -295,7 +295,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
                     articleHelper.CopyData(fullArticle, article);
 
-                    Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.InsertAsNew);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Insertion);
                 }
             );
         }
@@ -344,7 +344,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
                     articleHelper.CopyData(fulArticle, article);
 
-                    Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Update);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.MiseAJour);
                 }
             );
         }
@@ -449,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// </summary>
         private bool FArticleExiste(F_ARTICLERepository repository, string arRef, out F_ARTICLE fArticle)
         {
-            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Egal, arRef)).FirstOrDefault();
+            fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, arRef)).FirstOrDefault();
             return fArticle != null;
         }
 
@@ -479,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // Rows with an empty EG_Enumere are never used as gamme values.
             CriteriaComparison enumSuiviStockZero = new CriteriaComparison(
                 "EG_Enumere",
-                ComparisonOperator.Different,
+                ComparisonOperator.NotEqualTo,
                 string.Empty
                 );
 
@@ -522,7 +522,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
                     Criteria idGammeCriteria = new CriteriaComparison(
                         "EG_Champ",
-                        ComparisonOperator.Egal,
+                        ComparisonOperator.Equals,
                         idGamme
                         );
 
@@ -581,7 +581,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // uses it ignores items of any other type. With useSqlName true it filters on the
             // column AR_Type; otherwise it filters on the model property TypeArticle, which is
             // what Mapper-translated criteria expect.
-            return new CriteriaComparison(fieldName, ComparisonOperator.Inferieur, 2);
+            return new CriteriaComparison(fieldName, ComparisonOperator.LessThan, 2);
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // non-inventoried serial tracking, the insert is refused, not corrected.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.AucunSuivi || suiviStock == TypeSuiviStock.SerieNonInventorie)
+                if (suiviStock == TypeSuiviStock.Aucun || suiviStock == TypeSuiviStock.SerieNonInventorie)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -619,7 +619,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             var nomencl = (TypeNomenclature)fArticle.AR_Nomencl.Value;
             // An item that has any stock tracking cannot use the purchase or phantom
             // bill-of-materials types.
-            if (suiviStock != TypeSuiviStock.AucunSuivi)
+            if (suiviStock != TypeSuiviStock.Aucun)
             {
                 if (nomencl == TypeNomenclature.Achat || nomencl == TypeNomenclature.Phantome)
                 {
@@ -655,8 +655,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             {
                 var pConditionnementRepository = GetNewP_CONDITIONNEMENTRepository();
 
-                Criteria sqlIsNull = new CriteriaComparison("P_Conditionnement", ComparisonOperator.Different, string.Empty);
-                Criteria cbIndiceComparison = new CriteriaComparison("CbIndice", ComparisonOperator.Egal, fArticle.AR_Condition);
+                Criteria sqlIsNull = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqualTo, string.Empty);
+                Criteria cbIndiceComparison = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, fArticle.AR_Condition);
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, sqlIsNull, cbIndiceComparison);
 
                 var pConditionnement = pConditionnementRepository.GetByCriteria(criteria).FirstOrDefault();
@@ -963,8 +963,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             {
                 var fConditionRepository = GetNewF_CONDITIONRepository();
 
-                var condiRefCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Egal, fArticle.AR_Ref);
-                var condiNoCriteria = new CriteriaComparison("CO_No", ComparisonOperator.Egal, fArticle.CO_No);
+                var condiRefCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, fArticle.AR_Ref);
+                var condiNoCriteria = new CriteriaComparison("CO_No", ComparisonOperator.Equals, fArticle.CO_No);
                 var condiCriteria = new CriteriaLogical(LogicalOperator.And, condiRefCriteria, condiNoCriteria);
                 f_condition = fConditionRepository.GetByCriteria(condiCriteria).FirstOrDefault();
             }
@@ -989,7 +989,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 fArticleRepository = GetNewF_ARTICLERepository();
             }
 
-            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Egal, refArticle)).FirstOrDefault();
+            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle)).FirstOrDefault();
         }
 
         private static void CheckArgumentsEnumeres(Article article, IEnumerable<string> enumeresGamme1, bool? includeEnumeres1, IEnumerable<string> enumeresGamme2, bool? includeEnumeres2)
@@ -1047,7 +1047,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns>Retourne 'Unite de vente'.</returns>
         public UniteVente GetUniteVenteById(int id)
         {
-            return GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Egal, id));
+            return GetFirstByCriteria(new CriteriaComparison("CbIndice", ComparisonOperator.Equals, id));
         }
 
         /// <summary>
@@ -1058,7 +1058,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns>Retourne 'Unite de vente'.</returns>
         public UniteVente GetUniteVenteByName(string name)
         {
-            return GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Egal, name));
+            return GetFirstByCriteria(new CriteriaComparison("U_Intitule", ComparisonOperator.Equals, name));
         }
 
         private UniteVente GetFirstByCriteria(Criteria criteria)
@@ -1076,8 +1076,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
             // Sales units with a null or empty label are never returned, including by id or by
             // name.
-            var nullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Different, null);
-            var emptyCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.Different, string.Empty);
+            var nullCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, null);
+            var emptyCriteria = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             var where = new List<Criteria>() { nullCriteria, emptyCriteria };
             if (criteria != null)
             {
@@ -1495,13 +1495,13 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             {
                 if (!string.IsNullOrEmpty(saChamp))
                 {
-                    var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Egal, saChamp);
+                    var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, saChamp);
                     var fEnumStatArt = fEnumStataRepository.GetByCriteria(criteria).FirstOrDefault();
 
                     // The lookup goes in two steps. It finds the enumerated value in F_ENUMSTATART
                     // by its text, then finds the statistic heading in P_INTSTATART whose CbIndice
                     // equals that value's SA_Champ.
-                    criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Egal, fEnumStatArt.SA_Champ);
+                    criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, fEnumStatArt.SA_Champ);
                     var pIntStatArt = pIntStatArtRepository.GetByCriteria(criteria).FirstOrDefault();
 
                     statistiques.Add(helper.Map(pIntStatArt, fEnumStatArt));
@@ -1538,7 +1538,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 string valeur = statistiqueArticle.Valeur?.Trim();
                 // The value is trimmed before it is compared. Only the first matching
                 // F_ENUMSTATART row is used.
-                var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Egal, valeur, false);
+                var criteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, valeur, false);
                 var fEnumStatArt = fEnumStataRepository.GetByCriteria(criteria)?.FirstOrDefault();
 
                 if (fEnumStatArt == null)
@@ -1602,8 +1602,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         {
             // The field names here are model properties that the mapper translates, not column
             // names.
-            Criteria criteria1 = new CriteriaComparison("IdArticle", ComparisonOperator.Egal, refArticle);
-            Criteria criteria2 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Egal, idTiers);
+            Criteria criteria1 = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+            Criteria criteria2 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
 
             IList<ArticleFournisseur> articleFournisseurList = GetArticleFournisseurList(criteria);
@@ -1666,7 +1666,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // Ids of 0 or below return an empty list without querying.
             if (idConditionnement > 0)
             {
-                eCollection = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Egal, idConditionnement));
+                eCollection = GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement));
             }
 
             if (eCollection == null)
@@ -1701,7 +1701,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns>Retourne la liste des <see cref="ConditionnementArticle"/>.</returns>
         public IList<ConditionnementArticle> GetConditionnementArticleListByRefArticle(string refArticle)
         {
-            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Egal, refArticle));
+            return GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equals, refArticle));
         }
 
         #endregion Conditionnement Article

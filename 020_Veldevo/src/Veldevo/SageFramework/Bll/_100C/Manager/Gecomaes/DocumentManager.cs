@@ -76,14 +76,14 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            var docCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var docCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
 
             return GetList(docCriteria, orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            var docCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var docCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
 
             return GetCountDocument(docCriteria);
         }
@@ -94,8 +94,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
             // Posted invoices, both customer and supplier, are excluded. Combined with the domain
             // filter below, this gives the documents still in progress.
-            var criteriaTypeDocBC = new CriteriaComparison(nomChampTypeDoc, ComparisonOperator.NotEqual, TypeDocument.FactureComptabiliseeClient);
-            var criteriaTypeDocBL = new CriteriaComparison(nomChampTypeDoc, ComparisonOperator.NotEqual, TypeDocument.FactureComptabiliseeFournisseur);
+            var criteriaTypeDocBC = new CriteriaComparison(nomChampTypeDoc, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            var criteriaTypeDocBL = new CriteriaComparison(nomChampTypeDoc, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeAchat);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeDocBC, criteriaTypeDocBL);
             // Any domain filter is ANDed after the type filter. A null criteria becomes just the
             // domain filter.
@@ -106,8 +106,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
-            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeCode, criteriaNumero);
 
             // When several documents match, only the first one the helper returns is kept. If none
@@ -120,8 +120,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
-            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeCode, criteriaNumero);
 
             var data = GetNewDocumentLigneHelper().GetList(criteria);
@@ -140,9 +140,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
-            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
-            var criteriaDate = new CriteriaComparison(nameof(LigneDocument.Date), ComparisonOperator.Equal, date);
+            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
+            var criteriaDate = new CriteriaComparison(nameof(LigneDocument.Date), ComparisonOperator.Equals, date);
             var criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeCode, criteriaNumero, criteriaDate);
 
             var docLigneHelper = GetNewDocumentLigneHelper();
@@ -152,8 +152,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
-            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeCode = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+            var criteriaNumero = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeCode, criteriaNumero);
 
             var docLigneHelper = GetNewDocumentLigneHelper();
@@ -183,24 +183,22 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // labels. An unlisted type returns null instead of throwing.
             switch (typeDocument)
             {
-                case TypeDocument.DevisClient:
-                case TypeDocument.BonCommandeClient:
-                case TypeDocument.BonLivraisonClient:
-                case TypeDocument.FactureClient:
-                case TypeDocument.FactureAvoirClient:
-                case TypeDocument.BonRetourClient:
-                case TypeDocument.FactureComptabiliseeClient:
-                case TypeDocument.BonReceptionClient:
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.BonCommandeFournisseur:
-                case TypeDocument.BonLivraisonFournisseur_A_Partir_15:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureAvoirFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
-                case TypeDocument.BonReceptionFournisseur:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.Mouvements_Stock:
-                case TypeDocument.BonTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.Sortie_depot:
                 case TypeDocument.Entree_depot:
                 case TypeDocument.Entree_libre:
@@ -211,9 +209,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonTravailPrevisionnel:
                 case TypeDocument.BonTravailRealise:
                 case TypeDocument.BonTravailResultat:
-                case TypeDocument.FicheRetour:
-                case TypeDocument.BonDemandePrix:
-                case TypeDocument.BonDemandePrixReponse:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.FicheInstallation:
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -242,9 +239,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 TypeDocument.BonTravailRealise,
                 TypeDocument.BonTravailResultat,
                 TypeDocument.BonTravailPrevisionnel,
-                TypeDocument.FicheRetour,
-                TypeDocument.BonDemandePrix,
-                TypeDocument.BonDemandePrixReponse,
+                TypeDocument.BonDeRetourVente,
+                TypeDocument.DemandeAchat,
+                TypeDocument.DemandeAchat,
                 TypeDocument.FicheInstallation
             };
 
@@ -430,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
             // Only customer and supplier quotes can be deleted.
-            if (typeDocument != TypeDocument.DevisClient && typeDocument != TypeDocument.DevisFournisseur)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
 
             var helper = GetNewDocumentHelper();
@@ -620,7 +617,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         private Criteria GetCriteriaByDomaineDocument(Criteria criteria, DomaineDocument domaineDocument)
         {
             Criteria docCriteria = null;
-            var domainCriteria = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, domaineDocument);
+            var domainCriteria = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, domaineDocument);
             // With no caller criteria, the domain comparison alone is used. Otherwise the caller's
             // criteria and the domain comparison are combined with AND.
             if (criteria == null)
@@ -636,28 +633,27 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             Document document = null;
             switch (type)
             {
-                case TypeDocument.DevisClient:
-                case TypeDocument.BonCommandeClient:
-                case TypeDocument.BonLivraisonClient:
-                case TypeDocument.FactureClient:
-                case TypeDocument.FactureAvoirClient:
-                case TypeDocument.BonRetourClient:
-                case TypeDocument.FactureComptabiliseeClient:
-                case TypeDocument.BonReceptionClient:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                     document = new DocumentVente(type);
                     break;
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.BonCommandeFournisseur:
-                case TypeDocument.BonLivraisonFournisseur_A_Partir_15:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureAvoirFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
-                case TypeDocument.BonReceptionFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
                 case TypeDocument.Mouvements_Stock:
-                case TypeDocument.BonTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.Sortie_depot:
                 case TypeDocument.Entree_depot:
                 case TypeDocument.Entree_libre:
@@ -668,9 +664,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonTravailRealise:
                 case TypeDocument.BonTravailResultat:
                 case TypeDocument.BonTravailPrevisionnel:
-                case TypeDocument.FicheRetour:
-                case TypeDocument.BonDemandePrix:
-                case TypeDocument.BonDemandePrixReponse:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.FicheInstallation:
                     document = new DocumentInterne(type);
                     break;
@@ -691,7 +686,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
             // Posted customer invoices are refused. This check does not cover the posted supplier
             // invoice type.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeClient)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
 
             var helper = GetNewDocumentHelper();
@@ -726,7 +721,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 // return value.
                 document.NumeroDocument = f_docEntet.DO_Piece;
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Creation);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
             return document.NumeroDocument;
         }
@@ -825,7 +820,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 // Only supplier receipts and supplier delivery notes update the article's purchase
                 // price. Articles with ranges (gammes) update the price for their two range ids,
                 // and all other articles use 0 and 0.
-                if (ligneArticle.TypeDocument == TypeDocument.BonReceptionFournisseur || ligneArticle.TypeDocument == TypeDocument.BonLivraisonFournisseur_A_Partir_15)
+                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixHelper = new PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -847,7 +842,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             f_DocLigneRepository.Insert(f_LigneDoc);
 
             //On récupère la ligne document insérer afin de mettre à jour l'Id dans LigneDocument
-            var criteria = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, f_LigneDoc.cbMarq);
+            var criteria = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, f_LigneDoc.cbMarq);
             f_LigneDoc = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
             if (f_LigneDoc != null)
                 ligneTexte.Id = f_LigneDoc.DL_No.GetValueOrDefault();
@@ -863,7 +858,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             f_DocLigneRepository.Insert(f_LigneDoc);
 
             //On récupère la ligne document insérer afin de mettre à jour l'Id dans LigneDocument
-            var criteria = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, f_LigneDoc.cbMarq);
+            var criteria = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, f_LigneDoc.cbMarq);
             f_LigneDoc = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
             if (f_LigneDoc != null)
                 ligneTotal.Id = f_LigneDoc.DL_No.GetValueOrDefault();
@@ -875,7 +870,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gescom);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private IList<ConditionReglementDocument> GetConditionReglements(TypeDocument typeDocument, string numeroDocument)

@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         {
             // "Id" is a public field name that MapCritereParam translates for the depot entity.
             // Returns null when no depot matches.
-            return GetListDepot(new CriteriaComparison("Id", ComparisonOperator.EqualTo, idDepot)).FirstOrDefault();
+            return GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot)).FirstOrDefault();
         }
         #endregion
 
@@ -255,8 +255,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns></returns>
         public StockDepot GetStockByRefArticle(string refArticle, int idDepot)
         {
-            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, refArticle);
-            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
+            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new []{ criteriaRefArticle, criteriaIdDepot });
             // Returns only the first matching row. The result is null when the item has no stock
             // row in that depot.
@@ -285,10 +285,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns></returns>
         public StockDepot GetStockByRefArticleGamme(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
-            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, refArticle);
-            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
-            var criteriaIdGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.EqualTo, idGamme1);
-            var criteriaIdGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.EqualTo, idGamme2);
+            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var criteriaIdGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var criteriaIdGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, 
                 new[] 
                 { 
@@ -479,9 +479,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // Lists the lots that have free stock, sorted by expiry date, then serial number, then
             // Cbmarq.
             var result = new List<LotSerie>();
-            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, refArticle);
+            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
             // Lots flagged as exhausted are excluded, whatever their remaining quantity.
-            var criteriaLotNonEpuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.EqualTo, 0);
+            var criteriaLotNonEpuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.Equals, 0);
             // The column filter applies to the remaining quantity only. Reserved quantity is taken
             // off per row in the loop below, so a lot that is fully reserved is excluded there.
             var criteriaQteRestanteInferieurToZero = new CriteriaComparison("LS_QteRestant", ComparisonOperator.GreaterThan, qteDispo);
@@ -489,14 +489,14 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // A depot id of 0 or less adds no depot filter, so lots from all depots are returned.
             if (idDepot > 0)
             {
-                var criteriaDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
+                var criteriaDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
                 listCriteria.Add(criteriaDepot);
             }
             var listOrder = new List<Order>()
             {
-                new Order("LS_Peremption", OrderType.Ascending)
-                ,new Order("LS_NoSerie", OrderType.Ascending)
-                ,new Order("Cbmarq", OrderType.Ascending)
+                new Order("LS_Peremption", OrderType.Asc)
+                ,new Order("LS_NoSerie", OrderType.Asc)
+                ,new Order("Cbmarq", OrderType.Asc)
             };
             var helper = GetNewStockHelper();
             var repository = GetNewF_LOTSERIERepository();
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         public IList<Emplacement> GetListEmplacementByDepot(int idDepot)
         {
             var result = new List<Emplacement>();
-            var criteria = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
+            var criteria = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
             var helper = GetNewStockHelper();
             // Locations are returned in the repository's default order, since no order is given.
             GetNewF_DEPOTEMPLRepository().GetByCriteria(criteria)
@@ -582,8 +582,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         /// <returns></returns>
         public Emplacement GetEmplacement(int idDepot, int idEmplacement)
         {
-            var criteriaDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
-            var criteriaEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.EqualTo, idEmplacement);
+            var criteriaDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var criteriaEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
             // A location id is matched only inside the given depot, so the same id in another
             // depot is not returned.
             var criteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria>() { criteriaDepot, criteriaEmplacement });
@@ -620,10 +620,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         private IList<StockEmplacement> GetStockEmplacementByRefArticleGammesPrivate(string refArticle, int idDepot, int idGamme1, int idGamme2, int? idEmplacement= null)
         {
             IList<StockEmplacement> result = new List<StockEmplacement>();
-            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, refArticle);
-            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
-            var criteriaIdGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.EqualTo, idGamme1);
-            var criteriaIdGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.EqualTo, idGamme2);
+            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var criteriaIdGamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var criteriaIdGamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
             var listCriteria = new List<Criteria>() {
                 criteriaRefArticle,
                 criteriaIdDepot,
@@ -633,7 +633,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // A null location means all locations of the variant in the depot.
             if (idEmplacement != null)
             {
-                var criteriaIdEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.EqualTo, idEmplacement);
+                var criteriaIdEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 listCriteria.Add(criteriaIdEmplacement);
             }
             var repository = GetNewF_GAMSTOCKEMPLRepository();
@@ -666,8 +666,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         private IList<StockEmplacement> GetStockEmplacementByRefArticlePrivate(string refArticle, int idDepot, int? idEmplacement= null)
         {
             IList<StockEmplacement> result = new List<StockEmplacement>();
-            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.EqualTo, refArticle);
-            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.EqualTo, idDepot);
+            var criteriaRefArticle = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var criteriaIdDepot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
             var listCriteria = new List<Criteria>() {
                 criteriaRefArticle,
                 criteriaIdDepot
@@ -675,7 +675,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // A null location means all locations of the item in the depot.
             if (idEmplacement != null)
             {
-                var criteriaIdEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.EqualTo, idEmplacement);
+                var criteriaIdEmplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 listCriteria.Add(criteriaIdEmplacement);
             }
             var repository = GetNewF_ARTSTOCKEMPLRepository();

@@ -109,7 +109,7 @@ FROM
             List<Order> ordersMapped;
             if (orders == null || orders.Count == 0)
             {
-                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Ascending), new Order(SqlFieldNameCategorieTarifaire, OrderType.Ascending) };
+                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Asc), new Order(SqlFieldNameCategorieTarifaire, OrderType.Asc) };
             }
             else
             {
@@ -131,7 +131,7 @@ FROM
 
         public IList<TarifArticle> GetListTarifArticle(string refArticle)
         {
-            Criteria criteria = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+            Criteria criteria = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
 
             return GetListTarifArticles(criteria);
         }
@@ -150,13 +150,13 @@ FROM
                 return GetTarifArticle(refArticle, idCategorieTarifaire, 0, 0);
             }
 
-            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
-            Criteria criteriaIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equal, idCategorieTarifaire);
-            Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equal, intituleGamme1);
-            Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equal, intituleGamme2);
+            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteriaIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
+            Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
+            Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaIdCategorieTarifaire, criteriaGamme1, criteriaGamme2);
 
-            var ordesrs = new List<Order>() { new Order(BusinessFieldNameRefArticle, OrderType.Ascending), new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Ascending) };
+            var ordesrs = new List<Order>() { new Order(BusinessFieldNameRefArticle, OrderType.Asc), new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Asc) };
 
             IList<TarifArticle> tmpList = GetListTarifArticleGamme(criteria, ordesrs);
             if (tmpList == null)
@@ -172,10 +172,10 @@ FROM
         {
             IList<TarifArticle> list;
 
-            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
-            Criteria criteriaIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equal, idCategorieTarifaire);
+            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteriaIdCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
 
-            var ordesrs = new List<Order>() { new Order(BusinessFieldNameRefArticle, OrderType.Ascending), new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Ascending) };
+            var ordesrs = new List<Order>() { new Order(BusinessFieldNameRefArticle, OrderType.Asc), new Order(BusinessFieldNameIdCategorieTarifaire, OrderType.Asc) };
             if (idGamme1 == 0 && idGamme2 == 0)
             {
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaIdCategorieTarifaire);
@@ -188,12 +188,12 @@ FROM
                 // alone is ignored, and all variants of the item are searched.
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     criteriaList.Add(criteriaIdGamme1);
 
                     if (idGamme2 != 0)
                     {
-                        Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+                        Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                         criteriaList.Add(criteriaIdGamme2);
                     }
                 }
@@ -290,7 +290,7 @@ FROM
             List<Order> ordersMapped;
             if (orders == null || orders.Count == 0)
             {
-                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Ascending), new Order(SqlFieldNameNumeroTiers, OrderType.Ascending) };
+                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Asc), new Order(SqlFieldNameNumeroTiers, OrderType.Asc) };
             }
             else
             {
@@ -311,7 +311,7 @@ FROM
 
         public IList<TarifClient> GetListTarifClient(string numeroTiers)
         {
-            Criteria criteria = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+            Criteria criteria = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
 
             return GetListTarifClients(criteria);
         }
@@ -328,10 +328,10 @@ FROM
                 return GetTarifClient(refArticle, numeroTiers, 0, 0);
             }
 
-            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
-            Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
-            Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equal, intituleGamme1);
-            Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equal, intituleGamme2);
+            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
+            Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaNumeroTiers, criteriaGamme1, criteriaGamme2);
 
             IList<TarifClient> tmpList = GetListTarifClientGamme(criteria, new List<Order>() { new Order(BusinessFieldNameRefArticle) });
@@ -348,8 +348,8 @@ FROM
         {
             IList<TarifClient> list;
 
-            Criteria criteriaNumTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
-            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+            Criteria criteriaNumTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             if (idGamme1 == 0 && idGamme2 == 0)
             {
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaNumTiers, criteriaRefArticle);
@@ -361,8 +361,8 @@ FROM
                 // Both axes are always filtered. An item with a first axis only must be asked for
                 // with idGamme2 = 0, since that is the value the query gives the missing second
                 // axis.
-                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
-                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaNumTiers, criteriaIdGamme1, criteriaIdGamme2);
                 list = GetListTarifClientGamme(criteria);
             }
@@ -379,15 +379,15 @@ FROM
         {
             IList<TarifClient> list;
 
-            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+            Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             if (idGamme1 == 0 && idGamme2 == 0)
             {
                 list = GetListTarifClients(criteriaRefArticle);
             }
             else
             {
-                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
-                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+                Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+                Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaRefArticle, criteriaIdGamme1, criteriaIdGamme2);
                 list = GetListTarifClientGamme(criteria);
             }
@@ -657,13 +657,13 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 criteria.Add(criteriaRefArticle);
             }
 
             if (!string.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 criteria.Add(criteriaNumeroTiers);
             }
 
@@ -684,13 +684,13 @@ FROM
             {
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     criteria.Add(criteriaIdGamme1);
                 }
 
                 if (idGamme2 != 0)
                 {
-                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                     criteria.Add(criteriaIdGamme2);
                 }
 
@@ -752,13 +752,13 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 criteria.Add(criteriaRefArticle);
             }
 
             if (!string.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 criteria.Add(criteriaNumeroTiers);
             }
 
@@ -776,13 +776,13 @@ FROM
             {
                 if (!string.IsNullOrWhiteSpace(intituleGamme1))
                 {
-                    Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equal, intituleGamme1);
+                    Criteria criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
                     criteria.Add(criteriaGamme1);
                 }
 
                 if (!string.IsNullOrWhiteSpace(intituleGamme2))
                 {
-                    Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equal, intituleGamme2);
+                    Criteria criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
                     criteria.Add(criteriaGamme2);
                 }
 
@@ -841,13 +841,13 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 criteria.Add(criteriaRefArticle);
             }
 
             if (idCategorieTarifaire != 0)
             {
-                Criteria criteriaCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equal, idCategorieTarifaire);
+                Criteria criteriaCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
                 criteria.Add(criteriaCategorieTarifaire);
             }
 
@@ -866,13 +866,13 @@ FROM
             {
                 if (idGamme1 != 0)
                 {
-                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
+                    Criteria criteriaIdGamme1 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
                     criteria.Add(criteriaIdGamme1);
                 }
 
                 if (idGamme2 != 0)
                 {
-                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+                    Criteria criteriaIdGamme2 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
                     criteria.Add(criteriaIdGamme2);
                 }
 
@@ -933,12 +933,12 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                criteria.Add(new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle));
+                criteria.Add(new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle));
             }
 
             if (idCategorieTarifaire != 0)
             {
-                criteria.Add(new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equal, idCategorieTarifaire));
+                criteria.Add(new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire));
             }
 
             Criteria criteria1 = new CriteriaLogical(LogicalOperator.And, criteria);
@@ -955,13 +955,13 @@ FROM
             {
                 if (!string.IsNullOrWhiteSpace(intituleGamme1))
                 {
-                    var criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equal, intituleGamme1);
+                    var criteriaGamme1 = new CriteriaComparison(BusinessFieldNameNomGamme1, ComparisonOperator.Equals, intituleGamme1);
                     criteria.Add(criteriaGamme1);
                 }
 
                 if (!string.IsNullOrWhiteSpace(intituleGamme2))
                 {
-                    var criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equal, intituleGamme2);
+                    var criteriaGamme2 = new CriteriaComparison(BusinessFieldNameNomGamme2, ComparisonOperator.Equals, intituleGamme2);
                     criteria.Add(criteriaGamme2);
                 }
 
@@ -1102,7 +1102,7 @@ FROM
                 // Sorting uses business field names here, unmapped. The other list methods sort by
                 // SQL column names when no order is passed.
                 ordersMapped =
-                    new List<Order> {new Order(BusinessFieldNameRefArticle, OrderType.Ascending), new Order("IdFournisseur", OrderType.Ascending)};
+                    new List<Order> {new Order(BusinessFieldNameRefArticle, OrderType.Asc), new Order("IdFournisseur", OrderType.Asc)};
             }
             else
             {
@@ -1123,30 +1123,30 @@ FROM
 
         public IList<TarifFournisseur> GetListTarifFournisseurs(string idFournisseur, string refArticle)
         {
-            Criteria criterial = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idFournisseur);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+            Criteria criterial = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criterial, criteria2);
             return GetListTarifFournisseurs(criteria);
         }
 
         public IList<TarifFournisseur> GetListTarifFournisseursByIdFournisseur(string idFournisseur, int pageNumber = 0, int rowsPerPage = 0)
         {
-            Criteria criterial = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idFournisseur);
+            Criteria criterial = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
             return GetListTarifFournisseurs(criterial, null, pageNumber, rowsPerPage);
         }
 
         public IList<TarifFournisseur> GetListTarifFournisseursByArticle(string refArticle)
         {
-            Criteria criteria = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+            Criteria criteria = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
             return GetListTarifFournisseurs(criteria);
         }
 
         public TarifFournisseur GetTarifFournisseur(string idFournisseur, string refArticle, int idGamme1 = 0, int idGamme2 = 0)
         {
-            Criteria criterial1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idFournisseur);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
-            Criteria criteria3 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equal, idGamme1);
-            Criteria criteria4 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equal, idGamme2);
+            Criteria criterial1 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idFournisseur);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
+            Criteria criteria3 = new CriteriaComparison(BusinessFieldNameIdGamme1, ComparisonOperator.Equals, idGamme1);
+            Criteria criteria4 = new CriteriaComparison(BusinessFieldNameIdGamme2, ComparisonOperator.Equals, idGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criterial1, criteria2, criteria3, criteria4);
             return GetListTarifFournisseurs(criteria).FirstOrDefault();
         }
@@ -1178,22 +1178,22 @@ FROM
 
         public IList<RemiseFamilleClient> GetListRemiseFamilleClientsParFamille(string codeFamille)
         {
-            Criteria criteria = new CriteriaComparison("CodeFamille", ComparisonOperator.Equal, codeFamille);
+            Criteria criteria = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, codeFamille);
 
             return GetListRemiseFamilleClients(criteria);
         }
 
         public IList<RemiseFamilleClient> GetListRemiseFamilleClientsParClient(string numeroTiers)
         {
-            Criteria criteria = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+            Criteria criteria = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
 
             return GetListRemiseFamilleClients(criteria);
         }
 
         public RemiseFamilleClient GetRemiseFamilleClient(string codeFamille,string numeroTiers)
         {
-            Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equal, codeFamille);
-            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+            Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, codeFamille);
+            Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
 
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
 
@@ -1230,7 +1230,7 @@ FROM
 
                          foreach (string codeFamille in codeFamilleList)
                          {
-                             Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(codeFamille, OperationType.Insert);
+                             Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(codeFamille, OperationType.Insertion);
                          }
                      });
         }
@@ -1262,8 +1262,8 @@ FROM
                          {
                              helper.CheckInfosUpdate(remiseFamilleClient);
 
-                             Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equal, remiseFamilleClient.CodeFamille);
-                             Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, remiseFamilleClient.NumeroTiers);
+                             Criteria criteria1 = new CriteriaComparison("CodeFamille", ComparisonOperator.Equals, remiseFamilleClient.CodeFamille);
+                             Criteria criteria2 = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, remiseFamilleClient.NumeroTiers);
                              Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
 
                              var criteriaMapped = Mapper.MapCritereParam(criteria, EntityType.RemiseFamilleClient);
@@ -1280,7 +1280,7 @@ FROM
 
                          foreach (string codeFamille in codeFamilleList)
                          {
-                             Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(codeFamille, OperationType.Update);
+                             Manager.CommonManager.UtilitiesManager.RefreshSageFamilleDisplay(codeFamille, OperationType.MiseAJour);
                          }
                      });
         }
@@ -1516,7 +1516,7 @@ FROM
             List<Order> ordersMapped;
             if (orders == null || orders.Count == 0)
             {
-                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Ascending), new Order(SqlFieldNameCategorieTarifaire, OrderType.Ascending) };
+                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Asc), new Order(SqlFieldNameCategorieTarifaire, OrderType.Asc) };
             }
             else
             {
@@ -1628,7 +1628,7 @@ FROM
             List<Order> ordersMapped;
             if (orders == null || orders.Count == 0)
             {
-                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Ascending)};
+                ordersMapped = new List<Order> { new Order(SqlFieldNameRefArticle, OrderType.Asc)};
             }
             else
             {
@@ -1679,13 +1679,13 @@ FROM
 
             if (idCategorieTarifaire != 0)
             {
-                Criteria criteriaCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equal, idCategorieTarifaire);
+                Criteria criteriaCategorieTarifaire = new CriteriaComparison(BusinessFieldNameIdCategorieTarifaire, ComparisonOperator.Equals, idCategorieTarifaire);
                 listCriteria.Add(criteriaCategorieTarifaire);
             }
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(criteriaRefArticle);
             }
 
@@ -1695,15 +1695,15 @@ FROM
                 // exactly as written, because they are compared against the derived bounds
                 // produced by GetListRemise and the criteria mapper. GetRemise* only accepts a
                 // result when exactly one tier matches.
-                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterOrEqual, quantiteMontant);
-                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.Lesser, quantiteMontant);
+                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
+                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.LessThan, quantiteMontant);
                 listCriteria.Add(criteriaQuantiteMontantMin);
                 listCriteria.Add(criteriaQuantiteMontantMax);
             }
 
             if (typeTarification != null)
             {
-                Criteria criteriaTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equal, typeTarification.Value);
+                Criteria criteriaTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equals, typeTarification.Value);
                 listCriteria.Add(criteriaTypeTarification);
             }
 
@@ -1717,13 +1717,13 @@ FROM
 
             if (!string.IsNullOrWhiteSpace(numeroTiers))
             {
-                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equal, numeroTiers);
+                Criteria criteriaNumeroTiers = new CriteriaComparison(BusinessFieldNameNumeroTiers, ComparisonOperator.Equals, numeroTiers);
                 listCriteria.Add(criteriaNumeroTiers);
             }
 
             if (!string.IsNullOrWhiteSpace(refArticle))
             {
-                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equal, refArticle);
+                Criteria criteriaRefArticle = new CriteriaComparison(BusinessFieldNameRefArticle, ComparisonOperator.Equals, refArticle);
                 listCriteria.Add(criteriaRefArticle);
             }
 
@@ -1732,15 +1732,15 @@ FROM
             // null unless there is exactly one.
             if (quantiteMontant != 0)
             {
-                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterOrEqual, quantiteMontant);
-                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.Lesser, quantiteMontant);
+                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
+                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.LessThan, quantiteMontant);
                 listCriteria.Add(criteriaQuantiteMontantMin);
                 listCriteria.Add(criteriaQuantiteMontantMax);
             }
 
             if (typeTarification != null)
             {
-                Criteria criteriaTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equal, typeTarification.Value);
+                Criteria criteriaTypeTarification = new CriteriaComparison(BusinessFieldNameTypeTarification, ComparisonOperator.Equals, typeTarification.Value);
                 listCriteria.Add(criteriaTypeTarification);
             }
 
@@ -1827,9 +1827,9 @@ LEFT JOIN " + Context.SchemaPrefix + @"P_CATTARIF pct WITH (NOLOCK) ON pct.cbind
             List<Order> ordersMapped;
             if (orders == null || orders.Count == 0)
             {
-                ordersMapped = new List<Order>{new Order(BusinessFieldNameRefArticle, OrderType.Ascending),
-                                               new Order(BusinessFieldNameNumeroTiers, OrderType.Ascending),
-                                               new Order("BorneMin", OrderType.Ascending)
+                ordersMapped = new List<Order>{new Order(BusinessFieldNameRefArticle, OrderType.Asc),
+                                               new Order(BusinessFieldNameNumeroTiers, OrderType.Asc),
+                                               new Order("BorneMin", OrderType.Asc)
                                                };
             }
             else
@@ -2110,7 +2110,7 @@ LEFT JOIN " + Context.SchemaPrefix + @"P_CATTARIF pct WITH (NOLOCK) ON pct.cbind
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private void InitializeCoursDevise(PrixUnitaireLigneArticleParams parameters)

@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
 
             helperCompteGeneral.CheckInfosCompteGeneral(compte);
             // Equal is used here so a near number does not count as a duplicate.
-            F_COMPTEG fCompteG = repoCompteGeneral.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equal, compte.NumeroCompte), null, 0, 0, null).FirstOrDefault();
+            F_COMPTEG fCompteG = repoCompteGeneral.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte), null, 0, 0, null).FirstOrDefault();
             if (fCompteG != null)
                 throw new Exception($"Le compte général '{compte.NumeroCompte}' existe déjà !");
 
@@ -108,7 +108,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             repoCompteGeneral.Insert(fCompteG);
 
             // The refresh runs only after a successful insert.
-            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(fCompteG.CG_Num, OperationType.Insert);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(fCompteG.CG_Num, OperationType.Insertion);
         }
 
         /// <summary>

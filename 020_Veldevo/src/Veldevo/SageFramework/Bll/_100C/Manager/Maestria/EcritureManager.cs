@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
                 return null;
             }
 
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             // Ids below 1 never match, so the lookup is skipped for them.
             Ecriture result = GetListEcritures(criteria, null).FirstOrDefault();
 
@@ -119,14 +119,14 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
         {
             // The journal code is upper-cased before a case-insensitive comparison; a null code
             // stays null.
-            Criteria journalCritere = new CriteriaComparison("CodeJournal", ComparisonOperator.EqualNoCaseSensitive, codeJournal.ToUpperIgnoreNull());
+            Criteria journalCritere = new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, codeJournal.ToUpperIgnoreNull());
 
             // Ajout des critéres pour la période
             if (periode != null)
             {
                 // Both period bounds are inclusive.
-                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 journalCritere = new CriteriaLogical(LogicalOperator.And, new Criteria[] { journalCritere, periodeCritere1, periodeCritere2 });
             }
 
@@ -136,13 +136,13 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
 
         public IList<Ecriture> GetEcrituresByCompteGeneral(string compteGeneral, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria compteCritere = new CriteriaComparison("CompteGeneral", ComparisonOperator.EqualNoCaseSensitive, compteGeneral);
+            Criteria compteCritere = new CriteriaComparison("CompteGeneral", ComparisonOperator.Equals, compteGeneral);
 
             // Ajout des critéres pour la période
             if (periode != null)
             {
-                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 compteCritere = new CriteriaLogical(LogicalOperator.And, new Criteria[] { compteCritere, periodeCritere1, periodeCritere2 });
             }
 
@@ -153,13 +153,13 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
         public IList<Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             // Unlike the other two lookups, this one never includes analytic lines.
-            Criteria tiersCritere = new CriteriaComparison("NumeroTiers", ComparisonOperator.EqualNoCaseSensitive, numeroTiers.ToUpperIgnoreNull());
+            Criteria tiersCritere = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers.ToUpperIgnoreNull());
 
             // Ajout des critéres pour la période
             if (periode != null)
             {
-                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria periodeCritere1 = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeCritere2 = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 tiersCritere = new CriteriaLogical(LogicalOperator.And, new Criteria[] { tiersCritere, periodeCritere1, periodeCritere2 });
             }
 
@@ -564,7 +564,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
 
                 ecritureList.ForEach(o =>
                 {
-                    Criteria csec = new CriteriaComparison("EC_No", ComparisonOperator.Equal, o.Id);
+                    Criteria csec = new CriteriaComparison("EC_No", ComparisonOperator.Equals, o.Id);
 
                     F_ECRITUREC ecritureC = repository.GetByCriteria(csec).FirstOrDefault();
                     if (ecritureC == null)
@@ -652,7 +652,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             // Critère
             Criteria cid = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>());
             // Analytic lines with a zero amount are excluded from every read in this class.
-            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria c = new CriteriaLogical(LogicalOperator.And, new Criteria[] { cid, cmontant });
 
             // Récupération des lignes analytiques
@@ -672,8 +672,8 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria cid = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria cid = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria c = new CriteriaLogical(LogicalOperator.And, new Criteria[] { cid, cmontant });
 
             repository.GetByCriteria(c).ForEach(o =>
@@ -691,9 +691,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria cid = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
-            Criteria cplan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria cid = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria cplan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria c = new CriteriaLogical(LogicalOperator.And, new Criteria[] { cid, cmontant, cplan });
 
             repository.GetByCriteria(c).ForEach(o =>
@@ -712,18 +712,18 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
             List<Criteria> clist = new List<Criteria>();
-            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             clist.Add(cmontant);
 
             if (idPlanAnalytique > 0)
             {
-                Criteria cplan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+                Criteria cplan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
                 clist.Add(cplan);
             }
 
             if (!string.IsNullOrEmpty(section))
             {
-                Criteria csec = new CriteriaComparison("CA_Num", ComparisonOperator.EqualNoCaseSensitive, section);
+                Criteria csec = new CriteriaComparison("CA_Num", ComparisonOperator.Equals, section);
                 clist.Add(csec);
             }
 
@@ -795,7 +795,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             IEnumerable<object> idEcritureList = idEcritureCollection.Distinct().Cast<object>().ToList();
 
             Criteria cid = new CriteriaIn("EC_No", true, idEcritureList);
-            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria cmontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria c = new CriteriaLogical(LogicalOperator.And, new Criteria[] { cmontant, cid });
 
             // Récupération des lignes analytiques

@@ -97,7 +97,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             int idUnite = article.IdUniteVente;
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.FOURNISSEUR:
+                case AbonnementTypeTiers.Fournisseur:
                     ArticleFournisseur artFourn = GetArticleFournisseur(article.Reference, abonnement.NumeroTiers);
                     if (isConditionnementToInitialize)
                     {
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
                 case AbonnementTypeTiers.TIERS:
-                case AbonnementTypeTiers.CLIENT:
+                case AbonnementTypeTiers.Client:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // A standard item counts as having packagings only when IdConditionnement is
                     // positive; only then are its packaging entries consulted.
@@ -294,12 +294,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 var refArticleHelper = new ReferenceArticleHelper(this.Manager);
                 switch (abo.AbonnementTypeTiers)
                 {
-                    case AbonnementTypeTiers.CLIENT:
+                    case AbonnementTypeTiers.Client:
                         {
                             abonnementligneArticle.RefFournisseur = refArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
                         }
                         break;
-                    case AbonnementTypeTiers.FOURNISSEUR:
+                    case AbonnementTypeTiers.Fournisseur:
                         {
                             // Without a supplier number no lookup is made, and the reference ends
                             // up empty.
@@ -403,7 +403,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (abo.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.TIERS:
-                case AbonnementTypeTiers.CLIENT:
+                case AbonnementTypeTiers.Client:
                     if (isArticleStandardAvecConditionnement)
                     {
                         var conditionnementArticle = GetConditionnementArticleListByRefArticle(abonnementLigneArticle.RefArticle)?
@@ -424,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         this.CheckOrInitializeQuantiteQuantiteConditionnementBasic(abonnementLigneArticle);
                     }
                     break;
-                case AbonnementTypeTiers.FOURNISSEUR:
+                case AbonnementTypeTiers.Fournisseur:
                     ArticleFournisseur artFour = this.GetArticleFournisseur(abonnementLigneArticle.RefArticle, abo.NumeroTiers);
                     if (artFour != null)
                     {
@@ -637,7 +637,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     switch (abonnement.AbonnementTypeTiers)
                     {
-                        case AbonnementTypeTiers.FOURNISSEUR:
+                        case AbonnementTypeTiers.Fournisseur:
                             //Vérification de la compatibilité avec le tarif du fournisseur d'abonnement
                             var ArtFour = GetArticleFournisseur(refArticle, codTiers);
                             if (ArtFour != null)
@@ -656,7 +656,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                 }
                             }
                             break;
-                        case AbonnementTypeTiers.CLIENT:
+                        case AbonnementTypeTiers.Client:
                             {
                                 //Vérification de la compatibilité avec le tarif du Client d'abonnement
                                 var cltTier = GetTiersThrowArgumentExceptionIfNull(codTiers) as Client;

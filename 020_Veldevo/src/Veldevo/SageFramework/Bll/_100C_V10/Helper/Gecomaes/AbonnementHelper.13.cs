@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             // Only the first depot flagged as main is taken. With none flagged, an
             // ApplicationException is thrown.
-            Depot depotPrincipal = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Eq, true)).FirstOrDefault();
+            Depot depotPrincipal = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depotPrincipal == null)
             {
                 throw new ApplicationException("Il n'y a aucun dépot défini comme principal dans la base Sage !");
@@ -190,9 +190,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         LogicalOperator.And,
                         new Criteria[]
                         {
-                            new CriteriaComparison("Modele", ComparisonOperator.Eq, modeleName),
-                            new CriteriaComparison("AbonnementType", ComparisonOperator.Eq, AbonnementType.Modele),
-                            new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Eq, aboTypeTiers)
+                            new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName),
+                            new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                            new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers)
                         });
                     modele = GetAbonnementList(c).FirstOrDefault();
                     if (modele != null)

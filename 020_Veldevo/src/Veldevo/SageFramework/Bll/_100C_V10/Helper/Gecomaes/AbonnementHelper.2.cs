@@ -305,7 +305,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 repository = new F_ABOLIGNERepository(Context);
             }
-            var criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equality, idLigne);
+            var criteria = new CriteriaComparison("AL_No", ComparisonOperator.Equals, idLigne);
             var sageInfoLibreCollection = Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
             // Passing the free-field collection lets the loaded row carry the custom-field values
             // that SetInfoLibreValue changes.
@@ -410,7 +410,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 repository = new F_ABOENTETERepository(Context);
             }
-            var criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equality, idAbonnement);
+            var criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             var sageInfoLibreCollection = Manager.InfoLibreManager.GetInfosLibresAbonnement();
             // The row is loaded with the subscription free-field collection so that the custom
             // values can be set and saved.
@@ -491,7 +491,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // On a TTC line the TTC price must change whenever the HT price does. For example,
             // PrixUnitaire 10 → 12 with PrixUnitaireTTC left at 0 is rejected.
-            if (isChangingPu && !isChangingPuTtc && oldLigne.LigneTTC == TypePrix.Ttc)
+            if (isChangingPu && !isChangingPuTtc && oldLigne.LigneTTC == TypePrix.TTC)
             {
                 throw new Exception(String.Format(TtcExceptionMessagePattern, "PrixUnitaire", oldLigne.LigneTTC.ToString()));
             }

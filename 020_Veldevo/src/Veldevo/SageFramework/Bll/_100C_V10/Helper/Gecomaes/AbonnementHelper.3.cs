@@ -147,11 +147,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (taxe.TypeTaux)
             {
-                case DataModel.TypeTauxTaxe.Pourcentage:
+                case DataModel.TypeTauxTaxe.Taux:
                     return "%";
-                case DataModel.TypeTauxTaxe.Forfait:
+                case DataModel.TypeTauxTaxe.Montant:
                     return "F";
-                case DataModel.TypeTauxTaxe.Unitaire:
+                case DataModel.TypeTauxTaxe.Quantite:
                     return "U";
                 default:
                     return string.Empty;

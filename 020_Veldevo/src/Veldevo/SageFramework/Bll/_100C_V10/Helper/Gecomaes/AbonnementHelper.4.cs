@@ -290,7 +290,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
 				{
 				// Vérifier la base de données
-				Criteria critere = new CriteriaLogical(LogicalOperator.AND, new CriteriaComparison("AbonnementType", ComparisonOperator.EGAL, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.EGAL, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.EGAL, aboTypeTiers));
+				Criteria critere = new CriteriaLogical(LogicalOperator.And, new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers));
 				// The cache is checked first; the database is queried only when no model with this
 				// name is cached. The database query also filters on the tiers type, the cache
 				// lookup does not.

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // TypePieceGeneree 3 looks up DEVIS + 3, and an unknown internal document type
                     // throws. The range check above runs first, so the offset is already known to
                     // be between 0 and 6.
-                    GetDocumentInterneInfoThrowArgumentExceptionIfNull(TypeDocument.DEVIS + abonnement.TypePieceGeneree);
+                    GetDocumentInterneInfoThrowArgumentExceptionIfNull(TypeDocument.DemandeAchat + abonnement.TypePieceGeneree);
                     break;
             }
         }

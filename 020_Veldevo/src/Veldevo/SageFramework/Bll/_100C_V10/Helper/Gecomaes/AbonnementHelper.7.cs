@@ -216,7 +216,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             List<AbonnementEntete> data = new List<AbonnementEntete>();
 
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Egal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria condition = Mapper.MapCritereParam(criteria, EntityType.AbonnementEntete);
 
             List<InfoLibre> infoLibreEnteteDocumentCollection = this.ListInfoLibreDocument;
@@ -506,7 +506,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             F_ABOLIGNERepository repository = new F_ABOLIGNERepository(Context);
 
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Egal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria condition = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
 
             return repository.GetCountByCriteria(condition);

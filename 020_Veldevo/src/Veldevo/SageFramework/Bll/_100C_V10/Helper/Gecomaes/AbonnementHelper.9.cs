@@ -126,7 +126,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             var data = new List<AbonnementLigne>();
             F_ABOLIGNERepository repository = new F_ABOLIGNERepository(Context);
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria defCriteria = this.Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
             List<InfoLibre> listIl = ListInfoLibreLigneDocument;
             repository.GetByCriteria(defCriteria, null, 0, 0, listIl).ForEach(o => data.Add(Map(o)));
@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeGammes(AbonnementLigneArticle abonnementLigneArticle)
         {
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.ArticleAvecGamme)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(abonnementLigneArticle);
             }
@@ -307,7 +307,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void CheckIndexGamme(AbonnementLigneArticle abonnementLigneArticle)
         {
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-            if (article.TypeArticle != TypeArticle.ArticleAvecGamme)
+            if (article.TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }

@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             CodeTaxeHelper = new CodeTaxeHelper(Manager, MinDateValue);
             PoidsHelper = new PoidsHelper(Manager);
             _typeApplicationSageCollection = new List<TypeApplicationSage> {
-                TypeApplicationSage.Maestria
+                TypeApplicationSage.Comptabilite
             };
         }
 
@@ -414,7 +414,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(int idAbonnement)
         {
-            var crit = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            var crit = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(crit).FirstOrDefault();
         }
 
@@ -532,7 +532,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 // The refresh runs inside the transaction callback, so it happens only after the
                 // preceding writes have not thrown.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, Veldevo.SageFramework.DataModel.Enum.OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, Veldevo.SageFramework.DataModel.Enum.OperationType.MiseAJour);
             });
             #endregion
 

@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var emplacement = this.CacheHelper.GetEmplacement(idDepot, idEmplacement);
             // Quantity to check is set only for inspection locations; otherwise it keeps its
             // stored value, which is 0 on a new row.
-            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Controle)
+            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 fDocligneEmpl.DL_QteAControler = fDocligneEmpl.DL_Qte;
             }

@@ -32,8 +32,8 @@ internal partial class DocumentHelper : AbstractSageManagerable
     {
         var repository = new F_DOCENTETERepository(Context);
 
-        Criteria criteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, typeDocument);
-        var criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, numeroDocument);
+        Criteria criteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, typeDocument);
+        var criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, numeroDocument);
         Criteria criteria3 = new CriteriaLogical(LogicalOperator.And, criteria, criteria2);
 
         // Type and piece number together identify the header; only the first match is used.
@@ -97,7 +97,7 @@ internal partial class DocumentHelper : AbstractSageManagerable
 
             trackingHelper.AddTrackingInfo(trackingInfo);
             
-            Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
         } );
     }
 
@@ -150,7 +150,7 @@ internal partial class DocumentHelper : AbstractSageManagerable
 
             trackingHelper.AddTrackingInfo(trackingInfoList);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(ReturnListKvp(listUpdateEnteteDoc.Documents), OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(ReturnListKvp(listUpdateEnteteDoc.Documents), OperationType.MiseAJour);
         } );
     }
 

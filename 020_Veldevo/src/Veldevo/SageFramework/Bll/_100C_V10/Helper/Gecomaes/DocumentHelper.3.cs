@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Non-internal documents take their label from the base label list. Internal documents
             // also show their stock movement type, for example "Libellé (VenteAchat)".
-            if (document.Domaine != DomaineDocument.Interne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 var docTypeBase = GetDocumentTypeLibelleBase()
                     .FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
@@ -179,8 +179,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // DO_Type and DO_Piece together identify a header here; a document number alone is not
             // enough, since the same DO_Piece can exist under several types.
-            var critere = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var critere2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var critere = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var critere2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria critereFinal = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critere, critere2 });
 
             List<InfoLibre> listInfosLibres = null;
@@ -253,19 +253,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Raw DO_Type codes are compared here rather than TypeDocument values; the variable
             // names are the only labels given for 8, 18, 27, 30 and 47.
-            var critereDevis = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 8);
+            var critereDevis = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 8);
             criteriaList.Add(critereDevis);
 
-            var critereBCE = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 18);
+            var critereBCE = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 18);
             criteriaList.Add(critereBCE);
 
-            var critereDEP = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 27);
+            var critereDEP = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 27);
             criteriaList.Add(critereDEP);
 
-            var critereBAB = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 30);
+            var critereBAB = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 30);
             criteriaList.Add(critereBAB);
 
-            var critereFAB = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 47);
+            var critereFAB = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 47);
             criteriaList.Add(critereFAB);
 
             // All conditions are ANDed together, so a row must match the caller's criterion and
@@ -462,7 +462,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             // The provenance parameter is not used in this rule; only BL and invoices refuse the
             // change.
-            if (typeDocument == TypeDocument.Bl || typeDocument == TypeDocument.Facture)
+            if (typeDocument == TypeDocument.BonDeLivraisonVente || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -480,12 +480,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Bl:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
             }
 
@@ -502,26 +499,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Bl:
-                case TypeDocument.Facture:
-                case TypeDocument.Preparation:
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.FactureComptabiliseeVente:
 
                 case TypeDocument.DispatchAchat:
                 case TypeDocument.DispatchVente:
                 case TypeDocument.ReservationStock:
-                case TypeDocument.TransfertRefactorisationStock:
-                case TypeDocument.TransfertStockNonValorise:
-                case TypeDocument.TransfertStockValorise:
+                case TypeDocument.VirementDeDepotDepotStock:
 
                     return false;
 
                 // A transformed order keeps its depot only when it was generated; any other
                 // provenance may change it.
-                case TypeDocument.CommandeTransformee:
+                case TypeDocument.BonDeCommandeVente:
                     if (provenance == ProvenanceDocument.Generee)
                     {
                         return false;
@@ -530,11 +522,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return true;
 
                 case TypeDocument.EntreeDivers:
-                case TypeDocument.EntreeStockNonValorise:
-                case TypeDocument.EntreeStockValorise:
+                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.SortieDivers:
-                case TypeDocument.SortieStockNonValorise:
-                case TypeDocument.SortieStockValorise:
+                case TypeDocument.MouvementDeSortieStock:
                     // For internal stock entries and exits, the depot rule depends on the movement
                     // type. An unknown internal type throws instead of defaulting to allowed.
                     var documentInterneInfo = Manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(typeDocument);
@@ -569,13 +559,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
-                case TypeDocument.TransfertRefactorisationStock:
-                case TypeDocument.TransfertStockNonValorise:
-                case TypeDocument.TransfertStockValorise:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
             }
 
@@ -592,15 +578,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Bl:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
-                case TypeDocument.TransfertRefactorisationStock:
-                case TypeDocument.TransfertStockNonValorise:
-                case TypeDocument.TransfertStockValorise:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.VirementDeDepotDepotStock:
                 // Tickets are excluded only for the shipping field, not for the other header
                 // fields.
                 case TypeDocument.Tickets:
@@ -619,7 +600,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <returns>True si la référence peut être mise à jour, sinon False.</returns>
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Bl || typeDocument == TypeDocument.Facture)
+            if (typeDocument == TypeDocument.BonDeLivraisonVente || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -637,13 +618,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
-                case TypeDocument.TransfertRefactorisationStock:
-                case TypeDocument.TransfertStockNonValorise:
-                case TypeDocument.TransfertStockValorise:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
             }
 
@@ -660,15 +637,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Bl:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureAcompte:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.FactureFraisAnnexes:
-                case TypeDocument.FactureRegroupee:
-                case TypeDocument.TransfertRefactorisationStock:
-                case TypeDocument.TransfertStockNonValorise:
-                case TypeDocument.TransfertStockValorise:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
             }
 

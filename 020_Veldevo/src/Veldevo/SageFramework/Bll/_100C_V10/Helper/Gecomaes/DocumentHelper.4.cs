@@ -209,7 +209,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Zero or a negative id skips the existence check, so such values are stored as they
             // are. Values outside the short range fail the conversion.
-            if (idDepot > 0 && this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot)).FirstOrDefault() == null)
+            if (idDepot > 0 && this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot)).FirstOrDefault() == null)
             {
                 throw new Exception($"Le dépôt '{idDepot}' n'existe pas !");
             }
@@ -416,7 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             dto.DO_Type = (short)document.TypeDocument;
             // A provenance is kept only on a posted delivery note and only when it is not Logiciel
             // or Autre; every other case stores 0.
-            if (document.TypeDocument == TypeDocument.BonLivraisonComptabilisee &&
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
                 document.Provenance != ProvenanceDocument.Logiciel &&
                 document.Provenance != ProvenanceDocument.Autre)
             {
@@ -452,21 +452,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.CommandeVente:
-                case TypeDocument.LivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
                 // Quotes, orders, deliveries, invoices and received returns share one customs
                 // regime/transaction pair; the credit-type documents below use the other pair.
                 case TypeDocument.FactureVente:
-                case TypeDocument.ReceptionRetourVente:
+                case TypeDocument.BonDeRetourVente:
                     dto.DO_Regime = 21;
                     dto.DO_Transaction = 11;
                     break;
-                case TypeDocument.BonRetour:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirVente:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
                     break;
-                case TypeDocument.BonLivraisonComptabilisee:
+                case TypeDocument.BonDeLivraisonAchat:
                     // Only Manuelle, Retour and Avoir set regime and transaction here; any other
                     // provenance leaves both at the values GetNewF_DOCENTETE gave them.
                     switch (document.Provenance)
@@ -475,8 +475,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             dto.DO_Regime = 21;
                             dto.DO_Transaction = 11;
                             break;
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             dto.DO_Regime = 25;
                             dto.DO_Transaction = 21;
                             break;
@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // 2. A value of 0 or less keeps the default 0.
                 dto.DO_Souche = (short)(document.IdSouche - 1);
             }
-            if (document.TypeDocument == TypeDocument.BonLivraisonComptabilisee)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
             {
                 dto.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -641,7 +641,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // This is the same provenance rule as for sales, but the caller's document is not
             // rewritten. A purchase received note with Logiciel or Autre provenance therefore
             // matches no inner case and keeps the default regime and transaction.
-            if (document.TypeDocument == TypeDocument.BonReceptionComptabilisee &&
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
                 document.Provenance != ProvenanceDocument.Logiciel &&
                 document.Provenance != ProvenanceDocument.Autre)
             {
@@ -674,28 +674,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             dto.DO_NoWeb = string.Empty;
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.CommandeTransfert:
-                case TypeDocument.BonReceptionFournisseur:
-                case TypeDocument.ReceptionRetourAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                     dto.DO_Regime = 11;
                     dto.DO_Transaction = 11;
                     break;
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
                     break;
-                case TypeDocument.BonReceptionComptabilisee:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Manuelle:
                             dto.DO_Regime = 11;
                             dto.DO_Transaction = 11;
                             break;
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             dto.DO_Regime = 25;
                             dto.DO_Transaction = 21;
                             break;
@@ -838,7 +838,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             dto.DO_Regime = 0;
             dto.DO_Transaction = 0;
 
-            if (document.TypeDocument == TypeDocument.TransfertStock)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // For a stock transfer, NumeroTiers holds the source depot number and the target
                 // depot id goes into DO_Tiers. A non-numeric NumeroTiers throws here.
@@ -852,7 +852,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Only entry, exit and consumption documents get a delivery date; other stock types
             // keep the default.
-            if (document.TypeDocument == TypeDocument.EntreeStock || document.TypeDocument == TypeDocument.SortieStock || document.TypeDocument == TypeDocument.ConsommationStock)
+            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.ConsommationStock)
             {
                 dto.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

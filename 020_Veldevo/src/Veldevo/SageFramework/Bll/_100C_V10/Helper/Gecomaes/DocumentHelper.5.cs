@@ -203,7 +203,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				entete.DO_Colisage = 1;
 			// Sale, purchase and internal documents other than planning must print at least one
 			// invoice copy, so a count of 0 becomes 1.
-			if ((entete.DO_Domaine == (int)DomaineDocument.DocumentVente || entete.DO_Domaine == (int)DomaineDocument.DocumentAchat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) &&
+			if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) &&
 				(entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.DocumentPlanning))
 				entete.DO_NbFacture = 1;
 			// DO_DocType always mirrors DO_Type.
@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			var repositoryComptet = new Dal._100C_V10.Repository.F_COMPTETRepository(Context);
 			var listeInfolibreTiers = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
-			var tiers = repositoryComptet.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers), null, 0, 0, listeInfolibreTiers).FirstOrDefault();
+			var tiers = repositoryComptet.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), null, 0, 0, listeInfolibreTiers).FirstOrDefault();
 
 			if (tiers == null)
 				throw new Exception(string.Format("Le tiers '{0}' n'existe pas !", numeroTiers));
@@ -228,7 +228,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			switch ((DomaineDocument)document.DO_Domaine.GetValueOrDefault())
 			{
-				case DomaineDocument.DocumentVente:
+				case DomaineDocument.Vente:
 					document.CA_Num = GetValidSectionAnalytiqueAffaire(tiers.CA_Num);
 					document.CG_Num = tiers.CG_NumPrinc;
 					if (!string.IsNullOrWhiteSpace(tiers.CT_NumPayeur))
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					// customer's own rate is kept.
 					if (!string.IsNullOrWhiteSpace(numCentrale) && numCentrale != tiers.CT_Num)
 					{
-						var tiersCentrale = repositoryComptet.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numCentrale), null, 0, 0, listeInfolibreTiers).FirstOrDefault();
+						var tiersCentrale = repositoryComptet.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numCentrale), null, 0, 0, listeInfolibreTiers).FirstOrDefault();
 						if (tiersCentrale != null)
 							tauxCentrale = tiersCentrale.CT_Taux02.GetValueOrDefault();
 					}
@@ -269,7 +269,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					SetFirstRoutageActifClient(document, numeroTiers);
 
 					break;
-				case DomaineDocument.DocumentAchat:
+				case DomaineDocument.Achat:
 					document.CA_Num = GetValidSectionAnalytiqueAffaire(tiers.CA_Num);
 					document.CG_Num = tiers.CG_NumPrinc;
 					// For purchases the payer is copied even when empty. This differs from sales,
@@ -327,14 +327,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			int indice = GetIndiceOrga(typeDocument, domaine, provenance);
 
-			var criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+			var criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
 
 			bool statutSaisie = false;
 			bool statutConfirme = false;
 			bool statutPerdu = false;
 			bool statutArchive = false;
 
-			if (domaine == DomaineDocument.DocumentVente)
+			if (domaine == DomaineDocument.Vente)
 			{
 				var repoP_ORGAVEN = new Dal._100C_V5.Repository.P_ORGAVENRepository(Context);
 				var p_ORGAVEN = repoP_ORGAVEN.GetByCriteria(criteria, null, 0, 0).FirstOrDefault();
@@ -357,7 +357,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					return;
 				}
 			}
-			else if (domaine == DomaineDocument.DocumentAchat)
+			else if (domaine == DomaineDocument.Achat)
 			{
 				var repoP_ORGAACH = new Dal._100C_V5.Repository.P_ORGAACHRepository(Context);
 				var p_ORGAACH = repoP_ORGAACH.GetByCriteria(criteria, null, 0, 0).FirstOrDefault();
@@ -398,10 +398,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Stock and other domains fall through here without changing DO_Statut.
 			switch (domaine)
 			{
-				case DomaineDocument.DocumentVente:
+				case DomaineDocument.Vente:
 					SetStatutDocumentVente(entete, statut, statutSaisie, statutConfirme, statutPerdu, statutArchive);
 					break;
-				case DomaineDocument.DocumentAchat:
+				case DomaineDocument.Achat:
 				case DomaineDocument.DocumentInterne:
 					SetStatutDocumentBasic(entete, statut, statutSaisie, statutConfirme);
 					break;
@@ -487,7 +487,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		/// </summary>
 		internal void MapInfoExpedition(Dal._100C_V10.Dto.F_DOCENTETE entete, Document document, bool useSageProcess)
 		{
-			if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.DocumentStock)
+			if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
 				return;
 
 			// A header without a shipping mode uses mode indice 1.

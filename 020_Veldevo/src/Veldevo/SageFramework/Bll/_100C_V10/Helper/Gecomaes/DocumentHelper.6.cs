@@ -221,16 +221,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       var typeDocs = new List<TypeDocument>();
       switch (typeDocument)
       {
-        case TypeDocument.Facture_Vente:
-        case TypeDocument.Facture_Comptabilisee_Vente:
-          typeDocs.Add(TypeDocument.Facture_Comptabilisee_Vente);
-          typeDocs.Add(TypeDocument.Facture_Vente);
+        case TypeDocument.FactureVente:
+        case TypeDocument.FactureComptabiliseeVente:
+          typeDocs.Add(TypeDocument.FactureComptabiliseeVente);
+          typeDocs.Add(TypeDocument.FactureVente);
           break;
 
-        case TypeDocument.Facture_Achat:
-        case TypeDocument.Facture_Comptabilisee_Achat:
-          typeDocs.Add(TypeDocument.Facture_Comptabilisee_Achat);
-          typeDocs.Add(TypeDocument.Facture_Achat);
+        case TypeDocument.FactureAchat:
+        case TypeDocument.FactureComptabiliseeAchat:
+          typeDocs.Add(TypeDocument.FactureComptabiliseeAchat);
+          typeDocs.Add(TypeDocument.FactureAchat);
           break;
 
         default:
@@ -239,7 +239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       }
 
       var crit_type = new CriteriaIn("TypeDocument", true, typeDocs.Cast<object>().ToList());
-      var crit_num_piece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numPiece);
+      var crit_num_piece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
 
       return new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit_type, crit_num_piece });
     }
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
     private int GetIdDepotPrincipal()
     {
       return this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal",
-          ComparisonOperator.Equal, true), null).FirstOrDefault()
+          ComparisonOperator.Equals, true), null).FirstOrDefault()
               ?.Id ?? throw new Exception("Impossible de trouver le dépôt principal !");
     }
 
@@ -284,8 +284,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
     /// </summary>
     private int GetAdressePrincipale(string numeroTiers)
     {
-      var crit_num_tiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-      var crit_est_principale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
+      var crit_num_tiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+      var crit_est_principale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
       var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit_num_tiers, crit_est_principale });
 
       var adressePrincipale = this.Manager.Gecomaes
@@ -309,28 +309,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
-          case TypeDocument.Devis:
+          case TypeDocument.DevisVente:
             return 1;
 
-          case TypeDocument.Bon_de_commande:
+          case TypeDocument.BonDeCommandeVente:
             return 2;
 
-          case TypeDocument.Preparation_vente:
+          case TypeDocument.PreparationDeLivraisonVente:
             return 3;
 
-          case TypeDocument.Bon_de_livraison:
+          case TypeDocument.BonDeLivraisonVente:
             return 4;
 
-          case TypeDocument.Bon_retour_vente:
+          case TypeDocument.BonDeRetourVente:
             return 5;
 
-          case TypeDocument.Avoir_vente:
+          case TypeDocument.BonAvoirVente:
             return 6;
 
-          case TypeDocument.Facture_Vente:
+          case TypeDocument.FactureVente:
             switch (provenance)
             {
-              case ProvenanceDocument.Normal:
+              case ProvenanceDocument.Normale:
                 return 7;
 
               case ProvenanceDocument.Comptabilise:
@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // An invoice with any other provenance falls through to 0.
             break;
 
-          case TypeDocument.Facture_Comptabilisee_Vente:
+          case TypeDocument.FactureComptabiliseeVente:
             return 10;
         }
       }
@@ -351,28 +351,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
-          case TypeDocument.Demande_de_prix:
+          case TypeDocument.DemandeAchat:
             return 1;
 
-          case TypeDocument.Preparation_achat:
+          case TypeDocument.PreparationDeCommandeAchat:
             return 2;
 
-          case TypeDocument.Bon_de_commande_achat:
+          case TypeDocument.BonDeCommandeAchat:
             return 3;
 
-          case TypeDocument.Bon_de_reception:
+          case TypeDocument.BonDeLivraisonAchat:
             return 4;
 
-          case TypeDocument.Bon_retour:
+          case TypeDocument.BonDeRetourVente:
             return 5;
 
-          case TypeDocument.Avoir_achat:
+          case TypeDocument.BonAvoirAchat:
             return 6;
 
-          case TypeDocument.Facture_Achat:
+          case TypeDocument.FactureAchat:
             switch (provenance)
             {
-              case ProvenanceDocument.Normal:
+              case ProvenanceDocument.Normale:
                 return 7;
 
               case ProvenanceDocument.Comptabilise:
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             break;
 
-          case TypeDocument.Facture_Comptabilisee_Achat:
+          case TypeDocument.FactureComptabiliseeAchat:
             return 10;
         }
       }
@@ -392,25 +392,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
-          case TypeDocument.Mouvement_entree:
+          case TypeDocument.MouvementEntreeStock:
             return 1;
 
-          case TypeDocument.Mouvement_sortie:
+          case TypeDocument.MouvementDeSortieStock:
             return 2;
 
-          case TypeDocument.Depreciation_stock:
+          case TypeDocument.DepreciationDeStock:
             return 3;
 
-          case TypeDocument.Transfert:
+          case TypeDocument.VirementDeDepotDepotStock:
             return 4;
 
-          case TypeDocument.Preparation_fabrication:
+          case TypeDocument.PreparationDeFabricationStock:
             return 5;
 
-          case TypeDocument.Ordre_fabrication:
+          case TypeDocument.OrdreDeFabricationStock:
             return 6;
 
-          case TypeDocument.Bon_de_fabrication:
+          case TypeDocument.BonDeFabricationStock:
             return 7;
         }
       }

@@ -27,33 +27,33 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         public List<DocumentTypeLibelle> GetDocumentTypeLibelleBase()
         {
             List<DocumentTypeLibelle> listDocument = new List<DocumentTypeLibelle>();
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Devis", TypeDocument = TypeDocument.Devis });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de commande", TypeDocument = TypeDocument.Commande });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationLivraison });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraison });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetour });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonDAvoir });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = TypeDocument.Facture });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabilisee });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Devis", TypeDocument = TypeDocument.DevisVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de commande", TypeDocument = TypeDocument.BonDeCommandeVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationDeLivraisonVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = TypeDocument.FactureVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeVente });
 
             //Achat
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Demande d'achat", TypeDocument = TypeDocument.DemandeAchat });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationCommande });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de Commande", TypeDocument = TypeDocument.CommandeAchat });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationDeCommandeAchat });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de Commande", TypeDocument = TypeDocument.BonDeCommandeAchat });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonAchat });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourAchat });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonDAvoirAchat });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirAchat });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = TypeDocument.FactureAchat });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeAchat });
 
             //Stock
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementDEntree });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortie });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntreeStock });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotADepot });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabrrication });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabrication });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabrication });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotDepotStock });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeLivraisonVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabricationStock });
 
             return listDocument;
         }
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.Proforma });
                         break;
                     case 2:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.RelanceDeDevis });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DevisVente });
                         break;
                     case 3:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.Reassort });
@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.AvisDExecution });
                         break;
                     case 6:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.AvisDeLivraison });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.BonDeLivraisonVente });
                         break;
                     case 7:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
@@ -156,7 +156,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     throw new Exception(string.Format("Le tiers '{0}' n'est pas un client !", document.NumeroTiers));
                 }
                 if (client.EstProspect &&
-                    document.TypeDocument != TypeDocument.Devis)
+                    document.TypeDocument != TypeDocument.DevisVente)
                 {
                     throw new ArgumentException(String.Format("Le client '{0}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{1}' !", client.NumeroTiers, document.TypeDocument));
                 }
@@ -351,7 +351,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
 
             //les opérations qui nécessitent 2 depôts
-            if (document.TypeDocument == TypeDocument.VirementDeDepotADepot)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // Only a depot-to-depot transfer needs a second depot, taken from IdDepot as the
                 // destination; other stock types do not look at IdDepot here.
@@ -630,7 +630,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
 
                         case DomaineDocument.Vente:
-                        case DomaineDocument.Interne:
+                        case DomaineDocument.DocumentInterne:
                             if (!collaborateur.EstVendeur)
                             {
                                 throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !");

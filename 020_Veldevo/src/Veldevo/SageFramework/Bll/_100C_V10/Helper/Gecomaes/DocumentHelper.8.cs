@@ -123,7 +123,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
 			}
-			bool flag2 = document.TypeDocument == TypeDocument.FactureAchatComptabilisee || document.TypeDocument == TypeDocument.FactureVenteComptabilisee;
+			bool flag2 = document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente;
 			if (flag2)
 			{
 				throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		/// </summary>
 		private Guid? CheckGuidCreateur(Guid? guidCreateur)
 		{
-			return this.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+			return this.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 		}
 
 		/// <summary>

@@ -97,7 +97,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             trackingInfoList.ForEach(tr => trackingHelper.AddTrackingInfo(tr));
             // The display is refreshed last so Sage shows the saved state; the stored DO_Type is
             // cast back to TypeDocument to name the document.
-            fDocTrouves.ForEach(fDoc => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)(int)fDoc.DO_Type, fDoc.DO_Piece, OperationType.Modification));
+            fDocTrouves.ForEach(fDoc => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)(int)fDoc.DO_Type, fDoc.DO_Piece, OperationType.MiseAJour));
         }
     }
 }

@@ -161,8 +161,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             var criteriaConditions = keysToCheck.Select(doc =>
             {
-                var criteriaTypeDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Type)}", ComparisonOperator.Equal, doc.TypeDocument);
-                var criteriaNumDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Piece)}", ComparisonOperator.Equal, doc.NumeroDocument);
+                var criteriaTypeDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Type)}", ComparisonOperator.Equals, doc.TypeDocument);
+                var criteriaNumDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Piece)}", ComparisonOperator.Equals, doc.NumeroDocument);
 
                 return new CriteriaLogical(LogicalOperator.And, new[] { criteriaTypeDocument, criteriaNumDocument });
             }).ToList();
@@ -249,8 +249,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             var criteriaConditions = numeroDocs.Select(doc =>
             {
-                var criteriaTypeDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Type)}", ComparisonOperator.Equal, doc.TypeDocument);
-                var criteriaNumDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Piece)}", ComparisonOperator.Equal, doc.NumeroDocument);
+                var criteriaTypeDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Type)}", ComparisonOperator.Equals, doc.TypeDocument);
+                var criteriaNumDocument = new CriteriaComparison($"{nameof(F_DOCENTETE.DO_Piece)}", ComparisonOperator.Equals, doc.NumeroDocument);
                 return new CriteriaLogical(LogicalOperator.And, new[] { criteriaTypeDocument, criteriaNumDocument });
             }).ToList();
 

@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         public DocumentHelper(Veldevo.SageFramework.Common.ISageManager manager) : base(manager)
         {
             // This helper is limited to the commercial management application.
-            _typeApplicationSageCollection = new System.Collections.Generic.List<TypeApplicationSage> { TypeApplicationSage.Gescom };
+            _typeApplicationSageCollection = new System.Collections.Generic.List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
         /// <summary>
         /// Created on first use and then reused for the life of this helper.
@@ -213,7 +213,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             document.MontantRegle = objet.DO_MontantRegle.GetValueOrDefault();
             // The lost-quote reason is kept only for a quote whose status is Perdu, shifted to
             // one-based (stored 2 gives 3); every other document gets 0, meaning no reason.
-            document.IdMotifDevisPerdu = (short)(typeDocument == (int)TypeDocument.Devis && objet.DO_Statut == (int)StatutDocument.Perdu ? (objet.DO_MotifDevis.GetValueOrDefault()) + 1 : 0);
+            document.IdMotifDevisPerdu = (short)(typeDocument == (int)TypeDocument.DevisVente && objet.DO_Statut == (int)StatutDocument.Perdu ? (objet.DO_MotifDevis.GetValueOrDefault()) + 1 : 0);
             document.PaiementTvaDebit = objet.DO_TVADebit.GetValueOrDefault() == 1;
             document.GuidFichierPdf = objet.DO_FactureFile;
             document.DateDebutAbonnement = objet.DO_DebutAbo.HasValue ? objet.DO_DebutAbo.GetValueOrDefault() : MinDateValue;
@@ -255,7 +255,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
                 default:
@@ -299,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -320,8 +320,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (repository == null) repository = GetNewF_DOCENTETERepository();
             // The header is found by type and number together, because the same number can exist
             // under different document types.
-            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });
             var infoLibreList = Manager.InfoLibreManager.GetInfosLibresDocument();
             var entete = repository.GetByCriteria(criteria, null, 0, 0, infoLibreList).FirstOrDefault();

@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
 		{
-			if (typeDocument == TypeDocument.Facture || typeDocument == TypeDocument.Avoir)
+			if (typeDocument == TypeDocument.FactureAchat || typeDocument == TypeDocument.BonAvoirAchat)
 			{
 				throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
 			}
@@ -421,10 +421,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Transfers, production orders, purchase orders and stock entries or exits of the
 			// given origins take the first transit location when one exists, or the default
 			// location otherwise.
-			if (document.TypeDocument == TypeDocument.Transfert || (document.TypeDocument == TypeDocument.EntreeStock && document.Provenance == ProvenanceDocument.Gecomaee) || document.TypeDocument == TypeDocument.CommandeAchat || (document.TypeDocument == TypeDocument.SortieStock && document.Provenance == ProvenanceDocument.Gecomaes) || document.TypeDocument == TypeDocument.OrdreFabrication)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && document.Provenance == ProvenanceDocument.Gecomaee) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Gecomaes) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
 			{
 				list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-				where o.TypeEmplacement == TypeEmplacement.EmplacementTransit
+				where o.TypeEmplacement == TypeEmplacement.Transit
 				select o).ToList<StockEmplacement>();
 				if (list != null && list.Count > 0)
 				{
@@ -448,7 +448,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				case PrioriteDestockage.QuantiteMaximum:
 				{
 					list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-					where o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.EmplacementStandard
+					where o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Standard
 					orderby o.QteStock descending
 					select o).ToList<StockEmplacement>();
 					if (list != null && list.Count > 0)
@@ -518,7 +518,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
 		{
-			if (typeSuiviStock == TypeSuiviStock.NonSuivi && domaine == DomaineDocument.Stock)
+			if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
 			{
 				throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
 			}
@@ -561,7 +561,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				// A serialized article with a quantity magnitude above 1 is an error on documents
 				// that manage lot and serial stock; on other documents its number is cleared.
-				if (article.TypeSuiviStock == TypeSuiviStock.SuiviStockSerie && Math.Abs(ligneArticle.Quantite) > 1m)
+				if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1m)
 				{
 					if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, this.CacheHelper))
 					{
@@ -686,8 +686,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(this.Manager, this.CacheHelper);
 			switch (article.TypeSuiviStock)
 			{
-			case TypeSuiviStock.SuiviStockLot:
-			case TypeSuiviStock.SuiviStockSerie:
+			case TypeSuiviStock.ParLot:
+			case TypeSuiviStock.Serialise:
 				// Lot and serial articles are checked through their lots and return here, so the
 				// standard stock check below never runs for them.
 				documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
@@ -713,7 +713,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			TypeDocument typeDocument2 = document.TypeDocument;
 			// Rejects the five consecutive document types starting at BonCommandeEnlevement, plus
 			// CommandeVerre.
-			if ((typeDocument2 >= TypeDocument.BonCommandeEnlevement && typeDocument2 - TypeDocument.BonCommandeEnlevement <= 4) || typeDocument2 == TypeDocument.CommandeVerre)
+			if ((typeDocument2 >= TypeDocument.BonDeCommandeAchat && typeDocument2 - TypeDocument.BonDeCommandeAchat <= 4) || typeDocument2 == TypeDocument.BonDeCommandeAchat)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
 			}
@@ -797,7 +797,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			int idEmplacementDefaut = this.CacheHelper.GetIdEmplacementDefaut(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 			this.CheckOrInitializeEmplacement(ligneArticle, document, this.CacheHelper.GestionPrioriteDestockage, idEmplacementDefaut);
 			this.InitializeIfEmptyRefFournisseur(ligneArticle, document);
-			if (article.InterdireCommande && (document.TypeDocument == TypeDocument.CommandeVente || document.TypeDocument == TypeDocument.CommandeAchat || document.TypeDocument == TypeDocument.DemandeAchat))
+			if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeVente || document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.DemandeAchat))
 			{
 				throw new ArgumentException(string.Format("Il n'est pas possible d'inclure l'article '{0}' dont la propriété {1} est cochée dans un document de type {2} !", article.Reference, "InterdireCommande", document.TypeDocument));
 			}
@@ -989,7 +989,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					return;
 				}
 				Article article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
-				if (article.TypeSuiviStock == TypeSuiviStock.SuiviStockSerie || article.TypeSuiviStock == TypeSuiviStock.SuiviStockLot)
+				if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
 				{
 					if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
 					{
@@ -1193,10 +1193,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			string text = string.Empty;
 			switch (article.TypeNomenclature)
 			{
-			case TypeNomenclature.Composant:
+			case TypeNomenclature.CommercialeComposant:
 				text = "composant";
 				break;
-			case TypeNomenclature.Lie:
+			case TypeNomenclature.ArticleLie:
 				text = "lié";
 				break;
 			}

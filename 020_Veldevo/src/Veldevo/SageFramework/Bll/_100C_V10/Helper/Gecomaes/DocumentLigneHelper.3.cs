@@ -286,8 +286,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     case ProvenanceDocument.Normale:
                         fraisPort = valeurFrais;
                         break;
-                    case ProvenanceDocument.Retour:
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
                         fraisPort = -valeurFrais;
                         break;
                 }

@@ -25,19 +25,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             decimal prixUnitaireAvecFraisArticle = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT.GetValueOrDefault(), ligneArticle.Quantite);
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisV:
-                case TypeDocument.CommandeV:
-                case TypeDocument.BonPreparation:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     // Tracking types not listed here leave PrixRU unchanged.
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Number:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.None:
+                        case TypeSuiviStock.Aucun:
                             // PrixRU=CMUP
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP.GetValueOrDefault(), ligneArticle.PrixRevientUnitaire);
                             // CMUP is overwritten with the cost just chosen, so both fields hold
@@ -46,16 +46,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             // Serial and lot articles take the cost recorded on the stock entry
                             // line of that same lot or serial number.
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
-                        case TypeSuiviStock.None:
+                        case TypeSuiviStock.Aucun:
                             // PrixRU=CMUP
                             DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
@@ -65,27 +65,27 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     // Returns use the line's CMUP for every tracking type unless a cost was given
                     // on the line.
                     DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     // PrixRU=0
                     fDocLigne.DL_PrixRU = 0;
                     break;
-                case TypeDocument.FactureCommerciale:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
-                                case TypeSuiviStock.None:
+                                case TypeSuiviStock.Aucun:
                                     // PrixRU=CMUP
                                     DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
@@ -95,11 +95,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -111,42 +111,42 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // PrixRU=PrixUnitaire
                     DefinePrixRU(fDocLigne, pUDocLigne, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Number:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
-                        case TypeSuiviStock.None:
+                        case TypeSuiviStock.Aucun:
                             // An untracked article takes the unit price including the article's
                             // costs, and any cost given on the line is ignored here.
                             fDocLigne.DL_PrixRU = prixUnitaireAvecFraisArticle;
                             break;
                     }
                     break;
-                case TypeDocument.PreparationCommandeA:
-                case TypeDocument.CommandeA:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.FactureA:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Number:
                                     // The whole line amount is stored, not a per-unit value.
                                     fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
                                     break;
-                                case TypeSuiviStock.None:
+                                case TypeSuiviStock.Aucun:
                                     // On a credit-note purchase invoice, an untracked article gets
                                     // the negated unit price.
                                     fDocLigne.DL_PrixRU = -pUDocLigne;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // PrixRU=0
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
@@ -155,30 +155,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Serie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.Number:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.None:
+                                case TypeSuiviStock.Aucun:
                                     // PrixRU=PrixUnitaire
                                     DefinePrixRU(fDocLigne, pUDocLigne, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Number:
                                     fDocLigne.DL_PrixRU = pRDocLigne;
                                     break;
-                                case TypeSuiviStock.None:
+                                case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = pUDocLigne;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -198,30 +198,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.None:
+                        case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.Number:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
-                case TypeDocument.AvoirA:
+                case TypeDocument.BonAvoirVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Number:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
-                        case TypeSuiviStock.None:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = pUDocLigne;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
                             break;
@@ -233,12 +233,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     break;
                 // Articles with no stock tracking are not matched here, so their PrixRU keeps its
                 // previous value.
-                case TypeDocument.Entree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Number:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
                     }
@@ -246,14 +246,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Only tracked articles are matched; an untracked article keeps its previous
                 // PrixRU. A Number article takes the price given on the line, not the document's
                 // CMUP.
-                case TypeDocument.Sortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Number:
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -273,12 +273,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             // Every tracking type listed here takes the CMUP. Only other types use
                             // the cost that is not based on CMUP, looked up by the article and its
                             // two range ids.
-                            if (article.TypeSuiviStock == TypeSuiviStock.None || article.TypeSuiviStock == TypeSuiviStock.Serie
-                                || article.TypeSuiviStock == TypeSuiviStock.Number || article.TypeSuiviStock == TypeSuiviStock.Lot)
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise
+                                || article.TypeSuiviStock == TypeSuiviStock.Number || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                             {
                                 fDocLigne.DL_PrixRU = pRDocLigne;
                             }
@@ -288,15 +288,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                     ligneArticle.IdGamme2);
                             }
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.None:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.Number:
                                     fDocLigne.DL_PrixRU = pRDocLigne;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // With no lot or serial number, PrixRU is left as it was on
                                     // the line.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 repository = GetNewF_DOCLIGNERepository();
             }
-            Criteria critAGetOne = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            Criteria critAGetOne = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
             // The same custom field definitions are used to load the line and to check the update,
             // so both see the same set of fields.
             List<InfoLibre> infoLibreListLigneDocument = Manager.InfoLibreManager.GetInfosLibresLigneDocument();

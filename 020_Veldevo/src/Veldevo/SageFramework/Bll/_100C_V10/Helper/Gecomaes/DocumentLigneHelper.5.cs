@@ -32,14 +32,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             decimal montantHT = fDocLigne.DL_MontantHT ?? 0;
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisStty:
-                case TypeDocument.CommandeStty:
-                case TypeDocument.BonAvoirFinancierVente:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeRetourVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
 
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
                     break;
 
@@ -47,10 +47,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     cmup = 0;
                     break;
 
-                case TypeDocument.BonReceptionTransit:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Classique:
+                        case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
 
@@ -65,22 +65,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonLivraisonOu:
-                case TypeDocument.BonLivraisonIn:
+                case TypeDocument.BonDeLivraisonVente:
                 // These document types keep a unit cost of 0.
                 case TypeDocument.BonDeRetourInterne:
                     break;
 
-                case TypeDocument.BonLivraisonIntersite:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.PMP:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.DernierPrixEntree:
                         case TypeSuiviStock.FIFO:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
                             break;
 
-                        case TypeSuiviStock.AucunSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = 0;
                             break;
                     }
@@ -90,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonReceptionInterne:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.AucunSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = 0;
                             break;
 
@@ -107,11 +106,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.EntreeNonValorisee:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.AucunSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = montantHT / qteFinal;
                             break;
 
-                        case TypeSuiviStock.PMP:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.DernierPrixEntree:
                         case TypeSuiviStock.FIFO:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -120,19 +119,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonSortieMagasin:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Classique:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.PMP:
+                                case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.DernierPrixEntree:
                                 case TypeSuiviStock.FIFO:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
                                     break;
 
-                                case TypeSuiviStock.AucunSuivi:
+                                case TypeSuiviStock.Aucun:
                                     cmup = 0;
                                     break;
                             }
@@ -142,7 +141,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case ProvenanceDocument.AuPoid:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.AucunSuivi:
+                                case TypeSuiviStock.Aucun:
                                     cmup = 0;
                                     break;
 
@@ -158,13 +157,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case ProvenanceDocument.Intersite:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.PMP:
+                                case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.DernierPrixEntree:
                                 case TypeSuiviStock.FIFO:
                                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
 
-                                case TypeSuiviStock.AucunSuivi:
+                                case TypeSuiviStock.Aucun:
                                     // Negative of the unit amount: an amount of 120 over a
                                     // quantity of 4 gives -30.
                                     cmup = -montantHT / qteFinal;
@@ -181,10 +180,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     break;
 
                 // Only the three tracked modes get a value; any other mode leaves 0.
-                case TypeDocument.DemandeDocumentExterne:
+                case TypeDocument.DemandeAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.PMP:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.DernierPrixEntree:
                         case TypeSuiviStock.FIFO:
                             cmup = montantHT / qteFinal;
@@ -193,14 +192,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonPreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.DernierPrixEntree:
                             cmup = montantHT / qteFinal;
                             break;
 
-                        case TypeSuiviStock.PMP:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -273,7 +272,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonReceptionInterne:
                     return arrondis.NombreDecimalesMontant;
 
-                case TypeDocument.BonSortieMagasin:
+                case TypeDocument.MouvementDeSortieStock:
                     if (document.Provenance == ProvenanceDocument.AuPoid)
                         return arrondis.NombreDecimalesMontant;
                     else
@@ -311,7 +310,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.DemandeTransformation ||
+            if (document.TypeDocument == TypeDocument.DemandeAchat ||
                 document.TypeDocument == TypeDocument.OrdreTransformation)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
@@ -372,7 +371,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Article article = GetArticle(ligneArticle.RefArticle);
 
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
-            if (article.TypeArticle == TypeArticle.ArticleGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -396,7 +395,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // not get the unit price written here.
             bool isNomenclature = article.TypeNomenclature != TypeNomenclature.Aucune;
             bool isTypeDocSatisfactionCommerciale = ligneArticle.Domaine == DomaineDocument.SatisfactionCommerciale ||
-                                                    ligneArticle.TypeDocument == TypeDocument.BonPreparationCommande;
+                                                    ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat;
             if (!isNomenclature && !isTypeDocSatisfactionCommerciale)
             {
                 short nbDecimalsPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -480,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 ligneArticle.IdDepot = document.IdDepot;
             }
             // Articles without stock tracking get no depot on the line.
-            if (article.TypeSuiviStock != TypeSuiviStock.AucunSuivi)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -542,8 +541,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 return;
             }
 
-            if (ligneArticle.TypeDocument == TypeDocument.BonPreparationCommande
-                || ligneArticle.TypeDocument == TypeDocument.DemandeDocumentExterne)
+            if (ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat
+                || ligneArticle.TypeDocument == TypeDocument.DemandeAchat)
             {
                 fDocLigne.DL_PUBC = 0;
             }

@@ -31,11 +31,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 // Components of a CommercialComposee kit are not valued; every other kit type
                 // passes valued components to MapArticleNomenclature.
-                var ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialComposee;
+                var ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 // Only the two commercial kit types count as a composed container, which later
                 // decides whether the supplier reference is copied onto sales lines.
                 var articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialGere ||
-                                                  article.TypeNomenclature == TypeNomenclature.CommercialComposee;
+                                                  article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Since && binds tighter than ||, this reads as (not CompoToSoustraitNomenclature
                 // and editing allowed during entry) or CompoToSoustraitNomenclature. A
@@ -258,7 +258,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.VenteRetail:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers,
                         idGamme1, idGamme2);
                     if (tarifClient != null)
@@ -531,11 +530,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Only sales and retail lines depend on the kit type; every other domain gets a valued
             // line without a composed reference.
             if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente ||
-                fDocLigneArticle.DO_Domaine == (int)DomaineDocument.VenteRetail)
+                fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente)
             {
                 switch (article.TypeNomenclature)
                 {
-                    case TypeNomenclature.None:
+                    case TypeNomenclature.Aucune:
                     case TypeNomenclature.Nomenclature:
                         fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
                             .OUI_L1424;
@@ -543,7 +542,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         break;
                     // The CommercialComposee kit line carries the value and its components do not;
                     // every line is tied to the kit through AR_RefCompose.
-                    case TypeNomenclature.CommercialComposee:
+                    case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
                             .OUI_L1424;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
@@ -613,7 +612,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.VenteRetail:
+                case DomaineDocument.Vente:
                     if (!articleConteneurTypeCompose)
                     {
                         fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
@@ -627,7 +626,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
             // Stock and retail lines keep their tax fields untouched.
-            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.VenteRetail)
+            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.Vente)
             {
                 return;
             }

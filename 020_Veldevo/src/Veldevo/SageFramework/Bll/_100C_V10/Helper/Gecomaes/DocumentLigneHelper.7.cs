@@ -91,13 +91,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private short GetTypePL(Document document)
         {
-            if (document.TypeDocument == TypeDocument.Facture || document.TypeDocument == TypeDocument.FactureFournisseur)
+            if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Retour:
+                    case ProvenanceDocument.FactureDeRetour:
                         return 1;
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureAvoir:
                         return 2;
                     case ProvenanceDocument.Refacturation:
                         return 3;
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var article = CacheHelper.GetArticle(refArticle);
 
             string baseRefArticle = $"Article {refArticle}";
-            if (article.TypeArticle == TypeArticle.Normal)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return baseRefArticle;
             }
@@ -388,22 +388,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
                 default:
@@ -415,18 +408,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     break;
                 default:
@@ -442,19 +430,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                             break;
                         default:
@@ -481,19 +469,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     affecteStock = true;
                     break;
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             affecteStock = true;
                             break;
                         default:
@@ -519,7 +507,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
             var document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-            if (document.Domaine == DomaineDocument.Interne)
+            if (document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = (short)RemiseDocumentStatut.EnPourcentage;
                 fDocLigne.DL_Remise02REM_Type = (short)RemiseDocumentStatut.EnPourcentage;
@@ -636,17 +624,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.BonAvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
                 default :

@@ -32,16 +32,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.Bon_de_retour_achat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -57,8 +57,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                         switch (typeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fDocLigne.DL_DateBL = document.Date;
                                 break;
                         }
@@ -75,11 +75,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationDeLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     break;
             }
@@ -100,10 +100,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.Bon_de_retour_achat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                     isValid = true;
                     break;
@@ -113,8 +113,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             isValid = true;
                             break;
                     }
@@ -135,9 +135,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Vente
                 || document.Domaine == DomaineDocument.Achat
-                || document.Domaine == DomaineDocument.Interne)
+                || document.Domaine == DomaineDocument.DocumentInterne)
             {
-                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.AucunStock
+                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun
                     ? 0 : document.IdDepot;
             }
             else
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + document.Domaine +" !");
             }
         }
@@ -246,8 +246,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.FactureAchatComptabilisee:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
                     throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }
         }

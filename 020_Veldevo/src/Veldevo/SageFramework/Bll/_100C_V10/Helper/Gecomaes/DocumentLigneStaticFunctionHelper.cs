@@ -27,23 +27,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationDPR:
-                case TypeDocument.CommandeDPR:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentAchat:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.FicheDeFabrication:
                 case TypeDocument.BonDeProduction:
-                case TypeDocument.BonDeRetourAuFabricant:
                     return true;
 
-                case TypeDocument.BonDePreparation:
+                case TypeDocument.PreparationDeCommandeAchat:
                     // Preparation lines for lot/serial or assembly articles need no location at
                     // this stage. Every other tracking type on a preparation needs one.
                     if (typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie || typeSuiviStock == TypeSuiviStock.MontageDemontage)
@@ -51,20 +48,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     else 
                         return true;
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         // Internal document types get their stock behaviour from cached settings
                         // and not from a fixed rule.
                         DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
                         switch(documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 return true;
                             default:
                                 return false;
@@ -82,9 +79,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            return typeSuiviStock != TypeSuiviStock.Pas_de_suivi
+            return typeSuiviStock != TypeSuiviStock.Aucun
                 && (typeSuiviStock == TypeSuiviStock.Suivi_PRM
-                        || typeSuiviStock == TypeSuiviStock.Suivi_PMP
+                        || typeSuiviStock == TypeSuiviStock.CMUP
                         || typeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO
                         || typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie
                         || typeSuiviStock == TypeSuiviStock.MontageDemontage);
@@ -121,28 +118,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.BonDePreparation:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.PreparationDPR:
-                case TypeDocument.CommandeDPR:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
 
-                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
-                case TypeDocument.BonDeRetourDPR:
+                case TypeDocument.BonDeRetourAchat:
                     return quantitePositive && stockNegatifInterdit;
 
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifInterdit;
 
-                case TypeDocument.BonDeSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return quantitePositive && stockNegatifInterdit;
 
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeReservation:
                 case TypeDocument.FicheDeFabrication:
                 case TypeDocument.BonDeProduction:
@@ -150,14 +145,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // even when negative stock is allowed.
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
                         case ProvenanceDocument.Fournisseur:
                             return false;
 
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifInterdit;
 
                         case ProvenanceDocument.supprime_OutilTransformation:
@@ -174,7 +169,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // preference.
                             return stockNegatifInterdit;
 
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             // On Normal purchase documents and on receptions, only a negative
                             // quantity takes stock out, so only that case is checked.
                             return !quantitePositive && stockNegatifInterdit;
@@ -184,25 +179,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return false;
                     }
 
-                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeLivraisonAchat:
                     return !quantitePositive && stockNegatifInterdit;
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
                         // An internal document is checked only when its configured movement is
                         // Sortie, and then whatever the preference says.
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.IGNORE:
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.REF:
                         case TypeMouvementStockDocInterne.EntreeMemeDocument:
                         default:
@@ -222,30 +217,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.BonDePreparation:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.PreparationDPR:
-                case TypeDocument.CommandeDPR:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
 
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
                             return false;
 
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Fournisseur:
                             return true;
 
@@ -259,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case ProvenanceDocument.Client:
                             return false;
 
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Fournisseur:
                             return true;
 
@@ -268,20 +258,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
 
                 //Analyser les TypeMouvementStockDocInterne
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.EntreeMemeDocument:
                             return true;
 
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                         case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.IGNORE:
                         default:
@@ -301,37 +291,32 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.BonDePreparation:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationDPR:
-                case TypeDocument.CommandeDPR:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DocumentAchat:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeReservation:
                 case TypeDocument.FicheDeFabrication:
                 case TypeDocument.BonDeProduction:
-                case TypeDocument.BonDeRetourAuFabricant:
                     return true;
                 //////////////Types internes////////////////
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.Transfert:
@@ -353,22 +338,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeProduction:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             return true;
 
                         case ProvenanceDocument.Fournisseur:
@@ -378,17 +361,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
 
                 //Documents internes
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.Transfert:
@@ -409,23 +392,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeProduction:
-                case TypeDocument.BonDeRetourAuFabricant:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             return true;
 
                         case ProvenanceDocument.Fournisseur:
@@ -434,17 +414,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return false;
                     }
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -463,32 +443,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.BonDEntree:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeProduction:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentAchat:
                     return document.Provenance == ProvenanceDocument.Client
-                        || document.Provenance == ProvenanceDocument.Normal;
+                        || document.Provenance == ProvenanceDocument.Normale;
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         default:
@@ -509,34 +487,34 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
 
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite < 0;
 
-                case TypeDocument.RetourDuBonDeLivraison:
+                case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
 
-                case TypeDocument.BonDEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree;
+                    return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
 
                 case TypeDocument.DocumentAchat:
-                    return document.Provenance == ProvenanceDocument.Normal && quantite > 0;
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             // A Normal invoice brings stock in only when its quantity is negative,
                             // and a Client invoice only when it is positive, which mirrors the
                             // directions in GetTypeMouvementStock.
@@ -563,33 +541,32 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.PreparationDPR:
-                case TypeDocument.CommandeDPR:
-                case TypeDocument.AvoirValeurPrestation:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.BonDeReservation:
                 case TypeDocument.FicheDeFabrication:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
                     // Fournisseur provenance. Client and Normal provenance require them instead.
                     return document.Provenance == ProvenanceDocument.Fournisseur;
                 ///Types internes////////////////////////////////////////////////
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
 
                         case TypeMouvementStockDocInterne.Transfert:
@@ -613,7 +590,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             decimal quantiteEffective = quantite;
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
@@ -635,88 +612,87 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
         {
             if (!EstArticleASuiviStock(article.TypeSuiviStock))
-                return TypeMouvement.INDEFINI;
+                return TypeMouvement.Aucun;
 
 
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDEntree:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     // On receiving documents a positive quantity adds to stock and a negative one
                     // removes from it.
-                    return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+                    return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetourDPR:
-                case TypeDocument.BonDeSortie:
-                case TypeDocument.BonDeRetourAuFabricant:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
                     // On delivery and issue documents the direction is reversed: a positive
                     // quantity removes stock.
-                    return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+                    return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
                             // An invoice with Client provenance moves stock in the opposite
                             // direction to a Normal invoice.
-                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                        case ProvenanceDocument.Normal:
-                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                         case ProvenanceDocument.supprime_OutilTransformation:
                         default:
-                            return TypeMouvement.INDEFINI;
+                            return TypeMouvement.Aucun;
                     }
 
                 case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Client:
-                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                         case ProvenanceDocument.Fournisseur:
                             // Purchase documents with Fournisseur provenance, and value credit
                             // notes, move only value (SORTIE_VALEUR/ENTREE_VALEUR) and not
                             // quantity.
-                            return quantiteSaisiePositive ? TypeMouvement.SORTIE_VALEUR : TypeMouvement.ENTREE_VALEUR;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 
-                        case ProvenanceDocument.Normal:
-                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
                         case ProvenanceDocument.supprime_OutilTransformation:
                         default:
-                            return TypeMouvement.INDEFINI;
+                            return TypeMouvement.Aucun;
                     }
 
-                case TypeDocument.AvoirValeurPrestation:
-                    return quantiteSaisiePositive ? TypeMouvement.SORTIE_VALEUR : TypeMouvement.ENTREE_VALEUR;
+                case TypeDocument.BonAvoirAchat:
+                    return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 
-                case TypeDocument.DemandeDInterventionTechnique:
-                case TypeDocument.CommandeDInterventionTechnique:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeSaisieTemps:
                 case TypeDocument.BonDIntervention:
                 case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonInventaireTournant:
+                case TypeDocument.BonDeRetourAchat:
                     // For internal documents the direction comes from the configured movement type
                     // of that document type. Any type other than Entree or Sortie gives INDEFINI.
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                            return quantiteSaisiePositive ? TypeMouvement.ENTREE : TypeMouvement.SORTIE;
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                        case TypeMouvementStockDocInterne.Sortie:
-                            return quantiteSaisiePositive ? TypeMouvement.SORTIE : TypeMouvement.ENTREE;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                         default:
-                            return TypeMouvement.INDEFINI;
+                            return TypeMouvement.Aucun;
                     }
                 default:
-                    return TypeMouvement.INDEFINI;
+                    return TypeMouvement.Aucun;
             }
         }
 
@@ -806,18 +782,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch(typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.BonDePreparation:
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return true;
 
-                case TypeDocument.RetourDuBonDeLivraison:
-                case TypeDocument.AvoirFinancier:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
-                case TypeDocument.Facture:
-                    if (provenanceDocument != ProvenanceDocument.Normal)
+                case TypeDocument.FactureAchat:
+                    if (provenanceDocument != ProvenanceDocument.Normale)
                         return false;
 
                     return true;

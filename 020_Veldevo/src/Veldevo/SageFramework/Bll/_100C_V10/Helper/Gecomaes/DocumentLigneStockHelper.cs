@@ -177,25 +177,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Réservées
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fartStock.AS_QteRes += quantite;
                     }
                     break;
                 // Mouvement Qte Prépa
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fartStock.AS_QtePrepa += quantite;
                     }
                     break;
                 // Mouvement Qte & Montant Stockés
-                case TypeDocument.Livraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fartStock.AS_QteSto -= quantite;
                         fartStock.AS_MontSto -= montant;
                     }
                     break;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fartStock.AS_QteSto += quantite;
                         fartStock.AS_MontSto += montant;
@@ -203,7 +203,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     {
                         // An invoice from any other origin changes nothing. Only the ERP origin
                         // also lowers the quantity to be checked in a packing zone.
@@ -223,13 +223,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
                 // Mouvement Qte Commandées
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CdeFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fartStock.AS_QteCom += quantite;
                     }
                     break;
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fartStock.AS_QteSto += quantite;
                         fartStock.AS_MontSto += montant;
@@ -238,13 +238,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.RetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fartStock.AS_QteSto -= quantite;
                         fartStock.AS_MontSto -= montant;
                     }
                     break;
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     {
                         // Only the value changes for a supplier credit note; the quantity stays.
                         // Multiplying by the sign subtracts the absolute value of the pre-tax
@@ -252,7 +252,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fartStock.AS_MontSto -= signeQte * montantHT;
                     }
                     break;
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.TransfertEntrant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // An incoming transfer is valued at the line's pre-tax amount, not at the
                         // average cost.
@@ -287,7 +287,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.TransfertSortant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // An outgoing transfer uses the average-cost amount here, while the range
                         // stock uses the pre-tax amount, so the two tables can carry different
@@ -310,13 +310,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (documentInterneInfo.TypeMouvementStockDocInterne) 
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 {
                                     fartStock.AS_MontSto += montant;
                                     fartStock.AS_QteSto += quantite;
                                 }
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 {
                                     fartStock.AS_MontSto -= montant;
                                     fartStock.AS_QteSto -= quantite;
@@ -495,30 +495,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Réservées
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fGamStock.GS_QteRes += quantite;
                     }
                     break;
                 // Mouvement Qte Prépa
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fGamStock.GS_QtePrepa += quantite;
                     }
                     break;
                 // Mouvement Qte & Montant Stockés
-                case TypeDocument.Livraison:
+                case TypeDocument.BonDeLivraisonAchat:
                 // A supplier return removes quantity and value in the same way as a delivery.
-                case TypeDocument.RetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fGamStock.GS_QteSto -= quantite;
                         fGamStock.GS_MontSto -= montant;
                     }
                     break;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourAchat:
                 // A reception adds quantity and value in the same way as a customer return,
                 // including the packing-zone count.
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fGamStock.GS_QteSto += quantite;
                         fGamStock.GS_MontSto += montant;
@@ -527,7 +527,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fGamStock.GS_QteAControler += quantite; // Gestion Emballage
                     }
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -545,7 +545,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -576,19 +576,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     {
                         fGamStock.GS_MontSto -= signeQte * montantHT;
                     }
                     break;
                 // Mouvement Qte Commandées
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CdeFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fGamStock.GS_QteCom += quantite;
                     }
                     break;
-                case TypeDocument.TransfertEntrant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // Both transfer directions use the signed pre-tax amount for the range
                         // stock.
@@ -599,7 +599,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fGamStock.GS_QteAControler += quantite; // Gestion Emballage
                     }
                     break;
-                case TypeDocument.TransfertSortant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fGamStock.GS_MontSto -= signeQte * montantHT;
                         fGamStock.GS_QteSto -= quantite;
@@ -616,11 +616,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStock.GS_MontSto += montant;
                                 fGamStock.GS_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStock.GS_MontSto -= montant;
                                 fGamStock.GS_QteSto -= quantite;
                                 break;
@@ -718,18 +718,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Prépa
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fArtStockEmpl.AE_QtePrepa += quantite;
                     }
                     break;
-                case TypeDocument.Livraison:
-                case TypeDocument.RetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fArtStockEmpl.AE_QteSto -= quantite;
                     }
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
@@ -744,11 +744,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         }
                     }
                     break;
-                case TypeDocument.BonRetour:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 // An incoming transfer adds to the location, and in a packing zone also to the
                 // quantity to be checked.
-                case TypeDocument.TransfertEntrant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // Mouvement Qte Stockée
                         fArtStockEmpl.AE_QteSto += quantite;
@@ -756,13 +756,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fArtStockEmpl.AE_QteAControler += quantite; // Gestion Emballage
                     }
                     break;
-                case TypeDocument.TransfertSortant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fArtStockEmpl.AE_QteSto -= quantite;
 
                     }
                     break;
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -786,10 +786,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fArtStockEmpl.AE_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fArtStockEmpl.AE_QteSto -= quantite;
                                 break;
                         }
@@ -882,19 +882,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Prépa
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fGamStockEmpl.GE_QtePrepa += quantite;
                     }
                     break;
-                case TypeDocument.Livraison:
-                case TypeDocument.RetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         // Mouvement Qte Stockée
                         fGamStockEmpl.GE_QteSto -= quantite;
                     }
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -909,9 +909,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BonRetour:
-                case TypeDocument.Reception:
-                case TypeDocument.TransfertEntrant:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // Mouvement Qte Stockée
                         fGamStockEmpl.GE_QteSto += quantite;
@@ -919,13 +919,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fGamStockEmpl.GE_QteAControler += quantite; // Gestion Emballage
                     }
                     break;
-                case TypeDocument.TransfertSortant:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // Mouvement Qte Stockée
                         fGamStockEmpl.GE_QteSto -= quantite;
                     }
                     break;
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Utilisateur:
@@ -949,10 +949,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStockEmpl.GE_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStockEmpl.GE_QteSto -= quantite;
                                 break;
                         }
@@ -1253,7 +1253,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
 
             // Articles without stock tracking skip the depot, range and lot updates alike.
-            if (article.TypeSuiviStock != TypeSuiviStock.PasDeGestion)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 // Modification du stock
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
@@ -1284,7 +1284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
 
-            if (article.TypeSuiviStock != TypeSuiviStock.PasDeGestion)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 // Modification du stock
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
@@ -1340,8 +1340,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.Lot:
-                case TypeSuiviStock.NumeroDeSerie:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     {
                         // A negative quantity reverses the usual direction: for customer documents
                         // an entry is recorded, and for supplier documents an exit.
@@ -1350,14 +1350,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // Mouvement IN / Sortie / Transfert
                             if (document.Provenance == ProvenanceDocument.ErpOrigine)
                             {
-                                if (document.TypeDocument == TypeDocument.FactureFournisseur)
+                                if (document.TypeDocument == TypeDocument.FactureAchat)
                                 {
                                     SortirLotSerieStock(fDocLigne.AR_Ref,
                                     fDocLigneAdditionalData.NumLotSerie, idDepot,
                                     dlMvtStock, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
                                 }
 
-                                if (document.TypeDocument == TypeDocument.Facture)// Particularité ajout lot/serie
+                                if (document.TypeDocument == TypeDocument.FactureAchat)// Particularité ajout lot/serie
                                 {
                                     EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
                                 }
@@ -1365,13 +1365,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             else
                             {
                                 // Mouvement de stock reception
-                                if (document.TypeDocument == TypeDocument.Livraison || (document.TypeDocument == TypeDocument.Facture && document.Provenance == ProvenanceDocument.Utilisateur))
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Utilisateur))
                                 {
                                     EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
                                 }
 
                                 // Mouvement de stock exp.
-                                if (document.TypeDocument == TypeDocument.Reception || (document.TypeDocument == TypeDocument.FactureFournisseur && document.Provenance == ProvenanceDocument.Utilisateur))
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Utilisateur))
                                 {
                                     SortirLotSerieStock(fDocLigne.AR_Ref,
                                     fDocLigneAdditionalData.NumLotSerie, idDepot,
@@ -1444,8 +1444,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.Lot:
-                case TypeSuiviStock.NumeroDeSerie:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     // These Value reads require the line number, movement and quantity to be set;
                     // otherwise they throw.
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), fLotSerieRepository);

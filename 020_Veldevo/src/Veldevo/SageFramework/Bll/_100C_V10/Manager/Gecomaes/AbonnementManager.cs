@@ -34,9 +34,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 		public IList<Abonnement> GetModeleAbonnementListByTypeTiers(AbonnementTypeTiers abonnementTypeTiers) {
 			// Templates are subscriptions whose AbonnementType is AbonnementModele, filtered
 			// further on the third-party type; both conditions must hold.
-			var criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[]{
-				new CriteriaComparison("AbonnementType", ComparisonOperator.EQUAL, AbonnementType.AbonnementModele),
-				new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.EQUAL, abonnementTypeTiers)}
+			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]{
+				new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.AbonnementModele),
+				new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)}
 			);
 			// A page number and rows per page of 0 are passed here, as in
 			// GetHistoriqueByIdAbonnement.
@@ -245,7 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 		public IList<AbonnementPeriode> GetHistoriqueByIdAbonnement(int idAbonnement) {
 			var helper = this.GetNewAbonnementHelper();
 
-			var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.EQUAL, idAbonnement);
+			var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 			return helper.GetAbonnementPeriodeList(criteria, null, 0, 0);
 		}
 

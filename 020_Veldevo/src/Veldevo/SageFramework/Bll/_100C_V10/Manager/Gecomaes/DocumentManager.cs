@@ -136,7 +136,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Liste des documents internes.</returns>
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<DataModel.Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
+            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Nombre de documents internes.</returns>
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne));
+            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne));
         }
 
         /// <summary>
@@ -162,8 +162,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             string propertyName = nameof(Document.TypeDocument);
             // Both NotEqual conditions are combined with And, so posted sales invoices and posted
             // purchase invoices are both excluded.
-            Criteria cFactureVente = new CriteriaComparison(propertyName, ComparisonOperator.NotEqual, (int)TypeDocument.FactureVenteComptabilisee);
-            Criteria cFactureAchat = new CriteriaComparison(propertyName, ComparisonOperator.NotEqual, (int)TypeDocument.FactureAchatComptabilisee);
+            Criteria cFactureVente = new CriteriaComparison(propertyName, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeVente);
+            Criteria cFactureAchat = new CriteriaComparison(propertyName, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             Criteria tmpCriteria = new CriteriaLogical(LogicalOperator.And, cFactureVente, cFactureAchat);
 
             // The domain condition is added on top, with And, to the invoice exclusions.
@@ -181,8 +181,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Le document ou <see langword="null"/></returns>
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria tmpCriteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
             // Lookup by type and number. If several match, only the first returned is kept.
             IList<Document> result = GetList(tmpCriteria);
@@ -202,8 +202,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Les lignes trouvées.</returns>
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria tmpCriteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
             return GetNewDocumentLigneHelper().GetList(tmpCriteria);
         }
@@ -236,9 +236,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Les lignes trouvées.</returns>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria cDate = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
+            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria cDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
             Criteria tmpCriteria = new CriteriaLogical(LogicalOperator.And, cType, cNum, cDate);
             return GetNewDocumentLigneHelper().GetList(tmpCriteria);
         }
@@ -252,8 +252,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         /// <returns>Le nombre de lignes</returns>
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria tmpCriteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
             return GetNewDocumentLigneHelper().GetCount(tmpCriteria);
         }
@@ -298,28 +298,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.CommandeVente:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureVenteComptabilisee:
-                case TypeDocument.DevisAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatComptabilisee:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.DepreciationStock:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // FirstOrDefault returns null when the type is absent from the base label
                     // list.
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
@@ -670,7 +670,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         {
             // Only sales and purchase quotes can be deleted. Every other type throws before the
             // document is even read.
-            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DevisAchat)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -966,7 +966,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             Criteria tmpResult = null;
             // The domain is always added with And. A null criteria becomes just the domain filter,
             // so results never leak across domains.
-            Criteria cDomain = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, domaineDocument);
+            Criteria cDomain = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 tmpResult = cDomain;
@@ -991,32 +991,32 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             switch (type)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.CommandeVente:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureVenteComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     tmpResult = new DocumentVente(type);
                     break;
-                case TypeDocument.DevisAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     tmpResult = new DocumentAchat(type);
                     break;
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.DepreciationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     tmpResult = new DocumentStock(type);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -1048,7 +1048,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             if (document == null) { throw new ArgumentNullException(); }
 
             // #337 Une facture comptabilisée ne peut pas être insérée directement.
-            if (document.TypeDocument == TypeDocument.FactureVenteComptabilisee) { throw new Exception("On ne peut pas insérer une facture comptabilisée !"); }
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente) { throw new Exception("On ne peut pas insérer une facture comptabilisée !"); }
 
             Helper.DocumentHelper helper = GetNewDocumentHelper();
             // The duplicate check only runs when a number is supplied. An empty or null number is
@@ -1083,7 +1083,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 // The caller's Document object is changed in place: NumeroDocument takes the piece
                 // number actually stored. That value is what the method returns.
                 document.NumeroDocument = dto.DO_Piece;
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Added);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -1201,7 +1201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 documentLigneHelper.GestionStock(docLigneDto, additionData, docLigneDto.DL_Qte.Value, gamme2, guidCreateurChecked);
 
                 // #3095 En cas de facture ou de bon de livraison d'achat, on met à jour le prix d'achat sur l'article et gamme
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonLivraisonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixAchatHelper = new _100C_V5.Helper.Gecomaes.PrixAchatHelper(Manager);
                     DataModel.Article tmpArticle = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1239,7 +1239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             docLigneRepo.Insert(docLigneDto);
 
             // Pour récupérer l'objet ligne inséré
-            Criteria criteria = new CriteriaComparison(nameof(DTO.F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, docLigneDto.cbMarq);
+            Criteria criteria = new CriteriaComparison(nameof(DTO.F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, docLigneDto.cbMarq);
             docLigneDto = docLigneRepo.GetByCriteria(criteria).FirstOrDefault();
 
             if (docLigneDto != null)
@@ -1267,7 +1267,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             docLigneRepo.Insert(docLigneDto);
 
             // Pour récupérer l'objet ligne inséré
-            Criteria criteria = new CriteriaComparison(nameof(DTO.F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, docLigneDto.cbMarq);
+            Criteria criteria = new CriteriaComparison(nameof(DTO.F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, docLigneDto.cbMarq);
             docLigneDto = docLigneRepo.GetByCriteria(criteria).FirstOrDefault();
 
             if (docLigneDto != null)

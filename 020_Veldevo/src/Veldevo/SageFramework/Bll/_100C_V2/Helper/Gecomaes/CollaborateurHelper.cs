@@ -40,12 +40,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 throw new Exception("Le champ 'Collaborateur.Nom' est obligatoire !");
             }
 
-            var crite1 = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
+            var crite1 = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
             // A null first name is compared as empty, because Map writes an empty string for a
             // null Prenom. A null Prenom would otherwise miss an existing row stored with an empty
             // one.
-            var crite2 = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
-            var crite3 = new CriteriaLogical(LogicalOperator.AND, crite1, crite2);
+            var crite2 = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
+            var crite3 = new CriteriaLogical(LogicalOperator.And, crite1, crite2);
             // Any row with the same Nom and Prenom blocks the insert. Only the first result is
             // inspected, so duplicates already present do not matter.
             var list = Manager.Gecomaes.CollaborateurManager.GetList(crite3);
@@ -77,12 +77,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 throw new Exception(string.Format("Le collaborateur {0} = '{1}' n'existe pas !", CollaborateurColumn.Id, collaborateur.Id));
             }
 
-            var crite1 = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
-            var crite2 = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
+            var crite1 = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
+            var crite2 = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
             // The record's own row is excluded, so saving without changing the name does not count
             // as a duplicate of itself.
-            var crite3 = new CriteriaComparison("Id", ComparisonOperator.Different, collaborateur.Id);
-            var crite4 = new CriteriaLogical(LogicalOperator.AND, crite1, crite2, crite3);
+            var crite3 = new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id);
+            var crite4 = new CriteriaLogical(LogicalOperator.And, crite1, crite2, crite3);
             if (Manager.Gecomaes.CollaborateurManager.GetCount(crite4) > 0)
             {
                 throw new Exception(string.Format("Le collaborateur {0}:'{2}', {1}:'{3}' existe déjà !", CollaborateurColumn.Nom, CollaborateurColumn.Prenom, collaborateur.Nom, collaborateur.Prenom));
@@ -103,12 +103,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             if (string.IsNullOrWhiteSpace(collaborateur.Matricule))
                 return;
 
-            var crite1 = new CriteriaComparison("Matricule", ComparisonOperator.Equal, collaborateur.Matricule);
+            var crite1 = new CriteriaComparison("Matricule", ComparisonOperator.Equals, collaborateur.Matricule);
             var crite2 = collaborateur.Id == 0
                 ? crite1
-                : new CriteriaLogical(LogicalOperator.AND,
+                : new CriteriaLogical(LogicalOperator.And,
                                       crite1,
-                                      new CriteriaComparison("Id", ComparisonOperator.Different, collaborateur.Id));
+                                      new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id));
 
             if (Manager.Gecomaes.CollaborateurManager.GetCount(crite2) > 0)
             {

@@ -178,8 +178,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // under several types.
             var criteriaList = numAndTypeDocs.Select(doc =>
             {
-                var typeCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, doc.typeDocument);
-                var pieceCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, doc.numeroDocument);
+                var typeCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, doc.typeDocument);
+                var pieceCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, doc.numeroDocument);
 
                 return new CriteriaLogical(LogicalOperator.And, typeCriteria, pieceCriteria);
             }).ToList();
@@ -228,8 +228,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             var criteriaList = numeroDocs.Select(doc =>
             {
-                var typeCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, doc.typeDocument);
-                var pieceCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, doc.numeroDocument);
+                var typeCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, doc.typeDocument);
+                var pieceCriteria = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, doc.numeroDocument);
 
                 return new CriteriaLogical(LogicalOperator.And, typeCriteria, pieceCriteria);
             }).ToList();

@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             string typeDocument = string.Empty;
 
-            if (document.Domaine != DomaineDocument.Interne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 var documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
                 if (documentTypeLibelle != null)
@@ -126,8 +126,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            Criteria criteriaTypePiece = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypePiece = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, numeroDocument);
             Criteria criteriaFinal = new CriteriaLogical(LogicalOperator.And, new[] { criteriaTypePiece, criteriaNumeroDocument });
 
             // Free-information fields are fetched only on request; a null list is passed to the
@@ -181,23 +181,23 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
 
             // Add criteria for Document nature 'Archive vente'
-            Criteria criteriaArchiveVente = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqual, (int)TypeDocument.VenteArchive);
+            Criteria criteriaArchiveVente = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.VenteArchive);
             listCriteriaToIgnore.Add(criteriaArchiveVente);
 
             // Add criteria for Document nature 'Archive achat'
-            Criteria criteriaArchiveAchat = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqual, (int)TypeDocument.AchatArchive);
+            Criteria criteriaArchiveAchat = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.AchatArchive);
             listCriteriaToIgnore.Add(criteriaArchiveAchat);
 
             // Add criteria for Document nature 'Archive stock'
-            Criteria criteriaArchiveStock = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqual, (int)TypeDocument.StockArchive);
+            Criteria criteriaArchiveStock = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.StockArchive);
             listCriteriaToIgnore.Add(criteriaArchiveStock);
 
             // Add criteria for Document nature 'Ticket'
-            Criteria criteriaTicket = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqual, (int)TypeDocument.Ticket);
+            Criteria criteriaTicket = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             listCriteriaToIgnore.Add(criteriaTicket);
 
             // Add criteria for Document nature 'Archive interne'
-            Criteria criteriaArchiveInterne = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqual, (int)TypeDocument.InterneArchive);
+            Criteria criteriaArchiveInterne = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.InterneArchive);
             listCriteriaToIgnore.Add(criteriaArchiveInterne);
 
             return new CriteriaLogical(LogicalOperator.And, listCriteriaToIgnore);
@@ -335,8 +335,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                 {
                     return false;
                 }
@@ -349,12 +349,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 {
                     return false;
                 }
@@ -371,26 +371,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteLivraison:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 {
                     return false;
                 }
 
                 // A purchase invoice allows a change of depot unless it came in through
                 // Interchange.
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                 {
                     if (provenance == ProvenanceDocument.Interchange)
                     {
@@ -399,12 +399,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return true;
                 }
 
-                case TypeDocument.Interne1:
-                case TypeDocument.Interne2:
-                case TypeDocument.Interne3:
-                case TypeDocument.Interne4:
-                case TypeDocument.Interne5:
-                case TypeDocument.Interne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 {
                     // The break leaves the switch so the internal-document lookup below runs;
                     // every other path has already returned.
@@ -447,13 +447,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 {
                     return false;
                 }
@@ -466,15 +466,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 // Interne7 is the only internal type for which Expedition is refused.
                 case TypeDocument.Interne7:
                 {
@@ -489,8 +489,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                 {
                     return false;
                 }
@@ -503,13 +503,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 {
                     return false;
                 }
@@ -522,15 +522,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 {
                     return false;
                 }

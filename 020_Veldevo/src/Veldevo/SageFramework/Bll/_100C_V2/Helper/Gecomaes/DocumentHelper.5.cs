@@ -230,9 +230,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.Dev:
-                case TypeDocument.Bc:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.Pl:
-                case TypeDocument.Bl:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FacBl:
                     f_DOCENTETE.DO_Regime = 21;
                     f_DOCENTETE.DO_Transaction = 11;
@@ -442,8 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     f_DOCENTETE.DO_Transaction = 11;
                     break;
 
-                case TypeDocument.AchAvoirComptable:
-                case TypeDocument.AchAvoirFinancier:
+                case TypeDocument.BonAvoirVente:
                     f_DOCENTETE.DO_Regime = 25;
                     f_DOCENTETE.DO_Transaction = 21;
                     break;
@@ -607,7 +606,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             f_DOCENTETE.DO_Transaction = 0;
 
             // Le tiers = le dépot
-            if (document.TypeDocument == TypeDocument.TransfertStockSortie)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // For outgoing stock transfers, the third-party number holds the depot and the
                 // depot id is written as the third party. A non-numeric NumeroTiers throws a
@@ -620,7 +619,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Only these stock types carry a delivery date. Others keep the value from
             // GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.Preparation
+            if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente
                 || document.TypeDocument == TypeDocument.EntreeDivers
                 || document.TypeDocument == TypeDocument.SortieDivers)
                 f_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();

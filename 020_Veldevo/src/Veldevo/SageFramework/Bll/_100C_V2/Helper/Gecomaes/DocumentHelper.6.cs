@@ -271,7 +271,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaine == DomaineDocument.Interne)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 var repository = new P_INTERNERepository(Context);
 
@@ -335,7 +335,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
-            if (document.Domaine == DomaineDocument.Interne
+            if (document.Domaine == DomaineDocument.DocumentInterne
                 || document.Domaine == DomaineDocument.Stock)
             {
                 return;

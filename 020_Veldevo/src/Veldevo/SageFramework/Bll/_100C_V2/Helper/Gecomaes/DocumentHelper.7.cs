@@ -61,13 +61,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			switch (typeDocument)
 			{
 				case TypeDocument.FactureAchat:
-				case TypeDocument.FactureCompteeAchat:
-					existTypeList.Add(TypeDocument.FactureCompteeAchat);
+					existTypeList.Add(TypeDocument.FactureAchat);
 					existTypeList.Add(TypeDocument.FactureAchat);
 					break;
 				case TypeDocument.FactureVente:
-				case TypeDocument.FactureCompteeVente:
-					existTypeList.Add(TypeDocument.FactureCompteeVente);
+					existTypeList.Add(TypeDocument.FactureVente);
 					existTypeList.Add(TypeDocument.FactureVente);
 					break;
 				default:
@@ -76,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			}
 			// The list is cast to object because CriteriaIn takes an untyped list of values.
 			var _typeDocuments = new CriteriaIn("TypeDocument", true, existTypeList.Cast<object>().ToList());
-			var _numPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numPiece);
+			var _numPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
 
 			return new CriteriaLogical(
 				LogicalOperator.And,
@@ -122,7 +120,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 		private int GetIdDepotPrincipal()
 		{
 			//Chercher le dépôt principal
-			var depotPrincipal = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+			var depotPrincipal = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
 			if (depotPrincipal == null)
 			{
 				throw new Exception("Impossible de trouver le dépôt principal !");
@@ -136,8 +134,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 		/// </summary>
 		private int GetAdressePrincipale(string numeroTiers)
 		{
-			Criteria critertiaWhereAdresse1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-			Criteria critertiaWhereAdresse2 = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
+			Criteria critertiaWhereAdresse1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+			Criteria critertiaWhereAdresse2 = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
 			Criteria wAdresse = new CriteriaLogical(LogicalOperator.And, critertiaWhereAdresse1, critertiaWhereAdresse2);
 			AdresseLivraison adresse = this.Manager.Gecomaes.AdresseLivraisonManager.GetList(wAdresse).FirstOrDefault();
 			if (adresse != null)
@@ -162,12 +160,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			{
 				switch (type)
 				{
-					case TypeDocument.Devis: return 1;
-					case TypeDocument.Commande: return 2;
-					case TypeDocument.PreparationLivraison: return 3;
-					case TypeDocument.BonLivraison: return 4;
-					case TypeDocument.BonRetour: return 5;
-					case TypeDocument.BonAvoir: return 6;
+					case TypeDocument.DevisVente: return 1;
+					case TypeDocument.BonDeCommandeVente: return 2;
+					case TypeDocument.PreparationDeLivraisonVente: return 3;
+					case TypeDocument.BonDeLivraisonVente: return 4;
+					case TypeDocument.BonDeRetourVente: return 5;
+					case TypeDocument.BonAvoirVente: return 6;
 					case TypeDocument.FactureVente:
 						switch (provenance)
 						{
@@ -178,7 +176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						// An invoice origin outside the three listed values leaves the switch and
 						// returns 0.
 						break;
-					case TypeDocument.FactureCompteeVente: return 10;
+					case TypeDocument.FactureVente: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Achat)
@@ -186,11 +184,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 				switch (type)
 				{
 					case TypeDocument.DemandeAchat: return 1;
-					case TypeDocument.PreparationCommande: return 2;
-					case TypeDocument.CommandeAchat: return 3;
-					case TypeDocument.BonReceptionAchat: return 4;
-					case TypeDocument.BonRetourAchat: return 5;
-					case TypeDocument.AvoirAchat: return 6;
+					case TypeDocument.PreparationDeCommandeAchat: return 2;
+					case TypeDocument.BonDeCommandeAchat: return 3;
+					case TypeDocument.BonDeLivraisonAchat: return 4;
+					case TypeDocument.BonDeRetourAchat: return 5;
+					case TypeDocument.BonAvoirAchat: return 6;
 					case TypeDocument.FactureAchat:
 						switch (provenance)
 						{
@@ -199,32 +197,32 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 							case ProvenanceDocument.Externe: return 9;
 						}
 						break;
-					case TypeDocument.FactureCompteeAchat: return 10;
+					case TypeDocument.FactureAchat: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Stock)
 			{
 				switch (type)
 				{
-					case TypeDocument.MouvementEntree: return 1;
-					case TypeDocument.MouvementSortie: return 2;
-					case TypeDocument.DepreciationStock: return 3;
+					case TypeDocument.MouvementEntreeStock: return 1;
+					case TypeDocument.MouvementDeSortieStock: return 2;
+					case TypeDocument.DepreciationDeStock: return 3;
 					case TypeDocument.MouvementDepotVersDepot: return 4;
-					case TypeDocument.PreparationFabrication: return 5;
-					case TypeDocument.OrdreFabrication: return 6;
-					case TypeDocument.BonFabrication: return 7;
+					case TypeDocument.PreparationDeFabricationStock: return 5;
+					case TypeDocument.OrdreDeFabricationStock: return 6;
+					case TypeDocument.BonDeFabricationStock: return 7;
 				}
 			}
 			else
 			{
 				switch (type)
 				{
-					case TypeDocument.Interne_1: return 1;
-					case TypeDocument.Interne_2: return 2;
-					case TypeDocument.Interne_3: return 3;
-					case TypeDocument.Interne_4: return 4;
-					case TypeDocument.Interne_5: return 5;
-					case TypeDocument.Interne_6: return 6;
+					case TypeDocument.DocumentInterne1: return 1;
+					case TypeDocument.DocumentInterne2: return 2;
+					case TypeDocument.DocumentInterne3: return 3;
+					case TypeDocument.DocumentInterne4: return 4;
+					case TypeDocument.DocumentInterne5: return 5;
+					case TypeDocument.DocumentInterne6: return 6;
 					case TypeDocument.Interne_7: return 7;
 				}
 			}
@@ -469,29 +467,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 		{
 			List<DocumentTypeLibelle> listDocumentTypeLibelle = new List<DocumentTypeLibelle>()
 			{
-				new DocumentTypeLibelle{ Libelle = "Devis", TypeDocument = TypeDocument.Devis },
-				new DocumentTypeLibelle{ Libelle = "Bon de commande", TypeDocument = TypeDocument.Commande },
-				new DocumentTypeLibelle{ Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationLivraison },
-				new DocumentTypeLibelle{ Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonLivraison },
-				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonRetour },
-				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoir },
+				new DocumentTypeLibelle{ Libelle = "Devis", TypeDocument = TypeDocument.DevisVente },
+				new DocumentTypeLibelle{ Libelle = "Bon de commande", TypeDocument = TypeDocument.BonDeCommandeVente },
+				new DocumentTypeLibelle{ Libelle = "Préparation de livraison", TypeDocument = TypeDocument.PreparationDeLivraisonVente },
+				new DocumentTypeLibelle{ Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonVente },
+				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourVente },
+				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirVente },
 				new DocumentTypeLibelle{ Libelle = "Facture", TypeDocument = TypeDocument.FactureVente },
-				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureCompteeVente },
+				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureVente },
 				new DocumentTypeLibelle{ Libelle = "Demande d'achat", TypeDocument = TypeDocument.DemandeAchat },
-				new DocumentTypeLibelle{ Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationCommande },
-				new DocumentTypeLibelle{ Libelle = "Bon de Commande", TypeDocument = TypeDocument.CommandeAchat },
-				new DocumentTypeLibelle{ Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonReceptionAchat },
-				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonRetourAchat },
-				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.AvoirAchat },
+				new DocumentTypeLibelle{ Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationDeCommandeAchat },
+				new DocumentTypeLibelle{ Libelle = "Bon de Commande", TypeDocument = TypeDocument.BonDeCommandeAchat },
+				new DocumentTypeLibelle{ Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonAchat },
+				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourAchat },
+				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirAchat },
 				new DocumentTypeLibelle{ Libelle = "Facture", TypeDocument = TypeDocument.FactureAchat },
-				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureCompteeAchat },
-				new DocumentTypeLibelle{ Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntree },
-				new DocumentTypeLibelle{ Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementSortie },
-				new DocumentTypeLibelle{ Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationStock },
+				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureAchat },
+				new DocumentTypeLibelle{ Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntreeStock },
+				new DocumentTypeLibelle{ Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock },
+				new DocumentTypeLibelle{ Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock },
 				new DocumentTypeLibelle{ Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.MouvementDepotVersDepot },
-				new DocumentTypeLibelle{ Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationFabrication },
-				new DocumentTypeLibelle{ Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreFabrication },
-				new DocumentTypeLibelle{ Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonFabrication },
+				new DocumentTypeLibelle{ Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabricationStock },
+				new DocumentTypeLibelle{ Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock },
+				new DocumentTypeLibelle{ Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabricationStock },
 			};
 			return listDocumentTypeLibelle;
 		}
@@ -510,22 +508,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 				switch (libelleInterne.cbIndice.GetValueOrDefault())
 				{
 					case 1:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_1 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
 						break;
 					case 2:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_2 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
 						break;
 					case 3:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_3 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
 						break;
 					case 4:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_4 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
 						break;
 					case 5:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_5 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
 						break;
 					case 6:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_6 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
 						break;
 					case 7:
 						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_7 });

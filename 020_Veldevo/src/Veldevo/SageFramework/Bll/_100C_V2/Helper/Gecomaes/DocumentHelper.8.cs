@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
 			// A depot-to-depot transfer also needs the destination in IdDepot, and here 0 is
 			// rejected.
-			if (document.TypeDocument == TypeDocument.VirementDepot)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
 			{
 				if (document.IdDepot == 0)
 					throw new Exception(String.Format("Le dépôt est obligatoire pour les documents de type Virement de dépôt à dépôt !", new object[0]));
@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 		/// </summary>
 		private void CheckInfoDocumentInterne(Document document)
 		{
-			if (document.TypeDocument != TypeDocument.SaisieRealise)
+			if (document.TypeDocument != TypeDocument.SaisieDuRealise)
 			{
 				if (GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == document.TypeDocument).FirstOrDefault() == null)
 					throw new Exception(String.Format("Le type de document interne '{0}' n'est pas utilisé !", document.TypeDocument));
@@ -201,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			}
 
 			if (idDepot > 0)
-				if (Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot)).FirstOrDefault() == null)
+				if (Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot)).FirstOrDefault() == null)
 					throw new Exception(String.Format("Le dépôt '{0}' n'existe pas !", idDepot));
 
 			return idDepot;
@@ -519,7 +519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			if (document.Domaine != DomaineDocument.Achat && document.Domaine != DomaineDocument.Vente)
 				throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
 
-			if ((document.TypeDocument == TypeDocument.FactureComptabilise) || (document.TypeDocument == TypeDocument.LivraisonComptabilise))
+			if ((document.TypeDocument == TypeDocument.FactureComptabiliseeVente) || (document.TypeDocument == TypeDocument.BonDeLivraisonVente))
 				throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
 
 			if (document.EstValide)

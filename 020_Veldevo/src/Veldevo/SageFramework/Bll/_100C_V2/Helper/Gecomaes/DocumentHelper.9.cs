@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             fDocTrouves.ForEach(fDoc => repository.Update(fDoc));
 
             // Refraichissement dans adbusiness !
-            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument) fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.Modification));
+            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument) fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.MiseAJour));
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             fDocTrouves.ForEach(fDoc => repository.Update(fDoc));
 
             // Refraichissement dans adbusiness !
-            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument) fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.Modification));
+            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument) fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.MiseAJour));
         }
 
         /// <summary>
@@ -188,8 +188,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             var criterias     = listUpdateDoc.Documents.Select(doc               => (doc.NumeroDocument, doc.TypeDocument))
                                                        .ToList()
-                                                       .Select(n                 => new CriteriaLogical(XXX_MachineAbstraite100c.LogicalOperator.AND, "DO_Piece", "=", n.NumeroDocument, SqlDbType.NVarChar)
-                                                                                                        .Add(XXX_MachineAbstraite100c.LogicalOperator.AND, "DO_Type", "=", (int)n.TypeDocument, SqlDbType.Int));
+                                                       .Select(n                 => new CriteriaLogical(XXX_MachineAbstraite100c.LogicalOperator.And, "DO_Piece", "=", n.NumeroDocument, SqlDbType.NVarChar)
+                                                                                                        .Add(XXX_MachineAbstraite100c.LogicalOperator.And, "DO_Type", "=", (int)n.TypeDocument, SqlDbType.Int));
             // Reads use ReadUncommitted, so rows written by transactions not yet committed can be
             // seen.
             var fDocuments    = this.FindFDocEnTetesByWhere(string.Join(" OR ", criterias.Select(c => $"({c.GetCondition()})")), System.Data.IsolationLevel.ReadUncommitted, "DO_Piece", "DO_Type");
@@ -205,7 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private int? ResolveDocumentId(GetIdDocumentGecomaeV2Request request)
         {
             var findCriterias = new CriteriaLogical("DO_Type", "=", ((int) request.DocumentType).ToString())
-                                    .Add(XXX_MachineAbstraite100c.LogicalOperator.AND, "DO_Piece", "=", request.NumeroPiece);
+                                    .Add(XXX_MachineAbstraite100c.LogicalOperator.And, "DO_Piece", "=", request.NumeroPiece);
 
             var fDocEnTete = this.FindFDocEnTetesByWhere(findCriterias.GetCondition(), System.Data.IsolationLevel.ReadUncommitted, "DO_Piece", "DO_Type").FirstOrDefault();
             if(fDocEnTete == null)

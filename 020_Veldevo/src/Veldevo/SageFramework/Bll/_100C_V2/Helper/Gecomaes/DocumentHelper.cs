@@ -69,29 +69,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var typeDocument = (short?)objet.DO_Type ?? 0;
             switch (typeDocument)
             {
-                case (short)TypeDocument.Avoir:
-                case (short)TypeDocument.Facture:
-                case (short)TypeDocument.BonAvoir:
-                case (short)TypeDocument.BonRetour:
-                case (short)TypeDocument.BonReception:  
-                case (short)TypeDocument.BonReceptionRetour:
-                case (short)TypeDocument.BonCommande:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeLivraisonAchat:  
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.PrixRevientAchat:
                     document = new DocumentAchat((TypeDocument)typeDocument); 
                     break;
-                case (short)TypeDocument.Devis:
-                case (short)TypeDocument.Bl:
-                case (short)TypeDocument.Bc:
+                case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.Apre:
-                case (short)TypeDocument.FactureAcompte:
+                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.PrixRevientVente:
-                case (short)TypeDocument.CdeAchatSrv:
+                case (short)TypeDocument.BonDeCommandeAchat:
                     document = new DocumentVente((TypeDocument)typeDocument); 
                     break;
                 case (short)TypeDocument.Ainv:
-                case (short)TypeDocument.Preparation:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.BonEchange:
-                case (short)TypeDocument.Transfert:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
                 case (short)TypeDocument.Bct:
                 case (short)TypeDocument.PrixRevientStock:
                     document = new DocumentStock((TypeDocument)typeDocument);
@@ -293,8 +293,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // instance inside the caller's transaction.
             repository ??= GetNewF_DOCENTETERepository();
 
-            var critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Eq, typeDocument);
-            var critereNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Eq, numeroDocument);
+            var critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var critereNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, critereTypeDoc, critereNumDoc);
 
             var infosLibres = Manager.InfoLibreManager.GetInfosLibresDocument();
@@ -355,7 +355,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // instead of a payment model.
             if (document.IdModeleReglement == 0)
             {
-                var orders = new List<Order>() { new Order("NbJour", OrderType.ASC) };
+                var orders = new List<Order>() { new Order("NbJour", OrderType.Asc) };
                 listCondReg = Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, orders).ToList();
             }
             else 
@@ -456,8 +456,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             var repository = new F_DOCENTETERepository(Context);
 
-            var critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Eq, typeDocument);
-            var critereNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Eq, numeroDocument);
+            var critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var critereNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, critereTypeDoc, critereNumDoc);
 
             var fDocEnTete = repository.GetByCriteria(criteria).FirstOrDefault();

@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             // Posted invoices are refused for both insert and delete.
-            if (typeDocument == TypeDocument.DocumentVenteFactureComptabilisee || typeDocument == TypeDocument.DocumentAchatFactureComptabilisee)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     case DomaineDocument.None:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.AchatFournisseur:
+                    case DomaineDocument.Achat:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DomaineDocument.Stock:
@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
 
                     break;
-                case DomaineDocument.AchatFournisseur:
+                case DomaineDocument.Achat:
                     var articleFournisseur = GetArticleFournisseur(article.Reference, document.NumeroTiers);
                     if (conditionnementNonRenseigne == false)
                     {
@@ -466,11 +466,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 List<StockEmplacement> listStockEmplacement = null;
 
                 if (
-                document.TypeDocument == TypeDocument.DocumentVenteBonRetour ||
-                document.TypeDocument == TypeDocument.DocumentVenteFacture && document.Provenance == ProvenanceDocument.Retour ||
-                document.TypeDocument == TypeDocument.DocumentAchatBonLivraison ||
-                document.TypeDocument == TypeDocument.DocumentAchatFacture && document.Provenance == ProvenanceDocument.Normale ||
-                document.TypeDocument == TypeDocument.DocumentStockMouvementEntree
+                document.TypeDocument == TypeDocument.BonDeRetourVente ||
+                document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale ||
+                document.TypeDocument == TypeDocument.MouvementEntreeStock
                 )
                 {
                     listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == TypeEmplacement.Reception).ToList();
@@ -500,7 +500,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 // default location that covers the quantity is picked; failing
                                 // that, the smallest one that covers it. Otherwise the default
                                 // location is used.
-                                listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Classique).OrderByDescending(o => o.QteStock).ToList();
+                                listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
                                 if(listStockEmplacement != null && listStockEmplacement.Count > 0)
                                 {
                                     var stockEmplacement = listStockEmplacement.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock,DomaineDocument domaine)
         {
-            if(typeSuiviStock == TypeSuiviStock.pasDeSuiviDeStock && domaine == DomaineDocument.Stock)
+            if(typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
             {
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
             }
@@ -576,7 +576,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void CheckOrInitializeGammes(LigneArticle ligneArticle)
         {
             var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
-            if (article.TypeArticle == TypeArticle.AvecGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(ligneArticle);
             }
@@ -623,7 +623,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // A serial article needs a quantity of exactly 1 or −1 on documents that manage
                 // lot and serial stock. On other documents a larger quantity is allowed but the
                 // serial number is cleared.
-                if(article.TypeSuiviStock == TypeSuiviStock.sérialisé && Math.Abs(ligneArticle.Quantite) > 1)
+                if(article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if(DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document,CacheHelper))
                     {
@@ -734,7 +734,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
 
-            if (article.TypeArticle != TypeArticle.AvecGamme)
+            if (article.TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -785,8 +785,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.lot:
-                case TypeSuiviStock.sérialisé:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.articlesComposés:
@@ -811,7 +811,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.None:
-                case DomaineDocument.AchatFournisseur:
+                case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
                 case DomaineDocument.SaisieCaisse:
                     break;
@@ -821,11 +821,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentStockDepreciation:
-                case TypeDocument.DocumentStockVirement:
-                case TypeDocument.DocumentStockPreparationFabrication:
-                case TypeDocument.DocumentStockOrdreFabrication:
-                case TypeDocument.DocumentStockBonFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
             }
@@ -1005,7 +1005,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
                     }
                     break;
-                case DomaineDocument.AchatFournisseur:
+                case DomaineDocument.Achat:
                     var articleFournisseur = GetArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers);
                     if (articleFournisseur != null)
                     {
@@ -1169,8 +1169,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     {
                         var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
 
-                        if (article.TypeSuiviStock == TypeSuiviStock.lot
-                            || article.TypeSuiviStock == TypeSuiviStock.sérialisé)
+                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot
+                            || article.TypeSuiviStock == TypeSuiviStock.Serialise)
                         {
                             if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1204,7 +1204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
                 case DomaineDocument.None:
-                case DomaineDocument.AchatFournisseur:
+                case DomaineDocument.Achat:
 
                     if (ligneArticle.PrixUnitaire == UNDEFINED_PRICE)
                     {
@@ -1296,9 +1296,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 ligneArticle.RemiseValeur1 = decimal.Zero;
                 ligneArticle.RemiseValeur2 = decimal.Zero;
                 ligneArticle.RemiseValeur3 = decimal.Zero;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.Valeur;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.Valeur;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.Valeur;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
             }
         }
         #endregion
@@ -1400,10 +1400,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             string texteTypeArticle = String.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.Composé:
+                case TypeNomenclature.CommercialeCompose:
                     texteTypeArticle = "composant";
                     break;
-                case TypeNomenclature.Lié:
+                case TypeNomenclature.ArticleLie:
                     texteTypeArticle = "lié";
                     break;
             }
@@ -1551,7 +1551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             string descriptionArticle = string.Empty;
             Veldevo.SageFramework.DataModel.StockDepot stockDepot = null;
-            if (article.TypeArticle == TypeArticle.SansGamme)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 stockDepot = this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 descriptionArticle = typeArticleText;
@@ -1596,7 +1596,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 descriptionArticle = string.Format(" emplacement '{0}'", idEmplacement);
 
                 string texteArticle = String.Empty;
-                if(article.TypeArticle == TypeArticle.AvecGamme)
+                if(article.TypeArticle == TypeArticle.Gamme)
                 {
                     texteArticle = $" Gamme1='{idGamme1}' et Gamme2='{idGamme2}' '{typeArticleText}'";
                 }
@@ -1680,7 +1680,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(refArticle);
 
-            if (article.TypeArticle == TypeArticle.SansGamme)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }
@@ -1740,7 +1740,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.AchatFournisseur:
+                case DomaineDocument.Achat:
 
                     Veldevo.SageFramework.DataModel.ArticleFournisseur articleFournisseur = GetArticleFournisseur(refArticle, numTiers);
 

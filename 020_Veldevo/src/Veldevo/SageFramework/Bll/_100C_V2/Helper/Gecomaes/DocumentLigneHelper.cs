@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         internal LigneDocument GetLigneDocument(int idLigne)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Egal, idLigne);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idLigne);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -994,12 +994,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             TypeDocument typeDocument = document.TypeDocument;
             switch (typeDocument)
             {
-                case TypeDocument.DocumentTypeVenteDevis:
-                case TypeDocument.DocumentTypeVenteCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DocumentTypeVenteProForma:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
@@ -1010,10 +1010,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeVenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1026,20 +1026,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeVenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.DocumentTypeVenteAvoir:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_PrixRU = 0m;
                     break;
-                case TypeDocument.DocumentTypeVenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
@@ -1061,17 +1061,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatDevis:
+                case TypeDocument.DemandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.DocumentTypeAchatCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentTypeAchatProForma:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.DocumentTypeAchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = montantUnitaire;
@@ -1081,20 +1081,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Inconnu:
                         case TypeSuiviStock.Standard:
                             fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Standard:
@@ -1103,7 +1103,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeSuiviStock.Inconnu:
                             fDocLigne.DL_PrixRU = prixUnitaireCalcule;
                             break;
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
                             break;
@@ -1112,7 +1112,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Importee:
@@ -1124,7 +1124,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 case TypeSuiviStock.Inconnu:
                                     fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
                                     break;
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = decimal.Zero;
                                     break;
@@ -1133,7 +1133,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case ProvenanceDocument.Saisi:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.Standard:
                                 case TypeSuiviStock.LotSerie:
                                     DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
@@ -1154,7 +1154,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 case TypeSuiviStock.Inconnu:
                                     fDocLigne.DL_PrixRU = prixUnitaireCalcule;
                                     break;
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
@@ -1176,7 +1176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.DocumentTypeInterneBonEntree:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = montantUnitaire;
@@ -1189,30 +1189,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeSuiviStock.Standard:
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
 
-                case TypeDocument.DocumentTypeInterne1:
-                case TypeDocument.DocumentTypeInterne2:
-                case TypeDocument.DocumentTypeInterne3:
-                case TypeDocument.DocumentTypeInterne4:
-                case TypeDocument.DocumentTypeInterne5:
-                case TypeDocument.DocumentTypeInterne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = decimal.Zero;
                             break;
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Inconnu:
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.Standard:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
@@ -1222,14 +1222,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Inconnu:
                                 case TypeSuiviStock.Standard:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
                                     break;
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     // Without a lot number there is no entry line to look up, so
                                     // DL_PrixRU keeps its current value.
@@ -1315,7 +1315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 repository = GetNewF_DOCLIGNERepository();
             }
 
-            Criteria criteria = new CriteriaComparison("DL_No", ComparisonOperator.Egal, idLigne);
+            Criteria criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
             List<InfoLibre> infoLibreListF_Docligne = Manager.InfoLibreManager.GetInfosLibresLigneDocument();
             F_DOCLIGNE fDocLigne = repository.GetByCriteria(criteria, null, 0, 0, infoLibreListF_Docligne).FirstOrDefault();
             if (fDocLigne == null)
@@ -1349,20 +1349,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             TypeDocument typeDocument = document.TypeDocument;
             switch (typeDocument)
             {
-                case TypeDocument.DocumentTypeVenteDevis:
-                case TypeDocument.DocumentTypeVenteCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
 
-                case TypeDocument.DocumentTypeVenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
-                case TypeDocument.DocumentTypeVenteAvoir:
+                case TypeDocument.BonAvoirVente:
                     cmup = decimal.Zero;
                     break;
-                case TypeDocument.DocumentTypeVenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
@@ -1377,15 +1377,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.DocumentTypeAchatDevis:
-                case TypeDocument.DocumentTypeAchatCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentTypeAchatProForma:
                     cmup = decimal.Zero;
                     break;
-                case TypeDocument.DocumentTypeAchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
@@ -1395,7 +1395,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Inconnu:
@@ -1406,10 +1406,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1419,13 +1419,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.Standard:
                                 case TypeSuiviStock.LotSerie:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
@@ -1449,7 +1449,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case ProvenanceDocument.Gere:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.SerieUnitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.Standard:
                                 case TypeSuiviStock.LotSerie:
                                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1468,7 +1468,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.DocumentTypeInterneBonEntree:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.Standard:
                         case TypeSuiviStock.LotSerie:
                             cmup = montantArticleHT / quantite;
@@ -1481,19 +1481,19 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeSuiviStock.Standard:
                             cmup = montantArticleHT / quantite;
                             break;
-                        case TypeSuiviStock.SerieUnitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
                     break;
 
-                case TypeDocument.DocumentTypeInterne1:
-                case TypeDocument.DocumentTypeInterne2:
-                case TypeDocument.DocumentTypeInterne3:
-                case TypeDocument.DocumentTypeInterne4:
-                case TypeDocument.DocumentTypeInterne5:
-                case TypeDocument.DocumentTypeInterne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // For internal documents that move stock, an explicit cost price takes
                     // precedence over the computed CMUP.
@@ -1533,10 +1533,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             int nbArrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeAchatAvoir:
+                case TypeDocument.BonAvoirAchat:
                     nbArrondis = arrondis.NombreDecimalesMontant;
                     break;
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Importee)
                     {
                         nbArrondis = arrondis.NombreDecimalesMontant;
@@ -1865,7 +1865,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // This condition reduces to: any Composee article, or any other article type that
                 // allows editing its bill of materials while keying. Only those may take
                 // components from the caller's parameters.
-                if ((article.TypeNomenclature != TypeNomenclature.Composee && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.Composee)
+                if ((article.TypeNomenclature != TypeNomenclature.CommercialeCompose && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
                 {
                     CleParametreNomenclatureDico cleParametreNomenclature = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1921,7 +1921,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
-                if ((article.TypeNomenclature != TypeNomenclature.Composee && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.Composee)
+                if ((article.TypeNomenclature != TypeNomenclature.CommercialeCompose && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
                 {
                     // Components come straight from the line's own Nomenclature list. An empty or
                     // null list yields no component lines, and MapInsert then falls back to
@@ -2341,7 +2341,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 {
                     case TypeNomenclature.AMontage:
                     case TypeNomenclature.Cumulative:
-                    case TypeNomenclature.Composee:
+                    case TypeNomenclature.CommercialeCompose:
 
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
@@ -2404,7 +2404,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
 
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
@@ -2423,7 +2423,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             // Internal and manufacturing lines carry no taxes. The tax columns keep the defaults
             // from GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.Interne || ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.Fabrication)
             {
                 return;
             }
@@ -2510,7 +2510,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private short GetTypePL(Document document)
         {
-            if (document.TypeDocument == TypeDocument.DocumentTypeVenteFacture || document.TypeDocument == TypeDocument.DocumentTypeAchatFacture)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
@@ -2668,22 +2668,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteDevis:
-                case TypeDocument.DocumentTypeVenteCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
-                case TypeDocument.DocumentTypeVenteFacture:
-                case TypeDocument.DocumentTypeVenteFactureComptabilise:
-                case TypeDocument.DocumentTypeAchatDevis:
-                case TypeDocument.DocumentTypeAchatCommande:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentTypeAchatProForma:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
-                case TypeDocument.DocumentTypeAchatFacture:
-                case TypeDocument.DocumentTypeAchatFactureComptabilise:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -2698,30 +2698,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
-                case TypeDocument.DocumentTypeVenteFacture:
-                case TypeDocument.DocumentTypeVenteFactureComptabilise:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DocumentTypeAchatProForma:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
-                case TypeDocument.DocumentTypeAchatFacture:
-                case TypeDocument.DocumentTypeAchatFactureComptabilise:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
-                case TypeDocument.DocumentTypeInterne1:
-                case TypeDocument.DocumentTypeInterne2:
-                case TypeDocument.DocumentTypeInterne3:
-                case TypeDocument.DocumentTypeInterne4:
-                case TypeDocument.DocumentTypeInterne5:
-                case TypeDocument.DocumentTypeInterne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             break;
                         default:
                             fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
@@ -2735,15 +2735,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteCommande:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
-                case TypeDocument.DocumentTypeVenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
@@ -2772,15 +2772,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeAchatDevis:
-                case TypeDocument.DocumentTypeAchatCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentTypeAchatProForma:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     calcul = true;
                     break;
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
@@ -2894,17 +2894,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteCommande:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
-                case TypeDocument.DocumentTypeVenteFacture:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.DocumentTypeAchatProForma:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
             }
@@ -2914,28 +2914,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
-                case TypeDocument.DocumentTypeVenteFacture:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DocumentTypeInterneBonEntree:
                 case TypeDocument.DocumentTypeInterneBonSortie:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
-                case TypeDocument.DocumentTypeInterne1:
-                case TypeDocument.DocumentTypeInterne2:
-                case TypeDocument.DocumentTypeInterne3:
-                case TypeDocument.DocumentTypeInterne4:
-                case TypeDocument.DocumentTypeInterne5:
-                case TypeDocument.DocumentTypeInterne6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fDocLigne.DL_DateBL = document.Date;
                             break;
                     }
@@ -2948,10 +2948,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DocumentTypeVenteProForma:
-                case TypeDocument.DocumentTypeVenteBonLivraison:
-                case TypeDocument.DocumentTypeVenteBonRetour:
-                case TypeDocument.DocumentTypeVenteAvoir:
-                case TypeDocument.DocumentTypeVenteFacture:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     break;
             }
@@ -2968,15 +2968,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeAchatDevis:
-                case TypeDocument.DocumentTypeAchatCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DocumentTypeAchatProForma:
-                case TypeDocument.DocumentTypeAchatBonLivraison:
-                case TypeDocument.DocumentTypeAchatBonRetour:
-                case TypeDocument.DocumentTypeAchatAvoir:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     calcul = true;
                     break;
-                case TypeDocument.DocumentTypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Saisi:
@@ -3097,7 +3097,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.Interne || domaine == DomaineDocument.Fabrication)
+            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.Fabrication)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }
@@ -3106,7 +3106,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIfDocumentComptabilise(Document document)
         {
             TypeDocument typeDocument = document.TypeDocument;
-            if (typeDocument == TypeDocument.DocumentTypeAchatFactureComptabilise || typeDocument == TypeDocument.DocumentTypeVenteFactureComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeAchat || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }

@@ -52,8 +52,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                            || typeMouvement == TypeMouvementStockDocInterne.Positif;
                 // OrdreDePrise manages bins except for lot- or serial-tracked articles.
                 case TypeDocument.OrdreDePrise:
-                    if (typeSuiviStock == TypeSuiviStock.NumeroLot
-                        || typeSuiviStock == TypeSuiviStock.NumeroSerie)
+                    if (typeSuiviStock == TypeSuiviStock.ParLot
+                        || typeSuiviStock == TypeSuiviStock.Serialise)
                     {
                         return false;
                     }
@@ -62,20 +62,18 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         return true;
                     }
 
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.Facture:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.SousTraitanceExterne:
                 case TypeDocument.ReleveProduction:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAppro:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.ReceptionPickingTransfert:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.ArriveeSurPlateforme:
-                case TypeDocument.PreparationAchat:
-                case TypeDocument.CommandeClient:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return true;
 
                 default:
@@ -91,14 +89,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeSuiviStock)
             {
-                case TypeSuiviStock.NumeroLot:
-                case TypeSuiviStock.NumeroSerie:
-                case TypeSuiviStock.PrixDeRevientFifo:
-                case TypeSuiviStock.PrixDeRevientLifo:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.FIFO:
+                case TypeSuiviStock.LIFO:
                 case TypeSuiviStock.NumeroDeCarton:
                     return true;
 
-                case TypeSuiviStock.AucunSuivi:
+                case TypeSuiviStock.Aucun:
                 case TypeSuiviStock.RepriseStockParPrixAchat:
                 default:
                     return false;
@@ -110,8 +108,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.PrixDeRevientFifo
-                   || article.TypeSuiviStock == TypeSuiviStock.PrixDeRevientLifo;
+            return article.TypeSuiviStock == TypeSuiviStock.FIFO
+                   || article.TypeSuiviStock == TypeSuiviStock.LIFO;
         }
 
         /// <summary>
@@ -119,8 +117,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.NumeroSerie
-                   || article.TypeSuiviStock == TypeSuiviStock.NumeroLot;
+            return article.TypeSuiviStock == TypeSuiviStock.Serialise
+                   || article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
         /// <summary>
@@ -140,10 +138,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                 case TypeDocument.OrdreDePrise:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.RetourReception:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.InventairePhysique:
                 case TypeDocument.SousTraitanceExterne:
                 case TypeDocument.ReleveProduction:
@@ -151,27 +149,27 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.TransformationEnVente:
                     return false;
 
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeLivraisonAchat:
                     // Reception, Commande and TransfertAVenir are checked only for a positive
                     // quantity, because a negative quantity on these types brings stock back in
                     // (see GetTypeMouvementStock).
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeVente:
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.TransfertAVenir:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.ReceptionPickingTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.DepartDePlateforme:
                 case TypeDocument.ArriveeSurPlateforme:
-                case TypeDocument.PreparationAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     // These platform and transfer documents are always checked, even when negative
                     // stock is allowed.
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Achat:
@@ -201,7 +199,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.CommandeAchatARecevoir:
+                case TypeDocument.BonDeCommandeAchat:
                     return quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
                 case TypeDocument.DocumentInterne:
@@ -233,23 +231,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisDprov:
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                 case TypeDocument.OrdreDePrise:
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.InventairePhysique:
                 case TypeDocument.SousTraitanceExterne:
                 case TypeDocument.ReleveProduction:
-                case TypeDocument.Reception:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
-                case TypeDocument.Commande:
-                case TypeDocument.RetourReception:
-                case TypeDocument.CommandeAchatARecevoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.TransformationEnVente:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Achat:
@@ -281,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.Positif:
                         case TypeMouvementStockDocInterne.Negatif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
@@ -304,24 +301,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                 case TypeDocument.OrdreDePrise:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.Facture:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.SousTraitanceExterne:
                 case TypeDocument.ReleveProduction:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.TransformationEnVente:
                 case TypeDocument.BonAppro:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.ReceptionPickingTransfert:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.DepartDePlateforme:
                 case TypeDocument.ArriveeSurPlateforme:
-                case TypeDocument.PreparationAchat:
-                case TypeDocument.CommandeClient:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return true;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.EcritureDocInterne:
@@ -336,7 +331,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Positif:
                         case TypeMouvementStockDocInterne.Negatif:
                             return true;
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.NegatifEtPositif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
@@ -355,7 +350,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.BonAppro:
                     switch (document.Provenance)
                     {
@@ -381,21 +376,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Negatif:
                             return true;
 
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.NegatifEtPositif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return false;
                     }
 
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.Reception:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.ReceptionPickingTransfert:
-                case TypeDocument.PreparationAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return true;
             }
 
@@ -411,18 +405,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.Reception:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.ReceptionPickingTransfert:
-                case TypeDocument.PreparationAchat:
-                case TypeDocument.CommandeClient:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return true;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.BonAppro:
                     ProvenanceDocument provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
@@ -450,7 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Negatif:
                             return true;
 
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.NegatifEtPositif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
@@ -472,16 +464,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.Reception:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.ReceptionPickingTransfert:
-                case TypeDocument.PreparationAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.BonAppro:
                     ProvenanceDocument provenance = document.Provenance;
                     switch (provenance)
@@ -509,7 +500,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Negatif:
                             return true;
 
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.NegatifEtPositif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
@@ -536,15 +527,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.CommandeAchatARecevoir:
+                case TypeDocument.BonDeCommandeAchat:
                     return quantite > decimal.Zero;
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeVente:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.PreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.DemandePrix:
+                case TypeDocument.DemandeAchat:
                     return true;
 
                 case TypeDocument.DocumentInterne:
@@ -569,7 +560,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     // is never an entry here.
                     return document.Provenance == ProvenanceDocument.Vente && quantite > decimal.Zero;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Vente:
@@ -594,8 +585,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisDprov:
-                case TypeDocument.RetourReception:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.SousTraitanceExterne:
                 case TypeDocument.ReleveProduction:
                 case TypeDocument.TransformationEnVente:
@@ -603,7 +594,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.DepartDePlateforme:
                 case TypeDocument.ArriveeSurPlateforme:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.BonAppro:
                     if (document.Provenance == ProvenanceDocument.Import)
                     {
@@ -625,7 +616,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Negatif:
                             return false;
 
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.NegatifEtPositif:
                         case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
@@ -648,7 +639,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
             decimal qteEffective = quantite;
-            if (document.TypeDocument == TypeDocument.Facture || document.TypeDocument == TypeDocument.BonAppro)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.BonAppro)
             {
                 if (document.Provenance == ProvenanceDocument.Achat
                     || document.Provenance == ProvenanceDocument.Import)
@@ -676,30 +667,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // whatever the document type.
             if (EstArticleASuiviStock(article.TypeSuiviStock) == false)
             {
-                return TypeMouvement.AucunMouvement;
+                return TypeMouvement.Aucun;
             }
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.CommandeAchatARecevoir:
-                case TypeDocument.DemandePrix:
-                    return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DemandeAchat:
+                    return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                case TypeDocument.Commande:
-                case TypeDocument.Reception:
-                case TypeDocument.TransfertAVenir:
-                case TypeDocument.CommandeClient:
-                    return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.VirementDeDepotDepotStock:
+                    return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Vente:
-                            return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                         case ProvenanceDocument.Achat:
-                            return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
@@ -719,9 +709,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.Negatif:
-                            return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         case TypeMouvementStockDocInterne.Positif:
-                            return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
@@ -731,10 +721,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Vente:
-                            return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
                         case ProvenanceDocument.Achat:
-                            return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                         case ProvenanceDocument.Import:
                             return quantiteSaisiePositive ? TypeMouvement.RetourVenteAchat : TypeMouvement.Retour;
@@ -743,7 +733,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
             }
 
-            return TypeMouvement.AucunMouvement;
+            return TypeMouvement.Aucun;
         }
 
         /// <summary>
@@ -775,7 +765,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     poids = 100000;
                     break;
 
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     poids = 1000;
                     break;
 
@@ -800,15 +790,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.DevisDprov:
+                case TypeDocument.DevisVente:
                 case TypeDocument.OrdreDePrise:
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeVente:
                     return true;
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.RetourReception:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     return false;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Vente)
                     {
                         return false;
@@ -839,7 +828,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     poids = (decimal)1 / 100000;
                     break;
 
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     poids = (decimal)1 / 1000;
                     break;
 

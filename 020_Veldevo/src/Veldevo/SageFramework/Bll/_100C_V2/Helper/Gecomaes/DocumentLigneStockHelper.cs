@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Only serial-number and lot tracking create lot records. Other tracking types stop
             // here, after the repository has been created.
-            if (article.TypeSuiviStock != TypeSuiviStock.NoSerie && article.TypeSuiviStock != TypeSuiviStock.LotSerie)
+            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.LotSerie)
             {
                 return;
             }
@@ -219,12 +219,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 }
                 else
                 {
-                    if (doc.TypeDocument == TypeDocument.Avoir || (doc.TypeDocument == TypeDocument.Prelevement && doc.Provenance == ProvenanceDocument.Undefined))
+                    if (doc.TypeDocument == TypeDocument.BonAvoirVente || (doc.TypeDocument == TypeDocument.Prelevement && doc.Provenance == ProvenanceDocument.Undefined))
                     {
                         EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
 
-                    if (doc.TypeDocument == TypeDocument.BonRetour || (doc.TypeDocument == TypeDocument.StockMouvement && doc.Provenance == ProvenanceDocument.Undefined))
+                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente || (doc.TypeDocument == TypeDocument.StockMouvement && doc.Provenance == ProvenanceDocument.Undefined))
                     {
                         SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
@@ -297,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.NoSerie:
+                case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.LotSerie:
                     // The absolute quantity is used, because DeleteLotSerie adds it back or
                     // subtracts it according to the movement type.
@@ -357,7 +357,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.Dechet)
@@ -415,12 +415,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     fartStock.AS_MontSto -= signe * montantStock;
                     fartStock.AS_QteSto -= quantite;
                     break;
@@ -436,32 +436,32 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                 // Order preparation only changes the reserved quantity, and a quote only changes
                 // the prepared quantity. The stock on hand and its value stay untouched.
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fartStock.AS_QteRes += quantite;
                     break;
 
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                     fartStock.AS_QtePrepa += quantite;
                     break;
 
                 // Only the stock value moves here, by the absolute amount excluding tax. The
                 // quantity on hand does not change.
-                case TypeDocument.PreparationCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fartStock.AS_MontSto -= signe * montantHT;
                     break;
 
                 // Reception, Avoir and AvoirAchat subtract the quantity, so the caller's sign
                 // decides the direction of the stock change.
-                case TypeDocument.ReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
 
-                case TypeDocument.CommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     fartStock.AS_QteCom += quantite;
                     break;
 
-                case TypeDocument.CommandeAchatPrealable:
+                case TypeDocument.BonDeCommandeAchat:
                     fartStock.AS_QteCom += quantite;
                     break;
 
@@ -474,10 +474,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonLivraison:
-                case TypeDocument.FactureVenteForce:
-                case TypeDocument.CommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeVente:
                     break;
 
                 case TypeDocument.Fabrication:
@@ -492,22 +491,21 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     switch (typeMovementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fartStock.AS_MontSto += montantStock;
                             fartStock.AS_QteSto += quantite;
                             break;
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fartStock.AS_MontSto -= montantStock;
                             fartStock.AS_QteSto -= quantite;
                             break;
                     }
                     break;
 
-                case TypeDocument.DemandePrix:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatForce:
                     break;
             }
         }
@@ -585,20 +583,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fGamStock.GS_QteRes += quantite;
                     break;
 
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                     fGamStock.GS_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.ReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
 
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
@@ -612,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.Dechet)
@@ -669,15 +667,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.CommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     fGamStock.GS_QteCom += quantite;
                     break;
 
-                case TypeDocument.CommandeAchatPrealable:
+                case TypeDocument.BonDeCommandeAchat:
                     fGamStock.GS_QteCom += quantite;
                     break;
 
-                case TypeDocument.PreparationCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fGamStock.GS_MontSto -= signe * montantHT;
                     break;
 
@@ -690,7 +688,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     fGamStock.GS_MontSto -= signe * montantHT;
                     fGamStock.GS_QteSto -= quantite;
                     break;
@@ -705,26 +703,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     switch (typeMovementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fGamStock.GS_MontSto += montantStock;
                             fGamStock.GS_QteSto += quantite;
                             break;
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fGamStock.GS_MontSto -= montantStock;
                             fGamStock.GS_QteSto -= quantite;
                             break;
                     }
                     break;
 
-                case TypeDocument.DemandePrix:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatForce:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.FactureVenteForce:
-                case TypeDocument.CommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeVente:
                     break;
             }
         }
@@ -793,11 +789,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                     fArtStockEmpl.AE_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
@@ -823,7 +819,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fArtStockEmpl.AE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Dechet)
                     {
@@ -839,7 +835,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.ReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
@@ -871,14 +867,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.BonLivraison:
-                case TypeDocument.PreparationCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatForce:
                 case TypeDocument.EtatChiffrage:
                     break;
 
@@ -892,11 +887,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     switch (typeMovementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fArtStockEmpl.AE_QteSto += quantite;
                             break;
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fArtStockEmpl.AE_QteSto -= quantite;
                             break;
                     }
@@ -958,11 +953,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
+                case TypeDocument.DevisVente:
                     fGamStockEmpl.GE_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.Avoir:
+                case TypeDocument.BonAvoirVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
@@ -988,7 +983,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fGamStockEmpl.GE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Dechet)
                     {
@@ -1004,7 +999,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.ReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
@@ -1036,14 +1031,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.BonLivraison:
-                case TypeDocument.PreparationCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatForce:
                 case TypeDocument.EtatChiffrage:
                     break;
 
@@ -1057,11 +1051,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     switch (typeMovementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             fGamStockEmpl.GE_QteSto += quantite;
                             break;
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fGamStockEmpl.GE_QteSto -= quantite;
                             break;
                     }
@@ -1244,8 +1238,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             };
             List<Order> orders = new List<Order>
             {
-                new Order("LS_Peremption", OrderType.ASC),
-                new Order("ls_noserie", OrderType.ASC)
+                new Order("LS_Peremption", OrderType.Asc),
+                new Order("ls_noserie", OrderType.Asc)
             };
 
             return fLotSerieRepository.GetByWhere(whereClause, parameters, orders);
@@ -1315,7 +1309,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
             // Articles without stock tracking change nothing. Variant articles update both the
             // article totals and the variant totals with the same quantity.
-            if (article.TypeSuiviStock != TypeSuiviStock.None)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 GestionStockArticleStandard(fDocLigne, doc, quantite, idEmplacement, guidCreateur);
 
@@ -1342,7 +1336,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
 
             Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
-            if (article.TypeSuiviStock != TypeSuiviStock.None)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 GestionStockArticleStandard(fDocLigne, doc, quantite, idEmplacement, guidCreateur);
 
@@ -1385,7 +1379,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 new SqlParameter("@arRef", refArticle),
                 new SqlParameter("@lsNoSerie", numeroSerie)
             };
-            List<Order> orders = new List<Order>() { new Order("cbMarq", OrderType.DESC) };
+            List<Order> orders = new List<Order>() { new Order("cbMarq", OrderType.Desc) };
             // Returns the line number of the most recent entry (highest cbMarq) for this lot or
             // serial number, across every depot. It returns 0 when none exists.
             return repository.GetByWhere(whereClause, parameters, orders, 1, 1).FirstOrDefault()?.DL_NoIn ?? 0;

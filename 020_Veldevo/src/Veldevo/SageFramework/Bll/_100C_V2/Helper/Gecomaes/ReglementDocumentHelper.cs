@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     // The row is read back by cbMarq so the DR_No assigned by the database can be
                     // copied into reglement.Id on the caller's object.
-                    var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fDocReglement.cbMarq);
+                    var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDocReglement.cbMarq);
                     fDocReglement = repositoryDocReglement.GetByCriteria(criteria).FirstOrDefault();
                     if (fDocReglement != null) reglement.Id = fDocReglement.DR_No.GetValueOrDefault();
                 }
@@ -250,7 +250,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.FactureReglee || typeDocument == TypeDocument.AvoirTTC)
+            if (typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 throw new ArgumentNullException("nom");
             Criteria critereNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, nom);
             Criteria criterePrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, prenom ?? string.Empty);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.Intersection, new Criteria[] {criterePrenom, critereNom});
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] {criterePrenom, critereNom});
             // Goes through GetList so the field names Nom and Prenom are mapped to their column
             // names, and the first match is returned when several records share the name.
             return GetList(criteria).FirstOrDefault();
@@ -109,7 +109,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             dto = repository.GetByCriteria(criterecbMarq).FirstOrDefault();
             helper.Map(dto, collaborateur);
             Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur,
-                OperationType.Creation);
+                OperationType.Insertion);
         }
 
         public void Update(Collaborateur collaborateur)
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             dto = repository.GetByCriteria(criterecbMarq).FirstOrDefault();
             helper.Map(dto, collaborateur);
             Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur,
-                OperationType.Modification);
+                OperationType.MiseAJour);
         }
 
         public void Delete(int idCollaborateur)

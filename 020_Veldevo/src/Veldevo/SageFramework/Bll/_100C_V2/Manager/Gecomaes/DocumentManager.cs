@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         {
             // The domain filter is combined with And so the caller's criteria narrows the domain
             // rather than widening it.
-            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, DomaineDocument.Achat);
+            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, DomaineDocument.Achat);
 
             if (criteria != null)
             {
@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public int GetCountDocumentVente(Criteria criteria = null)
         {
-            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, DomaineDocument.Vente);
+            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, DomaineDocument.Vente);
 
             if (criteria != null)
             {
@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public int GetCountDocumentStock(Criteria criteria = null)
         {
-            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, DomaineDocument.Stock);
+            Criteria criteriaTmp = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, DomaineDocument.Stock);
 
             if (criteria != null)
             {
@@ -94,13 +94,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            criteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            criteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetList(criteria, orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            criteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            criteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetCountDocument(criteria);
         }
 
@@ -110,8 +110,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
             // A document is in progress unless it is a posted invoice, sales or purchase; both are
             // excluded before the domain filter is added.
-            Criteria critTypeDocFactureCompta = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.NotEqual, TypeDocument.FactureComptabilisee);
-            Criteria critTypeDocFactureComptaAchat = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.NotEqual, TypeDocument.FactureComptabiliseeAchat);
+            Criteria critTypeDocFactureCompta = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            Criteria critTypeDocFactureComptaAchat = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeAchat);
 
             Criteria critEnCours = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critTypeDocFactureCompta, critTypeDocFactureComptaAchat });
 
@@ -122,9 +122,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 		
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
+            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
 
-            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
+            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
 
             Criteria cribDocTypeAndNumeroDocument = new CriteriaLogical(LogicalOperator.And, new[] { critDocType, critNumeroDocument });
 
@@ -141,9 +141,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
+            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
 
-            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
+            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
 
             Criteria cribDocTypeAndNumeroDocument = new CriteriaLogical(LogicalOperator.And, new[] { critDocType, critNumeroDocument });
 
@@ -167,9 +167,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         /// <returns></returns>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equal, typeDocument);
-            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equal, numeroDocument);
-            Criteria critDate = new CriteriaComparison(nameof(Document.Date), ComparisonOperator.Equal, date);
+            Criteria critDocType = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+            Criteria critNumeroDocument = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
+            Criteria critDate = new CriteriaComparison(nameof(Document.Date), ComparisonOperator.Equals, date);
 
             Criteria cribDocTypeNumeroDocumentAndDate = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critDocType, critNumeroDocument, critDate });
 
@@ -181,9 +181,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             string nomChampTypeDocument = nameof(Document.TypeDocument);
             string nomChampNumeroDocument = nameof(Document.NumeroDocument);
 
-            Criteria critDocType = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.Equal, typeDocument);
+            Criteria critDocType = new CriteriaComparison(nomChampTypeDocument, ComparisonOperator.Equals, typeDocument);
 
-            Criteria critNumeroDocument = new CriteriaComparison(nomChampNumeroDocument, ComparisonOperator.Equal, numeroDocument);
+            Criteria critNumeroDocument = new CriteriaComparison(nomChampNumeroDocument, ComparisonOperator.Equals, numeroDocument);
 
             Criteria cribDocTypeAndNumeroDocument = new CriteriaLogical(LogicalOperator.And, new[] { critDocType, critNumeroDocument });
 
@@ -214,29 +214,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.BonPreparation:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.Retour:
-                case TypeDocument.Avoir:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.DevisAchat:
-                case TypeDocument.PrepaCommandeAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PrepaFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
 
                     // Base types and internal types are looked up in separate lists; a type in
                     // neither returns null rather than throwing.
@@ -637,7 +637,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         {
             // Only customer and supplier quotes may be deleted; any other type throws before
             // anything is read.
-            if (typeDocument != TypeDocument.Devis && typeDocument != TypeDocument.DevisAchat)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -932,7 +932,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         {
             Criteria criteriaTmp = null;
 
-            Criteria criteriaDomaineDocument = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equal, domaineDocument);
+            Criteria criteriaDomaineDocument = new CriteriaComparison(nameof(Document.Domaine), ComparisonOperator.Equals, domaineDocument);
 
             // With no criteria the domain filter alone is used; otherwise it is combined with the
             // given criteria by And.
@@ -965,33 +965,33 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             // the Sage version.
             switch (type)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.BonPreparation:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.Retour:
-                case TypeDocument.Avoir:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     documentTmp = new DocumentVente(type);
                     break;
-                case TypeDocument.DevisAchat:
-                case TypeDocument.PrepaCommandeAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
                     documentTmp = new DocumentAchat(type);
                     break;
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PrepaFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     documentTmp = new DocumentStock(type);
                     break;
                 case TypeDocument.DocInterneF:
@@ -1028,7 +1028,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
             // Only the sales posted invoice type is rejected here; other types go on to the
             // duplicate check and the information check.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1222,7 +1222,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
                 // Interdiction à l'utilisateur; pour des raisons de coûts dans les achats, de modifier son cout de revient:
                 // on est obligé de traiter à part
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonReception)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     I7_70.Helper.Gecomaes.PrixAchatHelper pAchatH = new I7_70.Helper.Gecomaes.PrixAchatHelper(this.Manager);
                     Article articleTmp = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1252,7 +1252,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             F_DOCLIGNERepository repo = GetNewF_DOCLIGNERepository();
             repo.Insert(docLigne);
             // Relis la ligne juste insérée pour avoir l'id ligne
-            Criteria criteriaCbMarq = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, docLigne.cbMarq);
+            Criteria criteriaCbMarq = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, docLigne.cbMarq);
             docLigne = repo.GetByCriteria(criteriaCbMarq).FirstOrDefault();
             if (docLigne != null)
             {
@@ -1273,7 +1273,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             F_DOCLIGNERepository repo = GetNewF_DOCLIGNERepository();
             repo.Insert(docLigne);
             // Relis la ligne juste insérée pour avoir l'id ligne
-            Criteria criteriaCbMarq = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equal, docLigne.cbMarq);
+            Criteria criteriaCbMarq = new CriteriaComparison(nameof(F_DOCLIGNE.cbMarq), ComparisonOperator.Equals, docLigne.cbMarq);
             docLigne = repo.GetByCriteria(criteriaCbMarq).FirstOrDefault();
             if (docLigne != null)
             {
@@ -1289,7 +1289,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public FichierLieArticle GetFichierLieArticleById(int id)
         {
-            var parameter = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            var parameter = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var critere = Mapper.MapCritereParam(parameter, I7_70.Helper.Common.EntityType.FichierLieArticle);
             var repository = GetNewF_ARTICLEMEDIARepository();
             var helper = GetNewFichierLieHelper();
@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             var repository = GetNewF_ARTICLEMEDIARepository();
             var helper = GetNewFichierLieHelper();
 
-            var parameter = new CriteriaComparison("Reference", ComparisonOperator.Equal, refArticle);
+            var parameter = new CriteriaComparison("Reference", ComparisonOperator.Equals, refArticle);
             var critere = Mapper.MapCritereParam(parameter, I7_70.Helper.Common.EntityType.FichierLieArticle);
 
             repository.GetByCriteria(critere).ForEach(o => { list.Add(helper.Map(o)); });
@@ -125,7 +125,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
 
         public FichierLieDocument GetFichierLieDocumentById(int id)
         {
-            var parameter = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            var parameter = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var critere = Mapper.MapCritereParam(parameter, I7_70.Helper.Common.EntityType.FichierLieDocument);
             var repository = GetNewF_DOCENTETEMEDIARepository();
             var helper = GetNewFichierLieHelper();
@@ -146,8 +146,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             var repository = GetNewF_DOCENTETEMEDIARepository();
             var helper = GetNewFichierLieHelper();
 
-            var parameter1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            var parameter2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
+            var parameter1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            var parameter2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
             // The number alone is not enough to find the files; the type must match too, hence the
             // And on both fields.
             var parameter3 = new CriteriaLogical(LogicalOperator.And, new Criteria[] { parameter1, parameter2 });
@@ -264,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         {
             // The guid is checked against the Gecomaes application; the value returned replaces
             // the one passed in.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private F_DOCENTETEMEDIARepository GetNewF_DOCENTETEMEDIARepository()

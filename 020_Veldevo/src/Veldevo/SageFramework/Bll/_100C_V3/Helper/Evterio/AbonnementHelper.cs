@@ -167,7 +167,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
                 repository = new F_ABOLIGNERepository(Context);
             }
 
-            Criteria crit = new CriteriaComparison("AL_No", ComparisonOperator.Equal, idLigne);
+            Criteria crit = new CriteriaComparison("AL_No", ComparisonOperator.Equals, idLigne);
             var infoLibreTableList = Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
 
             // Récupération de la ligne concernée
@@ -218,7 +218,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
 
             #region Affichage Sage
             // The Sage display is refreshed last, once the header and custom fields are saved.
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.Modify);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
             #endregion
         }
 
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
                 repository = new F_ABOENTETERepository(Context);
             }
 
-            Criteria crit = new CriteriaComparison("AB_No", ComparisonOperator.Equal, idAbonnement);
+            Criteria crit = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             var infoLibreTableList = Manager.InfoLibreManager.GetInfosLibresAbonnement();
 
             // Récupération de la entête concernée

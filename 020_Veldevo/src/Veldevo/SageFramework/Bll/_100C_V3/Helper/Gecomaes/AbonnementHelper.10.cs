@@ -205,9 +205,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // leaves cmup at 0, which is then rounded.
             switch (abo.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.FOURNISSEUR:
+                case AbonnementTypeTiers.Fournisseur:
                     return 0;
-                case AbonnementTypeTiers.CLIENT:
+                case AbonnementTypeTiers.Client:
                 case AbonnementTypeTiers.PROSPECT:
                     cmup = this.GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
                     break;
@@ -595,7 +595,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             // The first depot flagged as principal is taken; if several are flagged, which one is
             // returned depends on the list's order.
-            var depotPrincipal = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.EQUAL, true), null, 0, 0).FirstOrDefault();
+            var depotPrincipal = this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true), null, 0, 0).FirstOrDefault();
 
             if(depotPrincipal is null)
             {
@@ -744,12 +744,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 if (!this.ModeleAbonnementDico.TryGetValue(modeleName, out abonnement))
                 {
                     var criteria = new CriteriaLogical(
-                        LogicalOperator.AND,
+                        LogicalOperator.And,
                         new Criteria[]
                         {
-                            new CriteriaComparison("Modele", ComparisonOperator.EQUAL, modeleName),
-                            new CriteriaComparison("AbonnementType", ComparisonOperator.EQUAL, AbonnementType.MODELE),
-                            new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.EQUAL, aboTypeTiers)
+                            new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName),
+                            new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                            new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers)
                         }
                     );
                     abonnement = this.GetAbonnementList(criteria).FirstOrDefault();

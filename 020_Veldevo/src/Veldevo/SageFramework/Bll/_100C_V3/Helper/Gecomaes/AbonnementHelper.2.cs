@@ -358,9 +358,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] 
                 { 
-                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele),
-                    new CriteriaComparison("Modele", ComparisonOperator.Equal, nomModele),
-                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers)
+                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                    new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
+                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers)
                 });
 
                 if (GetAbonnementList(crit).FirstOrDefault() != null)

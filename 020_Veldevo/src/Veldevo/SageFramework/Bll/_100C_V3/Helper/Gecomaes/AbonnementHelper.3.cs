@@ -206,13 +206,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void InitializeParametres(Abonnement abonnement)
         {
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.FOURNISSEUR)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnement.SourceTarif = AbonnementSourceGeneration.TIERS;
             }
 
             if (abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT &&
-                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.INTERNE)
+                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnement.SourceCategorieComptable = AbonnementSourceGeneration.GENERATEUR;
                 abonnement.SourceEcheance = AbonnementSourceGeneration.TIERS;
@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // without any lookup.
                 switch (abonnement.AbonnementTypeTiers)
                 {
-                    case AbonnementTypeTiers.CLIENT:
+                    case AbonnementTypeTiers.Client:
                         if (Manager.Gecomaes.SoucheManager.GetSoucheVenteByIndice(abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.FOURNISSEUR:
+                    case AbonnementTypeTiers.Fournisseur:
                         if (Manager.Gecomaes.SoucheManager.GetSoucheAchatByIndice(abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(
@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.INTERNE:
+                    case AbonnementTypeTiers.Interne:
                         if (Manager.Gecomaes.SoucheManager.GetSoucheInterneByIndice(abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(

@@ -201,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             var data = new List<DataModel100C.AbonnementEntete>();
 
-            var criteria = new DataModel100C.CriteriaComparison(nameof(DataModel100C.AbonnementEntete.IdAbonnement), DataModel100C.ComparisonOperator.Equal, idAbonnement);
+            var criteria = new DataModel100C.CriteriaComparison(nameof(DataModel100C.AbonnementEntete.IdAbonnement), DataModel100C.ComparisonOperator.Equals, idAbonnement);
             var finalCriteria = Mapper.MapCritereParam(criteria, EntityType.AbonnementEntete);
 
             var infoLibres = ListInfoLibreDocument;
@@ -499,7 +499,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             var repo = new Repository100C.F_ABOLIGNERepository(this.Context);
 
-            var criteria = new DataModel100C.CriteriaComparison(nameof(DataModel100C.AbonnementEntete.IdAbonnement), DataModel100C.ComparisonOperator.Equal, idAbonnement) as DataModel100C.Criteria;
+            var criteria = new DataModel100C.CriteriaComparison(nameof(DataModel100C.AbonnementEntete.IdAbonnement), DataModel100C.ComparisonOperator.Equals, idAbonnement) as DataModel100C.Criteria;
             var finalCriteria = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
 
             return repo.GetCountByCriteria(finalCriteria);

@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			var listResult = new List<AbonnementLigne>();
 		    var repository = new F_ABOLIGNERepository(Context);
-		    var criteria = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+		    var criteria = new Veldevo.SageFramework.DataModel.CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 		    var criteriaDal = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
             ListInfoLibre listInfoLibLigneDoc = ListInfoLibreLigneDocument;
             repository.GetByCriteria(criteriaDal, null, 0, 0, listInfoLibLigneDoc).ForEach(o =>

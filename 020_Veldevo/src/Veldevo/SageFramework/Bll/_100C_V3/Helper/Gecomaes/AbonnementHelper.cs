@@ -401,7 +401,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(int idAbonnement)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(criteria, null, 0, 0).FirstOrDefault();
         }
 
@@ -488,7 +488,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     CreateAboPeriodeCollection(abonnement, guidUtilisateur).ToList()
                         .ForEach(p => aboPeriodeRepository.Insert(p));
                 }
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Update);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.MiseAJour);
             });
         }
 
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     // The display is refreshed once for each line, so a subscription with several
                     // updated lines is refreshed several times.
-                    this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.Update);
+                    this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.MiseAJour);
                 }
             });
         }

@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Only a location of type Controle flags the quantity as awaiting inspection; on any
             // other location, or when none is found, DL_QteAControler keeps its stored value on
             // update and 0 on a new record.
-            if (emplacementDefaut != null && emplacementDefaut.TypeEmplacement == TypeEmplacement.Controle)
+            if (emplacementDefaut != null && emplacementDefaut.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 docLigneEmplacement.DL_QteAControler = docLigneEmplacement.DL_Qte;
             }

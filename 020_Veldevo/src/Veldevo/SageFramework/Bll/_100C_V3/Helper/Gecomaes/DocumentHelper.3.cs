@@ -149,8 +149,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var numAndTypeDocs = listUpdateEnteteDoc.Documents.Select(doc => (doc.NumeroDocument, doc.TypeDocument)).ToList();
             var criterias = numAndTypeDocs.Select(doc =>
             {
-                var critTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                var critNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                var critTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                var critNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
 
                 return new CriteriaLogical(LogicalOperator.And, new[] { critTypeDoc, critNumDoc });
             }).ToList();
@@ -205,8 +205,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // select the same documents.
             var criterias = numeroDocs.Select(doc =>
             {
-                var critTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                var critNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                var critTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                var critNumDoc = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                 return new CriteriaLogical(LogicalOperator.And, new[] { critTypeDoc, critNumDoc });
             }).ToList();
 

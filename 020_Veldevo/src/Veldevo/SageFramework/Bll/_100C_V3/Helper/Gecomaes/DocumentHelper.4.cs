@@ -127,8 +127,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // A document is identified by type and piece number together. A piece number alone can
             // match headers of several types.
-            Criteria criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
 
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
 
@@ -178,11 +178,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Each type is excluded with its own NotEqual test, all joined by And with the
             // caller's criteria. A null criteria leaves only these five exclusions.
-            Criteria criteriaIgnoreDevis = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 8);
-            Criteria criteriaIgnoreBC = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 18);
-            Criteria criteriaIgnoreBL = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 27);
-            Criteria criteriaIgnoreBR = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 30);
-            Criteria criteriaIgnoreBP = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 47);
+            Criteria criteriaIgnoreDevis = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 8);
+            Criteria criteriaIgnoreBC = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 18);
+            Criteria criteriaIgnoreBL = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 27);
+            Criteria criteriaIgnoreBR = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 30);
+            Criteria criteriaIgnoreBP = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 47);
 
             listCriteria.Add(criteriaIgnoreDevis);
             listCriteria.Add(criteriaIgnoreBC);
@@ -347,7 +347,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             // Bon de reception (code 7) and Bon de retour fournisseur (code 17) 
-            if (typeDocument == TypeDocument.BonReceptionFournisseur || typeDocument == TypeDocument.BonRetourFournisseur)
+            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return false;
             }
@@ -358,9 +358,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             // Bon de reception (code 7), Bon de retour fournisseur (code 17) et codes 20 à 23
-            if (typeDocument == TypeDocument.BonReceptionFournisseur || typeDocument == TypeDocument.BonRetourFournisseur ||
-                typeDocument == TypeDocument.BonReceptionFournisseurGaz || typeDocument == TypeDocument.BonRetourFournisseurGaz ||
-                typeDocument == TypeDocument.BonReceptionFournisseurDistri || typeDocument == TypeDocument.BonRetourFournisseurDistri)
+            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat ||
+                typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat ||
+                typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return false;
             }
@@ -373,35 +373,35 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Exclusion des codes 3, 6, 7, 13, 14, 17 et 20 à 26
             switch (typeDocument)
             {
-                case TypeDocument.CommandeFournisseur:                  // code 3
-                case TypeDocument.BonLivraison:                         // code 6
-                case TypeDocument.BonReceptionFournisseur:              // code 7
-                case TypeDocument.BonLivraisonFournisseur:              // code 13
-                case TypeDocument.RetourDepotFournisseur:               // code 14
-                case TypeDocument.BonRetourFournisseur:                 // code 17
-                case TypeDocument.BonReceptionFournisseurGaz:           // code 20
-                case TypeDocument.BonRetourFournisseurGaz:              // code 21
-                case TypeDocument.BonReceptionFournisseurDistri:        // code 22
-                case TypeDocument.BonRetourFournisseurDistri:           // code 23
+                case TypeDocument.BonDeCommandeAchat:                  // code 3
+                case TypeDocument.BonDeLivraisonAchat:                         // code 6
+                case TypeDocument.BonDeLivraisonAchat:              // code 7
+                case TypeDocument.BonDeLivraisonAchat:              // code 13
+                case TypeDocument.BonDeRetourAchat:               // code 14
+                case TypeDocument.BonDeRetourAchat:                 // code 17
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
                 case TypeDocument.SoucheVenteGlobale:                   // code 24
-                case TypeDocument.SoucheTransfertStockGlobale:          // code 25
+                case TypeDocument.VirementDeDepotDepotStock:          // code 25
                 case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 // BonReception is the one type where provenance matters. The depot is refused only
                 // when the document came from Windev and is allowed for any other provenance.
-                case TypeDocument.BonReception:          // Cas spécifique pour BonReception (code 16)
+                case TypeDocument.BonDeLivraisonAchat:          // Cas spécifique pour BonReception (code 16)
                     return provenance != ProvenanceDocument.Windev;  // Retourne false si Provenance = Windev
 
-                case TypeDocument.BonPreparationCommand:                // code 4
+                case TypeDocument.PreparationDeCommandeAchat:                // code 4
                 case TypeDocument.Export:                               // code 5
-                case TypeDocument.RetourClient:                         // code 8
-                case TypeDocument.BonRetourClient:                      // code 9
+                case TypeDocument.BonDeRetourVente:                         // code 8
+                case TypeDocument.BonDeRetourVente:                      // code 9
                 case TypeDocument.ConsignationClient:                   // code 10
                 case TypeDocument.DeconsignationClient:                 // code 11
-                case TypeDocument.BonPrepaCommande:                     // code 12
-                case TypeDocument.BonTransfertStock:                    // code 15
-                case TypeDocument.BonTransfertDepot:                    // code 18
+                case TypeDocument.PreparationDeCommandeAchat:                     // code 12
+                case TypeDocument.VirementDeDepotDepotStock:                    // code 15
+                case TypeDocument.VirementDeDepotDepotStock:                    // code 18
                 case TypeDocument.BonTransfertInterne:                  // code 19
                     return true;
 
@@ -430,7 +430,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             TypeMouvementStockDocInterne typeMouvement = documentInterneInfo.TypeMouvementStockDocInterne;
             // Internal documents whose stock movement is Entree or Sortie keep their depot. Any
             // other movement value lets the depot change.
-            if (typeMouvement == TypeMouvementStockDocInterne.Entree || typeMouvement == TypeMouvementStockDocInterne.Sortie)
+            if (typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock)
             {
                 return false;
             }
@@ -444,12 +444,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonReceptionFournisseurGaz:           // code 20
-                case TypeDocument.BonRetourFournisseurGaz:              // code 21
-                case TypeDocument.BonReceptionFournisseurDistri:        // code 22
-                case TypeDocument.BonRetourFournisseurDistri:           // code 23
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
                 case TypeDocument.SoucheVenteGlobale:                   // code 24
-                case TypeDocument.SoucheTransfertStockGlobale:          // code 25
+                case TypeDocument.VirementDeDepotDepotStock:          // code 25
                 case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
@@ -464,18 +464,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             // Exclusion des codes 7 et 17
-            if (typeDocument == TypeDocument.BonReceptionFournisseur || typeDocument == TypeDocument.BonRetourFournisseur)
+            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return false;
             }
 
             // Exclusion des codes 20 à 26
-            if (typeDocument == TypeDocument.BonReceptionFournisseurGaz ||
-                typeDocument == TypeDocument.BonRetourFournisseurGaz ||
-                typeDocument == TypeDocument.BonReceptionFournisseurDistri ||
-                typeDocument == TypeDocument.BonRetourFournisseurDistri ||
+            if (typeDocument == TypeDocument.BonDeLivraisonAchat ||
+                typeDocument == TypeDocument.BonDeRetourAchat ||
+                typeDocument == TypeDocument.BonDeLivraisonAchat ||
+                typeDocument == TypeDocument.BonDeRetourAchat ||
                 typeDocument == TypeDocument.SoucheVenteGlobale ||
-                typeDocument == TypeDocument.SoucheTransfertStockGlobale ||
+                typeDocument == TypeDocument.VirementDeDepotDepotStock ||
                 typeDocument == TypeDocument.SoucheGlobale)
             {
                 return false;
@@ -493,7 +493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             // Bon de reception (code 7) et Retour fournisseur (code 17)
-            if (typeDocument == TypeDocument.BonReceptionFournisseur || typeDocument == TypeDocument.BonRetourFournisseur)
+            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return false;
             }
@@ -506,12 +506,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonReceptionFournisseurGaz:           // code 20
-                case TypeDocument.BonRetourFournisseurGaz:              // code 21
-                case TypeDocument.BonReceptionFournisseurDistri:        // code 22
-                case TypeDocument.BonRetourFournisseurDistri:           // code 23
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
                 case TypeDocument.SoucheVenteGlobale:                   // code 24
-                case TypeDocument.SoucheTransfertStockGlobale:          // code 25
+                case TypeDocument.VirementDeDepotDepotStock:          // code 25
                 case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
@@ -527,14 +527,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonReceptionFournisseur:              // code 7
-                case TypeDocument.BonRetourFournisseur:                 // code 17
-                case TypeDocument.BonReceptionFournisseurGaz:           // code 20
-                case TypeDocument.BonRetourFournisseurGaz:              // code 21
-                case TypeDocument.BonReceptionFournisseurDistri:        // code 22
-                case TypeDocument.BonRetourFournisseurDistri:           // code 23
+                case TypeDocument.BonDeLivraisonAchat:              // code 7
+                case TypeDocument.BonDeRetourAchat:                 // code 17
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
                 case TypeDocument.SoucheVenteGlobale:                   // code 24
-                case TypeDocument.SoucheTransfertStockGlobale:          // code 25
+                case TypeDocument.VirementDeDepotDepotStock:          // code 25
                 case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 

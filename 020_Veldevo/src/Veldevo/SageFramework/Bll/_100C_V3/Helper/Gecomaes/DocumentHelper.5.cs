@@ -152,7 +152,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // prestation provenances. Every other case stores 0 and also rewrites
             // document.Provenance to ManuelDocument. The nested switch below, and any caller that
             // reads the document afterwards, see that rewritten value.
-            if (document.TypeDocument == DataModel.TypeDocument.AvoirRglt && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -183,22 +183,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // keep the DO_Regime and DO_Transaction set by GetNewF_DOCENTETE.
             switch (document.TypeDocument)
             {
-                case DataModel.TypeDocument.FacturePro:
-                case DataModel.TypeDocument.Devis:
-                case DataModel.TypeDocument.CdeVente:
+                case DataModel.TypeDocument.FactureAchat:
+                case DataModel.TypeDocument.DemandeAchat:
+                case DataModel.TypeDocument.BonDeCommandeVente:
                 case DataModel.TypeDocument.ListeDePrestation:
-                case DataModel.TypeDocument.CommandePresta:
+                case DataModel.TypeDocument.BonDeCommandeAchat:
                     fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.AchatVentePro;
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
                     break;
 
                 case DataModel.TypeDocument.Bon:
-                case DataModel.TypeDocument.Facture:
+                case DataModel.TypeDocument.FactureAchat:
                     fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
                     break;
 
-                case DataModel.TypeDocument.AvoirRglt:
+                case DataModel.TypeDocument.BonAvoirAchat:
                     switch (document.Provenance)
                     {
                         case DataModel.ProvenanceDocument.ManuelDocument:
@@ -291,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 fDocEnTete.DO_Souche = (short)(document.IdSouche - 1);
             }
 
-            if (document.TypeDocument == DataModel.TypeDocument.AvoirRglt)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
             {
                 // The realised delivery date is set only for AvoirRglt, with the same invalid-date
                 // handling as DO_DateLivr.
@@ -380,7 +380,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Unlike the sales builder, the other cases store the ManuelDocument value and leave
             // document.Provenance untouched. The nested switch below therefore sees the caller's
             // provenance.
-            if (document.TypeDocument == DataModel.TypeDocument.AvoirRgltFournisseur && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -411,9 +411,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case DataModel.TypeDocument.FactureFournisseur:
+                case DataModel.TypeDocument.FactureAchat:
                 case DataModel.TypeDocument.Estimation:
-                case DataModel.TypeDocument.CdeAchat:
+                case DataModel.TypeDocument.BonDeCommandeAchat:
                 case DataModel.TypeDocument.BonFourn:
                 case DataModel.TypeDocument.Receipted:
                     // The regime is written as the literal 11 rather than through an enum member.
@@ -421,13 +421,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
                     break;
 
-                case DataModel.TypeDocument.BLFourn:
-                case DataModel.TypeDocument.AvoirFNour:
+                case DataModel.TypeDocument.BonDeLivraisonAchat:
+                case DataModel.TypeDocument.BonAvoirAchat:
                     fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
                     break;
 
-                case DataModel.TypeDocument.AvoirRgltFournisseur:
+                case DataModel.TypeDocument.BonAvoirAchat:
                     switch (document.Provenance)
                     {
                         case DataModel.ProvenanceDocument.ManuelDocument:
@@ -599,7 +599,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // For a transfer between depots, the two fields swap roles. NumeroTiers is parsed as
             // the depot number, and Convert.ToInt32 throws on non-numeric text. IdDepot is stored
             // as text in DO_Tiers.
-            if (document.TypeDocument == DataModel.TypeDocument.TransfertEntreDepot)
+            if (document.TypeDocument == DataModel.TypeDocument.VirementDeDepotDepotStock)
             {
                 fDocEnTete.DE_No = Convert.ToInt32(document.NumeroTiers);
                 fDocEnTete.DO_Tiers = document.IdDepot.ToString();
@@ -611,7 +611,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Only these three types receive a delivery date. Other stock types keep the value set
             // by GetNewF_DOCENTETE.
-            if (document.TypeDocument == DataModel.TypeDocument.EntreeEnStock || document.TypeDocument == DataModel.TypeDocument.SortieDeStock || document.TypeDocument == DataModel.TypeDocument.DepreciationDeStock)
+            if (document.TypeDocument == DataModel.TypeDocument.MouvementEntreeStock || document.TypeDocument == DataModel.TypeDocument.MouvementDeSortieStock || document.TypeDocument == DataModel.TypeDocument.DepreciationDeStock)
             {
                 fDocEnTete.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
@@ -671,7 +671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Contact = document.Contact;
 
 
-            if (document.TypeDocument != DataModel.TypeDocument.ReceptionNonLivraison)
+            if (document.TypeDocument != DataModel.TypeDocument.BonDeLivraisonAchat)
             {
                 // Skipped for ReceptionNonLivraison. GetAdressePrincipale below is still called
                 // with NumeroTiers for that type, but its result is reset to 0 further down.
@@ -769,7 +769,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // This block must stay after every override above. It clears whatever the document
             // supplied for tiers, payer, collaborator, address, shipping, condition and tariff on
             // ReceptionNonLivraison.
-            if (document.TypeDocument == DataModel.TypeDocument.ReceptionNonLivraison)
+            if (document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
             {
                 fDocEnTete.DO_NbFacture = (short)0;
                 fDocEnTete.CG_Num = null;

@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             var repoTiers = new F_COMPTETRepository(Context);
             var infosLibres = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
-            var InfosTiers = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers), infosLibres: infosLibres).FirstOrDefault();
+            var InfosTiers = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), infosLibres: infosLibres).FirstOrDefault();
             if (InfosTiers == null)
                 throw new Exception($"Le tiers '{numeroTiers}' n'existe pas !");
 
@@ -117,7 +117,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 var DO_TxEscompte = InfosTiers.CT_Taux02 ?? 0;
                 if (!string.IsNullOrWhiteSpace(numeroTiersCentrale) && numeroTiersCentrale != InfosTiers.CT_Num)
                 {
-                    var infosTiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiersCentrale), infosLibres: infosLibres).FirstOrDefault();
+                    var infosTiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiersCentrale), infosLibres: infosLibres).FirstOrDefault();
                     if (infosTiersCentrale != null)
                     {
 
@@ -164,7 +164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 document.DO_Cours       = GetCoursDevise(InfosTiers.N_Devise ?? 0);
                 document.DO_Expedit     = InfosTiers.N_Expedition;
             }
-            else if (document.DO_Domaine == (short)DomaineDocument.Interne)
+            else if (document.DO_Domaine == (short)DomaineDocument.DocumentInterne)
             {
                 // Internal documents take the sales defaults except language, discount rate and
                 // invoice-to-delivery setting. Like purchases, they copy the payer even when it is
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaineDOcument     = (DomaineDocument)entete.DO_Domaine.GetValueOrDefault();
 
             var indice              = GetIndiceOrga(typeDocument, domaineDOcument, provenanceDocument);
-            var criteria            = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice);
+            var criteria            = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
 
             var saisieAutorise      = false;
             var confirmeAutorise    = false;
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaineDOcument == DomaineDocument.Interne)
+            else if (domaineDOcument == DomaineDocument.DocumentInterne)
             {
                 var repo = new P_INTERNERepository(Context);
                 var orgaStock = repo.GetByCriteria(criteria).FirstOrDefault();
@@ -312,7 +312,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
-            if (document.Domaine == DomaineDocument.Interne || document.Domaine == DomaineDocument.Stock)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
                 return;
 
             var infosModeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault(1));

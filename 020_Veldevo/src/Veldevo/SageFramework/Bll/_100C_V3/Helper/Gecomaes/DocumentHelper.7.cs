@@ -60,13 +60,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.BonComptoir:
-                case TypeDocument.FactureComptable:
-                    listType.Add(TypeDocument.FactureComptable);
+                case TypeDocument.FactureVente:
+                    listType.Add(TypeDocument.FactureVente);
                     listType.Add(TypeDocument.BonComptoir);
                     break;
                 case TypeDocument.AchatBonComptable:
-                case TypeDocument.AchatFactureComptable:
-                    listType.Add(TypeDocument.AchatFactureComptable);
+                case TypeDocument.FactureAchat:
+                    listType.Add(TypeDocument.FactureAchat);
                     listType.Add(TypeDocument.AchatBonComptable);
                     break;
                 default:
@@ -161,19 +161,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Devis:
+                    case TypeDocument.DevisVente:
                         return 1;
-                    case TypeDocument.Commande:
+                    case TypeDocument.BonDeCommandeVente:
                         return 2;
-                    case TypeDocument.Preparation:
+                    case TypeDocument.PreparationDeLivraisonVente:
                         return 3;
-                    case TypeDocument.Livraison:
+                    case TypeDocument.BonDeLivraisonVente:
                         return 4;
-                    case TypeDocument.Retour:
+                    case TypeDocument.BonDeRetourVente:
                         return 5;
-                    case TypeDocument.Avoir:
+                    case TypeDocument.BonAvoirVente:
                         return 6;
-                    case TypeDocument.FactureComptable:
+                    case TypeDocument.FactureVente:
                         switch (provenance)
                         {
                             case ProvenanceDocument.Normale:
@@ -198,17 +198,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     case TypeDocument.DemandeAchat:
                         return 1;
-                    case TypeDocument.PreparationAchat:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         return 2;
-                    case TypeDocument.CommandeAchat:
+                    case TypeDocument.BonDeCommandeAchat:
                         return 3;
-                    case TypeDocument.LivraisonAchat:
+                    case TypeDocument.BonDeLivraisonAchat:
                         return 4;
-                    case TypeDocument.RetourAchat:
+                    case TypeDocument.BonDeRetourAchat:
                         return 5;
-                    case TypeDocument.AvoirAchat:
+                    case TypeDocument.BonAvoirAchat:
                         return 6;
-                    case TypeDocument.AchatFactureComptable:
+                    case TypeDocument.FactureAchat:
                         switch (provenance)
                         {
                             case ProvenanceDocument.Normale:
@@ -231,17 +231,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.MouvementEntree:
+                    case TypeDocument.MouvementEntreeStock:
                         return 1;
-                    case TypeDocument.MouvementSortie:
+                    case TypeDocument.MouvementDeSortieStock:
                         return 2;
                     case TypeDocument.DeprecationStock:
                         return 3;
                     case TypeDocument.DepotToDepot:
                         return 4;
-                    case TypeDocument.PreparationFabrication:
+                    case TypeDocument.PreparationDeFabricationStock:
                         return 5;
-                    case TypeDocument.OrdreFabrication:
+                    case TypeDocument.OrdreDeFabricationStock:
                         return 6;
                     case TypeDocument.BonFabriation:
                         return 7;
@@ -503,28 +503,28 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Internal types are not listed here; they come from GetDocumentTypeInterneLibelle.
             return new List<DocumentTypeLibelle>
             {
-                new DocumentTypeLibelle { Libelle = "Devis",  TypeDocument = TypeDocument.Devis },
-                new DocumentTypeLibelle { Libelle = "Bon de commande",  TypeDocument = TypeDocument.Commande },
-                new DocumentTypeLibelle { Libelle = "Préparation de livraison",  TypeDocument = TypeDocument.Preparation },
-                new DocumentTypeLibelle { Libelle = "Bon de livraison",  TypeDocument = TypeDocument.Livraison },
-                new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.Retour },
-                new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.Avoir },
-                new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.FactureComptable },
+                new DocumentTypeLibelle { Libelle = "Devis",  TypeDocument = TypeDocument.DevisVente },
+                new DocumentTypeLibelle { Libelle = "Bon de commande",  TypeDocument = TypeDocument.BonDeCommandeVente },
+                new DocumentTypeLibelle { Libelle = "Préparation de livraison",  TypeDocument = TypeDocument.PreparationDeLivraisonVente },
+                new DocumentTypeLibelle { Libelle = "Bon de livraison",  TypeDocument = TypeDocument.BonDeLivraisonVente },
+                new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.BonDeRetourVente },
+                new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.BonAvoirVente },
+                new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.FactureVente },
                 new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.BonComptoir },
                 new DocumentTypeLibelle { Libelle = "Demande d'achat",  TypeDocument = TypeDocument.DemandeAchat },
-                new DocumentTypeLibelle { Libelle = "Préparation de Commande",  TypeDocument = TypeDocument.PreparationAchat },
-                new DocumentTypeLibelle { Libelle = "Bon de Commande",  TypeDocument = TypeDocument.CommandeAchat },
-                new DocumentTypeLibelle { Libelle = "Bon de livraison",  TypeDocument = TypeDocument.LivraisonAchat },
-                new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.RetourAchat },
-                new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.AvoirAchat },
-                new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.AchatFactureComptable },
+                new DocumentTypeLibelle { Libelle = "Préparation de Commande",  TypeDocument = TypeDocument.PreparationDeCommandeAchat },
+                new DocumentTypeLibelle { Libelle = "Bon de Commande",  TypeDocument = TypeDocument.BonDeCommandeAchat },
+                new DocumentTypeLibelle { Libelle = "Bon de livraison",  TypeDocument = TypeDocument.BonDeLivraisonAchat },
+                new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.BonDeRetourAchat },
+                new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.BonAvoirAchat },
+                new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.FactureAchat },
                 new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.AchatBonComptable },
-                new DocumentTypeLibelle { Libelle = "Mouvement d’entrée",  TypeDocument = TypeDocument.MouvementEntree },
-                new DocumentTypeLibelle { Libelle = "Mouvement de sortie",  TypeDocument = TypeDocument.MouvementSortie },
+                new DocumentTypeLibelle { Libelle = "Mouvement d’entrée",  TypeDocument = TypeDocument.MouvementEntreeStock },
+                new DocumentTypeLibelle { Libelle = "Mouvement de sortie",  TypeDocument = TypeDocument.MouvementDeSortieStock },
                 new DocumentTypeLibelle { Libelle = "Dépréciation de stock",  TypeDocument = TypeDocument.DeprecationStock },
                 new DocumentTypeLibelle { Libelle = "Virement de dépôt à dépôt",  TypeDocument = TypeDocument.DepotToDepot },
-                new DocumentTypeLibelle { Libelle = "Préparation de fabrication",  TypeDocument = TypeDocument.PreparationFabrication },
-                new DocumentTypeLibelle { Libelle = "Ordre de fabrication",  TypeDocument = TypeDocument.OrdreFabrication },
+                new DocumentTypeLibelle { Libelle = "Préparation de fabrication",  TypeDocument = TypeDocument.PreparationDeFabricationStock },
+                new DocumentTypeLibelle { Libelle = "Ordre de fabrication",  TypeDocument = TypeDocument.OrdreDeFabricationStock },
                 new DocumentTypeLibelle { Libelle = "Bon de fabrication",  TypeDocument = TypeDocument.BonFabriation }
             };
         }
@@ -630,7 +630,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     throw new Exception($"Le tiers '{document.NumeroTiers}' n'est pas un client !");
                 }
                 //Verifier que le tiers n'est pas un prospect si le type est different de devis
-                if (tiers.EstProspect && document.TypeDocument != TypeDocument.Devis)
+                if (tiers.EstProspect && document.TypeDocument != TypeDocument.DevisVente)
                 {
                     throw new ArgumentException(string.Format("Le client '{0}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{1}' !", tiers.NumeroTiers, document.TypeDocument));
                 }

@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new Exception("Le dépôt est obligatoire !");
             // Only depot-to-depot transfers require a destination depot in IdDepot. For other
             // stock types IdDepot is not checked.
-            if (document.TypeDocument == TypeDocument.VirementDepot_TransfertStock)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 if (document.IdDepot == 0)
                     throw new Exception($"Le dépôt est obligatoire pour les documents de type Virement de dépôt à dépôt !");
@@ -280,7 +280,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
             if (idDepot > 0)
             {
-                if (this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot)).FirstOrDefault() == null)
+                if (this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot)).FirstOrDefault() == null)
 					throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", idDepot));
             }
             return idDepot;
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             break;
                         }
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         {
                             if (!collaborateur.EstVendeur)
                                 throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !");
@@ -595,8 +595,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // The checks run in order of cost. The type and state checks come first, and the
             // settlement query against F_REGLECH runs last, only when the earlier checks pass.
-            if ((document.TypeDocument == TypeDocument.FactureAchatComptabilise)
-               || (document.TypeDocument == TypeDocument.FactureComptabilisee))
+            if ((document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+               || (document.TypeDocument == TypeDocument.FactureComptabiliseeVente))
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
 
             if (document.EstValide)

@@ -248,7 +248,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
 
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -297,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     CheckInfoDocumentStock(document);
                     break;
 
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -320,8 +320,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // later update share it. A fresh one is created only when none is given.
             if (repository == null)
                 repository = GetNewF_DOCENTETERepository(); ;
-            Criteria critereTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria critereNumeroPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria critereTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria critereNumeroPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, critereTypeDocument, critereNumeroPiece);
 
             List<InfoLibre> infoLibreTypeList = Manager.InfoLibreManager.GetInfosLibresDocument();
@@ -353,16 +353,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     // Indices 1-7 map to the seven internal types. Any other non-zero index keeps
                     // the default Bl instead of throwing.
-                    var typeDoc = TypeDocument.Bl;
+                    var typeDoc = TypeDocument.BonDeLivraisonVente;
 
                     switch (p_interne.cbIndice.GetValueOrDefault())
                     {
                         case 1:
-                            typeDoc = TypeDocument.Bl;
+                            typeDoc = TypeDocument.BonDeLivraisonVente;
                             break;
 
                         case 2:
-                            typeDoc = TypeDocument.Bc;
+                            typeDoc = TypeDocument.BonDeCommandeVente;
                             break;
 
                         case 3:
@@ -502,8 +502,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Unlike UpdateInfosLibres, the lookup, the in-use check and the field mapping run
             // outside the transaction. Only the update and the display refresh are transactional.
             F_DOCENTETERepository fDocEnTeteRep = new F_DOCENTETERepository(Context);
-            Criteria critereTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria critereNumeroPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria critereTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria critereNumeroPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, critereTypeDocument, critereNumeroPiece);
 
             F_DOCENTETE fDocEnTete = fDocEnTeteRep.GetByCriteria(criteria).FirstOrDefault();
@@ -534,7 +534,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             ExecuteInTransaction(() =>
             {
                 fDocEnTeteRep.Update(fDocEnTete);
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Update);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             }
             );
         }

@@ -489,11 +489,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // These types bring stock in: reception, sales invoice returns, purchase delivery
             // notes, normal purchase invoices and location entry notes. Incoming goods are placed
             // on the first reception location found for the article, if there is one.
-            if ((document.TypeDocument == DataModel.TypeDocument.Reception)
-                || ((document.TypeDocument == DataModel.TypeDocument.FactureVente) && (document.Provenance == DataModel.ProvenanceDocument.Retour))
-                || (document.TypeDocument == DataModel.TypeDocument.BonLivraisonAchat)
+            if ((document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
+                || ((document.TypeDocument == DataModel.TypeDocument.FactureVente) && (document.Provenance == DataModel.ProvenanceDocument.FactureDeRetour))
+                || (document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
                 || ((document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == DataModel.ProvenanceDocument.Normale))
-                || (document.TypeDocument == DataModel.TypeDocument.BonEntreeEmplacement))
+                || (document.TypeDocument == DataModel.TypeDocument.MouvementEntreeStock))
             {
                 listeEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == DataModel.TypeEmplacement.Emplacement_de_reception).ToList();
 
@@ -523,7 +523,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             // ordered from the largest stock down.
                             listeEmplacement =
                                                         this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                                            .Where(o => o.QteStock > 0 && o.TypeEmplacement == DataModel.TypeEmplacement.Emplacement_standard)
+                                                            .Where(o => o.QteStock > 0 && o.TypeEmplacement == DataModel.TypeEmplacement.Standard)
                                                             .OrderByDescending(o => o.QteStock).ToList();
 
                             if (listeEmplacement != null && listeEmplacement.Count > 0)
@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void CheckArticleValidePourDomaineDocument(DataModel.TypeSuiviStock typeSuiviStock, DataModel.DomaineDocument domaine)
         {
-            if ((typeSuiviStock == DataModel.TypeSuiviStock.NONE) && (domaine == DataModel.DomaineDocument.Stock))
+            if ((typeSuiviStock == DataModel.TypeSuiviStock.Aucun) && (domaine == DataModel.DomaineDocument.Stock))
             {
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
             }
@@ -661,7 +661,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // A serial number identifies one unit, so |Quantite| > 1 is refused when the
                 // document manages serial stock. Elsewhere the number is dropped and the quantity
                 // is kept.
-                if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.PAR_NUMERO_DE_SERIE) && (Math.Abs(ligneArticle.Quantite) > 1))
+                if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise) && (Math.Abs(ligneArticle.Quantite) > 1))
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, this.CacheHelper))
                     {
@@ -834,8 +834,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case DataModel.TypeSuiviStock.PAR_LOT:
-                case DataModel.TypeSuiviStock.PAR_NUMERO_DE_SERIE:
+                case DataModel.TypeSuiviStock.ParLot:
+                case DataModel.TypeSuiviStock.Serialise:
                     // Lot and serial articles check that the lot has not already left stock. CMUP
                     // articles check that the remaining stock can absorb the removal. Other
                     // tracking types get no stock check on delete.
@@ -866,7 +866,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             DataModel.TypeDocument typeDocumentDatadocBase = document.TypeDocument;
             if ((typeDocumentDatadocBase == DataModel.TypeDocument.TicketCaisse)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.EncaissementCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.AvoirTicketCaisse)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.VenteEnDepotCaisse)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.ConsigneCaisse)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.ProFormaReservation))
@@ -1218,7 +1218,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     if (document.TypeDocument == DataModel.TypeDocument.DocInterformationEntree)
                     {
                         var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.PAR_LOT) || (article.TypeSuiviStock == DataModel.TypeSuiviStock.PAR_NUMERO_DE_SERIE))
+                        if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.ParLot) || (article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise))
                         {
                             if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1468,7 +1468,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case DataModel.TypeNomenclature.DECLINEE_MANUELLE:
                     articleType = "composant";
                     break;
-                case DataModel.TypeNomenclature.LIEE:
+                case DataModel.TypeNomenclature.ArticleLie:
                     articleType = "lié";
                     break;
             }

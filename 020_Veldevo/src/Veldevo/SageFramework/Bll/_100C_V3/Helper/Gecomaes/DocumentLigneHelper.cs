@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     MapValoriseAndRefCompose(article, fDocLigneParentCompose, fDocligneList);
 
                     // Calcul du prix unitaire de l'article compose
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.ArticleCompose)
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
                     {
                         if (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLignesNomenclature, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2))
@@ -315,7 +315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         internal LigneDocument GetLigneDocument(int idLigne)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idLigne);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -423,28 +423,28 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (doType)
             {
                 case (short)TypeDocument.DevisVente:
-                case (short)TypeDocument.BonCommandeVente:
-                case (short)TypeDocument.PreparationBL:
-                case (short)TypeDocument.BonLivraisonVente:
-                case (short)TypeDocument.BonRetourVente:
-                case (short)TypeDocument.AvoirVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureComptaVente:
-                case (short)TypeDocument.DemandePrixAchat:
-                case (short)TypeDocument.PreparationCommandeAchat:
-                case (short)TypeDocument.CdeAchat:
-                case (short)TypeDocument.BonReceptionAchat:
-                case (short)TypeDocument.BonRetourAchat:
-                case (short)TypeDocument.AvoirAchat:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourAchat:
+                case (short)TypeDocument.BonAvoirAchat:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureComptaAchat:
-                case (short)TypeDocument.EntreeStock:
-                case (short)TypeDocument.SortieStock:
-                case (short)TypeDocument.DepreciationStock:
-                case (short)TypeDocument.TransfertStock:
-                case (short)TypeDocument.PreparationFabrication:
-                case (short)TypeDocument.OrdreFabrication:
-                case (short)TypeDocument.BonFabrication:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
                 case (short)TypeDocument.DocumentInterne1:
                 case (short)TypeDocument.DocumentInterne2:
                 case (short)TypeDocument.DocumentInterne3:
@@ -1095,16 +1095,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationBL:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.LotSerie:
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -1112,14 +1112,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.LotSerie:
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -1130,12 +1130,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
 
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_PrixRU = 0;
                     break;
 
@@ -1146,11 +1146,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.LotSerie:
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle,
                                                                                ligneArticle.NumLotSerie);
                                     break;
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -1170,38 +1170,38 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.DemandePrixAchat:
+                case TypeDocument.DemandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                     break;
 
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CdeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireArticle, ligneArticle.PrixRevientUnitaire);
                     break;
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireArticle;
                             break;
                     }
 
                     break;
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1209,16 +1209,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0;
                             break;
@@ -1238,10 +1238,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
                                     break;
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
@@ -1251,13 +1251,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case ProvenanceDocument.Saisie:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.LotSerie:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -1270,10 +1270,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
@@ -1295,10 +1295,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.EntreeStock:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
@@ -1307,13 +1307,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.SortieStock:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1335,11 +1335,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeMouvementStockDocInterne.MouvementEntreeStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Non:
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = cmup;
@@ -1351,15 +1351,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             }
 
                             break;
-                        case TypeMouvementStockDocInterne.MouvementSortieStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 case TypeSuiviStock.LotSerie:
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                     if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                                     {
                                         fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle,
@@ -1448,7 +1448,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 repository = GetNewF_DOCLIGNERepository();
             }
 
-            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
             var infoLibreDefinitions = Manager.InfoLibreManager.GetInfosLibresLigneDocument();
             var docligne = repository.GetByCriteria(criteria, null, 0, 0, infoLibreDefinitions).FirstOrDefault();
 
@@ -1478,17 +1478,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
 
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeRetourVente:
                     result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
 
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonAvoirVente:
                     result = 0;
                     break;
 
@@ -1508,16 +1508,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.DemandePrixAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CdeAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     result = 0;
                     break;
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                             result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
@@ -1528,10 +1528,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
@@ -1544,15 +1544,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case TypeSuiviStock.Non:
+                        case TypeSuiviStock.Aucun:
                             // The sign of the result follows the sign of the quantity, so a
                             // negative return quantity gives a negative CMUP.
                             result = montantHT / quantite;
@@ -1569,7 +1569,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case ProvenanceDocument.Saisie:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.LotSerie:
                                     result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
@@ -1583,7 +1583,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case ProvenanceDocument.Comptanalyse:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.FIFO:
                                 case TypeSuiviStock.LIFO:
@@ -1599,12 +1599,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case ProvenanceDocument.GestionAvancee:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.LotSerie:
                                     result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
-                                case TypeSuiviStock.Non:
+                                case TypeSuiviStock.Aucun:
                                     result = -montantHT / quantite;
                                     break;
                                 default:
@@ -1619,10 +1619,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.EntreeStock:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.LotSerie:
                             result = montantHT / quantite;
@@ -1633,13 +1633,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.SortieStock:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             result = montantHT / quantite;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -1692,7 +1692,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Comptanalyse)
@@ -1735,7 +1735,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreFabrication || document.TypeDocument == TypeDocument.BonFabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1798,7 +1798,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Composed articles and stock documents leave the unit price at 0 here. The component
             // sum or the amount calculation fills it later.
-            if (article.TypeNomenclature != TypeNomenclature.ArticleCompose && ligneArticle.Domaine != DomaineDocument.Stock && ligneArticle.TypeDocument != TypeDocument.SortieStock)
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeCompose && ligneArticle.Domaine != DomaineDocument.Stock && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondis = CacheHelper.Arrondis;
                 fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, arrondis.NombreDecimalesPrix);
@@ -1881,7 +1881,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // Untracked articles keep the DE_No given by MapDepot, which is 0.
-            if (article.TypeSuiviStock != TypeSuiviStock.Non)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -1940,8 +1940,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0;
                     break;
                 default:
@@ -1997,15 +1997,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // parent line carries the value instead (see MapValoriseAndRefCompose). Every
                 // other nomenclature type values its components.
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.ArticleCompose
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
                                                    || article.TypeNomenclature == TypeNomenclature.Commerciale;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Vérifier si des paramètres de nomenclatures ont été spécifiés.
-                if ((article.TypeNomenclature != TypeNomenclature.Production
+                if ((article.TypeNomenclature != TypeNomenclature.Fabrication
                     && article.AutorisationModificationNomenclatureEnSaisie)
-                    || article.TypeNomenclature == TypeNomenclature.Production)
+                    || article.TypeNomenclature == TypeNomenclature.Fabrication)
                 {
                     var cleDico = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -2067,15 +2067,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.ArticleCompose
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
                                                    || article.TypeNomenclature == TypeNomenclature.Commerciale;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Vérifier si des paramètres de nomenclatures ont été spécifiés.
-                if ((article.TypeNomenclature != TypeNomenclature.Production
+                if ((article.TypeNomenclature != TypeNomenclature.Fabrication
                     && article.AutorisationModificationNomenclatureEnSaisie)
-                    || article.TypeNomenclature == TypeNomenclature.Production)
+                    || article.TypeNomenclature == TypeNomenclature.Fabrication)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
 
@@ -2527,7 +2527,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     case TypeNomenclature.Aucune:
                     case TypeNomenclature.Fabrication:
-                    case TypeNomenclature.Production:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
@@ -2545,7 +2544,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             }
                         }
                         break;
-                    case TypeNomenclature.ArticleCompose:
+                    case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = 0;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
 
@@ -2898,21 +2897,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptaVente:
-                case TypeDocument.DemandePrixAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CdeAchat:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptaAchat:
                     fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -2922,18 +2919,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptaVente:
-                case TypeDocument.CdeAchat:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptaAchat:
                     fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     break;
 
@@ -2947,7 +2942,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     // Internal documents set DL_QteBL only for movements other than "none" and
                     // stock entry.
                     if (typeMouvementDocInterne != TypeMouvementStockDocInterne.Aucun
-                        && typeMouvementDocInterne != TypeMouvementStockDocInterne.MouvementEntreeStock)
+                        && typeMouvementDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     }
@@ -2959,11 +2954,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                     break;
                 case TypeDocument.FactureVente:
@@ -2995,12 +2990,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandePrixAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CdeAchat:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     mapQuantite = true;
                     break;
                 case TypeDocument.FactureAchat:
@@ -3152,16 +3147,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.CdeAchat:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
@@ -3173,16 +3168,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -3192,8 +3187,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     var typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.MouvementEntreeStock
-                        || typeMouvementDocInterne == TypeMouvementStockDocInterne.MouvementSortieStock)
+                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.EntreeStock
+                        || typeMouvementDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         fDocLigne.DL_DateBL = document.Date;
                     }
@@ -3205,10 +3200,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationBL:
-                case TypeDocument.BonLivraisonVente:
-                case TypeDocument.BonRetourVente:
-                case TypeDocument.AvoirVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     break;
@@ -3225,12 +3220,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandePrixAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CdeAchat:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     mapQuantite = true;
                     break;
                 case TypeDocument.FactureAchat:
@@ -3259,7 +3254,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.Stock)
             {
-                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Non ? 0 : document.IdDepot;
+                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot;
             }
             else
             {
@@ -3371,8 +3366,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             TypeDocument typeDocument = document.TypeDocument;
 
-            if (typeDocument == TypeDocument.FactureComptaAchat
-                || typeDocument == TypeDocument.FactureComptaVente)
+            if (typeDocument == TypeDocument.FactureAchat
+                || typeDocument == TypeDocument.FactureVente)
             {
                 throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }

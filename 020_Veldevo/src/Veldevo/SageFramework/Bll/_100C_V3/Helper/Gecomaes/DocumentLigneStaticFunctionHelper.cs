@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.BonAPreparer:
 					// For order preparation, bin locations are handled only for articles without
 					// serial or lot tracking.
-					return typeSuiviStock != TypeSuiviStock.Serie && typeSuiviStock != TypeSuiviStock.LOT;
+					return typeSuiviStock != TypeSuiviStock.Serialise && typeSuiviStock != TypeSuiviStock.ParLot;
 
 				case TypeDocument.DocumentInterne:
 				case TypeDocument.DocumentInterneInformation1:
@@ -40,29 +40,29 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					// for each document type. Only single-direction Entree or Sortie documents
 					// count.
 					var info = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
-					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetour:
-				case TypeDocument.Facture:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.CommandeAchat:
-				case TypeDocument.BonReception:
-				case TypeDocument.RetourAchat:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.DemandePrix:
-				case TypeDocument.AvoirAchat:
-				case TypeDocument.DepreciationStock:
-				case TypeDocument.PreparationFabrication:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.DepreciationDeStock:
+				case TypeDocument.PreparationDeFabricationStock:
 					return false;
 
 				default:
@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			// This depends on the declared order of TypeSuiviStock: any member whose value lies
 			// between Serie and LOT counts as stock-tracked.
-			return typeSuiviStock != TypeSuiviStock.SansGestionStock && typeSuiviStock >= TypeSuiviStock.Serie && typeSuiviStock <= TypeSuiviStock.LOT;
+			return typeSuiviStock != TypeSuiviStock.Aucun && typeSuiviStock >= TypeSuiviStock.Serialise && typeSuiviStock <= TypeSuiviStock.ParLot;
 		}
 
 		internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 		internal static bool EstArticleEnSuiviStockLotSerie(Article article)
 		{
-			return article.TypeSuiviStock == TypeSuiviStock.LOT || article.TypeSuiviStock == TypeSuiviStock.Serie;
+			return article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise;
 		}
 
 		internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
@@ -103,40 +103,40 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.BonAPreparer:
-				case TypeDocument.BonRetour:
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.DemandePrix:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.CommandeAchat:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					return false;
 
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 					return false;
 
-				case TypeDocument.RetourAchat:
+				case TypeDocument.BonDeRetourAchat:
 					return !signeNeg && autorisationStockNeg;
 
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					return !signeNeg && autorisationStockNeg;
 
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.MouvementDeSortieStock:
 					return !signeNeg && autorisationStockNeg;
 
-				case TypeDocument.VirementDepot:
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 					// Transfers and manufacturing documents are always checked, even when negative
 					// stock is allowed.
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
 							return false;
 						case ProvenanceDocument.Normale:
 							return !signeNeg && autorisationStockNeg;
@@ -147,20 +147,20 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							// A purchase return invoice takes goods out of stock, so it is checked
 							// whatever the sign of the quantity, as long as negative stock is
 							// forbidden.
 							return autorisationStockNeg;
 						case ProvenanceDocument.Normale:
 							return signeNeg && autorisationStockNeg;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return false;
 						default:
 							return false;
 					}
 
-				case TypeDocument.BonReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					return signeNeg && autorisationStockNeg;
 
 				case TypeDocument.DocumentInterne:
@@ -173,11 +173,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					{
 						// Among internal documents, only those that issue stock are checked, and
 						// they are checked unconditionally.
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							return true;
-						case TypeMouvementStockDocInterne.None:
+						case TypeMouvementStockDocInterne.Aucun:
 						case TypeMouvementStockDocInterne.InventaireVirtuel:
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 						case TypeMouvementStockDocInterne.EntreeSortie:
 						default:
 							return false;
@@ -196,32 +196,32 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.Commande:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.BonAPreparer:
-				case TypeDocument.BonRetour:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.CommandeAchat:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
 					return false;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.BonReception:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonAvoirAchat:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
 						// Return invoices refuse negative quantities, while normal and credit
 						// invoices accept them.
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return false;
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return true;
 						default:
 							return false;
@@ -230,10 +230,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
+						case ProvenanceDocument.FactureDeRetour:
 							return false;
 						case ProvenanceDocument.Normale:
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureAvoir:
 							return true;
 						default:
 							return false;
@@ -247,13 +247,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation5:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.SortieStock:
 						case TypeMouvementStockDocInterne.InventaireVirtuel:
 							return false;
 						case TypeMouvementStockDocInterne.EntreeSortie:
 							return true;
-						case TypeMouvementStockDocInterne.None:
+						case TypeMouvementStockDocInterne.Aucun:
 						default:
 							return false;
 					}
@@ -272,23 +272,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.BonAPreparer:
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetour:
-				case TypeDocument.Facture:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.CommandeAchat:
-				case TypeDocument.BonReception:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.FactureVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.FactureAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
@@ -299,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation4:
 				case TypeDocument.DocumentInterneInformation5:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 				default:
 					return false;
 			}
@@ -313,19 +313,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetour:
-				case TypeDocument.BonReception:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
-					return document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.Retour;
+					return document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour;
 
 				case TypeDocument.DocumentInterne:
 				case TypeDocument.DocumentInterneInformation1:
@@ -334,7 +334,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation4:
 				case TypeDocument.DocumentInterneInformation5:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					return info == TypeMouvementStockDocInterne.Entree || info == TypeMouvementStockDocInterne.Sortie;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 
 				default:
 					return false;
@@ -345,21 +345,21 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetour:
-				case TypeDocument.BonReception:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					return document.Provenance == ProvenanceDocument.Normale
-						|| document.Provenance == ProvenanceDocument.Retour;
+						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
 
 				case TypeDocument.DocumentInterne:
 				case TypeDocument.DocumentInterneInformation1:
@@ -368,8 +368,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation4:
 				case TypeDocument.DocumentInterneInformation5:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					return info == TypeMouvementStockDocInterne.Sortie
-						|| info == TypeMouvementStockDocInterne.Entree;
+					return info == TypeMouvementStockDocInterne.SortieStock
+						|| info == TypeMouvementStockDocInterne.EntreeStock;
 
 				default:
 					return false;
@@ -385,20 +385,20 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
-				case TypeDocument.BonRetour:
-				case TypeDocument.BonReception:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.MouvementEntree:
-				case TypeDocument.MouvementSortie:
-				case TypeDocument.VirementDepot:
-				case TypeDocument.BonFabrication:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
+				case TypeDocument.BonDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					return document.Provenance == ProvenanceDocument.Normale
-						|| document.Provenance == ProvenanceDocument.Retour;
+						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
 
 				case TypeDocument.DocumentInterne:
 				case TypeDocument.DocumentInterneInformation1:
@@ -407,8 +407,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation4:
 				case TypeDocument.DocumentInterneInformation5:
 					var info = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					return info == TypeMouvementStockDocInterne.Sortie
-						|| info == TypeMouvementStockDocInterne.Entree;
+					return info == TypeMouvementStockDocInterne.SortieStock
+						|| info == TypeMouvementStockDocInterne.EntreeStock;
 
 				default:
 					return false;
@@ -424,16 +424,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonReception:
+				case TypeDocument.BonDeLivraisonAchat:
 					return quantite > decimal.Zero;
 
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					return quantite < decimal.Zero;
 
-				case TypeDocument.BonRetour:
+				case TypeDocument.BonDeRetourVente:
 					return quantite > decimal.Zero;
 
-				case TypeDocument.MouvementEntree:
+				case TypeDocument.MouvementEntreeStock:
 					return true;
 
 				case TypeDocument.DocumentInterne:
@@ -442,7 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation3:
 				case TypeDocument.DocumentInterneInformation4:
 				case TypeDocument.DocumentInterneInformation5:
-					if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+					if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
 						return true;
 					return false;
 
@@ -451,11 +451,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					// Purchase return and credit invoices never do.
 					return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale: return quantite < decimal.Zero;
-						case ProvenanceDocument.Retour: return quantite > decimal.Zero;
+						case ProvenanceDocument.FactureDeRetour: return quantite > decimal.Zero;
 						default: return false;
 					}
 				default:
@@ -471,21 +471,21 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.AvoirFinancier:
-				case TypeDocument.PreparationCommandeAchat:
-				case TypeDocument.CommandeAchat:
-				case TypeDocument.AvoirAchat:
-				case TypeDocument.DepreciationStock:
-				case TypeDocument.PreparationFabrication:
-				case TypeDocument.OrdreFabrication:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonAvoirVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.DepreciationDeStock:
+				case TypeDocument.PreparationDeFabricationStock:
+				case TypeDocument.OrdreDeFabricationStock:
 					return true;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					// Credit invoices carry no lot or serial numbers. Normal and return invoices
 					// fall through to false here, so they are not forbidden.
-					return document.Provenance == ProvenanceDocument.Avoir;
+					return document.Provenance == ProvenanceDocument.FactureAvoir;
 
 				case TypeDocument.DocumentInterne:
 				case TypeDocument.DocumentInterneInformation1:
@@ -495,8 +495,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation5:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.SortieStock:
 							return false;
 						default:
 							return true;
@@ -515,7 +515,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		internal static decimal GetQuantiteEffective(decimal quantite, Document document)
 		{
 			var qte = quantite;
-			if ((document.TypeDocument == DataModel.TypeDocument.Facture || document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == ProvenanceDocument.Retour || document.Provenance == ProvenanceDocument.Avoir))
+			if ((document.TypeDocument == DataModel.TypeDocument.FactureVente || document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == ProvenanceDocument.FactureDeRetour || document.Provenance == ProvenanceDocument.FactureAvoir))
 				qte = -qte;
 
 			return qte;
@@ -533,43 +533,43 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonRetour:
-				case TypeDocument.BonReception:
-				case TypeDocument.MouvementEntree:
-					return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.MouvementEntreeStock:
+					return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-				case TypeDocument.BonLivraison:
-				case TypeDocument.RetourAchat:
-				case TypeDocument.MouvementSortie:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.DocInterneMouvementStock:
-					return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+					return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
-							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+						case ProvenanceDocument.FactureDeRetour:
+							return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 						case ProvenanceDocument.Normale:
-							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+							return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 						default:
 							return TypeMouvement.Aucun;
 					}
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Retour:
-							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
-						case ProvenanceDocument.Avoir:
+						case ProvenanceDocument.FactureDeRetour:
+							return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+						case ProvenanceDocument.FactureAvoir:
 							// Purchase credit notes do not move quantities. The sign only chooses
 							// whether the line affects the weighted average unit cost (CMUMP).
 							return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
 						case ProvenanceDocument.Normale:
-							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
+							return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 						default:
 							return TypeMouvement.Aucun;
 					}
 
-				case TypeDocument.AvoirAchat:
+				case TypeDocument.BonAvoirAchat:
 					return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
 
 				case TypeDocument.DocumentInterne:
@@ -580,10 +580,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.DocumentInterneInformation5:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
-							return quantiteSaisiePositive ? TypeMouvement.Entree : TypeMouvement.Sortie;
-						case TypeMouvementStockDocInterne.Sortie:
-							return quantiteSaisiePositive ? TypeMouvement.Sortie : TypeMouvement.Entree;
+						case TypeMouvementStockDocInterne.EntreeStock:
+							return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+						case TypeMouvementStockDocInterne.SortieStock:
+							return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 						default:
 							return TypeMouvement.Aucun;
 					}
@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
 		{
 			int sens = 1;
-			if (provenance == ProvenanceDocument.Retour || provenance == ProvenanceDocument.Avoir)
+			if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
 				sens = -1;
 
 			decimal multiplicateurPoids = 1;
@@ -613,7 +613,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case UnitePoids.Quintal:
 					multiplicateurPoids = 100000;
 					break;
-				case UnitePoids.Kilo:
+				case UnitePoids.Kilogramme:
 					multiplicateurPoids = 1000;
 					break;
 				case UnitePoids.Gramme:
@@ -642,7 +642,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case UnitePoids.Quintal:
 					multiplicateurPoids = 0.00001M;
 					break;
-				case UnitePoids.Kilo:
+				case UnitePoids.Kilogramme:
 					multiplicateurPoids = 0.001M;
 					break;
 				case UnitePoids.Gramme:
@@ -660,15 +660,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		{
 			switch (typeDocument)
 			{
-				case TypeDocument.Devis:
-				case TypeDocument.Commande:
+				case TypeDocument.DevisVente:
+				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.BonAPreparer:
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonVente:
 					return true;
-				case TypeDocument.BonRetour:
-				case TypeDocument.AvoirFinancier:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
 					return false;
-				case TypeDocument.Facture:
+				case TypeDocument.FactureVente:
 					// Only normal sales invoices take carriage costs from the shipping mode.
 					// Return and credit invoices do not.
 					if (provenanceDocument != ProvenanceDocument.Normale)

@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // number.
             var idDocLigne = fDocLigne.DL_No.Value;
 
-            if (article.TypeSuiviStock == DataModel.TypeSuiviStock.Lot || article.TypeSuiviStock == DataModel.TypeSuiviStock.Serie)
+            if (article.TypeSuiviStock == DataModel.TypeSuiviStock.ParLot || article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise)
             {
                 // A negative quantity is routed by document type and provenance; a commercial
                 // return or entry sign reversal is taken from the absolute value.
@@ -227,12 +227,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     if (document.Provenance == ProvenanceDocument.ModuleCommercial)
                     {
-                        if (document.TypeDocument == TypeDocument.SORTIESTOCK) // Sortie de stock
+                        if (document.TypeDocument == TypeDocument.MouvementDeSortieStock) // Sortie de stock
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
 
-                        if (document.TypeDocument == TypeDocument.RECEPTION) // Reception
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat) // Reception
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
@@ -241,14 +241,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         // With a negative quantity, a customer return or an accounting-side
                         // reception puts the batch back into stock.
-                        if (document.TypeDocument == TypeDocument.RETOUCLIENT || (document.TypeDocument == TypeDocument.RECEPTION && document.Provenance == ProvenanceDocument.Comptable)) // Retour client
+                        if (document.TypeDocument == TypeDocument.RETOUCLIENT || (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Comptable)) // Retour client
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
 
                         // With a negative quantity, a supplier return or an accounting-side stock
                         // exit takes the batch out of stock.
-                        if (document.TypeDocument == TypeDocument.RETOURFRN || (document.TypeDocument == TypeDocument.SORTIESTOCK && document.Provenance == ProvenanceDocument.Comptable)) // Retour Fournisseur
+                        if (document.TypeDocument == TypeDocument.BonDeRetourVente || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Comptable)) // Retour Fournisseur
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
@@ -313,7 +313,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             var repository = GetNewF_LOTSERIERepository();
 
-            if (article.TypeSuiviStock == DataModel.TypeSuiviStock.Lot || article.TypeSuiviStock == DataModel.TypeSuiviStock.Serie)
+            if (article.TypeSuiviStock == DataModel.TypeSuiviStock.ParLot || article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise)
             {
                 // Reverses the batch record tied to this line; the movement code and quantity must
                 // be set or .Value throws.
@@ -397,16 +397,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // row untouched, but the caller still persists it.
             switch (document.TypeDocument)
             {
-                case TypeDocument.DEVIS:
-                case TypeDocument.BONCOMMANDE:
-                case TypeDocument.BONRECEPTION:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.INVENTAIRE:
-                case TypeDocument.PREPARATION:
-                case TypeDocument.BONRETOUR:
-                case TypeDocument.AVOIRRETOUR:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PANIER:
                     return;
-                case TypeDocument.BONAVOIR:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Comptable:
@@ -426,7 +426,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AVOIR:
+                case TypeDocument.BonAvoirVente:
                     break;
                 case TypeDocument.BONCOLLECTELIV:
                     fartStock.AS_QteRes += quantite;
@@ -442,13 +442,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.ARTICLE:
                     break;
-                case TypeDocument.COMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     break;
-                case TypeDocument.BONLIVRAISON:
+                case TypeDocument.BonDeLivraisonVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
-                case TypeDocument.FACTURE:
+                case TypeDocument.FactureVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
@@ -456,7 +456,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.INVENTAIRE_PHYSIQUE:
                     break;
-                case TypeDocument.RECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.ModuleCommercial:
@@ -491,11 +491,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.RETOURFRN:
+                case TypeDocument.BonDeRetourVente:
                     break;
-                case TypeDocument.SORTIESTOCK:
+                case TypeDocument.MouvementDeSortieStock:
                     break;
-                case TypeDocument.ENTREESTOCK:
+                case TypeDocument.MouvementEntreeStock:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
@@ -509,7 +509,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BONRESERVATION:
                     fartStock.AS_QteCom += quantite;
                     break;
-                case TypeDocument.DEMANDEREAPPRO:
+                case TypeDocument.DemandeAchat:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fartStock.AS_MontSto += signeQuantite * montantHT;
@@ -519,7 +519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DEMANDETRANSFORMATION:
+                case TypeDocument.DemandeAchat:
                     // Here the already signed CMUP value is multiplied by the sign again, so a
                     // negative quantity still lowers the value; quantity -2 at CMUP 5 gives
                     // montantStock -10 and the value drops by 10 while the quantity rises by 2.
@@ -534,11 +534,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (docInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fartStock.AS_MontSto += montantStock;
                                 fartStock.AS_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fartStock.AS_MontSto -= montantStock;
                                 fartStock.AS_QteSto -= quantite;
                                 break;
@@ -655,17 +655,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // hand.
             switch (document.TypeDocument)
             {
-                case TypeDocument.DEVIS:
-                case TypeDocument.BONCOMMANDE:
-                case TypeDocument.BONRECEPTION:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.INVENTAIRE:
-                case TypeDocument.PREPARATION:
-                case TypeDocument.BONRETOUR:
-                case TypeDocument.AVOIRRETOUR:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PANIER:
                 case TypeDocument.ARTICLE:
-                case TypeDocument.COMMANDE:
-                case TypeDocument.AVOIR:
                     return;
                 case TypeDocument.BONCOLLECTELIV:
                     fGamStock.GS_QteRes += quantite;
@@ -673,7 +671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BONCOLLECTEART:
                     fGamStock.GS_QtePrepa += quantite;
                     break;
-                case TypeDocument.BONAVOIR:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Comptable:
@@ -690,11 +688,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BONLIVRAISON:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
-                case TypeDocument.FACTURE:
+                case TypeDocument.FactureVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
@@ -702,7 +700,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.INVENTAIRE_PHYSIQUE:
                     break;
-                case TypeDocument.RECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.ModuleCommercial:
@@ -737,11 +735,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.RETOURFRN:
+                case TypeDocument.BonDeRetourVente:
                     break;
-                case TypeDocument.SORTIESTOCK:
+                case TypeDocument.MouvementDeSortieStock:
                     break;
-                case TypeDocument.ENTREESTOCK:
+                case TypeDocument.MouvementEntreeStock:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
@@ -761,7 +759,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BONRESERVATION:
                     fGamStock.GS_QteCom += quantite;
                     break;
-                case TypeDocument.DEMANDEREAPPRO:
+                case TypeDocument.DemandeAchat:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fGamStock.GS_MontSto += signeQuantite * montantHT;
@@ -771,7 +769,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DEMANDETRANSFORMATION:
+                case TypeDocument.DemandeAchat:
                     // For variants the HT amount is used with the quantity's sign rather than the
                     // CMUP value used for the same document type on the article row.
                     fGamStock.GS_MontSto -= signeQuantite * montantHT;
@@ -785,11 +783,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (docInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStock.GS_MontSto += montantStock;
                                 fGamStock.GS_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStock.GS_MontSto -= montantStock;
                                 fGamStock.GS_QteSto -= quantite;
                                 break;
@@ -894,10 +892,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BONCOLLECTEART:
                     fArtStockEmpl.AE_QtePrepa += quantite;
                     break;
-                case TypeDocument.BONLIVRAISON:
+                case TypeDocument.BonDeLivraisonVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
-                case TypeDocument.RECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.ModuleCommercial:
@@ -921,18 +919,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.RETOURFRN:
+                case TypeDocument.BonDeRetourVente:
                     break;
-                case TypeDocument.SORTIESTOCK:
+                case TypeDocument.MouvementDeSortieStock:
                     break;
-                case TypeDocument.ENTREESTOCK:
+                case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.BONAVOIR:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Comptable:
@@ -949,41 +947,41 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.BONPRET:
                     break;
-                case TypeDocument.BONRETOUR:
+                case TypeDocument.BonDeRetourVente:
                     break;
                 case TypeDocument.BONRESERVATION:
                     break;
-                case TypeDocument.DEVIS:
+                case TypeDocument.DevisVente:
                     break;
-                case TypeDocument.FACTURE:
+                case TypeDocument.FactureVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
-                case TypeDocument.PREPARATION:
+                case TypeDocument.PreparationDeLivraisonVente:
                     break;
                 case TypeDocument.INVENTAIREINTER:
                     break;
                 case TypeDocument.INVENTAIRE_PHYSIQUE:
                     break;
-                case TypeDocument.AVOIRRETOUR:
+                case TypeDocument.BonAvoirVente:
                     break;
-                case TypeDocument.BONRECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     break;
-                case TypeDocument.AVOIR:
+                case TypeDocument.BonAvoirVente:
                     break;
                 case TypeDocument.ANOMALIEINVENT:
                     break;
-                case TypeDocument.COMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.BONCOLLECTELIV:
                     break;
-                case TypeDocument.DEMANDEREAPPRO:
+                case TypeDocument.DemandeAchat:
                     fArtStockEmpl.AE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DEMANDETRANSFORMATION:
+                case TypeDocument.DemandeAchat:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
                 case TypeDocument.ARTICLE:
@@ -992,7 +990,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.PANIER:
                     break;
-                case TypeDocument.BONCOMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.INVENTAIRE:
                     break;
@@ -1003,10 +1001,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (docInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fArtStockEmpl.AE_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fArtStockEmpl.AE_QteSto -= quantite;
                                 break;
                         }
@@ -1104,10 +1102,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BONCOLLECTEART:
                     fGamStockEmpl.GE_QtePrepa += quantite;
                     break;
-                case TypeDocument.BONLIVRAISON:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
-                case TypeDocument.RECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.ModuleCommercial:
@@ -1131,18 +1129,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.RETOURFRN:
+                case TypeDocument.BonDeRetourVente:
                     break;
-                case TypeDocument.SORTIESTOCK:
+                case TypeDocument.MouvementDeSortieStock:
                     break;
-                case TypeDocument.ENTREESTOCK:
+                case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.BONAVOIR:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Comptable:
@@ -1159,41 +1157,41 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.BONPRET:
                     break;
-                case TypeDocument.BONRETOUR:
+                case TypeDocument.BonDeRetourVente:
                     break;
                 case TypeDocument.BONRESERVATION:
                     break;
-                case TypeDocument.DEVIS:
+                case TypeDocument.DevisVente:
                     break;
-                case TypeDocument.FACTURE:
+                case TypeDocument.FactureVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
-                case TypeDocument.PREPARATION:
+                case TypeDocument.PreparationDeLivraisonVente:
                     break;
                 case TypeDocument.INVENTAIREINTER:
                     break;
                 case TypeDocument.INVENTAIRE_PHYSIQUE:
                     break;
-                case TypeDocument.AVOIRRETOUR:
+                case TypeDocument.BonAvoirVente:
                     break;
-                case TypeDocument.BONRECEPTION:
+                case TypeDocument.BonDeLivraisonAchat:
                     break;
-                case TypeDocument.AVOIR:
+                case TypeDocument.BonAvoirVente:
                     break;
                 case TypeDocument.ANOMALIEINVENT:
                     break;
-                case TypeDocument.COMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.BONCOLLECTELIV:
                     break;
-                case TypeDocument.DEMANDEREAPPRO:
+                case TypeDocument.DemandeAchat:
                     fGamStockEmpl.GE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.ATraiter)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DEMANDETRANSFORMATION:
+                case TypeDocument.DemandeAchat:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
                 case TypeDocument.ARTICLE:
@@ -1202,7 +1200,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.PANIER:
                     break;
-                case TypeDocument.BONCOMMANDE:
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.INVENTAIRE:
                     break;
@@ -1213,10 +1211,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                         switch (docInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStockEmpl.GE_QteSto += quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStockEmpl.GE_QteSto -= quantite;
                                 break;
                         }
@@ -1521,7 +1519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             if (article.TypeSuiviStock != DataModel.TypeSuiviStock.Aucun)
             {
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
-                if (article.TypeArticle == DataModel.TypeArticle.AvecGamme)
+                if (article.TypeArticle == DataModel.TypeArticle.Gamme)
                 {
                     GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
                 }
@@ -1553,7 +1551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Deletion applies the same stock rules as saving, so the caller must pass a
                 // quantity whose sign undoes the original movement.
                 GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
-                if (article.TypeArticle == DataModel.TypeArticle.AvecGamme)
+                if (article.TypeArticle == DataModel.TypeArticle.Gamme)
                 {
                     GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
                 }

@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                  new System.Data.SqlClient.SqlParameter("@IdModeExpedition", idModeExpedition),
                                  new System.Data.SqlClient.SqlParameter("@borne", valeurReference)
                              };
-            var order = new List<Order>() { new Order("EG_Borne", OrderType.Ascending) };
+            var order = new List<Order>() { new Order("EG_Borne", OrderType.Asc) };
 
             F_EXPEDITIONGRILLE expeditionGrille = repository.GetByWhere(where, parameters, order).FirstOrDefault();
 

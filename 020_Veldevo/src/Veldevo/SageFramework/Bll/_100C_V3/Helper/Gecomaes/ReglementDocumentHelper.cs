@@ -106,7 +106,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                               rep.Insert(fdocregl);
 
                                               //on recupere le reglement insere
-                                              Criteria condition = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fdocregl.cbMarq);
+                                              Criteria condition = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fdocregl.cbMarq);
                                               // The row is read back by cbMarq so that DR_No can
                                               // be copied to the caller's Reglement. If the row is
                                               // not found, Id keeps its previous value.
@@ -318,7 +318,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.EntFac:
-                case TypeDocument.EntAvoir:
+                case TypeDocument.BonAvoirVente:
                     throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
         }

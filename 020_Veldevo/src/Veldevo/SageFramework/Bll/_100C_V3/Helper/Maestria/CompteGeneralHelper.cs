@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 repository = new F_COMPTEGRepository(this.Context);
             }
 
-            Criteria critere = new CriteriaComparison("CG_Num", ComparisonOperator.Equal, numeroCompte);
+            Criteria critere = new CriteriaComparison("CG_Num", ComparisonOperator.Equals, numeroCompte);
 
             List<InfoLibre> infosLibresExistantes = this.Manager.InfoLibreManager.GetInfosLibresCompteGeneral();
             // Only the first row returned for the exact CG_Num is used.

@@ -542,7 +542,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 repository = this.GetNewF_ECRITURECRepository();
             }
 
-            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
 
             List<InfoLibre> sageInfoLibres = this.Manager.InfoLibreManager.GetInfosLibresEcriture();
 
@@ -605,8 +605,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             List<Criteria> criteraJmouvList = new List<Criteria>();
             foreach (JMouvKey jmKey in jmouvToCheckExistanceList)
             {
-                Criteria criteriaJO = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmKey.CodeJournal);
-                Criteria criteriaDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmKey.JmDate);
+                Criteria criteriaJO = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmKey.CodeJournal);
+                Criteria criteriaDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmKey.JmDate);
                 Criteria criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaJO, criteriaDate });
 
                 criteraJmouvList.Add(criteriaAnd);

@@ -39,8 +39,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var criteria = new CriteriaLogical(
                 LogicalOperator.And, new[]
                 {
-                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.ModeleAbonnementClient),
-                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, abonnementTypeTiers)
+                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.ModeleAbonnementClient),
+                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
                 });
 
             return GetAbonnementList(criteria);
@@ -56,7 +56,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var helper = GetNewAbonnementHelper();
             // Billing history is the list of periods whose IdAbonnement matches; an unknown id
             // yields whatever the helper returns for no match.
-            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            var criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             return helper.GetAbonnementPeriodeList(criteria);
         }
 
@@ -116,7 +116,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
                 // The display refresh sits inside the transaction, after all inserts, so it is
                 // reached only when every insert has succeeded.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Creation);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insertion);
             });
 
             return abonnement.Id;
@@ -307,7 +307,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Every user GUID in this manager is checked against the accounting application type.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Compta);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         /// <summary>

@@ -78,13 +78,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            criteria = this.GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            criteria = this.GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return this.GetList(criteria, orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            criteria = this.GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            criteria = this.GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return this.GetCountDocument(criteria);
         }
 
@@ -94,8 +94,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         /// </summary>
         public IList<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            var criteriaOpDocEnCours1 = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqual, (int)TypeDocument.FactureComptabilise);
-            var criteriaOpDocEnCours2 = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqual, (int)TypeDocument.AvoirRetourMarchandiseEx);
+            var criteriaOpDocEnCours1 = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            var criteriaOpDocEnCours2 = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAvoirAchat);
             var criteriaOpDocEnCours = (Criteria)new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaOpDocEnCours1, criteriaOpDocEnCours2 });
 
             criteriaOpDocEnCours = this.GetCriteriaByDomaineDocument(criteriaOpDocEnCours, domaine);
@@ -106,8 +106,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         {
             Document document = null;
 
-            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
             IList<Document> docs = this.GetList(criteria, null, 0, 0);
             // When several documents match, the first is returned. When none match, null is
@@ -121,8 +121,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         #region LIGNE_DOCUMENT
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
             return this.GetNewDocumentLigneHelper().GetList(criteria, null, 0, 0);
         }
@@ -137,17 +137,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria criteriaDate = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
+            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria criteriaDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument, criteriaDate });
             return this.GetNewDocumentLigneHelper().GetList(criteria, null, 0, 0);
         }
 
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDocument, criteriaNumeroDocument });
             return this.GetNewDocumentLigneHelper().GetCount(criteria);
         }
@@ -184,28 +184,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             // Types not listed in either group return null rather than throwing.
             switch (typeDocument)
             {
-                case TypeDocument.DevisEnCours:
-                case TypeDocument.CommandeEnCours:
-                case TypeDocument.Commande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonCommandeConfirme:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilise:
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.CommandeFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.BCFSoldeFournisseur:
                 case TypeDocument.BAPBAF:
                 case TypeDocument.AchatComptabilise:
-                case TypeDocument.FactureAcomptEx:
-                case TypeDocument.FactureEx:
-                case TypeDocument.AvoirRetourMarchandiseEx:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.PreparationRetour:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourFournisseur:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDesactivationSousTraitance:
-                case TypeDocument.BonDeSortieARepartir:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.BonDeCession:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -529,7 +520,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         {
             // Only customer quotes (DevisEnCours) and supplier quotes (DevisFournisseur) may be
             // deleted. Any other type throws.
-            if (typeDocument != TypeDocument.DevisEnCours && typeDocument != TypeDocument.DevisFournisseur)
+            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -796,7 +787,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             Criteria finalCriteria = null;
             // The domain filter is ANDed with any caller criteria. With no criteria, the domain
             // filter alone is used.
-            Criteria criteriaTypeDoc = new CriteriaComparison("Domaine", ComparisonOperator.Equal, domaineDocument);
+            Criteria criteriaTypeDoc = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 finalCriteria = criteriaTypeDoc;
@@ -814,34 +805,30 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             Document doc = null;
             switch (type)
             {
-                case TypeDocument.DevisEnCours:
-                case TypeDocument.CommandeEnCours:
-                case TypeDocument.Commande:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonCommandeConfirme:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilise:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     doc = new DocumentVente(type);
                     break;
 
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.CommandeFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BCFSoldeFournisseur:
                 case TypeDocument.BAPBAF:
                 case TypeDocument.AchatComptabilise:
-                case TypeDocument.FactureAcomptEx:
-                case TypeDocument.FactureEx:
-                case TypeDocument.AvoirRetourMarchandiseEx:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                     doc = new DocumentAchat(type);
                     break;
 
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.PreparationRetour:
-                case TypeDocument.BonDeReception:
-                case TypeDocument.BonDeRetourFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDesactivationSousTraitance:
-                case TypeDocument.BonDeSortieARepartir:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.BonDeCession:
                     doc = new DocumentStock(type);
                     break;
@@ -879,7 +866,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
             // Posted invoices are always refused here, whichever public overload calls this
             // method.
-            if (document.TypeDocument == TypeDocument.FactureComptabilise)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -917,7 +904,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 // The caller's document object is updated in place with the stored number, and
                 // that value is returned.
                 document.NumeroDocument = fDOCENTETE.DO_Piece;
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Add);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -1043,7 +1030,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, additionalData, fDocLigne.DL_Qte.Value, nbDecimalQ, guidCreateurChecked);
 
                 // $180208.1$ S'il y a lieu, mise à jour du prix standard.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureEx || ligneArticle.TypeDocument == TypeDocument.BAPBAF)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BAPBAF)
                 {
                     PrixAchatHelper helper = new PrixAchatHelper(this.Manager);
                     Article article = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1076,7 +1063,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             repoDocLigne.Insert(fDocLigne);
 
             // Récupère la ligne de document avec assurance de l'identifiant de ligne, le Id Identity n'étant pas reporté après insertion (Bad know knows Sage).
-            Criteria criteriaCbMarq = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fDocLigne.cbMarq);
+            Criteria criteriaCbMarq = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDocLigne.cbMarq);
             fDocLigne = repoDocLigne.GetByCriteria(criteriaCbMarq).FirstOrDefault();
             if (fDocLigne != null)
             {
@@ -1099,7 +1086,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             repoDocLigne.Insert(fDocLigne);
 
             // Récupère la ligne de document avec assurance de l'identifiant de ligne, le Id Identity n'étant pas reporté après insertion (Bad know knows Sage).
-            Criteria criteriaDocLigne = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fDocLigne.cbMarq);
+            Criteria criteriaDocLigne = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDocLigne.cbMarq);
             fDocLigne = repoDocLigne.GetByCriteria(criteriaDocLigne).FirstOrDefault();
             if (fDocLigne != null)
             {

@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         public FichierLieArticle GetFichierLieArticleById(int id)
         {
             // Mapping des critères
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var mappingParametres = Mapper.MapCritereParam(criteria, EntityType.FichierLieArticle);
             var fichierLieArticleRepository = GetNewF_ARTICLEMEDIARepository();
             var fichierLieArticleHelper = GetNewFichierLieHelper();
@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var fichierLieArticleHelper = GetNewFichierLieHelper();
 
             // Mapping des critères
-            var criteria = new CriteriaComparison("Reference", ComparisonOperator.Equal, refArticle);
+            var criteria = new CriteriaComparison("Reference", ComparisonOperator.Equals, refArticle);
             var mappingParametres = Mapper.MapCritereParam(criteria, EntityType.FichierLieArticle);
 
             fichierLieArticleRepository.GetByCriteria(mappingParametres).ForEach(o => result.Add(fichierLieArticleHelper.Map(o)));
@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         public FichierLieDocument GetFichierLieDocumentById(int id)
         {
             // Mapping des critères
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var mappingParametres = Mapper.MapCritereParam(criteria, EntityType.FichierLieDocument);
 
             // Document attachments live in a separate repository from article attachments,
@@ -225,10 +225,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var fichierLieDocumentHelper = GetNewFichierLieHelper();
 
             // Mapping des critères
-            var criteria1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var criteria1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             // Both number and type are required, since the same document number can exist under
             // different document types.
-            var criteria2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
+            var criteria2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
             // The And combination means an attachment is returned only when both its number and
             // its type match.
             var criteria3 = new CriteriaLogical(LogicalOperator.And, new[] { criteria1, criteria2 });
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         /// FichierLieDocument fichierLieDocument = new FichierLieDocument();
         /// 
         /// fichierLieDocument.NumeroDocument = "CMFA-07-0045";
-        /// fichierLieDocument.TypeDocument = TypeDocument.CommandeFournisseur;
+        /// fichierLieDocument.TypeDocument = TypeDocument.BonDeCommandeAchat;
         /// fichierLieDocument.Libelle = "Instruction de montage";
         /// fichierLieDocument.NomFichier = "NAVA0009 - Instruction de montage";
         /// fichierLieDocument.CheminAcces = "H:\\ESSAIS_CD4\\Sage";

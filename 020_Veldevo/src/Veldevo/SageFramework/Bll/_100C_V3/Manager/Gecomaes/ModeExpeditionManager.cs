@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
             P_EXPEDITIONRepository pExpeditionRepository = new P_EXPEDITIONRepository(this.Context);
             // Only the first row with this index is used, should several match.
-            P_EXPEDITION expedi = pExpeditionRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indice)).FirstOrDefault();
+            P_EXPEDITION expedi = pExpeditionRepository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
 
             if (expedi == null)
             {

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             List<InfoLibre> list = Manager.InfoLibreManager.GetInfosLibresCompteGeneral().ToList();
             // Page 0 with 0 rows and no order returns every match; CG_Num is expected to be
             // unique, so the first is taken.
-            F_COMPTEG efCompte = newF_COMPTEGRepository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.EQUAL, compte), null, 0, 0, list).FirstOrDefault();
+            F_COMPTEG efCompte = newF_COMPTEGRepository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte), null, 0, 0, list).FirstOrDefault();
             if (efCompte == null)
                 return null;
             return newCompteGeneralHelper.Map(efCompte);
@@ -69,7 +69,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             // Validation runs before the duplicate lookup, so invalid data is reported even for an
             // existing number.
             helper.CheckInfosCompteGeneral(compte);
-            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.EQUAL, compte.NumeroCompte)).FirstOrDefault();
+            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte)).FirstOrDefault();
             if (existing != null)
                 throw new Exception(string.Format("Le compte général '{0}' existe déjà !", compte.NumeroCompte));
             // existing is always null here, since a match threw above.
@@ -101,7 +101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, (IEnumerable<TypeApplicationSage>)new TypeApplicationSage[2]
         {
-      TypeApplicationSage.Maestria,
+      TypeApplicationSage.Comptabilite,
       TypeApplicationSage.I7_70
         });
 

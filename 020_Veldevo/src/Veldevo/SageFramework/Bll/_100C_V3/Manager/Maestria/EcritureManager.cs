@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             if (id < 1)
             { return null; }
 
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             Ecriture data = GetListEcritures(criteria).FirstOrDefault();
 
             if (data != null)
@@ -129,8 +129,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
 
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqualThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit, critDebut, critFin });
             }
 
@@ -144,8 +144,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
 
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqualThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit, critDebut, critFin });
             }
 
@@ -159,8 +159,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
 
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterOrEqualThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { crit, critDebut, critFin });
             }
 
@@ -237,7 +237,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             // same journal in January and February take two separate locks.
             try
             {
-                Action<string> refreshSageJournalDisplay = new Action<string>(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Creation));
+                Action<string> refreshSageJournalDisplay = new Action<string>(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Insertion));
 
                 // Vérouille les journaux
                 foreach (Tuple<string, DateTime> d in dicoJournaux)
@@ -433,7 +433,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
                 // -> get conditions reglements services
                 ReglementTiersHelper pieces = new ReglementTiersHelper(Manager);
 
-                List<Order> orders = new List<Order>() { new Order("NbJour", OrderType.ASC) };
+                List<Order> orders = new List<Order>() { new Order("NbJour", OrderType.Asc) };
                 List<ReglementTiers> reglements = Manager.CommonManager.ReglementTiersManager.GetListByTiers(ecriture.NumeroTiers, orders).ToList<ReglementTiers>();
 
                 decimal montantToSpread = ecritureCollectif.Montant;
@@ -568,7 +568,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
                 data.ForEach(o =>
                 {
                     // Recherche l'écriture
-                    Criteria critFindEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equal, o.Id);
+                    Criteria critFindEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equals, o.Id);
                     F_ECRITUREC dto = repository.GetByCriteria(critFindEcriture).FirstOrDefault();
 
                     // A missing entry throws inside the transaction, which rolls back the letters
@@ -638,7 +638,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             // Critères de filtre
             Criteria critEcritures = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>());
             // Analytic rows with a zero amount are always excluded from every read.
-            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.Different, 0);
+            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critEcritures, critMontants });
 
             // Lecture des écritures analytiques
@@ -663,8 +663,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
             // Critères de filtre
-            Criteria critEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.Different, 0);
+            Criteria critEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critEcriture, critMontants });
 
             // Lecture des écritures analytiques
@@ -684,9 +684,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
             // Critères de filtre
-            Criteria critEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.Different, 0);
-            Criteria critPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria critEcriture = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria critPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critEcriture, critMontants, critPlan });
 
             // Lecture des écritures analytiques
@@ -707,14 +707,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
 
             // Critères de filtre
             List<Criteria> criteriaList = new List<Criteria>();
-            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.Different, 0);
+            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             criteriaList.Add(critMontants);
 
             // A plan id of 0 or below, or an empty section, means that filter is not applied. Only
             // the non-zero amount filter always holds.
             if (idPlanAnalytique > 0)
             {
-                Criteria critPlanAnal = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+                Criteria critPlanAnal = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
                 criteriaList.Add(critPlanAnal);
             }
 
@@ -811,7 +811,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             // Filtre sur la clé des écritures + montants <> 0
             IEnumerable<object> idEcritureCriteria = idEcritureCollection.Distinct().ToList().Cast<object>();
             Criteria critIdEcriture = new CriteriaIn("EC_No", true, idEcritureCriteria);
-            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.Different, 0);
+            Criteria critMontants = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critMontants, critIdEcriture });
 
             // Lecture des écritures analytiques
@@ -891,7 +891,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Contrôle sur la présence de guidCreateur
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         /// <summary>

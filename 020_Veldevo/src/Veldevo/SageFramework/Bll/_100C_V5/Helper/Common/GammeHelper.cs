@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
 		{
 			_typeApplicationSageCollection = new List<TypeApplicationSage>
 			{
-				TypeApplicationSage.Gescom,
+				TypeApplicationSage.GestionCommerciale,
 			};
 		}
 

@@ -96,11 +96,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
 			UtilisateurSage utilisateurSage = null;
 			// The accounting lookup comes first; commercial management is tried only if that finds
 			// nobody and the database has it installed.
-			if (typeApplicationSageCollection.Contains(TypeApplicationSage.Maestria))
+			if (typeApplicationSageCollection.Contains(TypeApplicationSage.Comptabilite))
 			{
 				utilisateurSage = GetNewUserMaestriaHelper().GetUtilisateurActifByGuid(userGuid);
 			}
-			if (utilisateurSage == null && typeApplicationSageCollection.Contains(TypeApplicationSage.Gescom) && this.Manager.CommonManager.DatabaseStructureManager.HaveGescomInstalled())
+			if (utilisateurSage == null && typeApplicationSageCollection.Contains(TypeApplicationSage.GestionCommerciale) && this.Manager.CommonManager.DatabaseStructureManager.HaveGescomInstalled())
 			{
 				utilisateurSage = GetNewUserGescomHelper().GetUtilisateurActifByGuid(userGuid);
 			}
@@ -116,12 +116,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
 			Func<string, UtilisateurSage> getUtilisateurSageByUserNameFunc;
 			switch (firstTypeApplicationSage)
 			{
-				case TypeApplicationSage.Maestria:
+				case TypeApplicationSage.Comptabilite:
 					defaultUserName = Config.MaestriaDefaultUserName;
 					getUtilisateurSageByUserNameFunc = GetUtilisateurSageComptaByName;
 					break;
 
-				case TypeApplicationSage.Gescom:
+				case TypeApplicationSage.GestionCommerciale:
 					defaultUserName = Config.GescomDefaultUserName;
 					getUtilisateurSageByUserNameFunc = GetUtilisateurSageGescomByName;
 					break;

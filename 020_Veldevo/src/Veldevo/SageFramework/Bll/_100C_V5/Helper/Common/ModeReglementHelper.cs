@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
 
         public ModeReglementHelper(ISageManager manager) : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> {TypeApplicationSage.Gescom};
+            _typeApplicationSageCollection = new List<TypeApplicationSage> {TypeApplicationSage.GestionCommerciale};
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
         {
             // Creator names are searched in this order, so a user known to both applications
             // resolves to the Maestria name first.
-            _typeApplicationSageCollection = new List<TypeApplicationSage> {TypeApplicationSage.Maestria, TypeApplicationSage.Gescom};
+            _typeApplicationSageCollection = new List<TypeApplicationSage> {TypeApplicationSage.Comptabilite, TypeApplicationSage.GestionCommerciale};
         }
 
         internal IEnumerable<TypeApplicationSage> TypeApplicationSageCollection

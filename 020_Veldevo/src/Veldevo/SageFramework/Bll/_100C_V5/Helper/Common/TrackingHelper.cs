@@ -41,20 +41,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
         /// </summary>
         internal string GetUserFriendlyTrackedTypeDocument(Document document) {
             switch (document.TypeDocument) {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     return $"Bon de livraison {document.NumeroDocument}";
 
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.AvoirFacture:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance) {
                         case ProvenanceDocument.Regroupement:
                             return $"Facture {document.NumeroDocument}";
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return $"Facture de retour {document.NumeroDocument}";
 
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return $"Facture d'avoir {document.NumeroDocument}";
                         default:
                             break;

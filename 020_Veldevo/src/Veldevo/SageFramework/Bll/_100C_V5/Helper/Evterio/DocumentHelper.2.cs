@@ -126,7 +126,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
                 // MAJ base de données + Traçabilité
                 fDocTrouves.ForEach(fDoc => repository.Update(fDoc));
                 trackingInfoList.ForEach(tr => trackingHelper.AddTrackingInfo(tr));
-                fDocTrouves.ForEach(fDoc => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.Update));
+                fDocTrouves.ForEach(fDoc => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.MiseAJour));
             }
         }
 
@@ -163,7 +163,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
                 if (trackingInfo != null) trackingHelper.AddTrackingInfo(trackingInfo);
                 // The refresh uses the requested piece and type rather than the loaded entity's
                 // fields. These are the same values the query filtered on.
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)targetDoc.TypeDocument, targetDoc.NumeroPiece, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)targetDoc.TypeDocument, targetDoc.NumeroPiece, OperationType.MiseAJour);
             }
         }
         
@@ -191,7 +191,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
                 repository.Update(fDocEnTete);
                 
                 if (trackingInfo != null) trackingHelper.AddTrackingInfo(trackingInfo);
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)targetDoc.TypeDocument, targetDoc.NumeroPiece, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)targetDoc.TypeDocument, targetDoc.NumeroPiece, OperationType.MiseAJour);
             }
         }
 
@@ -257,7 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
                 trackingInfoList.ForEach(tr => trackingHelper.AddTrackingInfo(tr));
                 fDocTrouves.ForEach(fDoc => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(
                     (TypeDocument)fDoc.DO_Type.Value, fDoc.DO_Piece,
-                    OperationType.Update));
+                    OperationType.MiseAJour));
             }
         }
 

@@ -21,8 +21,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
         {
             var repository = new F_DOCENTETERepository(Context);
 
-            Criteria criteriaType = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteriaType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria pilotageCriteria = new CriteriaLogical(LogicalOperator.And, criteriaType, criteriaNumeroDocument);
             // A type and number pair is expected to match at most one header. Only the first match
             // is used.
@@ -92,7 +92,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
                 // Enregistrement des traçabilités
                 trackingHelper.AddTrackingInfo(trackingInfo);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             });
         }
 
@@ -133,7 +133,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
                 repository.BulkUpdate(fDocTrouves);
                 trackingHelper.AddTrackingInfos(trackingInfoList);
 
-                numDocsAndTypeDocs.ForEach(g => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(g.TypeDocument, g.NumeroDocument, OperationType.Update));
+                numDocsAndTypeDocs.ForEach(g => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(g.TypeDocument, g.NumeroDocument, OperationType.MiseAJour));
             });
         }
 

@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // Only the first depot flagged as principal is used. If no depot has that flag, an
             // exception is thrown.
-            Depot depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            Depot depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
 
             if (depot == null)
             {
@@ -210,7 +210,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // AbonnementTypeTiers is returned for any other type with the same name.
             if (!String.IsNullOrWhiteSpace(modeleName) && !ModeleAbonnementDico.TryGetValue(modeleName, out modeleAbonnement))
             {
-                Criteria criteria = new CriteriaLogical(LogicalOperator.And, new CriteriaComparison("Modele", ComparisonOperator.Equal, modeleName), new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers));
+                Criteria criteria = new CriteriaLogical(LogicalOperator.And, new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName), new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers));
 
                 modeleAbonnement = GetAbonnementList(criteria).FirstOrDefault();
                 if (modeleAbonnement != null)

@@ -189,11 +189,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (taxe.TypeTaux)
             {
-                case TypeTauxTaxe.Pourcentage:
+                case TypeTauxTaxe.Taux:
                     return "%";
                 case TypeTauxTaxe.Franco:
                     return "F";
-                case TypeTauxTaxe.Unite:
+                case TypeTauxTaxe.Quantite:
                     return "U";
                 default:
                     return string.Empty;

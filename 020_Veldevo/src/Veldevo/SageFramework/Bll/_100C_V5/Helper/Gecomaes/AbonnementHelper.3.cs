@@ -240,9 +240,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
-                    new CriteriaComparison("AbonnementType",ComparisonOperator.EqualsTo, AbonnementType.Model),
-                    new CriteriaComparison("Modele", ComparisonOperator.EqualsTo, nomModele),
-                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.EqualsTo, aboTypeTiers),                    
+                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals, AbonnementType.Model),
+                    new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
+                    new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers),                    
                 });
                 if (GetAbonnementList(vCriteria).FirstOrDefault() != null) throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
             }

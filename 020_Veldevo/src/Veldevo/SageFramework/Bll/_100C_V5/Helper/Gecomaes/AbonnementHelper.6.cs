@@ -200,7 +200,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal AbonnementEntete GetAbonnementEnteteByIdAbonnement(int idAbonnement)
         {
             List<AbonnementEntete> data = new List<AbonnementEntete>();
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.EqualTo, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria criteriaBase = Mapper.MapCritereParam(criteria, EntityType.AbonnementEntete);
             List<InfoLibre> listInfoLibre = ListInfoLibreDocument;
 
@@ -461,7 +461,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private int GetNbLignesAbonnement(int idAbonnement)
         {
             F_ABOLIGNERepository aboLigneRepository = new F_ABOLIGNERepository(Context);
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.EqualTo, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria criteriaBase = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
 
             return aboLigneRepository.GetCountByCriteria(criteriaBase);

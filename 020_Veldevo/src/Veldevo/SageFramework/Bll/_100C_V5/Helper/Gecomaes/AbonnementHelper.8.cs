@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             F_ABOLIGNERepository fAboLigneRepo = new F_ABOLIGNERepository(Context);
 
 
-            Criteria criteria = new CriteriaComparison(nameof(AbonnementLigne.IdAbonnement), ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison(nameof(AbonnementLigne.IdAbonnement), ComparisonOperator.Equals, idAbonnement);
             Criteria criteriaMapped = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
             // The line free-field definitions are passed to the repository so that free-field
             // values are loaded with each row.
@@ -339,7 +339,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Only ArticleGamme articles carry variants. For any other article both variant ids
             // are forced to 0, so stray ids sent with the line are dropped.
-            if (article.TypeArticle == TypeArticle.ArticleGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(abonnementLigneArticle);
             }
@@ -358,7 +358,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-            if (article.TypeArticle != TypeArticle.ArticleGamme)
+            if (article.TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -531,7 +531,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-            // A prospect maps to DomaineDocument.Interne. Any AbonnementTypeTiers value other than
+            // A prospect maps to DomaineDocument.DocumentInterne. Any AbonnementTypeTiers value other than
             // client, supplier or prospect throws.
             DomaineDocument domaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
 
@@ -596,11 +596,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (aboTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                    return DomaineDocument.Client;
+                    return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur:
-                    return DomaineDocument.Fournisseur;
+                    return DomaineDocument.Achat;
                 case AbonnementTypeTiers.Prospect:
-                    return DomaineDocument.Interne;
+                    return DomaineDocument.DocumentInterne;
             }
 
             throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !");

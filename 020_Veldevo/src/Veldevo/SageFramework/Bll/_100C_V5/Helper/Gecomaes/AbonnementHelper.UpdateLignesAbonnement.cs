@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     // The display is refreshed once per line, inside the transaction, so an
                     // abonnement with three updated lines is refreshed three times.
-                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(aboLigne.IdAbonnement, OperationType.Modification);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(aboLigne.IdAbonnement, OperationType.MiseAJour);
                 }
             });
         }
@@ -257,7 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 repository = new F_ABOLIGNERepository(Context);
             }
-            Criteria numCrit = new CriteriaComparison("AL_No", ComparisonOperator.Equal, idLigne);
+            Criteria numCrit = new CriteriaComparison("AL_No", ComparisonOperator.Equals, idLigne);
             List<InfoLibre> infosLibreAbonnement = this.Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
             // The line is loaded together with its custom-field columns so that SetInfoLibreValue
             // can set them.
@@ -327,7 +327,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // The refresh comes last so that the display shows both the header and the
             // custom-field changes.
-            this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.Modification);
+            this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)
@@ -352,7 +352,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             // The header is loaded with its custom-field columns so that SetInfoLibreValue can set
             // them.
-            Criteria numCrit = new CriteriaComparison("AB_No", ComparisonOperator.Equal, idAbonnement);
+            Criteria numCrit = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             List<InfoLibre> infosLibreAbonnement = this.Manager.InfoLibreManager.GetInfosLibresAbonnement();
             var f_Doc = repository.GetByCriteria(numCrit, infoLibreList: infosLibreAbonnement).FirstOrDefault();
             if (f_Doc == null)

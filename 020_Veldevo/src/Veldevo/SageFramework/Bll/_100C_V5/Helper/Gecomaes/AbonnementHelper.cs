@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(Int32 idAbonnement)
         {
-            Criteria c = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            Criteria c = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(c).FirstOrDefault();
         }
         
@@ -519,7 +519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 // The host display is refreshed inside the transaction, after the repository
                 // writes and tracking.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.MiseAJour);
             });
         }
     }

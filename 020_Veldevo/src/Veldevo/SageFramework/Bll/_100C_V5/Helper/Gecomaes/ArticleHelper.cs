@@ -88,8 +88,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 if (_intituleStatistiques == null)
                 {
                     var intStatArtDao = GetNewP_INTSTATARTRepository();
-                    var critereNonNull = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEquals, null);
-                    var critereNonVide = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEquals, string.Empty);
+                    var critereNonNull = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, null);
+                    var critereNonVide = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
                     var critere = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critereNonNull, critereNonVide });
                     var intStatArtList = intStatArtDao.GetByCriteria(critere);
                     var resultList = new List<IntituleStatistique>();
@@ -306,7 +306,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckCompatibiliteVenteAuDebit(Article article, bool useSageProcess)
         {
-            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serie || article.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple))
+            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple))
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
             }
@@ -823,7 +823,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         public Article Map(API.Dto.F_ARTICLE fArticle)
         {
             Article result = null;
-            if (fArticle.AR_Type == (short)TypeArticle.ArticleGamme)
+            if (fArticle.AR_Type == (short)TypeArticle.Gamme)
             {
                 var resultGamme = new ArticleGamme();
                 result = resultGamme;
@@ -1107,14 +1107,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             articleTo.DateModification = articleFrom.DateModification;
             articleTo.EstEnPrixTTTC = articleFrom.EstEnPrixTTTC; 
 
-            if (articleFrom.TypeArticle == TypeArticle.ArticleGamme && articleTo.TypeArticle == TypeArticle.ArticleGamme)
+            if (articleFrom.TypeArticle == TypeArticle.Gamme && articleTo.TypeArticle == TypeArticle.Gamme)
             {
                 var articleGammeFrom = articleFrom as ArticleGamme;
                 var articleGammeTo = articleTo as ArticleGamme;
                 articleGammeTo.IdGamme1 = articleGammeFrom.IdGamme1;
                 articleGammeTo.IdGamme2 = articleGammeFrom.IdGamme2;
             }
-            if (articleFrom.TypeArticle == TypeArticle.ArticleStandard && articleTo.TypeArticle == TypeArticle.ArticleStandard)
+            if (articleFrom.TypeArticle == TypeArticle.Standard && articleTo.TypeArticle == TypeArticle.Standard)
             {
                 var articleStandardFrom  = articleFrom as ArticleStandard;
                 var articleStandardTo = articleTo as ArticleStandard;
@@ -1157,7 +1157,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serie || articleGamme.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }
@@ -2220,9 +2220,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple || typeSuiviStock == TypeSuiviStock.Serie)
+                if (typeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple || typeSuiviStock == TypeSuiviStock.Serialise)
                 {
-                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serie, TypeSuiviStock.SaisieQuantiteMultiple));
+                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.SaisieQuantiteMultiple));
                 }
 
                 GetNewConditionnementHelper().CheckExists(idConditionnement);

@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 return null;
             // The criteria matches on CAL_No only. If several rows share the number, the first
             // returned row wins; if none does, the result is null.
-            var fCalendrier = GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Egal, idCalendrier)).FirstOrDefault();
+            var fCalendrier = GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Equals, idCalendrier)).FirstOrDefault();
             if (fCalendrier == null)
                 return null;
             return Map(fCalendrier);
@@ -143,7 +143,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // A new array is allocated on each call, so the application filter cannot be altered
             // by the cache helper between records.
-            return UserCacheHelper.GetUserNameByCbCreationUser(cbCreationUser, new[] { TypeApplicationSage.Gecomaes });
+            return UserCacheHelper.GetUserNameByCbCreationUser(cbCreationUser, new[] { TypeApplicationSage.GestionCommerciale });
         }
 
         /// <summary>

@@ -76,10 +76,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception("Le champ 'Collaborateur.Nom' est obligatoire !");
             }
 
-            Criteria filterNom = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
+            Criteria filterNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
             // A null first name is compared as an empty string, so a null and an empty first name
             // count as the same name in the duplicate check.
-            Criteria filterPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
+            Criteria filterPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
             Criteria filter = new CriteriaLogical(LogicalOperator.And, new[] { filterNom, filterPrenom });
 
             // Only whether a match exists matters; any match at all rejects the insert.
@@ -112,11 +112,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception($"Le collaborateur {"Id"} = '{collaborateur.Id}' n'existe pas !");
             }
 
-            Criteria filterNom = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
-            Criteria filterPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
+            Criteria filterNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
+            Criteria filterPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
             // Leaving out the record's own row lets it be saved unchanged without matching itself
             // as a duplicate.
-            Criteria filterId = new CriteriaComparison("Id", ComparisonOperator.DifferentFrom, collaborateur.Id);
+            Criteria filterId = new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id);
 
             Criteria filter = new CriteriaLogical(LogicalOperator.And, new[] { filterNom, filterPrenom, filterId });
             int count = Manager.Gecomaes.CollaborateurManager.GetCount(filter);
@@ -141,10 +141,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 return;
             }
 
-            Criteria filterMatricule = new CriteriaComparison("Matricule", ComparisonOperator.Equal, collaborateur.Matricule);
+            Criteria filterMatricule = new CriteriaComparison("Matricule", ComparisonOperator.Equals, collaborateur.Matricule);
             // With Id 0, as set for an insert, every row with this staff number counts. Otherwise
             // the record's own row is left out, for example Id 7 ignores row 7.
-            Criteria filter = collaborateur.Id == 0 ? filterMatricule : new CriteriaLogical(LogicalOperator.And, new[] { filterMatricule, new CriteriaComparison("Id", ComparisonOperator.DifferentFrom, collaborateur.Id) });
+            Criteria filter = collaborateur.Id == 0 ? filterMatricule : new CriteriaLogical(LogicalOperator.And, new[] { filterMatricule, new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id) });
             int count = Manager.Gecomaes.CollaborateurManager.GetCount(filter);
 
             if (count > 0)

@@ -166,8 +166,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             List<CriteriaLogical> listCriteria = numeroDocs.Select(doc =>
                 {
-                    CriteriaComparison typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.IsEqualTo, doc.TypeDoc);
-                    CriteriaComparison pieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.IsEqualTo, doc.NumDoc);
+                    CriteriaComparison typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDoc);
+                    CriteriaComparison pieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumDoc);
                     return new CriteriaLogical(LogicalOperator.And, new[] { typeCriteria, pieceCriteria });
                 }).ToList();
 
@@ -248,8 +248,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             List<CriteriaLogical> listCriteria = numeroDocs.Select(doc =>
                 {
-                    CriteriaComparison typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.IsEqualTo, doc.TypeDocument);
-                    CriteriaComparison pieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.IsEqualTo, doc.NumeroDocument);
+                    CriteriaComparison typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                    CriteriaComparison pieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                     return new CriteriaLogical(LogicalOperator.And, new[] { typeCriteria, pieceCriteria });
                 }).ToList();
 

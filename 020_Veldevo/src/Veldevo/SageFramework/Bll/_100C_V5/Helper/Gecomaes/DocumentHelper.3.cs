@@ -147,8 +147,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria1, criteria2 });
 
             List<InfoLibre> infosLibres = null;
@@ -198,19 +198,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             // [Sage 100c V4 bug] Ignorer les documents d'abonnement, de période, etc...
-            var criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 8);
+            var criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 8);
             criterias.Add(criteria1);
 
-            var criteria2 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 18);
+            var criteria2 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 18);
             criterias.Add(criteria2);
 
-            var criteria3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 27);
+            var criteria3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 27);
             criterias.Add(criteria3);
 
-            var criteria4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 30);
+            var criteria4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 30);
             criterias.Add(criteria4);
 
-            var criteria5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqual, 47);
+            var criteria5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, 47);
             criterias.Add(criteria5);
 
             return new CriteriaLogical(LogicalOperator.And, criterias);
@@ -374,7 +374,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
 
         {
-            if (typeDocument == TypeDocument.BonCommande || typeDocument == TypeDocument.BonReservation)
+            if (typeDocument == TypeDocument.BonDeCommandeAchat || typeDocument == TypeDocument.BonReservation)
             {
                 return false;
             }
@@ -384,12 +384,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonCommande || 
+            if (typeDocument == TypeDocument.BonDeCommandeAchat || 
                 typeDocument == TypeDocument.BonReservation ||
-                typeDocument == TypeDocument.CommandeClientConsommationPeriodique ||
-                typeDocument == TypeDocument.CommandeClientConsommationPeriodiqueGaranties ||
-                typeDocument == TypeDocument.CommandeFournisseurConsommationPeriodique ||
-                typeDocument == TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties
+                typeDocument == TypeDocument.BonDeCommandeVente ||
+                typeDocument == TypeDocument.BonDeCommandeVente ||
+                typeDocument == TypeDocument.BonDeCommandeAchat ||
+                typeDocument == TypeDocument.BonDeCommandeAchat
                 )
             {
                 return false;
@@ -408,26 +408,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 case TypeDocument.BRexcep:
                 case TypeDocument.BonReservation:
-                case TypeDocument.BonCommande:
-                case TypeDocument.BonCommandeGeneratePrepa:
-                case TypeDocument.BonPreparationCommandePonctuel:
-                case TypeDocument.BonPreparationCommandeGaranties:
-                case TypeDocument.BonPreparationCommandeAffaire:
-                case TypeDocument.BonPreparationGroupe:
-                case TypeDocument.BonPreparationGeneratePrepa:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.DecompteFraisGeneraux:
                 case TypeDocument.ArretageCaisse:
-                case TypeDocument.DeviseForfaitaire:
-                case TypeDocument.CommandeClientConsommationPeriodique:
-                case TypeDocument.CommandeClientConsommationPeriodiqueGaranties:
-                case TypeDocument.CommandeFournisseurConsommationPeriodique:
-                case TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties:
-                case TypeDocument.Reception:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.IncorporationComposant:
                     return false;
 
-                case TypeDocument.RetourLogistique:
+                case TypeDocument.BonDeRetourAchat:
                     // For RetourLogistique, the depot is locked only when the document comes from
                     // an immediate order.
                     if (provenance == ProvenanceDocument.CommandeImmediate)
@@ -436,16 +428,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     return true;
 
-                case TypeDocument.DevisClient:
-                case TypeDocument.CommandeClient:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonExpeditionClient:
-                case TypeDocument.FactureClient:
-                case TypeDocument.AvoirStandardClient:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonLivraisonFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.AvoirStandardFournisseur:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
 
                 default:
@@ -478,11 +470,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.CommandeClientConsommationPeriodique:
-                case TypeDocument.CommandeClientConsommationPeriodiqueGaranties:
-                case TypeDocument.CommandeFournisseurConsommationPeriodique:
-                case TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.IncorporationComposant:
                     return false;
@@ -496,15 +486,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 // FactureCirconstancielle nécessaire pour les interfaces (recherche de numéro facture circonstancielle)
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonReservation:
-                case TypeDocument.CommandeClientConsommationPeriodique:
-                case TypeDocument.CommandeClientConsommationPeriodiqueGaranties:
-                case TypeDocument.CommandeFournisseurConsommationPeriodique:
-                case TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 // Unlike the other field rules, expedition also refuses CommandeRetourFournisseur.
-                case TypeDocument.CommandeRetourFournisseur: 
+                case TypeDocument.BonDeRetourAchat: 
                 case TypeDocument.Inventaire:
                 case TypeDocument.IncorporationComposant:
                     return false;
@@ -517,7 +504,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonReservation:
                     return false;
                 default:
@@ -529,11 +516,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.CommandeClientConsommationPeriodique:
-                case TypeDocument.CommandeClientConsommationPeriodiqueGaranties:
-                case TypeDocument.CommandeFournisseurConsommationPeriodique:
-                case TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.IncorporationComposant:
                     return false;
@@ -546,13 +531,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonReservation:
-                case TypeDocument.CommandeClientConsommationPeriodique:
-                case TypeDocument.CommandeClientConsommationPeriodiqueGaranties:
-                case TypeDocument.CommandeFournisseurConsommationPeriodique:
-                case TypeDocument.CommandeFournisseurConsommationPeriodiqueGaranties:
-                case TypeDocument.Reception:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.Inventaire:
                 case TypeDocument.IncorporationComposant:
                     return false;

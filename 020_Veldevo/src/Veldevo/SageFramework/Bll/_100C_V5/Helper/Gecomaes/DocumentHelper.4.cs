@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             StatutDocument statutDocument,
             int idMotifPerteDevis)
         {
-            if (statutDocument == StatutDocument.Lost)
+            if (statutDocument == StatutDocument.Perdu)
             {
                 if (typeDocument == TypeDocument.DevisVente)
                 {
@@ -152,7 +152,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
             }
 
-            if (statutDocument == StatutDocument.Archived)
+            if (statutDocument == StatutDocument.Archive)
             {
                 if (typeDocument != TypeDocument.DevisVente)
                 {
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 var statutMotifDevis = (StatutMotifDevis)statut;
 
                 // si le statut n'est pas perdu 
-                if (statutMotifDevis.StatutDocument != StatutDocument.Lost)
+                if (statutMotifDevis.StatutDocument != StatutDocument.Perdu)
                 {
                     statutMotifDevis.IdMotifPerteDevis = 0; // on le force à 0
                 }
@@ -316,14 +316,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonCommandeVente:
-                case TypeDocument.PreparationLivraisonVente:
-                case TypeDocument.BonLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
                     fDocEnTete.DO_Regime = 21;
                     fDocEnTete.DO_Transaction = 11;
                     break;
-                case TypeDocument.BonRetourVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                     fDocEnTete.DO_Regime = 25;
                     fDocEnTete.DO_Transaction = 21;
@@ -337,11 +337,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             fDocEnTete.DO_Regime = 21;
                             fDocEnTete.DO_Transaction = 11;
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;
                             break;
@@ -493,7 +493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // A lost sales quote must carry a reason. The reason id counts from 1 on the document
             // and is stored from 0, so id 3 becomes 2.
-            if (document.TypeDocument == TypeDocument.DevisVente && document.Statut == StatutDocument.Lost)
+            if (document.TypeDocument == TypeDocument.DevisVente && document.Statut == StatutDocument.Perdu)
             {
                 if (document.IdMotifDevisPerdu <= 0)
                 {
@@ -549,14 +549,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
                     fDocEnTete.DO_Regime = 11;
                     fDocEnTete.DO_Transaction = 11;
                     break;
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                     fDocEnTete.DO_Regime = 25;
                     fDocEnTete.DO_Transaction = 21;
@@ -571,11 +571,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             fDocEnTete.DO_Regime = 11;
                             fDocEnTete.DO_Transaction = 11;
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;
                             break;
@@ -742,7 +742,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // For a depot transfer the two fields are swapped: NumeroTiers holds the depot number
             // and goes to DE_No, and IdDepot is stored as text in DO_Tiers. A non-numeric
             // NumeroTiers throws a FormatException from Convert.ToInt32.
-            if (document.TypeDocument == TypeDocument.VirementDepot)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 fDocEnTete.DE_No = Convert.ToInt32(document.NumeroTiers);
                 fDocEnTete.DO_Tiers = document.IdDepot.ToString();
@@ -754,9 +754,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Only manufacturing documents carry a delivery date. Other stock documents keep the
             // value from GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.PreparationFabrication
-                || document.TypeDocument == TypeDocument.OrdreFabrication
-                || document.TypeDocument == TypeDocument.BonFabrication)
+            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock
+                || document.TypeDocument == TypeDocument.OrdreDeFabricationStock
+                || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 fDocEnTete.DO_DateLivr = Manager.CommonManager.DateManager
                     .GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             entete.DO_Coord04 = document.Donnee4;
             entete.DO_Imprim = (short)(document.EstImprime == true ? 1 : 0);
             entete.DO_Contact = document.Contact;
-            if (document.TypeDocument != TypeDocument.FactureAcompteEncaissee)
+            if (document.TypeDocument != TypeDocument.FactureVente)
             {
                 // GESTION DES INFORMATIONS REMONTEES PAR COMPTET
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             entete.DO_Piece = document.NumeroDocument;
 
-            if (document.TypeDocument == TypeDocument.FactureAcompteEncaissee)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 entete.DO_NbFacture = 0;
                 entete.CG_Num = null;
@@ -182,7 +182,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 entete.DO_Colisage = 1;
             }
 
-            if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.Interne) && entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.FactureAcompteEncaissee)
+            if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) && entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.FactureVente)
             {
                 entete.DO_NbFacture = 1;
             }
@@ -197,7 +197,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var comptetRepository = new F_COMPTETRepository(Context);
             List<InfoLibre> infosLibresTiers = this.Manager.InfoLibreManager.GetInfosLibresTiers().ToList<InfoLibre>();
             F_COMPTET comptet = comptetRepository
-                .GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equality, numeroTiers), null, 0, 0, infosLibresTiers)
+                .GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), null, 0, 0, infosLibresTiers)
                 .FirstOrDefault();
             if (comptet == null)
             {
@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 if (!String.IsNullOrWhiteSpace(numeroCentrale) && numeroCentrale != comptet.CT_Num)
                 {
                     var comptetCentrale = comptetRepository
-                        .GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equality, numeroCentrale), null, 0, 0, infosLibresTiers)
+                        .GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroCentrale), null, 0, 0, infosLibresTiers)
                         .FirstOrDefault();
                     if (comptetCentrale != null)
                     {
@@ -301,7 +301,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var provenance = (ProvenanceDocument)entete.DO_Provenance.GetValueOrDefault();
             var domainDocument = (DomaineDocument)entete.DO_Domaine.GetValueOrDefault();
             int indice = this.GetIndiceOrga(documentType, domainDocument, provenance);
-            var criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equality, indice);
+            var criteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             bool estStatutSaisieVente = false;
             bool estStatutConfirmeVente = false;
             bool estStatutPerduArchiveVente = false;
@@ -324,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.StatutBasic_Archive;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                     return;
                 }
             }
@@ -344,11 +344,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.StatutAchat_Archive;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                     return;
                 }
             }
-            else if (domainDocument == DomaineDocument.Interne)
+            else if (domainDocument == DomaineDocument.DocumentInterne)
             {
                 var orgaRepo = new P_INTERNERepository(Context);
                 var orga = orgaRepo.GetByCriteria(criteria).FirstOrDefault();
@@ -364,7 +364,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.StatutAchat_Archive;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                     return;
                 }
             }
@@ -377,7 +377,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Achat:
                     SetStatutDocumentBasic(entete, statut, estStatutSaisieVente, estStatutConfirmeVente);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     SetStatutDocumentBasic(entete, statut, estStatutSaisieVente, estStatutConfirmeVente);
                     break;
                 default:
@@ -392,29 +392,29 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutBasic_Saisie;
+                    entete.DO_Statut = (int)StatutDocument.Saisie;
                     return;
                 }
                 
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutBasic_Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
             else if (statut == (int)StatutDocumentSaisieConfirme.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutBasic_Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
             else
             {
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
         }
 
@@ -424,53 +424,53 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutVente_Saisie;
+                    entete.DO_Statut = (int)StatutDocument.Saisie;
                     return;
                 }
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutVente_Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
             else if (statut == (int)StatutDocumentSaisieConfirme.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutVente_Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
-            else if (statut == (int)StatutDocument.StatutVente_Perdu)
+            else if (statut == (int)StatutDocument.Perdu)
             {
                 if (statutPerdu)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutVente_Perdu;
+                    entete.DO_Statut = (int)StatutDocument.Perdu;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
-            else if (statut == (int)StatutDocument.StatutVente_Archive)
+            else if (statut == (int)StatutDocument.Archive)
             {
                 if (statutArchive)
                 {
-                    entete.DO_Statut = (int)StatutDocument.StatutVente_Archive;
+                    entete.DO_Statut = (int)StatutDocument.Archive;
                     return;
                 }
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
             else
             {
-                entete.DO_Statut = (int)StatutDocument.StatutBasic_Archive;
+                entete.DO_Statut = (int)StatutDocument.Archive;
             }
         }
 
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
             // POUR INTERNE ET PRODUCTION ON NE SAU PAS LES GERER.
-            if (document.Domaine == DomaineDocument.Interne || document.Domaine == DomaineDocument.Production)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Production)
             {
                 return;
             }

@@ -245,18 +245,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             List<TypeDocument> lstTypes = new List<TypeDocument>();
             switch (typeDocument)
             {
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     {
-                        lstTypes.Add(TypeDocument.VenteFactureComptabilisee);
-                        lstTypes.Add(TypeDocument.VenteFacture);
+                        lstTypes.Add(TypeDocument.FactureComptabiliseeVente);
+                        lstTypes.Add(TypeDocument.FactureVente);
                         break;
                     }
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     {
-                        lstTypes.Add(TypeDocument.AchatFactureComptabilisee);
-                        lstTypes.Add(TypeDocument.AchatFacture);
+                        lstTypes.Add(TypeDocument.FactureComptabiliseeAchat);
+                        lstTypes.Add(TypeDocument.FactureAchat);
                         break;
                     }
                 default:
@@ -269,7 +269,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // The list holds both invoice types for invoices and only the given type otherwise. It
             // is combined with an exact match on the number.
             Criteria c1 = new CriteriaIn("TypeDocument", true, lstTypes.Cast<object>().ToList());
-            Criteria c2 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numPiece);
+            Criteria c2 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
 
             return new CriteriaLogical(LogicalOperator.And, new List<Criteria>() { c1, c2 });
         }
@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// <returns>L'identifiant du dépôt principal.</returns>
         private int GetIdDepotPrincipal()
         {
-            Depot depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            Depot depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             // Documents need a main depot, so its absence stops processing with an exception.
             if (depot == null)
                 throw new Exception("Impossible de trouver le dépôt principal !");
@@ -326,8 +326,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// <returns>Le numéro de l'adresse principale du tiers donné.</returns>
         private int GetAdressePrincipale(string numeroTiers)
         {
-            var adrLivraisonFilter1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            var adrLivraisonFilter2 = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
+            var adrLivraisonFilter1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            var adrLivraisonFilter2 = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
             // Both filters must hold: the address belongs to this third party and is flagged as
             // main.
             var adrLivraisonFilter = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { adrLivraisonFilter1, adrLivraisonFilter2 });
@@ -354,36 +354,36 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.VenteDevis:
+                    case TypeDocument.DevisVente:
                         return 1;
-                    case TypeDocument.VenteBonCommande:
+                    case TypeDocument.BonDeCommandeVente:
                         return 2;
-                    case TypeDocument.VentePreparationLivraison:
+                    case TypeDocument.PreparationDeLivraisonVente:
                         return 3;
-                    case TypeDocument.VenteBonLivraison:
+                    case TypeDocument.BonDeLivraisonVente:
                         return 4;
-                    case TypeDocument.VenteBonRetour:
+                    case TypeDocument.BonDeRetourVente:
                         return 5;
-                    case TypeDocument.VenteBonAvoir:
+                    case TypeDocument.BonAvoirVente:
                         return 6;
                     // The invoice column depends on its origin: normal gives 7, return gives 8,
                     // credit note gives 9. Any other origin leaves the switch and returns 0.
-                    case TypeDocument.VenteFacture:
+                    case TypeDocument.FactureVente:
                         {
                             switch (provenance)
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
-                                case ProvenanceDocument.Retour:
+                                case ProvenanceDocument.FactureDeRetour:
                                     return 8;
-                                case ProvenanceDocument.Avoir:
+                                case ProvenanceDocument.FactureAvoir:
                                     return 9;
                             }
 
                             break;
                         }
                     // A posted sales invoice has its own column, 10, whatever its origin.
-                    case TypeDocument.VenteFactureComptabilisee:
+                    case TypeDocument.FactureComptabiliseeVente:
                         return 10;
                 }
             }
@@ -391,34 +391,34 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.AchatDemande:
+                    case TypeDocument.DemandeAchat:
                         return 1;
-                    case TypeDocument.AchatPreparationCommande:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         return 2;
-                    case TypeDocument.AchatBonCommande:
+                    case TypeDocument.BonDeCommandeAchat:
                         return 3;
-                    case TypeDocument.AchatBonLivraison:
+                    case TypeDocument.BonDeLivraisonAchat:
                         return 4;
-                    case TypeDocument.AchatBonRetour:
+                    case TypeDocument.BonDeRetourAchat:
                         return 5;
-                    case TypeDocument.AchatBonAvoir:
+                    case TypeDocument.BonAvoirAchat:
                         return 6;
-                    case TypeDocument.AchatFacture:
+                    case TypeDocument.FactureAchat:
                         {
                             switch (provenance)
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
-                                case ProvenanceDocument.Retour:
+                                case ProvenanceDocument.FactureDeRetour:
                                     return 8;
-                                case ProvenanceDocument.Avoir:
+                                case ProvenanceDocument.FactureAvoir:
                                     return 9;
                             }
                             break;
                         }
                     // Purchases follow the same layout as sales, with posted invoices in column
                     // 10.
-                    case TypeDocument.AchatFactureComptabilisee:
+                    case TypeDocument.FactureComptabiliseeAchat:
                         return 10;
                 }
             }
@@ -426,19 +426,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.StockMouvementEntree:
+                    case TypeDocument.MouvementEntreeStock:
                         return 1;
-                    case TypeDocument.StockMouvementSortie:
+                    case TypeDocument.MouvementDeSortieStock:
                         return 2;
-                    case TypeDocument.StockDepreciation:
+                    case TypeDocument.DepreciationDeStock:
                         return 3;
-                    case TypeDocument.StockVirement:
+                    case TypeDocument.VirementDeDepotDepotStock:
                         return 4;
-                    case TypeDocument.StockPreparationFabrication:
+                    case TypeDocument.PreparationDeFabricationStock:
                         return 5;
-                    case TypeDocument.StockOrdreFabrication:
+                    case TypeDocument.OrdreDeFabricationStock:
                         return 6;
-                    case TypeDocument.StockBonFabrication:
+                    case TypeDocument.BonDeFabricationStock:
                         return 7;
                 }
             }
@@ -446,17 +446,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Interne1:
+                    case TypeDocument.DocumentInterne1:
                         return 1;
-                    case TypeDocument.Interne2:
+                    case TypeDocument.DocumentInterne2:
                         return 2;
-                    case TypeDocument.Interne3:
+                    case TypeDocument.DocumentInterne3:
                         return 3;
-                    case TypeDocument.Interne4:
+                    case TypeDocument.DocumentInterne4:
                         return 4;
-                    case TypeDocument.Interne5:
+                    case TypeDocument.DocumentInterne5:
                         return 5;
-                    case TypeDocument.Interne6:
+                    case TypeDocument.DocumentInterne6:
                         return 6;
                     case TypeDocument.Interne7:
                         return 7;

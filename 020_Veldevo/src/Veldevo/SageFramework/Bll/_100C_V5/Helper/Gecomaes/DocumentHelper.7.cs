@@ -26,29 +26,29 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // TypeDocument instead.
             return new List<DataModel.DocumentTypeLibelle>()
             {
-                new DataModel.DocumentTypeLibelle() { Libelle = "Devis", TypeDocument = DataModel.TypeDocument.Devis },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de commande", TypeDocument = DataModel.TypeDocument.BonDeCommande },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de livraison", TypeDocument = DataModel.TypeDocument.PreparationDeLivraison },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = DataModel.TypeDocument.BonDeLivraison },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = DataModel.TypeDocument.BonDeRetour },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = DataModel.TypeDocument.BonAvoir },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = DataModel.TypeDocument.Facture },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = DataModel.TypeDocument.FactureAEcheance },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Demande d'achat", TypeDocument = DataModel.TypeDocument.DemiDevis },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de Commande", TypeDocument = DataModel.TypeDocument.PreparationDeCommande },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de Commande", TypeDocument = DataModel.TypeDocument.CommandeAchat },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = DataModel.TypeDocument.BonReception },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = DataModel.TypeDocument.BonRetourAchat },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = DataModel.TypeDocument.AvoirNonConformite },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Devis", TypeDocument = DataModel.TypeDocument.DevisVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de commande", TypeDocument = DataModel.TypeDocument.BonDeCommandeVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de livraison", TypeDocument = DataModel.TypeDocument.PreparationDeLivraisonVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = DataModel.TypeDocument.BonDeLivraisonVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = DataModel.TypeDocument.BonDeRetourVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = DataModel.TypeDocument.BonAvoirVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = DataModel.TypeDocument.FactureVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = DataModel.TypeDocument.FactureVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Demande d'achat", TypeDocument = DataModel.TypeDocument.DevisVente },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de Commande", TypeDocument = DataModel.TypeDocument.PreparationDeCommandeAchat },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de Commande", TypeDocument = DataModel.TypeDocument.BonDeCommandeAchat },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de livraison", TypeDocument = DataModel.TypeDocument.BonDeLivraisonAchat },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de retour", TypeDocument = DataModel.TypeDocument.BonDeRetourAchat },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon d’avoir", TypeDocument = DataModel.TypeDocument.BonAvoirVente },
                 new DataModel.DocumentTypeLibelle() { Libelle = "Facture", TypeDocument = DataModel.TypeDocument.FactureAchat },
                 new DataModel.DocumentTypeLibelle() { Libelle = "Facture comptabilisée", TypeDocument = DataModel.TypeDocument.FactureComptabiliseeAchat },
                 new DataModel.DocumentTypeLibelle() { Libelle = "Mouvement d’entrée", TypeDocument = DataModel.TypeDocument.MouvementEntreeStock },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Mouvement de sortie", TypeDocument = DataModel.TypeDocument.MouvementSortieStock },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Dépréciation de stock", TypeDocument = DataModel.TypeDocument.DepreciationStock },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Virement de dépôt à dépôt", TypeDocument = DataModel.TypeDocument.VirementDepotaDepot },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = DataModel.TypeDocument.PreparationDeFabrication },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Ordre de fabrication", TypeDocument = DataModel.TypeDocument.OrdreDeFabrication },
-                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de fabrication", TypeDocument = DataModel.TypeDocument.BonDeFabrication },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Mouvement de sortie", TypeDocument = DataModel.TypeDocument.MouvementDeSortieStock },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Dépréciation de stock", TypeDocument = DataModel.TypeDocument.DepreciationDeStock },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Virement de dépôt à dépôt", TypeDocument = DataModel.TypeDocument.VirementDeDepotDepotStock },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = DataModel.TypeDocument.PreparationDeFabricationStock },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Ordre de fabrication", TypeDocument = DataModel.TypeDocument.OrdreDeFabricationStock },
+                new DataModel.DocumentTypeLibelle() { Libelle = "Bon de fabrication", TypeDocument = DataModel.TypeDocument.BonDeFabricationStock },
             };
         }
 
@@ -91,7 +91,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.BondeSortieGPAO });
                         break;
                     case 7:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.SaisieRealise });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.SaisieDuRealise });
                         break;
                 }
             }
@@ -166,7 +166,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
 
                 // A prospect may only appear on a quote (Devis). Any other sales type is refused.
-                if(client.EstProspect && document.TypeDocument != DataModel.TypeDocument.Devis)
+                if(client.EstProspect && document.TypeDocument != DataModel.TypeDocument.DevisVente)
                 {
                     throw new ArgumentException(string.Format("Le client '{0}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{1}' !", client.NumeroTiers, document.TypeDocument));
                 }
@@ -413,7 +413,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             // A depot-to-depot transfer also needs the second depot in IdDepot. That depot must be
             // non-zero and must exist.
-            if(document.TypeDocument == DataModel.TypeDocument.VirementDepotaDepot)
+            if(document.TypeDocument == DataModel.TypeDocument.VirementDeDepotDepotStock)
             {
                 if(document.IdDepot == 0)
                 {
@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // "Saisie du réalisé" skips the type, tiers, numbering and pricing checks. Only the
             // purchasing group, depot, section, staff and language checks apply to it.
-            if(document.TypeDocument != DataModel.TypeDocument.SaisieRealise)
+            if(document.TypeDocument != DataModel.TypeDocument.SaisieDuRealise)
             {
                 #region Type document
 
@@ -711,7 +711,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Only ids above 0 are looked up. 0 and negative ids pass through unchanged, and the
             // caller decides whether they are allowed.
-            if(idDepot > 0 && Manager.Gecomaes.StockManager.GetListDepot(new DataModel.CriteriaComparison(nameof(DataModel.Depot.Id), DataModel.ComparisonOperator.Equal, idDepot)).FirstOrDefault() == null)
+            if(idDepot > 0 && Manager.Gecomaes.StockManager.GetListDepot(new DataModel.CriteriaComparison(nameof(DataModel.Depot.Id), DataModel.ComparisonOperator.Equals, idDepot)).FirstOrDefault() == null)
             {
                 throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", idDepot));
             }
@@ -911,7 +911,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 switch(domaineDocument)
                 {
                     case DataModel.DomaineDocument.Stock:
-                    case DataModel.DomaineDocument.Interne:
+                    case DataModel.DomaineDocument.DocumentInterne:
                         break;
                     case DataModel.DomaineDocument.Achat:
                         if(!collaborateur.EstAcheteur && !collaborateur.EstControleur)

@@ -149,33 +149,33 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case (short) TypeDocument.CommandeAchat:
+                case (short) TypeDocument.BonDeCommandeAchat:
                 case (short) TypeDocument.BonAchat:
-                case (short) TypeDocument.BonRetourAchat:
-                case (short) TypeDocument.BonReceptionAchat:
+                case (short) TypeDocument.BonDeRetourAchat:
+                case (short) TypeDocument.BonDeLivraisonAchat:
                 case (short) TypeDocument.DemandeAchat:
                 case (short) TypeDocument.FactureAchat:
-                case (short) TypeDocument.AvoirAchat:
+                case (short) TypeDocument.BonAvoirAchat:
                 case (short) TypeDocument.ContratAchat:
                     document = new DocumentAchat((TypeDocument) typeDocument);
                     break;
-                case (short) TypeDocument.Devis:
-                case (short) TypeDocument.Commande:
-                case (short) TypeDocument.BonLivraison:
-                case (short) TypeDocument.BonRetour:
-                case (short) TypeDocument.BonDePreparation:
-                case (short) TypeDocument.Facture:
-                case (short) TypeDocument.AvoirFinancier:
-                case (short) TypeDocument.AvoirRetour:
+                case (short) TypeDocument.DevisVente:
+                case (short) TypeDocument.BonDeCommandeVente:
+                case (short) TypeDocument.BonDeLivraisonVente:
+                case (short) TypeDocument.BonDeRetourVente:
+                case (short) TypeDocument.PreparationDeLivraisonVente:
+                case (short) TypeDocument.FactureVente:
+                case (short) TypeDocument.BonAvoirVente:
+                case (short) TypeDocument.BonAvoirVente:
                 case (short) TypeDocument.ContratVente:
                     document = new DocumentVente((TypeDocument)typeDocument);
                     break;
-                case (short) TypeDocument.BonTransfert:
+                case (short) TypeDocument.VirementDeDepotDepotStock:
                 case (short) TypeDocument.BonEntre:
-                case (short) TypeDocument.BonSortie:
+                case (short) TypeDocument.MouvementDeSortieStock:
                 case (short) TypeDocument.Inventaire:
                 case (short) TypeDocument.PrixRevientFabrication:
-                case (short) TypeDocument.PrixRevientLivraison:
+                case (short) TypeDocument.BonDeLivraisonVente:
                     document = new DocumentStock((TypeDocument) typeDocument);
                     break;
                 case (short) TypeDocument.DepotDepot:
@@ -297,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // The lost-quote reason is kept only for a quote (Devis) whose stored status is 3; it
             // is shifted to one-based like the series, so a stored motif 0 becomes 1 and every
             // other document gets 0, meaning no reason.
-            document.IdMotifDevisPerdu = (short)((typeDocument == (short)TypeDocument.Devis &&
+            document.IdMotifDevisPerdu = (short)((typeDocument == (short)TypeDocument.DevisVente &&
                                                objet.DO_Statut == 3)
                 ? (objet.DO_MotifDevis??0) + 1
                 : 0);
@@ -332,7 +332,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     Entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     Entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -409,8 +409,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 repository = GetNewF_DOCENTETERepository();
             }
-            var criteriaDocType = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var criteriaCatComptableNo = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var criteriaDocType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var criteriaCatComptableNo = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             // The header is found by type and number together, because the same number can exist
             // under different document types.
             var crit = new CriteriaLogical(LogicalOperator.And, new[] { criteriaDocType, criteriaCatComptableNo });
@@ -490,7 +490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 var orders = new List<Order>()
                 {
-                    new Order("NbJour", OrderType.Ascending)
+                    new Order("NbJour", OrderType.Asc)
                 };
                 reglementsTiers = Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, orders).ToList();
             }

@@ -59,8 +59,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             // Posted invoices can take no line insertions or deletions.
-            if (typeDocument == TypeDocument.FactureArticle ||
-                typeDocument == TypeDocument.FactureComptable)
+            if (typeDocument == TypeDocument.FactureAchat ||
+                typeDocument == TypeDocument.FactureAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -402,11 +402,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 List<StockEmplacement> stockEmplacements = null;
                 // Receipt-type documents go to the first location of the status type, or to the
                 // default location when there is none.
-                if (document.TypeDocument == TypeDocument.VenteRetour ||
-                    (document.TypeDocument == TypeDocument.VenteFacture && document.Provenance == ProvenanceDocument.Bdc) ||
-                    document.TypeDocument == TypeDocument.AchatLivraison ||
-                    (document.TypeDocument == TypeDocument.AchatFacture && document.Provenance == ProvenanceDocument.Cial) ||
-                    document.TypeDocument == TypeDocument.StockEntree)
+                if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
+                    (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Bdc) ||
+                    document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                    (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Cial) ||
+                    document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                         .Where(o => o.TypeEmplacement == TypeEmplacement.Statut).ToList();
@@ -495,7 +495,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
         {
-            if (typeSuiviStock == TypeSuiviStock.NonSuivi && domaine == DomaineDocument.Stock)
+            if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
             {
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
             }
@@ -504,7 +504,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckOrInitializeGammes(LigneArticle ligneArticle)
         {
             var typeArticle = CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle;
-            if (typeArticle == TypeArticle.ArticleAGamme)
+            if (typeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(ligneArticle);
             }
@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // A serial article moves one unit per line. Where the document manages lot or
                 // serial stock a larger quantity is rejected; elsewhere the serial number is
                 // cleared.
-                if (article.TypeSuiviStock == TypeSuiviStock.Serie && Math.Abs(ligneArticle.Quantite) > 1)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper))
                     {
@@ -640,7 +640,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal void CheckIndexGamme(LigneArticle ligneArticle)
         {
             var typeArticle = CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle;
-            if (typeArticle != TypeArticle.ArticleAGamme)
+            if (typeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -677,8 +677,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var docLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.Lot:
-                case TypeSuiviStock.Serie:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     docLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.TypeStock:
@@ -709,11 +709,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.Contrat:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.DemandePrix:
-                case TypeDocument.FactureImmo:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.AchatMatiereGrappe:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.BonDeFabricationStock:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
                 default:
                     break;
@@ -730,10 +730,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckOrInitializeHistoriqueDates(LigneDocument ligneDocument, Document document)
         {
-            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateDE = d, (l, n) => l.NumeroDocumentDE = n, (l) => l.NumeroDocumentDE, new HashSet<TypeDocument>() { TypeDocument.AchatDemande, TypeDocument.Devis });
-            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBC = d, (l, n) => l.NumeroDocumentBC = n, (l) => l.NumeroDocumentBC, new HashSet<TypeDocument>() { TypeDocument.AchatCommande, TypeDocument.VenteCommande });
-            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DatePL = d, (l, n) => l.NumeroDocumentPL = n, (l) => l.NumeroDocumentPL, new HashSet<TypeDocument>() { TypeDocument.VentePreparation });
-            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBL = d, (l, n) => l.NumeroDocumentBL = n, (l) => l.NumeroDocumentBL, new HashSet<TypeDocument>() { TypeDocument.AchatLivraison, TypeDocument.VenteLivraison });
+            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateDE = d, (l, n) => l.NumeroDocumentDE = n, (l) => l.NumeroDocumentDE, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.DemandeAchat });
+            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBC = d, (l, n) => l.NumeroDocumentBC = n, (l) => l.NumeroDocumentBC, new HashSet<TypeDocument>() { TypeDocument.BonDeCommandeAchat, TypeDocument.BonDeCommandeVente });
+            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DatePL = d, (l, n) => l.NumeroDocumentPL = n, (l) => l.NumeroDocumentPL, new HashSet<TypeDocument>() { TypeDocument.PreparationDeLivraisonVente });
+            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBL = d, (l, n) => l.NumeroDocumentBL = n, (l) => l.NumeroDocumentBL, new HashSet<TypeDocument>() { TypeDocument.BonDeLivraisonAchat, TypeDocument.BonDeLivraisonVente });
         }
 
         internal void CheckInfosInsertOrUpdate(LigneDocument ligneDocument)
@@ -992,7 +992,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     if (document.TypeDocument == TypeDocument.InventairePhysique)
                     {
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.Lot || article.TypeSuiviStock == TypeSuiviStock.Serie)
+                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1052,7 +1052,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             ligneArticle.PrixUnitaireDeviseCalculeAutomatiquement = true;
 
                             ligneArticle.LigneTTC = prixUnitaireLigneArticle.TypePrix;
-                            if (ligneArticle.LigneTTC == TypePrix.Ttc)
+                            if (ligneArticle.LigneTTC == TypePrix.TTC)
                             {
                                 ligneArticle.PrixUnitaireTTC = prixUnitaireLigneArticle.Prix;
                             }
@@ -1305,7 +1305,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             decimal quantitePreparee = 0;
 
             StockDepot stockDepot = null;
-            if (article.TypeArticle == TypeArticle.ArticleStandard)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 stockDepot = Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 message = typeArticleText;
@@ -1343,7 +1343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                 var typeEmplacement = $" emplacement '{idEmplacement}'";
                 var typeArticleText2 = string.Empty;
-                if (article.TypeArticle == TypeArticle.ArticleAGamme)
+                if (article.TypeArticle == TypeArticle.Gamme)
                 {
                     typeArticleText2 = $" Gamme1='{idGamme1}' et Gamme2='{idGamme2}' '{typeArticleText}'";
                 }
@@ -1411,7 +1411,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             var article = CacheHelper.GetArticle(refArticle);
-            if (article.TypeArticle == TypeArticle.ArticleStandard)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

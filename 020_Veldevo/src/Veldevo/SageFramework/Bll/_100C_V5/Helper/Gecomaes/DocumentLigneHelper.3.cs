@@ -226,11 +226,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     valeurReference = totalPoidsNet;
                                     break;
 
-                                case TypeFraisModeExpedition.ALaQuantite:
+                                case TypeFraisModeExpedition.Quantite:
                                     valeurReference = totalQuantite;
                                     break;
 
-                                case TypeFraisModeExpedition.AuColis:
+                                case TypeFraisModeExpedition.Colisage:
                                     valeurReference = (decimal)(docentete.DO_Colisage ?? 0);
                                     break;
                             }
@@ -248,8 +248,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                                     switch (typeFrais)
                                     {
-                                        case TypeFraisModeExpedition.ALaQuantite:
-                                        case TypeFraisModeExpedition.AuColis:
+                                        case TypeFraisModeExpedition.Quantite:
+                                        case TypeFraisModeExpedition.Colisage:
                                             multiplicateur = 1;
                                             break;
 
@@ -297,11 +297,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     montantCalculDesFraix = fraisExpedition * totalPoidsBrut / 1000.0m;
                                     break;
 
-                                case TypeFraisModeExpedition.ALaQuantite:
+                                case TypeFraisModeExpedition.Quantite:
                                     montantCalculDesFraix = fraisExpedition * totalQuantite;
                                     break;
 
-                                case TypeFraisModeExpedition.AuColis:
+                                case TypeFraisModeExpedition.Colisage:
                                     montantCalculDesFraix = fraisExpedition * totalColisage;
                                     break;
                             }
@@ -324,8 +324,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         montantCalculDesFraix = fraisExpedition;
                         break;
 
-                    case ProvenanceDocument.Retour:
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
                         montantCalculDesFraix = -fraisExpedition;
                         break;
                 }

@@ -34,14 +34,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var prixAchat = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT ?? 0, ligneArticle.Quantite);
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Quotes, orders and delivery preparations move no stock, so tracked
                             // articles get a zero cost.
                             fDocLigne.DL_PrixRU = 0;
@@ -56,11 +56,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Serial and lot articles take the cost of the entry line that brought
                             // in that lot or serial number.
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
@@ -74,24 +74,24 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, prixRevientUnitaireNonCMUP, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonAvoirVente:
                     // Sales credit notes carry no cost price.
                     fDocLigne.DL_PrixRU = 0;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     // An invoice is priced by where it came from: a normal flow, a credit note or
                     // a return.
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                                 case TypeSuiviStock.Aucun:
@@ -103,33 +103,33 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             DefinePrixRU(fDocLigne, prixRevientUnitaireNonCMUP, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
-                case TypeDocument.AchatDemande:
+                case TypeDocument.DemandeAchat:
                     // Purchase requests fall back to amount over quantity.
                     DefinePrixRU(fDocLigne, prixUnitaireNonArrondi, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatPreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     // Order stages fall back to the unit purchase price including the article's
                     // costs.
                     DefinePrixRU(fDocLigne, prixAchat, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixAchat, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // For tracked articles the purchase delivery keeps the stored CMUP;
                             // untracked articles take the purchase price with costs.
                             fDocLigne.DL_PrixRU = prixRevientUnitaireNonCMUP;
@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         // Return lines for untracked or CMUP articles keep the stored CMUP; serial
@@ -149,12 +149,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixRevientUnitaireNonCMUP;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -164,7 +164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixUnitaireNonArrondi;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Serial and lot credit notes get zero cost.
                             fDocLigne.DL_PrixRU = 0;
                             break;
@@ -175,10 +175,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
@@ -192,17 +192,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = -prixUnitaireNonArrondi;
                                     break;
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, prixRevientUnitaireNonCMUP, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
@@ -222,7 +222,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = prixUnitaireNonArrondi;
                                     break;
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -237,19 +237,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Stock entries price only tracked articles; untracked ones keep their
                             // current DL_PrixRU.
                             fDocLigne.DL_PrixRU = prixRevientUnitaireNonCMUP;
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -257,7 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -275,14 +275,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         fDocLigne.DL_PrixRU = 0;
                     }
-                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Sortie)
+                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         switch (article.TypeSuiviStock)
                         {
                             case TypeSuiviStock.Aucun:
                             case TypeSuiviStock.Serialise:
                             case TypeSuiviStock.CMUP:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.ParLot:
                                 fDocLigne.DL_PrixRU = prixRevientUnitaireNonCMUP;
                                 break;
                             default:
@@ -290,7 +290,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                 break;
                         }
                     }
-                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entree)
+                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                     {
                         switch (article.TypeSuiviStock)
                         {
@@ -299,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                 fDocLigne.DL_PrixRU = prixRevientUnitaireNonCMUP;
                                 break;
                             case TypeSuiviStock.Serialise:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.ParLot:
                                 // Without a lot or serial number the price is left unchanged
                                 // instead of being looked up.
                                 if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -375,7 +375,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 repository = GetNewF_DOCLIGNERepository();
 
             // get dal object from idLigne
-            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
 
             // The same column list is used both to load the line and to check the values, so both
             // see the same free fields.

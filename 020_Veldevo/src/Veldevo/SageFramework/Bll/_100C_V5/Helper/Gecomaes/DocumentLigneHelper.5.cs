@@ -42,16 +42,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 #region Documents de vente
 
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                 {
                     cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                         ligneArticle.IdGamme2);
                     break;
                 }
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                 {
                     // Returns read the cost with the gamme split ignored, unlike the other sales
                     // documents.
@@ -59,12 +59,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         ligneArticle.IdGamme2, true);
                     break;
                 }
-                case TypeDocument.BonAvoirFinancier:
+                case TypeDocument.BonAvoirVente:
                 {
                     cmupCalcule = decimal.Zero;
                     break;
                 }
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 {
                     switch (document.Provenance)
                     {
@@ -74,13 +74,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                 ligneArticle.IdGamme2);
                             break;
                         }
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2, true);
                             break;
                         }
-                        case ProvenanceDocument.AvoirFinancier:
+                        case ProvenanceDocument.FactureAvoir:
                         {
                             cmupCalcule = decimal.Zero;
                             break;
@@ -97,13 +97,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 #region Documents d'achat
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 {
                     cmupCalcule = decimal.Zero;
                     break;
                 }
-                case TypeDocument.BonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 {
                     switch (article.TypeSuiviStock)
                     {
@@ -125,7 +125,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     break;
                 }
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.BonAvoirAchat:
                 {
                     switch (article.TypeSuiviStock)
                     {
@@ -143,7 +143,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     break;
                 }
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                 {
                     switch (article.TypeSuiviStock)
                     {
@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             }
                             break;
                         }
-                        case ProvenanceDocument.AvoirFinancier:
+                        case ProvenanceDocument.FactureAvoir:
                         {
                             switch (article.TypeSuiviStock)
                             {
@@ -208,7 +208,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             }
                             break;
                         }
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                         {
                             switch (article.TypeSuiviStock)
                             {
@@ -245,7 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 #endregion
                 #region Documents de stock
 
-                case TypeDocument.EntreeDeStock:
+                case TypeDocument.MouvementEntreeStock:
                 {
                     switch (article.TypeSuiviStock)
                     {
@@ -262,7 +262,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     break;
                 }
-                case TypeDocument.SortieDeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 {
                     switch (article.TypeSuiviStock)
                     {
@@ -344,10 +344,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.AvoirFinancier)
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                         return arrondis.NombreDecimalesMontant;
                     return arrondis.NombreDecimalesPrix;
                 default:
@@ -452,7 +452,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
             // Gamme ids are written only for articles with gammes, so other articles keep the
             // record's defaults.
-            if (article.TypeArticle == TypeArticle.ArticleAGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -464,7 +464,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // outside manufacturing and stock exits; those lines keep the record's default price.
             if (article.TypeNomenclature != TypeNomenclature.Nomenclature &&
                 ligneArticle.Domaine != DomaineDocument.Fabrication &&
-                ligneArticle.TypeDocument != TypeDocument.SortieDeStock)
+                ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, arrondiPrix);
@@ -633,8 +633,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.EntreeDeStock:
-                case TypeDocument.SortieDeStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0;
                     return;
             }

@@ -120,14 +120,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private short GetTypePL(Document document)
         {
-            if (document.TypeDocument == TypeDocument.Facture ||
+            if (document.TypeDocument == TypeDocument.FactureAchat ||
                 document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Retour:
+                    case ProvenanceDocument.FactureDeRetour:
                         return 1;
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureAvoir:
                         return 2;
                     case ProvenanceDocument.Refacturation:
                         return 3;
@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             var userChecker = GetNewGuidUserChecker();
 
-            return userChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return userChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>
@@ -428,22 +428,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -459,18 +452,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch
                 (document.TypeDocument) // Les entrées et sorties de stock ne doivent pas impacter les quantités livrées
             {
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -498,18 +486,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // provenances. Other provenances, such as Refacturation, leave DL_QtePL untouched.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                 {
                     if (!(document.Provenance == ProvenanceDocument.Normale ||
-                          document.Provenance == ProvenanceDocument.Retour ||
-                          document.Provenance == ProvenanceDocument.Avoir))
+                          document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                          document.Provenance == ProvenanceDocument.FactureAvoir))
                     {
                         break;
                     }
@@ -534,7 +522,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
@@ -543,8 +531,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     break;
                 case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Normale ||
-                        document.Provenance == ProvenanceDocument.Retour ||
-                        document.Provenance == ProvenanceDocument.Avoir)
+                        document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                        document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         hasGammeData = true;
                     }
@@ -676,13 +664,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // their DL_DateBC is left unchanged.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonAvoir:
-                case TypeDocument.Facture:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:

@@ -29,16 +29,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Types not listed here, such as quotes and orders, leave DL_DateBL as it was.
             switch (document.TypeDocument)
             {
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.FactureClient:
-                case TypeDocument.ReceptionFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
 
                     fDocLigne.DL_DateBL = document.Date;
                     break;
@@ -71,11 +71,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // side carry a preparation date.
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationLivraisonClient:
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.FactureClient:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
 
                     fDocLigne.DL_DatePL = document.Date;
                     break;
@@ -97,24 +97,24 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeFournisseur:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.ReceptionFournisseur:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
 
                     badDomaine = true;
                     break;
 
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
 
                     // A supplier invoice of any other provenance keeps the value decided by the
                     // domain check above.
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
 
                             badDomaine = true;
                             break;
@@ -132,11 +132,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Vente ||
                 document.Domaine == DomaineDocument.Achat ||
-                document.Domaine == DomaineDocument.Interne)
+                document.Domaine == DomaineDocument.DocumentInterne)
             {
                 // An article without stock tracking gets depot 0 whatever the document's depot is.
                 // Documents outside sales, purchases and internal always get depot 1.
-                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.SansGestionStock ? 0 : document.IdDepot;
+                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot;
             }
             else
             {
@@ -264,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
 
                     throw new ApplicationException(
                         "Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " +
@@ -278,8 +278,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // normally.
             switch (document.TypeDocument)
             {
-                case TypeDocument.FactureComptabiliseeFournisseur:
-                case TypeDocument.FactureComptabiliseeClient:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
 
                     throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }

@@ -554,7 +554,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     break;
 
-                case (DomaineDocument.Mouvements):
+                case (DomaineDocument.Stock):
                     {
                         fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                         fDocLigne.AC_RefClient = string.Empty;
@@ -582,7 +582,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (ligneArticle.Domaine)
             {
-                case (DomaineDocument.Mouvements):
+                case (DomaineDocument.Stock):
                 case (DomaineDocument.Ressource):
                     // Pas de calcul taxe sur une ligne de Mouvements ou de Ressouces
                     break;

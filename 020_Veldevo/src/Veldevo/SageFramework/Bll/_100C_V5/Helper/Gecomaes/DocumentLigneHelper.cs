@@ -314,7 +314,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         internal LigneDocument GetLigneDocument(int idLigne)
         {
-            var critere = new CriteriaComparison("Id", ComparisonOperator.EqualTo, idLigne);
+            var critere = new CriteriaComparison("Id", ComparisonOperator.Equals, idLigne);
             return GetList(critere).FirstOrDefault();
         }
 

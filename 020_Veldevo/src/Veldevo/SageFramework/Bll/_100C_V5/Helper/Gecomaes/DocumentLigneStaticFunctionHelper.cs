@@ -55,27 +55,27 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                 // Sales delivery preparations use bins only for articles not tracked by lot or
                 // serial.
-                case TypeDocument.VentePreparationLivraison:
-                    if (typeSuiviStock == TypeSuiviStock.Serie || typeSuiviStock == TypeSuiviStock.Lot)
+                case TypeDocument.PreparationDeLivraisonVente:
+                    if (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
                     {
                         return false;
                     }
 
                     return true;
 
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
                 default:
@@ -91,11 +91,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeSuiviStock)
             {
-                case TypeSuiviStock.Serie:
+                case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.CMUP:
                 case TypeSuiviStock.FIFO:
                 case TypeSuiviStock.LIFO:
-                case TypeSuiviStock.Lot:
+                case TypeSuiviStock.ParLot:
                     return true;
                 default:
                     return false;
@@ -109,7 +109,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.Lot || article.TypeSuiviStock == TypeSuiviStock.Serie;
+            return article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise;
         }
 
         /// <summary>
@@ -134,54 +134,54 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
 
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     return !estEntreeStock && gererStockNegatif;
 
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return !estEntreeStock && gererStockNegatif;
 
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return !estEntreeStock && gererStockNegatif;
 
                 // Transfers and manufacturing documents are always checked, even when the
                 // preferences allow negative stock.
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
 
                         case ProvenanceDocument.Normale:
                             return !estEntreeStock && gererStockNegatif;
 
-                        case ProvenanceDocument.Rectification:
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
 
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             // A purchase invoice from a return is checked whatever the sign of the
                             // quantity, whenever negative stock is refused.
                             return gererStockNegatif;
@@ -189,14 +189,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             return estEntreeStock && gererStockNegatif;
 
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
 
                         default:
                             return false;
                     }
 
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return estEntreeStock && gererStockNegatif;
 
                 case TypeDocument.DocumentInterne1:
@@ -216,7 +216,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.NonDefinie:
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.NonMouvementStock:
+                        case TypeMouvementStockDocInterne.Aucun:
                         default:
                             return false;
                     }
@@ -234,45 +234,45 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
 
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
 
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
 
                         default:
                             return false;
                     }
 
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
 
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
 
                         default:
@@ -287,7 +287,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne mvtStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
-                    if (mvtStock == TypeMouvementStockDocInterne.NonMouvementStock)
+                    if (mvtStock == TypeMouvementStockDocInterne.Aucun)
                     {
                         return true;
                     }
@@ -307,23 +307,23 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
 
@@ -355,21 +355,21 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument provenance = document.Provenance;
 
-                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.Retour)
+                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         return true;
                     }
@@ -403,22 +403,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
 
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument provenance = document.Provenance;
 
-                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.Retour)
+                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         return true;
                     }
@@ -453,20 +453,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument provenance = document.Provenance;
-                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.Retour)
+                    if (provenance == ProvenanceDocument.Normale || provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         return true;
                     }
@@ -501,16 +501,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -528,18 +528,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     return false;
 
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     // Only a normal purchase invoice with a positive quantity counts; returns and
                     // credit notes never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             return quantite < decimal.Zero;
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return quantite > decimal.Zero;
 
                         default:
@@ -560,19 +560,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
-                    if (document.Provenance == ProvenanceDocument.Avoir)
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         return true;
                     }
@@ -609,12 +609,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             quantiteEffective = -quantiteEffective;
                             break;
                     }
@@ -634,68 +634,68 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (!DocumentLigneStaticFunctionHelper.EstArticleASuiviStock(article.TypeSuiviStock))
             {
-                return TypeMouvement.NonDefini;
+                return TypeMouvement.Aucun;
             }
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     // On entry-type documents a positive quantity adds to stock and a negative one
                     // reverses it into an exit.
                     if (quantiteSaisiePositive)
                     {
-                        return TypeMouvement.EntreeStock;
+                        return TypeMouvement.EntreeQuantite;
                     }
-                    return TypeMouvement.SortieStock;
+                    return TypeMouvement.SortieQuantite;
 
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DocumentInterne7:
                     // On exit-type documents the sign works the other way: a positive quantity
                     // takes stock out.
                     if (quantiteSaisiePositive)
                     {
-                        return TypeMouvement.SortieStock;
+                        return TypeMouvement.SortieQuantite;
                     }
-                    return TypeMouvement.EntreeStock;
+                    return TypeMouvement.EntreeQuantite;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.EntreeStock;
+                                return TypeMouvement.EntreeQuantite;
                             }
-                            return TypeMouvement.SortieStock;
+                            return TypeMouvement.SortieQuantite;
 
                         case ProvenanceDocument.Normale:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.SortieStock;
+                                return TypeMouvement.SortieQuantite;
                             }
-                            return TypeMouvement.EntreeStock;
+                            return TypeMouvement.EntreeQuantite;
 
                         default:
-                            return TypeMouvement.NonDefini;
+                            return TypeMouvement.Aucun;
                     }
 
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.SortieStock;
+                                return TypeMouvement.SortieQuantite;
                             }
-                            return TypeMouvement.EntreeStock;
+                            return TypeMouvement.EntreeQuantite;
 
                         // Purchase credit notes use the dedicated credit note movements, not the
                         // plain entry and exit ones.
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             if (quantiteSaisiePositive)
                             {
                                 return TypeMouvement.SortieStockAvoir;
@@ -705,15 +705,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.EntreeStock;
+                                return TypeMouvement.EntreeQuantite;
                             }
-                            return TypeMouvement.SortieStock;
+                            return TypeMouvement.SortieQuantite;
 
                         default:
-                            return TypeMouvement.NonDefini;
+                            return TypeMouvement.Aucun;
                     }
 
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     if (quantiteSaisiePositive)
                     {
                         return TypeMouvement.SortieStockAvoir;
@@ -731,24 +731,24 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.EntreeStock;
+                                return TypeMouvement.EntreeQuantite;
                             }
-                            return TypeMouvement.SortieStock;
+                            return TypeMouvement.SortieQuantite;
 
                         case TypeMouvementStockDocInterne.SortieStock:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.SortieStock;
+                                return TypeMouvement.SortieQuantite;
                             }
-                            return TypeMouvement.EntreeStock;
+                            return TypeMouvement.EntreeQuantite;
                     }
 
                     // Reached by internal documents whose cached setting is neither entry nor
                     // exit.
-                    return TypeMouvement.NonDefini;
+                    return TypeMouvement.Aucun;
 
                 default:
-                    return TypeMouvement.NonDefini;
+                    return TypeMouvement.Aucun;
             }
         }
 
@@ -761,7 +761,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             int factor = 1;
 
-            if (provenance == ProvenanceDocument.Retour || provenance == ProvenanceDocument.Avoir)
+            if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
             {
                 factor = -1;
             }
@@ -831,17 +831,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
 
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Normale)
                     {
                         return false;

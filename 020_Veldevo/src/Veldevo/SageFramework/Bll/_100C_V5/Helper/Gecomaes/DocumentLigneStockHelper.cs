@@ -184,12 +184,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 						// Dans le cas d'une quantité négative, on regarde si le mouvement est cohérent
 						if (document.Provenance == ProvenanceDocument.Interne)
 						{
-							if (document.TypeDocument == TypeDocument.Retour)
+							if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
 							{
 								// Pour les retours, on fait une sortie de stock (annulation de l'entrée)
 								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
 							}
-							else if (document.TypeDocument == TypeDocument.AvoirFournisseur)
+							else if (document.TypeDocument == TypeDocument.BonAvoirAchat)
 							{
 								// Pour les avoirs fournisseurs, on refait un entrée de stock (annulation de la sortie).
 								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
@@ -197,12 +197,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 						}
 						else
 						{
-							if (document.TypeDocument == TypeDocument.BonLivraison || (document.TypeDocument == TypeDocument.AvoirFournisseur && document.Provenance == ProvenanceDocument.Externe))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance == ProvenanceDocument.Externe))
 							{
 								// Pour les livraisons et les avoirs fournisseurs, on refait un entrée de stock (annulation de la sortie).
 								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
 							}
-							if (document.TypeDocument == TypeDocument.BonReappro || (document.TypeDocument == TypeDocument.Retour && document.Provenance == ProvenanceDocument.Externe))
+							if (document.TypeDocument == TypeDocument.BonReappro || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Externe))
 							{
 								// Pour les bons de réappro et les retours, on fait une sortie de stock (annulation de l'entrée).
 								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
@@ -328,11 +328,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.Retour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -340,7 +340,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							montant = cmup * quantite * (decimal)sign;
 							fartStock.AS_QteSto += quantite;
 							fartStock.AS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fartStock.AS_QteAControler += quantite;
 							}
@@ -359,20 +359,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonReservation:
 					fartStock.AS_QteRes += quantite;
 					break;
-				case TypeDocument.BonDePreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fartStock.AS_QtePrepa += quantite;
 					break;
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeAchat:
 					// Orders touch only the stock value, using the line's net amount with the
 					// quantity's sign. The ordered quantity is not updated in this branch.
 					decimal montantAvecSign = (decimal)sign * montantHT;
 					fartStock.AS_MontSto -= montantAvecSign;
 					break;
-				case TypeDocument.BonAvoir:
+				case TypeDocument.BonAvoirAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.AvoirFournisseur:
+				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							// AFT
 							fartStock.AS_QteSto -= quantite;
 							fartStock.AS_MontSto -= montant;
-							if(typeEmplacement == TypeEmplacement.Controle)
+							if(typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fartStock.AS_QteAControler -= quantite;
 							}
@@ -395,50 +395,49 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonReappro:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationAchat:
-				case TypeDocument.CommandeFournisseur:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.Devis:
+				case TypeDocument.DemandeAchat:
 					// NOTHING
 					break;
-				case TypeDocument.BonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					// Uses the net amount with the quantity's sign instead of the CMUP-based
 					// amount.
 					fartStock.AS_MontSto += (decimal)sign * montantHT;
 					fartStock.AS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.AvoirRetour:
+				case TypeDocument.BonAvoirAchat:
 					// Unlike the variant version, the value here is the rounded CMUP amount times
 					// the sign. Because that amount already carries the quantity's sign, it always
 					// subtracts a non-negative value.
 					fartStock.AS_MontSto -= (decimal)sign * montant;
 					fartStock.AS_QteSto -= quantite;
 					break;
-				case TypeDocument.EntreeStock:
-				case TypeDocument.SortieStock:
-				case TypeDocument.BonTransfert:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.Sondage:
 				case TypeDocument.Transformation:
-				case TypeDocument.DemandeTransfert:
 					// Internal documents take their direction (in or out) from the cached document
 					// settings. Any other direction leaves the stock unchanged.
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fartStock.AS_MontSto += montant;
 							fartStock.AS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fartStock.AS_MontSto -= montant;
 							fartStock.AS_QteSto -= quantite;
 							break;
@@ -509,14 +508,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonReservation:
 					fGamStock.GS_QteRes += quantite;
 					break;
-				case TypeDocument.BonDePreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.Retour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -524,7 +523,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							montant = decimal.Round((montantHT / quantite), (int)this.CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * (decimal)sign;
 							fGamStock.GS_QteSto += quantite;
 							fGamStock.GS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStock.GS_QteAControler += quantite;
 							}
@@ -540,11 +539,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.BonAvoir:
+				case TypeDocument.BonAvoirAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.AvoirFournisseur:
+				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -556,7 +555,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							// AFT
 							fGamStock.GS_QteSto -= quantite;
 							fGamStock.GS_MontSto -= montant;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStock.GS_QteAControler -= quantite;
 							}
@@ -567,46 +566,45 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonReappro:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationAchat:
-				case TypeDocument.CommandeFournisseur:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
-				case TypeDocument.BonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_MontSto += (decimal)sign * montantHT;
 					fGamStock.GS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.AvoirRetour:
+				case TypeDocument.BonAvoirAchat:
 					// Unlike the article version, the value comes from the signed net amount
 					// rather than the CMUP amount.
 					fGamStock.GS_MontSto -= (decimal)sign * montantHT;
 					fGamStock.GS_QteSto -= quantite;
 					break;
-				case TypeDocument.Commande:
+				case TypeDocument.BonDeCommandeAchat:
 					decimal montantAvecSign = (decimal)sign * montantHT;
 					fGamStock.GS_MontSto -= montantAvecSign;
 					break;
-				case TypeDocument.EntreeStock:
-				case TypeDocument.SortieStock:
-				case TypeDocument.BonTransfert:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.Sondage:
 				case TypeDocument.Transformation:
-				case TypeDocument.DemandeTransfert:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fGamStock.GS_MontSto += montant;
 							fGamStock.GS_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStock.GS_MontSto -= montant;
 							fGamStock.GS_QteSto -= quantite;
 							break;
@@ -673,19 +671,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			{
 				// At location level only the prepared and on-hand quantities are tracked.
 				// Reservations, orders and stock values are ignored.
-				case TypeDocument.BonDePreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.Retour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
 							// RCC
 							fArtStockEmpl.AE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fArtStockEmpl.AE_QteAControler += quantite;
 							}
@@ -696,10 +694,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.BonAvoir:
+				case TypeDocument.BonAvoirAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.AvoirFournisseur:
+				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -709,7 +707,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 						case ProvenanceDocument.Interne:
 							// AFT
 							fArtStockEmpl.AE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fArtStockEmpl.AE_QteAControler -= quantite;
 							}
@@ -719,28 +717,27 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.Inventaire:
 				case TypeDocument.BonReappro:
 				// Unlike the article level, BonRetour is handled the same way as a receipt.
-				case TypeDocument.BonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.AvoirRetour:
+				case TypeDocument.BonAvoirAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.EntreeStock:
-				case TypeDocument.SortieStock:
-				case TypeDocument.BonTransfert:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.Sondage:
 				case TypeDocument.Transformation:
-				case TypeDocument.DemandeTransfert:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fArtStockEmpl.AE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fArtStockEmpl.AE_QteSto -= quantite;
 							break;
 					}
@@ -793,19 +790,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDePreparation:
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonLivraison:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.Retour:
+				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
 							// RCC
 							fGamStockEmpl.GE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStockEmpl.GE_QteAControler += quantite;
 							}
@@ -816,10 +813,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 							break;
 					}
 					break;
-				case TypeDocument.BonAvoir:
+				case TypeDocument.BonAvoirAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.AvoirFournisseur:
+				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Externe:
@@ -829,7 +826,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 						case ProvenanceDocument.Interne:
 							// AFT
 							fGamStockEmpl.GE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Controle)
+							if (typeEmplacement == TypeEmplacement.Contrôle)
 							{
 								fGamStockEmpl.GE_QteAControler -= quantite;
 							}
@@ -838,29 +835,28 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					break;
 				case TypeDocument.Inventaire:
 				case TypeDocument.BonReappro:
-				case TypeDocument.BonRetour:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Controle)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.AvoirRetour:
+				case TypeDocument.BonAvoirAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.EntreeStock:
-				case TypeDocument.SortieStock:
-				case TypeDocument.BonTransfert:
+				case TypeDocument.MouvementEntreeStock:
+				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.Sondage:
 				case TypeDocument.Transformation:
-				case TypeDocument.DemandeTransfert:
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Entree:
+						case TypeMouvementStockDocInterne.EntreeStock:
 							fGamStockEmpl.GE_QteSto += quantite;
 							break;
-						case TypeMouvementStockDocInterne.Sortie:
+						case TypeMouvementStockDocInterne.SortieStock:
 							fGamStockEmpl.GE_QteSto -= quantite;
 							break;
 					}
@@ -1033,7 +1029,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			// free quantity. Results come sorted by expiry, then by lot number.
 			string whereCondition = "AR_Ref = @ArRef AND DE_No = @DeNo AND LS_NoSerie = @LsNoSerie AND LS_MvtStock = 1 AND LS_LotEpuise = 0 AND ((LS_QteRestant-LS_Qteres)>0)";
 			List<SqlParameter> whereConditionParameters = new List<SqlParameter>() { new SqlParameter("@ArRef", refArticle), new SqlParameter("@DeNo", idDepot), new SqlParameter("@LsNoSerie", numSerie) };
-			List<Order> orders = new List<Order>() { new Order("LS_Peremption", OrderType.Ascending), new Order("ls_noserie", OrderType.Ascending) };
+			List<Order> orders = new List<Order>() { new Order("LS_Peremption", OrderType.Asc), new Order("ls_noserie", OrderType.Asc) };
 			return repository.GetByWhere(whereCondition, whereConditionParameters, orders);
 		}
 
@@ -1087,7 +1083,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
 			// Articles without stock tracking skip every update, including variant and lot
 			// handling.
-			if (article.TypeSuiviStock != TypeSuiviStock.Non)
+			if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
 			{
 				// Article standard
 				this.GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
@@ -1110,7 +1106,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			}
 
 			Article article = CacheHelper.GetArticle(fDocLigne.AR_Ref);
-			if (article.TypeSuiviStock != TypeSuiviStock.Non)
+			if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
 			{
 				// Article standard
 				this.GestionStockArticleStandard(fDocLigne, document, quantite, idEmplacement, guidCreateur);
@@ -1141,7 +1137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			Dal100CV5.Repository.F_LOTSERIERepository repository = this.GetNewF_LOTSERIERepository();
 			string whereCondition = "AR_ref = @arRef AND ls_mvtstock = 1 AND LS_NoSerie = @lsNoSerie";
 			List<SqlParameter> whereConditionParameters = new List<SqlParameter>() { new SqlParameter("@arRef", refArticle), new SqlParameter("@lsNoSerie", numeroSerie) };
-			List<Order> orderBy = new List<Order>() { new Order("cbMarq", OrderType.Descending) };
+			List<Order> orderBy = new List<Order>() { new Order("cbMarq", OrderType.Desc) };
 			// Returns the line of the most recent entry for this lot number, or 0 when there is
 			// none. The depot is not part of the search.
 			return repository.GetByWhere(whereCondition, whereConditionParameters, orderBy, 1, 1).FirstOrDefault()?.DL_NoIn ?? 0;

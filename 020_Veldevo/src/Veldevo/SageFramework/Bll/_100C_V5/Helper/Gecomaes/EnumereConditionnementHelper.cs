@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // The list is built once per instance rather than allocated for each record mapped.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
         {
-            TypeApplicationSage.Gecomaes
+            TypeApplicationSage.GestionCommerciale
         };
         }
 

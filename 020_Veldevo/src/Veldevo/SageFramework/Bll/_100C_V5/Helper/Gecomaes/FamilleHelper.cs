@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Only the commercial module is consulted when the creator's name is looked up.
             _typeApplicationSageCollection = new System.Collections.Generic.List<TypeApplicationSage>
             {
-                TypeApplicationSage.Gescom
+                TypeApplicationSage.GestionCommerciale
             };
         }
 

@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     // The record is read back by cbMarq because DR_No is only known once the row
                     // is stored; if the read returns nothing, Id keeps its previous value.
-                    Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fReglement.cbMarq);
+                    Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fReglement.cbMarq);
                     fReglement = fDocReglRepository.GetByCriteria(criteria).FirstOrDefault();
                     if (fReglement != null)
                     {
@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.FactureComptabilisee || typeDocument == TypeDocument.FactureComptabiliseeLignesFictives)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			// Commercial application.
 			this._typeApplicationSageCollection = new List<TypeApplicationSage>
 			{
-				TypeApplicationSage.Commercial
+				TypeApplicationSage.GestionCommerciale
 			};
 		}
 
@@ -482,7 +482,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 						{
 							switch (ligneRemise.Item2)
 							{
-								case RemiseTypeLigne.Unitaire:
+								case RemiseTypeLigne.Quantite:
 									prixClient -= ligneRemise.Item1 / qteRemise;
 									break;
 								case RemiseTypeLigne.Pourcentage:

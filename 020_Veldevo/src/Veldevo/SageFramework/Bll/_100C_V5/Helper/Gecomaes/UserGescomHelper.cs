@@ -56,7 +56,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         public TypeApplicationSage TypeApplicationSage
         {
-            get { return TypeApplicationSage.Gescom; }
+            get { return TypeApplicationSage.GestionCommerciale; }
         }
 
         public string ReadUserNameFromCbCreationUser(Guid? guid)

@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
 
         public BanqueTiersHelper(ISageManager manager) : base(manager) 
         { 
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Maestria };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;

@@ -31,7 +31,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
         public CompteBancaireHelper(ISageManager manager) : base(manager)
         {
             // User names are resolved only for the Maestria application type.
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Maestria };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Comptabilite };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
         private void CheckInfoPostMap(F_EBANQUE fEbanque, F_EBANQUERepository repository, bool isInInsert)
         {
             // vérification que l'abrege du compteBancaire en cours de création ne soit pas déjà utilisé
-            Criteria criteriaWhereCompteBancaire = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equal, fEbanque.EB_Abrege);
+            Criteria criteriaWhereCompteBancaire = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equals, fEbanque.EB_Abrege);
             // Only the first match is read. On update, if that first match is the record itself,
             // another record with the same abbreviation is not reported by this check.
             F_EBANQUE fEbanqueExistant = repository.GetByCriteria(criteriaWhereCompteBancaire).FirstOrDefault();
@@ -370,12 +370,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             }
 
             // Vérifie l'unicité sur les champs : banque, guichet, compte, devise
-            var critValeurBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Equal, fEbanque.EB_Banque);
-            var critValeurGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equal, fEbanque.EB_Guichet);
-            var critValeurCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Equal, fEbanque.EB_Compte);
+            var critValeurBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Equals, fEbanque.EB_Banque);
+            var critValeurGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equals, fEbanque.EB_Guichet);
+            var critValeurCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Equals, fEbanque.EB_Compte);
             // The currency is part of the key: the same bank, branch and account numbers may exist
             // once per currency.
-            var critValeurDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equal, fEbanque.N_Devise);
+            var critValeurDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equals, fEbanque.N_Devise);
             criteriaWhereCompteBancaire = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critValeurBanque, critValeurGuichet, critValeurCompte, critValeurDevise });
 
             fEbanqueExistant = repository.GetByCriteria(criteriaWhereCompteBancaire).FirstOrDefault();

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
         public ContactBanqueHelper(ISageManager manager)
             : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Maestria };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
         }
 
         #endregion Constructors

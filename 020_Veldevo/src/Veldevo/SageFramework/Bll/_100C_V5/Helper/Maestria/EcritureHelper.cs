@@ -602,7 +602,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
 
             // The row is read together with the free-information columns defined for entries, and
             // the new values are then checked against those definitions.
-            Criteria criteriaF_ECRITUREC = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            Criteria criteriaF_ECRITUREC = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             var infoLibreListFromBdd = Manager.InfoLibreManager.GetInfosLibresEcriture();
             F_ECRITUREC objet = repository.GetByCriteria(criteriaF_ECRITUREC, infoLibreList: infoLibreListFromBdd).FirstOrDefault();
             if (objet == null)
@@ -668,8 +668,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             List<Criteria> criteriaCollection = new List<Criteria>();
             foreach (var jmdateKey in jmDateHashSet)
             {
-                var codeJournalCriteria = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmdateKey.CodeJournal);
-                var jmDateCriteria = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmdateKey.JmDate);
+                var codeJournalCriteria = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmdateKey.CodeJournal);
+                var jmDateCriteria = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmdateKey.JmDate);
                 var criteriaEmbed = new CriteriaLogical(LogicalOperator.And, new Criteria[] { codeJournalCriteria, jmDateCriteria });
                 criteriaCollection.Add(criteriaEmbed);
             }

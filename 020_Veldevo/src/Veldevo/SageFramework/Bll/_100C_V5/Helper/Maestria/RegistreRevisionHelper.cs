@@ -98,7 +98,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
         {
             // The repository created here is not used.
             GetNewF_REGREVISIONRepository();
-            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -257,7 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
 
         private void CheckLienEcritureRegistreRevision(int idEcriture)
         {
-            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
+            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
             if (GetList(criteria).Any())
             {
                 throw new ArgumentException(string.Format("Il existe déjà un registre de révision sur l'écriture {0} !", idEcriture));

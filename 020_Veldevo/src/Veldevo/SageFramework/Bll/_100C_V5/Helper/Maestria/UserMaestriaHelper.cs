@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
 
         #region Properties
 
-        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.Maestria;
+        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.Comptabilite;
 
         #endregion Properties
 

@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
 
             var repository = GetNewF_MODELERRepository();
             var helper = GetNewModeReglementHelper();
-            F_MODELER par = repository.GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.IsEqual, indice)).FirstOrDefault();
+            F_MODELER par = repository.GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.Equals, indice)).FirstOrDefault();
             return helper.Map(par);
         }
         /// <summary>
@@ -92,9 +92,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
 
             // Schedule lines are ordered by ascending day count, so earlier due dates come first.
             // An index below 1 is not rejected and simply yields an empty list if nothing matches.
-            var critere = new List<Order>() { new Order("ER_NbJour", OrderType.Ascending) };
+            var critere = new List<Order>() { new Order("ER_NbJour", OrderType.Asc) };
             repository
-                .GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.IsEqual, indice), critere)
+                .GetByCriteria(new CriteriaComparison("MR_No", ComparisonOperator.Equals, indice), critere)
                 .ForEach(o => data.Add(helper.Map(o)));
 
             return data;

@@ -45,7 +45,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
         {
             // NumeroTiers is a business field name. A null or empty number is not rejected here
             // and is passed as the filter value. The result is not paged.
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.IsEqual, numeroTiers);
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria, orders);
         }
 

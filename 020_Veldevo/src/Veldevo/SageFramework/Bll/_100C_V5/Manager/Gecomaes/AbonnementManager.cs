@@ -44,8 +44,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
             {
-                new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele),
-                new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, abonnementTypeTiers)
+                new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
+                new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
             });
 
             return GetAbonnementList(criteria);
@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             AbonnementHelper helper = GetNewAbonnementHelper();
 
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
 
             return helper.GetAbonnementPeriodeList(criteria);
         }
@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
                 // The display refresh runs inside the transaction, so it happens only once all
                 // inserts have gone through.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, DataModel.Enum.OperationType.Creation);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, DataModel.Enum.OperationType.Insertion);
             });
 
             return abonnement.Id;
@@ -315,7 +315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gescom);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private AbonnementHelper GetNewAbonnementHelperIfNull(AbonnementHelper helper)

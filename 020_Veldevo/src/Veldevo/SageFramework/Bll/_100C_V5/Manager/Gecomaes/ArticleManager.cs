@@ -59,7 +59,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             ArticleHelper helper = GetNewArticleHelper();
             F_ARTICLERepository repository = GetNewF_ARTICLERepository();
             List<InfoLibre> fNomInfoLibreArticleList = Manager.InfoLibreManager.GetInfosLibresArticle().ToList();
-            Criteria searchCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, reference);
+            Criteria searchCriteria = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             Criteria allowedTypesCriteria = GetAllowedTypeRestrictionCriteria(true);
             Criteria actualCriteria = new CriteriaLogical(LogicalOperator.And, new[] { searchCriteria, allowedTypesCriteria });
             // Only the first match is used, and only types allowed by the type filter are
@@ -150,17 +150,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             }
 
             F_NOMENCLATRepository repository = GetNewF_NOMENCLATRepository();
-            Criteria critere = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle);
+            Criteria critere = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle);
             // The gamme ids default to 0, which selects only nomenclature lines stored with 0 for
             // that component gamme.
-            Criteria critere1 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equal, idGamme1);
-            Criteria critere2 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equal, idGamme2);
+            Criteria critere1 = new CriteriaComparison("AG_No1Comp", ComparisonOperator.Equals, idGamme1);
+            Criteria critere2 = new CriteriaComparison("AG_No2Comp", ComparisonOperator.Equals, idGamme2);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { critere, critere1, critere2 });
             // Lines come back ordered by operation, then by order within each operation.
             List<Order> ordre = new List<Order>()
             {
-                new Order("NO_Operation", OrderType.Ascending),
-                new Order("NO_Ordre", OrderType.Ascending)
+                new Order("NO_Operation", OrderType.Asc),
+                new Order("NO_Ordre", OrderType.Asc)
             };
 
             List<F_NOMENCLAT> fNomenclatList = repository.GetByCriteria(criteria, ordre, 0, 0, null);
@@ -492,7 +492,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             F_ARTENUMREFRepository fArtEnumRefRepo = GetNewF_ARTENUMREFRepository();
 
             // Enumerated values that are empty strings are always excluded from the composition.
-            CriteriaComparison criteriaForAny = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqual, string.Empty);
+            CriteriaComparison criteriaForAny = new CriteriaComparison("EG_Enumere", ComparisonOperator.NotEqualTo, string.Empty);
 
             foreach (short indiceGamme in indiceGammeCollection)
             {
@@ -523,7 +523,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                     // listed values are left out. An empty exclusion list therefore keeps every
                     // value.
                     Criteria critere2 = new CriteriaIn("EG_Enumere", inclure, enumeres, false);
-                    CriteriaComparison critere1 = new CriteriaComparison("EG_Champ", ComparisonOperator.Equal, idGamme);
+                    CriteriaComparison critere1 = new CriteriaComparison("EG_Champ", ComparisonOperator.Equals, idGamme);
 
                     List<Criteria> criteres = new List<Criteria>() { critere1, criteriaForAny };
                     if (critere2 != null)
@@ -668,9 +668,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 P_CONDITIONNEMENTRepository repository = GetNewP_CONDITIONNEMENTRepository();
                 CriteriaComparison c1 = new CriteriaComparison(
                     nameof(P_CONDITIONNEMENT.P_Conditionnement),
-                    ComparisonOperator.NotEqual,
+                    ComparisonOperator.NotEqualTo,
                     string.Empty);
-                CriteriaComparison c2 = new CriteriaComparison("CbIndice", ComparisonOperator.Equal, fArticle.AR_Condition);
+                CriteriaComparison c2 = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, fArticle.AR_Condition);
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, c1, c2);
                 P_CONDITIONNEMENT cmv5P_CONDITIONNEMENT = repository.GetByCriteria(criteria).FirstOrDefault();
 
@@ -975,8 +975,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             if (fArticle.CO_No != null)
             {
                 F_CONDITIONRepository repository = GetNewF_CONDITIONRepository();
-                Criteria critere1 = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, fArticle.AR_Ref);
-                Criteria critere2 = new CriteriaComparison("CO_No", ComparisonOperator.Equal, fArticle.CO_No);
+                Criteria critere1 = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, fArticle.AR_Ref);
+                Criteria critere2 = new CriteriaComparison("CO_No", ComparisonOperator.Equals, fArticle.CO_No);
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, critere1, critere2);
                 fCondition = repository.GetByCriteria(criteria).FirstOrDefault();
             }
@@ -1003,7 +1003,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 fArticleRepository = GetNewF_ARTICLERepository();
             }
 
-            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle)).FirstOrDefault();
+            return fArticleRepository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle)).FirstOrDefault();
         }
 
         #region Méthodes de vérification de la structure des arguments.
@@ -1082,7 +1082,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns>unité de vente ou null si non trouvé</returns>
         public UniteVente GetUniteVenteById(int id)
         {
-            Criteria critere = new CriteriaComparison("CbIndice", ComparisonOperator.Equal, id);
+            Criteria critere = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, id);
             return this.GetFirstByCriteria(critere);
         }
 
@@ -1093,7 +1093,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns>unité de vente ou null si non trouvé</returns>
         public UniteVente GetUniteVenteByName(string name)
         {
-            Criteria critere = new CriteriaComparison("U_Intitule", ComparisonOperator.Equal, name);
+            Criteria critere = new CriteriaComparison("U_Intitule", ComparisonOperator.Equals, name);
             return this.GetFirstByCriteria(critere);
         }
 
@@ -1120,8 +1120,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
             // Units whose label is null or empty are always excluded, whatever criteria the caller
             // passes.
-            Criteria cNotEqualNull = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, null);
-            Criteria cNotEqualEmpty = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqual, string.Empty);
+            Criteria cNotEqualNull = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, null);
+            Criteria cNotEqualEmpty = new CriteriaComparison("U_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             var criteres = new List<Criteria>() { cNotEqualNull, cNotEqualEmpty };
 
             if (criteria != null)
@@ -1563,10 +1563,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                     continue;
                 }
 
-                Criteria criteriaSa = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, sa);
+                Criteria criteriaSa = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, sa);
                 F_ENUMSTATART fEnumstatart = fEnumstatartRepository.GetByCriteria(criteriaSa).FirstOrDefault();
 
-                criteriaSa = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, fEnumstatart.SA_Champ);
+                criteriaSa = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, fEnumstatart.SA_Champ);
                 P_INTSTATART pIntstatart = pIntstatartRepository.GetByCriteria(criteriaSa).FirstOrDefault();
 
                 statistiques.Add(helper.Map(pIntstatart, fEnumstatart));
@@ -1608,7 +1608,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             {
                 string valeurStatNormalisee = stat.Valeur?.Trim();
 
-                Criteria criteriaSa = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equal, valeurStatNormalisee, false);
+                Criteria criteriaSa = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, valeurStatNormalisee, false);
                 F_ENUMSTATART fEnumstatart = fEnumstatartRepository.GetByCriteria(criteriaSa).FirstOrDefault();
 
                 // An unknown statistic value throws before anything is mapped onto the article.
@@ -1666,8 +1666,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns>article fournisseur</returns>
         public ArticleFournisseur GetArticleFournisseur(string refArticle, string idTiers)
         {
-            Criteria critere1 = new CriteriaComparison("IdArticle", ComparisonOperator.Equal, refArticle);
-            Criteria critere2 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equal, idTiers);
+            Criteria critere1 = new CriteriaComparison("IdArticle", ComparisonOperator.Equals, refArticle);
+            Criteria critere2 = new CriteriaComparison("IdFournisseur", ComparisonOperator.Equals, idTiers);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critere1, critere2);
 
             IList<ArticleFournisseur> listArtFournisseur = GetArticleFournisseurList(criteria);
@@ -1717,7 +1717,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 repository = GetNewF_ARTICLERepository();
             }
 
-            F_ARTICLE fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equal, refArticle)).FirstOrDefault();
+            F_ARTICLE fArticle = repository.GetByCriteria(new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, refArticle)).FirstOrDefault();
             if (fArticle == null)
             {
                 throw new Exception(string.Format("L'article '{0}' n'existe pas !", refArticle));
@@ -1792,7 +1792,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             // Récupération des enuméreConditionnements.
             if (idConditionnement > 0)
             {
-                enumereConditionnementList = this.GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equal, idConditionnement));
+                enumereConditionnementList = this.GetEnumereConditionnementList(new CriteriaComparison("IdConditionnement", ComparisonOperator.Equals, idConditionnement));
             }
 
             if (enumereConditionnementList == null)
@@ -1830,7 +1830,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns>Une liste de <see cref="ConditionnementArticle"/>.</returns>
         public IList<ConditionnementArticle> GetConditionnementArticleListByRefArticle(string refArticle)
         {
-            return this.GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equal, refArticle));
+            return this.GetConditionnementArticleList(new CriteriaComparison("ReferenceArticle", ComparisonOperator.Equals, refArticle));
         }
 
         /// <summary>

@@ -160,7 +160,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             instance = fCollaborateurRepo.GetByCriteria(critereCbmarq).FirstOrDefault();
             helper.Map(instance, collaborateur);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.MiseAJour);
 
         }
 
@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Checks the Guid against the Gecomaes application type.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private CollaborateurHelper GetNewCollaborateurHelper()

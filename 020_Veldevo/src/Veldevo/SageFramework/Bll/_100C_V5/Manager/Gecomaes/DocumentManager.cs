@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <param name="rowsPerPage">Nombre de documents par page</param>
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            var newCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var newCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetList(newCriteria, orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            var newCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var newCriteria = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetCountDocument(newCriteria);
         }
 
@@ -144,8 +144,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         public IList<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             const string PROPERTY_NAME = "TypeDocument";
-            var critFactureComptabilisee = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqual, (int)TypeDocument.FactureComptabilisee);
-            var critFactureComptabiliseeFournisseur = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqual, (int)TypeDocument.FactureComptabiliseeFournisseur);
+            var critFactureComptabilisee = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            var critFactureComptabiliseeFournisseur = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             // Both kinds of posted invoice, customer and supplier, are excluded before the domain
             // filter is added.
             Criteria critLogical = new CriteriaLogical(LogicalOperator.And, critFactureComptabilisee, critFactureComptabiliseeFournisseur);
@@ -159,8 +159,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
 
             var critLogical = new CriteriaLogical(LogicalOperator.And, critTypeDocument, critNumeroDocument);
             // Only the first match is returned; null comes back when nothing matches.
@@ -181,8 +181,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
 
             var critLogical = new CriteriaLogical(LogicalOperator.And, critTypeDocument, critNumeroDocument);
             return GetNewDocumentLigneHelper().GetList(critLogical);
@@ -209,9 +209,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            var critDate = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
+            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            var critDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
 
             var critLogical = new CriteriaLogical(LogicalOperator.And, critTypeDocument, critNumeroDocument, critDate);
             return GetNewDocumentLigneHelper().GetList(critLogical);
@@ -222,8 +222,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
 
             var critLogical = new CriteriaLogical(LogicalOperator.And, critTypeDocument, critNumeroDocument);
             return GetNewDocumentLigneHelper().GetCount(critLogical);
@@ -266,37 +266,30 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             switch (typeDocument)
             {
                 // documents de vente, d'achat et de stock
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.RetourLivraison:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
 
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.PreparationCommandeFournisseur:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReceptionFournisseur:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFinancierFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
 
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 //documents internes
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonLivraisonInterne:                  // Bon de Livraison
-                case TypeDocument.AccuseReception:                      // Accusé de réception
+                case TypeDocument.BonDeLivraisonAchat:                      // Accusé de réception
                 case TypeDocument.RetourLivraisonInterne:               // Retour de Livraison
                 case TypeDocument.AvoirFinancierInterne:                // Avoir financier
                 case TypeDocument.FactureInterne:                       // Facture 
@@ -331,9 +324,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             var listTypeTypeDocumentInterne = new List<TypeDocument>()
             {
-                TypeDocument.BonCommande,
+                TypeDocument.BonDeCommandeAchat,
                 TypeDocument.BonLivraisonInterne,
-                TypeDocument.AccuseReception,
+                TypeDocument.BonDeLivraisonAchat,
                 TypeDocument.RetourLivraisonInterne,
                 TypeDocument.AvoirFinancierInterne,
                 TypeDocument.FactureInterne,
@@ -468,7 +461,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
         /// <summary>
         /// Met à jour les données de l'entête du document
-        /// Attention : cette méthode ne doit pas être utilisée avec des documents de type Facture Comptabilisée (TypeDocument.FactureComptabilisee) !
+        /// Attention : cette méthode ne doit pas être utilisée avec des documents de type Facture Comptabilisée (TypeDocument.FactureComptabiliseeAchat) !
         /// </summary>
         /// <param name="typeDocument">Type du document à mettre à jour</param>
         /// <param name="numeroDocument">Numéro du document à mettre à jour</param>
@@ -632,7 +625,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
             // Only customer quotes and supplier quotes can be deleted.
-            if (typeDocument != TypeDocument.Devis && typeDocument != TypeDocument.DevisFournisseur)
+            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -914,7 +907,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         private Criteria GetCriteriaByDomaineDocument(Criteria criteria, DomaineDocument domaineDocument)
         {
             Criteria result = null;
-            var critDomaine = new CriteriaComparison("Domaine", ComparisonOperator.Equal, domaineDocument);
+            var critDomaine = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 result = critDomaine;
@@ -932,43 +925,43 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             switch (type)
             {
                 //documents de vente
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.RetourLivraison:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     result = new DocumentVente(type);
                     break;
 
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.PreparationCommandeFournisseur:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonReceptionFournisseur:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFinancierFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     result = new DocumentAchat(type);
                     break;
 
-                case TypeDocument.MouvementEntree:
-                case TypeDocument.MouvementSortie:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     result = new DocumentStock(type);
                     break;
 
 
                 //documents internes
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonLivraisonInterne:
-                case TypeDocument.AccuseReception:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.RetourLivraisonInterne:
                 case TypeDocument.AvoirFinancierInterne:
                 case TypeDocument.FactureInterne:
@@ -995,7 +988,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             }
 
             // Posted invoices can never be created through this path.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1135,7 +1128,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 documentLigneHelper.GestionStock(docLigneSageRow, docligneAdditionalDto, (decimal)docLigneSageRow.DL_Qte, newStock, guidCreateurChecked);
 
                 //mettre à jour le prix d'achat des articles
-                if (ligneArticle.TypeDocument == TypeDocument.FactureFournisseur || ligneArticle.TypeDocument == TypeDocument.BonReceptionFournisseur)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var helper = new PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1160,7 +1153,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             repo.Insert(docLigneSageRow);
 
             //reprendre le docligne pour obtenir le dl_no
-            var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, docLigneSageRow.cbMarq);
+            var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, docLigneSageRow.cbMarq);
             docLigneSageRow = repo.GetByCriteria(crit).FirstOrDefault();
             if( docLigneSageRow != null)
             {
@@ -1176,7 +1169,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             repo.Insert(docLigneSageRow);
 
             //reprendre le docligne pour obtenir le dl_no
-            var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, docLigneSageRow.cbMarq);
+            var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, docLigneSageRow.cbMarq);
             docLigneSageRow = repo.GetByCriteria(crit).FirstOrDefault();
             if( docLigneSageRow != null)
             {
@@ -1191,7 +1184,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
             // The GUID of the creating user is checked against the Gecomaes application before any
             // write, and the checked value is what gets used.
-            var result = GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            var result = GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
             return result;
         }
 

@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public IList<Famille> GetByType(TypeFamille typeFamille, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            var criteria = new CriteriaComparison("TypeFamille", ComparisonOperator.Equal, typeFamille);
+            var criteria = new CriteriaComparison("TypeFamille", ComparisonOperator.Equals, typeFamille);
 
             return GetList(criteria, orders, pageNumber, rowsPerPage);
         }
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var familleHelper = GetNewFamilleHelper();
             var fFamilleRepository = GetNewF_FAMILLERepository();
 
-            var criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equal, codeFamille);
+            var criteria = new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, codeFamille);
 
             var fFamille = fFamilleRepository.GetByCriteria(criteria).FirstOrDefault();
 

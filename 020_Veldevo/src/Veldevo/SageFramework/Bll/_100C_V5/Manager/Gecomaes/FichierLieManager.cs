@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         public FichierLieArticle GetFichierLieArticleById(int id)
         {
-            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Eq, id);
+            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var criteriaMapped = Mapper.MapCritereParam(critere, EntityType.FichierLieArticle);
             var repository = GetNewF_ARTICLEMEDIARepository();
             return GetNewFichierLieHelper().Map(repository.GetByCriteria(criteriaMapped).FirstOrDefault());
@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             if (orders == null)
             {
                 ord = new List<Order>() {
-                    new Order("cbMarq", OrderType.Ascending)
+                    new Order("cbMarq", OrderType.Asc)
                 };
             }
             else
@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             List<FichierLieArticle> data = new List<FichierLieArticle>();
             var repository = GetNewF_ARTICLEMEDIARepository();
             var helper = GetNewFichierLieHelper();
-            Criteria critere = new CriteriaComparison("Reference", ComparisonOperator.Eq, refArticle);
+            Criteria critere = new CriteriaComparison("Reference", ComparisonOperator.Equals, refArticle);
             var criteriaMapped = Mapper.MapCritereParam(critere, EntityType.FichierLieArticle);
             repository.GetByCriteria(criteriaMapped).ForEach(o =>
             {
@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
         public FichierLieDocument GetFichierLieDocumentById(int id)
         {
-            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Eq, id);
+            Criteria critere = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             var criteriaMapped = Mapper.MapCritereParam(critere, EntityType.FichierLieDocument);
             var repository = GetNewF_DOCENTETEMEDIARepository();
             return GetNewFichierLieHelper().Map(repository.GetByCriteria(criteriaMapped).FirstOrDefault());
@@ -151,8 +151,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             List<FichierLieDocument> data = new List<FichierLieDocument>();
             var repository = GetNewF_DOCENTETEMEDIARepository();
             var helper = GetNewFichierLieHelper();
-            Criteria critere1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Eq, numeroDocument);
-            Criteria critere2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Eq, typeDocument);
+            Criteria critere1 = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria critere2 = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
             Criteria criteriaComposite = new CriteriaLogical(LogicalOperator.And, critere1, critere2);
             var criteriaMapped = Mapper.MapCritereParam(criteriaComposite, EntityType.FichierLieDocument);
             repository.GetByCriteria(criteriaMapped).ForEach(o =>
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private F_DOCENTETEMEDIARepository GetNewF_DOCENTETEMEDIARepository()

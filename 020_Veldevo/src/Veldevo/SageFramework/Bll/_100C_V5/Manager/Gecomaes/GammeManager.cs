@@ -30,8 +30,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var Repository = GetNewP_GAMMERepository();
 
             var dtoList = Repository.GetByCriteria(new CriteriaLogical(LogicalOperator.And,
-                new CriteriaComparison("G_Type", ComparisonOperator.Eq, 0),
-                new CriteriaComparison("G_Intitule", ComparisonOperator.NotEq, string.Empty)));
+                new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0),
+                new CriteriaComparison("G_Intitule", ComparisonOperator.NotEqualTo, string.Empty)));
             var helper = GetNewGammeHelper();
             List<Gamme> gammeList = new List<Gamme>();
             dtoList.ForEach(o =>
@@ -103,7 +103,7 @@ FROM
             if (orders == null || orders.Count == 0)
             {
                 ord = new List<Order>() {
-                   new Order("RefArticle",OrderType.Ascending)
+                   new Order("RefArticle",OrderType.Asc)
                };
             }
             else
@@ -122,7 +122,7 @@ FROM
 
         public IList<CombinaisonGammeArticle> GetCombinaisonGammeListByRefArticle(string refArticle)
         {
-            var critere = new CriteriaComparison("RefArticle", ComparisonOperator.Eq, refArticle);
+            var critere = new CriteriaComparison("RefArticle", ComparisonOperator.Equals, refArticle);
             return this.GetCombinaisonGammeList(critere);
         }
 
@@ -166,9 +166,9 @@ FROM
 
             var repository = GetNewF_ARTGAMMERepository();
 
-            var critere1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Eq, refArticle);
+            var critere1 = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
 
-            var critere2 = new CriteriaComparison("AG_Type", ComparisonOperator.Eq, indexGamme);
+            var critere2 = new CriteriaComparison("AG_Type", ComparisonOperator.Equals, indexGamme);
             var criteriaComposite = new CriteriaLogical(LogicalOperator.And, critere1, critere2);
 
             var gammeDtoList = repository.GetByCriteria(criteriaComposite);

@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new TypeApplicationSage[] { TypeApplicationSage.Gecomaes });
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new TypeApplicationSage[] { TypeApplicationSage.GestionCommerciale });
         }
 
         private ReglementDocumentHelper GetNewReglementDocumentHelper()

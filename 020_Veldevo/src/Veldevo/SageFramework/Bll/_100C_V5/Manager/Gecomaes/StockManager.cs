@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns>une instance de la classe Depot dont l'id est specifié</returns>
         public Depot GetDepot(int idDepot)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot);
             // This goes through the criteria mapping on the public Id field, so the mapping must
             // translate Id to the depot key. An unknown id gives null.
             return GetListDepot(criteria).FirstOrDefault();
@@ -307,8 +307,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
         public StockDepot GetStockByRefArticle(string refArticle, int idDepot)
         {
-            var critere_ref = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var critere_ref = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
             //recherche du stock
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critere_ref, critere_depot });
@@ -329,10 +329,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         public StockDepot GetStockByRefArticleGamme(string refArticle, int idDepot,int idGamme1, int idGamme2)
         {
 
-            var critere_ref = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critere_gamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equal, idGamme1);
-            var critere_gamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equal, idGamme2);
+            var critere_ref = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critere_gamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var critere_gamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
 
 
 
@@ -436,11 +436,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             var results = new List<LotSerie>();
 
-            var criteria_Art = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var criteria_epuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.Equal, 0);
+            var criteria_Art = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var criteria_epuise = new CriteriaComparison("LS_LotEpuise", ComparisonOperator.Equals, 0);
             // This filters on the raw remaining quantity only. Reserved quantities are subtracted
             // further down, so a batch can pass this filter and still be dropped afterwards.
-            var criteria_qte = new CriteriaComparison("LS_QteRestant", ComparisonOperator.Superior, qteDispo);
+            var criteria_qte = new CriteriaComparison("LS_QteRestant", ComparisonOperator.GreaterThan, qteDispo);
 
             //recherche
             var checks = new List<Criteria>() { criteria_Art, criteria_epuise, criteria_qte };
@@ -448,7 +448,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             // the result.
             if (idDepot > 0)
             {
-                var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+                var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
                 checks.Add(critere_depot);
             }
 
@@ -598,7 +598,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var results = new List<Emplacement>();
 
             //création du critère 
-            var criteria = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var criteria = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
             //on récupère les différentes handles
             var helper = GetNewStockHelper();
@@ -621,8 +621,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         /// <returns></returns>
         public Emplacement GetEmplacement(int idDepot, int idEmplacement)
         {
-            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critere_emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critere_emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
 
             //recherche de l'emplacement
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critere_depot, critere_emplacement });
@@ -655,17 +655,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             IList<StockEmplacement> results = new List<StockEmplacement>();
 
-            var critere_article = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
-            var critere_gamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equal, idGamme1);
-            var critere_gamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equal, idGamme2);
+            var critere_article = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
+            var critere_gamme1 = new CriteriaComparison("AG_No1", ComparisonOperator.Equals, idGamme1);
+            var critere_gamme2 = new CriteriaComparison("AG_No2", ComparisonOperator.Equals, idGamme2);
 
             var checks = new List<Criteria>() { critere_article,critere_depot, critere_gamme1, critere_gamme2 };
             // A null location means every location of the depot. Zero is still a real filter on
             // DP_No.
             if (idEmplacement != null)
             {
-                var critere_Emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+                var critere_Emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 checks.Add(critere_Emplacement);
             }
 
@@ -701,14 +701,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             IList<StockEmplacement> results = new List<StockEmplacement>();
 
-            var critere_article = new CriteriaComparison("AR_Ref", ComparisonOperator.Equal, refArticle);
-            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equal, idDepot);
+            var critere_article = new CriteriaComparison("AR_Ref", ComparisonOperator.Equals, refArticle);
+            var critere_depot = new CriteriaComparison("DE_No", ComparisonOperator.Equals, idDepot);
 
 
             var checks = new List<Criteria>() { critere_article,critere_depot};
             if (idEmplacement != null)
             {
-                var critere_Emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equal, idEmplacement);
+                var critere_Emplacement = new CriteriaComparison("DP_No", ComparisonOperator.Equals, idEmplacement);
                 checks.Add(critere_Emplacement);
             }
 

@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         /// <returns>Banque</returns>
         public Banque GetById(int banqueId)
         {
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, banqueId);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, banqueId);
             // The logical property name "Id" is translated by the mapper for the Banque entity
             // before the repository query. Only the first match is mapped.
             var newCriteria = Mapper.MapCritereParam(criteria, EntityType.Banque);
@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         /// <returns>Banque</returns>
         public Banque GetByAbrege(string abrege)
         {
-            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equal, abrege);
+            var criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equals, abrege);
             var newCriteria = Mapper.MapCritereParam(criteria, EntityType.Banque);
             var repo = new F_BANQUERepository(this.Context);
             return GetNewBanqueHelper().Map(repo.GetByCriteria(newCriteria).FirstOrDefault());
@@ -103,13 +103,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                     repo.Insert(dto);
                     // The inserted row is read back by its cbMarq to obtain the BQ_No assigned on
                     // insert. If no row matches, banque.Id keeps the value it had before the call.
-                    var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, dto.cbMarq);
+                    var crit = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, dto.cbMarq);
                     dto = repo.GetByCriteria(crit).FirstOrDefault();
                     if ((dto != null))
                         banque.Id = dto.BQ_No;
                     // The Sage display refresh runs inside the same transaction call, after the Id
                     // has been set on the banque.
-                    this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Insert);
+                    this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Insertion);
                 }
             );
         }
@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             bh.CheckInfosUpdate(banque);
             this.ExecuteInTransaction(() =>
                 {
-                    var crit = new CriteriaComparison("Id", ComparisonOperator.Equal, banque.Id);
+                    var crit = new CriteriaComparison("Id", ComparisonOperator.Equals, banque.Id);
                     var newCriteria = Mapper.MapCritereParam(crit, EntityType.Banque);
                     // The existing row is reloaded inside the transaction. A missing row ends the
                     // update with an ArgumentException before the usage check runs.
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                     // that same row is then saved.
                     dto = bh.Map(banque, null, dto);
                     repo.Update(dto);
-                    this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Update);
+                    this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.MiseAJour);
                 }
             );
         }
@@ -228,7 +228,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         /// <returns>Guid</returns>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ FROM
         /// </summary>
         public IList<BanqueTiers> GetListBanqueTiers(string numeroTiers)
         {
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria);
         }
 
@@ -83,8 +83,8 @@ FROM
         /// </summary>
         public BanqueTiers GetBanqueTiers(string numeroTiers, short index)
         {
-            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Egal, numeroTiers);
-            Criteria criteriaIndex = new CriteriaComparison("Index", ComparisonOperator.Egal, index);
+            Criteria criteriaNumTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaIndex = new CriteriaComparison("Index", ComparisonOperator.Equals, index);
             Criteria criteriaCombined = new CriteriaLogical(LogicalOperator.And, criteriaNumTiers, criteriaIndex);
 
             return GetList(criteriaCombined).FirstOrDefault();
@@ -95,7 +95,7 @@ FROM
         /// </summary>
         public BanqueTiers GetBanqueTiers(int id)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Egal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -126,7 +126,7 @@ FROM
                 // The row is read back by cbMarq so that the caller's object receives the stored
                 // index and id. If the read-back finds nothing, Index and Id keep their previous
                 // values.
-                Criteria c = new CriteriaComparison("cbMarq", ComparisonOperator.Egal, banqueTiersDto.cbMarq);
+                Criteria c = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, banqueTiersDto.cbMarq);
                 banqueTiersDto = banqueTiersRepository.GetByCriteria(c).FirstOrDefault();
                 if (banqueTiersDto != null)
                 {
@@ -140,7 +140,7 @@ FROM
                 if (banqueTiers.EstPrincipale)
                     DefinirBanquePrincipaleTiers(banqueTiers.NumeroTiers, banqueTiers.Index);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insertion);
             });
         }
 
@@ -188,7 +188,7 @@ FROM
                 // trackingInfo is null when tracking is off. It is passed on as is.
                 trackingHelper.AddTrackingInfo(trackingInfo);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.Insertion);
             });
         }
 
@@ -290,8 +290,8 @@ FROM
 
         private F_BANQUET GetFBanqueT(F_BANQUETRepository repository, string numeroTiers, short index)
         {
-            Criteria criteriaNumTiers = new CriteriaComparison("CT_Num", ComparisonOperator.Egal, numeroTiers);
-            Criteria criteriaIndex = new CriteriaComparison("BT_Num", ComparisonOperator.Egal, index);
+            Criteria criteriaNumTiers = new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers);
+            Criteria criteriaIndex = new CriteriaComparison("BT_Num", ComparisonOperator.Equals, index);
             Criteria criteriaCombined = new CriteriaLogical(LogicalOperator.And, criteriaNumTiers, criteriaIndex);
 
             return repository.GetByCriteria(criteriaCombined).FirstOrDefault();
@@ -299,7 +299,7 @@ FROM
 
         private F_BANQUET GetFBanqueT(F_BANQUETRepository repository, int idBanqueTiers)
         {
-            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Egal, idBanqueTiers);
+            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, idBanqueTiers);
             return repository.GetByCriteria(criteria).FirstOrDefault();
         }
 

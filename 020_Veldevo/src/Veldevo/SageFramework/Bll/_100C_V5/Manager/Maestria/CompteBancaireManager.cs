@@ -54,19 +54,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
         public IList<CompteBancaire> GetListByBanque(int idBanque)
         {
-            Criteria criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Egal, idBanque);
+            Criteria criteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equals, idBanque);
             return GetList(criteria);
         }
 
         public CompteBancaire GetById(int idCompteBancaire)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Egal, idCompteBancaire);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idCompteBancaire);
             return GetList(criteria).FirstOrDefault();
         }
 
         public CompteBancaire GetByAbrege(string abrege)
         {
-            Criteria criteria = new CriteriaComparison("Abrege", ComparisonOperator.Egal, abrege);
+            Criteria criteria = new CriteriaComparison("Abrege", ComparisonOperator.Equals, abrege);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -92,7 +92,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             {
                 fEbanqueRepository.Insert(fEbanque);
 
-                Criteria c = new CriteriaComparison("cbMarq", ComparisonOperator.Egal, fEbanque.cbMarq);
+                Criteria c = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fEbanque.cbMarq);
                 // The read-back by cbMarq gives EB_No, which becomes the caller's Id. If the
                 // read-back finds nothing, Id is left unchanged.
                 fEbanque = fEbanqueRepository.GetByCriteria(c).FirstOrDefault();
@@ -102,7 +102,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                     compteBancaire.Id = fEbanque.EB_No.GetValueOrDefault();
                 }
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Insertion);
             });
         }
 
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                 if (isTrackingOn)
                     trackingHelper.AddTrackingInfo(trackingInfo);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.MiseAJour);
             });
         }
 
@@ -197,7 +197,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             if (repository == null)
                 repository = GetNewF_EBANQUERepository();
 
-            Criteria cEbNo = new CriteriaComparison("EB_No", ComparisonOperator.Egal, ebNo);
+            Criteria cEbNo = new CriteriaComparison("EB_No", ComparisonOperator.Equals, ebNo);
             F_EBANQUE fEbanque = repository.GetByCriteria(cEbNo).FirstOrDefault();
             if (fEbanque == null)
                 throw new ArgumentException($"Le compte bancaire '{ebNo}' n'existe pas !");
@@ -210,7 +210,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         /// </summary>
         private bool F_EBANQUEExiste(F_EBANQUERepository repository, int ebNo, out F_EBANQUE fEbanque)
         {
-            Criteria cEbNo = new CriteriaComparison("EB_No", ComparisonOperator.Egal, ebNo);
+            Criteria cEbNo = new CriteriaComparison("EB_No", ComparisonOperator.Equals, ebNo);
             fEbanque = repository.GetByCriteria(cEbNo).FirstOrDefault();
             return fEbanque != null;
         }

@@ -108,7 +108,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
             // The duplicate check uses IsEqual, unlike the Like lookup in GetCompteGeneral, so
             // only an exact number blocks the insert.
-            var par = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.IsEqual, compte.NumeroCompte)).FirstOrDefault();
+            var par = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte)).FirstOrDefault();
 
             if (par != null)
             {
@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             repository.Insert(par);
 
             // Rafraichissement barre des tâches Sage
-            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(par.CG_Num, OperationType.Creation);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(par.CG_Num, OperationType.Insertion);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new[] { TypeApplicationSage.Maestria, TypeApplicationSage.Comptabilite });
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new[] { TypeApplicationSage.Comptabilite, TypeApplicationSage.Comptabilite });
         }
 
         private CompteGeneralHelper GetNewCompteGeneralHelper()

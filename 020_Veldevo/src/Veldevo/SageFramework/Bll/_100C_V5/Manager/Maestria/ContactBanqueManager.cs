@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
             // Id is a business name. It is mapped to the contact table column before the query, as
             // the caller's criteria are in GetList.
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.IsEqual, idContact);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idContact);
             Criteria newCriteria = Mapper.MapCritereParam(criteria, EntityType.ContactBanque);
             var par = repository.GetByCriteria(newCriteria).FirstOrDefault();
 
@@ -101,7 +101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         {
             // The bank filter is built in business names and is mapped again inside GetList. The
             // list is not paged here.
-            Criteria newCriteria = new CriteriaComparison("IdBanque", ComparisonOperator.IsEqual, idBanque);
+            Criteria newCriteria = new CriteriaComparison("IdBanque", ComparisonOperator.Equals, idBanque);
             return GetList(newCriteria, orders);
         }
 
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                 repository.Insert(par);
 
                 //Récupération du cbMarq du contact
-                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.IsEqual, par.cbMarq);
+                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, par.cbMarq);
                 par = repository.GetByCriteria(criteria).FirstOrDefault();
 
                 // If the row cannot be read back, contact.Id is left unchanged, and a null number
@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                 // The row is loaded and then mapped over, so fields the helper does not set keep
                 // their stored values. A null creator is passed because an update keeps the
                 // original creator.
-                Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.IsEqual, contact.Id);
+                Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, contact.Id);
                 Criteria newCriteria = Mapper.MapCritereParam(criteria, EntityType.ContactBanque);
                 F_CONTACTB par = repository.GetByCriteria(newCriteria).FirstOrDefault();
                 if (par is null)
@@ -237,7 +237,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Unlike accounts, contacts accept only Maestria users as creators.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private ContactBanqueHelper GetNewContactBanqueHelper()

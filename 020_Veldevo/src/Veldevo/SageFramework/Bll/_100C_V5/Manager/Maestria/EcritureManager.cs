@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                 return null;
             }
 
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             Ecriture ecriture = this.GetListEcritures(criteria).FirstOrDefault();
 
             if (ecriture != null)
@@ -112,12 +112,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             int rowsPerPage = 0,
             bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.EqualString, codeJournal.ToUpperIgnoreNull());
+            Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, codeJournal.ToUpperIgnoreNull());
 
             if (periode != null)
             {
-                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualWithTime, periode.Debut);
-                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LowerThanOrEqualWithTime, periode.Fin);
+                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, periodeDebut, periodeFin });
             }
@@ -133,12 +133,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             int rowsPerPage = 0,
             bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.EqualString, compteGeneral);
+            Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.Equals, compteGeneral);
 
             if (periode != null)
             {
-                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualWithTime, periode.Debut);
-                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LowerThanOrEqualWithTime, periode.Fin);
+                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, periodeDebut, periodeFin });
             }
@@ -153,12 +153,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             int pageNumber = 0,
             int rowsPerPage = 0)
         {
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.EqualString, numeroTiers.ToUpperIgnoreNull());
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers.ToUpperIgnoreNull());
 
             if (periode != null)
             {
-                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualWithTime, periode.Debut);
-                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LowerThanOrEqualWithTime, periode.Fin);
+                Criteria periodeDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria periodeFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, periodeDebut, periodeFin });
             }
@@ -388,7 +388,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                 ReglementTiersHelper reglementTiersHelper = new ReglementTiersHelper(this.Manager);
                 List<Order> orders = new List<Order>
                             {
-                                new Order("NbJour", OrderType.Ascending)
+                                new Order("NbJour", OrderType.Asc)
                             };
 
                 // Payment terms are ordered by number of days, so the split lines follow that same
@@ -519,7 +519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
                 ecritureControlList.ForEach(o =>
                 {
-                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, o.Id);
+                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, o.Id);
                     F_ECRITUREC ecritureC = ecritureRepository.GetByCriteria(criteria).FirstOrDefault();
 
                     if (ecritureC == null)
@@ -571,7 +571,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             EcritureHelper helper = this.GetNewEcritureHelper();
             F_ECRITUREARepository repository = this.GetNewF_ECRITUREARepository();
             Criteria criteriaIn = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>());
-            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaIn, criteriaSup });
 
             List<EcritureAnalytique> ecritureAnalytique = new List<EcritureAnalytique>();
@@ -586,8 +586,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
             EcritureHelper helper = this.GetNewEcritureHelper();
             F_ECRITUREARepository repository = this.GetNewF_ECRITUREARepository();
-            Criteria criteriaIde = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaIde = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaIde, criteriaSup });
 
             repository.GetByCriteria(criteria).ForEach(o => ecritureAnalytique.Add(helper.Map(o)));
@@ -601,9 +601,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
             EcritureHelper helper = this.GetNewEcritureHelper();
             F_ECRITUREARepository repository = this.GetNewF_ECRITUREARepository();
-            Criteria criteriaIde = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
-            Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria criteriaIde = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaIde, criteriaSup, criteriaPlan });
 
             repository.GetByCriteria(criteria).ForEach(o => ecritureAnalytique.Add(helper.Map(o)));
@@ -618,17 +618,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             EcritureHelper helper = this.GetNewEcritureHelper();
             F_ECRITUREARepository repository = this.GetNewF_ECRITUREARepository();
             List<Criteria> criteriaList = new List<Criteria>();
-            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaSup = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             criteriaList.Add(criteriaSup);
             if (idPlanAnalytique > 0)
             {
-                Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+                Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
                 criteriaList.Add(criteriaPlan);
             }
 
             if (!string.IsNullOrEmpty(section))
             {
-                Criteria criteriaSection = new CriteriaComparison("CA_Num", ComparisonOperator.EqualString, section);
+                Criteria criteriaSection = new CriteriaComparison("CA_Num", ComparisonOperator.Equals, section);
                 criteriaList.Add(criteriaSection);
             }
 
@@ -695,7 +695,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             IEnumerable<object> cbMarqList = idEcritureCollection.Distinct().Cast<object>().ToList();
 
             Criteria idEcritureIn = new CriteriaIn("EC_No", true, cbMarqList);
-            Criteria supZero = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria supZero = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
 
             Criteria critere = new CriteriaLogical(LogicalOperator.And, new[] { supZero, idEcritureIn });
 

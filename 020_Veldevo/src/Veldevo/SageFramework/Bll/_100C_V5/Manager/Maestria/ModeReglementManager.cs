@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
             var repository = GetNewP_REGLEMENTRepository();
 
-            var par = repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.IsEqual, indice)).FirstOrDefault();
+            var par = repository.GetByCriteria(new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice)).FirstOrDefault();
 
             if (par is null) { return null; }
             // A row with an empty label is treated as an unused slot and is returned as null, as

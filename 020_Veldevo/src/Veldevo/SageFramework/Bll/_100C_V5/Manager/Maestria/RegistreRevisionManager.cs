@@ -120,7 +120,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             // The user is checked against the Maestria application only, passed as a one-element
             // array.
             return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guid,
-       new[] { TypeApplicationSage.Maestria });
+       new[] { TypeApplicationSage.Comptabilite });
         }
         #endregion
     }

@@ -79,7 +79,7 @@
       {
         // Only the first depot flagged as principal is used, and an exception is thrown when none
         // is flagged.
-        var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+        var depot = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
         if (depot == null)
           throw new ApplicationException("Il n'y a aucun dépot défini comme principal dans la base Sage !");
 
@@ -167,9 +167,9 @@
           // type together.
           Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                                               {
-                                              new CriteriaComparison(nameof(abonnement.Modele), ComparisonOperator.Equal, modeleName),
-                                              new CriteriaComparison(nameof(abonnement.AbonnementType), ComparisonOperator.Equal, AbonnementType.Modele),
-                                              new CriteriaComparison(nameof(abonnement.AbonnementTypeTiers), ComparisonOperator.Equal, aboTypeTiers)
+                                              new CriteriaComparison(nameof(abonnement.Modele), ComparisonOperator.Equals, modeleName),
+                                              new CriteriaComparison(nameof(abonnement.AbonnementType), ComparisonOperator.Equals, AbonnementType.Modele),
+                                              new CriteriaComparison(nameof(abonnement.AbonnementTypeTiers), ComparisonOperator.Equals, aboTypeTiers)
                                               });
           abonnement = GetAbonnementList(criteria).FirstOrDefault();
           if (abonnement is not null)

@@ -86,7 +86,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     // Mise à jour du rafraichissement bureau SAGE
-                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.Modification);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.MiseAJour);
                 }
             });
         }
@@ -327,7 +327,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 UpdateInfosLibreEnteteAbonnement(newEnteteAbonnement.IdAbonnement, newEnteteAbonnement.InfosLibres);
 
             // Mise à jour du rafraichissement bureau SAGE
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.Modification);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)

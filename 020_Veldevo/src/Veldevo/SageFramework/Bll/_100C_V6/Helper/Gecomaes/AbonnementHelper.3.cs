@@ -170,7 +170,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
             switch (taxe.TypeTaux)
             {
-                case TypeTauxTaxe.Pourcentage:
+                case TypeTauxTaxe.Taux:
                     return "%";
                 case TypeTauxTaxe.Montant:
                     return "F";

@@ -278,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
             {
                 // Si pas trouver dans le cache, on check en BDD :
-                Criteria critModele = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison("AbonnementType", ComparisonOperator.Equal, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.Equal, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equal, aboTypeTiers) });
+                Criteria critModele = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers) });
                 if (GetAbonnementList(critModele).FirstOrDefault() != null)
                 {
                     throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");

@@ -150,15 +150,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
                     break;
                 //Périodicité semaine
-                case AbonnementTypePeriodicite.SEMAINE:
+                case AbonnementTypePeriodicite.Semaine:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
                     break;
                 //Périodicité mois
-                case AbonnementTypePeriodicite.MOIS:
+                case AbonnementTypePeriodicite.Mois:
                 case AbonnementTypePeriodicite.MENSUELLE:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
                     break;
-                case AbonnementTypePeriodicite.ANNEE:
+                case AbonnementTypePeriodicite.Annee:
                 case AbonnementTypePeriodicite.ANNUELLE:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
                     break;
@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             List<AbonnementEntete> data = new List<AbonnementEntete>();
 
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria criteriaMapped = Mapper.MapCritereParam(criteria, EntityType.AbonnementEntete);
             var listInfolibreDocument = ListInfoLibreDocument;
 
@@ -373,7 +373,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // Client and transfer subscriptions accept 0 to 50 invoices inclusive.
-            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.FOURNISSEUR)
+            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Fournisseur)
             {
                 if (abonnementEntete.NbFactures < 0)
                 {
@@ -431,7 +431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Transfer and supplier subscriptions never carry a delivery address, whatever value
             // was supplied.
-            if (abonnement.AbonnementType == AbonnementType.TRANSFERT || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.FOURNISSEUR)
+            if (abonnement.AbonnementType == AbonnementType.TRANSFERT || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -494,7 +494,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             Abonnement abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementEntete.IdAbonnement);
 
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.FOURNISSEUR)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 // For supplier subscriptions that already have lines, the warehouse cannot change
                 // and the previous one is restored.
@@ -546,7 +546,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             F_ABOLIGNERepository aboLigneRepository = new F_ABOLIGNERepository(Context);
 
-            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             Criteria criteriaMapped = Mapper.MapCritereParam(criteria, EntityType.AbonnementLigne);
 
             return aboLigneRepository.GetCountByCriteria(criteriaMapped);
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // Only client subscriptions choose a periodicity; everything else is forced to 1.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.CLIENT)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 if (abonnementEntete.Periodicite < 0)
                 {
@@ -636,7 +636,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // buyer profile.
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.CLIENT:
+                case AbonnementTypeTiers.Client:
                 case AbonnementTypeTiers.TRANSFERT:
                     {
                         if (!collaborateur.EstVendeur)
@@ -646,7 +646,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                         break;
                     }
-                case AbonnementTypeTiers.FOURNISSEUR:
+                case AbonnementTypeTiers.Fournisseur:
                     {
                         if (!collaborateur.EstAcheteur)
                         {
@@ -689,7 +689,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // for client, supplier for supplier.
                     switch (abonnement.AbonnementTypeTiers)
                     {
-                        case AbonnementTypeTiers.CLIENT:
+                        case AbonnementTypeTiers.Client:
                             {
                                 if (!(tiersPayeur is Client))
                                 {
@@ -697,7 +697,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                 }
                                 break;
                             }
-                        case AbonnementTypeTiers.FOURNISSEUR:
+                        case AbonnementTypeTiers.Fournisseur:
                             {
                                 if (!(tiersPayeur is Fournisseur))
                                 {

@@ -126,7 +126,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var repository = new F_ABOLIGNERepository(Context);
 
             Criteria filtreAbonnementLigne =
-                new CriteriaComparison("IdAbonnement", ComparisonOperator.Equal, idAbonnement);
+                new CriteriaComparison("IdAbonnement", ComparisonOperator.Equals, idAbonnement);
             var critereSage = Mapper.MapCritereParam(filtreAbonnementLigne, EntityType.AbonnementLigne);
 
             var infosLibres = ListInfoLibreLigneDocument;
@@ -284,7 +284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private void CheckOrInitializeGammes(AbonnementLigneArticle abonnementLigneArticle)
         {
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-            if (article.TypeArticle == TypeArticle.ArticleAvecGamme)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(abonnementLigneArticle);
                 return;
@@ -300,7 +300,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-            if (article.TypeArticle != TypeArticle.ArticleAvecGamme)
+            if (article.TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -344,13 +344,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // are only checked to be non-negative, and their types are left untouched.
             if (abonnement.AbonnementType == AbonnementType.AbonnementPDV && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ClientComptant)
             {
-                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Euro;
+                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
 
-                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Euro;
+                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur2 = 0;
 
-                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Euro;
+                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur3 = 0;
             }
             else

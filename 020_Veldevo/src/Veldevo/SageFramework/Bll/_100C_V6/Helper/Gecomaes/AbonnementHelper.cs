@@ -425,7 +425,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// </summary>
         internal Abonnement GetAbonnementById(int idAbonnement)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, idAbonnement);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, idAbonnement);
             return GetAbonnementList(criteria, null, 0, 0).FirstOrDefault();
         }
 
@@ -542,7 +542,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 // The display refresh runs inside the transaction, after the writes, so it only
                 // runs once those writes have succeeded.
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Update);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.MiseAJour);
             });
         }
     }

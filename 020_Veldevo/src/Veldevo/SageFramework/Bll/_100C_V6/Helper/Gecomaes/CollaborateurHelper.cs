@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         internal CollaborateurHelper(ISageManager manager) : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Gecomaes };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection { get { return this._typeApplicationSageCollection; } }
@@ -51,11 +51,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // name.
             if (string.IsNullOrWhiteSpace(collaborateur.Nom)) { throw new Exception("Le champ 'Collaborateur.Nom' est obligatoire !"); }
 
-            Veldevo.SageFramework.DataModel.CriteriaComparison critNom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Nom", Veldevo.SageFramework.DataModel.ComparisonOperator.IsEqual, collaborateur.Nom);
+            Veldevo.SageFramework.DataModel.CriteriaComparison critNom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Nom", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, collaborateur.Nom);
             // A null first name is compared as an empty string, matching what the storage-to-model
             // mapping produces, so a member saved without a first name is still found as a
             // duplicate.
-            Veldevo.SageFramework.DataModel.CriteriaComparison critPrenom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Prenom", Veldevo.SageFramework.DataModel.ComparisonOperator.IsEqual, collaborateur.Prenom ?? string.Empty);
+            Veldevo.SageFramework.DataModel.CriteriaComparison critPrenom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Prenom", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
 
             Veldevo.SageFramework.DataModel.CriteriaLogical critLng = new Veldevo.SageFramework.DataModel.CriteriaLogical(Veldevo.SageFramework.DataModel.LogicalOperator.And, new[] { critNom, critPrenom });
 
@@ -76,11 +76,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // checks so a wrong id is reported as missing rather than as a duplicate.
             if (this.Manager.Gecomaes.CollaborateurManager.GetCollaborateur(collaborateur.Id) == null) { throw new Exception(string.Format("Le collaborateur {0} = '{1}' n'existe pas !", "Id", collaborateur.Id)); }
 
-            Veldevo.SageFramework.DataModel.CriteriaComparison critNom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Nom", Veldevo.SageFramework.DataModel.ComparisonOperator.IsEqual, collaborateur.Nom);
-            Veldevo.SageFramework.DataModel.CriteriaComparison critPrenom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Prenom", Veldevo.SageFramework.DataModel.ComparisonOperator.IsEqual, collaborateur.Prenom ?? string.Empty);
+            Veldevo.SageFramework.DataModel.CriteriaComparison critNom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Nom", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, collaborateur.Nom);
+            Veldevo.SageFramework.DataModel.CriteriaComparison critPrenom = new Veldevo.SageFramework.DataModel.CriteriaComparison("Prenom", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
             // Excludes the record being updated, so saving it unchanged does not count as a
             // duplicate of itself.
-            Veldevo.SageFramework.DataModel.CriteriaComparison critCollaborateurId = new Veldevo.SageFramework.DataModel.CriteriaComparison("Id", Veldevo.SageFramework.DataModel.ComparisonOperator.IsNotEqual, collaborateur.Id);
+            Veldevo.SageFramework.DataModel.CriteriaComparison critCollaborateurId = new Veldevo.SageFramework.DataModel.CriteriaComparison("Id", Veldevo.SageFramework.DataModel.ComparisonOperator.NotEqualTo, collaborateur.Id);
 
             Veldevo.SageFramework.DataModel.CriteriaLogical critNomAndPrenomAndCollaborateurId = new Veldevo.SageFramework.DataModel.CriteriaLogical(Veldevo.SageFramework.DataModel.LogicalOperator.And, new[] { critNom, critPrenom, critCollaborateurId });
 
@@ -97,13 +97,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // members may have none; the reverse mapping also stores it as null when empty.
             if (string.IsNullOrWhiteSpace(collaborateur.Matricule)) { return; }
 
-            CriteriaComparison critMatricule = new CriteriaComparison("Matricule", ComparisonOperator.IsEqual, collaborateur.Matricule);
+            CriteriaComparison critMatricule = new CriteriaComparison("Matricule", ComparisonOperator.Equals, collaborateur.Matricule);
             // On insert (Id 0) any other record with this registration number is a duplicate; on
             // update the record's own row is excluded, otherwise it would always find itself and
             // fail.
             Criteria critLng = (collaborateur.Id == 0) ?
                 critMatricule :
-                new CriteriaLogical(LogicalOperator.And, new[] { critMatricule, new CriteriaComparison("Id", ComparisonOperator.IsNotEqual, collaborateur.Id), });
+                new CriteriaLogical(LogicalOperator.And, new[] { critMatricule, new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id), });
 
             if (this.Manager.Gecomaes.CollaborateurManager.GetCount(critLng) > 0)
             { throw new Exception("Un collaborateur avec le matricule '" + collaborateur.Matricule + "' existe déjà !"); }

@@ -22,8 +22,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             F_DOCENTETERepository repository = new(this.Context);
 
             // Vérifie si le document  existe.
-            var criteriaTypeDoc = new BLL.CriteriaComparison("DO_Type", BLL.ComparisonOperator.Equal, typeDocument);
-            var criteriaNumDoc = new BLL.CriteriaComparison("DO_Piece", BLL.ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeDoc = new BLL.CriteriaComparison("DO_Type", BLL.ComparisonOperator.Equals, typeDocument);
+            var criteriaNumDoc = new BLL.CriteriaComparison("DO_Piece", BLL.ComparisonOperator.Equals, numeroDocument);
             var criteria = new BLL.CriteriaLogical(BLL.LogicalOperator.And, [criteriaTypeDoc, criteriaNumDoc]);
             var fDocEnTete = repository.GetByCriteria(criteria).FirstOrDefault() 
                 ?? throw new ArgumentException($"Le document {typeDocument} '{numeroDocument}' n'existe pas !");
@@ -78,7 +78,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 trackingHelper.AddTrackingInfo(trackingInfo);
 
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, BLL.Enum.OperationType.UpdatedDocument);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, BLL.Enum.OperationType.MiseAJour);
             });
         }
 
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // Refresh tous les documents
                 foreach (var fDoc in fDocTrouves)
                     Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(
-                        (BLL.TypeDocument)fDoc.DO_Type, fDoc.DO_Piece, BLL.Enum.OperationType.UpdatedDocument);
+                        (BLL.TypeDocument)fDoc.DO_Type, fDoc.DO_Piece, BLL.Enum.OperationType.MiseAJour);
             });
         }
 

@@ -192,8 +192,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var criteriaListPrep = receivedPieceType
                 .Select(doc =>
                 {
-                    var crtType = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                    var crtNumPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                    var crtType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                    var crtNumPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                     return new CriteriaLogical(LogicalOperator.And, new[] { crtType, crtNumPiece });
                 }).ToList();
             // A single document's criteria are used as they are; two or more are joined with Or.
@@ -271,8 +271,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var criteriaListPrep = numeroDocs
                 .Select(doc =>
                 {
-                    var crtType = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                    var crtNumPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                    var crtType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                    var crtNumPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                     return new CriteriaLogical(LogicalOperator.And, new[] { crtType, crtNumPiece });
                 }).ToList();
             // Builds the same Or-of-And criteria as the existence check, so the loaded set matches

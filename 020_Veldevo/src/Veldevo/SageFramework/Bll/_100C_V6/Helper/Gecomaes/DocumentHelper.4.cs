@@ -162,8 +162,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // reuse it across several lookups.
                 repository = GetNewF_DOCENTETERepository();
             }
-            var docXTypeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equality, typeDocument);
-            var docXNumCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equality, numeroDocument);
+            var docXTypeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var docXNumCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteriaFinal = (Criteria)new CriteriaLogical(LogicalOperator.And, new Criteria[] { docXTypeCriteria, docXNumCriteria });
 
             List<InfoLibre> infoLibres = null;
@@ -215,19 +215,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.Vente_Archive);
+            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Vente_Archive);
             criterias.Add(criteriaVenteArchive);
 
-            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.Achat_Archive);
+            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Achat_Archive);
             criterias.Add(criteriaAchatArchive);
 
-            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.Stock_Archive);
+            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Stock_Archive);
             criterias.Add(criteriaStockArchive);
 
-            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.Ticket);
+            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             criterias.Add(criteriaTicket);
 
-            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.Interne_Archive);
+            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Interne_Archive);
             criterias.Add(criteriaInterneArchive);
 
             // All conditions are combined with AND, so a header has to meet the caller's criteria
@@ -398,10 +398,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
 
-                case TypeDocument.Achat_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
                 default:
                     return true;
@@ -416,16 +416,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
 
-                case TypeDocument.Achat_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
 
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
                 default:
                     return true;
@@ -440,22 +440,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_BonLivraison:
-                case TypeDocument.Vente_Facture:
-                case TypeDocument.Vente_FactureComptabilisee:
-                case TypeDocument.Achat_BonLivraison:
-                case TypeDocument.Achat_BonRetour:
-                case TypeDocument.Achat_FactureComptabilisee:
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
-                case TypeDocument.Stock_PreparationFabrication:
-                case TypeDocument.Stock_OrdreFabrication:
-                case TypeDocument.Stock_BonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
-                case TypeDocument.Achat_Facture:
+                case TypeDocument.FactureAchat:
                     // For a purchase invoice, the depot is blocked only when the invoice comes
                     // from the touch screen source. Any other provenance allows it.
                     if (provenance == ProvenanceDocument.Tactile)
@@ -467,12 +467,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         return true;
                     }
 
-                case TypeDocument.Interne_1:
-                case TypeDocument.Interne_2:
-                case TypeDocument.Interne_3:
-                case TypeDocument.Interne_4:
-                case TypeDocument.Interne_5:
-                case TypeDocument.Interne_6:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
 
                     // Internal types 1 to 6 depend on how they are set up. Their stock movement
                     // type decides the answer, so having no settings is an error rather than an
@@ -506,13 +506,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
-                case TypeDocument.Stock_PreparationFabrication:
-                case TypeDocument.Stock_OrdreFabrication:
-                case TypeDocument.Stock_BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
                 default:
@@ -524,19 +524,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
 
-                case TypeDocument.Achat_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
 
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
-                case TypeDocument.Stock_PreparationFabrication:
-                case TypeDocument.Stock_OrdreFabrication:
-                case TypeDocument.Stock_BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
                 // Interne_7 blocks the shipping method, although the depot rule lets every
@@ -552,10 +552,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
 
-                case TypeDocument.Achat_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
                 default:
                     return true;
@@ -569,13 +569,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
-                case TypeDocument.Stock_PreparationFabrication:
-                case TypeDocument.Stock_OrdreFabrication:
-                case TypeDocument.Stock_BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;
@@ -589,19 +589,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Vente_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                     return false;
 
-                case TypeDocument.Achat_FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
 
-                case TypeDocument.Stock_MouvementEntree:
-                case TypeDocument.Stock_MouvementSortie:
-                case TypeDocument.Stock_Depreciation:
-                case TypeDocument.Stock_VirementDepot:
-                case TypeDocument.Stock_PreparationFabrication:
-                case TypeDocument.Stock_OrdreFabrication:
-                case TypeDocument.Stock_BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;

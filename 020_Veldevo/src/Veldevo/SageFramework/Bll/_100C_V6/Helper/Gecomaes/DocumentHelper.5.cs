@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 (
                     (entete.DO_Domaine == (short)DomaineDocument.Vente)
                     || (entete.DO_Domaine == (short)DomaineDocument.Achat)
-                    || (entete.DO_Domaine == (short)DomaineDocument.Interne)
+                    || (entete.DO_Domaine == (short)DomaineDocument.DocumentInterne)
                 )
                 && (entete.DO_NbFacture == 0)
                 && (entete.DO_Type != (short)TypeDocument.Stock))
@@ -338,7 +338,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             F_COMPTETRepository tiersRepository = new F_COMPTETRepository(Context);
             List<InfoLibre> infosLibresTiers = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
             F_COMPTET tiers = tiersRepository.GetByCriteria(
-                new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers),
+                new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers),
                 null,
                 0,
                 0,
@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     (!numeroCentrale.Equals(tiers.CT_Num)))
                 {
                     F_COMPTET tiersCentrale = tiersRepository.GetByCriteria(
-                        new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroCentrale),
+                        new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroCentrale),
                         null,
                         0,
                         0,
@@ -444,7 +444,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 document.DO_Cours = GetCoursDevise(tiers.N_Devise ?? 0);
                 document.DO_Expedit = tiers.N_Expedition;
             }
-            else if (document.DO_Domaine == (short)(DomaineDocument.Interne))
+            else if (document.DO_Domaine == (short)(DomaineDocument.DocumentInterne))
             {
                 // Internal documents copy no language and no discount rate.
                 document.CA_Num = GetValidSectionAnalytiqueAffaire(tiers.CA_Num);
@@ -489,7 +489,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // entry before calling this method.
             int indiceOrga = GetIndiceOrga(typeDocument, domaine, provenance);
 
-            Criteria orgaCriteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, indiceOrga);
+            Criteria orgaCriteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indiceOrga);
 
             bool saisie = false;
             bool confirme = false;
@@ -545,7 +545,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaine == DomaineDocument.Interne)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 P_INTERNERepository orgaInterneRepository = new P_INTERNERepository(Context);
                 P_INTERNE orgaInterne = orgaInterneRepository.GetByCriteria(orgaCriteria).FirstOrDefault();
@@ -573,7 +573,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     SetStatutDocumentVente(entete, statut, saisie, confirme, perdu, archive);
                     break;
                 case DomaineDocument.Achat:
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     SetStatutDocumentBasic(entete, statut, saisie, confirme);
                     break;
             }
@@ -587,11 +587,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // An entered status that the settings do not allow becomes validated if confirmation
             // is allowed, and waiting otherwise.
-            if (statut == (int)StatutDocument.Saisi)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Saisi;
+                    entete.DO_Statut = (short)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
@@ -629,11 +629,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             bool statutPerdu,
             bool statutArchive)
         {
-            if (statut == (int)StatutDocument.Saisi)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Saisi;
+                    entete.DO_Statut = (short)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
@@ -687,7 +687,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // Internal and stock documents carry no shipping fees. The header's fee fields are
             // left untouched.
-            if ((document.Domaine == DomaineDocument.Interne)
+            if ((document.Domaine == DomaineDocument.DocumentInterne)
                 || (document.Domaine == DomaineDocument.Stock))
             {
                 return;

@@ -216,15 +216,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.FactureCache:
-                case TypeDocument.Retour:
-                    listeTypeDocument.Add(TypeDocument.Retour);
-                    listeTypeDocument.Add(TypeDocument.FactureCache);
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourVente:
+                    listeTypeDocument.Add(TypeDocument.BonDeRetourVente);
+                    listeTypeDocument.Add(TypeDocument.FactureVente);
                     break;
-                case TypeDocument.FactureAchatCache:
-                case TypeDocument.RetourAchat:
-                    listeTypeDocument.Add(TypeDocument.RetourAchat);
-                    listeTypeDocument.Add(TypeDocument.FactureAchatCache);
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourAchat:
+                    listeTypeDocument.Add(TypeDocument.BonDeRetourAchat);
+                    listeTypeDocument.Add(TypeDocument.FactureAchat);
                     break;
                 default:
                     listeTypeDocument.Add(typeDocument);
@@ -232,7 +232,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             Criteria keepType = new CriteriaIn("TypeDocument", true, listeTypeDocument.Cast<Object>().ToList());
-            Criteria numerPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equality, numPiece);
+            Criteria numerPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
             return new CriteriaLogical(LogicalOperator.And, new Criteria[] { keepType, numerPiece });
         }
 
@@ -265,7 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private int GetIdDepotPrincipal()
         {
             var depot = Manager.Gecomaes.StockManager.GetListDepot(
-                new CriteriaComparison("EstPrincipal", ComparisonOperator.Equality, true))
+                new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true))
                 .FirstOrDefault();
 
             if (depot == null)
@@ -282,8 +282,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// </summary>
         private int GetAdressePrincipale(string numeroTiers)
         {
-            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equality, numeroTiers);
-            var criteriaPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equality, true);
+            var criteriaNumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            var criteriaPrincipale = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
 
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaNumeroTiers, criteriaPrincipale });
             var adresse = Manager.Gecomaes.AdresseLivraisonManager.GetList(criteria).FirstOrDefault();
@@ -310,25 +310,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Devis:
+                    case TypeDocument.DevisVente:
                         retour = 1;
                         break;
                     case TypeDocument.Bon:
                         retour = 2;
                         break;
-                    case TypeDocument.Precommande:
+                    case TypeDocument.BonDeCommandeVente:
                         retour = 3;
                         break;
-                    case TypeDocument.Commande:
+                    case TypeDocument.BonDeCommandeVente:
                         retour = 4;
                         break;
-                    case TypeDocument.Bl:
+                    case TypeDocument.BonDeLivraisonVente:
                         retour = 5;
                         break;
-                    case TypeDocument.Facture:
+                    case TypeDocument.FactureVente:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureCache:
+                    case TypeDocument.FactureVente:
                         // Hidden invoices get a separate series per provenance, numbered 7 to 9.
                         switch (provenance)
                         {
@@ -337,7 +337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             case ProvenanceDocument.Contrat: retour = 9; break;
                         }
                         break;
-                    case TypeDocument.Retour:
+                    case TypeDocument.BonDeRetourVente:
                         retour = 10;
                         break;
                 }
@@ -346,25 +346,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.DevisAchat:
+                    case TypeDocument.DemandeAchat:
                         retour = 1;
                         break;
                     case TypeDocument.BonAchat:
                         retour = 2;
                         break;
-                    case TypeDocument.PrecommandeAchat:
+                    case TypeDocument.BonDeCommandeAchat:
                         retour = 3;
                         break;
-                    case TypeDocument.CommandeAchat:
+                    case TypeDocument.BonDeCommandeAchat:
                         retour = 4;
                         break;
-                    case TypeDocument.BlAchat:
+                    case TypeDocument.BonDeLivraisonAchat:
                         retour = 5;
                         break;
                     case TypeDocument.FactureAchat:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureAchatCache:
+                    case TypeDocument.FactureAchat:
                         switch (provenance)
                         {
                             case ProvenanceDocument.Manuelle: retour = 7; break;
@@ -372,7 +372,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             case ProvenanceDocument.Contrat: retour = 9; break;
                         }
                         break;
-                    case TypeDocument.RetourAchat:
+                    case TypeDocument.BonDeRetourAchat:
                         retour = 10;
                         break;
                 }
@@ -396,7 +396,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.PieceDeCaisse:
                         retour = 5;
                         break;
-                    case TypeDocument.Avoir:
+                    case TypeDocument.BonAvoirVente:
                         retour = 6;
                         break;
                     case TypeDocument.Remboursement:
@@ -420,13 +420,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.Fabrication:
                         retour = 4;
                         break;
-                    case TypeDocument.Transfert:
+                    case TypeDocument.VirementDeDepotDepotStock:
                         retour = 5;
                         break;
                     case TypeDocument.Inventaire:
                         retour = 6;
                         break;
-                    case TypeDocument.BonDeSortie:
+                    case TypeDocument.MouvementDeSortieStock:
                         retour = 7;
                         break;
                 }

@@ -32,52 +32,52 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // several labels, such as "Facture" and "Bon de livraison", so a label alone
                     // does not identify a type.
                     Libelle = "Devis",
-                    TypeDocument = TypeDocument.VenteDevis
+                    TypeDocument = TypeDocument.DevisVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de commande",
-                    TypeDocument = TypeDocument.VenteCommande
+                    TypeDocument = TypeDocument.BonDeCommandeVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Préparation de livraison",
-                    TypeDocument = TypeDocument.VentePreparation
+                    TypeDocument = TypeDocument.PreparationDeLivraisonVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de livraison",
-                    TypeDocument = TypeDocument.VenteLivraison
+                    TypeDocument = TypeDocument.BonDeLivraisonVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de retour",
-                    TypeDocument = TypeDocument.VenteRetour
+                    TypeDocument = TypeDocument.BonDeRetourVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon d’avoir",
-                    TypeDocument = TypeDocument.VenteAvoir
+                    TypeDocument = TypeDocument.BonAvoirVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture",
-                    TypeDocument = TypeDocument.VenteFacture
+                    TypeDocument = TypeDocument.FactureVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture comptabilisée",
-                    TypeDocument = TypeDocument.VenteFactureAcompte
+                    TypeDocument = TypeDocument.FactureVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Demande d'achat",
-                    TypeDocument = TypeDocument.AchatDemande
+                    TypeDocument = TypeDocument.DemandeAchat
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Préparation de Commande",
-                    TypeDocument = TypeDocument.AchatPréparation
+                    TypeDocument = TypeDocument.PreparationDeCommandeAchat
                 },
                 new DocumentTypeLibelle()
                 {
@@ -92,32 +92,32 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de retour",
-                    TypeDocument = TypeDocument.AchatRetour
+                    TypeDocument = TypeDocument.BonDeRetourAchat
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon d’avoir",
-                    TypeDocument = TypeDocument.AchatAvoir
+                    TypeDocument = TypeDocument.BonAvoirAchat
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture",
-                    TypeDocument = TypeDocument.AchatFacture
+                    TypeDocument = TypeDocument.FactureAchat
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture comptabilisée",
-                    TypeDocument = TypeDocument.AtachatFactureAcompte
+                    TypeDocument = TypeDocument.FactureVente
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Mouvement d’entrée",
-                    TypeDocument = TypeDocument.StockEntree
+                    TypeDocument = TypeDocument.MouvementEntreeStock
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Mouvement de sortie",
-                    TypeDocument = TypeDocument.StockSortie
+                    TypeDocument = TypeDocument.MouvementDeSortieStock
                 },
                 new DocumentTypeLibelle()
                 {
@@ -127,22 +127,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Virement de dépôt à dépôt",
-                    TypeDocument = TypeDocument.StockTransfert
+                    TypeDocument = TypeDocument.VirementDeDepotDepotStock
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Préparation de fabrication",
-                    TypeDocument = TypeDocument.FabricationPreparationFab
+                    TypeDocument = TypeDocument.PreparationDeFabricationStock
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Ordre de fabrication",
-                    TypeDocument = TypeDocument.FabricationOrdreFab
+                    TypeDocument = TypeDocument.OrdreDeFabricationStock
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de fabrication",
-                    TypeDocument = TypeDocument.FabricationBonFab
+                    TypeDocument = TypeDocument.BonDeFabricationStock
                 }
             };
 
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // A prospect can be attached only to a quote (VenteDevis). Any other sales type
                 // with a prospect throws, so a quote for a prospect cannot be carried to an order
                 // through this check until the tiers is no longer a prospect.
-                if (((Client)tiersClient).EstProspect && (document.TypeDocument != TypeDocument.VenteDevis))
+                if (((Client)tiersClient).EstProspect && (document.TypeDocument != TypeDocument.DevisVente))
                 {
                     throw new ArgumentException(string.Format("Le client '{0}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{1}' !", tiersClient.NumeroTiers, document.TypeDocument));
                 }
@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // A depot-to-depot transfer needs a second depot in IdDepot, besides the one in
             // NumeroTiers. These checks do not require the two depots to differ.
-            if (document.TypeDocument == TypeDocument.StockTransfert)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 if (document.IdDepot == 0)
                 {
@@ -590,7 +590,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 throw new Exception(string.Format("Impossible de convertir '{0}' en identifiant de dépôt !", value));
             }
-            if (depot > 0 && (this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.EQUAL, depot)).FirstOrDefault() == null))
+            if (depot > 0 && (this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, depot)).FirstOrDefault() == null))
             {
                 throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", depot));
             }
@@ -742,7 +742,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         }
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         if (!collab.EstVendeur)
                         {
                             throw new ArgumentException("Le profil du collaborateur " + collab.Nom + " " + collab.Prenom + " n'est pas du type Vendeur !");

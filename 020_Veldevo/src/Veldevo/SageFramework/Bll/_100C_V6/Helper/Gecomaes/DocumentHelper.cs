@@ -259,7 +259,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
 
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -306,7 +306,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     CheckInfoDocumentStock(document);
                     break;
 
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
 
@@ -331,8 +331,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            var criteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var criteria1 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var criteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var criteria1 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria2 = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteria1 });
 
             var listDef = Manager.InfoLibreManager.GetInfosLibresDocument();
@@ -416,7 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 var listOrder = new List<Order>
                                             {
-                                                new Order("NbJour", OrderType.Ascending)
+                                                new Order("NbJour", OrderType.Asc)
                                             };
 
                 listReglement = Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, listOrder).ToList();

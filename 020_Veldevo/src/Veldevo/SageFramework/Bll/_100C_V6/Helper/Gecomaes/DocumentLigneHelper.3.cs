@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // of 0 HT. Since a franco value of 0 disables the threshold, no free-shipping rule
             // applies until new values are set.
             documentData.DO_Expedit = idModeExpedition;
-            documentData.DO_TypeFrais = (short)TypeFraisModeExpedition.Montant;
+            documentData.DO_TypeFrais = (short)TypeFraisModeExpedition.MontantForfaitaire;
             documentData.DO_ValFrais = 0;
             documentData.DO_TypeLigneFrais = (short)TypePrix.HT;
             documentData.DO_TypeFranco = (short)TypeFrancoModeExpedition.Montant;
@@ -154,8 +154,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         fraisPort = valeurFraisExpedition;
                         break;
 
-                    case ProvenanceDocument.Retour:
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
                         fraisPort = -valeurFraisExpedition;
                         break;
 
@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                     var colisage = docentete.DO_Colisage.GetValueOrDefault();
 
-                    if (typeFraisModeExpedition == TypeFraisModeExpedition.Montant)
+                    if (typeFraisModeExpedition == TypeFraisModeExpedition.MontantForfaitaire)
                     {
                         fraisPort = valeurFraisExpedition;
                     }
@@ -271,7 +271,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                                     break;
                                 }
-                                case TypeFraisModeExpedition.Colis:
+                                case TypeFraisModeExpedition.Colisage:
                                 {
                                     valeurReference = docentete.DO_Colisage.GetValueOrDefault();
 
@@ -299,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                     switch (typeFraisModeExpedition)
                                     {
                                         case TypeFraisModeExpedition.Quantite:
-                                        case TypeFraisModeExpedition.Colis:
+                                        case TypeFraisModeExpedition.Colisage:
                                         {
                                             factMultiplication = 1;
 
@@ -335,7 +335,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         switch (typeFraisModeExpedition)
                         {
-                            case TypeFraisModeExpedition.Montant:
+                            case TypeFraisModeExpedition.MontantForfaitaire:
                             {
                                 fraisPort = valeurFraisExpedition;
 
@@ -359,7 +359,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                                 break;
                             }
-                            case TypeFraisModeExpedition.Colis:
+                            case TypeFraisModeExpedition.Colisage:
                             {
                                 fraisPort = valeurFraisExpedition * colisage;
 

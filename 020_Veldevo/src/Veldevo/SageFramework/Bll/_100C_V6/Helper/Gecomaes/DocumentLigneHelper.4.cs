@@ -36,15 +36,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var prixRevientUnitaireAvecFraisNonCmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT ?? 0, ligneArticle.Quantite);
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
+                case TypeDocument.DevisVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             // The line's CMUP is passed before being overwritten on the next line;
                             // swapping the two lines would feed DL_PrixRU back into itself.
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
@@ -56,47 +56,47 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.VenteBonCommande:
+                case TypeDocument.BonDeCommandeVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
 
                     break;
-                case TypeDocument.VentePreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
 
                     break;
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             // Lot and serial articles take the cost price recorded on the stock
                             // entry line for that lot or serial number; 0 when no entry line is
                             // found.
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, prixUnitaireHTAvecFrais, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -107,17 +107,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     // Returns ignore the tracking mode: every article gets the caller's cost price
                     // when non-zero, else the rounded CMUP.
                     DefinePrixRU(fDocLigne, prixUnitaireHTAvecFrais, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_PrixRU = 0;
                     break;
 
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     // Only the Normale, Avoir and Retour origins are handled; any other origin
                     // leaves DL_PrixRU untouched.
                     switch (document.Provenance)
@@ -125,11 +125,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
-                                case TypeSuiviStock.AucunStock:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaireHTAvecFrais, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -139,66 +139,66 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             }
                             break;
 
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_PrixRU = 0;
                             break;
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             DefinePrixRU(fDocLigne, prixUnitaireHTAvecFrais, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
-                case TypeDocument.AchatDemande:
+                case TypeDocument.DemandeAchat:
                     // Purchase requests default to the line's HT amount per unit rather than the
                     // CMUP.
                     DefinePrixRU(fDocLigne, prixUnitaireHt, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatPreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixRevientUnitaireAvecFraisNonCmup, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixRevientUnitaireAvecFraisNonCmup, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             // Untracked articles use the price derived from the article over the
                             // HT amount, not the CMUP, and DL_CMUP is not updated for receipts.
                             fDocLigne.DL_PrixRU = prixRevientUnitaireAvecFraisNonCmup;
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                             break;
-                        case TypeSuiviStock.AucunStock:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireHt;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -206,10 +206,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
@@ -218,13 +218,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                     // 100.
                                     fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
                                     break;
-                                case TypeSuiviStock.AucunStock:
+                                case TypeSuiviStock.Aucun:
                                     // The sign is inverted for credit-note origin, so an HT unit
                                     // price of 12.50 is stored as -12.50.
                                     fDocLigne.DL_PrixRU = -prixUnitaireHt;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
                             }
@@ -233,30 +233,30 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, prixUnitaireHTAvecFrais, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.AucunStock:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaireHt, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
                             }
                             break;
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                                     break;
-                                case TypeSuiviStock.AucunStock:
+                                case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaireHt;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -275,19 +275,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Untracked articles get no case here, so their DL_PrixRU is left
                             // unchanged on stock entries.
                             fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -295,8 +295,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // price, unrounded.
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -317,9 +317,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Transformation:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.AucunStock:
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                                     break;
@@ -333,12 +333,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.TransfertDepot:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.AucunStock:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // Without a lot or serial number there is no entry line to
                                     // look up, so DL_PrixRU keeps its previous value.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -424,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             if (repository == null)
                 repository = GetNewF_DOCLIGNERepository();
-            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
             var dbInfoLibres = this.Manager.InfoLibreManager.GetInfosLibresLigneDocument();
             // Fetching with the custom field definitions makes their columns available on the
             // returned row.

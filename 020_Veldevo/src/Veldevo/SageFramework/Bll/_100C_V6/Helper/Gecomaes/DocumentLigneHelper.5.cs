@@ -37,21 +37,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.DevisInteractif:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.Proposition:
-                case TypeDocument.Commande:
+                case TypeDocument.BonDeCommandeAchat:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeAchat:
                     // Sales order forms take the computed cost with the gamme ignored, unlike
                     // quotes and orders above, which pass both gamme ids.
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
-                case TypeDocument.BonCommandeFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
                     cmup = 0;
                     break;
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Manuel:
@@ -74,11 +73,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.Script:
                     cmup = 0;
                     break;
-                case TypeDocument.BonReception:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.LOT:
+                        case TypeSuiviStock.ParLot:
                         case TypeSuiviStock.LSE:
                             // On receipts the cost comes from the line amount and quantity with
                             // the article's costs added, not from the stock average, because the
@@ -93,7 +92,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.MEMO:
@@ -108,11 +107,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.FactureSituation:
+                case TypeDocument.FactureAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.LOT:
+                        case TypeSuiviStock.ParLot:
                         case TypeSuiviStock.LSE:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -126,14 +125,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AvoirFinancierAcompte:
+                case TypeDocument.BonAvoirAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Manuel:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.COEUR:
-                                case TypeSuiviStock.LOT:
+                                case TypeSuiviStock.ParLot:
                                 case TypeSuiviStock.LSE:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantLigneArticle, qteLigneArticle);
                                     break;
@@ -165,7 +164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.COEUR:
-                                case TypeSuiviStock.LOT:
+                                case TypeSuiviStock.ParLot:
                                 case TypeSuiviStock.LSE:
                                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
@@ -185,11 +184,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AvoirFinancier:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.LOT:
+                        case TypeSuiviStock.ParLot:
                         case TypeSuiviStock.LSE:
                             cmup = montantLigneArticle / qteLigneArticle;
                             break;
@@ -198,7 +197,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AvoirFinancierSituation:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.COEUR:
@@ -207,7 +206,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                         // LOT takes amount over quantity, while COEUR and LSE take the computed
                         // stock cost.
-                        case TypeSuiviStock.LOT:
+                        case TypeSuiviStock.ParLot:
                             cmup = montantLigneArticle / qteLigneArticle;
                             break;
                         default:
@@ -215,12 +214,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.DemandeTarifaire:
-                case TypeDocument.PriseCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.InventairePhysique:
                 case TypeDocument.InventairePhysiqueGlobal:
                 case TypeDocument.PrevisionDeVente:
-                case TypeDocument.FactureAcompte:
+                case TypeDocument.FactureAchat:
                     // Internal documents whose settings say they move no stock get no cost.
                     // Otherwise a cost given on the line wins, and the computed cost, gamme
                     // ignored, is used only when that cost is 0.
@@ -262,9 +261,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     return arrondis.NombreDecimalesMontant;
-                case TypeDocument.AvoirFinancierAcompte:
+                case TypeDocument.BonAvoirAchat:
                     if (document.Provenance == ProvenanceDocument.SaisieParLot)
                         return arrondis.NombreDecimalesMontant;
 
@@ -382,7 +381,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Kits, transformation lines and situation credit notes keep the prices produced by
             // the later mapping steps rather than the rounded line price.
-            if (loArticle.TypeNomenclature != TypeNomenclature.Kit && ligneArticle.Domaine != DomaineDocument.Transformation && ligneArticle.TypeDocument != TypeDocument.AvoirFinancierSituation)
+            if (loArticle.TypeNomenclature != TypeNomenclature.Kit && ligneArticle.Domaine != DomaineDocument.Transformation && ligneArticle.TypeDocument != TypeDocument.BonAvoirAchat)
             {
                 var nbDecimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 loFDocLigne.DL_PrixUnitaire = decimal.Round(ligneArticle.PrixUnitaire, nbDecimalesPrix);
@@ -546,8 +545,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.AvoirFinancierSituation:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_PUBC = 0;
                     break;
 

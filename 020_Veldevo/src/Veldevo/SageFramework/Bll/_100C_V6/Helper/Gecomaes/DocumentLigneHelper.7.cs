@@ -105,7 +105,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                    case TypeDocument.Facture:
                     case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                         {
@@ -391,22 +390,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReceptionAFacturerAchat:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -420,18 +414,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReceptionAFacturerAchat:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.FactureAchatComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
@@ -445,8 +436,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // document's stock movement is neither Entree nor Sortie. Entry and exit
                     // documents leave DL_QteBL untouched.
                     TypeMouvementStockDocInterne typeMouvementSortieDoc = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (typeMouvementSortieDoc != TypeMouvementStockDocInterne.Entree &&
-                        typeMouvementSortieDoc != TypeMouvementStockDocInterne.Sortie)
+                    if (typeMouvementSortieDoc != TypeMouvementStockDocInterne.EntreeStock &&
+                        typeMouvementSortieDoc != TypeMouvementStockDocInterne.SortieStock)
                     {
                         fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     }
@@ -463,15 +454,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Normale ||
                         document.Provenance == ProvenanceDocument.ParReceptionMarchandise ||
                         document.Provenance == ProvenanceDocument.ParPreparationAchatVente)
@@ -502,11 +493,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReceptionAFacturerAchat:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     isDEMapped = true;
                     break;
 
@@ -657,17 +648,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.LivraisonClient:
-                case TypeDocument.RetourClient:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.Facture:
-                case TypeDocument.CommandeAchat:
-                case TypeDocument.BonReceptionAFacturerAchat:
-                case TypeDocument.RetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
             }

@@ -45,32 +45,31 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonPreparation:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAchatRetour:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAchatHorsDouane:
                 case TypeDocument.AchatLogistique:
-                case TypeDocument.ReceptionLogistique:
-                case TypeDocument.BonCommande:
-                case TypeDocument.FactureComptant:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
                     {
                         fDocLigne.DL_DateBL = document.Date;
                         break;
                     }
-                case TypeDocument.EntreeStock:
+                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.TransformationStock:
-                case TypeDocument.TransfertStock:
-                case TypeDocument.EntreeStockLogistique:
-                case TypeDocument.SortieStockLogistique:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.TransformationStockLogistique:
                     {
                         // Internal stock documents get the delivery date only when the cached
                         // settings for their type say the stock moves in or out. For any other
                         // movement kind, DL_DateBL keeps its current value.
                         var typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Entree || typeMouvementDocInterne == TypeMouvementStockDocInterne.Sortie)
+                        if (typeMouvementDocInterne == TypeMouvementStockDocInterne.EntreeStock || typeMouvementDocInterne == TypeMouvementStockDocInterne.SortieStock)
                         {
                             fDocLigne.DL_DateBL = document.Date;
                         }
@@ -87,10 +86,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.Proforma:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     {
                         fDocLigne.DL_DatePL = document.Date;
                         break;
@@ -114,24 +113,24 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             #region TypeDocument
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonPreparation:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAchatRetour:
-                case TypeDocument.FactureComptant:
-                case TypeDocument.BonAvoir:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
                     {
                         isApplicable = true;
                         break;
                     }
-                case TypeDocument.BonCommande:
+                case TypeDocument.BonDeCommandeVente:
                     {
                         // An order takes the date only for the three provenances listed here. Any
                         // other provenance leaves DL_DateDE unchanged unless the document is in
                         // the sales domain.
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                             case ProvenanceDocument.PrepaCommande:
                             case ProvenanceDocument.ConvertAchats:
                                 {
@@ -273,7 +272,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.Domaine)
             {
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                 case DomaineDocument.Logistique:
                     {
                         throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + document.Domaine.ToString() + " !");
@@ -292,8 +291,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // this check.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetour:
-                case TypeDocument.SortieStock:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
                     }

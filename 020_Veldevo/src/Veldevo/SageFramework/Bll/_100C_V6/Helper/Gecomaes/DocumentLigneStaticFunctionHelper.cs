@@ -30,30 +30,30 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 return false;
             switch (typeDocument)
             {
-                case TypeDocument.PreparationDeLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     // A delivery preparation handles locations except for articles tracked AuPrix1
                     // or by lot or serial number.
                     return typeSuiviStock != TypeSuiviStock.AuPrix1 && typeSuiviStock != TypeSuiviStock.NumeroDeLotOuNumeroDeSerie;
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.OrdreDeFabrication:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
-                case TypeDocument.BonDAvoirFinancier:
-                case TypeDocument.DemandeDAchat:
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
-                case TypeDocument.PreparationDeFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
                     return false;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // Internal documents 1 to 6 take their behaviour from their cached settings.
                     // Only an incoming or outgoing movement involves locations.
                     TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
-                    return (typeMouvement == TypeMouvementStockDocInterne.Entrée) || (typeMouvement == TypeMouvementStockDocInterne.Sortie); 
+                    return (typeMouvement == TypeMouvementStockDocInterne.EntreeStock) || (typeMouvement == TypeMouvementStockDocInterne.SortieStock); 
 
 
                 default:
@@ -79,8 +79,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // The first test is redundant with the list that follows. An article is tracked only
             // when its type is one of the five listed, so any other value gives false.
-            return typeSuiviStock != TypeSuiviStock.SansGestionDeStock &&
-                (typeSuiviStock == TypeSuiviStock.AuPrix1 || typeSuiviStock == TypeSuiviStock.AuPrixMoyenPondere
+            return typeSuiviStock != TypeSuiviStock.Aucun &&
+                (typeSuiviStock == TypeSuiviStock.AuPrix1 || typeSuiviStock == TypeSuiviStock.CMUP
                 || typeSuiviStock == TypeSuiviStock.FIFO ||
                 typeSuiviStock == TypeSuiviStock.LIFO || typeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie);
         }
@@ -109,35 +109,35 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             bool gestionDeStockNegatifAutorisee = !(helper.GetPreferences().GestionStockNegatifAutorisee);
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonDAvoirFinancier:
-                case TypeDocument.DemandeDAchat:
-                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                     return false;
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
                 case TypeDocument.BonDeRetourAchat:
                     // A positive purchase return takes goods out of stock, so it is checked like a
                     // sale.
                     return quantitePositive && gestionDeStockNegatifAutorisee;
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantitePositive && gestionDeStockNegatifAutorisee;
-                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return quantitePositive && gestionDeStockNegatifAutorisee;
                 
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.PreparationDeFabrication:
-                case TypeDocument.OrdreDeFabrication:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // These documents are always checked, whatever the preference and the sign.
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                         case ProvenanceDocument.Casse:
                             return false;
                         case ProvenanceDocument.Undefined:
@@ -150,7 +150,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             // Purchase credit notes take goods out whatever the sign, so only the
                             // preference decides.
                             return gestionDeStockNegatifAutorisee;
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             // An internal document set as an outgoing movement is always checked,
                             // whatever the preference and the sign.
                             return true;
@@ -193,25 +193,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         case ProvenanceDocument.Undefined:
                         // A plain invoice and a breakage invoice accept negative quantities, but
@@ -224,7 +224,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         case ProvenanceDocument.Undefined:
                         case ProvenanceDocument.Casse:
@@ -258,23 +258,23 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationDeLivraison:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.PreparationDeFabrication:
-                case TypeDocument.OrdreDeFabrication:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.DocumentInterne1:
@@ -284,7 +284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -294,23 +294,23 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         // Invoices from a credit note also move goods, so they follow FIFO/LIFO.
                         // Breakage does not.
                         case ProvenanceDocument.Undefined:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
                     }
@@ -321,7 +321,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -334,22 +334,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Undefined:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:return false;
                     }
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -374,21 +374,21 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MouvementDEntree:
-                case TypeDocument.MouvementDeSortie:
-                case TypeDocument.VirementDeDepotADepot:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Undefined:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
                     }
@@ -399,7 +399,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -415,21 +415,21 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     // A purchase delivery brings stock in only for positive quantities.
                     return quantite > decimal.Zero;
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     // A sales delivery brings stock in only when the quantity is negative.
                     return quantite < decimal.Zero;
-                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Undefined:
                             return quantite < decimal.Zero;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return quantite > decimal.Zero;
                         default: return false;
                     }
-                case TypeDocument.MouvementDEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -437,7 +437,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Entrée) return true;
+                    if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock) return true;
                     else return false;
                 case TypeDocument.FactureAchat:
                     // Only a plain purchase invoice with a positive quantity brings stock in.
@@ -456,16 +456,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDAvoirFinancier:
-                case TypeDocument.PreparationDeCommande:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
-                case TypeDocument.PreparationDeFabrication:
-                case TypeDocument.OrdreDeFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     // Only breakage forbids numbers on invoices.
                     return (document.Provenance == ProvenanceDocument.Casse);
@@ -476,7 +476,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return !(typeMouvement == TypeMouvementStockDocInterne.Entrée || typeMouvement == TypeMouvementStockDocInterne.Sortie);
+                    return !(typeMouvement == TypeMouvementStockDocInterne.EntreeStock || typeMouvement == TypeMouvementStockDocInterne.SortieStock);
                 default: return false;
             }
         }
@@ -491,11 +491,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             decimal quantiteEffective = quantite;
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                         case ProvenanceDocument.Casse:
                             //si facture sous forme d'avoir ou casse la quantité se lit en négatif
                             quantiteEffective = -quantiteEffective;
@@ -513,46 +513,46 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
         {
             if (!EstArticleASuiviStock(article.TypeSuiviStock))
-                return TypeMouvement.Undefined;
+                return TypeMouvement.Aucun;
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetour:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.MouvementDEntree:
-                    return (quantiteSaisiePositive ) ? TypeMouvement.Entree : TypeMouvement.Sortie;
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.MouvementEntreeStock:
+                    return (quantiteSaisiePositive ) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MouvementDeSortie:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DocumentInterne7:
-                    return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
-                case TypeDocument.Facture:
+                    return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             // A sales credit note brings goods back, so a positive entry is an
                             // Entree.
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                            return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         case ProvenanceDocument.Undefined:
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                            return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         default:
-                            return TypeMouvement.Undefined;
+                            return TypeMouvement.Aucun;
                     }
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                        case ProvenanceDocument.FactureAvoir:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         case ProvenanceDocument.Casse:
                             // Breakage on a purchase invoice gives a stock debit or credit instead
                             // of an in or out movement.
                             return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
                         case ProvenanceDocument.Undefined:
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
+                            return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
-                            return TypeMouvement.Undefined;
+                            return TypeMouvement.Aucun;
                     }
-                case TypeDocument.BonDAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -564,15 +564,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // Any other setting, such as inventory valuation, gives Undefined.
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entrée:
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Sortie : TypeMouvement.Entree;
-                        case TypeMouvementStockDocInterne.Sortie:
-                            return (!quantiteSaisiePositive) ? TypeMouvement.Entree : TypeMouvement.Sortie;
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         default:
-                            return TypeMouvement.Undefined;
+                            return TypeMouvement.Aucun;
                     }
                 default:
-                    return TypeMouvement.Undefined;
+                    return TypeMouvement.Aucun;
             }
         }
 
@@ -584,18 +584,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if (provenance == ProvenanceDocument.Casse || provenance == ProvenanceDocument.Avoir)
+            if (provenance == ProvenanceDocument.Casse || provenance == ProvenanceDocument.FactureAvoir)
                 signe = -1;
             decimal valeur = decimal.One;
             // An unlisted unit keeps the factor 1, so its weight is taken as already in grams.
             switch (unitePoids)
             {
-                case UnitePoids.T: valeur = 1000000; break;
+                case UnitePoids.Tonne: valeur = 1000000; break;
                 // Q is counted as 100000 g, so 3 Q gives 300000 g.
-                case UnitePoids.Q: valeur = 100000; break;
-                case UnitePoids.Kg: valeur = 1000; break;
-                case UnitePoids.G: valeur = 1; break;
-                case UnitePoids.Mg: valeur = 0.001M; break;
+                case UnitePoids.Quintal: valeur = 100000; break;
+                case UnitePoids.Kilogramme: valeur = 1000; break;
+                case UnitePoids.Gramme: valeur = 1; break;
+                case UnitePoids.Milligramme: valeur = 0.001M; break;
             }
 
             return signe * valeur;
@@ -611,11 +611,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             decimal valeur = decimal.One;
             switch (unitePoidsDossier)
             {
-                case UnitePoids.T: valeur = 0.000001M; break;
-                case UnitePoids.Q: valeur = 0.00001M; break;
-                case UnitePoids.Kg: valeur = 0.001M; break;
-                case UnitePoids.G: valeur = 1; break;
-                case UnitePoids.Mg: valeur = 1000; break;
+                case UnitePoids.Tonne: valeur = 0.000001M; break;
+                case UnitePoids.Quintal: valeur = 0.00001M; break;
+                case UnitePoids.Kilogramme: valeur = 0.001M; break;
+                case UnitePoids.Gramme: valeur = 1; break;
+                case UnitePoids.Milligramme: valeur = 1000; break;
             }
             // Value throws InvalidOperationException when poidsNetFDocLigne is null, so callers
             // must pass a weight.
@@ -630,15 +630,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonDeCommande:
-                case TypeDocument.PreparationDeLivraison:
-                case TypeDocument.BonDeLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.BonDAvoirFinancier:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureVente:
                     // Invoices from a credit note or breakage never take shipping costs from the
                     // delivery mode.
                     if (provenanceDocument != ProvenanceDocument.Undefined) return false;

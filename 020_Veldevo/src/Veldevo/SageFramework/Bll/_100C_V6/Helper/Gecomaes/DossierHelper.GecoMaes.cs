@@ -270,7 +270,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonLivraison &&
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente &&
                 document.Provenance != ProvenanceDocument.SousTraitance &&
                 document.Provenance != ProvenanceDocument.VenteALaCommande)
             {
@@ -283,7 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // document is also reset to Normal, so the BonLivraison switch below sees Normal
                 // and picks regime 21 and transaction 11.
                 result.DO_Provenance = 0;
-                document.Provenance = ProvenanceDocument.Normal;
+                document.Provenance = ProvenanceDocument.Normale;
             }
             result.DO_Cloture = 0;
             result.DO_Colisage = (Int16)1;
@@ -308,28 +308,27 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // neither Normal, Retour nor Avoir.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.Facture:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.DevisVente:
-                case TypeDocument.AccuseReceptionCommande:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonRemboursement:
                     result.DO_Regime = (Int16)21;
                     result.DO_Transaction = (Int16)11;
                     break;
-                case TypeDocument.AvoirNonRetourne:
-                case TypeDocument.AvoirRetourne:
+                case TypeDocument.BonAvoirVente:
                     result.DO_Regime = (Int16)25;
                     result.DO_Transaction = (Int16)21;
                     break;
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             result.DO_Regime = (Int16)21;
                             result.DO_Transaction = (Int16)11;
                             break;
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             result.DO_Regime = (Int16)25;
                             result.DO_Transaction = (Int16)21;
                             break;
@@ -401,7 +400,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 result.DO_Souche = (Int16)(document.IdSouche - (short)1);
             }
 
-            if (document.TypeDocument == TypeDocument.BonLivraison)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
             {
                 result.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -499,7 +498,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonRetourFourn &&
+            if (document.TypeDocument == TypeDocument.BonDeRetourAchat &&
                 document.Provenance != ProvenanceDocument.SousTraitance &&
                 document.Provenance != ProvenanceDocument.VenteALaCommande)
             {
@@ -535,28 +534,26 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommandeFourn:
-                case TypeDocument.FactureFourn:
-                case TypeDocument.BonReceptionFourn:
-                case TypeDocument.AccuseReceptionFourn:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonRemboursementFourn:
                     result.DO_Regime = (Int16)11;
                     result.DO_Transaction = (Int16)11;
                     break;
-                case TypeDocument.AvoirNonRetourneFourn:
-                case TypeDocument.AvoirRetourneFourn:
+                case TypeDocument.BonAvoirAchat:
                     result.DO_Regime = (Int16)25;
                     result.DO_Transaction = (Int16)21;
                     break;
-                case TypeDocument.BonRetourFourn:
+                case TypeDocument.BonDeRetourAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Normal:
+                        case ProvenanceDocument.Normale:
                             result.DO_Regime = (Int16)11;
                             result.DO_Transaction = (Int16)11;
                             break;
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             result.DO_Regime = (Int16)25;
                             result.DO_Transaction = (Int16)21;
                             break;
@@ -712,7 +709,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // For a preparation transfer the two fields swap roles. NumeroTiers holds the depot
             // number and goes to DE_No, while IdDepot goes to DO_Tiers as text. Convert.ToInt32
             // throws if NumeroTiers is not numeric.
-            if (document.TypeDocument == TypeDocument.TransfertPreparation)
+            if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
             {
                 result.DE_No = Convert.ToInt32(document.NumeroTiers);
                 result.DO_Tiers = document.IdDepot.ToString();
@@ -723,9 +720,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // Other stock types keep the delivery date set by GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.MouvementStockEntree ||
-                document.TypeDocument == TypeDocument.MouvementStockSortie ||
-                document.TypeDocument == TypeDocument.PreparationFabrication)
+            if (document.TypeDocument == TypeDocument.MouvementEntreeStock ||
+                document.TypeDocument == TypeDocument.MouvementDeSortieStock ||
+                document.TypeDocument == TypeDocument.PreparationDeFabricationStock)
             {
                 result.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

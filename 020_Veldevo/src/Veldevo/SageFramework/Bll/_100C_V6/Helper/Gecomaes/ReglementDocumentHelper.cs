@@ -107,7 +107,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // The row is read back by cbMarq to get DR_No, which is written back into the
                     // caller's Reglement as its Id. If the row is not found, the Id keeps its
                     // previous value.
-                    Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fLegislation.cbMarq);
+                    Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fLegislation.cbMarq);
                     fLegislation = legislationRepository.GetByCriteria(criteria).FirstOrDefault();
                     if (fLegislation != null)
                     {
@@ -303,8 +303,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.FactureComptabilisee
-                    || typeDocument == TypeDocument.AvoirComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                    || typeDocument == TypeDocument.BonAvoirVente)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

@@ -361,7 +361,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
         /// </summary>
         private void CheckInfoPostMap(F_EBANQUE fEbanque, F_EBANQUERepository repository, bool isInInsert)
         {
-            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Egal, fEbanque.EB_Abrege);
+            Criteria criteria = new CriteriaComparison("EB_Abrege", ComparisonOperator.Equals, fEbanque.EB_Abrege);
 
             var existeComptebancaireAutreId = repository.GetByCriteria(criteria).FirstOrDefault();
             if (existeComptebancaireAutreId != null && (isInInsert || existeComptebancaireAutreId.EB_No != fEbanque.EB_No))
@@ -371,10 +371,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
 
             // A second uniqueness rule: bank, branch, account and currency together must be
             // unique. The same account number in a different currency is allowed.
-            var criterionBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Egal, fEbanque.EB_Banque);
-            var criterionGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Egal, fEbanque.EB_Guichet);
-            var criterionCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Egal, fEbanque.EB_Compte);
-            var criterionDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Egal, fEbanque.N_Devise);
+            var criterionBanque = new CriteriaComparison("EB_Banque", ComparisonOperator.Equals, fEbanque.EB_Banque);
+            var criterionGuichet = new CriteriaComparison("EB_Guichet", ComparisonOperator.Equals, fEbanque.EB_Guichet);
+            var criterionCompte = new CriteriaComparison("EB_Compte", ComparisonOperator.Equals, fEbanque.EB_Compte);
+            var criterionDevise = new CriteriaComparison("N_Devise", ComparisonOperator.Equals, fEbanque.N_Devise);
 
             criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criterionBanque, criterionGuichet, criterionCompte, criterionDevise });
             existeComptebancaireAutreId = repository.GetByCriteria(criteria).FirstOrDefault();

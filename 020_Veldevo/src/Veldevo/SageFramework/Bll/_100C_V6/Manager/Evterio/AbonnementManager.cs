@@ -93,7 +93,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
                 this.InsertLigneAbonnementCollection(ligneAbonnementCollection, guidCreateur, helper);
 
                 // The display refresh runs inside the transaction, after all rows exist.
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insertion);
             });
 
             return abonnement.Id;

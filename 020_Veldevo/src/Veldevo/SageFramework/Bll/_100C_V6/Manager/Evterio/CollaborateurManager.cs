@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
             helper.Map(insert, collaborateur);
 
             this.Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(
-                collaborateur, OperationType.Insert);
+                collaborateur, OperationType.Insertion);
         }
 
         public void Update(Collaborateur collaborateur) {
@@ -168,7 +168,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
             helper.Map(update, collaborateur);
 
             this.Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(
-                collaborateur, OperationType.Update);
+                collaborateur, OperationType.MiseAJour);
         }
 
         /// <summary>

@@ -83,13 +83,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            var criteriaDomaine = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var criteriaDomaine = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetList(criteriaDomaine, orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            var criteriaDomaine = GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne);
+            var criteriaDomaine = GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne);
             return GetCountDocument(criteriaDomaine);
         }
 
@@ -101,8 +101,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             const string columnTypeDocument = "TypeDocument";
 
-            var cDoClient = new CriteriaComparison(columnTypeDocument, ComparisonOperator.Diff, TypeDocument.VenteFactureComptabilisee);
-            var cDoFournisseur = new CriteriaComparison(columnTypeDocument, ComparisonOperator.Diff, TypeDocument.AchatFactureComptabilisee);
+            var cDoClient = new CriteriaComparison(columnTypeDocument, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            var cDoFournisseur = new CriteriaComparison(columnTypeDocument, ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeAchat);
             var criteria = (Criteria)new CriteriaLogical(LogicalOperator.And, cDoClient, cDoFournisseur);
 
             criteria = GetCriteriaByDomaineDocument(criteria, domaine);
@@ -113,8 +113,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             // Type and number together identify a document; when several rows match, the first is
             // returned, and null when none match.
-            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
 
             var list = GetList(criteria);
@@ -123,8 +123,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
 
             var linesHelper = GetNewDocumentLigneHelper();
@@ -142,9 +142,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            var cDate = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
+            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            var cDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
             var criteria = new CriteriaLogical(LogicalOperator.And, cType, cNum, cDate);
 
             var linesHelper = GetNewDocumentLigneHelper();
@@ -153,8 +153,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
+            var cType = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var cNum = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, cType, cNum);
 
             var linesHelper = GetNewDocumentLigneHelper();
@@ -187,29 +187,29 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatDevis:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                         return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
                 case TypeDocument.InternePrixRevient:
                 case TypeDocument.InterneCommande:
@@ -452,7 +452,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             // Only sales and purchase quotes may be deleted; every other type is refused before
             // any read.
-            if (typeDocument != TypeDocument.VenteDevis && typeDocument != TypeDocument.AchatDevis)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -687,7 +687,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             // A null criteria gives only the domain filter; otherwise the caller's criteria is
             // combined with it by AND.
             Criteria filtreDomaineDocument = null;
-            var cTypeDoc = new CriteriaComparison("Domaine", ComparisonOperator.Equal, domaineDocument);
+            var cTypeDoc = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
 
             if (criteria == null)
             {
@@ -711,33 +711,33 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             // Sage version.
             switch (type)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteRetour:
-                case TypeDocument.VenteAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     document = new DocumentVente(type);
                     break;
-                case TypeDocument.AchatDevis:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatRetour:
-                case TypeDocument.AchatAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
                 case TypeDocument.InternePrixRevient:
@@ -771,7 +771,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
             // Only the posted sales invoice type is refused here; any other type, including posted
             // purchase invoices, goes on to the duplicate check.
-            if (document.TypeDocument == TypeDocument.VenteFactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -938,7 +938,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 documentLigneHelper.GestionStock(dto, fDocLigneAdditionalData, dto.DL_Qte.Value, sign, guidCreateurChecked);
 
                 // Feature 5231 : en entrée (facture et livraison d'achat), on met à jour le prix d'achat de l'article.
-                if (ligneArticle.TypeDocument == TypeDocument.AchatFacture || ligneArticle.TypeDocument == TypeDocument.AchatBonLivraison)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(this.Manager);
                     var article = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -965,7 +965,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             f_DocLigneRepository.Insert(dto);
 
             // On est obligé de récupérer la ligne via le cmMarq puisque le DL_No n'est pas renvoyé par le SQL... Chiant !
-            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equal, dto.cbMarq);
+            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
             dto = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
 
             if (dto != null)
@@ -983,7 +983,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             f_DocLigneRepository.Insert(dto);
 
             // On est obligé de récupérer la ligne via le cmMarq puisque le DL_No n'est pas renvoyé par le SQL... Chiant !
-            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equal, dto.cbMarq);
+            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
             dto = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
 
             if (dto != null)

@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         }
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new TypeApplicationSage[] { TypeApplicationSage.Gecomaes });
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new TypeApplicationSage[] { TypeApplicationSage.GestionCommerciale });
         }
         /// <summary>
         /// A fresh helper is built on every call from the current Manager, so no helper state is

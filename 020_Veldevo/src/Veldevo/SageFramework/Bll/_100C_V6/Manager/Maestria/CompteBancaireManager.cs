@@ -217,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Maestria
                     {
                         trackingHelper.AddTrackingInfo(trackingInfo);
                     }
-                    Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.Modification);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageCompteBancaireDisplay(compteBancaire.Id, OperationType.MiseAJour);
                 });
         }
 
@@ -347,7 +347,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Maestria
         {
             // The guid is validated against the accounting application, Maestria, and not the
             // sales module. The returned value replaces the caller's guid.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Maestria);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         #endregion

@@ -131,7 +131,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
         /// </summary>
         private void CheckStatutPerduMotif(DataModel.TypeDocument typeDocument, DataModel.StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (statutDocument == DataModel.StatutDocument.stPerdu)
+            if (statutDocument == DataModel.StatutDocument.Perdu)
             {
                 if (typeDocument == DataModel.TypeDocument.DevisVente)
                 {
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
                 }
             }
 
-            if (statutDocument == DataModel.StatutDocument.stArchive && typeDocument != DataModel.TypeDocument.DevisVente)
+            if (statutDocument == DataModel.StatutDocument.Archive && typeDocument != DataModel.TypeDocument.DevisVente)
             {
                 throw new ArgumentException("Le statut de document 'Archive' n'est applicable que sur des Devis de vente !");
             }
@@ -167,7 +167,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
 
                 // A reason only makes sense for a lost quote, so it is reset for every other
                 // status.
-                if (statutMotifDevis.StatutDocument != DataModel.StatutDocument.stPerdu)
+                if (statutMotifDevis.StatutDocument != DataModel.StatutDocument.Perdu)
                     statutMotifDevis.IdMotifPerteDevis = 0;
 
                 return statutMotifDevis;
@@ -249,8 +249,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only invoices keep their origin, except return-note and material-order-costing
             // origins, which are reset.
-            if (document.TypeDocument == DataModel.TypeDocument.Facture &&
-                document.Provenance != DataModel.ProvenanceDocument.BonDeRetour &&
+            if (document.TypeDocument == DataModel.TypeDocument.FactureVente &&
+                document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
                 document.Provenance != DataModel.ProvenanceDocument.ChiffrageCommandeMater)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
@@ -282,19 +282,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             switch (document.TypeDocument)
             {
                 case DataModel.TypeDocument.DevisVente:
-                case DataModel.TypeDocument.Preparation:
-                case DataModel.TypeDocument.CommandeVente:
+                case DataModel.TypeDocument.PreparationDeLivraisonVente:
+                case DataModel.TypeDocument.BonDeCommandeVente:
                 case DataModel.TypeDocument.ApporteurLivreurCli:
-                case DataModel.TypeDocument.DevisMultiple:
                     fDocEntete.DO_Regime = 21;
                     fDocEntete.DO_Transaction = 11;
                     break;
-                case DataModel.TypeDocument.CommandeProjet:
+                case DataModel.TypeDocument.BonDeCommandeVente:
                 case DataModel.TypeDocument.VenteDirecte:
                     fDocEntete.DO_Regime = 25;
                     fDocEntete.DO_Transaction = 21;
                     break;
-                case DataModel.TypeDocument.Facture:
+                case DataModel.TypeDocument.FactureVente:
                     // Origins not listed leave DO_Regime and DO_Transaction with their values from
                     // GetNewF_DOCENTETE.
                     switch (document.Provenance)
@@ -367,7 +366,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             if (document.IdSouche > 0)
                 fDocEntete.DO_Souche = (short)(document.IdSouche - 1);
 
-            if (document.TypeDocument == DataModel.TypeDocument.Facture)
+            if (document.TypeDocument == DataModel.TypeDocument.FactureVente)
             {
                 fDocEntete.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -408,7 +407,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
 
             fDocEntete.DO_Escompte = 1;
 
-            if (document.TypeDocument == DataModel.TypeDocument.DevisVente && document.Statut == DataModel.StatutDocument.stPerdu)
+            if (document.TypeDocument == DataModel.TypeDocument.DevisVente && document.Statut == DataModel.StatutDocument.Perdu)
             {
                 // Unlike the update path, the reason's existence is not checked here, only that it
                 // is positive.
@@ -439,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             // Only direct purchase notes keep their origin; unlike the sales path,
             // document.Provenance itself is not reset.
             if (document.TypeDocument == DataModel.TypeDocument.BonAchatDirect &&
-                document.Provenance != DataModel.ProvenanceDocument.BonDeRetour &&
+                document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
                 document.Provenance != DataModel.ProvenanceDocument.ChiffrageCommandeMater)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
@@ -471,14 +470,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             switch (document.TypeDocument)
             {
                 case DataModel.TypeDocument.DemandeAchat:
-                case DataModel.TypeDocument.DevisAchat:
-                case DataModel.TypeDocument.CommandeAchat:
+                case DataModel.TypeDocument.BonDeCommandeAchat:
                 case DataModel.TypeDocument.ApporteurLivreurFou:
-                case DataModel.TypeDocument.DevisMultipleAchat:
                     fDocEntete.DO_Regime = 11;
                     fDocEntete.DO_Transaction = 11;
                     break;
-                case DataModel.TypeDocument.CommandeAchatDirecte:
+                case DataModel.TypeDocument.BonDeCommandeAchat:
                 case DataModel.TypeDocument.AchatDirect:
                     fDocEntete.DO_Regime = 25;
                     fDocEntete.DO_Transaction = 21;
@@ -619,7 +616,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             fDocEntete.DO_NoWeb = string.Empty;
             fDocEntete.DO_Regime = 0;
             fDocEntete.DO_Transaction = 0;
-            if (document.TypeDocument == DataModel.TypeDocument.VirementDepot)
+            if (document.TypeDocument == DataModel.TypeDocument.VirementDeDepotDepotStock)
             {
                 // For a depot transfer, NumeroTiers holds the depot number and must be numeric, or
                 // Convert.ToInt32 throws; the depot id is stored in DO_Tiers.

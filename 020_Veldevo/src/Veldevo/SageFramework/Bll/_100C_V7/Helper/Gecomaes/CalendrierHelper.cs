@@ -51,7 +51,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 return null;
 
             var fCalendrier =
-                    GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Equal, idCalendrier))
+                    GetNewF_CALENDRIERRepository().GetByCriteria(new CriteriaComparison("CAL_No", ComparisonOperator.Equals, idCalendrier))
                                                   .FirstOrDefault();
 
             return fCalendrier == null ? null : Map(fCalendrier);
@@ -65,7 +65,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var criteriaMapper = Mapper.MapCritereParam(criteria, EntityType.Calendrier);
             // Without explicit orders the list is sorted by Id ascending, so paging stays stable.
             if (orders == null)
-                orders = new List<Order> { new Order("Id", OrderType.Ascending) };
+                orders = new List<Order> { new Order("Id", OrderType.Asc) };
             var orderMapper = Mapper.MapOrderParam(orders, EntityType.Calendrier);
             // pageNumber and rowsPerPage default to 0 and are passed through unchanged to the
             // repository.
@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private string GetNomUtilisateurByCbCreationUser(Guid? cbCreationUser)
         {
-            return UserCacheHelper.GetUserNameByCbCreationUser(cbCreationUser, new[] { TypeApplicationSage.Maestria, TypeApplicationSage.Gecomaes });
+            return UserCacheHelper.GetUserNameByCbCreationUser(cbCreationUser, new[] { TypeApplicationSage.Comptabilite, TypeApplicationSage.GestionCommerciale });
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 		{
 			_typeApplicationSageCollection = new List<TypeApplicationSage>
 				{
-					TypeApplicationSage.Gecomaes
+					TypeApplicationSage.GestionCommerciale
 				};
 		}
 
@@ -91,10 +91,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 				throw new Exception("Le champ 'Collaborateur.Nom' est obligatoire !");
 			}
 
-			Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
+			Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
 			// A null first name is searched as an empty string. Map stores a missing CO_Prenom as
 			// empty, so "Dupont"/null and "Dupont"/"" count as the same person.
-			Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
+			Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
 
 			Criteria criteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { criteriaNom, criteriaPrenom });
 
@@ -136,11 +136,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			Collaborateur collaborateurExistant = Manager.Gecomaes.CollaborateurManager.GetCollaborateur(collaborateur.Id)
 				?? throw new Exception(string.Format("Le collaborateur {0} = '{1}' n'existe pas !", "Id", collaborateur.Id));
 
-			Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equal, collaborateur.Nom);
-			Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equal, collaborateur.Prenom ?? string.Empty);
+			Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, collaborateur.Nom);
+			Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty);
 			// Excludes the record itself, so saving a staff member under an unchanged name does
 			// not count as a duplicate.
-			Criteria criteriaId = new CriteriaComparison("Id", ComparisonOperator.NotEqual, collaborateur.Id);
+			Criteria criteriaId = new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id);
 
 			Criteria criteria = new CriteriaLogical(LogicalOperator.And, new List<Criteria> { criteriaNom, criteriaPrenom, criteriaId });
 
@@ -175,7 +175,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			if (collaborateurExistant.EstChefVente && !collaborateurToUpdate.EstChefVente)
 			{
 				// On cherche les vendeurs dont le chef de vente est le collaborateur actuel
-				Criteria criteriaVendeurs = new CriteriaComparison("IdChefVente", ComparisonOperator.Equal, collaborateurToUpdate.Id);
+				Criteria criteriaVendeurs = new CriteriaComparison("IdChefVente", ComparisonOperator.Equals, collaborateurToUpdate.Id);
 				IList<Collaborateur> vendeursAssocies = Manager.Gecomaes.CollaborateurManager.GetList(criteriaVendeurs);
 
 				if (vendeursAssocies != null && vendeursAssocies.Any())
@@ -244,13 +244,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 				return;
 
 			// Vérifier si un autre collaborateur utilise déjà ce matricule
-			Criteria criteriaMatricule = new CriteriaComparison("Matricule", ComparisonOperator.Equal, collaborateur.Matricule);
+			Criteria criteriaMatricule = new CriteriaComparison("Matricule", ComparisonOperator.Equals, collaborateur.Matricule);
 			// For a new record (Id 0) any match is a duplicate. For an existing record, its own
 			// row is excluded.
 			Criteria criteria = collaborateur.Id == 0 ? criteriaMatricule : new CriteriaLogical(LogicalOperator.And, new List<Criteria>
 			{
 				criteriaMatricule,
-				new CriteriaComparison("Id", ComparisonOperator.NotEqual, collaborateur.Id)
+				new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id)
 			});
 
 			if (Manager.Gecomaes.CollaborateurManager.GetCount(criteria) > 0)

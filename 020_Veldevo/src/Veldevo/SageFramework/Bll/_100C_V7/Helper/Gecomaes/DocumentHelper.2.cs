@@ -38,8 +38,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 		{
 			F_DOCENTETERepository f_DOCENTETERepository = new F_DOCENTETERepository(this.Context);
 
-			Criteria critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-			Criteria critereDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+			Criteria critereTypeDoc = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+			Criteria critereDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
 			Criteria combineCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critereTypeDoc, critereDocument });
 			F_DOCENTETE fDocEnTete = f_DOCENTETERepository.GetByCriteria(combineCriteria).FirstOrDefault();
 
@@ -95,7 +95,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			{
 				f_DOCENTETERepository.Update(fDocEnTete);
 				trackingHelper.AddTrackingInfo(trackingInfo);
-				this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Modification);
+				this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
 			});
 		}
 
@@ -146,7 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			{
 				f_DOCENTETERepository.Update(fDocTrouves);
 				trackingHelper.AddTrackingInfo(trackingInfoList);
-				this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(fDocTrouves, OperationType.Modification);
+				this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(fDocTrouves, OperationType.MiseAJour);
 			});
 		}
 

@@ -188,8 +188,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<CriteriaLogical> criterias = docsToUpdate
                 .Select(doc =>
                 {
-                    var typeFilter = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                    var pieceFilter = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                    var typeFilter = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                    var pieceFilter = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                     return new CriteriaLogical(LogicalOperator.And, new[] { typeFilter, pieceFilter });
                 })
                 .ToList();
@@ -275,8 +275,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<CriteriaLogical> criterias = numeroDocs
                 .Select(doc =>
                 {
-                    var typeFilter = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, doc.TypeDocument);
-                    var pieceFilter = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, doc.NumeroDocument);
+                    var typeFilter = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.TypeDocument);
+                    var pieceFilter = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.NumeroDocument);
                     return new CriteriaLogical(LogicalOperator.And, new[] { typeFilter, pieceFilter });
                 })
                 .ToList();

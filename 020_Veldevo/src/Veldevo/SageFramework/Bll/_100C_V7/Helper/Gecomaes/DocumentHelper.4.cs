@@ -138,8 +138,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            var criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var criteriaTypeDocument = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var criteriaNumeroDocument = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             // The header is found by its type and its piece number together, so the same number
             // used by two types can never match the wrong document.
             var criteria = new CriteriaLogical(LogicalOperator.And, criteriaTypeDocument, criteriaNumeroDocument);
@@ -192,15 +192,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
 
             // Ignorer certains types non gérés par Sage100c (FACTURE SITUATION, AVOIR FISCAL, COMMANDE CONSO, BON ACHAT, BON ECHANGE)
-            var criteriaTypeDocument1 = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.FactureSituation);
+            var criteriaTypeDocument1 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureVente);
             criteriaList.Add(criteriaTypeDocument1);
-            var criteriaTypeDocument2 = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.AvoirFiscal);
+            var criteriaTypeDocument2 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAvoirVente);
             criteriaList.Add(criteriaTypeDocument2);
-            var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.CommandeConso);
+            var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonDeCommandeVente);
             criteriaList.Add(criteriaTypeDocument3);
-            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.BonAchat);
+            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAchat);
             criteriaList.Add(criteriaTypeDocument4);
-            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.Different, (int)TypeDocument.BonEchange);
+            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonEchange);
             criteriaList.Add(criteriaTypeDocument5);
 
             // Every exclusion is a Different test on DO_Type, so removing one lets that document
@@ -218,7 +218,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var fDocEnTete = new F_DOCENTETE()
             {
                 DO_Domaine = (short)DomaineDocument.Vente, // NOT NULL
-                DO_Type = (short)TypeDocument.Devis, // NOT NULL
+                DO_Type = (short)TypeDocument.DevisVente, // NOT NULL
                 DO_Piece = string.Empty, // NOT NULL
                 DO_Date = MinDateValue, // NOT NULL
                 DO_Ref = string.Empty, // NOT NULL
@@ -363,7 +363,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureAvoirComptabilise || typeDocument == TypeDocument.FactureComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 return false;
             }
@@ -373,12 +373,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureAvoirComptabilise
-                || typeDocument == TypeDocument.FactureComptabilise
-                || typeDocument == TypeDocument.MouvementEntreeComptabilise
-                || typeDocument == TypeDocument.MouvementSortieComptabilise
-                || typeDocument == TypeDocument.MouvementTransfertComptabilise
-                || typeDocument == TypeDocument.ReceptionComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat)
             {
                 return false;
             }
@@ -395,23 +395,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAvoirComptabilise:
-                case TypeDocument.FactureComptabilise:
-                case TypeDocument.MouvementEntreeComptabilise:
-                case TypeDocument.MouvementSortieComptabilise:
-                case TypeDocument.MouvementTransfertComptabilise:
-                case TypeDocument.ReceptionComptabilise:
-                case TypeDocument.RetourComptabilise:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.Facture:
-                case TypeDocument.BonLivraisonAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourAchat:
                     return false;
                 // A BL/facture comptabilisé keeps an editable depot unless its provenance is
                 // ECommerce.
-                case TypeDocument.BLFactureComptabilise:
+                case TypeDocument.FactureComptabiliseeVente:
                     if (provenance == ProvenanceDocument.ECommerce)
                     {
                         return false;
@@ -434,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var typeMouvement = documentInterne.TypeMouvementStockDocInterne;
                     // Internal documents that move stock out or transfer it keep their depot
                     // fixed; an entry or any other movement type may change it.
-                    if (typeMouvement == TypeMouvementStockDocInterne.Sortie || typeMouvement == TypeMouvementStockDocInterne.Transfert)
+                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || typeMouvement == TypeMouvementStockDocInterne.Transfert)
                     {
                         return false;
                     }
@@ -449,13 +447,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.MouvementEntreeComptabilise
-                || typeDocument == TypeDocument.MouvementSortieComptabilise
-                || typeDocument == TypeDocument.MouvementTransfertComptabilise
-                || typeDocument == TypeDocument.ReceptionComptabilise
-                || typeDocument == TypeDocument.RetourComptabilise
-                || typeDocument == TypeDocument.OrdreFabrication
-                || typeDocument == TypeDocument.BonFabrication)
+            if (typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
+                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock)
             {
                 return false;
             }
@@ -465,15 +463,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureAvoirComptabilise
-                || typeDocument == TypeDocument.FactureComptabilise
-                || typeDocument == TypeDocument.MouvementEntreeComptabilise
-                || typeDocument == TypeDocument.MouvementSortieComptabilise
-                || typeDocument == TypeDocument.MouvementTransfertComptabilise
-                || typeDocument == TypeDocument.ReceptionComptabilise
-                || typeDocument == TypeDocument.RetourComptabilise
-                || typeDocument == TypeDocument.OrdreFabrication
-                || typeDocument == TypeDocument.BonFabrication
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
+                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock
                 || typeDocument == TypeDocument.AchatComptabilise)
             {
                 return false;
@@ -484,7 +482,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureAvoirComptabilise || typeDocument == TypeDocument.FactureComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 return false;
             }
@@ -494,13 +492,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsRepresentant(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.MouvementEntreeComptabilise
-                || typeDocument == TypeDocument.MouvementSortieComptabilise
-                || typeDocument == TypeDocument.MouvementTransfertComptabilise
-                || typeDocument == TypeDocument.ReceptionComptabilise
-                || typeDocument == TypeDocument.RetourComptabilise
-                || typeDocument == TypeDocument.OrdreFabrication
-                || typeDocument == TypeDocument.BonFabrication)
+            if (typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
+                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock)
             {
                 return false;
             }
@@ -510,15 +508,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureAvoirComptabilise
-                || typeDocument == TypeDocument.FactureComptabilise
-                || typeDocument == TypeDocument.MouvementEntreeComptabilise
-                || typeDocument == TypeDocument.MouvementSortieComptabilise
-                || typeDocument == TypeDocument.MouvementTransfertComptabilise
-                || typeDocument == TypeDocument.ReceptionComptabilise
-                || typeDocument == TypeDocument.RetourComptabilise
-                || typeDocument == TypeDocument.OrdreFabrication
-                || typeDocument == TypeDocument.BonFabrication)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
+                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock)
             {
                 return false;
             }

@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             entete.DO_Domaine = (short)document.Domaine;
             entete.DO_Type = (short)document.TypeDocument;
-            entete.DO_Provenance = (short)ProvenanceDocument.Standard;
+            entete.DO_Provenance = (short)ProvenanceDocument.Normale;
             entete.DO_Cloture = (short)EnumSage.Cloture.Ouvert;
             entete.DO_Colisage = (short)1;
             // The time is stored as "000" plus HHmmss, so 14:05:09 gives "000140509", nine
@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 entete.DO_Colisage = 1;
             }
 
-            if (entete.DO_Domaine == (short)DomaineDocument.Vente || entete.DO_Domaine == (short)DomaineDocument.Achat || entete.DO_Domaine == (short)DomaineDocument.Interne)
+            if (entete.DO_Domaine == (short)DomaineDocument.Vente || entete.DO_Domaine == (short)DomaineDocument.Achat || entete.DO_Domaine == (short)DomaineDocument.DocumentInterne)
             {
                 // Non-stock documents always get at least one invoice copy. Stock documents keep
                 // 0.
@@ -265,7 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             F_COMPTETRepository rca = new F_COMPTETRepository(Context);
 
             var infoLibresTiers = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
-            F_COMPTET compte = rca.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Egal,
+            F_COMPTET compte = rca.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals,
                                                                         numeroTiers), null, 0, 0, infoLibresTiers).FirstOrDefault();
 
             if (compte == null)
@@ -302,7 +302,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var numeroTiersCentrale = compte.CT_NumCentrale;
                     if (!string.IsNullOrWhiteSpace(numeroTiersCentrale) && numeroTiersCentrale != compte.CT_Num)
                     {
-                        var compteCentrale = rca.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Egal,
+                        var compteCentrale = rca.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals,
                                                                         numeroTiersCentrale), null, 0, 0, infoLibresTiers).FirstOrDefault();
                         if (compteCentrale != null)
                         {
@@ -344,7 +344,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     document.DO_Expedit = compte.N_Expedition;
 
                     break;
-                case (short)DomaineDocument.Interne:
+                case (short)DomaineDocument.DocumentInterne:
                     document.CA_Num = GetValidSectionAnalytiqueAffaire(compte.CA_Num);
                     document.CG_Num = compte.CG_NumPrinc;
                     document.CT_NumPayeur = compte.CT_NumPayeur;
@@ -382,7 +382,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             int idIndice = GetIndiceOrga(type, domaine, provenance);
 
-            var whereIndice = new CriteriaComparison("cbIndice", ComparisonOperator.Egal, idIndice);
+            var whereIndice = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, idIndice);
 
             bool statutSaisie = false;
             bool statutConfirme = false;
@@ -433,7 +433,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return;
                 }
             }
-            else if (domaine == DomaineDocument.Interne)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 P_INTERNERepository rOrgInt = new P_INTERNERepository(Context);
                 var orgaInt = rOrgInt.GetByCriteria(whereIndice, null, 0, 0, null).FirstOrDefault();
@@ -460,7 +460,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     break;
 
                 case DomaineDocument.Achat:
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     SetStatutDocumentBasic(entete, statut, statutSaisie, statutConfirme);
                     break;
             }
@@ -571,7 +571,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
-            if (document.Domaine == DomaineDocument.Interne || document.Domaine == DomaineDocument.Stock)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
             {
                 return;
             }

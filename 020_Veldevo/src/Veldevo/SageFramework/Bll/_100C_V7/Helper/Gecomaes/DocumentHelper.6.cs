@@ -230,22 +230,22 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<TypeDocument> lstTypeDoc = new List<TypeDocument>();
             switch (typeDocument)
             {
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteRetourMarchandise:
-                    lstTypeDoc.Add(TypeDocument.VenteRetourMarchandise);
-                    lstTypeDoc.Add(TypeDocument.VenteFacture);
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourVente:
+                    lstTypeDoc.Add(TypeDocument.BonDeRetourVente);
+                    lstTypeDoc.Add(TypeDocument.FactureVente);
                     break;
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatRetourMarchandise:
-                    lstTypeDoc.Add(TypeDocument.AchatRetourMarchandise);
-                    lstTypeDoc.Add(TypeDocument.AchatFacture);
+                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourAchat:
+                    lstTypeDoc.Add(TypeDocument.BonDeRetourAchat);
+                    lstTypeDoc.Add(TypeDocument.FactureAchat);
                     break;
                 default:
                     lstTypeDoc.Add(typeDocument);
                     break;
             }
             Criteria criteriaTypeDoc = new CriteriaIn("TypeDocument", true, lstTypeDoc.Cast<object>().ToList());
-            Criteria criteriaNumPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numPiece);
+            Criteria criteriaNumPiece = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numPiece);
             return new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDoc, criteriaNumPiece });
         }
         private bool IsDocumentExistByTypeAndNumPiece(TypeDocument typeDocument, string numPiece)
@@ -273,7 +273,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             // Takes the first depot flagged as main. Having none is treated as a setup error and
             // throws.
-            DataModel.Depot depotPrincipal = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equal, true)).FirstOrDefault();
+            DataModel.Depot depotPrincipal = Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("EstPrincipal", ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depotPrincipal == null)
             {
                 throw new Exception("Impossible de trouver le dépôt principal !");
@@ -282,8 +282,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
         private int GetAdressePrincipale(string numeroTiers)
         {
-            Criteria critierTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            Criteria critereEstPrincipal = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equal, true);
+            Criteria critierTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            Criteria critereEstPrincipal = new CriteriaComparison("EstPrincipale", ComparisonOperator.Equals, true);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critierTiers, critereEstPrincipal });
             // Returns 0 when the third party has no main delivery address, so 0 means "none" to
             // callers.
@@ -319,20 +319,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     case TypeDocument.DevisVente:
                         return 1;
-                    case TypeDocument.VenteCommande:
+                    case TypeDocument.BonDeCommandeVente:
                         return 2;
                     case TypeDocument.VenteProFormaEnCompte:
                         return 3;
-                    case TypeDocument.VentePreparationLivraison:
+                    case TypeDocument.PreparationDeLivraisonVente:
                         return 4;
-                    case TypeDocument.VenteLivraison:
+                    case TypeDocument.BonDeLivraisonVente:
                         return 5;
-                    case TypeDocument.VenteLivraisonSurDevis:
+                    case TypeDocument.BonDeLivraisonVente:
                         return 6;
-                    case TypeDocument.VenteFacture:
+                    case TypeDocument.FactureVente:
                         switch (provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                                 return 7;
                             case ProvenanceDocument.Magasin:
                                 return 8;
@@ -340,7 +340,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 return 9;
                         }
                         break;
-                    case TypeDocument.VenteRetourMarchandise:
+                    case TypeDocument.BonDeRetourVente:
                         return 10;
                 }
             }
@@ -348,22 +348,22 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.AchatDevis:
+                    case TypeDocument.DemandeAchat:
                         return 1;
-                    case TypeDocument.AchatCommande:
+                    case TypeDocument.BonDeCommandeAchat:
                         return 2;
                     case TypeDocument.AchatProFormaEnCompte:
                         return 3;
-                    case TypeDocument.AchatPreparationReception:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         return 4;
-                    case TypeDocument.AchatReception:
+                    case TypeDocument.BonDeLivraisonAchat:
                         return 5;
-                    case TypeDocument.AchatReceptionSurDevis:
+                    case TypeDocument.BonDeLivraisonAchat:
                         return 6;
-                    case TypeDocument.AchatFacture:
+                    case TypeDocument.FactureAchat:
                         switch (provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                                 return 7;
                             case ProvenanceDocument.Magasin:
                                 return 8;
@@ -371,7 +371,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 return 9;
                         }
                         break;
-                    case TypeDocument.AchatRetourMarchandise:
+                    case TypeDocument.BonDeRetourAchat:
                         return 10;
                 }
             }
@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         return 3;
                     case TypeDocument.SaisieGSConsommationReel:
                         return 4;
-                    case TypeDocument.SaisieGSTransfertMagasin:
+                    case TypeDocument.VirementDeDepotDepotStock:
                         return 5;
                     case TypeDocument.SaisieGSConsommationEnvisage:
                         return 6;
@@ -401,11 +401,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     case TypeDocument.Previsionnel:
                         return 1;
-                    case TypeDocument.CommandeReassort:
+                    case TypeDocument.BonDeCommandeVente:
                         return 2;
                     case TypeDocument.ProFormaMagasin:
                         return 3;
-                    case TypeDocument.OrdreDePreparation:
+                    case TypeDocument.PreparationDeLivraisonVente:
                         return 4;
                     case TypeDocument.TicketCaisse:
                         return 5;

@@ -22,35 +22,35 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             return new List<DocumentTypeLibelle>()
             {
                 //Domaine = Document de vente
-                new DocumentTypeLibelle(){Libelle = "Devis",TypeDocument=TypeDocument.Devis},
-                new DocumentTypeLibelle(){Libelle = "Bon de commande",TypeDocument=TypeDocument.Commande},
-                new DocumentTypeLibelle(){Libelle = "Préparation de livraison",TypeDocument=TypeDocument.ExpeditionPrepa},
-                new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BLClient},
-                new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BRetourClient},
-                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BAvoirClient},
-                new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureClient},
-                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureCompClient},
+                new DocumentTypeLibelle(){Libelle = "Devis",TypeDocument=TypeDocument.DevisVente},
+                new DocumentTypeLibelle(){Libelle = "Bon de commande",TypeDocument=TypeDocument.BonDeCommandeVente},
+                new DocumentTypeLibelle(){Libelle = "Préparation de livraison",TypeDocument=TypeDocument.PreparationDeLivraisonVente},
+                new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BonDeLivraisonVente},
+                new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BonDeRetourVente},
+                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirVente},
+                new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureVente},
+                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureVente},
 
                 //Domaine = Document d'achat
-                new DocumentTypeLibelle(){Libelle = "Demande d'achat",TypeDocument=TypeDocument.Demande},
+                new DocumentTypeLibelle(){Libelle = "Demande d'achat",TypeDocument=TypeDocument.DemandeAchat},
                 new DocumentTypeLibelle(){Libelle = "Préparation de Commande",TypeDocument=TypeDocument.BAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon de Commande",TypeDocument=TypeDocument.BCAchat},
-                new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BLAchat},
-                new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.RetourFourn},
-                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BAvoirFour},
-                new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureFournisseur},
-                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureCompFournis},
+                new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BonDeLivraisonAchat},
+                new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BonDeRetourAchat},
+                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirVente},
+                new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureAchat},
+                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureVente},
 
                 //Domaine = Document de stock
                 new DocumentTypeLibelle(){Libelle = "Mouvement d’entrée",TypeDocument=TypeDocument.MvtStkEntree},
                 new DocumentTypeLibelle(){Libelle = "Mouvement de sortie",TypeDocument=TypeDocument.MvtStkSorti},
-                new DocumentTypeLibelle(){Libelle = "Dépréciation de stock",TypeDocument=TypeDocument.DepreciationStk},
-                new DocumentTypeLibelle(){Libelle = "Virement de dépôt à dépôt",TypeDocument=TypeDocument.TransfertStock},
+                new DocumentTypeLibelle(){Libelle = "Dépréciation de stock",TypeDocument=TypeDocument.DepreciationDeStock},
+                new DocumentTypeLibelle(){Libelle = "Virement de dépôt à dépôt",TypeDocument=TypeDocument.VirementDeDepotDepotStock},
 
                 //Domaine = Document interne
-                new DocumentTypeLibelle(){Libelle = "Préparation de fabrication",TypeDocument=TypeDocument.PrepaFabrication},
-                new DocumentTypeLibelle(){Libelle = "Ordre de fabrication",TypeDocument=TypeDocument.OrdreFabrication},
-                new DocumentTypeLibelle(){Libelle = "Bon de fabrication",TypeDocument=TypeDocument.BonFabrication},
+                new DocumentTypeLibelle(){Libelle = "Préparation de fabrication",TypeDocument=TypeDocument.PreparationDeFabricationStock},
+                new DocumentTypeLibelle(){Libelle = "Ordre de fabrication",TypeDocument=TypeDocument.OrdreDeFabricationStock},
+                new DocumentTypeLibelle(){Libelle = "Bon de fabrication",TypeDocument=TypeDocument.BonDeFabricationStock},
             };
         }
 
@@ -158,7 +158,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             // Prospects may only appear on quotes (Devis). Every other sales type is rejected with
             // an ArgumentException.
-            if (tiers.EstProspect && document.TypeDocument != TypeDocument.Devis)
+            if (tiers.EstProspect && document.TypeDocument != TypeDocument.DevisVente)
             {
                 throw new ArgumentException(string.Format("Le client '{0}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{1}' !", tiers.NumeroTiers, document.TypeDocument));
             }
@@ -296,7 +296,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 throw new Exception("Le dépôt est obligatoire !");
             }
 
-            if (document.TypeDocument == TypeDocument.TransfertStock)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // A warehouse transfer also needs a destination warehouse in IdDepot, and 0 is
                 // rejected here. Other stock types ignore IdDepot.
@@ -574,7 +574,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Zero and negative values pass without a lookup and are returned as they are. A value
             // outside the short range makes Convert.ToInt16 throw, which surfaces as the
             // conversion message.
-            if (idDepot > 0 && this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equal, idDepot), null).FirstOrDefault() == null)
+            if (idDepot > 0 && this.Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, idDepot), null).FirstOrDefault() == null)
             {
                 throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", idDepot));
             }
@@ -762,7 +762,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         if (!collabo.EstVendeur)
                         {
                             throw new ArgumentException("Le profil du collaborateur " + collabo.Nom + " " + collabo.Prenom + " n'est pas du type Vendeur !");

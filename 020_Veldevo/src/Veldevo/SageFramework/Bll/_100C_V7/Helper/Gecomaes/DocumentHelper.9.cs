@@ -210,7 +210,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             trackingInfoList.ForEach(tr => trackingHelper.AddTrackingInfo(tr));
 
             // Application des infos libres également
-            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.Update));
+            fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.MiseAJour));
             #endregion
         }
 
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             trackingHelper.AddTrackingInfo(trackingInfo);
 
             // Application des infos libres également
-            this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Update);
+            this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             #endregion
         }
         #endregion

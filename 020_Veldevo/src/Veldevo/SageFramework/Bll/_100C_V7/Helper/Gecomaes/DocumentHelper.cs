@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         IUserCacheHelper _userCacheHelper;
 
         readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>
-         { TypeApplicationSage.Gecomaes };
+         { TypeApplicationSage.GestionCommerciale };
 
         const short MaxLenghtNumDocument = 13;
 
@@ -144,31 +144,31 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             Document result = null;
             switch (objet.DO_Type)
             {
-                case (short)TypeDocument.BonDeReception:
-                case (short)TypeDocument.BonReceptionRetour:
-                case (short)TypeDocument.CommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureComptaAchat:
-                case (short)TypeDocument.FactureAvoirAchat:
-                case (short)TypeDocument.FactureAvoirComptaAchat:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.BonAvoirAchat:
+                case (short)TypeDocument.BonAvoirAchat:
                 case (short)TypeDocument.PrelevementAchat:
                     result = new DocumentAchat((TypeDocument)objet.DO_Type);
                     break;
-                case (short)TypeDocument.BonDeLivraison:
-                case (short)TypeDocument.BonLivraisonRetour:
-                case (short)TypeDocument.CommandeClient:
+                case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.Cotation:
                 case (short)TypeDocument.DevisVente:
-                case (short)TypeDocument.FactureComptaVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureAvoirVente:
-                case (short)TypeDocument.FactureAvoirComptaVente:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.PrelevementClient:
                     result = new DocumentVente((TypeDocument)objet.DO_Type);
                     break;
-                case (short)TypeDocument.EntreeStock:
-                case (short)TypeDocument.SortieStock:
-                case (short)TypeDocument.Transfert:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
                 case (short)TypeDocument.DepotDepot:
                 case (short)TypeDocument.Fabrication:
                 case (short)TypeDocument.Demontage:
@@ -177,7 +177,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case (short)TypeDocument.DE_Depot:
                     result = new DocumentDepotDepot();
                     break;
-                case (short)TypeDocument.Precommande:
+                case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.DepenseInterne:
                 case (short)TypeDocument.GainInterne:
                 case (short)TypeDocument.GenerationAchatInterne:
@@ -318,7 +318,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                         break;
                     }
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     {
                         entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                         break;
@@ -371,7 +371,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         CheckInfoDocumentStock(document);
                         break;
                     }
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     {
                         CheckInfoDocumentInterne(document);
                         break;
@@ -407,8 +407,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 repository = GetNewF_DOCENTETERepository();
             }
-            Criteria typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria numPieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria typeCriteria = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria numPieceCriteria = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, typeCriteria, numPieceCriteria);
             List<InfoLibre> infoLibreList = Manager.InfoLibreManager.GetInfosLibresDocument();
             // A matching header is looked up by type and number with the custom field definitions

@@ -619,10 +619,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 TarifClient tarifClient = null;
                 switch (article.TypeArticle)
                 {
-                    case TypeArticle.SansGamme:
+                    case TypeArticle.Standard:
                         tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
-                    case TypeArticle.AvecGamme:
+                    case TypeArticle.Gamme:
                         tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         if (tarifClient == null)
                         {

@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.DocumentVenteRetour || typeDocument == TypeDocument.DocumentAchatRetour)
+            if (typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     }
-                case DomaineDocument.BonVente:
+                case DomaineDocument.Vente:
                     {
                        ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     }
@@ -255,7 +255,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonVente:
                     {
                         ArticleStandard articleStandard = article as ArticleStandard;
                         // An article counts as packaged only when it is an ArticleStandard with an
@@ -396,7 +395,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<StockEmplacement> list = null;
             // These document types put goods in, so an entry location is preferred over a stock
             // location.
-            if (document.TypeDocument == TypeDocument.DocumentChoixFabricant || (document.TypeDocument == TypeDocument.DocumentAchat && document.Provenance == ProvenanceDocument.DocumentStock) || document.TypeDocument == TypeDocument.DocumentStockReception || (document.TypeDocument == TypeDocument.DocumentStockPrepatation && document.Provenance == ProvenanceDocument.DocumentCommande) || document.TypeDocument == TypeDocument.DocumentStockTransfert)
+            if (document.TypeDocument == TypeDocument.DocumentChoixFabricant || (document.TypeDocument == TypeDocument.DocumentAchat && document.Provenance == ProvenanceDocument.DocumentStock) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.DocumentStockPrepatation && document.Provenance == ProvenanceDocument.DocumentCommande) || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.TypeEmplacement == TypeEmplacement.Entree).ToList();
                 if (list != null && list.Count > 0)
@@ -483,7 +482,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private void CheckArticleValidePourDomaineDocument(TypeSuiviStock typeSuiviStock, DomaineDocument domaine)
         {
-            if (typeSuiviStock == TypeSuiviStock.NonSuivi && domaine == DomaineDocument.Stock)
+            if (typeSuiviStock == TypeSuiviStock.Aucun && domaine == DomaineDocument.Stock)
             {
                 throw new ArgumentException("Il est impossible d'insérer un article non suivi en stock dans un document de stock !");
             }
@@ -526,7 +525,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     ligneArticle.NumLotSerie = string.Empty;
                 }
-                if (article.TypeSuiviStock == TypeSuiviStock.Serie && Math.Abs(ligneArticle.Quantite) > 1m)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1m)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper))
                     {
@@ -666,13 +665,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(this.Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.Serie:
-                case TypeSuiviStock.Lot:
+                case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.ParLot:
                     {
                         documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                         break;
                     }
-                case TypeSuiviStock.NonSuivi:
+                case TypeSuiviStock.Aucun:
                     {
                         break;
                     }
@@ -703,13 +702,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonVente:
                     break;
             }
             switch (document.TypeDocument)
             {
                 default:
-                    if (document.TypeDocument != TypeDocument.BonDeCommande)
+                    if (document.TypeDocument != TypeDocument.BonDeCommandeAchat)
                     {
                         return;
                     }
@@ -718,7 +716,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.CompteARebours:
                 case TypeDocument.ValorisationConsommation:
                 case TypeDocument.ChargementTransporteur:
-                case TypeDocument.BonDeFabrication:
+                case TypeDocument.BonDeFabricationStock:
                     break;
             }
             throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
@@ -808,7 +806,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             InitializeIfEmptyRefFournisseur(ligneArticle, document);
             // This article flag blocks only the three order-type documents listed. It is tested
             // last, after the line has already been filled in.
-            if (article.InterdireCommande && (document.TypeDocument == TypeDocument.DocumentPublicCommande || document.TypeDocument == TypeDocument.DocumentStockReception || document.TypeDocument == TypeDocument.DocumentCommande))
+            if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.BonDeCommandeAchat))
             {
                 throw new ArgumentException(string.Format("Il n'est pas possible d'inclure l'article '{0}' dont la propriété {1} est cochée dans un document de type {2} !", article.Reference, "InterdireCommande", document.TypeDocument));
             }
@@ -838,7 +836,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonVente:
                     {
                         if (!flag)
                         {
@@ -1054,7 +1051,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 // (direct).
                                 if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0m)
                                 {
-                                    if (devise.Cotation == CotationDevise.Indirecte)
+                                    if (devise.Cotation == CotationDevise.Incertain)
                                     {
                                         ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
                                     }
@@ -1068,7 +1065,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             {
                                 Arrondis arrondis = CacheHelper.Arrondis;
                                 Devise devise2 = CacheHelper.GetDevise(document.IdDevise);
-                                if (devise2.Cotation == CotationDevise.Indirecte)
+                                if (devise2.Cotation == CotationDevise.Incertain)
                                 {
                                     ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
                                 }
@@ -1088,7 +1085,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         if (document.TypeDocument == TypeDocument.CompensationStock)
                         {
                             Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                            if (article.TypeSuiviStock != TypeSuiviStock.Serie && article.TypeSuiviStock != TypeSuiviStock.Lot)
+                            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.ParLot)
                             {
                                 StockDepot stockDepot = this.GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                 if (stockDepot != null && stockDepot.QteStock != 0m)
@@ -1108,7 +1105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                         break;
                     }
-                case DomaineDocument.BonVente:
+                case DomaineDocument.Vente:
                     {
                         // Sales vouchers always carry a zero unit price.
                         ligneArticle.PrixUnitaire = 0m;
@@ -1128,9 +1125,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 ligneArticle.RemiseValeur1 = 0m;
                 ligneArticle.RemiseValeur2 = 0m;
                 ligneArticle.RemiseValeur3 = 0m;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.RemisePourCent;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.RemisePourCent;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.RemisePourCent;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Pourcentage;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Pourcentage;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Pourcentage;
             }
         }
 
@@ -1217,12 +1214,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             string typeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.Composant:
+                case TypeNomenclature.CommercialeComposant:
                     {
                         typeArticle = "composant";
                         break;
                     }
-                case TypeNomenclature.Lie:
+                case TypeNomenclature.ArticleLie:
                     {
                         typeArticle = "lié";
                         break;

@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 case TypeFraisModeExpedition.PoidsBrut:
                                     valeurReference = poidBruts;
                                     break;
-                                case TypeFraisModeExpedition.NbColis: {
+                                case TypeFraisModeExpedition.Colisage: {
                                         valeurReference = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                                         break;
                                     }
@@ -242,7 +242,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     decimal coef = 0;
                                     switch (typeFraisDePort) {
                                         case TypeFraisModeExpedition.Coche:
-                                        case TypeFraisModeExpedition.NbColis: {
+                                        case TypeFraisModeExpedition.Colisage: {
                                                 coef = 1;
                                                 break;
                                             }
@@ -284,7 +284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     montantHTFraisPort = valFraisPort * nombreCoches;
                                     break;
                                 }
-                            case TypeFraisModeExpedition.NbColis: {
+                            case TypeFraisModeExpedition.Colisage: {
                                     montantHTFraisPort = valFraisPort * nbColis;
                                     break;
                                 }
@@ -299,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     case ProvenanceDocument.ManuelWithInventory:
                         montantHTFraisPort = valFraisPort;
                         break;
-                    case ProvenanceDocument.AvoirFinancier:
+                    case ProvenanceDocument.FactureAvoir:
                     case ProvenanceDocument.AvoirPeriodique: {
                             montantHTFraisPort = -valFraisPort;
                             break;

@@ -46,8 +46,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -63,12 +63,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.CommandeVente:
+                case TypeDocument.BonDeCommandeVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -80,12 +80,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.PreparationLivraisonVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -97,11 +97,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.LivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             // Serial and lot articles take the cost recorded on the stock entry
                             // line of that lot or serial number. Cmup tracking falls to the
                             // default branch and uses the rounded average.
@@ -119,13 +119,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.RetourVente:
+                case TypeDocument.BonDeRetourVente:
                     this.DefinePrixRU(fDocLigne, prixCMUP, ligneArticle.PrixRevientUnitaire);
 
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
 
-                case TypeDocument.AvoirVente:
+                case TypeDocument.BonAvoirVente:
                     // Sales credit notes carry no cost price.
                     fDocLigne.DL_PrixRU = 0;
 
@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 
                                     break;
@@ -157,11 +157,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                             break;
 
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_PrixRU = 0;
                             break;
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             this.DefinePrixRU(fDocLigne, prixCMUP, ligneArticle.PrixRevientUnitaire);
 
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
@@ -177,19 +177,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.PreparationCommandeAchat:
-                case TypeDocument.CommandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     // Orders fall back to the unit price with article costs, unless the line
                     // specifies its own cost.
                     this.DefinePrixRU(fDocLigne, prixRU, ligneArticle.PrixRevientUnitaire);
                     break;
 
-                case TypeDocument.LivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = prixCMUP;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -202,15 +202,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.RetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
-                        case TypeSuiviStock.Cmup:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixCMUP;
                             break;
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 
                             break;
@@ -218,10 +218,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.AvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Cmup:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixCMUP;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -243,10 +243,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Cmup:
+                                case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
                                     break;
                                 case TypeSuiviStock.Aucun:
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
                                     break;
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
                             }
@@ -267,8 +267,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Cmup:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     this.DefinePrixRU(fDocLigne, prixCMUP, ligneArticle.PrixRevientUnitaire);
 
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
@@ -285,17 +285,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                             break;
 
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Cmup:
+                                case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = prixCMUP;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
@@ -305,7 +305,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         default:
                             // Origins not listed above use the average for Cmup articles and the
                             // non-CMUP unit cost for all others.
-                            if (article.TypeSuiviStock == TypeSuiviStock.Cmup)
+                            if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
                                 fDocLigne.DL_PrixRU = prixCMUP;
 
@@ -324,8 +324,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = prixCMUP;
                             break;
                     }
@@ -335,13 +335,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.SortieDepot:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Cmup:
+                        case TypeSuiviStock.CMUP:
                             // On a depot exit, Cmup articles take the line's own unit price, not
                             // the computed average.
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 
                             break;
@@ -349,10 +349,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.DemandePrix:
-                case TypeDocument.PreparationSortieStock:
-                case TypeDocument.DemandePlanApprovisionnement:
-                case TypeDocument.ReceptionRevolution:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.DocInterne:
                 case TypeDocument.AutreExploitation:
                     // The stock movement kind is read from the cache using the line's document
@@ -373,13 +372,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                             break;
 
-                        case TypeMouvementStockDocInterne.Entree:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Cmup:
+                                case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = prixCMUP;
                                     break;
                                 default:
@@ -389,15 +388,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                             break;
 
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Cmup:
+                                case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixCMUP;
                                     break;
                                 case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.ParLot:
                                     // With no lot or serial number there is no entry line to look
                                     // up, so DL_PrixRU is left unchanged.
                                     if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -429,7 +428,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                    if (article.TypeSuiviStock == TypeSuiviStock.Cmup)
+                    if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                     {
                         fDocLigne.DL_PrixRU = prixCMUP;
                     }
@@ -498,7 +497,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 repository = this.GetNewF_DOCLIGNERepository();
             }
 
-            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equal, idLigne);
+            var criteria = new CriteriaComparison("DL_No", ComparisonOperator.Equals, idLigne);
 
             // The custom field templates are loaded before the query so that the row is read with
             // its custom field columns.

@@ -37,61 +37,61 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var nombreChiffreApresVirgule = 0;
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                     break;
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonAvoirVente:
                     cmup = 0;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             cmup = 0;
                             break;
                     }
                     break;
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     cmup = 0;
                     break;
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantiteToutes);
                             break;
-                        case TypeSuiviStock.PasDeSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = 0;
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.PasDeSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = 0;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Fifo:
-                        case TypeSuiviStock.Lifo:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.ParLot:
                             // On a purchase credit note the whole HT amount is stored as is, not
                             // divided by the quantity. GetNbDecimalArrondis rounds this case with
                             // amount decimals to match.
@@ -99,46 +99,46 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case TypeSuiviStock.PasDeSuivi:
+                        case TypeSuiviStock.Aucun:
                             cmup = montantHT / quantiteToutes;
                             break;
                     }
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Cmup:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantiteToutes);
                                     break;
-                                case TypeSuiviStock.PasDeSuivi:
+                                case TypeSuiviStock.Aucun:
                                     cmup = 0;
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.PasDeSuivi:
+                                case TypeSuiviStock.Aucun:
                                     cmup = 0;
                                     break;
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Cmup:
-                                case TypeSuiviStock.Fifo:
-                                case TypeSuiviStock.Lifo:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.ParLot:
                                     // On a purchase credit note invoice the whole HT amount is
                                     // stored as is, not divided by the quantity.
                                     // GetNbDecimalArrondis rounds this case with amount decimals
@@ -147,15 +147,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NumeroSerie:
-                                case TypeSuiviStock.Cmup:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
-                                case TypeSuiviStock.PasDeSuivi:
+                                case TypeSuiviStock.Aucun:
                                     // The HT amount is negated here, unlike the purchase return
                                     // above: with amount 50 and quantity 5 the cost is -10.
                                     cmup = -montantHT / quantiteToutes;
@@ -169,28 +169,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // Fifo, Lifo and untracked articles fall through to a cost of 0 on a stock
                     // entry.
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Cmup:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = montantHT / quantiteToutes;
                             break;
                     }
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     // An article tracked by serial number or lot takes the computed stock cost. A
                     // Cmup article takes the line's own amount per unit. Any other mode leaves 0.
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Cmup:
+                        case TypeSuiviStock.CMUP:
                             cmup = montantHT / quantiteToutes;
                             break;
-                        case TypeSuiviStock.NumeroSerie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -238,10 +238,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
-                case TypeDocument.AchatFacture:
-                    if (document.Provenance == ProvenanceDocument.Avoir)
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         return arrondis.NombreDecimalesMontant;
                     }
@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreFabrication || document.TypeDocument == TypeDocument.Fabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.Fabrication)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             if (
                 article.TypeNomenclature != TypeNomenclature.NomenclatureATypeCompose &&
                 ligneArticle.Domaine != DomaineDocument.Tirage &&
-                ligneArticle.TypeDocument != TypeDocument.StockMouvementSortie
+                ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock
                 )
             {
                 //prix unitaire ht
@@ -495,7 +495,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 ligneArticle.IdDepot = document.IdDepot;
             }
 
-            if (article.TypeSuiviStock != TypeSuiviStock.PasDeSuivi)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -572,8 +572,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
 
             if (
-                ligneArticle.TypeDocument == TypeDocument.StockMouvementEntree ||
-                ligneArticle.TypeDocument == TypeDocument.StockMouvementSortie
+                ligneArticle.TypeDocument == TypeDocument.MouvementEntreeStock ||
+                ligneArticle.TypeDocument == TypeDocument.MouvementDeSortieStock
                 )
             {
                 fDocLigne.DL_PUBC = 0;

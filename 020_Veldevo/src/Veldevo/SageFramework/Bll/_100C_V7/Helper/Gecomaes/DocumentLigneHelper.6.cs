@@ -524,7 +524,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // These kinds are sold as plain articles, so the line is valued and carries no
                     // kit reference.
                     case TypeNomenclature.Standard:
-                    case TypeNomenclature.Composant:
+                    case TypeNomenclature.CommercialeComposant:
                     case TypeNomenclature.Conteneurisable:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;

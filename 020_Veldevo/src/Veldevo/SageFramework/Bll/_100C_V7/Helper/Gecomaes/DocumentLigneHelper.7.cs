@@ -111,14 +111,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
                 case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Retour: return 1;
-                            case ProvenanceDocument.Avoir: return 2;
-                            case ProvenanceDocument.Rectification: return 3;
+                            case ProvenanceDocument.FactureDeRetour: return 1;
+                            case ProvenanceDocument.FactureAvoir: return 2;
+                            case ProvenanceDocument.Rectificatif: return 3;
                         }
                     }
                     break;
@@ -147,7 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
                 case DomaineDocument.Ticket:
-                case DomaineDocument.Interne:
+                case DomaineDocument.DocumentInterne:
                     //rien à faire ici
                     break;
             }
@@ -221,7 +220,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             var userGuidChecker = GetNewGuidUserChecker();
             return userGuidChecker
-                            .CheckUserGuid(guidCreateur, TypeApplicationSage.Commercial);
+                            .CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
 
@@ -430,22 +429,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoirFinancier:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -455,18 +447,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoirFinancier:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                         break;
@@ -484,7 +471,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         switch (info.TypeMouvementStockDocInterne)
                         {
                             case TypeMouvementStockDocInterne.Aucun:
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 {
                                     break;
                                 }
@@ -507,20 +494,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoirFinancier:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.Retour:
-                            case ProvenanceDocument.Avoir:
+                            case ProvenanceDocument.FactureDeRetour:
+                            case ProvenanceDocument.FactureAvoir:
                                 fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                                 break;
                         }
@@ -546,11 +533,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     map = true;
                     break;
                 case TypeDocument.FactureAchat:
@@ -558,8 +545,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.Retour:
-                            case ProvenanceDocument.Avoir:
+                            case ProvenanceDocument.FactureDeRetour:
+                            case ProvenanceDocument.FactureAvoir:
                                 map = true;
                                 break;
                         }
@@ -585,7 +572,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
             //cas spécifique pour les documents internes : toujours à 0
-            if (document.Domaine == DomaineDocument.Interne)
+            if (document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = 0;
                 fDocLigne.DL_Remise02REM_Type = 0;
@@ -713,16 +700,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonCommande:
-                case TypeDocument.PreparationLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.BonAvoirFinancier:
-                case TypeDocument.Facture:
-                case TypeDocument.BonCommandeAchat:
-                case TypeDocument.BonReception:
-                case TypeDocument.BonRetourAchat:
-                case TypeDocument.BonAvoirFinancierAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;

@@ -35,16 +35,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 // Internal documents get the delivery date only when their configured stock
@@ -59,8 +59,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             fDocLigne.DL_DateBL = document.Date;
                             break;
                     }
@@ -75,11 +75,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.VenteFacture:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     fDocLigne.DL_DatePL = document.Date;
                     break;
             }
@@ -99,20 +99,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     setDateDE = true;
                     break;
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             setDateDE = true;
                             break;
                     }
@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.DocInterne)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DE_No = new int?(article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot);
                 return;
@@ -236,7 +236,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.DocInterne)
+            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private void ThrowExceptionIfDocumentComptabilise(Document document)
         {
             TypeDocument typeDocument = document.TypeDocument;
-            if (typeDocument == TypeDocument.AchatFactureComptabilisee || typeDocument == TypeDocument.VenteFactureComptabilisee)
+            if (typeDocument == TypeDocument.FactureComptabiliseeAchat || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }

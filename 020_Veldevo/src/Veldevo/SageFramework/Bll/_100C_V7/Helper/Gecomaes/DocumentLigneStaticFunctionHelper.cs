@@ -38,8 +38,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.PreparationBonLivraison:
-                    if (typeSuiviStock == TypeSuiviStock.Lot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
+                case TypeDocument.PreparationDeLivraisonVente:
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
                     {
                         return false;
                     }
@@ -56,24 +56,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.FactureFournisseur:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.IntermagMouvement:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.Fabrication:
                 case TypeDocument.ProductionSuivi:
                     return true;
@@ -88,8 +85,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            return typeSuiviStock == TypeSuiviStock.Lot ||
-                          typeSuiviStock == TypeSuiviStock.NumeroSerie ||
+            return typeSuiviStock == TypeSuiviStock.ParLot ||
+                          typeSuiviStock == TypeSuiviStock.Serialise ||
                           typeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
                           typeSuiviStock == TypeSuiviStock.EmplacementLIFO ||
                           typeSuiviStock == TypeSuiviStock.LotSerieEmplacement;
@@ -107,7 +104,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
             return article.TypeSuiviStock == TypeSuiviStock.LotSerieEmplacement ||
-                         article.TypeSuiviStock == TypeSuiviStock.Lot;
+                         article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
         /// <summary>
@@ -130,50 +127,50 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationBonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAchat:
                     return false;
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     return false;
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeRetourAchat:
                     // On these outgoing documents a positive quantity takes stock away, so that is
                     // the case that is checked. A negative quantity puts stock back.
                     return quantitePositive && stockNegatifAutorise;
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifAutorise;
                 case TypeDocument.SortieExterieur:
                     return quantitePositive && stockNegatifAutorise;
                 case TypeDocument.IntermagMouvement:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.Fabrication:
                     // Transfers and manufacturing documents always need a stock check, regardless
                     // of sign or preferences.
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
                         case ProvenanceDocument.Interne:
                             return false;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifAutorise;
                         case ProvenanceDocument.Magasinier:
                         default:
                             return false;
                     }
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
                             // Externe supplier invoices are checked whatever the sign of the
                             // quantity.
                             return stockNegatifAutorise;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             // On purchase-side documents the negative quantity is the one that
                             // removes stock. That is why this sign test is the reverse of the one
                             // on sales documents.
@@ -183,7 +180,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         default:
                             return false;
                     }
-                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return !quantitePositive && stockNegatifAutorise;
                 case TypeDocument.EntreeMagasinJour:
                 case TypeDocument.SortieMagasinJour:
@@ -194,7 +191,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -212,38 +209,35 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationBonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.BonRetourFournisseur:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                     return false;
-                case TypeDocument.BonLivraison:
-                case TypeDocument.Avoir:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
                             return false;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Interne:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
                             return false;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Interne:
                             return true;
                         default:
@@ -258,8 +252,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
                         case TypeMouvementStockDocInterne.ConsultationStock:
                             return true;
@@ -279,22 +273,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationBonLivraison:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.Facture:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.BonRetourFournisseur:
-                case TypeDocument.AvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.IntermagMouvement:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.Fabrication:
                 case TypeDocument.ProductionSuivi:
                     return true;
@@ -307,8 +298,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -326,21 +317,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.IntermagMouvement:
                 case TypeDocument.Fabrication:
                     return true;
-                case TypeDocument.Facture:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     var provenance = document.Provenance;
                     switch (provenance)
                     {
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Externe:
                             return true;
                         default:
@@ -355,8 +343,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -374,20 +362,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Facture:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.IntermagMouvement:
@@ -403,8 +388,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -418,20 +403,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetour:
-                case TypeDocument.AchatLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.ApportExterieur:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.IntermagMouvement:
                 case TypeDocument.Fabrication:
                     return true;
-                case TypeDocument.Facture:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.Externe:
                             return true;
                         default:
@@ -446,8 +428,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -467,11 +449,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite < 0;
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
                 case TypeDocument.ApportExterieur:
                     return true;
@@ -484,16 +466,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     // Only Standard supplier invoices with a positive quantity count as entries;
                     // Externe and Interne ones never do.
-                    return document.Provenance == ProvenanceDocument.Standard && quantite > 0;
-                case TypeDocument.Facture:
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
+                case TypeDocument.FactureAchat:
                     // Standard customer invoices bring stock in only with a negative quantity, and
                     // Externe ones only with a positive one. This matches the directions in
                     // GetTypeMouvementStock.
@@ -501,7 +483,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         case ProvenanceDocument.Externe:
                             return quantite > 0;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             return quantite < 0;
                         default:
                             return false;
@@ -520,17 +502,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Avoir:
-                case TypeDocument.PreparationCommande:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAchat:
-                case TypeDocument.AvoirFournisseur:
-                case TypeDocument.Depreciation:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
-                case TypeDocument.Facture:
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     // Only Interne invoices forbid numbers; Standard, Externe and other
                     // provenances do not.
                     if (document.Provenance == ProvenanceDocument.Interne)
@@ -548,8 +528,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
                         default:
                             return true;
@@ -568,8 +548,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             var quantiteEffective = quantite;
 
-            if (document.TypeDocument == TypeDocument.Facture ||
-            document.TypeDocument == TypeDocument.FactureFournisseur)
+            if (document.TypeDocument == TypeDocument.FactureAchat ||
+            document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
@@ -596,28 +576,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRetour:
-                case TypeDocument.AchatLivraison:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.ApportExterieur:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                case TypeDocument.BonLivraison:
-                case TypeDocument.BonRetourFournisseur:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.SortieExterieur:
                 case TypeDocument.ProductionSuivi:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
-                case TypeDocument.Facture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                         default:
                             // A Facture with Interne, Magasinier or any other unlisted provenance
                             // moves no tracked stock.
                             return TypeMouvement.Standard;
                     }
-                case TypeDocument.FactureFournisseur:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Externe:
@@ -626,12 +606,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // Interne supplier invoices give virtual movements instead of real
                             // ones, and so do AvoirFournisseur lines below.
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
-                        case ProvenanceDocument.Standard:
+                        case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
                         default:
                             return TypeMouvement.Standard;
                     }
-                case TypeDocument.AvoirFournisseur:
+                case TypeDocument.BonAvoirAchat:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
 
                 case TypeDocument.EntreeMagasinJour:
@@ -643,9 +623,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AugmentationStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                        case TypeMouvementStockDocInterne.DiminutionStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                         default:
                             return TypeMouvement.Standard;
@@ -678,13 +658,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     valeur = 100000;
                     break;
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     valeur = 1000;
                     break;
                 case UnitePoids.Gramme:
                     valeur = 1;
                     break;
-                case UnitePoids.MG:
+                case UnitePoids.Milligramme:
                     valeur = 0.001M;
                     break;
             }
@@ -708,13 +688,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     valeur = 0.00001M;
                     break;
-                case UnitePoids.KG:
+                case UnitePoids.Kilogramme:
                     valeur = 0.001M;
                     break;
                 case UnitePoids.Gramme:
                     valeur = 1;
                     break;
-                case UnitePoids.MG:
+                case UnitePoids.Milligramme:
                     valeur = 1000;
                     break;
             }
@@ -733,16 +713,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Devis:
-                case TypeDocument.Commande:
-                case TypeDocument.PreparationBonLivraison:
-                case TypeDocument.BonLivraison:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonAchat:
                     return true;
-                case TypeDocument.BonRetour:
-                case TypeDocument.Avoir:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
-                case TypeDocument.Facture:
-                    if (provenanceDocument != ProvenanceDocument.Standard)
+                case TypeDocument.FactureAchat:
+                    if (provenanceDocument != ProvenanceDocument.Normale)
                     {
                         return false;
                     }

@@ -231,13 +231,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         // purchase return puts it back.
                         if (document.Provenance == ProvenanceDocument.Accessoire)
                         {
-                            if (document.TypeDocument == TypeDocument.DemandeTransfert)
+                            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
                             {
                                 // Quantities are passed as absolute values because the direction
                                 // is chosen by which method is called.
                                 SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
-                            if (document.TypeDocument == TypeDocument.BonRetourAchat)
+                            if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
                             {
                                 EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
@@ -246,13 +246,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         {
                             // A delivery note or an automatic purchase return line with a negative
                             // quantity puts the batch back into stock.
-                            if (document.TypeDocument == TypeDocument.BonLivraison || (document.TypeDocument == TypeDocument.BonRetourAchat && document.Provenance == ProvenanceDocument.Auto))
+                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Auto))
                             {
                                 EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
                             // A credit note or an automatic transfer request with a negative
                             // quantity takes the batch out of stock.
-                            if (document.TypeDocument == TypeDocument.AvoirFacture || (document.TypeDocument == TypeDocument.DemandeTransfert && document.Provenance == ProvenanceDocument.Auto))
+                            if (document.TypeDocument == TypeDocument.BonAvoirVente || (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock && document.Provenance == ProvenanceDocument.Auto))
                             {
                                 SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
@@ -394,7 +394,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Sortie
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         switch (document.Provenance)
                         {
@@ -408,7 +408,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                                 // Quantities awaiting control follow the stock only when the bin
                                 // is a control bin.
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fartStock.AS_QteAControler = fartStock.AS_QteAControler - quantite;
                                 }
@@ -420,7 +420,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Mouvement Entrée
-                case TypeDocument.DemandeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         switch (document.Provenance)
                         {
@@ -440,7 +440,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                                 fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
                                 }
@@ -465,7 +465,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonPreparation:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fartStock.AS_QtePrepa = fartStock.AS_QtePrepa + quantite;
 
@@ -484,7 +484,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Sortir du stock
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
@@ -493,7 +493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Sortir du stock
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
@@ -502,12 +502,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.DemandeTransfertAccepte:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
                         }
@@ -516,12 +516,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.AvoirFacture:
+                case TypeDocument.BonAvoirVente:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
                         }
@@ -530,15 +530,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Both order types add to the ordered quantity only.
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     {
                         fartStock.AS_QteCom = fartStock.AS_QteCom + quantite;
 
                         break;
                     }
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         // Purchase receipts value the stock at the line's net amount rather than
                         // at the average cost, and signe makes a negative line take that amount
@@ -546,7 +546,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         fartStock.AS_MontSto = fartStock.AS_MontSto + (signe * montantHT);
                         fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
                         }
@@ -554,7 +554,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         // signe × montant is always the positive size of the amount, because
                         // montant already carries the quantity's sign; for -2 × 10.00, montant is
@@ -580,11 +580,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
                                 fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
                                 fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
                                 break;
@@ -690,7 +690,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonPreparation:
+                case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fGamStock.GS_QtePrepa = fGamStock.GS_QtePrepa + quantite;
 
@@ -698,7 +698,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Sortir du stock
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
@@ -706,7 +706,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
@@ -714,7 +714,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         switch (document.Provenance)
                         {
@@ -726,7 +726,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
                                 fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fGamStock.GS_QteAControler = fGamStock.GS_QteAControler - quantite;
                                 }
@@ -737,7 +737,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.DemandeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         switch (document.Provenance)
                         {
@@ -755,7 +755,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
                                 fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
                                 }
@@ -782,8 +782,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.PreparationCommande:
-                case TypeDocument.BonCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     {
                         fGamStock.GS_QteCom = fGamStock.GS_QteCom + quantite;
 
@@ -791,12 +791,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.DemandeTransfertAccepte:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
                         }
@@ -805,12 +805,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.AvoirFacture:
+                case TypeDocument.BonAvoirVente:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
                         }
@@ -818,12 +818,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto + (signe * montantHT);
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
                         }
@@ -831,7 +831,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         // For variants the exit value uses the line's net amount with the sign of
                         // the quantity, not the average-cost amount.
@@ -852,11 +852,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
                                 fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
                                 fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
                                 break;
@@ -941,18 +941,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonPreparation:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fArtStockEmpl.AE_QtePrepa = fArtStockEmpl.AE_QtePrepa + quantite;
 
                     break;
 
                 // Sortir du stock
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         switch (document.Provenance)
                         {
@@ -963,7 +963,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             case ProvenanceDocument.Accessoire:
                                 fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler - quantite;
                                 }
@@ -974,11 +974,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.AvoirFacture:
+                case TypeDocument.BonAvoirVente:
                     {
                         fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
                         }
@@ -986,11 +986,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.DemandeTransfertAccepte:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
                         }
@@ -998,19 +998,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.DemandeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Auto:
                                 fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
                                 }
@@ -1025,17 +1025,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
-                    if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
                     }
 
                     break;
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
 
                     break;
@@ -1051,10 +1051,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
                                 break;
                         }
@@ -1129,18 +1129,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonPreparation:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fGamStockEmpl.GE_QtePrepa = fGamStockEmpl.GE_QtePrepa + quantite;
 
                     break;
 
                 // Sortir du stock
-                case TypeDocument.BonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         switch (document.Provenance)
                         {
@@ -1151,7 +1151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             case ProvenanceDocument.Accessoire:
                                 fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler - quantite;
                                 }
@@ -1162,11 +1162,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.AvoirFacture:
+                case TypeDocument.BonAvoirVente:
                     {
                         fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
                         }
@@ -1174,11 +1174,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.DemandeTransfertAccepte:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
-                        if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                         {
                             fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
                         }
@@ -1186,19 +1186,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonRetour:
+                case TypeDocument.BonDeRetourVente:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.DemandeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                     {
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Auto:
                                 fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
-                                if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
                                 {
                                     fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
                                 }
@@ -1213,17 +1213,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonReceptionAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
-                    if (typeEmplacement == TypeEmplacement.EmplacementControle)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
                     }
 
                     break;
 
-                case TypeDocument.MouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
 
                     break;
@@ -1239,10 +1239,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                         switch (documentInterneInfo.TypeMouvementStockDocInterne)
                         {
-                            case TypeMouvementStockDocInterne.Entree:
+                            case TypeMouvementStockDocInterne.EntreeStock:
                                 fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
                                 break;
-                            case TypeMouvementStockDocInterne.Sortie:
+                            case TypeMouvementStockDocInterne.SortieStock:
                                 fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
                                 break;
                         }

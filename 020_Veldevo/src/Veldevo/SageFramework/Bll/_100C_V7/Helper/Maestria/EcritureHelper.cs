@@ -727,7 +727,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 				repository = GetNewF_ECRITURECRepository();
 			}
 
-			Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+			Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
 
 			List<InfoLibre> infoLibreListSon = Manager.InfoLibreManager.GetInfosLibresEcriture();
 
@@ -2447,8 +2447,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 
 			foreach (JMouvKey jmouvKey in jmouvKeySet)
 			{
-				Criteria criteriaJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmouvKey.CodeJournal);
-				Criteria criteriaDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmouvKey.JmDate);
+				Criteria criteriaJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmouvKey.CodeJournal);
+				Criteria criteriaDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmouvKey.JmDate);
 
 				criteriaList.Add(new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaJournal, criteriaDate }));
 			}

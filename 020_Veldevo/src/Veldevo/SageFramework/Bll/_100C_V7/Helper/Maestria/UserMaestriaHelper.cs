@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 
         public TypeApplicationSage TypeApplicationSage
         {
-            get { return TypeApplicationSage.Maestria; }
+            get { return TypeApplicationSage.Comptabilite; }
         }
 
         internal List<Tuple<Guid, string>> GetByWhere(string where = null, List<System.Data.SqlClient.SqlParameter> parameters = null)

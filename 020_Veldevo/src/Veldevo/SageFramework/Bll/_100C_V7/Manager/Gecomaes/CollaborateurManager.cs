@@ -45,7 +45,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
             var collaborateurHelper = this.GetNewCollaborateurHelper();
             F_COLLABORATEUR fCollaborateur =
-                this.GetNewF_COLLABORATEURRepository().GetByCriteria(new CriteriaComparison("CO_No", ComparisonOperator.Equal, idCollaborateur)).FirstOrDefault();
+                this.GetNewF_COLLABORATEURRepository().GetByCriteria(new CriteriaComparison("CO_No", ComparisonOperator.Equals, idCollaborateur)).FirstOrDefault();
             if (fCollaborateur == null)
             {
                 return null;
@@ -62,10 +62,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 throw new ArgumentNullException("nom");
             }
 
-            Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equal, nom);
+            Criteria criteriaNom = new CriteriaComparison("Nom", ComparisonOperator.Equals, nom);
             // A null prenom is compared as an empty string, so calling with only a nom matches
             // only records whose Prenom is empty, not any prenom.
-            Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equal, (prenom ?? string.Empty));
+            Criteria criteriaPrenom = new CriteriaComparison("Prenom", ComparisonOperator.Equals, (prenom ?? string.Empty));
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaPrenom, criteriaNom });
             // If several records share the name, only the first one returned is used.
             return this.GetList(criteria).FirstOrDefault();
@@ -138,12 +138,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
             // Re-reads the row by cbMarq, the key the repository fills on insert, so values set by
             // the database flow back into the caller's object through Map.
-            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fCollaborateur.cbMarq);
+            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fCollaborateur.cbMarq);
             fCollaborateur = repository.GetByCriteria(criteria).FirstOrDefault();
             collaborateurHelper.Map(fCollaborateur, collaborateur);
 
             //notification aux autres postes
-            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Insert);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Insertion);
         }
 
         public void Update(Collaborateur collaborateur)
@@ -175,12 +175,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
             // Re-reads the row after the write so that values changed on the database side are
             // copied back into the caller's collaborateur.
-            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fCollaborateur.cbMarq);
+            var criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fCollaborateur.cbMarq);
             fCollaborateur = repository.GetByCriteria(criteria).FirstOrDefault();
             collaborateurHelper.Map(fCollaborateur, collaborateur);
 
             //notification aux autres postes
-            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.Update);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCollaborateurDisplay(collaborateur, OperationType.MiseAJour);
         }
 
         public void Delete(int idCollaborateur)
@@ -224,7 +224,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         private static F_COLLABORATEUR GetFCollaborateurByCoNo(int coNo, F_COLLABORATEURRepository repository)
         {
             return
-                repository.GetByCriteria(new CriteriaComparison("CO_No", ComparisonOperator.Equal, coNo))
+                repository.GetByCriteria(new CriteriaComparison("CO_No", ComparisonOperator.Equals, coNo))
                           .FirstOrDefault();
         }
 

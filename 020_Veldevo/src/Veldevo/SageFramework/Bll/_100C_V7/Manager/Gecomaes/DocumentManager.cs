@@ -74,21 +74,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
+            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne));
+            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne));
         }
 
         public IList<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             // Open documents are those whose type is neither of the two posted-invoice types,
             // limited to the requested domain.
-            var documentEnCoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.IsNot, TypeDocument.FactureComptabilisee);
-            var boncoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.IsNot, TypeDocument.FactureComptabilise);
-            Criteria typeDocumentCriteria = new CriteriaLogical(LogicalOperator.AndAlso, new Criteria[] { documentEnCoursCriteria, boncoursCriteria });
+            var documentEnCoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            var boncoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            Criteria typeDocumentCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { documentEnCoursCriteria, boncoursCriteria });
             typeDocumentCriteria = GetCriteriaByDomaineDocument(typeDocumentCriteria, domaine);
 
             return GetList(typeDocumentCriteria, orders, pageNumber, rowsPerPage);
@@ -97,9 +97,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
             // On crée les critères.
-            var typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            var numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            var critere = new CriteriaLogical(LogicalOperator.AndAlso, new Criteria[] { typeDocumentCritere, numeroDocumentCritere });
+            var typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            var numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            var critere = new CriteriaLogical(LogicalOperator.And, new Criteria[] { typeDocumentCritere, numeroDocumentCritere });
 
             // On cherche le document
             IList<Document> liste = GetList(critere, null);
@@ -114,9 +114,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria critere = new CriteriaLogical(LogicalOperator.AndAlso, new[] { typeDocumentCritere, numeroDocumentCritere });
+            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, new[] { typeDocumentCritere, numeroDocumentCritere });
 
             // On cherche le document
             return GetNewDocumentLigneHelper().GetList(critere, null);
@@ -132,10 +132,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria dateCritere = new CriteriaComparison("Date", ComparisonOperator.Equal, date);
-            Criteria critere = new CriteriaLogical(LogicalOperator.AndAlso, new[] { typeDocumentCritere, numeroDocumentCritere, dateCritere });
+            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria dateCritere = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, new[] { typeDocumentCritere, numeroDocumentCritere, dateCritere });
 
             // On cherche les lignes du document
             return GetNewDocumentLigneHelper().GetList(critere, null);
@@ -143,9 +143,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typeDocument);
-            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equal, numeroDocument);
-            Criteria critere = new CriteriaLogical(LogicalOperator.AndAlso, new[] { typeDocumentCritere, numeroDocumentCritere });
+            Criteria typeDocumentCritere = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria numeroDocumentCritere = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, new[] { typeDocumentCritere, numeroDocumentCritere });
 
             // On compte le nombre de lignes du document
             return GetNewDocumentLigneHelper().GetCount(critere);
@@ -181,29 +181,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             // type returns null rather than throwing.
             switch (typeDocument)
             {
-                case TypeDocument.DevisDeVente:
-                case TypeDocument.BonDeCommandeDeVente:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.FactureDeVente:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.TicketDeCaisse:
-                case TypeDocument.DevisDAchat:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonRetourFactureReception:
-                case TypeDocument.FactureBorderaux:
-                case TypeDocument.FactureReception:
-                case TypeDocument.FactureComptabilise:
                 case TypeDocument.ArticlesVendus:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDInventaire:
-                case TypeDocument.BonEntree:
-                case TypeDocument.BonSortie:
-                case TypeDocument.MouvementStockTransfertSorti:
-                case TypeDocument.MouvementStockTransfertAcceptationEntree:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return
                         helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -211,9 +205,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.AtelierPrevisionnel:
                 case TypeDocument.AvisDInterventionTechnique:
                 case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeDAchat:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.FicheDeFabrication:
-                case TypeDocument.ReceptionTechnique:
+                case TypeDocument.BonDeLivraisonAchat:
                     return
                         helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -246,9 +240,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 TypeDocument.AtelierPrevisionnel,
                 TypeDocument.AvisDInterventionTechnique,
                 TypeDocument.BonDAtelier,
-                TypeDocument.DemandeDAchat,
+                TypeDocument.DemandeAchat,
                 TypeDocument.FicheDeFabrication,
-                TypeDocument.ReceptionTechnique
+                TypeDocument.BonDeLivraisonAchat
             };
 
             // Only the seven internal document types are accepted here; any other type throws.
@@ -485,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         {
             // Only sales and purchase quotes may be deleted, and any other type throws before the
             // database is touched.
-            if (typeDocument != TypeDocument.DevisDeVente && typeDocument != TypeDocument.DevisDAchat)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
 
             DocumentHelper helper = GetNewDocumentHelper();
@@ -690,7 +684,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             Criteria result;
 
             // On crée le critère pour le domaine des documents.
-            var domaineDocumentCritere = new CriteriaComparison("Domaine", ComparisonOperator.Equal, domaineDocument);
+            var domaineDocumentCritere = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
 
             // With no caller criteria, the domain filter is used alone.
             if (criteria == null)
@@ -699,7 +693,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             }
             else
             {
-                result = new CriteriaLogical(LogicalOperator.AndAlso, new[] { criteria, domaineDocumentCritere });
+                result = new CriteriaLogical(LogicalOperator.And, new[] { criteria, domaineDocumentCritere });
             }
 
             return result;
@@ -713,42 +707,39 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             // running version in the message.
             switch (type)
             {
-                case TypeDocument.DevisDeVente:
-                case TypeDocument.BonDeCommandeDeVente:
-                case TypeDocument.BonDeLivraison:
-                case TypeDocument.BonDeRetour:
-                case TypeDocument.AvoirFinancier:
-                case TypeDocument.FactureDeVente:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.TicketDeCaisse:
                     result = new DocumentVente(type);
                     break;
-                case TypeDocument.DevisDAchat:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeReception:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonRetourFactureReception:
-                case TypeDocument.FactureBorderaux:
-                case TypeDocument.FactureComptabilise:
-                case TypeDocument.FactureReception:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     result = new DocumentAchat(type);
                     break;
                 case TypeDocument.ArticlesVendus:
-                case TypeDocument.BonDeTransfert:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDInventaire:
-                case TypeDocument.BonEntree:
-                case TypeDocument.BonSortie:
-                case TypeDocument.MouvementStockTransfertSorti:
-                case TypeDocument.MouvementStockTransfertAcceptationEntree:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     result = new DocumentStock(type);
                     break;
                 case TypeDocument.Affaire:
                 case TypeDocument.AtelierPrevisionnel:
                 case TypeDocument.AvisDInterventionTechnique:
                 case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeDAchat:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.FicheDeFabrication:
-                case TypeDocument.ReceptionTechnique:
+                case TypeDocument.BonDeLivraisonAchat:
                     result = new DocumentInterne(type);
                     break;
                 default:
@@ -764,7 +755,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 throw new ArgumentNullException();
 
             // Posted sales invoices can never be created through this path.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
 
             DocumentHelper helper = GetNewDocumentHelper();
@@ -810,7 +801,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 document.NumeroDocument = docEntete.DO_Piece;
 
                 Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(
-                    document.TypeDocument, document.NumeroDocument, Veldevo.SageFramework.DataModel.Enum.OperationType.Create);
+                    document.TypeDocument, document.NumeroDocument, Veldevo.SageFramework.DataModel.Enum.OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -929,7 +920,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
                 // Only reception invoices and reception notes push the line's unit cost price back
                 // to the article's purchase price.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureReception || ligneArticle.TypeDocument == TypeDocument.BonDeReception)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureVente || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(Manager);
 
@@ -961,7 +952,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             // On insert la ligne de document dans la base.
             repoLigne.Insert(docLigne);
 
-            Criteria cbMarqCritere = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, docLigne.cbMarq);
+            Criteria cbMarqCritere = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, docLigne.cbMarq);
 
             // On recharge la ligne pour avoir le DL_No.
             docLigne = repoLigne.GetByCriteria(cbMarqCritere).FirstOrDefault();
@@ -983,7 +974,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             // On insert la ligne de document dans la base.
             repoLigne.Insert(docLigne);
 
-            Criteria cbMarqCritere = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, docLigne.cbMarq);
+            Criteria cbMarqCritere = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, docLigne.cbMarq);
 
             // On recharge la ligne pour avoir le DL_No.
             docLigne = repoLigne.GetByCriteria(cbMarqCritere).FirstOrDefault();

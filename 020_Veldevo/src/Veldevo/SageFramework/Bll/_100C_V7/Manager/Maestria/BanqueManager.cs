@@ -96,7 +96,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
                 }
                 // The refresh runs inside the transaction, so a failure here also rolls back the
                 // insert.
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Insertion);
             });
         }
 
@@ -127,7 +127,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
                 // stored values.
                 fBanque = helper.Map(banque, entity: fBanque);
                 repository.Update(fBanque);
-                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.Update);
+                Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.MiseAJour);
             });
         }
 
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             return GlobalFactory
                 .Checkers
                 .GetNewGuidUserChecker()
-                .CheckUserGuid(guidCreateur, TypeApplicationSage.Compta);
+                .CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         #region Helper Getters

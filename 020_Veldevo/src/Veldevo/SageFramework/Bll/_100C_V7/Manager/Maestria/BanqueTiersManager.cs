@@ -75,7 +75,7 @@ FROM
 
         public IList<BanqueTiers> GetListBanqueTiers(string numeroTiers)
         {
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
             return GetList(criteria);
         }
 
@@ -84,9 +84,9 @@ FROM
         /// </summary>
         public BanqueTiers GetBanqueTiers(string numeroTiers, short index)
         {
-            Criteria criteria1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equal, numeroTiers);
-            Criteria criteria2 = new CriteriaComparison("Index", ComparisonOperator.Equal, index);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.Logical_AND, criteria1, criteria2);
+            Criteria criteria1 = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers);
+            Criteria criteria2 = new CriteriaComparison("Index", ComparisonOperator.Equals, index);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -95,7 +95,7 @@ FROM
         /// </summary>
         public BanqueTiers GetBanqueTiers(int id)
         {
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             return GetList(criteria).FirstOrDefault();
         }
 
@@ -124,7 +124,7 @@ FROM
 
                 // The row is re-read by cbMarq after the insert so that Index and Id on the
                 // caller's object reflect the stored values.
-                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, fBanqueT.cbMarq);
+                Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fBanqueT.cbMarq);
                 fBanqueT = banqueTiersRepository.GetByCriteria(criteria).FirstOrDefault();
 
                 if (fBanqueT != null)
@@ -287,15 +287,15 @@ FROM
 
         private F_BANQUET GetFBanqueT(F_BANQUETRepository repository, string numeroTiers, short index)
         {
-            Criteria critere1 = new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers);
-            Criteria critere2 = new CriteriaComparison("BT_Num", ComparisonOperator.Equal, index);
-            Criteria critere = new CriteriaLogical(LogicalOperator.Logical_AND, critere1, critere2);
+            Criteria critere1 = new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers);
+            Criteria critere2 = new CriteriaComparison("BT_Num", ComparisonOperator.Equals, index);
+            Criteria critere = new CriteriaLogical(LogicalOperator.And, critere1, critere2);
             return repository.GetByCriteria(critere).FirstOrDefault();
         }
 
         private F_BANQUET GetFBanqueT(F_BANQUETRepository repository, int idBanqueTiers)
         {
-            Criteria critere1 = new CriteriaComparison("cbMarq", ComparisonOperator.Equal, idBanqueTiers);
+            Criteria critere1 = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, idBanqueTiers);
             return repository.GetByCriteria(critere1).FirstOrDefault();
         }
 

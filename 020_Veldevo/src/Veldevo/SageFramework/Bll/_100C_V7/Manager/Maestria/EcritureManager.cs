@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
         {
             if (id < 1) { return null; }
 
-            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, id);
             Ecriture ecriture = GetListEcritures(criteria).FirstOrDefault();
 
             if (ecriture != null)
@@ -93,12 +93,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
 
         public IList<DataModel.Ecriture> GetEcrituresByJournal(string codeJournal, DataModel.Periode periode = null, List<Order> orders = null, Int32 pageNumber = 0, Int32 rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteriaCodeJournal = new CriteriaComparison("CodeJournal", ComparisonOperator.LikeBothSide, TextHelper.ToUpperIgnoreNull(codeJournal));
+            Criteria criteriaCodeJournal = new CriteriaComparison("CodeJournal", ComparisonOperator.Like, TextHelper.ToUpperIgnoreNull(codeJournal));
 
             if (periode != null)
             {
-                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteriaCodeJournal = new CriteriaLogical(LogicalOperator.And, new[] { criteriaCodeJournal, criteriaDebut, criteriaFin });
             }
 
@@ -107,12 +107,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
 
         public IList<DataModel.Ecriture> GetEcrituresByCompteGeneral(string compteGeneral, DataModel.Periode periode = null, List<Order> orders = null, Int32 pageNumber = 0, Int32 rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteriaCompteGeneral = new CriteriaComparison("CompteGeneral", ComparisonOperator.LikeBothSide, compteGeneral);
+            Criteria criteriaCompteGeneral = new CriteriaComparison("CompteGeneral", ComparisonOperator.Like, compteGeneral);
 
             if (periode != null)
             {
-                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteriaCompteGeneral = new CriteriaLogical(LogicalOperator.And, new[] { criteriaCompteGeneral, criteriaDebut, criteriaFin });
             }
 
@@ -121,12 +121,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
 
         public IList<DataModel.Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode = null, List<Order> orders = null, Int32 pageNumber = 0, Int32 rowsPerPage = 0)
         {
-            Criteria criteriaCodeTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.LikeBothSide, TextHelper.ToUpperIgnoreNull(numeroTiers));
+            Criteria criteriaCodeTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Like, TextHelper.ToUpperIgnoreNull(numeroTiers));
 
             if (periode != null)
             {
-                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqual, periode.Debut);
-                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqual, periode.Fin);
+                Criteria criteriaDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteriaCodeTiers = new CriteriaLogical(LogicalOperator.And, new[] { criteriaCodeTiers, criteriaDebut, criteriaFin });
             }
 
@@ -380,7 +380,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             if (tiers != null && useSageProcess)
             {
                 ReglementTiersHelper reglementTiersHelper = new ReglementTiersHelper(this.Manager);
-                List<Order> OrdersListConditionReglement = new List<Order> { new Order(nameof(ConditionReglement.NbJour), OrderType.Ascending) };
+                List<Order> OrdersListConditionReglement = new List<Order> { new Order(nameof(ConditionReglement.NbJour), OrderType.Asc) };
                 List<ReglementTiers> reglementTierList = Manager.CommonManager.ReglementTiersManager.GetListByTiers(ecriture.NumeroTiers, OrdersListConditionReglement).ToList();
 
                 // Percentages apply to the gross amount captured here, not to what is left after
@@ -504,7 +504,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
 
                 updatedList.ForEach(o =>
                 {
-                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, o.Id);
+                    Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, o.Id);
                     F_ECRITUREC f_EcritureC = repository.GetByCriteria(criteria).FirstOrDefault();
                     if (f_EcritureC == null) { throw new Exception(String.Format("L'écriture '{0}' n'existe pas !", o.Id)); }
 
@@ -562,7 +562,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             // the analytic table alone.
             Criteria criteriaId = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>(), refTableAliasNeeded: false);
             // Zero-amount allocations are excluded from every analytic read in this class.
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaId, criteriaMontant });
 
             List<EcritureAnalytique> result = new List<EcritureAnalytique>();
@@ -581,8 +581,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria criteriaId = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaId = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaId, criteriaMontant });
 
             repository.GetByCriteria(criteria).ForEach(o => result.Add(helper.Map(o)));
@@ -597,9 +597,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             EcritureHelper helper = GetNewEcritureHelper();
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
 
-            Criteria criteriaId = new CriteriaComparison("EC_No", ComparisonOperator.Equal, idEcriture);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
-            Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique);
+            Criteria criteriaId = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria criteriaPlan = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaId, criteriaMontant, criteriaPlan });
 
             repository.GetByCriteria(criteria).ForEach(o => result.Add(helper.Map(o)));
@@ -616,12 +616,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
 
             List<Criteria> criteriaList = new List<Criteria>();
 
-            criteriaList.Add(new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0));
+            criteriaList.Add(new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0));
 
             // A plan id of 0 or less, or an empty section, disables that filter. With both
             // disabled, every non-zero allocation is returned.
-            if (idPlanAnalytique > 0) { criteriaList.Add(new CriteriaComparison("N_Analytique", ComparisonOperator.Equal, idPlanAnalytique)); }
-            if (!String.IsNullOrEmpty(section)) { criteriaList.Add(new CriteriaComparison("CA_Num", ComparisonOperator.LikeBothSide, section)); }
+            if (idPlanAnalytique > 0) { criteriaList.Add(new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique)); }
+            if (!String.IsNullOrEmpty(section)) { criteriaList.Add(new CriteriaComparison("CA_Num", ComparisonOperator.Like, section)); }
 
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteriaList);
 
@@ -684,7 +684,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             var ecritureIdCollection = idEcritureCollection.Distinct().Cast<object>().ToList();
 
             Criteria criteriaId = new CriteriaIn("EC_No", true, ecritureIdCollection);
-            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqual, 0);
+            Criteria criteriaMontant = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteriaMontant, criteriaId });
 
             List<EcritureAnalytique> ecritureAnalytiqueList = new List<EcritureAnalytique>();

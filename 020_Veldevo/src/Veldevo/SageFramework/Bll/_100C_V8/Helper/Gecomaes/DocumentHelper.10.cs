@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // The on-screen refresh runs only after the saves and tracking entries.
             fDocTrouves.ForEach(fDoc =>
             {
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)(int)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.Modification);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)(int)fDoc.DO_Type.Value, fDoc.DO_Piece, OperationType.MiseAJour);
             });
 
         }

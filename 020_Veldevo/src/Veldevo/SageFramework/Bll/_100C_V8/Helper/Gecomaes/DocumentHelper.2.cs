@@ -20,8 +20,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         internal void UpdateChampsDocument(TypeDocument typeDocument, string numeroDocument, ChampsDocumentUpdate champs, object value, Guid? guidUtilisateur)
         {
             var repository = new F_DOCENTETERepository(this.Context);
-            var critereType = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            var critereDoPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            var critereType = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            var critereDoPiece = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critereType, critereDoPiece });
             // DO_Type together with DO_Piece identify the header. If several rows matched, only
             // the first one would be updated.
@@ -78,7 +78,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // The Sage display refresh runs inside the transaction together with the
                     // update and the audit entry.
-                    this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Update);
+                    this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
                 });
         }
 

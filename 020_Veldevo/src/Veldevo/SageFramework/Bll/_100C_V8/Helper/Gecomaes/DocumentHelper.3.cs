@@ -180,8 +180,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             var criterionsList = docsDemandes.Select(doc =>
             {
-                var criterionType = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, doc.Item2);
-                var criterionNumDoc = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, doc.Item1);
+                var criterionType = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, doc.Item2);
+                var criterionNumDoc = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, doc.Item1);
                 var criterion = new CriteriaLogical(LogicalOperator.And, criterionType, criterionNumDoc);
 
                 return criterion;
@@ -264,8 +264,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             var criterionsList = numeroDocs.Select(doc =>
             {
-                var criterionType = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, doc.Item2);
-                var criterionNumDoc = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, doc.Item1);
+                var criterionType = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, doc.Item2);
+                var criterionNumDoc = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, doc.Item1);
                 var criterion = new CriteriaLogical(LogicalOperator.And, criterionType, criterionNumDoc);
 
                 return criterion;

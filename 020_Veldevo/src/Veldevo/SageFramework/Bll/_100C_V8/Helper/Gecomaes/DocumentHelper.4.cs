@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
 
                 string typeDocumentString = string.Empty;
-                if (document.Domaine != DomaineDocument.DocInterne)
+                if (document.Domaine != DomaineDocument.DocumentInterne)
                 {
 
                     DocumentTypeLibelle documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
@@ -152,8 +152,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
 
 
-            Criteria criteria1 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equal, typeDocument);
-            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equal, numeroDocument);
+            Criteria criteria1 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Equals, typeDocument);
+            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Piece), ComparisonOperator.Equals, numeroDocument);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
 
             List<InfoLibre> lInfoLibre = null;
@@ -205,19 +205,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // These exclusions pass the type as an int, while the lookup above passes the enum
             // itself. Both target the same DO_Type column.
-            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Different, (int)TypeDocument.ArchiveVente);
+            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveVente);
             criteriasTmp.Add(criteria2);
 
-            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Different, (int)TypeDocument.ArchiveAchat);
+            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveAchat);
             criteriasTmp.Add(criteria3);
 
-            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Different, (int)TypeDocument.ArchiveStock);
+            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveStock);
             criteriasTmp.Add(criteria4);
 
-            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Different, (int)TypeDocument.Ticket);
+            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             criteriasTmp.Add(criteria5);
 
-            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.Different, (int)TypeDocument.ArchiveInterne);
+            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveInterne);
             criteriasTmp.Add(criteria6);
 
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, criteriasTmp);
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             F_DOCENTETE fDocenTete = new F_DOCENTETE
             {
                 DO_Domaine = (short)DomaineDocument.Vente,
-                DO_Type = (short)TypeDocument.Devis,
+                DO_Type = (short)TypeDocument.DevisVente,
                 DO_Piece = string.Empty,
                 DO_Date = MinDateValue,
                 DO_Ref = string.Empty,
@@ -398,7 +398,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureComptabiliseeAchat:
                     canUpdate = false;
                     break;
@@ -414,12 +414,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     canUpdate = false;
                     break;
             }
@@ -435,23 +435,23 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.BonLivraison:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.BonReceptionAchat:
-                case TypeDocument.BonRetourAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     canUpdate = false;
                     break;
                 case TypeDocument.FactureAchat:
-                    if(provenance == ProvenanceDocument.Retour)
+                    if(provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         canUpdate = false;
                     }
@@ -477,7 +477,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // Ecart and Sortie internal documents lock the depot. Every other movement
                     // type keeps it editable.
-                    if(typeMvtStock == TypeMouvementStockDocInterne.Ecart || typeMvtStock == TypeMouvementStockDocInterne.Sortie)
+                    if(typeMvtStock == TypeMouvementStockDocInterne.Ecart || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
                     {
                         canUpdate = false;
                     }
@@ -498,13 +498,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     canUpdate = false;
                     break;
                 default:
@@ -521,15 +521,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     canUpdate = false;
                     break;
@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureComptabiliseeAchat:
                     canUpdate = false;
                     break;
@@ -559,13 +559,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     canUpdate = false;
                     break;
                 default:
@@ -582,15 +582,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             bool canUpdate = true;
             switch (typeDocument)
             {
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.EntreeStock:
-                case TypeDocument.SortieStock:
-                case TypeDocument.DepreciationStock:
-                case TypeDocument.VirementDepot:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     canUpdate = false;
                     break;
                 default:

@@ -136,7 +136,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			if (d > 0)
 			{
-				if (Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.EqualTo, d)).FirstOrDefault() == null)
+				if (Manager.Gecomaes.StockManager.GetListDepot(new CriteriaComparison("Id", ComparisonOperator.Equals, d)).FirstOrDefault() == null)
 					throw new Exception(string.Format("Le dépôt '{0}' n'existe pas !", d));
 			}
 
@@ -336,7 +336,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// A provenance is kept only on a FactureDivers and never as QteSan or Expedition;
 			// every other case stores 0.
-			if (document.TypeDocument == TypeDocument.FactureDivers && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
+			if (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 			{
@@ -365,19 +365,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.DevisVente:
-				case TypeDocument.CommandeFournisseur:
-				case TypeDocument.BonCommandeVente:
-				case TypeDocument.BonCommandePreparation:
-				case TypeDocument.DemandePrixVente:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.DemandeAchat:
 					fDocentete.DO_Regime = 21;
 					fDocentete.DO_Transaction = 11;
 					break;
-				case TypeDocument.CommandeExterne:
+				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.BonDecaissement:
 					fDocentete.DO_Regime = 25;
 					fDocentete.DO_Transaction = 21;
 					break;
-				case TypeDocument.FactureDivers:
+				case TypeDocument.FactureAchat:
 					// Provenances not listed here leave DO_Regime and DO_Transaction at the values
 					// GetNewF_DOCENTETE sets.
 					switch (document.Provenance)
@@ -442,7 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			if (document.IdSouche > 0)
 				fDocentete.DO_Souche = (short)(document.IdSouche - 1);
 
-			if (document.TypeDocument == TypeDocument.FactureDivers)
+			if (document.TypeDocument == TypeDocument.FactureAchat)
 				fDocentete.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
 
 			if (!string.IsNullOrWhiteSpace(document.SectionAnalytique))
@@ -512,7 +512,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// Unlike the sales builder, the document's Provenance is not reset here, so the
 			// AvoirFournisseur switch below still reads QteSan or Expedition and falls to default.
-			if (document.TypeDocument == TypeDocument.AvoirFournisseur && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
+			if (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 				fDocentete.DO_Provenance = 0;
@@ -537,11 +537,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.DevisAchat:
-				case TypeDocument.CommandeClient:
-				case TypeDocument.BonCommandeAchat:
-				case TypeDocument.BonCommandeReception:
-				case TypeDocument.DemandePrixAchat:
+				case TypeDocument.DemandeAchat:
+				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDeLivraisonAchat:
 					fDocentete.DO_Regime = 11;
 					fDocentete.DO_Transaction = 11;
 					break;
@@ -550,7 +549,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 					fDocentete.DO_Regime = 25;
 					fDocentete.DO_Transaction = 21;
 					break;
-				case TypeDocument.AvoirFournisseur:
+				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Aucune:
@@ -688,7 +687,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			// For a transfer request the two fields swap roles: the source warehouse number
 			// arrives in NumeroTiers and the other warehouse id goes into DO_Tiers.
-			if (document.TypeDocument == TypeDocument.DemandeTransfertStock)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
 			{
 				// NumeroTiers must hold a number here; null gives 0 and any non-numeric text
 				// throws FormatException.
@@ -702,8 +701,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			// Only these request types carry a delivery date; other stock documents keep the
 			// DO_DateLivr set by GetNewF_DOCENTETE.
-			if (document.TypeDocument == TypeDocument.DemandeTransfert || document.TypeDocument == TypeDocument.DemandeAppro ||
-					document.TypeDocument == TypeDocument.DemandeSortieStock)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || document.TypeDocument == TypeDocument.DemandeAchat ||
+					document.TypeDocument == TypeDocument.DemandeAchat)
 			{
 				fDocentete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 			}

@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var infosLibresClient =
                 this.Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
 
-            var tiersFromSage = repository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, numeroTiers), null, 0, 0, infosLibresClient).FirstOrDefault();
+            var tiersFromSage = repository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), null, 0, 0, infosLibresClient).FirstOrDefault();
 
             if (tiersFromSage == null)
             {
@@ -315,7 +315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 if (!String.IsNullOrWhiteSpace(centrale)
                     && centrale != tiersFromSage.CT_Num)
                 {
-                    var client = repository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equal, centrale), null, 0, 0, infosLibresClient).FirstOrDefault();
+                    var client = repository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, centrale), null, 0, 0, infosLibresClient).FirstOrDefault();
                     if (client != null)
                     {
                         txEscompte = client.CT_Taux02.GetValueOrDefault();
@@ -450,7 +450,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // All P_ORGA* tables are keyed by this index through cbIndice.
             int iIndice = GetIndiceOrga(typeDoc, domaine, provenanceDoc);
 
-            Criteria critere = new CriteriaComparison("cbIndice", ComparisonOperator.Equal, iIndice);
+            Criteria critere = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, iIndice);
             bool bStatutSaisie = false;
             bool bStatutConfirme = false;
             bool bStatutPerdu = false;
@@ -505,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
             }
 
-            else if (domaine == DomaineDocument.Inter)
+            else if (domaine == DomaineDocument.DocumentInterne)
             {
                 var repository = new Dal._100C_V2.Repository.P_INTERNERepository(Context);
                 var orgaListe = repository.GetByCriteria(critere, null, 0, 0);
@@ -534,7 +534,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case DomaineDocument.Vente:
                     SetStatutDocumentVente(entete, statut, bStatutSaisie, bStatutConfirme, bStatutPerdu, bStatutArchive);
                     break;
-                case DomaineDocument.Inter:
+                case DomaineDocument.DocumentInterne:
                     SetStatutDocumentBasic(entete, statut, bStatutSaisie, bStatutConfirme);
                     break;
                 case DomaineDocument.Achat:
@@ -650,7 +650,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
-            if (document.Domaine == DomaineDocument.Inter || document.Domaine == DomaineDocument.Stock)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
             {
                 return;
             }

@@ -261,22 +261,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var criteriaTypeDocsExtended = new List<DataModel.TypeDocument>();
             switch (typeDocument)
             {
-                case DataModel.TypeDocument.Facture:
-                case DataModel.TypeDocument.FactureComptabilisee:
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabilisee);
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.Facture);
+                case DataModel.TypeDocument.FactureAchat:
+                case DataModel.TypeDocument.FactureComptabiliseeAchat:
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeAchat);
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureAchat);
                     break;
-                case DataModel.TypeDocument.FactureFournisseur:
-                case DataModel.TypeDocument.FactureFournisseurComptabilisee:
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureFournisseurComptabilisee);
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureFournisseur);
+                case DataModel.TypeDocument.FactureAchat:
+                case DataModel.TypeDocument.FactureComptabiliseeAchat:
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeAchat);
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureAchat);
                     break;
                 default:
                     criteriaTypeDocsExtended.Add(typeDocument);
                     break;
             }
             var firstCriterion = new DataModel.CriteriaIn(nameof(DataModel.Document.TypeDocument), true, criteriaTypeDocsExtended.Cast<object>().ToList());
-            var secondCriterion = new DataModel.CriteriaComparison(nameof(DataModel.Document.NumeroDocument), DataModel.ComparisonOperator.Equal, numPiece);
+            var secondCriterion = new DataModel.CriteriaComparison(nameof(DataModel.Document.NumeroDocument), DataModel.ComparisonOperator.Equals, numPiece);
             return new DataModel.CriteriaLogical(DataModel.LogicalOperator.And, new DataModel.Criteria[] { firstCriterion, secondCriterion });
         }
 
@@ -310,7 +310,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private int GetIdDepotPrincipal()
         {
             var depotPrincipal = this.Manager.Gecomaes.StockManager.GetListDepot(
-                criteria: new DataModel.CriteriaComparison(nameof(DataModel.Depot.EstPrincipal), DataModel.ComparisonOperator.Equal, true)).FirstOrDefault();
+                criteria: new DataModel.CriteriaComparison(nameof(DataModel.Depot.EstPrincipal), DataModel.ComparisonOperator.Equals, true)).FirstOrDefault();
             if (depotPrincipal is null)
             {
                 throw new Exception("Impossible de trouver le dépôt principal !");
@@ -325,8 +325,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         private int GetAdressePrincipale(string numeroTiers)
         {
-            var criterionTiers = new DataModel.CriteriaComparison(nameof(DataModel.AdresseLivraison.NumeroTiers), DataModel.ComparisonOperator.Equal, numeroTiers);
-            var criterionEstPrincipale = new DataModel.CriteriaComparison(nameof(DataModel.AdresseLivraison.EstPrincipale), DataModel.ComparisonOperator.Equal, true);
+            var criterionTiers = new DataModel.CriteriaComparison(nameof(DataModel.AdresseLivraison.NumeroTiers), DataModel.ComparisonOperator.Equals, numeroTiers);
+            var criterionEstPrincipale = new DataModel.CriteriaComparison(nameof(DataModel.AdresseLivraison.EstPrincipale), DataModel.ComparisonOperator.Equals, true);
             var criterion = new DataModel.CriteriaLogical(DataModel.LogicalOperator.And, new DataModel.Criteria[] { criterionTiers, criterionEstPrincipale });
             var adresse = this.Manager.Gecomaes.AdresseLivraisonManager.GetList(criterion).FirstOrDefault();
             if (adresse is not null)
@@ -351,28 +351,28 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case DataModel.TypeDocument.Devis:
+                    case DataModel.TypeDocument.DemandeAchat:
                         indice = 1;
                         break;
-                    case DataModel.TypeDocument.BonCommande:
+                    case DataModel.TypeDocument.BonDeCommandeAchat:
                         indice = 2;
                         break;
-                    case DataModel.TypeDocument.PreparationLivraison:
+                    case DataModel.TypeDocument.PreparationDeLivraisonVente:
                         indice = 3;
                         break;
-                    case DataModel.TypeDocument.BonLivraison:
+                    case DataModel.TypeDocument.BonDeLivraisonAchat:
                         indice = 4;
                         break;
-                    case DataModel.TypeDocument.BonRetour:
+                    case DataModel.TypeDocument.BonDeRetourAchat:
                         indice = 5;
                         break;
-                    case DataModel.TypeDocument.AvoirFinancier:
+                    case DataModel.TypeDocument.BonAvoirAchat:
                         indice = 6;
                         break;
-                    case DataModel.TypeDocument.Facture:
+                    case DataModel.TypeDocument.FactureAchat:
                         switch (provenance)
                         {
-                            case DataModel.ProvenanceDocument.Normal:
+                            case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
                                 break;
                             case DataModel.ProvenanceDocument.Abonnement:
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         }
 
                         break;
-                    case DataModel.TypeDocument.FactureComptabilisee:
+                    case DataModel.TypeDocument.FactureComptabiliseeAchat:
                         indice = 10;
                         break;
                     default:
@@ -403,22 +403,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DataModel.TypeDocument.BonAchat:
                         indice = 2;
                         break;
-                    case DataModel.TypeDocument.PreparationReception:
+                    case DataModel.TypeDocument.PreparationDeCommandeAchat:
                         indice = 3;
                         break;
-                    case DataModel.TypeDocument.BonReception:
+                    case DataModel.TypeDocument.BonDeLivraisonAchat:
                         indice = 4;
                         break;
-                    case DataModel.TypeDocument.RetourMarchandise:
+                    case DataModel.TypeDocument.BonDeRetourAchat:
                         indice = 5;
                         break;
-                    case DataModel.TypeDocument.AvoirFournisseur:
+                    case DataModel.TypeDocument.BonAvoirAchat:
                         indice = 6;
                         break;
-                    case DataModel.TypeDocument.FactureFournisseur:
+                    case DataModel.TypeDocument.FactureAchat:
                         switch (provenance)
                         {
-                            case DataModel.ProvenanceDocument.Normal:
+                            case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
                                 break;
                             case DataModel.ProvenanceDocument.Abonnement:
@@ -431,7 +431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 break;
                         }
                         break;
-                    case DataModel.TypeDocument.FactureFournisseurComptabilisee:
+                    case DataModel.TypeDocument.FactureComptabiliseeAchat:
                         indice = 10;
                         break;
                     default:
@@ -442,10 +442,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case DataModel.TypeDocument.DemandeTransfert:
+                    case DataModel.TypeDocument.VirementDeDepotDepotStock:
                         indice = 1;
                         break;
-                    case DataModel.TypeDocument.BonTransfert:
+                    case DataModel.TypeDocument.VirementDeDepotDepotStock:
                         indice = 2;
                         break;
                     case DataModel.TypeDocument.BonReceptionInterne:
@@ -454,10 +454,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DataModel.TypeDocument.BonRetourInterne:
                         indice = 4;
                         break;
-                    case DataModel.TypeDocument.EntreeStock:
+                    case DataModel.TypeDocument.MouvementEntreeStock:
                         indice = 5;
                         break;
-                    case DataModel.TypeDocument.SortieStock:
+                    case DataModel.TypeDocument.MouvementDeSortieStock:
                         indice = 6;
                         break;
                     case DataModel.TypeDocument.InventaireStock:

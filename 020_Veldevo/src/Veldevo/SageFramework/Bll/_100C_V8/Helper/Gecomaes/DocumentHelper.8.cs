@@ -30,30 +30,30 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             List<DocumentTypeLibelle> listDocumentType = new List<DocumentTypeLibelle>()
             {
                  new DocumentTypeLibelle (){Libelle="Devis", TypeDocument=TypeDocument.DevisVente},
-                 new DocumentTypeLibelle (){Libelle="Bon de commande", TypeDocument=TypeDocument.CommandeVente},
-                 new DocumentTypeLibelle (){Libelle="Préparation de livraison", TypeDocument=TypeDocument.PrepareLivraisonVente},
-                 new DocumentTypeLibelle (){Libelle="Bon de livraison", TypeDocument=TypeDocument.LivraisonVente},
-                 new DocumentTypeLibelle (){Libelle="Bon de retour", TypeDocument=TypeDocument.RetourVente},
-                 new DocumentTypeLibelle (){Libelle="Bon d’avoir", TypeDocument=TypeDocument.AvoirVente},
+                 new DocumentTypeLibelle (){Libelle="Bon de commande", TypeDocument=TypeDocument.BonDeCommandeVente},
+                 new DocumentTypeLibelle (){Libelle="Préparation de livraison", TypeDocument=TypeDocument.BonDeLivraisonVente},
+                 new DocumentTypeLibelle (){Libelle="Bon de livraison", TypeDocument=TypeDocument.BonDeLivraisonVente},
+                 new DocumentTypeLibelle (){Libelle="Bon de retour", TypeDocument=TypeDocument.BonDeRetourVente},
+                 new DocumentTypeLibelle (){Libelle="Bon d’avoir", TypeDocument=TypeDocument.BonAvoirVente},
                  new DocumentTypeLibelle (){Libelle="Facture", TypeDocument=TypeDocument.FactureVente},
                  new DocumentTypeLibelle (){Libelle="Facture comptabilisée", TypeDocument=TypeDocument.FactureComptabiliseeVente},
 
                  new DocumentTypeLibelle (){Libelle="Demande d'achat", TypeDocument=TypeDocument.DemandeAchat},
-                 new DocumentTypeLibelle (){Libelle="Préparation de Commande", TypeDocument=TypeDocument.PreparationCommandeAchat},
-                 new DocumentTypeLibelle (){Libelle="Bon de Commande", TypeDocument=TypeDocument.CommandeAchat},
-                 new DocumentTypeLibelle (){Libelle="Bon de livraison", TypeDocument=TypeDocument.LivraisonAchat},
-                 new DocumentTypeLibelle (){Libelle="Bon de retour", TypeDocument=TypeDocument.RetourAchat},
-                 new DocumentTypeLibelle (){Libelle="Bon d’avoir", TypeDocument=TypeDocument.AvoirAchat},
+                 new DocumentTypeLibelle (){Libelle="Préparation de Commande", TypeDocument=TypeDocument.PreparationDeCommandeAchat},
+                 new DocumentTypeLibelle (){Libelle="Bon de Commande", TypeDocument=TypeDocument.BonDeCommandeAchat},
+                 new DocumentTypeLibelle (){Libelle="Bon de livraison", TypeDocument=TypeDocument.BonDeLivraisonAchat},
+                 new DocumentTypeLibelle (){Libelle="Bon de retour", TypeDocument=TypeDocument.BonDeRetourAchat},
+                 new DocumentTypeLibelle (){Libelle="Bon d’avoir", TypeDocument=TypeDocument.BonAvoirAchat},
                  new DocumentTypeLibelle (){Libelle="Facture", TypeDocument=TypeDocument.FactureAchat},
                  new DocumentTypeLibelle (){Libelle="Facture comptabilisée", TypeDocument=TypeDocument.FactureComptabiliseeAchat},
 
-                 new DocumentTypeLibelle (){Libelle="Mouvement d’entrée", TypeDocument=TypeDocument.MouvementEntree},
-                 new DocumentTypeLibelle (){Libelle="Mouvement de sortie", TypeDocument=TypeDocument.MouvementSortie},
-                 new DocumentTypeLibelle (){Libelle="Dépréciation de stock", TypeDocument=TypeDocument.DepreciationStock},
-                 new DocumentTypeLibelle (){Libelle="Virement de dépôt à dépôt", TypeDocument=TypeDocument.VirementDepotDepot},
-                 new DocumentTypeLibelle (){Libelle="Préparation de fabrication", TypeDocument=TypeDocument.PreparationDeFabrication},
-                 new DocumentTypeLibelle (){Libelle="Ordre de fabrication", TypeDocument=TypeDocument.OrdreDeFabrication},
-                 new DocumentTypeLibelle (){Libelle="Bon de fabrication", TypeDocument=TypeDocument.BonDeFabrication},
+                 new DocumentTypeLibelle (){Libelle="Mouvement d’entrée", TypeDocument=TypeDocument.MouvementEntreeStock},
+                 new DocumentTypeLibelle (){Libelle="Mouvement de sortie", TypeDocument=TypeDocument.MouvementDeSortieStock},
+                 new DocumentTypeLibelle (){Libelle="Dépréciation de stock", TypeDocument=TypeDocument.DepreciationDeStock},
+                 new DocumentTypeLibelle (){Libelle="Virement de dépôt à dépôt", TypeDocument=TypeDocument.VirementDeDepotDepotStock},
+                 new DocumentTypeLibelle (){Libelle="Préparation de fabrication", TypeDocument=TypeDocument.PreparationDeFabricationStock},
+                 new DocumentTypeLibelle (){Libelle="Ordre de fabrication", TypeDocument=TypeDocument.OrdreDeFabricationStock},
+                 new DocumentTypeLibelle (){Libelle="Bon de fabrication", TypeDocument=TypeDocument.BonDeFabricationStock},
                 };
             return listDocumentType;
         }
@@ -312,7 +312,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // A depot to depot transfer needs a second depot in the document's own depot field,
             // and that depot is checked as well.
-            if (document.TypeDocument == TypeDocument.VirementDepotDepot)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 if (document.IdDepot == 0)
                 {
@@ -636,7 +636,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         }
                         break;
                     case DomaineDocument.Stock:
-                    case DomaineDocument.Interne:
+                    case DomaineDocument.DocumentInterne:
                         break;
                     case DomaineDocument.Vente:
                     case DomaineDocument.SaisieTemps:

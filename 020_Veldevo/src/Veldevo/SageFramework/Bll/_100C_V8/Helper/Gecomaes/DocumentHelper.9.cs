@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // before its type, validation flag or existing payments are looked at.
             if (document.Domaine != DomaineDocument.Achat && document.Domaine != DomaineDocument.Vente)
                 throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
-            if (document.TypeDocument == TypeDocument.AchatFactureComptabilisee || document.TypeDocument == TypeDocument.VenteFactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
             if (document.EstValide == true)
                 throw new Exception("Il est impossible de modifier les réglements d'un document validé !");
@@ -150,7 +150,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

@@ -271,16 +271,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     entete = Get_F_DOCENTETE_Vente(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     entete = Get_F_DOCENTETE_Achat(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.STOCK:
+                case DomaineDocument.Stock:
                     entete = Get_F_DOCENTETE_Stock(document, guidCreateur, useSageProcess);
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     entete = Get_F_DOCENTETE_Interne(document, guidCreateur, useSageProcess);
                     break;
             }
@@ -324,16 +324,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // Infos spécifiques par domaine
             switch (document.Domaine)
             {
-                case DomaineDocument.VENTE:
+                case DomaineDocument.Vente:
                     CheckInfoDocumentVente(document);
                     break;
-                case DomaineDocument.ACHAT:
+                case DomaineDocument.Achat:
                     CheckInfoDocumentAchat(document);
                     break;
-                case DomaineDocument.STOCK:
+                case DomaineDocument.Stock:
                     CheckInfoDocumentStock(document);
                     break;
-                case DomaineDocument.INTERNE:
+                case DomaineDocument.DocumentInterne:
                     CheckInfoDocumentInterne(document);
                     break;
             }
@@ -366,11 +366,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 repository = GetNewF_DOCENTETERepository();
             }
 
-            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equal, typeDocument);
-            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equal, numeroDocument);
+            Criteria criteria1 = new CriteriaComparison("DO_Type", ComparisonOperator.Equals, typeDocument);
+            Criteria criteria2 = new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, numeroDocument);
             // Type and number together identify a header; the number alone is not enough because
             // different types may share a number.
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new[] { criteria1, criteria2 });
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria1, criteria2 });
 
             List<InfoLibre> allListInfoLibre = Manager.InfoLibreManager.GetInfosLibresDocument();
             F_DOCENTETE document = repository.GetByCriteria(criteria, null, 0, 0, allListInfoLibre).FirstOrDefault();
@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // of days so the lines come out in due-date order.
             if (document.IdModeleReglement == 0)
             {
-                List<Order> orders = new List<Order> { new Order("NbJour", OrderType.Ascending) };
+                List<Order> orders = new List<Order> { new Order("NbJour", OrderType.Asc) };
                 reglementTiersList = (Manager.CommonManager.ReglementTiersManager.GetListByTiers(document.NumeroTiers, orders)).ToList();
             }
             else

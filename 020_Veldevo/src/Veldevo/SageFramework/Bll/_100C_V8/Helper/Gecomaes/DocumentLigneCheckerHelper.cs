@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.VenteFactureComptabilisee || typeDocument == TypeDocument.AchatFactureComptabilisee)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -447,9 +447,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // Sale returns, return-provenance sale invoices, purchase deliveries, normal
                 // purchase invoices and stock entries put goods in, so a reception location is
                 // preferred.
-                if (document.TypeDocument == TypeDocument.VenteBonRetour || (document.TypeDocument == TypeDocument.VenteFacture && document.Provenance == ProvenanceDocument.Retour) ||
-                    document.TypeDocument == TypeDocument.AchatBonLivraison || (document.TypeDocument == TypeDocument.AchatFacture && document.Provenance == ProvenanceDocument.Normale) ||
-                    document.TypeDocument == TypeDocument.StockMouvementEntree)
+                if (document.TypeDocument == TypeDocument.BonDeRetourVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour) ||
+                    document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) ||
+                    document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == TypeEmplacement.Reception).ToList();
                     if (eplacements != null && eplacements.Count > 0)
@@ -728,7 +728,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (article.TypeSuiviStock)
             {
                 case TypeSuiviStock.NumeroSerieTypeArticle:
-                case TypeSuiviStock.NumeroLot:
+                case TypeSuiviStock.ParLot:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.Aucun:
@@ -758,11 +758,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.StockDepreciation:
-                case TypeDocument.StockVirementDepot:
-                case TypeDocument.StockPreparationFabrication:
-                case TypeDocument.StockOrdreFabrication:
-                case TypeDocument.StockBonFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne7:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
@@ -853,7 +853,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // notes and requests. Other document types accept them.
             if (article.InterdireCommande)
             {
-                if (document.TypeDocument == TypeDocument.AchatBonCommande || document.TypeDocument == TypeDocument.AchatBonLivraison || document.TypeDocument == TypeDocument.AchatDemande)
+                if (document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.DemandeAchat)
                 {
                     throw new ArgumentException(string.Format("Il n'est pas possible d'inclure l'article '{0}' dont la propriété {1} est cochée dans un document de type {2} !", article.Reference, "InterdireCommande", document.TypeDocument));
                 }
@@ -1048,10 +1048,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.StockMouvementSortie)
+                    if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle || article.TypeSuiviStock == TypeSuiviStock.NumeroLot)
+                        if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1121,7 +1121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             // decimals.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (devise.Cotation == CotationDevise.Direct)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
                                 }
@@ -1140,7 +1140,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 // This is the inverse of the tariff branch above. Direct divides
                                 // and indirect multiplies. Example: 11 / 1.1 = 10 at price
                                 // decimals. A rate of 0 would throw.
-                                if (devise.Cotation == CotationDevise.Direct)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
                                 }
@@ -1166,14 +1166,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.StockMouvementSortie)
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
                 ligneArticle.RemiseValeur3 = 0;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.RemiseTypePourcentage;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.RemiseTypePourcentage;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.RemiseTypePourcentage;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Pourcentage;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Pourcentage;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Pourcentage;
             }
         }
 
@@ -1260,10 +1260,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             string typeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.Composee:
+                case TypeNomenclature.CommercialeCompose:
                     typeArticle = "composant";
                     break;
-                case TypeNomenclature.Liee:
+                case TypeNomenclature.ArticleLie:
                     typeArticle = "lié";
                     break;
             }
@@ -1370,7 +1370,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             StockDepot stockDepot = null;
 
-            if (article.TypeArticle == TypeArticle.Normal)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 stockDepot = Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 description = typeArticleText;
@@ -1477,7 +1477,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             Article article = CacheHelper.GetArticle(refArticle);
-            if (article.TypeArticle == TypeArticle.Normal)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         fraisExpedition = valFrais;
                         break;
 
-                    case ProvenanceDocument.Retour:
+                    case ProvenanceDocument.FactureDeRetour:
                     case ProvenanceDocument.RetourDevisFactorise:
                         fraisExpedition = -valFrais;
                         break;
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     qteRefPourGrille = totalQty;
                                     break;
 
-                                case TypeFraisModeExpedition.Colis:
+                                case TypeFraisModeExpedition.Colisage:
                                     // The parcel count is read again from the header, giving the
                                     // same value as colisage.
                                     qteRefPourGrille = docentete.DO_Colisage.GetValueOrDefault();
@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     // and the charge is zero.
                                     switch (typeFrais)
                                     {
-                                        case TypeFraisModeExpedition.Colis:
+                                        case TypeFraisModeExpedition.Colisage:
                                         case TypeFraisModeExpedition.Quantite:
                                             div = 1;
                                             break;
@@ -316,7 +316,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     fraisExpedition = valFrais * totalQty;
                                     break;
 
-                                case TypeFraisModeExpedition.Colis:
+                                case TypeFraisModeExpedition.Colisage:
                                     fraisExpedition = valFrais * colisage;
                                     break;
                             }

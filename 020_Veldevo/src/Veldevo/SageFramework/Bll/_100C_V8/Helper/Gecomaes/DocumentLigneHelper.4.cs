@@ -35,21 +35,21 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
 
                             // Sales quotes, orders and delivery preparations of stock-tracked
                             // articles carry no cost price; it is set only once stock actually
                             // moves.
                             fDocLigne.DL_PrixRU = 0;
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             // Unlike the later sales cases, this default uses the raw DL_CMUP
                             // without rounding.
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP ?? 0, ligneArticle.PrixRevientUnitaire);
@@ -60,16 +60,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.VenteBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             // Serial and lot lines take the cost price of the stock entry line for
                             // the same article and lot or serial number, or 0 when none is found.
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, prixRevientUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -79,25 +79,25 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.VenteBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     DefinePrixRU(fDocLigne, prixRevientUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     break;
-                case TypeDocument.VenteBonAvoirFinancier:
+                case TypeDocument.BonAvoirVente:
 
                     fDocLigne.DL_PrixRU = 0;
                     break;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     // Provenances other than Normale, Avoir and Retour leave DL_PrixRU unchanged.
                     if (document.Provenance == ProvenanceDocument.Normale)
                     {
                         switch (article.TypeSuiviStock)
                         {
-                            case TypeSuiviStock.Serie:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.Serialise:
+                            case TypeSuiviStock.ParLot:
                                 fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                 break;
-                            case TypeSuiviStock.NonGere:
+                            case TypeSuiviStock.Aucun:
                                 DefinePrixRU(fDocLigne, prixRevientUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                                 fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                 break;
@@ -106,67 +106,67 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 break;
                         }
                     }
-                    else if (document.Provenance == ProvenanceDocument.Avoir)
+                    else if (document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         fDocLigne.DL_PrixRU = 0;
                     }
-                    else if (document.Provenance == ProvenanceDocument.Retour)
+                    else if (document.Provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         DefinePrixRU(fDocLigne, prixRevientUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                         fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                     }
 
                     break;
-                case TypeDocument.AchatDemande:
+                case TypeDocument.DemandeAchat:
 
                     // Purchase requests default to the plain unit price, without article costs.
                     DefinePrixRU(fDocLigne, prixUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     // Orders default to the unit price including article costs computed from the
                     // amount and the line quantity.
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.AchatBonLivraison:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Serie:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireAvecFraisArticle;
                             break;
                     }
 
                     break;
-                case TypeDocument.AchatBonRetour:
+                case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
 
                     break;
-                case TypeDocument.AchatBonAvoirFinancier:
+                case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             break;
-                        case TypeSuiviStock.NonGere:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireDefini;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -175,8 +175,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.AchatFacture:
-                    if (document.Provenance == ProvenanceDocument.Avoir)
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         switch (article.TypeSuiviStock)
                         {
@@ -186,13 +186,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 // the result is 120, not 30.
                                 fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
                                 break;
-                            case TypeSuiviStock.NonGere:
+                            case TypeSuiviStock.Aucun:
                                 // Negated so the unit price carries the sign of the credit: a unit
                                 // price of 30 is stored as -30.
                                 fDocLigne.DL_PrixRU = -prixUnitaireDefini;
                                 break;
-                            case TypeSuiviStock.Serie:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.Serialise:
+                            case TypeSuiviStock.ParLot:
                                 fDocLigne.DL_PrixRU = 0;
                                 break;
                         }
@@ -201,30 +201,30 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     {
                         switch (article.TypeSuiviStock)
                         {
-                            case TypeSuiviStock.Serie:
+                            case TypeSuiviStock.Serialise:
                             case TypeSuiviStock.CMUP:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.ParLot:
                                 DefinePrixRU(fDocLigne, prixRevientUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                                 fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                 break;
-                            case TypeSuiviStock.NonGere:
+                            case TypeSuiviStock.Aucun:
                                 DefinePrixRU(fDocLigne, prixUnitaireDefini, ligneArticle.PrixRevientUnitaire);
                                 fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                 break;
                         }
                     }
-                    else if (document.Provenance == ProvenanceDocument.Retour)
+                    else if (document.Provenance == ProvenanceDocument.FactureDeRetour)
                     {
                         switch (article.TypeSuiviStock)
                         {
                             case TypeSuiviStock.CMUP:
                                 fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                                 break;
-                            case TypeSuiviStock.NonGere:
+                            case TypeSuiviStock.Aucun:
                                 fDocLigne.DL_PrixRU = prixUnitaireDefini;
                                 break;
-                            case TypeSuiviStock.Serie:
-                            case TypeSuiviStock.Lot:
+                            case TypeSuiviStock.Serialise:
+                            case TypeSuiviStock.ParLot:
                                 fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                 break;
                         }
@@ -239,15 +239,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.StockMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // Untracked articles keep their existing DL_PrixRU on stock entries.
-                    if (article.TypeSuiviStock == TypeSuiviStock.Serie || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.Lot)
+                    if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                     {
                         fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                     }
 
                     break;
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
@@ -255,8 +255,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             // as the cost price.
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
-                        case TypeSuiviStock.Serie:
-                        case TypeSuiviStock.Lot:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -272,14 +272,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     // the document's, so both must be kept in step.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.AucunMouvement:
+                        case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = 0;
                             break;
 
                         case TypeMouvementStockDocInterne.EntreStock:
                             // This condition covers every tracking mode handled elsewhere; the
                             // else only runs for other modes.
-                            if (article.TypeSuiviStock == TypeSuiviStock.NonGere || article.TypeSuiviStock == TypeSuiviStock.Serie || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.Lot)
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                             {
                                 fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             }
@@ -292,12 +292,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.NonGere:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                                     break;
-                                case TypeSuiviStock.Serie:
-                                case TypeSuiviStock.Lot:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
                                     // With no lot or serial number the existing DL_PrixRU is kept
                                     // rather than looked up.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))

@@ -37,17 +37,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisStandard:
-                case TypeDocument.CommandeStandard:
-                case TypeDocument.BonDeLivraisonStandard:
-                case TypeDocument.CommandeConfirmeeStandard:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
                     cmupCalcule = GetCMUPCalcule(
                         article: article,
                         idDepot: ligneArticle.IdDepot,
                         idGamme1: ligneArticle.IdGamme1,
                         idGamme2: ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.FactureStandard:
+                case TypeDocument.FactureVente:
                     cmupCalcule = GetCMUPCalcule(
                         article: article,
                         idDepot: ligneArticle.IdDepot,
@@ -55,7 +54,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         idGamme2: ligneArticle.IdGamme2,
                         ignoreGamme: true);
                     break;
-                case TypeDocument.AvoirFinancierStandard:
+                case TypeDocument.BonAvoirVente:
                     cmupCalcule = 0;
                     break;
                 case TypeDocument.Reliquat:
@@ -68,7 +67,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 idGamme1: ligneArticle.IdGamme1,
                                 idGamme2: ligneArticle.IdGamme2);
                             break;
-                        case ProvenanceDocument.NormaleRetour:
+                        case ProvenanceDocument.FactureDeRetour:
                             cmupCalcule = GetCMUPCalcule(
                                 article: article,
                                 idDepot: ligneArticle.IdDepot,
@@ -82,12 +81,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonDeRetourStandard:
-                case TypeDocument.BonDeRetourPlateforme:
-                case TypeDocument.BonDeRetourConsignation:
+                case TypeDocument.BonDeRetourVente:
                     cmupCalcule = 0;
                     break;
-                case TypeDocument.AvoirStandard:
+                case TypeDocument.BonAvoirVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.SuiviParEmalcle:
@@ -104,7 +101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.FactureDaccompteStandard:
+                case TypeDocument.FactureVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.SuiviParEmalcle:
@@ -125,7 +122,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.AvoirFactureStandard:
+                case TypeDocument.BonAvoirVente:
                     // Only this branch and the ReliquatSysteme one store the whole line amount
                     // rather than a unit value, which is why GetNbDecimalArrondis rounds them with
                     // the amount decimals.
@@ -140,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.AvoirFactureDaccompteStandard:
+                case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
@@ -172,7 +169,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             }
 
                             break;
-                        case ProvenanceDocument.NormaleRetour:
+                        case ProvenanceDocument.FactureDeRetour:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.SuiviParEmalcle:
@@ -289,9 +286,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 // These two cases must stay in step with the branches of CalculCMUP that store
                 // MontantHT as-is.
-                case TypeDocument.AvoirFactureStandard:
+                case TypeDocument.BonAvoirVente:
                     return arrondis.NombreDecimalesMontant;
-                case TypeDocument.AvoirFactureDaccompteStandard:
+                case TypeDocument.BonAvoirVente:
                     return document.Provenance == ProvenanceDocument.ReliquatSysteme
                         ? arrondis.NombreDecimalesMontant
                         : arrondis.NombreDecimalesPrix;

@@ -457,7 +457,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 switch (article.TypeNomenclature)
                 {
                     // Non nomenclaturé
-                    case TypeNomenclature.NonNomenclature:
+                    case TypeNomenclature.Aucune:
                     // Article pack
                     case TypeNomenclature.ArticlePack:
                     // Article commercial dynamique vente

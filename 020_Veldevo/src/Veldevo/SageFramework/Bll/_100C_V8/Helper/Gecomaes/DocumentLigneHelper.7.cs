@@ -114,15 +114,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // Only sales and purchase invoices carry a non-zero type: 1 for a return origin, 2 for
             // a credit note, 3 for a correction, otherwise 0. Every other document type gets 0
             // whatever its origin.
-            if (typeDocument == TypeDocument.VenteFacture || typeDocument == TypeDocument.AchatFacture)
+            if (typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Retour:
+                    case ProvenanceDocument.FactureDeRetour:
                         return 1;
-                    case ProvenanceDocument.Avoir:
+                    case ProvenanceDocument.FactureAvoir:
                         return 2;
-                    case ProvenanceDocument.Rectification:
+                    case ProvenanceDocument.Rectificatif:
                         return 3;
                     default:
                         return 0;
@@ -205,7 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
 
@@ -261,7 +261,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             string result = "Article " + refArticle;
             // Simple articles are described by their reference alone; range details are added only
             // for range articles.
-            if (article.TypeArticle == TypeArticle.Simple)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return result;
             }
@@ -392,22 +392,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteDevis:
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     // Internal documents never receive an ordered quantity; every sales and
                     // purchase type does, rounded to the quantity precision, e.g. 2.456 with
                     // precision 2 gives 2.46.
@@ -420,18 +420,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.VenteFactureComptabilisee:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.AchatFactureComptabilisee:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     return;
                 case TypeDocument.DocumentInterne1:
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     var documentInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     // For internal documents, outgoing and inventory movements leave the delivered
                     // quantity unset; every other movement type gets it.
-                    if (documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.Sortie &&
+                    if (documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.SortieStock &&
                         documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.Inventaire)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
@@ -460,18 +460,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // prepared quantity.
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
                     return;
-                case TypeDocument.VenteFacture:
+                case TypeDocument.FactureVente:
                     // A sales invoice gets a prepared quantity only for a normal, return or
                     // credit-note origin; a correction origin leaves it unset.
-                    if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.Retour ||
-                        document.Provenance == ProvenanceDocument.Avoir)
+                    if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                        document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -492,17 +492,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     updateQteDe = true;
                     break;
-                case TypeDocument.AchatFacture:
-                    if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.Retour ||
-                        document.Provenance == ProvenanceDocument.Avoir)
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                        document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         updateQteDe = true;
                     }
@@ -518,7 +518,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
             // Internal documents always clear all three discounts, whatever the line sends.
-            if (cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument).Domaine == DomaineDocument.Interne)
+            if (cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument).Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = 0;
                 fDocLigne.DL_Remise02REM_Type = 0;
@@ -619,17 +619,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // get no order date; the listed types take the document date.
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonCommande:
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoir:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoir:
-                case TypeDocument.AchatFacture:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     return;
             }

@@ -35,16 +35,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoirFinancier:
-                case TypeDocument.VenteFacture:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoirFinancier:
-                case TypeDocument.AchatFacture:
-                case TypeDocument.StockMouvementEntree:
-                case TypeDocument.StockMouvementSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         fDocLigne.DL_DateBL = document.Date;
                         break;
@@ -76,11 +76,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.VentePreparationLivraison:
-                case TypeDocument.VenteBonLivraison:
-                case TypeDocument.VenteBonRetour:
-                case TypeDocument.VenteBonAvoirFinancier:
-                case TypeDocument.VenteFacture:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     {
                         fDocLigne.DL_DatePL = document.Date;
                         break;
@@ -101,21 +101,21 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatDemande:
-                case TypeDocument.AchatPreparationCommande:
-                case TypeDocument.AchatBonCommande:
-                case TypeDocument.AchatBonLivraison:
-                case TypeDocument.AchatBonRetour:
-                case TypeDocument.AchatBonAvoirFinancier:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     {
                         domainePiece = true;
                         break;
                     }
-                case TypeDocument.AchatFacture:
+                case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Normal:
+                            case ProvenanceDocument.Normale:
                             case ProvenanceDocument.Gecobi:
                             case ProvenanceDocument.Service:
                                 {
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
             if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat ||
-                document.Domaine == DomaineDocument.Interne)
+                document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot;
             }
@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             var domaine = document.Domaine;
-            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.Interne)
+            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException(
                     @"Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine + " !");
@@ -258,8 +258,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatFactureComptabilisee:
-                case TypeDocument.VenteFactureComptabilisee:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
                     throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }
         }

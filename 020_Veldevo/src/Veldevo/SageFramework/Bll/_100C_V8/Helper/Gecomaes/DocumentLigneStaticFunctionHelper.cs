@@ -36,25 +36,24 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 #region document commercial
                 // Lot and serial articles are excluded on delivery preparation only; for every
                 // other type below, tracking mode does not matter.
-                case TypeDocument.TypePreparationLivraison:
-                    if (typeSuiviStock == TypeSuiviStock.SuiviStockParLot ||
-                         typeSuiviStock == TypeSuiviStock.SuiviStockParSérie)
+                case TypeDocument.PreparationDeLivraisonVente:
+                    if (typeSuiviStock == TypeSuiviStock.ParLot ||
+                         typeSuiviStock == TypeSuiviStock.Serialise)
                         return false;
                     return true;
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypePreparationCommande:
-                case TypeDocument.TypeBonCommandeAchat:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeAchatFacture:
-                case TypeDocument.TypeMouvementEntree:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypeOrdreFabrication:
-                case TypeDocument.TypeBonFabrication:
-                case TypeDocument.TypeBonSortie:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // Falls through to the final return true after the switch.
                     break;
                 #endregion
@@ -70,8 +69,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         // Internal documents need a location only when configured as Entree or
                         // Sortie.
                         var typeMouvementStock = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
-                        if (typeMouvementStock == TypeMouvementStockDocInterne.Entree ||
-                            typeMouvementStock == TypeMouvementStockDocInterne.Sortie)
+                        if (typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock)
                             return true;
                         return false;
                     }
@@ -91,11 +90,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (typeSuiviStock)
             {
-                case TypeSuiviStock.SuiviStockPrixAchatMoyenPondere:
-                case TypeSuiviStock.SuiviStockFIFO:
-                case TypeSuiviStock.SuiviStockLIFO:
-                case TypeSuiviStock.SuiviStockParLot:
-                case TypeSuiviStock.SuiviStockParSérie:
+                case TypeSuiviStock.CMUP:
+                case TypeSuiviStock.FIFO:
+                case TypeSuiviStock.LIFO:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.Serialise:
                     return true;
                 default:
                     return false;
@@ -104,8 +103,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.SuiviStockFIFO ||
-                   article.TypeSuiviStock == TypeSuiviStock.SuiviStockLIFO;
+            return article.TypeSuiviStock == TypeSuiviStock.FIFO ||
+                   article.TypeSuiviStock == TypeSuiviStock.LIFO;
         }
 
         /// <summary>
@@ -114,8 +113,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.SuiviStockParLot ||
-                   article.TypeSuiviStock == TypeSuiviStock.SuiviStockParSérie;
+            return article.TypeSuiviStock == TypeSuiviStock.ParLot ||
+                   article.TypeSuiviStock == TypeSuiviStock.Serialise;
         }
 
         /// <summary>
@@ -137,46 +136,46 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonCommande:
-                case TypeDocument.TypePreparationLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonAvoir:
-                case TypeDocument.TypeDemandeAchat:
-                case TypeDocument.TypePreparationCommande:
-                case TypeDocument.TypeBonCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
-                case TypeDocument.TypeAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
-                case TypeDocument.TypeBonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     // Outbound documents check stock only for positive lines; a negative line
                     // brings goods back into stock.
                     return !isQuantiteNegative && isTestDePlageActif;
-                case TypeDocument.TypeBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return !isQuantiteNegative && isTestDePlageActif;
-                case TypeDocument.TypeMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return !isQuantiteNegative && isTestDePlageActif;
                 // Transfers and manufacturing documents always ask for the check, even when
                 // negative stock is allowed and whatever the sign of the quantity.
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypePreparationFabrication:
-                case TypeDocument.TypeOrdreFabrication:
-                case TypeDocument.TypeBonFabrication:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.TypeFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         case ProvenanceDocument.Normale:
                             return !isQuantiteNegative && isTestDePlageActif;
                         default:
                             return false;
                     }
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             // A purchase invoice from a return takes goods out in either sign, so
                             // only the preference is tested.
                             return isTestDePlageActif;
@@ -185,12 +184,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             // line removes stock, so the sign test is the reverse of the sales
                             // side.
                             return isQuantiteNegative && isTestDePlageActif;
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return false;
                         default:
                             return false;
                     }
-                case TypeDocument.TypeBonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return isQuantiteNegative && isTestDePlageActif;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
@@ -203,7 +202,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStock)
                     {
-                        case TypeMouvementStockDocInterne.Sortie:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -223,55 +222,55 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeDevis:
+                case TypeDocument.DevisVente:
                     return false;
-                case TypeDocument.TypeBonCommande:
+                case TypeDocument.BonDeCommandeVente:
                     return false;
-                case TypeDocument.TypePreparationLivraison:
+                case TypeDocument.PreparationDeLivraisonVente:
                     return false;
-                case TypeDocument.TypeBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
-                case TypeDocument.TypeBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     return false;
-                case TypeDocument.TypeBonAvoir:
+                case TypeDocument.BonAvoirVente:
                     return true;
                 // Sales and purchase invoices accept negatives when normal or credit note, but not
                 // when they come from a return; an unknown provenance refuses.
-                case TypeDocument.TypeFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.TypePreparationCommande:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return false;
-                case TypeDocument.TypeBonCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
-                case TypeDocument.TypeBonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return true;
-                case TypeDocument.TypeBonRetourAchat:
+                case TypeDocument.BonDeRetourAchat:
                     return false;
-                case TypeDocument.TypeAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.TypeMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     return false;
-                case TypeDocument.TypeMouvementSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
@@ -304,24 +303,23 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonCommande:
-                case TypeDocument.TypePreparationLivraison:
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypePreparationCommande:
-                case TypeDocument.TypeBonCommandeAchat:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeAvoirAchat:
-                case TypeDocument.TypeAchatFacture:
-                case TypeDocument.TypeMouvementEntree:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypePreparationFabrication:
-                case TypeDocument.TypeOrdreFabrication:
-                case TypeDocument.TypeBonFabrication:
-                case TypeDocument.TypeBonSortie:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
@@ -330,8 +328,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
                 case TypeDocument.DocumentInterneNonValorise:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvementStock == TypeMouvementStockDocInterne.Entree ||
-                           typeMouvementStock == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -345,21 +343,21 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeMouvementEntree:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypeBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 // Invoices take part only from Normale or Retour provenance; credit notes carry no
                 // physical stock.
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
-                           document.Provenance == ProvenanceDocument.Retour;
+                           document.Provenance == ProvenanceDocument.FactureDeRetour;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
                 case TypeDocument.DocumentInterneValoriseAuPrix:
@@ -367,8 +365,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
                 case TypeDocument.DocumentInterneNonValorise:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvementStock == TypeMouvementStockDocInterne.Entree ||
-                           typeMouvementStock == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -384,22 +382,21 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeMouvementEntree:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypeBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                 // Unlike the FIFO/LIFO rule, the exit voucher also handles lot and serial numbers
                 // here.
-                case TypeDocument.TypeBonSortie:
                     return true;
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
-                           document.Provenance == ProvenanceDocument.Retour;
+                           document.Provenance == ProvenanceDocument.FactureDeRetour;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
                 case TypeDocument.DocumentInterneValoriseAuPrix:
@@ -407,8 +404,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
                 case TypeDocument.DocumentInterneNonValorise:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvementStock == TypeMouvementStockDocInterne.Entree ||
-                           typeMouvementStock == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -424,19 +421,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeMouvementEntree:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeVirementDepot:
-                case TypeDocument.TypeBonFabrication:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
-                           document.Provenance == ProvenanceDocument.Retour;
+                           document.Provenance == ProvenanceDocument.FactureDeRetour;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
                 case TypeDocument.DocumentInterneValoriseAuPrix:
@@ -444,8 +441,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
                 case TypeDocument.DocumentInterneNonValorise:
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvementStock == TypeMouvementStockDocInterne.Entree ||
-                           typeMouvementStock == TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -463,13 +460,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeBonLivraisonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > decimal.Zero;
-                case TypeDocument.TypeBonLivraison:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
-                case TypeDocument.TypeBonRetour:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
-                case TypeDocument.TypeMouvementEntree:
+                case TypeDocument.MouvementEntreeStock:
                     // Entry movements always create stock, whatever the sign.
                     return true;
                 case TypeDocument.DocumentInterne:
@@ -479,17 +476,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
                 case TypeDocument.DocumentInterneNonValorise:
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return typeMouvementStock == TypeMouvementStockDocInterne.Entree;
-                case TypeDocument.TypeAchatFacture:
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock;
+                case TypeDocument.FactureAchat:
                     // Only normal purchase invoices with positive quantity qualify; from a return
                     // or a credit note, they never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
-                case TypeDocument.TypeFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             return quantite < decimal.Zero;
-                        case ProvenanceDocument.Retour:
+                        case ProvenanceDocument.FactureDeRetour:
                             return quantite > decimal.Zero;
                         default:
                             return false;
@@ -510,18 +507,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeDevis:
-                case TypeDocument.TypeBonAvoir:
-                case TypeDocument.TypePreparationCommande:
-                case TypeDocument.TypeBonCommandeAchat:
-                case TypeDocument.TypeAvoirAchat:
-                case TypeDocument.TypeDepreciation:
-                case TypeDocument.TypePreparationFabrication:
-                case TypeDocument.TypeOrdreFabrication:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypeAchatFacture:
-                    return document.Provenance == ProvenanceDocument.Avoir;
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    return document.Provenance == ProvenanceDocument.FactureAvoir;
                 case TypeDocument.DocumentInterne:
                 case TypeDocument.DocumentInterneValorise:
                 case TypeDocument.DocumentInterneValoriseAuPrix:
@@ -531,8 +528,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // Internal documents that are neither Entree nor Sortie, such as transfers,
                     // forbid numbers, mirroring the rule that requires them.
-                    return typeMouvementStock != TypeMouvementStockDocInterne.Entree &&
-                           typeMouvementStock != TypeMouvementStockDocInterne.Sortie;
+                    return typeMouvementStock != TypeMouvementStockDocInterne.EntreeStock &&
+                           typeMouvementStock != TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -549,12 +546,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.TypeFacture:
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Retour:
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             quantiteEffective = -quantiteEffective;
                             break;
                     }
@@ -586,57 +583,56 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 // Inbound documents: a customer return, a purchase delivery and an entry movement
                 // add stock when the quantity is positive.
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonLivraisonAchat:
-                case TypeDocument.TypeMouvementEntree:
-                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock : Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
+                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
                     break;
                 // Outbound documents remove stock when the quantity is positive; a negative line
                 // reverses into an entry.
-                case TypeDocument.TypeBonLivraison:
-                case TypeDocument.TypeBonRetourAchat:
-                case TypeDocument.TypeMouvementSortie:
-                case TypeDocument.TypeBonSortie:
-                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock;
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
+                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                     break;
-                case TypeDocument.TypeFacture:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         // A sales invoice from a return behaves like a customer return, the
                         // reverse of a normal sales invoice.
-                        case ProvenanceDocument.Retour:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock : Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock;
+                        case ProvenanceDocument.FactureDeRetour:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
                             break;
                         case ProvenanceDocument.Normale:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock;
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                             break;
                         default:
                             typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
                             break;
                     }
                     break;
-                case TypeDocument.TypeAchatFacture:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         // A purchase invoice from a return behaves like a supplier return, the
                         // reverse of a normal purchase invoice.
-                        case ProvenanceDocument.Retour:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock;
+                        case ProvenanceDocument.FactureDeRetour:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                             break;
                         // Purchase credit notes give Debit or Credit instead of a stock entry or
                         // exit, so they are distinguished from physical movements.
-                        case ProvenanceDocument.Avoir:
+                        case ProvenanceDocument.FactureAvoir:
                             typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.Debit : Veldevo.SageFramework.DataModel.TypeMouvement.Credit;
                             break;
                         case ProvenanceDocument.Normale:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock : Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock;
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
                             break;
                         default:
                             typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
                             break;
                     }
                     break;
-                case TypeDocument.TypeAvoirAchat:
+                case TypeDocument.BonAvoirAchat:
                     typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.Debit : Veldevo.SageFramework.DataModel.TypeMouvement.Credit;
                     break;
                 case TypeDocument.DocumentInterne:
@@ -650,11 +646,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Entree:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock : Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock;
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
                             break;
-                        case TypeMouvementStockDocInterne.Sortie:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieStock : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeStock;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                             break;
                         default:
                             typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
@@ -679,8 +675,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // Return and credit-note provenances flip the sign so their weights count against the
             // original flow; every other provenance keeps +1.
-            if (provenance == ProvenanceDocument.Retour ||
-                provenance == ProvenanceDocument.Avoir)
+            if (provenance == ProvenanceDocument.FactureDeRetour ||
+                provenance == ProvenanceDocument.FactureAvoir)
                 signe = -1;
 
             // An unlisted unit keeps the coefficient of 1, so its value passes through as if it
@@ -694,7 +690,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     coefficient = 100000;
                     break;
-                case UnitePoids.Kilo:
+                case UnitePoids.Kilogramme:
                     coefficient = 1000;
                     break;
                 case UnitePoids.Gramme:
@@ -726,7 +722,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case UnitePoids.Quintal:
                     coefficient = (decimal)0.00001;
                     break;
-                case UnitePoids.Kilo:
+                case UnitePoids.Kilogramme:
                     coefficient = (decimal)0.001;
                     break;
                 case UnitePoids.Gramme:
@@ -750,15 +746,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.TypeDevis:
-                case TypeDocument.TypeBonCommande:
-                case TypeDocument.TypePreparationLivraison:
-                case TypeDocument.TypeBonLivraison:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
-                case TypeDocument.TypeBonRetour:
-                case TypeDocument.TypeBonAvoir:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
-                case TypeDocument.TypeFacture:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Normale)
                         return false;
 

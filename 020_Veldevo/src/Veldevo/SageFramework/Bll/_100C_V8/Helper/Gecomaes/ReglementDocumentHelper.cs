@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     // The row is read back by its cbMarq so that the DR_No assigned on insert can
                     // be copied onto the caller's Reglement; if the read finds nothing, Id keeps
                     // its previous value.
-                    CriteriaComparison criteria = new CriteriaComparison(nameof(dao.cbMarq), ComparisonOperator.Egal, dao.cbMarq);
+                    CriteriaComparison criteria = new CriteriaComparison(nameof(dao.cbMarq), ComparisonOperator.Equals, dao.cbMarq);
                     dao = repo.GetByCriteria(criteria).FirstOrDefault();
                     if (dao != null)
                     {
@@ -337,7 +337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// <param name="typeDocument">Type de document à tester</param>
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if ((typeDocument == TypeDocument.FactureComptabilisee) || (typeDocument == TypeDocument.AvoirFactureComptabilisee))
+            if ((typeDocument == TypeDocument.FactureComptabiliseeVente) || (typeDocument == TypeDocument.FactureComptabiliseeVente))
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

@@ -602,7 +602,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
                 repository = GetNewF_ECRITURECRepository();
             }
 
-            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            Criteria criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             List<InfoLibre> infosLibresEcriture = Manager.InfoLibreManager.GetInfosLibresEcriture();
             // The row is loaded with the file's free-field definitions, so its free fields can be
             // updated.
@@ -668,8 +668,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
             var criteriaList = new List<Criteria>();
             foreach (var jmouvKey in jmouvKeySet)
             {
-                Criteria journalCriteria = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmouvKey.CodeJournal);
-                Criteria dateCriteria = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmouvKey.JmDate);
+                Criteria journalCriteria = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmouvKey.CodeJournal);
+                Criteria dateCriteria = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmouvKey.JmDate);
                 Criteria journalDateCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { journalCriteria, dateCriteria });
                 criteriaList.Add(journalDateCriteria);
             }

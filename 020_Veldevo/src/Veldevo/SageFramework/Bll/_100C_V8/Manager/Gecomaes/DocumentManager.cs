@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Une liste de DocumentInterne répondant aux critères demandés</returns>
         public IList<DocumentInterne> GetListDocumentInterne(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
+            return GetList(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne), orders, pageNumber, rowsPerPage).OfType<DocumentInterne>().ToList();
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Un nombre qui correspond au nombre de ligne Interne trouvées</returns>
         public int GetCountDocumentInterne(Criteria criteria = null)
         {
-            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.Interne));
+            return GetCountDocument(GetCriteriaByDomaineDocument(criteria, DomaineDocument.DocumentInterne));
         }
 
         /// <summary>
@@ -166,10 +166,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 
             // Both accounted invoice types, sales and purchase, are excluded whatever the domain.
             // A document is kept only if its type differs from both.
-            Criteria docTypeNonComptabiliseVente = new CriteriaComparison(typeDocument, ComparisonOperator.IsNotEqualTo, (int)TypeDocument.FactureComptabilisee);
-            Criteria docTypeNonComptabiliseAchat = new CriteriaComparison(typeDocument, ComparisonOperator.IsNotEqualTo, (int)TypeDocument.FactureComptabiliseeFournisseur);
+            Criteria docTypeNonComptabiliseVente = new CriteriaComparison(typeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            Criteria docTypeNonComptabiliseAchat = new CriteriaComparison(typeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
 
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { docTypeNonComptabiliseVente, docTypeNonComptabiliseAchat });
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { docTypeNonComptabiliseVente, docTypeNonComptabiliseAchat });
             // The domain condition is combined with the exclusions by AND.
             criteria = GetCriteriaByDomaineDocument(criteria, domaine);
             return GetList(criteria, orders, pageNumber, rowsPerPage);
@@ -183,9 +183,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Une liste de Document répondant aux critères demandés</returns>
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.IsEqualTo, typeDocument);
-            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.IsEqualTo, numeroDocument);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { critTypeDocument, critNumeroDocument });
+            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critTypeDocument, critNumeroDocument });
             IList<Document> documents = GetList(criteria);
             // If several documents match, the first one returned is used. If none matches, the
             // result is null.
@@ -205,9 +205,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Une liste de ligne de document</returns>
         public IList<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.IsEqualTo, typeDocument);
-            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.IsEqualTo, numeroDocument);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { critTypeDocument, critNumeroDocument });
+            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critTypeDocument, critNumeroDocument });
             return GetNewDocumentLigneHelper().GetList(criteria);
         }
 
@@ -235,10 +235,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Une liste de ligne de document</returns>
         public IList<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date)
         {
-            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.IsEqualTo, typeDocument);
-            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.IsEqualTo, numeroDocument);
-            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.IsEqualTo, date);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { critTypeDocument, critNumeroDocument, critDate });
+            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria critDate = new CriteriaComparison("Date", ComparisonOperator.Equals, date);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critTypeDocument, critNumeroDocument, critDate });
             return GetNewDocumentLigneHelper().GetList(criteria);
         }
 
@@ -250,9 +250,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// <returns>Un nombre qui correspond au nombre de ligne du document</returns>
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.IsEqualTo, typeDocument);
-            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.IsEqualTo, numeroDocument);
-            Criteria criteria = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { critTypeDocument, critNumeroDocument });
+            Criteria critTypeDocument = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typeDocument);
+            Criteria critNumeroDocument = new CriteriaComparison("NumeroDocument", ComparisonOperator.Equals, numeroDocument);
+            Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { critTypeDocument, critNumeroDocument });
             return GetNewDocumentLigneHelper().GetCount(criteria);
         }
 
@@ -288,29 +288,23 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             DocumentHelper helper = GetNewDocumentHelper();
             switch (typeDocument)
             {
-                case TypeDocument.DevisClient:
-                case TypeDocument.CommandeClient:
-                case TypeDocument.BonPrepa:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.RetourMarchandise:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.PreparationCommandeFournisseur:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonEntree:
-                case TypeDocument.RetourMarchandiseFournisseur:
-                case TypeDocument.AvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
-                case TypeDocument.VirementEntreeStock:
-                case TypeDocument.VirementSortieStock:
-                case TypeDocument.DepreciationStock:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // Base types are looked up in the base label list. The result is null if the
                     // helper has no entry for the type.
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
@@ -677,7 +671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         {
             // Only client quotes and supplier quotes can be deleted. Every other document type
             // throws before any read or write.
-            if (typeDocument != TypeDocument.DevisClient && typeDocument != TypeDocument.DevisFournisseur)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -1009,14 +1003,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         private Criteria GetCriteriaByDomaineDocument(Criteria criteria, DomaineDocument domaineDocument)
         {
             Criteria criteriaSaved = null;
-            Criteria domaineDocCrit = new CriteriaComparison("Domaine", ComparisonOperator.IsEqualTo, domaineDocument);
+            Criteria domaineDocCrit = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineDocument);
             if (criteria == null)
             {
                 criteriaSaved = domaineDocCrit;
             }
             else
             {
-                criteriaSaved = new CriteriaLogical(LogicalOperator.AND, new Criteria[] { criteria, domaineDocCrit });
+                criteriaSaved = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteria, domaineDocCrit });
             }
 
             return criteriaSaved;
@@ -1033,33 +1027,31 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 
             switch (type)
             {
-                case TypeDocument.DevisClient:
-                case TypeDocument.CommandeClient:
-                case TypeDocument.BonPrepa:
-                case TypeDocument.BonLivraison:
-                case TypeDocument.RetourMarchandise:
-                case TypeDocument.AvoirClient:
-                case TypeDocument.Facture:
-                case TypeDocument.FactureComptabilisee:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentVente(type);
                     break;
-                case TypeDocument.DevisFournisseur:
-                case TypeDocument.PreparationCommandeFournisseur:
-                case TypeDocument.CommandeFournisseur:
-                case TypeDocument.BonEntree:
-                case TypeDocument.RetourMarchandiseFournisseur:
-                case TypeDocument.AvoirFournisseur:
-                case TypeDocument.FactureFournisseur:
-                case TypeDocument.FactureComptabiliseeFournisseur:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
-                case TypeDocument.VirementEntreeStock:
-                case TypeDocument.VirementSortieStock:
-                case TypeDocument.DepreciationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationFabrication:
-                case TypeDocument.OrdreFabrication:
-                case TypeDocument.BonFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -1096,7 +1088,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 
             // An accounted invoice cannot be created through this path. It is rejected before any
             // lookup.
-            if (document.TypeDocument == TypeDocument.FactureComptabilisee)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1147,7 +1139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 // methods return this same value.
                 document.NumeroDocument = fDocEntete.DO_Piece;
                 // The Sage display is refreshed only after the final number is known.
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insert);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -1283,7 +1275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, fDocLigneAdditionalData, fDocLigne.DL_Qte.Value, compNoLink, guidCreateurChecked);
 
                 //Ancien template permet de mettre le prix de revient de l'article
-                if (ligneArticle.TypeDocument == TypeDocument.FactureFournisseur || ligneArticle.TypeDocument == TypeDocument.BonEntree)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     PrixAchatHelper prixAchatHelper = new PrixAchatHelper(Manager);
                     Article article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
@@ -1316,7 +1308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             F_DOCLIGNERepository repoDocLigne = GetNewF_DOCLIGNERepository();
             repoDocLigne.Insert(fDocLigne);
 
-            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.IsEqualTo, fDocLigne.cbMarq);
+            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDocLigne.cbMarq);
             // The text line is read back by cbMarq to obtain its DL_No. Its Id stays 0 if no row
             // is found.
             fDocLigne = repoDocLigne.GetByCriteria(criteria).FirstOrDefault();
@@ -1342,7 +1334,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             F_DOCLIGNERepository repoDocLigne = GetNewF_DOCLIGNERepository();
             repoDocLigne.Insert(fDocLigne);
 
-            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.IsEqualTo, fDocLigne.cbMarq);
+            Criteria criteria = new CriteriaComparison("cbMarq", ComparisonOperator.Equals, fDocLigne.cbMarq);
             // The total line is read back by cbMarq in the same way as a text line, to obtain its
             // DL_No.
             fDocLigne = repoDocLigne.GetByCriteria(criteria).FirstOrDefault();
@@ -1362,7 +1354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         {
             // The creator guid is checked against the Gecomaes application. Every insert path
             // passes the checked value on, never the raw one.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gecomaes);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

@@ -90,11 +90,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
         /// <returns>Les écritures.</returns>
         public IList<Ecriture> GetEcrituresByJournal(string codeJournal, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.EqualsIgnoreCase, codeJournal.ToUpperIgnoreNull());
+            Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, codeJournal.ToUpperIgnoreNull());
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreatherOrEqualsThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualsThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, critDebut, critFin);
             }
 
@@ -109,11 +109,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
         /// <returns>Les écritures.</returns>
         public IList<Ecriture> GetEcrituresByCompteGeneral(string compteGeneral, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.EqualsIgnoreCase, compteGeneral);
+            Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.Equals, compteGeneral);
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreatherOrEqualsThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualsThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, critDebut, critFin);
             }
 
@@ -123,11 +123,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
 
         public IList<Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.EqualsIgnoreCase, numeroTiers.ToUpperIgnoreNull());
+            Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Equals, numeroTiers.ToUpperIgnoreNull());
             if (periode != null)
             {
-                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreatherOrEqualsThan, periode.Debut);
-                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessOrEqualsThan, periode.Fin);
+                Criteria critDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, criteria, critDebut, critFin);
             }
 
@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
                     // so these calls must stay after ReloadEcritureId.
                     helper.InsertEcrituresAnalytiquesOfEcritures(ecritureListJoin, guidCreateur);
                     this.InsertRegistreRevisitionOfEcritures(ecritureListJoin, guidCreateur, helper);
-                    ecritureListJoin.Select(o => o.CodeJournal).Distinct().ToList().ForEach(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Creation));
+                    ecritureListJoin.Select(o => o.CodeJournal).Distinct().ToList().ForEach(o => Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Insertion));
                 });
 
                 // Entries are read back in chunks with analytic lines included and regrouped with
@@ -524,7 +524,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             _100C_V5.Repository.F_ECRITUREARepository ecritureARepository = GetNewF_ECRITUREARepository();
             // Rows with a zero analytic amount are left out.
             Criteria crit = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>());
-            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria critFinal = new CriteriaLogical(LogicalOperator.And, crit, crit2);
             List<EcritureAnalytique> ecritureAnalytiqueglobal = new List<EcritureAnalytique>();
             ecritureARepository.GetByCriteria(critFinal).ForEach(o => ecritureAnalytiqueglobal.Add(ecritureHelper.Map(o)));
@@ -544,7 +544,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             EcritureHelper ecritureHelper = GetNewEcritureHelper();
             _100C_V5.Repository.F_ECRITUREARepository ecritureARepository = GetNewF_ECRITUREARepository();
             Criteria crit = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
-            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria critFinal = new CriteriaLogical(LogicalOperator.And, crit, crit2);
 
             ecritureARepository.GetByCriteria(critFinal).ForEach(o => ecritureAnalytique.Add(ecritureHelper.Map(o)));
@@ -563,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             EcritureHelper ecritureHelper = GetNewEcritureHelper();
             _100C_V5.Repository.F_ECRITUREARepository ecritureARepository = GetNewF_ECRITUREARepository();
             Criteria crit = new CriteriaComparison("EC_No", ComparisonOperator.Equals, idEcriture);
-            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria crit3 = new CriteriaComparison("N_Analytique", ComparisonOperator.Equals, idPlanAnalytique);
             Criteria critFinal = new CriteriaLogical(LogicalOperator.And, crit, crit2, crit3);
 
@@ -584,7 +584,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             _100C_V5.Repository.F_ECRITUREARepository ecritureARepository = GetNewF_ECRITUREARepository();
             List<Criteria> conditionList = new List<Criteria>();
 
-            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria crit2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             conditionList.Add(crit2);
 
             if (idPlanAnalytique > 0)
@@ -595,7 +595,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
 
             if (!string.IsNullOrEmpty(section))
             {
-                Criteria crit4 = new CriteriaComparison("CA_Num", ComparisonOperator.EqualsIgnoreCase, section);
+                Criteria crit4 = new CriteriaComparison("CA_Num", ComparisonOperator.Equals, section);
                 conditionList.Add(crit4);
             }
 
@@ -665,7 +665,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             // sequence is enumerated once with no repeated values.
             IEnumerable<object> idEcritureCollectionNoDuplicated = idEcritureCollection.Distinct().ToList().Cast<object>();
             Criteria critIdEcritureCollection = new CriteriaIn("EC_No", true, idEcritureCollectionNoDuplicated);
-            Criteria critAmountNotEquals0 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEquals, 0);
+            Criteria critAmountNotEquals0 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critAmountNotEquals0, critIdEcritureCollection);
 
             List<EcritureAnalytique> ecritureAnalytiqueglobal = new List<EcritureAnalytique>();

@@ -514,7 +514,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             {
                 repository = GetNewF_ECRITURECRepository();
             }
-            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equal, id);
+            var criteria = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             List<InfoLibre> infoLibresListDB = Manager.InfoLibreManager.GetInfosLibresEcriture();
 
             //On recherche l'écriture en bdd
@@ -585,8 +585,8 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             var criteriaList = new List<Criteria>();
             foreach (var jmouv in jmouvFromEcritures)
             {
-                var criteriaCodeJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equal, jmouv.CodeJournal);
-                var criteriaJmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equal, jmouv.JmDate);
+                var criteriaCodeJournal = new CriteriaComparison("JO_Num", ComparisonOperator.Equals, jmouv.CodeJournal);
+                var criteriaJmDate = new CriteriaComparison("JM_Date", ComparisonOperator.Equals, jmouv.JmDate);
                 // Each (journal, month) pair becomes one AND clause, and all of them are joined
                 // with OR, so existing periods are read in a single query.
                 var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaCodeJournal, criteriaJmDate });

@@ -51,7 +51,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
 
             Criteria critereId = new CriteriaComparison(
                              "Id",
-                             ComparisonOperator.EQUAL,
+                             ComparisonOperator.Equals,
                              id);
 
             Ecriture data = this.GetListEcritures(critereId)
@@ -97,14 +97,14 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
         /// </param>
         public IList<Ecriture> GetEcrituresByJournal(string codeJournal, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criterecodeJrnl = new CriteriaComparison("CodeJournal", ComparisonOperator.LIKE, codeJournal.ToUpperIgnoreNull());
+            Criteria criterecodeJrnl = new CriteriaComparison("CodeJournal", ComparisonOperator.Like, codeJournal.ToUpperIgnoreNull());
 
             if (periode != null)
             {
-                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GREATER_OR_EQUAL, periode.Debut);
-                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LOWER_OR_EQUAL, periode.Fin);
+                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
-                criterecodeJrnl = new CriteriaLogical(LogicalOperator.AND, criterecodeJrnl, critereDebut, critereFin);
+                criterecodeJrnl = new CriteriaLogical(LogicalOperator.And, criterecodeJrnl, critereDebut, critereFin);
             }
             return this.GetListEcritures(criterecodeJrnl, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
@@ -122,14 +122,14 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
         /// </param>
         public IList<Ecriture> GetEcrituresByCompteGeneral(string compteGeneral, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, bool includeEcrituresAnalytiques = false)
         {
-            Criteria criteriecompteGeneral = new CriteriaComparison("CompteGeneral", ComparisonOperator.LIKE, compteGeneral);
+            Criteria criteriecompteGeneral = new CriteriaComparison("CompteGeneral", ComparisonOperator.Like, compteGeneral);
 
             if (periode != null)
             {
-                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GREATER_OR_EQUAL, periode.Debut);
-                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LOWER_OR_EQUAL, periode.Fin);
+                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
-                criteriecompteGeneral = new CriteriaLogical(LogicalOperator.AND, criteriecompteGeneral, critereDebut, critereFin);
+                criteriecompteGeneral = new CriteriaLogical(LogicalOperator.And, criteriecompteGeneral, critereDebut, critereFin);
             }
             return this.GetListEcritures(criteriecompteGeneral, orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
@@ -144,14 +144,14 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
         /// <param name="rowsPerPage">Permet de spécifier le nombre d'éléments à récupérer.</param>
         public IList<Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            Criteria criterenumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.LIKE, numeroTiers.ToUpperIgnoreNull());
+            Criteria criterenumeroTiers = new CriteriaComparison("NumeroTiers", ComparisonOperator.Like, numeroTiers.ToUpperIgnoreNull());
 
             if (periode != null)
             {
-                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GREATER_OR_EQUAL, periode.Debut);
-                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LOWER_OR_EQUAL, periode.Fin);
+                Criteria critereDebut = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria critereFin = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
 
-                criterenumeroTiers = new CriteriaLogical(LogicalOperator.AND, criterenumeroTiers, critereDebut, critereFin);
+                criterenumeroTiers = new CriteriaLogical(LogicalOperator.And, criterenumeroTiers, critereDebut, critereFin);
             }
             return this.GetListEcritures(criterenumeroTiers, orders, pageNumber, rowsPerPage);
         }
@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
                     ecritureListJoin.Select(o => o.CodeJournal)
                                     .Distinct()
                                     .ToList()
-                                    .ForEach(o => this.Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.CREATE));
+                                    .ForEach(o => this.Manager.CommonManager.UtilitiesManager.RefreshSageJournalDisplay(o, OperationType.Insertion));
                 });
 
                 // Stored rows are read again after commit so the caller gets values set by the
@@ -407,7 +407,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
                 ReglementTiersHelper reglementHelper = new ReglementTiersHelper(this.Manager);
                 List<Order> orders = new List<Order>()
                                  {
-                                     new Order("NbJour",OrderType.ASC)
+                                     new Order("NbJour",OrderType.Asc)
                                  };
                 List<ReglementTiers> lstReglementsTiers = this.Manager.CommonManager.ReglementTiersManager.GetListByTiers(ecriture.NumeroTiers, orders).ToList();
 
@@ -481,7 +481,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             entryLine3.NumeroTiersContrepartie = entryLine1.NumeroTiers;
             // The counterpart line takes the opposite side of the third-party line, so the piece
             // balances on the entered amount.
-            entryLine3.Sens = (entryLine1.Sens == SensEcriture.DEBIT) ? SensEcriture.CREDIT : SensEcriture.DEBIT;
+            entryLine3.Sens = (entryLine1.Sens == SensEcriture.Debit) ? SensEcriture.Credit : SensEcriture.Debit;
             entryLine3.IdReglement = 0;
             entryLine3.DateEcheance = System.DateTime.MinValue;
 
@@ -559,7 +559,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
                 {
                     Criteria critereId = new CriteriaComparison(
                                                 "EC_No",
-                                                ComparisonOperator.EQUAL,
+                                                ComparisonOperator.Equals,
                                                 o.Id);
                     F_ECRITUREC fe = repository.GetByCriteria(critereId).FirstOrDefault();
 
@@ -634,8 +634,8 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             // Only analytic lines with a non-zero amount are returned; entries with none are
             // absent from the dictionary rather than mapped to an empty list.
             Criteria criteria1 = new CriteriaIn("EC_No", true, idEcritureCollection.Cast<object>(), false);
-            Criteria criteria2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NOT_EQUAL, 0);
-            Criteria criteriaMaestria = new CriteriaLogical(LogicalOperator.AND, criteria1, criteria2);
+            Criteria criteria2 = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria criteriaMaestria = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
 
             List<EcritureAnalytique> analytics = new List<EcritureAnalytique>();
 
@@ -661,15 +661,15 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
 
             Criteria critereId = new CriteriaComparison(
                 "EC_No",
-                ComparisonOperator.EQUAL,
+                ComparisonOperator.Equals,
                 idEcriture);
 
             Criteria critereAmount = new CriteriaComparison(
                 "EA_Montant",
-                ComparisonOperator.NOT_EQUAL,
+                ComparisonOperator.NotEqualTo,
                 0);
 
-            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.AND, critereId, critereAmount);
+            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.And, critereId, critereAmount);
 
             repository.GetByCriteria(maestriaCritere).ForEach(o =>
             {
@@ -693,20 +693,20 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             F_ECRITUREARepository repository = GetNewF_ECRITUREARepository();
             Criteria critereId = new CriteriaComparison(
                 "EC_No",
-                ComparisonOperator.EQUAL,
+                ComparisonOperator.Equals,
                 idEcriture);
 
             Criteria critereAmount = new CriteriaComparison(
                 "EA_Montant",
-                ComparisonOperator.NOT_EQUAL,
+                ComparisonOperator.NotEqualTo,
                 0);
 
             Criteria criterePlanAnalytique = new CriteriaComparison(
                 "N_Analytique",
-                ComparisonOperator.EQUAL,
+                ComparisonOperator.Equals,
                 idPlanAnalytique);
 
-            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.AND, critereId, critereAmount, criterePlanAnalytique);
+            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.And, critereId, critereAmount, criterePlanAnalytique);
 
             repository.GetByCriteria(maestriaCritere).ForEach(o =>
             {
@@ -733,7 +733,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
 
             Criteria critereAmount = new CriteriaComparison(
                 "EA_Montant",
-                ComparisonOperator.NOT_EQUAL,
+                ComparisonOperator.NotEqualTo,
                 0);
 
             criterias.Add(critereAmount);
@@ -744,7 +744,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             {
                 Criteria criterePlanAnalytique = new CriteriaComparison(
                     "N_Analytique",
-                    ComparisonOperator.EQUAL,
+                    ComparisonOperator.Equals,
                     idPlanAnalytique);
 
                 criterias.Add(criterePlanAnalytique);
@@ -754,12 +754,12 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             {
                 Criteria critereSection = new CriteriaComparison(
                     "CA_Num",
-                    ComparisonOperator.LIKE,
+                    ComparisonOperator.Like,
                     section);
                 criterias.Add(critereSection);
             }
 
-            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.AND, criterias);
+            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.And, criterias);
 
             repository.GetByCriteria(maestriaCritere).ForEach(o =>
             {
@@ -849,8 +849,8 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             IEnumerable<object> ecNoCollection = idEcritureCollection.Distinct().Cast<object>().ToList();
 
             Criteria maestriaKeyCritere = new CriteriaIn("EC_No", true, ecNoCollection);
-            Criteria maestriaCritereMontantNotZero = new CriteriaComparison("EA_Montant", ComparisonOperator.NOT_EQUAL, 0);
-            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.AND, maestriaCritereMontantNotZero, maestriaKeyCritere);
+            Criteria maestriaCritereMontantNotZero = new CriteriaComparison("EA_Montant", ComparisonOperator.NotEqualTo, 0);
+            Criteria maestriaCritere = new CriteriaLogical(LogicalOperator.And, maestriaCritereMontantNotZero, maestriaKeyCritere);
 
             List<EcritureAnalytique> data = new List<EcritureAnalytique>();
 

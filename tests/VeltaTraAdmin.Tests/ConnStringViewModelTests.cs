@@ -14,7 +14,7 @@ namespace VeltaTraAdmin.Tests
     /// The admin screens' view models on the real configuration store (022's ConfigurationService, SQLite
     /// under the test's working folder on Mono).
     /// </summary>
-    public class EnvironmentTests
+    public class ConnStringViewModelTests
     {
         private static readonly ConfigurationService Service = new ConfigurationService();
 
@@ -76,29 +76,6 @@ namespace VeltaTraAdmin.Tests
             Assert.True(environment.HasErrors);
             Assert.Equal(new[] { "Veuillez saisir un utilisateur SQL!" }, environment.GetErrors(nameof(environment.UserName)).Cast<string>());
             Assert.Null(Service.GetConfigSageByTitle(title));
-        }
-
-        [Fact]
-        public void SaveServices_TheTickedModulesAreStoredForTheEnvironment()
-        {
-            var title = NewTitle();
-            Service.SaveConfigSage(title, new ConfigSage { Title = title, DbServerName = "127.0.0.1", DbName = "SAGE100", SageVersion = VersionSage.V100C_V11 });
-
-            var viewModel = new EnvironmentViewModel(Service);
-            viewModel.SelectedConfigSage = viewModel.ListConfigSage.Single(c => c.Title == title);
-            var chosen = viewModel.ListConfigSageService.Take(2).ToList();
-            chosen.ForEach(s => s.IsChecked = true);
-            viewModel.SaveConfigCommand.Execute(null);
-
-            var stored = Service.GetListConfigSageService(title);
-            Assert.Equal(chosen.Select(s => s.ConfigSageService.ServiceInterface).OrderBy(i => i), stored.Select(s => s.ServiceInterface).OrderBy(i => i));
-            Assert.All(stored, s => Assert.Equal(title, s.Title));
-
-            // Read again, the environment shows those modules ticked and the others not: the select-all box is mixed.
-            var reloaded = new EnvironmentViewModel(Service);
-            reloaded.SelectedConfigSage = reloaded.ListConfigSage.Single(c => c.Title == title);
-            Assert.Equal(2, reloaded.ListConfigSageService.Count(s => s.IsChecked));
-            Assert.Null(reloaded.ItemsChecked);
         }
     }
 }
