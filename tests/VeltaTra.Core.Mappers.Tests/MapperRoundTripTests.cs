@@ -89,7 +89,7 @@ namespace VeltaTra.Core.Mappers.Tests
             var inner = Assert.IsType<DM.CriteriaLogical>(root.OperandCollection[2]);
             // An enum given as a comparison value becomes the data model's enum of the same name.
             Assert.Equal(DM.TypeDocument.BonDeCommandeVente, ((DM.CriteriaComparison)inner.OperandCollection[1]).Value);
-            Assert.Equal(new[] { DM.OrderType.Desc, DM.OrderType.Asc }, dataOrders.Select(o => o.OrderType));
+            Assert.Equal(new[] { DM.OrderType.Desc, DM.OrderType.Asc }, dataOrders.Select(o => o.OrderType).ToArray());
 
             Assert.Equal(Dump(criteria), Dump(CommonMapper.Instance.Map(data)));
             Assert.Equal(Dump(orders), Dump(CommonMapper.Instance.Map(dataOrders)));
@@ -103,7 +103,7 @@ namespace VeltaTra.Core.Mappers.Tests
             return new DC.ListInfoLibre
             {
                 new DC.InfoLibre { Name = "Commentaire", Type = DC.TypeInfoLibre.String, Size = 69, Value = "Remarque" },
-                new DC.InfoLibre { Name = "Montant", Type = DC.TypeInfoLibre.Montant, Size = 8, Value = 12.5m, EstCalculee = true },
+                new DC.InfoLibre { Name = "Montant", Type = DC.TypeInfoLibre.Decimal, Size = 8, Value = 12.5m, EstCalculee = true },
             };
         }
 
