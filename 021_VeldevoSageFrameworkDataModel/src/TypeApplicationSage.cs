@@ -6,9 +6,9 @@ namespace Veldevo.SageFramework.DataModel
     // Names the framework code used for these members (issue 7): every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Comptabilite <- COMPTABILITE, Compta, Comptable, Maestria
-    // GestionCommerciale <- Commercial, GESCOM100, GESTION_COMMERCIALE, Gecom, Gecomaes, Gescom, SageCial,
-    //     SageGestionCommerciale
-    // 72 other names (89 references) name no defined member (another version) and were left as is.
+    // GestionCommerciale <- Commercial, GESCOM, GESCOM100, GESTION_COMMERCIALE, Gecom, GecomAes, Gecomaes, Gescom,
+    //     SageCial, SageGestionCommerciale
+    // 70 other names (87 references) name no defined member (another version) and were left as is.
     public enum TypeApplicationSage
     {
         Comptabilite = 1,

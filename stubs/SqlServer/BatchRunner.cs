@@ -311,9 +311,104 @@ sealed class BatchRunner : IDisposable
             if (outPos > 0 && t[outPos - 1].Kind == TokKind.Var) Assign(t[outPos - 1].Text, 0);
             return;
         }
-        if (first.Is("EXEC") || first.Is("EXECUTE"))
-            throw new TSqlException(2812, $"Could not find stored procedure '{(t.Count > 1 ? t[1].Text : "")}'.");
+        if (first.Is("EXEC") || first.Is("EXECUTE")) { CallProcedure(t, 1, Procedure(t, 1)); return; }
+        if (first.Is("CREATE") && (t[1].Is("PROCEDURE") || t[1].Is("PROC"))) { CreateProcedure(t); return; }
+        // a procedure called without EXEC (first statement of the batch)
+        if ((first.Kind == TokKind.QIdent || (first.Kind == TokKind.Word && !TSqlTranslator.IsKeyword(first.Text))) && Procedure(t, 0) is { } proc)
+        {
+            CallProcedure(t, 0, proc);
+            return;
+        }
         Query(t);
+    }
+
+    /// <summary>Position of the last part of the (schema-qualified) name starting at <paramref name="start"/>.</summary>
+    static int NameEnd(List<Tok> t, int start)
+    {
+        int i = start;
+        while (i + 2 < t.Count && t[i + 1].Is(".")) i += 2;
+        return i;
+    }
+
+    /// <summary>CREATE PROCEDURE name @a type, ... AS body: kept in public.tsql_procedure (T-SQL text).</summary>
+    void CreateProcedure(List<Tok> t)
+    {
+        int nameEnd = NameEnd(t, 2), asPos = nameEnd + 1, d = 0;
+        for (; asPos < t.Count; asPos++)
+        {
+            if (t[asPos].Is("(")) d++; else if (t[asPos].Is(")")) d--;
+            else if (d == 0 && t[asPos].Is("AS")) break;
+        }
+        using var cmd = new NpgsqlCommand("INSERT INTO public.tsql_procedure (proc_name, proc_parameters, proc_body) VALUES ($1, $2, $3)", pg, tx);
+        cmd.Parameters.Add(new NpgsqlParameter { Value = t[nameEnd].Text, DataTypeName = "citext" });
+        cmd.Parameters.Add(new NpgsqlParameter { Value = TSqlTranslator.ToText(t.Skip(nameEnd + 1).Take(asPos - nameEnd - 1)) });
+        cmd.Parameters.Add(new NpgsqlParameter { Value = TSqlTranslator.ToText(t.Skip(asPos + 1)) });
+        cmd.ExecuteNonQuery();
+    }
+
+    /// <summary>The parameters and body of the procedure named at <paramref name="start"/>, or null.</summary>
+    (string Parameters, string Body)? Procedure(List<Tok> t, int start)
+    {
+        if (t.Count <= start) return null;
+        using var cmd = new NpgsqlCommand("SELECT proc_parameters, proc_body FROM public.tsql_procedure WHERE proc_name = $1", pg, tx);
+        cmd.Parameters.Add(new NpgsqlParameter { Value = t[NameEnd(t, start)].Text, DataTypeName = "citext" });
+        using var r = cmd.ExecuteReader();
+        return r.Read() ? (r.GetString(0), r.GetString(1)) : null;
+    }
+
+    /// <summary>[EXEC] name arg, @p = arg, ...: runs the procedure's body with its parameters set from the arguments.</summary>
+    void CallProcedure(List<Tok> t, int start, (string Parameters, string Body)? proc)
+    {
+        int nameEnd = NameEnd(t, start);
+        if (proc == null) throw new TSqlException(2812, $"Could not find stored procedure '{(t.Count > nameEnd ? t[nameEnd].Text : "")}'.");
+        var named = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        var positional = new List<object>();
+        foreach (var arg in SplitTopLevel(t.Skip(nameEnd + 1).Where(k => !k.Is("OUTPUT") && !k.Is("OUT")).ToList()))
+        {
+            bool isNamed = arg.Count > 2 && arg[0].Kind == TokKind.Var && arg[1].Is("=");
+            var expr = new List<Tok> { new(TokKind.Word, "SELECT") };
+            expr.AddRange(isNamed ? arg.Skip(2) : arg);
+            if (isNamed) named[arg[0].Text] = Scalar(expr); else positional.Add(Scalar(expr));
+        }
+        var caller = vars;
+        vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase) { ["@@ROWCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = 0 } };
+        try
+        {
+            var toks = TSqlTranslator.Tokenize(proc.Value.Parameters);
+            if (toks.Count > 1 && toks[0].Is("(") && TSqlTranslator.MatchParen(toks, 0) == toks.Count - 1) toks = toks.GetRange(1, toks.Count - 2);
+            var declared = SplitTopLevel(toks);
+            for (int i = 0; i < declared.Count; i++)
+            {
+                var p = declared[i];
+                string name = p[0].Text;
+                var type = p.Skip(1).SkipWhile(k => k.Is("AS")).FirstOrDefault();
+                vars[name] = new Variable { Type = TypeOf(type?.Text ?? "VARCHAR") };
+                if (named.TryGetValue(name, out var value)) Assign(name, value);
+                else if (i < positional.Count) Assign(name, positional[i]);
+                else
+                {
+                    int eq = p.FindIndex(k => k.Is("="));
+                    if (eq > 0) Assign(name, Scalar(new List<Tok> { new(TokKind.Word, "SELECT") }.Concat(p.Skip(eq + 1)).ToList()));
+                }
+            }
+            Run(TSqlTranslator.Parse(proc.Value.Body));
+        }
+        finally { vars = caller; }
+    }
+
+    static List<List<Tok>> SplitTopLevel(List<Tok> t)
+    {
+        var parts = new List<List<Tok>>();
+        var cur = new List<Tok>();
+        int d = 0;
+        foreach (var k in t)
+        {
+            if (k.Is("(")) d++; else if (k.Is(")")) d--;
+            if (d == 0 && k.Is(",")) { parts.Add(cur); cur = new List<Tok>(); continue; }
+            cur.Add(k);
+        }
+        if (cur.Count > 0) parts.Add(cur);
+        return parts;
     }
 
     void Declare(List<Tok> t)
@@ -357,6 +452,7 @@ sealed class BatchRunner : IDisposable
         "FLOAT" or "REAL" => NpgsqlDbType.Double,
         "BIT" => NpgsqlDbType.Boolean,
         "DATETIME" or "SMALLDATETIME" or "DATE" or "DATETIME2" => NpgsqlDbType.Timestamp,
+        "DATETIMEOFFSET" => NpgsqlDbType.TimestampTz,
         "UNIQUEIDENTIFIER" => NpgsqlDbType.Uuid,
         "VARBINARY" or "BINARY" or "IMAGE" => NpgsqlDbType.Bytea,
         _ => null,
@@ -491,7 +587,7 @@ sealed class BatchRunner : IDisposable
             else if (ft == typeof(double)) c.Type = ColType.Float;
             else if (ft == typeof(float)) c.Type = ColType.Real;
             else if (ft == typeof(bool)) c.Type = ColType.Bit;
-            else if (ft == typeof(DateTime)) c.Type = ColType.DateTime;
+            else if (ft == typeof(DateTime)) c.Type = r.GetDataTypeName(i) == "timestamp with time zone" ? ColType.DateTimeOffset : ColType.DateTime;
             else if (ft == typeof(Guid)) c.Type = ColType.Guid;
             else if (ft == typeof(byte[])) c.Type = rows.Any(x => x[i] is byte[] b && b.Length > 8000) ? ColType.VarBinaryMax : ColType.VarBinary;
             else
@@ -580,6 +676,17 @@ sealed class TdsReader
             case 0x6F: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Timestamp, Value = len == 0 ? null : DateTimeValue(len) }; }
             case 0x3D: return new Variable { Type = NpgsqlDbType.Timestamp, Value = DateTimeValue(8) };
             case 0x3A: return new Variable { Type = NpgsqlDbType.Timestamp, Value = DateTimeValue(4) };
+            case 0x2B: // DATETIMEOFFSETN: UTC time and date, then the offset (minutes)
+                {
+                    int scale = Byte(); int len = Byte();
+                    if (len == 0) return new Variable { Type = NpgsqlDbType.TimestampTz };
+                    var tb = Take(len - 5);
+                    long units = 0;
+                    for (int i = tb.Length - 1; i >= 0; i--) units = (units << 8) | tb[i];
+                    var b = Take(3); UShort();
+                    var utc = new DateTime(1, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddDays(b[0] | b[1] << 8 | b[2] << 16).AddTicks(units * (long)Math.Pow(10, 7 - scale));
+                    return new Variable { Type = NpgsqlDbType.TimestampTz, Value = utc };
+                }
             case 0x24: { Byte(); int len = Byte(); return new Variable { Type = NpgsqlDbType.Uuid, Value = len == 0 ? null : new Guid(Take(16)) }; }
             case 0x28: // DATEN
                 {

@@ -27,12 +27,12 @@ static class TSqlTranslator
         "OUTER","FULL","CROSS","APPLY","ORDER","BY","GROUP","HAVING","ASC","DESC","UNION","ALL","DISTINCT","TOP","INSERT","INTO",
         "VALUES","UPDATE","SET","DELETE","CASE","WHEN","THEN","ELSE","END","IF","BEGIN","DECLARE","CREATE","TABLE","DROP","WITH",
         "OVER","PARTITION","ESCAPE","COLLATE","PERCENT","TRAN","TRANSACTION","COMMIT","ROLLBACK","PRIMARY","KEY","IDENTITY","DEFAULT",
-        "CONSTRAINT","NOCOUNT","OFF","EXCEPT","INTERSECT","TRUE","FALSE","LATERAL","LIMIT","TEMP","RECURSIVE","UNIQUE","CHECK",
+        "CONSTRAINT","NOCOUNT","OFF","VIEW","PROCEDURE","PROC","CASCADE","GENERATED","EXCEPT","INTERSECT","TRUE","FALSE","LATERAL","LIMIT","TEMP","RECURSIVE","UNIQUE","CHECK",
         "FOREIGN","REFERENCES","INDEX","TRUNCATE","ROWS","ROW","ONLY","OFFSET","FETCH","NEXT","FIRST","ANY","SOME","OUTPUT","EXEC","EXECUTE","PRINT","RETURN","WHILE",
         "ISOLATION","LEVEL","READ","COMMITTED","UNCOMMITTED","REPEATABLE","SERIALIZABLE","ANSI_NULLS","QUOTED_IDENTIFIER","XACT_ABORT",
         "DATEFORMAT","LANGUAGE","ARITHABORT","CONCAT_NULL_YIELDS_NULL","ANSI_WARNINGS","ANSI_PADDING","NUMERIC_ROUNDABORT","LOCK_TIMEOUT",
         "INT","INTEGER","SMALLINT","BIGINT","TINYINT","NUMERIC","DECIMAL","VARCHAR","NVARCHAR","CHAR","NCHAR","TEXT","NTEXT","DATETIME",
-        "SMALLDATETIME","DATE","TIME","DATETIME2","FLOAT","REAL","MONEY","BIT","VARBINARY","BINARY","IMAGE","UNIQUEIDENTIFIER","MAX",
+        "SMALLDATETIME","DATE","TIME","DATETIME2","DATETIMEOFFSET","FLOAT","REAL","MONEY","BIT","VARBINARY","BINARY","IMAGE","UNIQUEIDENTIFIER","MAX",
         "TIMESTAMP","BOOLEAN","CITEXT","BYTEA","UUID","DOUBLE","PRECISION","CAST","COALESCE","NOLOCK",
         "information_schema","tables","columns","table_name","table_schema","table_catalog","table_type","column_name","data_type",
         "ordinal_position","is_nullable","character_maximum_length","numeric_precision","numeric_scale","column_default",
@@ -44,7 +44,7 @@ static class TSqlTranslator
     static readonly Dictionary<string, string> TypeMap = new(StringComparer.OrdinalIgnoreCase)
     {
         ["DATETIME"] = "timestamp", ["SMALLDATETIME"] = "timestamp",
-        ["DATETIME2"] = "timestamp", ["TINYINT"] = "smallint", ["UNIQUEIDENTIFIER"] = "uuid", ["MONEY"] = "numeric(19,4)",
+        ["DATETIME2"] = "timestamp", ["DATETIMEOFFSET"] = "timestamptz", ["TINYINT"] = "smallint", ["UNIQUEIDENTIFIER"] = "uuid", ["MONEY"] = "numeric(19,4)",
         ["BIT"] = "boolean", ["IMAGE"] = "bytea", ["VARBINARY"] = "bytea", ["BINARY"] = "bytea", ["FLOAT"] = "float8",
     };
 
@@ -52,7 +52,7 @@ static class TSqlTranslator
     {
         ["ISNULL"] = "coalesce", ["LEN"] = "tsql_len", ["YEAR"] = "tsql_year", ["MONTH"] = "tsql_month", ["DAY"] = "tsql_day",
         ["ISNUMERIC"] = "tsql_isnumeric", ["REPLICATE"] = "repeat", ["CHARINDEX"] = "tsql_charindex", ["GETDATE"] = "tsql_getdate",
-        ["DATALENGTH"] = "octet_length", ["SPACE"] = "tsql_space", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
+        ["DATALENGTH"] = "octet_length", ["GETUTCDATE"] = "tsql_getutcdate", ["SERVERPROPERTY"] = "tsql_serverproperty", ["SPACE"] = "tsql_space", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
         // string functions keep citext (case-insensitive comparisons) on citext input
         ["LEFT"] = "tsql_left", ["RIGHT"] = "tsql_right", ["SUBSTRING"] = "tsql_substring", ["LTRIM"] = "tsql_ltrim", ["RTRIM"] = "tsql_rtrim",
     };
@@ -214,7 +214,11 @@ static class TSqlTranslator
 
     public static BlockNode Parse(string sql)
     {
-        var units = SplitUnits(Tokenize(sql));
+        var toks = Tokenize(sql);
+        // CREATE VIEW / CREATE PROCEDURE: the whole batch is the one statement (its body)
+        if (toks.Count > 1 && toks[0].Is("CREATE") && (toks[1].Is("VIEW") || toks[1].Is("PROCEDURE") || toks[1].Is("PROC")))
+            return new BlockNode { Items = { new StmtNode { Toks = toks } } };
+        var units = SplitUnits(toks);
         int pos = 0;
         var block = new BlockNode();
         while (pos < units.Count) block.Items.Add(ParseNode(units, ref pos));
@@ -257,6 +261,7 @@ static class TSqlTranslator
         var t = new List<Tok>(input);
         RemoveTableHints(t);
         RewriteStringTypes(t);
+        RewriteDdl(t);
         // DELETE alias FROM table alias WHERE ... → DELETE FROM table alias WHERE ...
         if (t.Count > 3 && t[0].Is("DELETE") && (t[1].Kind == TokKind.Word || t[1].Kind == TokKind.QIdent) && !t[1].Is("FROM") && t[2].Is("FROM")) t.RemoveAt(1);
         // INSERT [INTO] / DELETE [FROM]: the keyword T-SQL lets out
@@ -459,6 +464,36 @@ static class TSqlTranslator
             if (i + 1 < t.Count && t[i + 1].Is("(")) t.RemoveRange(i + 1, MatchParen(t, i + 1) - i);
         }
     }
+
+    static readonly HashSet<string> SizedTypes = new(StringComparer.OrdinalIgnoreCase) { "VARBINARY", "BINARY", "DATETIME2", "DATETIMEOFFSET" };
+
+    /// <summary>
+    /// Column definitions: "IDENTITY(1,1)" → "GENERATED BY DEFAULT AS IDENTITY"; the length/precision of
+    /// varbinary, binary, datetime2 and datetimeoffset dropped (bytea, timestamp and timestamptz take none).
+    /// </summary>
+    static void RewriteDdl(List<Tok> t)
+    {
+        for (int i = 1; i + 1 < t.Count; i++)
+        {
+            if (!t[i + 1].Is("(") || t[i].Kind != TokKind.Word) continue;
+            if (SizedTypes.Contains(t[i].Text)) t.RemoveRange(i + 1, MatchParen(t, i + 1) - i);
+            else if (t[i].Is("IDENTITY") && t[0].Is("CREATE"))
+            {
+                t.RemoveRange(i, MatchParen(t, i + 1) - i + 1);
+                t.InsertRange(i, new[] { "GENERATED", "BY", "DEFAULT", "AS", "IDENTITY" }.Select(w => new Tok(TokKind.Word, w)));
+            }
+        }
+    }
+
+    /// <summary>Back to T-SQL text (a stored procedure's parameters and body).</summary>
+    public static string ToText(IEnumerable<Tok> toks) => string.Join(" ", toks.Select(k => k.Kind switch
+    {
+        TokKind.Str => "N'" + k.Text.Replace("'", "''") + "'",
+        TokKind.QIdent => "[" + k.Text.Replace("]", "]]") + "]",
+        _ => k.Text,
+    }));
+
+    public static bool IsKeyword(string word) => Keywords.Contains(word);
 
     /// <summary>Removes "WITH (NOLOCK)" and "(NOLOCK)" table hints.</summary>
     static void RemoveTableHints(List<Tok> t)

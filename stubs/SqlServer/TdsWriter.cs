@@ -6,7 +6,7 @@ using System.Text;
 namespace SqlServerStandIn;
 
 /// <summary>SQL Server column type sent in COLMETADATA.</summary>
-enum ColType { TinyInt, SmallInt, Int, BigInt, Decimal, Float, Real, Bit, DateTime, NVarChar, NVarCharMax, VarBinary, VarBinaryMax, Guid }
+enum ColType { TinyInt, SmallInt, Int, BigInt, Decimal, Float, Real, Bit, DateTime, DateTimeOffset, NVarChar, NVarCharMax, VarBinary, VarBinaryMax, Guid }
 
 sealed class ColumnInfo
 {
@@ -114,6 +114,7 @@ sealed class TdsWriter
                 case ColType.Real: Byte(0x6D); Byte(4); break;
                 case ColType.Bit: Byte(0x68); Byte(1); break;
                 case ColType.DateTime: Byte(0x6F); Byte(8); break;
+                case ColType.DateTimeOffset: Byte(0x2B); Byte(7); break;
                 case ColType.Guid: Byte(0x24); Byte(16); break;
                 case ColType.NVarChar: Byte(0xE7); UShort(8000); Bytes(Collation); break;
                 case ColType.NVarCharMax: Byte(0xE7); UShort(0xFFFF); Bytes(Collation); break;
@@ -151,6 +152,16 @@ sealed class TdsWriter
                     long ticks = (long)Math.Round(dt.TimeOfDay.Ticks / 10000.0 * 0.3);
                     if (ticks >= 25920000) { days++; ticks = 0; }
                     Byte(8); Int(days); Int((int)ticks);
+                }
+                break;
+            case ColType.DateTimeOffset: // scale 7: 5 bytes of 100 ns since midnight UTC, 3 bytes of days, offset 0
+                if (isNull) { Byte(0); break; }
+                {
+                    var utc = v is DateTimeOffset o ? o.UtcDateTime : ((DateTime)v).ToUniversalTime();
+                    Byte(10);
+                    Bytes(BitConverter.GetBytes(utc.TimeOfDay.Ticks).AsSpan(0, 5).ToArray());
+                    Bytes(BitConverter.GetBytes(utc.Date.Ticks / TimeSpan.TicksPerDay).AsSpan(0, 3).ToArray());
+                    UShort(0);
                 }
                 break;
             case ColType.Decimal:

@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Starts the SQL Server stand-in: Debian's PostgreSQL cluster (apt package postgresql), the Sage
-# company database SAGEDEMO loaded fresh from schema.sql and seed.sql, then the TDS listener on
+# company database SAGEDEMO loaded fresh from schema.sql and seed.sql, the licence server's database
+# KeygenData and master fresh and empty (013's tests create KeygenData's tables), each with tsql.sql's
+# T-SQL functions, then the TDS listener on
 # 127.0.0.1:1433 (user/password and port in standin.settings.json) in the background.
 # Installs nothing. Run as root (or as a user that may run "su postgres"). Log: stubs/SqlServer/standin.log.
 set -euo pipefail
@@ -23,11 +25,18 @@ pg_ctlcluster "$ver" main start >/dev/null 2>&1 || true
 for _ in $(seq 1 30); do pg_isready -q -h 127.0.0.1 && break; sleep 1; done
 pg_isready -q -h 127.0.0.1 || { echo "PostgreSQL did not start"; exit 1; }
 
-# role and database, loaded fresh
+# role and databases, created fresh: T-SQL functions in each, the Sage schema and seed in SAGEDEMO
 aspg "psql -qtA -c \"SELECT 1 FROM pg_roles WHERE rolname='sage'\" | grep -q 1 || psql -q -c \"CREATE ROLE sage LOGIN PASSWORD 'sage'\""
-aspg "psql -q -c 'DROP DATABASE IF EXISTS \"$db\" WITH (FORCE)' -c 'CREATE DATABASE \"$db\" OWNER sage'"
-aspg "psql -q -d '$db' -c 'CREATE EXTENSION IF NOT EXISTS citext'"
 export PGPASSWORD=sage
+for d in "$db" KeygenData master; do
+  aspg "psql -q -c 'DROP DATABASE IF EXISTS \"$d\" WITH (FORCE)' -c 'CREATE DATABASE \"$d\" OWNER sage'"
+  # int to bit (boolean) converts on assignment as in SQL Server: SET flag = 1, DEFAULT (0)
+  aspg "psql -q -d '$d'" <<'SQL'
+CREATE EXTENSION IF NOT EXISTS citext;
+UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
+SQL
+  psql -h 127.0.0.1 -U sage -d "$d" -q -v ON_ERROR_STOP=1 -f "$here/tsql.sql"
+done
 psql -h 127.0.0.1 -U sage -d "$db" -q -v ON_ERROR_STOP=1 -f "$here/schema.sql" 2>&1 | grep -v NOTICE || true
 psql -h 127.0.0.1 -U sage -d "$db" -q -v ON_ERROR_STOP=1 -f "$here/seed.sql"
 

@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Common.Extensions
             return date.GetStartOfMonth().AddMonths(1).AddDays(-1);
         }
 
-        public static DateTime TimeWithoutMilliseconds(DateTime date)
+        public static DateTime TimeWithoutMilliseconds(this DateTime date)
         {
             return new DateTime(date.Year, date.Month, date.Day, date.Hour, date.Minute, date.Second, date.Kind);
         }

@@ -1,5 +1,6 @@
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {
+    using Veldevo.SageFramework.Common.Extensions;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlClient;

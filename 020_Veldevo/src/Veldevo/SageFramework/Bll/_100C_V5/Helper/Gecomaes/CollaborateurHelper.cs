@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             : base(manager)
         {
             // Initialisations 
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GecomAes };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
 
         #endregion

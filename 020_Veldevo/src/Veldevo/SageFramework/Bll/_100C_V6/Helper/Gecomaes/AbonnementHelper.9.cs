@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
+using Veldevo.SageFramework.Common.Extensions;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes

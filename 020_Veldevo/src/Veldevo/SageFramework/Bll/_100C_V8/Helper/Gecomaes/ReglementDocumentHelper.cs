@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>()
             {
-                TypeApplicationSage.GESCOM
+                TypeApplicationSage.GestionCommerciale
             };
         }
 
