@@ -27,7 +27,7 @@ pg_isready -q -h 127.0.0.1 || { echo "PostgreSQL did not start"; exit 1; }
 
 # role and databases, created fresh: T-SQL functions in each, the Sage schema and seed in SAGEDEMO
 aspg "psql -qtA -c \"SELECT 1 FROM pg_roles WHERE rolname='sage'\" | grep -q 1 || psql -q -c \"CREATE ROLE sage LOGIN PASSWORD 'sage'\""
-export PGPASSWORD=sage
+export PGPASSWORD=sage PGOPTIONS="-c client_min_messages=warning"
 for d in "$db" KeygenData master; do
   aspg "psql -q -c 'DROP DATABASE IF EXISTS \"$d\" WITH (FORCE)' -c 'CREATE DATABASE \"$d\" OWNER sage'"
   # int to bit (boolean) converts on assignment as in SQL Server: SET flag = 1, DEFAULT (0)
