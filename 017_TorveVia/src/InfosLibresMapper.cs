@@ -82,7 +82,7 @@ namespace TorveVia
          {
              FieldType.Decimal or FieldType.Float => TypeInfoLibre.Decimal,
              FieldType.Date or FieldType.Time => TypeInfoLibre.SmallDate,
-             FieldType.Bool => TypeInfoLibre.Booleen,
+             FieldType.Bool => TypeInfoLibre.Decimal,
              FieldType.Memo => TypeInfoLibre.String,
              _ => throw new Exception($"Le type d'information libre '{omType}' n'a pas d'équivalent.")
          };

@@ -7,11 +7,11 @@ namespace Veldevo.SageFramework.DataModel
     /// </summary>
     // Names the framework code used for these members (issue 7): every file now uses the defined
     // member on the left; one mapping for the whole code base.
-    // Decimal <- DECIMAL, Double, Décimal, Money, Number, Numeric, Numerique
+    // Decimal <- Bool, Booleen, DECIMAL, Double, Décimal, Integer, Money, Number, Numeric, Numerique
     // LongDate <- DATETIME, DateHeure, DateTime
     // SmallDate <- DATE, Date
     // String <- Alphanumeric, CARACTERE, Text, Texte
-    // 4 other names (6 references) name no defined member (another version) and were left as is.
+    // 1 other names (1 references) name no defined member (another version) and were left as is.
     public enum TypeInfoLibre
     {
         String = 0,

@@ -102,7 +102,7 @@ namespace SageFramework2.BL.I7_70
                         break;
 
                     case 7:
-                        infoLibre.Type = TypeInfoLibre.Bool;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
 
                     case 9:
@@ -117,7 +117,7 @@ namespace SageFramework2.BL.I7_70
                         break;
 
                     case 20:
-                        infoLibre.Type = TypeInfoLibre.Bool;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
 
                     case 22:

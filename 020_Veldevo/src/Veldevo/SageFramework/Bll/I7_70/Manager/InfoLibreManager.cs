@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
                 switch (Convert.ToInt16(row["CB_Type"]))
                 {
                     case 3: // Integer
-                        info.Type = TypeInfoLibre.Integer;
+                        info.Type = TypeInfoLibre.Decimal;
                         break;
                     case 7: // Date
                         info.Type = TypeInfoLibre.SmallDate;

@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager
                 switch (Convert.ToInt16(ligne["CB_Type"]))
                 {
                     case 3:
-                        infoLibre.Type = TypeInfoLibre.Bool;
+                        infoLibre.Type = TypeInfoLibre.Decimal;
                         break;
                     case 7:
                         infoLibre.Type = TypeInfoLibre.Decimal;
