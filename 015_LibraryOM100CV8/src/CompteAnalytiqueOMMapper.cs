@@ -65,7 +65,7 @@ namespace LibraryOM100CV8
 
             // The affaire status and dates apply only to simple analytic accounts, so other
             // account types leave these fields untouched.
-            if (compteAnalytique.TypeCompte == mm.TypeCompte.CompteAnalytiqueSimple)
+            if (compteAnalytique.TypeCompte == mm.TypeCompte.Detail)
             {
                 MapDetailFields(compteAOM, compteAnalytique, analyseHelper);
             }
@@ -79,7 +79,7 @@ namespace LibraryOM100CV8
         {
             MapCommon(compteAOM, compteAnalytique, planAnalytiqueHelper, analyseHelper, collaborateurHelper);
             //is in factory, in update prop CA_Type is readonly
-            if (compteAnalytique.TypeCompte == mm.TypeCompte.CompteAnalytiqueSimple)
+            if (compteAnalytique.TypeCompte == mm.TypeCompte.Detail)
             {
                 MapDetailFields(compteAOM, compteAnalytique, analyseHelper);
             }

@@ -34,25 +34,25 @@ namespace TorveVia
                     return DocumentType.DocumentTypeVenteAvoir;
                 case TypeDocument.FactureVente:
                     return DocumentType.DocumentTypeVenteFacture;
-                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     return DocumentType.DocumentTypeVenteFactureCpta;
                 // PRECOMMANDE maps to a purchase order and COMMANDEFONS to a confirmed purchase
                 // order, not to the plain order.
                 case TypeDocument.DemandeAchat:
                     return DocumentType.DocumentTypeAchatDemande;
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                     return DocumentType.DocumentTypeAchatCommande;
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeCommandeAchat:
                     return DocumentType.DocumentTypeAchatCommandeConf;
                 case TypeDocument.BonDeLivraisonAchat:
                     return DocumentType.DocumentTypeAchatLivraison;
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                     return DocumentType.DocumentTypeAchatReprise;
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                     return DocumentType.DocumentTypeAchatAvoir;
-                case TypeDocument.FACTFONS:
+                case TypeDocument.FactureAchat:
                     return DocumentType.DocumentTypeAchatFacture;
-                case TypeDocument.FACTCOMPTAFONS:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return DocumentType.DocumentTypeAchatFactureCpta;
                 case TypeDocument.MouvementEntreeStock:
                     return DocumentType.DocumentTypeStockMouvIn;
@@ -66,7 +66,7 @@ namespace TorveVia
                     return DocumentType.DocumentTypeStockPreparation;
                 case TypeDocument.OrdreDeFabricationStock:
                     return DocumentType.DocumentTypeStockOrdreFabrication;
-                case TypeDocument.FABRICATION:
+                case TypeDocument.BonDeFabricationStock:
                     return DocumentType.DocumentTypeStockFabrication;
                 // The seven internal types map one to one by their number.
                 case TypeDocument.DocumentInterne1:
@@ -115,23 +115,23 @@ namespace TorveVia
                 case DocumentType.DocumentTypeVenteFacture:
                     return TypeDocument.FactureVente;
                 case DocumentType.DocumentTypeVenteFactureCpta:
-                    return TypeDocument.FactureVente;
+                    return TypeDocument.FactureComptabiliseeVente;
                 case DocumentType.DocumentTypeAchatDemande:
                     return TypeDocument.DemandeAchat;
                 case DocumentType.DocumentTypeAchatCommande:
-                    return TypeDocument.BonDeCommandeVente;
+                    return TypeDocument.PreparationDeCommandeAchat;
                 case DocumentType.DocumentTypeAchatCommandeConf:
-                    return TypeDocument.BonDeCommandeVente;
+                    return TypeDocument.BonDeCommandeAchat;
                 case DocumentType.DocumentTypeAchatLivraison:
                     return TypeDocument.BonDeLivraisonAchat;
                 case DocumentType.DocumentTypeAchatReprise:
-                    return TypeDocument.BonDeRetourVente;
+                    return TypeDocument.BonDeRetourAchat;
                 case DocumentType.DocumentTypeAchatAvoir:
-                    return TypeDocument.BonAvoirVente;
+                    return TypeDocument.BonAvoirAchat;
                 case DocumentType.DocumentTypeAchatFacture:
-                    return TypeDocument.FACTFONS;
+                    return TypeDocument.FactureAchat;
                 case DocumentType.DocumentTypeAchatFactureCpta:
-                    return TypeDocument.FACTCOMPTAFONS;
+                    return TypeDocument.FactureComptabiliseeAchat;
                 case DocumentType.DocumentTypeStockMouvIn:
                     return TypeDocument.MouvementEntreeStock;
                 case DocumentType.DocumentTypeStockMouvOut:
@@ -145,7 +145,7 @@ namespace TorveVia
                 case DocumentType.DocumentTypeStockOrdreFabrication:
                     return TypeDocument.OrdreDeFabricationStock;
                 case DocumentType.DocumentTypeStockFabrication:
-                    return TypeDocument.FABRICATION;
+                    return TypeDocument.BonDeFabricationStock;
                 case DocumentType.DocumentTypeInterne1:
                     return TypeDocument.DocumentInterne1;
                 case DocumentType.DocumentTypeInterne2:

@@ -35,17 +35,17 @@ namespace TorveVia
                 case TypeDocument.BonDeLivraisonVente:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Livrer();
 
-                case TypeDocument.FA:
+                case TypeDocument.FactureVente:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Vente.CreateProcess_Facturer();
 
                 // DemandeAchat leads to the purchase order process, not to a request process.
                 case TypeDocument.DemandeAchat:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Commander();
 
-                case TypeDocument.RC:
+                case TypeDocument.BonDeLivraisonAchat:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Receptionner();
 
-                case TypeDocument.FF:
+                case TypeDocument.FactureAchat:
                     return ((IBSCIALApplication3)_appGescom).Transformation.Achat.CreateProcess_Facturer();
 
                 default:

@@ -14,8 +14,8 @@ namespace TorveVia
         /// </summary>
         private static readonly Dictionary<TypeCompte, CompteAType> _map = new Dictionary<TypeCompte, CompteAType>()
         {
-            { TypeCompte.Normal, CompteAType.CompteATypeDetail },
-            { TypeCompte.Synthetique, CompteAType.CompteATypeTotal },
+            { TypeCompte.Detail, CompteAType.CompteATypeDetail },
+            { TypeCompte.Total, CompteAType.CompteATypeTotal },
         };
 
         /// <summary>

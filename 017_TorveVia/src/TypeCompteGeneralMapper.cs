@@ -14,8 +14,8 @@ namespace TorveVia
         /// </summary>
         private static readonly Dictionary<TypeCompte, CompteGType> _map = new Dictionary<TypeCompte, CompteGType>()
         {
-            { TypeCompte.Normal, CompteGType.CompteGTypeDetail },
-            { TypeCompte.Synthetique, CompteGType.CompteGTypeTotal },
+            { TypeCompte.Detail, CompteGType.CompteGTypeDetail },
+            { TypeCompte.Total, CompteGType.CompteGTypeTotal },
         };
 
         /// <summary>

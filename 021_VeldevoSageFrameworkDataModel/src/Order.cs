@@ -9,7 +9,7 @@ namespace Veldevo.SageFramework.DataModel
         {
         }
 
-        public Order(string fieldName, OrderType orderType)
+        public Order(string fieldName, OrderType orderType = OrderType.Asc)
         {
             FieldName = fieldName;
             OrderType = orderType;

@@ -3,6 +3,11 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Detail account or total account.
     /// </summary>
+    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // member on the left; one mapping for the whole code base.
+    // Detail <- CompteAnalytiqueSimple, Normal
+    // Total <- Synthetique
+    // 14 other names (25 references) name no defined member (another version) and were left as is.
     public enum TypeCompte
     {
         Detail = 0,

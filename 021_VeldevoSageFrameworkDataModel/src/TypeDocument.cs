@@ -13,15 +13,15 @@ namespace Veldevo.SageFramework.DataModel
     //     AvoirFournisseur, AvoirNonRetourneFourn*, AvoirRetour*, AvoirRetourMarchandiseEx*, AvoirRetourneFourn*,
     //     AvoirRglt*, AvoirRgltFournisseur, AvoirStandardFournisseur, AvoirTicketCaisse*, AvoirValeurPrestation*,
     //     Avoir_achat, BonAvoir*, BonAvoirFinancier*, BonAvoirFinancierAchat, BonAvoirFournisseur, BonDAvoirAchat,
-    //     DocumentTypeAchatAvoir, FactureAvoirAchat, FactureAvoirComptaAchat, FactureAvoirFournisseur,
-    //     TypeAvoirAchat, avoir_achat
+    //     CreditFournisseur, DocumentTypeAchatAvoir, FactureAvoirAchat, FactureAvoirComptaAchat,
+    //     FactureAvoirFournisseur, TypeAvoirAchat, avoir_achat
     // BonAvoirVente <- AVOIR*, AVOIRFONS*, AVOIRFOURNISSEUR, AVOIRRETOUR*, AVOIR_CLIENT, AchAvoirComptable*,
     //     AchAvoirFinancier*, Avoir*, AvoirA*, AvoirClient, AvoirComptabilise*, AvoirFacture*,
     //     AvoirFactureDaccompteStandard*, AvoirFactureStandard*, AvoirFinancier*, AvoirFinancierStandard*,
     //     AvoirFiscal*, AvoirNonConformite*, AvoirNonRetourne*, AvoirRetour*, AvoirRetourne*, AvoirStandard*,
     //     AvoirStandardClient, AvoirSurFactureVente, AvoirTTC*, AvoirVente, Avoir_vente, BAvoirClient,
     //     BAvoirFour*, BONAVOIR*, BonAvoir*, BonAvoirFinancier*, BonAvoirFinancierVente, BonDAvoir*,
-    //     BonDAvoirFinancier*, BonRetourPourAvoir*, DocumentTypeVenteAvoir, EntAvoir*,
+    //     BonDAvoirFinancier*, BonRetourPourAvoir*, CreditClient, DocumentTypeVenteAvoir, EntAvoir*,
     //     FACTURECOMPTABLEAVOIRFOURNISSEUR, FACTUREDONNEEAVOIRACHAT, FACTUREDONNEEAVOIRVENTE, F_DocAvoirFrs*,
     //     FactureAvoirClient, FactureAvoirComptaVente, FactureAvoirVente, TypeBonAvoir*, VenteAvoir,
     //     VenteBonAvoir, VenteBonAvoirFinancier, avoir_vente
@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.DataModel
     //     FARECommande*, F_DocCdeCli*, F_DocCdeFrs*, PRECOMMANDE*, Precommande*, TypeBonCommande*,
     //     VenteBonCommande, VenteCommande, bon_commande*
     // BonDeFabricationStock <- BonDeFabrication, BonFabrication, BonFabricationDocStock, Bon_de_fabrication,
-    //     DocumentStockBonFabrication, FabricationBonFab, StockBonFabrication, Stock_BonFabrication,
+    //     DocumentStockBonFabrication, FABRICATION, FabricationBonFab, StockBonFabrication, Stock_BonFabrication,
     //     TypeBonFabrication, bon_fabrication, pieceStandardBonFabrication
     // BonDeLivraisonAchat <- AccuseReception, AccuseReceptionCommande, AccuseReceptionFourn, AchatBonLivraison,
     //     AchatLivraison, AchatReception, AchatReceptionSurDevis, Achat_BonLivraison, BL*, BLAchat, BLAchatAuto,
@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonReceptionComptabilisee, BonReceptionFourn, BonReceptionFournisseur, BonReceptionFournisseurDistri,
     //     BonReceptionFournisseurGaz, BonReceptionTransit, Bon_de_reception, DocumentAchatBonLivraison,
     //     DocumentStockReception, DocumentTypeAchatBonLivraison, Livraison*, LivraisonAchat, LivraisonEchange*,
-    //     RECEPTION, RapportReceptionFournisseur, Reception, ReceptionAchat, ReceptionComptabilise,
+    //     RC*, RECEPTION, RapportReceptionFournisseur, Reception, ReceptionAchat, ReceptionComptabilise,
     //     ReceptionFournisseur, ReceptionLogistique, ReceptionNonLivraison, ReceptionRevolution,
     //     ReceptionTechnique, ReceptionfFournisseur, TypeBonLivraisonAchat, bon_livraison_achat
     // BonDeLivraisonVente <- AvisDeLivraison*, BL*, BLClient, BONDELIVRAISON*, BONLIVRAISON*, BONLIVRAISONACHAT,
@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Retour*, RetourClient, RetourClientFacture, RetourClientNonFacture, RetourComptabilise*,
     //     RetourMarchandise*, RetourReception, RetourVente, TypeBonRetour*, VenteBonRetour, VenteLivraisonRetour,
     //     VenteRetour, VenteRetourMarchandise, bon_retour*, pieceStandardBonRetour*
-    // DemandeAchat <- AchatDemande, AchatDevis, BonDemandePrix, BonDemandePrixReponse, DEMANDEACHAT,
+    // DemandeAchat <- AchatDemande, AchatDevis, BonDemandePrix, BonDemandePrixReponse, DA, DEMANDEACHAT,
     //     DEMANDEAPPROVISIONNEMENT, DEMANDEREAPPRO, DEMANDETRANSFORMATION, DEMANDE_ACHAT, DEMANDE_PRIX, DEVIS,
     //     Demande, DemandeAchatInverse, DemandeAppro, DemandeConge, DemandeDAchat, DemandeDInterventionTechnique,
     //     DemandeDocumentExterne, DemandeEntree, DemandeOrdre, DemandePlanApprovisionnement, DemandePrix,
@@ -114,8 +114,8 @@ namespace Veldevo.SageFramework.DataModel
     // DocumentInterne6 <- DocInterne06, DocInterne6, DocumentTypeInterne6, INTERNE6, Interne6, Interne_6,
     //     _DocInterne_6
     // FactureAchat <- AchatFacture, AchatFactureComptable, Achat_Facture, BonReceptionAFacturerAchat,
-    //     DocumentAchatFacture, DocumentTypeAchatFacture, FACTURE_ACHAT, FACTURE_FOURNISSEUR, Facture*,
-    //     FactureAchatCache, FactureAchatForce, FactureAchatSousTraitant, FactureAchatTTC,
+    //     DocumentAchatFacture, DocumentTypeAchatFacture, FACTFONS*, FACTURE_ACHAT, FACTURE_FOURNISSEUR, FF*,
+    //     Facture*, FactureAchatCache, FactureAchatForce, FactureAchatSousTraitant, FactureAchatTTC,
     //     FactureAchatTTCSousTraitant, FactureAcomptEx*, FactureAcompte*, FactureArticle*, FactureComptaAchat,
     //     FactureComptaTiers*, FactureComptable*, FactureComptableAchat, FactureComptant*, FactureCompteeAchat,
     //     FactureCptAchat, FactureCreditee*, FactureDirecte*, FactureDivers*, FactureDocAchat, FactureEchange*,
@@ -124,11 +124,11 @@ namespace Veldevo.SageFramework.DataModel
     //     facture_achat
     // FactureComptabiliseeAchat <- AchatFactureComptabilisee, Achat_FactureComptabilisee,
     //     DocumentAchatComptabiliseFacture, DocumentAchatFactureComptabilisee,
-    //     DocumentTypeAchatFactureComptabilise, FactureAchatComptabilise, FactureAchatComptabilisee,
-    //     FactureComptabilisation*, FactureComptabilise*, FactureComptabiliseAchat, FactureComptabilisee*,
-    //     FactureComptabiliseeDocAchat, FactureComptabiliseeFournisseur, FactureComptabilisée*,
-    //     FactureFournisseurComptabilisee, FactureNonComptabilisee*, Facture_Comptabilisee_Achat,
-    //     facture_achat_comptabilisee
+    //     DocumentTypeAchatFactureComptabilise, FACTCOMPTAFONS*, FactureAchatComptabilise,
+    //     FactureAchatComptabilisee, FactureComptabilisation*, FactureComptabilise*, FactureComptabiliseAchat,
+    //     FactureComptabilisee*, FactureComptabiliseeDocAchat, FactureComptabiliseeFournisseur,
+    //     FactureComptabilisée*, FactureFournisseurComptabilisee, FactureNonComptabilisee*,
+    //     Facture_Comptabilisee_Achat, facture_achat_comptabilisee
     // FactureComptabiliseeVente <- AvoirFactureComptabilisee*, BLFactureComptabilise*,
     //     DocumentTypeVenteFactureComptabilise, DocumentVenteComptabiliseFacture,
     //     DocumentVenteFactureComptabilisee, FACTURECOMPTABILISEE*, FACTURECOMPTABILISEEFOURNITURE*,
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Facture_Comptabilisee_Vente, VenteFactureComptabilisee, Vente_FactureComptabilisee,
     //     facture_vente_comptabilisee
     // FactureVente <- A_Facturer*, AtachatFactureAcompte, BORDEREAUDEPOTFACTUREDEPOTDEPOT*, BonFacture*,
-    //     DocumentTypeVenteFacture, DocumentVenteFacture, FACTURE*, FACTURECOMPTA*, FACTUREDONNEEDIRECTACHAT,
+    //     DocumentTypeVenteFacture, DocumentVenteFacture, FA*, FACTURE*, FACTURECOMPTA*, FACTUREDONNEEDIRECTACHAT,
     //     FACTUREDONNEEDIRECTVENTE, FACTUREFOURNISSEUR, FACTUREGLOBALEACHATDEPRECIE, FACTUREGLOBALEVENTEDEPRECIE,
     //     FACTURE_PRO_FORMA*, FACTURE_VENTE, F_DocFactureCli*, F_DocFactureFrs*, Facture*, FactureA*,
     //     FactureAEcheance*, FactureAcompte*, FactureAcompteEncaissee*, FactureBorderaux*, FactureCache*,
@@ -204,8 +204,9 @@ namespace Veldevo.SageFramework.DataModel
     //     TransfertStockValorise, TypeVirementDepot, VIREMENT, VIREMENT_DEPOT, VirementDeDepotADepot,
     //     VirementDepot, VirementDepotDepot, VirementDepot_TransfertStock, VirementDepotaDepot, VirementDocStock,
     //     VirementEntreeStock, VirementSortieStock, pieceStandardBonTransfert, transfert_depot_depot
-    // (* = no domain in the name: the file decides, purchase files take the Achat member, others Vente.)
-    // 576 other names (1567 references) name no defined member (another version) and were left as is.
+    // (* = no domain in the name: the file decides, purchase files take the Achat member, others Vente.
+    // In the OM mappers of 015/017 each entry was set from the OM DocumentType it is paired with.)
+    // 567 other names (1552 references) name no defined member (another version) and were left as is.
     public enum TypeDocument
     {
         DevisVente = 0,

@@ -264,8 +264,9 @@ namespace VeltaTra.Core.Core
                     {
                         if (!LicenceCheckerStopped)
                         {
-                            // One hour between checks; Stop is only seen after this sleep ends.
-                            Thread.Sleep(3600000);
+                            // One hour between checks; Stop sets the event and ends the wait at once
+                            // (a sleeping thread would keep a stopped mono-service process alive).
+                            _stoppedEvent.Wait(3600000);
                         }
                     }
                 }

@@ -31,10 +31,10 @@ namespace Veldevo.SageFramework.Bll.Common
             // The version is read once from the factory itself, not from a holder. Every helper
             // returned by the three methods below depends on the factory's own VersionSage.
             DataModel.VersionSage versionSage = this.VersionSage;
-            // The range test compares enum values by their underlying numbers. It relies on I7_00
-            // through I9_20 being declared with consecutive, increasing values, and on no _100C
-            // value falling inside that span. Any enum member whose value lies between the two
-            // bounds is accepted here, even if no switch elsewhere lists it.
+            // The range test compares enum values by their underlying numbers. It relies on VI7_70
+            // through V100C_V4 being declared with consecutive, increasing values. Any enum member
+            // whose value lies between the two bounds is accepted here, even if no switch
+            // elsewhere lists it.
             if (versionSage >= DataModel.VersionSage.VI7_70
                 && versionSage <= DataModel.VersionSage.V100C_V4)
             {
@@ -42,18 +42,14 @@ namespace Veldevo.SageFramework.Bll.Common
                 // unlike the holder-based GetNewUserCacheHelper further down.
                 return new I7_70.Helper.Common.UserCacheHelper(this.Manager);
             }
-            // Second range, for _100C_V5 to _100C_V14 inclusive. The switches below jump from
-            // _100C_V12 to _100C_V14. An enum member whose value lies between those two is
-            // accepted by this range, but it reaches the default branch in every switch-based
-            // method.
+            // Second range, for V100C_V5 to V100C_V12_10 inclusive.
             if (versionSage >= DataModel.VersionSage.V100C_V5
                 && versionSage <= DataModel.VersionSage.V100C_V12_10)
             {
                 return new _100C_V5.Helper.Common.UserCacheHelper(this.Manager);
             }
 
-            // A version outside both ranges throws here, including any value between I9_20 and
-            // _100C_V5. The holder-based overload of this method returns null for the same input
+            // A version outside both ranges throws here. The holder-based overload of this method returns null for the same input
             // instead.
             throw base.GetOldVersionNotImplementedException;
         }
