@@ -20,8 +20,8 @@ namespace Webservice100.WindowsService
         }
 
         /// <summary>
-        /// Start blocks on the licence check, so it runs off the service-control thread. When the
-        /// core stops (Stop, or the periodic licence check failing) the service stops.
+        /// Start blocks on the licence check, so it runs off the service-control thread. When Start
+        /// fails or the core stops by itself (the periodic licence check failing), the service stops.
         /// </summary>
         protected override void OnStart(string[] args)
         {
@@ -32,13 +32,12 @@ namespace Webservice100.WindowsService
                 try
                 {
                     core.Start();
+                    core.WaitForStop();
                 }
                 catch (Exception)
                 {
-                    // Logged by Start.
-                    core.Stop();
+                    // Logged by Start; stopping the service closes what Start opened.
                 }
-                core.WaitForStop();
                 if (ReferenceEquals(core, _core))
                 {
                     Stop();

@@ -1,5 +1,6 @@
 using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.Extensions;
+using SageFramework.Common.OM.Classes;
 
 namespace LibraryOM100CV8
 {

@@ -23,7 +23,7 @@ namespace LibraryOM100CV8
         private BanqueHelper _banqueHelper = null;
 
         protected BanqueBaseActorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters)
-            : base(helperHolder, omConnectionParameters, addLoginSetIfConnected: false)
+            : base(helperHolder, omConnectionParameters, estGescom: false)
         {
 
         }

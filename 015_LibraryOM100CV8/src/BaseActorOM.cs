@@ -4,6 +4,8 @@ using Objets100cLibV8_05;
 using Veldevo.SageFramework.Common.Comparers;
 using System.Text;
 using Veldevo.SageFramework.Common.Exceptions;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace LibraryOM100CV8
 {

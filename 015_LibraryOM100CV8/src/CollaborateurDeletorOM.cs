@@ -9,7 +9,7 @@ namespace LibraryOM100CV8
     internal class CollaborateurDeletorOM : BaseActorOM, ICollaborateurDeletor
     {
         public CollaborateurDeletorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters)
-            : base(helperHolder, omConnectionParameters, addLoginSetIfConnected: false)
+            : base(helperHolder, omConnectionParameters, estGescom: false)
         {
 
         }

@@ -14,7 +14,7 @@ namespace LibraryOM100CV8
         private IBPAnalytiqueFactory3 _planAnalytiqueFactory = null;
 
         public CompteAnalytiqueInsertorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters)
-            : base(helperHolder, omConnectionParameters, addLoginSetIfConnected: false)
+            : base(helperHolder, omConnectionParameters, estGescom: false)
         {
 
         }

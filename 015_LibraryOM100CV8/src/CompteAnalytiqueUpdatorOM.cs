@@ -13,7 +13,7 @@ namespace LibraryOM100CV8
         private IBOCompteAFactory3 _compteAFactory = null;
 
         public CompteAnalytiqueUpdatorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters)
-            : base(helperHolder, omConnectionParameters, addLoginSetIfConnected: false)
+            : base(helperHolder, omConnectionParameters, estGescom: false)
         {
 
         }

@@ -9,6 +9,8 @@ using Veldevo.SageFramework.Common.Extensions;
 using DocumentProvenanceType = Objets100cLibV8_05.DocumentProvenanceType;
 using DocumentType = Objets100cLibV8_05.DocumentType;
 using TypeDocument = Veldevo.SageFramework.DataModel.TypeDocument;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace LibraryOM100CV8
 {
@@ -98,7 +100,7 @@ namespace LibraryOM100CV8
                         // this type.
                         if ((docOMInserted as IBODocumentStock3)?.DO_Type == DocumentType.DocumentTypeStockVirement)
                         {
-                            var lignesInserted = new ProcessTransferDepotDepot(AppGescom, PredicateBuilder, DepotEmplacementHelper) { RollbackManager = this.RollbackManager }.GroupAndInsertLignesDepotDepot(lignesDepotDepot, makeReservation: true);
+                            var lignesInserted = new ProcessTransferDepotDepot(AppGescom, PredicateBuilder, DepotEmplacementHelper) { RollbackManager = this.RollbackManager }.GroupAndInsertLignesDepotDepot(lignesDepotDepot, deleteDocumentIfRollback: true);
                             return;
                         }
 

@@ -5,6 +5,8 @@ using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Common.Comparers;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace LibraryOM100CV8
 {

@@ -283,7 +283,7 @@ namespace LibraryOM100CV8
 					emptyAndMandatoryCompteGs.Add(compteGEcritures.CompteGen);
 			}
 
-			if (emptyAndMandatoryCompteGs.CollectionHasValue())
+			if (emptyAndMandatoryCompteGs.HasValue())
 				throw new ArgumentException("La propriété 'DateEcheance' est requise sur les Ecriture dont le compte général [propriété CompteGeneral] requiert la saisie d'une date d'échéance [" + string.Join(", ", emptyAndMandatoryCompteGs) + "] !");
 		}
 
@@ -331,7 +331,7 @@ namespace LibraryOM100CV8
 				}
 			});
 
-			return HelperHolder.EcritureCollectionPostInsertReader.ReadEcritureCollectionPostInsert(ecrituresInserted, readProcessedCGs: true)
+			return HelperHolder.EcritureCollectionPostInsertReader.ReadEcritureCollectionPostInsert(ecrituresInserted, includeAnalytiques: true)
 				.GroupBy(d => new { d.CodeJournal, d.NumeroPiece, StartOfMonth = d.DateEcriture.GetStartOfMonth() })
 				.Select(o => o.ToList())
 				.ToList();

@@ -1,4 +1,3 @@
-using LibraryOM100CV8.Classes;
 using Objets100cLibV8_05;
 using SageFramework.Common.Interfaces;
 using Veldevo.SageFramework.Common.ItemActors;

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Objets100cLib;
 using System;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace TorveVia
 {

@@ -3,6 +3,8 @@ using Objets100cLib;
 using System;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Extensions;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace TorveVia
 {

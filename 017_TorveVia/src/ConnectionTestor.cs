@@ -1,5 +1,7 @@
 using Objets100cLib;
 using System;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.OM.Interfaces;
 
 namespace TorveVia
 {

@@ -2,6 +2,8 @@ using Objets100cLib;
 using Veldevo.SageFramework.Common.ItemActors;
 using System;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.OM.Classes;
+using SageFramework.Common.Interfaces;
 
 namespace TorveVia
 {

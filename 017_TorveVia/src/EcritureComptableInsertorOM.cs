@@ -95,7 +95,7 @@ namespace TorveVia
             });
 
             // On recupere les ecrituresEntites WS comptables des pieces crees
-            return HelperHolder.EcritureCollectionPostInsertReader.ReadEcritureCollectionPostInsert(ecrituresInserted, filtered: true)
+            return HelperHolder.EcritureCollectionPostInsertReader.ReadEcritureCollectionPostInsert(ecrituresInserted, includeAnalytiques: true)
                 .GroupBy(o => new
                 {
                     o.CodeJournal,

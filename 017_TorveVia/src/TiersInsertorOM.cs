@@ -11,7 +11,7 @@ namespace TorveVia
     internal class TiersInsertorOM : BaseActorOM, ITiersInsertor
     {
         public TiersInsertorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters)
-            : base(helperHolder, omConnectionParameters, required: true)
+            : base(helperHolder, omConnectionParameters, estGescom: true)
         {
         }
 
@@ -445,11 +445,11 @@ namespace TorveVia
                 {
                     return;
                 }
-                MapTaux(tiersPart3OM, fournisseur.TauxRemise, fournisseur.TauxEscompte, fournisseur.TauxReleve, fournisseur.TauxRFA);
+                MapTaux(tiersPart3OM, fournisseur.TauxRemise.ToDouble(), fournisseur.TauxEscompte.ToDouble(), fournisseur.TauxReleve.ToDouble(), fournisseur.TauxRFA.ToDouble());
             }
             else
             {
-                MapTaux(tiersPart3OM, client.TauxRemise, client.TauxEscompte, client.TauxReleve, client.TauxRFA);
+                MapTaux(tiersPart3OM, client.TauxRemise.ToDouble(), client.TauxEscompte.ToDouble(), client.TauxReleve.ToDouble(), client.TauxRFA.ToDouble());
             }
         }
 

@@ -49,8 +49,37 @@ namespace VeltaTra.Core.Helpers
             _environnements.Clear();
             foreach (var configSage in configSages.Where(o => o.IsActive))
             {
-                _environnements[configSage.Title] = (new SageConfig(configSage), configSage.Folder);
+                _environnements[configSage.Title] = (ToSageConfig(configSage), configSage.Folder);
             }
+        }
+
+        /// <summary>
+        /// The framework's configuration of an environment. The wire enum (009) and the data model enum
+        /// (021) share member names; a wire version the data model lacks (V100C_V12_20, V100C_V12_25) is
+        /// not supported by the framework.
+        /// </summary>
+        private static SageConfig ToSageConfig(ConfigSage configSage)
+        {
+            if (!Enum.TryParse(configSage.SageVersion.ToString(), out VersionSage versionSage))
+            {
+                throw new NotSupportedException($"[{configSage.Title}] La version Sage '{configSage.SageVersion}' n'est pas prise en charge.");
+            }
+            return new SageConfig
+            {
+                ServerName = configSage.DbServerName,
+                DbName = configSage.DbName,
+                AuthenticationType = configSage.AuthenticationType,
+                UserName = configSage.UserName,
+                Password = configSage.Password,
+                VersionSage = versionSage,
+                MaestriaDefaultUserName = configSage.MaestriaDefaultUser,
+                MaestriaPassword = configSage.MaestriaPassword,
+                GescomDefaultUserName = configSage.GescomDefaultUser,
+                GescomPassword = configSage.GescomPassword,
+                SchemaName = configSage.SchemaName,
+                UseOM = configSage.UseOM,
+                CompanyName = configSage.CompanyName
+            };
         }
 
         /// <summary>

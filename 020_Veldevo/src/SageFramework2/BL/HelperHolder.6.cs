@@ -8,14 +8,11 @@ using TorveVia;
 using SageFramework;
 using SageFramework.Common;
 using SageFramework.Common.Interfaces;
-using C = SageFramework.Common.Helpers.ConstanteHelper;
 
 
 using SageFramework2.Common;
 
 using Veldevo.SageFramework.Common.ItemActors;
-using IFDH = Veldevo.SageFramework.Common.Helpers.IFormateurDonnees;
-using FDH = Veldevo.SageFramework.Common.Helpers.FormateurDonneesHelper;
 
 #endregion
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using F_JOURNAUX = SageFramework2.Dal._100C_V5.F_JOURNAUX;
 namespace SageFramework2.BL._100C_V3
 {
     /// <summary>

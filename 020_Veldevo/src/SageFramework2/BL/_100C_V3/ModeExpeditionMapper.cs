@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 
+using P_EXPEDITION = SageFramework2.Dal.I7_70.P_EXPEDITION;
 namespace SageFramework2.BL._100C_V3
 {
     /// <summary>

@@ -179,5 +179,21 @@ INSERT INTO " + Context.SchemaPrefix + @"[cbSysAudit]
         }
 
         #endregion private method
+
+        /// <summary>
+        /// Row shape for cbSysAudit. id is never set or inserted here.
+        /// </summary>
+        private class CbSysAudit
+        {
+            internal string id { get; set; }
+            internal string cbFile { get; set; }
+            internal int cbMarq { get; set; }
+            internal short cbTypeOperation { get; set; }
+            internal Guid? cbUser { get; set; }
+            internal DateTime cbDateOperation { get; set; }
+            internal string cbCreateur { get; set; }
+            internal string cbIdDescription { get; set; }
+            internal string cbValuesDescription { get; set; }
+        }
     }
 }

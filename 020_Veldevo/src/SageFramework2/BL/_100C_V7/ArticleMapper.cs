@@ -14,7 +14,7 @@ using SageFramework2.Dal._100C_V7;
 using Article = Veldevo.SageFramework.DataModel.Article;
 using ArticleGamme = Veldevo.SageFramework.DataModel.ArticleGamme;
 using Cycle = Veldevo.SageFramework.DataModel.Cycle;
-using Constants = SageFramework2.BL._100C_V7.HelperHolder.Constants;
+using Constants = SageFramework2.BL.HelperHolder.Constants;
 using Criticite = Veldevo.SageFramework.DataModel.Criticite;
 using FraisFixe = Veldevo.SageFramework.DataModel.FraisFixe;
 using Nature = Veldevo.SageFramework.DataModel.Nature;

@@ -24,7 +24,7 @@ namespace SageFramework2.BL._100C_V7
 	/// </summary>
 	internal class UserComptaMapper : AbstractMapper<UtilisateurSage, F_PROTECTIONCPTA, F_PROTECTIONCPTARepository>, IUserNameReader, IUserComptaHelper
 	{
-		public UserComptaMapper([NotNull]IHelperHolder helperHolder) : base(helperHolder){}
+		public UserComptaMapper(IHelperHolder helperHolder) : base(helperHolder){}
 
 		internal List<UtilisateurSage> GetAll()
 		{
@@ -49,12 +49,12 @@ namespace SageFramework2.BL._100C_V7
 			return userName;
 		}
 
-		public UtilisateurSage GetUtilisateurActifByGuid([CanBeNull]Guid? userGuid)
+		public UtilisateurSage GetUtilisateurActifByGuid(Guid? userGuid)
 		{
 			return PrivateGetActiveByGuid(userGuid);
 		}
 
-		public UtilisateurSage GetUtilisateurActifByName([CanBeNull]string userName)
+		public UtilisateurSage GetUtilisateurActifByName(string userName)
 		{
 			F_PROTECTIONCPTA userSage = PrivateGetActiveByUserName(userName);
 			if (userSage == null) return null;

@@ -24,7 +24,7 @@ namespace SageFramework2.BL._100C_V7
 	/// </summary>
 	internal class UserGescomMapper : AbstractMapper<UtilisateurSage, F_PROTECTIONCIAL, F_PROTECTIONCIALRepository>, IUserNameReader, IUserGescomHelper
 	{
-		public UserGescomMapper([NotNull]IHelperHolder helperHolder) : base(helperHolder){}
+		public UserGescomMapper(IHelperHolder helperHolder) : base(helperHolder){}
 
 		internal List<UtilisateurSage> GetAll()
 		{

@@ -9,7 +9,7 @@ namespace SageFramework2.Dal.I7_70
     /// is the only column read without a null check, so it must never come back as a database null.
     /// </summary>
     internal class F_CONDITIONRepository
-            : Repositories.SageRepository<SageData.Entities.I7_70.F_CONDITION>
+            : Repositories.SageRepository<F_CONDITION>
     {
         public F_CONDITIONRepository(Veldevo.SageFramework.Dal.Interface.ISageContext context) : base(context) {}
 
@@ -22,12 +22,12 @@ namespace SageFramework2.Dal.I7_70
         /// Columns are read by name, so a renamed or missing column throws here rather than leaving
         /// a default; a null in AR_Ref fails the string cast.
         /// </summary>
-        protected override SageData.Entities.I7_70.F_CONDITION GetObjectFromDataRow(DataRow dataRow)
+        protected override F_CONDITION GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing is set true first and false last in the initializer, so the property
             // setters in between run while the entity knows it is being loaded rather than edited;
             // moving either line breaks that bracket.
-            SageData.Entities.I7_70.F_CONDITION item = new SageData.Entities.I7_70.F_CONDITION()
+            F_CONDITION item = new F_CONDITION()
             {
                 IsInitializing = true,
                 AR_Ref = (string) dataRow["AR_Ref"],
@@ -45,7 +45,7 @@ namespace SageFramework2.Dal.I7_70
             return item;
         }
 
-        protected override SqlParameter GetSqlParameter(string fieldName, SageData.Entities.I7_70.F_CONDITION item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_CONDITION item)
         {
             SqlParameter parameter = new SqlParameter();
             // The parameter name is the field name passed through RemoveDiacritics, so the SQL

@@ -9,7 +9,7 @@ namespace SageFramework2.Dal.I7_70
     /// column read and sent without a null check.
     /// </summary>
     internal class F_CONTACTTRepository
-            : Repositories.SageRepository<SageData.Entities.I7_70.F_CONTACTT>
+            : Repositories.SageRepository<F_CONTACTT>
     {
         public F_CONTACTTRepository(Veldevo.SageFramework.Dal.Interface.ISageContext context) : base(context) {}
 
@@ -22,11 +22,11 @@ namespace SageFramework2.Dal.I7_70
         /// A missing column name throws here; a database null in CT_Num fails the string cast,
         /// every other column maps a null to a C# null.
         /// </summary>
-        protected override SageData.Entities.I7_70.F_CONTACTT GetObjectFromDataRow(DataRow dataRow)
+        protected override F_CONTACTT GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing brackets every assignment in the initializer, so setters see a load
             // in progress until the last line clears the flag.
-            SageData.Entities.I7_70.F_CONTACTT item = new SageData.Entities.I7_70.F_CONTACTT()
+            F_CONTACTT item = new F_CONTACTT()
             {
                 IsInitializing = true,
                 CT_Num = (string) dataRow["CT_Num"],
@@ -49,7 +49,7 @@ namespace SageFramework2.Dal.I7_70
             return item;
         }
 
-        protected override SqlParameter GetSqlParameter(string fieldName, SageData.Entities.I7_70.F_CONTACTT item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_CONTACTT item)
         {
             SqlParameter parameter = new SqlParameter();
             // RemoveDiacritics here comes from StringTool rather than the helper used in

@@ -9,7 +9,7 @@ namespace SageFramework2.Dal.I7_70
     /// plain int, so a database null there fails the cast.
     /// </summary>
     internal class F_DEPOTEMPLRepository
-            : Repositories.SageRepository<SageData.Entities.I7_70.F_DEPOTEMPL>
+            : Repositories.SageRepository<F_DEPOTEMPL>
     {
         public F_DEPOTEMPLRepository(Veldevo.SageFramework.Dal.Interface.ISageContext context) : base(context) {}
 
@@ -22,11 +22,11 @@ namespace SageFramework2.Dal.I7_70
         /// Reading a column absent from the row throws; every column except DE_No maps a database
         /// null to a C# null.
         /// </summary>
-        protected override SageData.Entities.I7_70.F_DEPOTEMPL GetObjectFromDataRow(DataRow dataRow)
+        protected override F_DEPOTEMPL GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing is set true before the columns and false after them, so setters can
             // tell a load from an edit.
-            SageData.Entities.I7_70.F_DEPOTEMPL item = new SageData.Entities.I7_70.F_DEPOTEMPL()
+            F_DEPOTEMPL item = new F_DEPOTEMPL()
             {
                 IsInitializing = true,
                 DE_No = (int) dataRow["DE_No"],
@@ -43,7 +43,7 @@ namespace SageFramework2.Dal.I7_70
             return item;
         }
 
-        protected override SqlParameter GetSqlParameter(string fieldName, SageData.Entities.I7_70.F_DEPOTEMPL item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_DEPOTEMPL item)
         {
             SqlParameter parameter = new SqlParameter();
             // The parameter name is the field name stripped of diacritics and prefixed with @, and

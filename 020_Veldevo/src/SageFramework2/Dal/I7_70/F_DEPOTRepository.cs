@@ -9,7 +9,7 @@ namespace SageFramework2.Dal.I7_70
     /// while DE_Intitule is the column read and sent without a null check.
     /// </summary>
     internal class F_DEPOTRepository
-            : Repositories.SageRepository<SageData.Entities.I7_70.F_DEPOT>
+            : Repositories.SageRepository<F_DEPOT>
     {
         public F_DEPOTRepository(Veldevo.SageFramework.Dal.Interface.ISageContext context) : base(context) {}
 
@@ -22,11 +22,11 @@ namespace SageFramework2.Dal.I7_70
         /// A column missing from the row throws; a database null in DE_Intitule fails the string
         /// cast, while all other columns map nulls to C# nulls.
         /// </summary>
-        protected override SageData.Entities.I7_70.F_DEPOT GetObjectFromDataRow(DataRow dataRow)
+        protected override F_DEPOT GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing stays true for every assignment in the initializer and is cleared by
             // the last one, so setters see a load in progress.
-            SageData.Entities.I7_70.F_DEPOT item = new SageData.Entities.I7_70.F_DEPOT()
+            F_DEPOT item = new F_DEPOT()
             {
                 IsInitializing = true,
                 DE_No = (dataRow["DE_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DE_No"],
@@ -55,7 +55,7 @@ namespace SageFramework2.Dal.I7_70
             return item;
         }
 
-        protected override SqlParameter GetSqlParameter(string fieldName, SageData.Entities.I7_70.F_DEPOT item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_DEPOT item)
         {
             SqlParameter parameter = new SqlParameter();
             // RemoveDiacritics keeps the parameter name in the form the SQL text uses; the field

@@ -1,6 +1,5 @@
 namespace SageFramework2.Dal.I7_70
 {
-    using static global::SageFramework.Common.ADMTools.MyAdmDataSet;
     using System;
     using SageFramework2.Dal.Commons;
 

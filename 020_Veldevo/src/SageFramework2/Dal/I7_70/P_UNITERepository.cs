@@ -10,7 +10,7 @@ namespace SageFramework2.Dal.I7_70
     /// Repository for the P_UNITE table; maps each column to a property of Commons.P_UNITE and to a
     /// typed SQL parameter.
     /// </summary>
-    internal class P_UNITERepository : SageRepository<Commons.P_UNITE>
+    internal class P_UNITERepository : SageRepository<P_UNITE>
     {
         public P_UNITERepository(Veldevo.SageFramework.Dal.Interface.ISageContext context) : base(context)
         {
@@ -25,9 +25,9 @@ namespace SageFramework2.Dal.I7_70
         /// Builds one P_UNITE from a row; DBNull columns become null properties. The row must
         /// contain every column read here or the indexer throws.
         /// </summary>
-        protected override Commons.P_UNITE GetObjectFromDataRow(DataRow dataRow)
+        protected override P_UNITE GetObjectFromDataRow(DataRow dataRow)
         {
-            var myObject = new Commons.P_UNITE();
+            var myObject = new P_UNITE();
             // While IsInitializing is true, property setters register field names without marking
             // them as changed, so a freshly loaded object reports no updates.
             myObject.IsInitializing = true;
@@ -47,7 +47,7 @@ namespace SageFramework2.Dal.I7_70
         /// Returns null for any field name not listed, which the base class reads as "no column for
         /// this field" and skips.
         /// </summary>
-        protected override SqlParameter GetSqlParameter(string fieldName, Commons.P_UNITE item)
+        protected override SqlParameter GetSqlParameter(string fieldName, P_UNITE item)
         {
             SqlParameter sqlParameter = new SqlParameter();
 

@@ -10,7 +10,7 @@ namespace SageFramework2.Dal.I8_01
     /// <summary>
     /// Maps F_ENUMCOND rows to data objects and builds one typed parameter per column when saving.
     /// </summary>
-    internal class F_ENUMCONDRepository : SageRepository<DataModel.I8_01.F_ENUMCOND>
+    internal class F_ENUMCONDRepository : SageRepository<F_ENUMCOND>
     {
         public F_ENUMCONDRepository(ISageContext context) : base(context)
         {
@@ -21,9 +21,9 @@ namespace SageFramework2.Dal.I8_01
             return "F_ENUMCOND";
         }
         
-        protected override DataModel.I8_01.F_ENUMCOND GetObjectFromDataRow(DataRow dataRow)
+        protected override F_ENUMCOND GetObjectFromDataRow(DataRow dataRow)
         {
-            DataModel.I8_01.F_ENUMCOND data = new DataModel.I8_01.F_ENUMCOND
+            F_ENUMCOND data = new F_ENUMCOND
             {
                 IsInitializing = true,
                 EC_Champ = (dataRow["EC_Champ"] != System.DBNull.Value) ? ((Nullable<short>)(dataRow["EC_Champ"])) : null,
@@ -37,7 +37,7 @@ namespace SageFramework2.Dal.I8_01
             return data;
         }
         
-        protected override SqlParameter GetSqlParameter(string fieldName, DataModel.I8_01.F_ENUMCOND item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_ENUMCOND item)
         {
             SqlParameter parameter = new SqlParameter();
             // The name is stripped of diacritics, so a field name with accented letters still

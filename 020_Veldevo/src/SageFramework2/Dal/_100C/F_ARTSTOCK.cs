@@ -127,7 +127,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteMini </summary>
-        [SageField("AS_QteMini", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteMini", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteMini
         {
             get { return as_qtemini; }
@@ -143,7 +143,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteMaxi </summary>
-        [SageField("AS_QteMaxi", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteMaxi", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteMaxi
         {
             get { return as_qtemaxi; }
@@ -157,7 +157,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_MontSto </summary>
-        [SageField("AS_MontSto", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_MontSto", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_MontSto
         {
             get { return as_montsto; }
@@ -171,7 +171,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteSto </summary>
-        [SageField("AS_QteSto", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteSto", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteSto
         {
             get { return as_qtesto; }
@@ -185,7 +185,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteRes </summary>
-        [SageField("AS_QteRes", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteRes", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteRes
         {
             get { return as_qteres; }
@@ -199,7 +199,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteCom </summary>
-        [SageField("AS_QteCom", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteCom", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteCom
         {
             get { return as_qtecom; }
@@ -231,7 +231,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteResCM </summary>
-        [SageField("AS_QteResCM", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteResCM", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteResCM
         {
             get { return as_qterescm; }
@@ -245,7 +245,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteComCM </summary>
-        [SageField("AS_QteComCM", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteComCM", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteComCM
         {
             get { return as_qtecomcm; }
@@ -259,7 +259,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QtePrepa </summary>
-        [SageField("AS_QtePrepa", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QtePrepa", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QtePrepa
         {
             get { return as_qteprepa; }
@@ -301,7 +301,7 @@ namespace SageFramework2.Dal._100C
             }
         }
         ///<summary> champ AS_QteAControler </summary>
-        [SageField("AS_QteAControler", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("AS_QteAControler", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? AS_QteAControler
         {
             get { return as_qteacontroler; }

@@ -303,7 +303,7 @@ namespace SageFramework2.Dal._100C
         /// <summary>
         /// Montant (CA) achat HT
         /// </summary>
-        [SageField("CA_Achat", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("CA_Achat", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? CA_Achat
         {
             get { return ca_achat; }
@@ -321,7 +321,7 @@ namespace SageFramework2.Dal._100C
         /// <summary>
         /// Montant (CA) vente HT
         /// </summary>
-        [SageField("CA_Vente", TypeCode.Decimal, Decimal.MinValue, Decimal.MaxValue)]
+        [SageField("CA_Vente", TypeCode.Decimal, (double)Decimal.MinValue, (double)Decimal.MaxValue)]
         public decimal? CA_Vente
         {
             get { return ca_vente; }

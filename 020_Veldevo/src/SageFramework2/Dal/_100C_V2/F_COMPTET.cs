@@ -11,7 +11,7 @@ namespace SageFramework2.Dal._100C_V2
 	/// nullable backing field, so a column never loaded stays null and is distinct from a stored
 	/// zero or empty string.
 	/// </summary>
-	[TableAttribute(Service.DBName._100C_V2, "F_COMPTET")]
+	[TableAttribute("F_COMPTET")]
 	internal class F_COMPTET : SageObject
 	{
 		private string ct_num;

@@ -10,6 +10,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Extensions;
+using F_JOURNAUX = SageFramework2.Dal._100C_V5.F_JOURNAUX;
 namespace SageFramework2.Dal._100C_V3
 {
     /// <summary>

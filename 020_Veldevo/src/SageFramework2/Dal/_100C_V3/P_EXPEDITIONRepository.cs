@@ -10,6 +10,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Common.Extensions;
+using P_EXPEDITION = SageFramework2.Dal.I7_70.P_EXPEDITION;
 namespace SageFramework2.Dal._100C_V3
 {
     /// <summary>

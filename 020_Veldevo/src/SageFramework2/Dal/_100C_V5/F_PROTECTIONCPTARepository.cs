@@ -11,7 +11,7 @@ namespace SageFramework2.Dal._100C_V5
     /// <summary>
     /// Classe de gestion du repository SQL de F_PROTECTIONCPTA
     /// </summary>
-    internal class F_PROTECTIONCPTARepository : SageRepository<DataModel.F_PROTECTIONCPTA>
+    internal class F_PROTECTIONCPTARepository : SageRepository<F_PROTECTIONCPTA>
     {
         /// <summary>
         /// Constructeur
@@ -26,13 +26,13 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <inheritdoc/>
-        protected override DataModel.F_PROTECTIONCPTA GetObjectFromDataRow(DataRow dataRow)
+        protected override F_PROTECTIONCPTA GetObjectFromDataRow(DataRow dataRow)
         {
             // PROT_User is cast without a DBNull check, so the column must be non-null; a DBNull
             // there makes the cast throw InvalidCastException. IsInitializing stays true while the
             // remaining properties are assigned and is cleared only after the last one, so setters
             // can tell loading apart from a real edit.
-            var obj = new DataModel.F_PROTECTIONCPTA { IsInitializing = true, PROT_User = (string)dataRow["PROT_User"] };
+            var obj = new F_PROTECTIONCPTA { IsInitializing = true, PROT_User = (string)dataRow["PROT_User"] };
             // Each nullable column follows one rule: DBNull becomes null, anything else is cast
             // directly. The cast is an unbox, so the column's CLR type must match exactly; a
             // smallint column read as int? would throw.
@@ -74,7 +74,7 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <inheritdoc/>
-        protected override SqlParameter GetSqlParameter(string fieldName, DataModel.F_PROTECTIONCPTA item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_PROTECTIONCPTA item)
         {
             var p = new SqlParameter();
             // The parameter name is the field name with diacritics removed and prefixed with "@".

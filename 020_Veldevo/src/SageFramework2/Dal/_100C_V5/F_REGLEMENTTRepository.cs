@@ -11,7 +11,7 @@ namespace SageFramework2.Dal._100C_V5
     /// <summary>
     /// Classe de gestion du repository SQL de F_REGLEMENTT
     /// </summary>
-    internal class F_REGLEMENTTRepository : SageRepository<DataModel.F_REGLEMENTT>
+    internal class F_REGLEMENTTRepository : SageRepository<F_REGLEMENTT>
     {
         /// <summary>
         /// Constructeur
@@ -26,12 +26,12 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <inheritdoc/>
-        protected override DataModel.F_REGLEMENTT GetObjectFromDataRow(DataRow dataRow)
+        protected override F_REGLEMENTT GetObjectFromDataRow(DataRow dataRow)
         {
             // CT_Num is read without a DBNull check, so it must be non-null in every row; a DBNull
             // there throws InvalidCastException. IsInitializing is true during the assignments and
             // is cleared only after all of them.
-            var obj = new DataModel.F_REGLEMENTT { IsInitializing = true, CT_Num = (string)dataRow["CT_Num"] };
+            var obj = new F_REGLEMENTT { IsInitializing = true, CT_Num = (string)dataRow["CT_Num"] };
             // Every smallint column is unboxed as short?; a column type that is not Int16 makes
             // the cast throw.
             obj.N_Reglement = dataRow["N_Reglement"] != DBNull.Value ? (short?)dataRow["N_Reglement"] : null;
@@ -59,7 +59,7 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <inheritdoc/>
-        protected override SqlParameter GetSqlParameter(string fieldName, DataModel.F_REGLEMENTT item)
+        protected override SqlParameter GetSqlParameter(string fieldName, F_REGLEMENTT item)
         {
             var p = new SqlParameter();
             // The parameter name is the field name stripped of diacritics, so it must match the

@@ -1,5 +1,4 @@
 using SageFramework2.Dal.Repositories;
-using Dal = SageFramework.DataModel.Dal;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Common.Helper;
 using System;

@@ -1,6 +1,3 @@
-using LibraryOM100CV10;
-using LibraryOM100CV11;
-using LibraryOM100CV12;
 using LibraryOM100CV8;
 using LibraryOM100CV9;
 using TorveVia;

@@ -77,11 +77,11 @@ namespace Veldevo.SageFramework.Dal.Common
                     strOperator = criteriaTmp.Value != null ? "<>" : "IS NOT NULL";
                     break;
 
-                case ComparisonOperator.GreaterThan:
+                case ComparisonOperator.NotGreaterThan:
                     strOperator = criteriaTmp.Value != null ? "!>" : "!> NULL";
                     break;
 
-                case ComparisonOperator.LessThan:
+                case ComparisonOperator.NotLessThan:
                     strOperator = criteriaTmp.Value != null ? "!<" : "!< NULL";
                     break;
 

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using DalCommon = Veldevo.SageFramework.Dal.I7_70.Dto;
+using P_DOSSIERCIALRepository = Veldevo.SageFramework.Dal._100C_V2.Repository.P_DOSSIERCIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Manager
 {

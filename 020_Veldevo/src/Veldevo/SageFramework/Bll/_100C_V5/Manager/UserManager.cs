@@ -4,7 +4,6 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
-using global::Sage.Data;
 
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager

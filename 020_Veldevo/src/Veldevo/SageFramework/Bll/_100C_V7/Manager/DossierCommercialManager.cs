@@ -6,6 +6,7 @@ using Veldevo.SageFramework.Common.Helper;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using P_DOSSIERCIALRepository = Veldevo.SageFramework.Dal._100C_V7.Repository.P_DOSSIERCIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Manager
 {

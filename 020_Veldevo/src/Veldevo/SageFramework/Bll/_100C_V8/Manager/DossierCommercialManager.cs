@@ -7,6 +7,7 @@ using Veldevo.SageFramework.Dal.I7_70.Repository;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using P_DOSSIERCIALRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.P_DOSSIERCIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Manager
 {

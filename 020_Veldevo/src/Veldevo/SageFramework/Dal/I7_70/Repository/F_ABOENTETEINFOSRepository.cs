@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // The initializer assigns in written order. IsInitializing is set to true first so
             // every setter fires, and is reset to false last. Moving either flag line would change
             // which assignments notify.
-            return new Dto.F_ABOENTETEINFOS() { 
+            var item = new Dto.F_ABOENTETEINFOS() { 
                         IsInitializing = true,
 
 						AB_No = (Int32)dataRow["AB_No"],
@@ -42,10 +42,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 
 						cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (System.String)dataRow["cbCreateur"] : null,
 
-						cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-
-	                    IsInitializing = false	                        
+						cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"]	                        
                     };
+            item.IsInitializing = false;
+            return item;
         }
 
         public override SqlParameter GetSqlParameter(String fieldName, Dto.F_ABOENTETEINFOS item)

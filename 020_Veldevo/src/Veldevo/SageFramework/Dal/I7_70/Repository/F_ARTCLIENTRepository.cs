@@ -58,9 +58,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 	        	AC_RemiseNouv = (dataRow["AC_RemiseNouv"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["AC_RemiseNouv"]),
 	        	AC_DateApplication = (dataRow["AC_DateApplication"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["AC_DateApplication"]),
 	        	cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]),
-	        	IsInitializing = false
+	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"])
 	        };
+	        obj.IsInitializing = false;
 	        return obj;
 	    }
 	 

@@ -51,9 +51,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 	        	ACP_ComptaCPT_TaxeAnc3 = dataRow["ACP_ComptaCPT_TaxeAnc3"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_TaxeAnc3"],
 	        	ACP_TypeFacture = (dataRow["ACP_TypeFacture"] == DBNull.Value ? (short?)null : (short)dataRow["ACP_TypeFacture"]),
 	        	cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]),
-	        	IsInitializing = false
+	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"])
 	        };
+	        obj.IsInitializing = false;
 	        return obj;
 	    }
 	 

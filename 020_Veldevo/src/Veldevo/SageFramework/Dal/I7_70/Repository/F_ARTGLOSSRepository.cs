@@ -34,9 +34,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 GL_No = (int)dataRow["GL_No"],
                 AGL_Num = dataRow["AGL_Num"] == DBNull.Value ? (short?)null : (short)dataRow["AGL_Num"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]
             };
+            obj.IsInitializing = false;
 
             return obj;
         }

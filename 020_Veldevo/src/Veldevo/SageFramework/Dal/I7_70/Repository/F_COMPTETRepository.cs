@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // true while every column setter runs and false only after the last one. Keep it as
             // the first and last assignment; a column placed after the closing false would be set
             // as if the object were no longer loading.
-            return new F_COMPTET
+            var item = new F_COMPTET
             {
                 IsInitializing = true,
                 CT_Num = (string)dataRow["CT_Num"],
@@ -153,8 +153,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 CT_LangueISO2 = dataRow["CT_LangueISO2"] == DBNull.Value ? null : (string)dataRow["CT_LangueISO2"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
                 cbModification = (DateTime?)((dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"]),
-                IsInitializing = false,
+                
             };
+            item.IsInitializing = false;
+            return item;
         }
         
         /// <summary>

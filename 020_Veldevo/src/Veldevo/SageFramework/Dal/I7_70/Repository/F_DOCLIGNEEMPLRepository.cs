@@ -21,14 +21,16 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // IsInitializing is set first and cleared last so the property assignments in between
             // count as loading the row rather than as edits; the initializer runs in written
             // order, so both ends must stay where they are.
-            return new F_DOCLIGNEEMPL { IsInitializing = true
+            var item = new F_DOCLIGNEEMPL { IsInitializing = true
 				, DL_No = (int)dataRow["DL_No"]
 				, DP_No = (int)dataRow["DP_No"]
 				, DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["DL_Qte"]
 				, DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["DL_QteAControler"]
 				, cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null
 				, cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]
-				, IsInitializing = false };
+				 };
+            item.IsInitializing = false;
+            return item;
           }
 
         public override SqlParameter GetSqlParameter(string fieldName, F_DOCLIGNEEMPL item)

@@ -36,9 +36,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     DT_No = (dataRow["DT_No"] == System.DBNull.Value) ? default : (System.Int32?)dataRow["DT_No"],
                     DT_Text = (dataRow["DT_Text"] == System.DBNull.Value) ? default : (System.String)dataRow["DT_Text"],
                     cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? default : (System.String)dataRow["cbCreateur"],
-                    cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? default : (System.DateTime?)dataRow["cbModification"],
-                    IsInitializing = false
+                    cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? default : (System.DateTime?)dataRow["cbModification"]
             };
+            t.IsInitializing = false;
             return t;
         }
 

@@ -47,9 +47,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     DR_Regle = (dataRow["DR_Regle"] == System.DBNull.Value) ? default : (System.Int16?)dataRow["DR_Regle"],
                     N_Reglement = (dataRow["N_Reglement"] == System.DBNull.Value) ? default : (System.Int16?)dataRow["N_Reglement"],
                     cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? default : (System.String)dataRow["cbCreateur"],
-                    cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? default : (System.DateTime?)dataRow["cbModification"],
-                    IsInitializing = false
+                    cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? default : (System.DateTime?)dataRow["cbModification"]
             };
+            t.IsInitializing = false;
             return t;
         }
 

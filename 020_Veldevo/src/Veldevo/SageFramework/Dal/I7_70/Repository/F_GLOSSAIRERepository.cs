@@ -23,8 +23,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         /// true can tell a load from a user edit; object initializers assign in written order, so
         /// both lines must stay at the ends.
         /// </summary>
-        public override F_GLOSSAIRE GetObjectFromDataRow(DataRow dataRow) =>
-            new F_GLOSSAIRE
+        public override F_GLOSSAIRE GetObjectFromDataRow(DataRow dataRow) { var item = new F_GLOSSAIRE
             {
                 IsInitializing = true,
                 GL_No = dataRow["GL_No"] == System.DBNull.Value ? (int?)null : (int?)dataRow["GL_No"],
@@ -35,9 +34,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 GL_PeriodeFin = dataRow["GL_PeriodeFin"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["GL_PeriodeFin"],
                 GL_Text = dataRow["GL_Text"] != System.DBNull.Value ? (string)dataRow["GL_Text"] : null,
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
-                IsInitializing = false
-            };
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
+            }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Returns null for any field name not listed, so callers must handle a null result rather

@@ -21,8 +21,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         /// <summary>
         /// IsInitializing must stay the first and last assignment so the whole load is bracketed.
         /// </summary>
-        public override F_JMOUV GetObjectFromDataRow(DataRow dataRow) =>
-            new F_JMOUV
+        public override F_JMOUV GetObjectFromDataRow(DataRow dataRow) { var item = new F_JMOUV
             {
                 IsInitializing = true,
                 JO_Num = (string)dataRow["JO_Num"],
@@ -31,9 +30,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 JM_Impression = dataRow["JM_Impression"] == System.DBNull.Value ? (short?)null : (short?)dataRow["JM_Impression"],
                 JM_DateCloture = dataRow["JM_DateCloture"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["JM_DateCloture"],
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
-                IsInitializing = false
-            };
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
+            }; item.IsInitializing = false; return item; }
 
         public override SqlParameter GetSqlParameter(string fieldName, F_JMOUV item)
         {

@@ -23,8 +23,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         /// IsInitializing brackets the assignments so setters can tell loading from editing; keep
         /// it first and last.
         /// </summary>
-        public override F_LIVRAISON GetObjectFromDataRow(DataRow dataRow) =>
-            new F_LIVRAISON
+        public override F_LIVRAISON GetObjectFromDataRow(DataRow dataRow) { var item = new F_LIVRAISON
             {
                 IsInitializing = true,
                 LI_No = (int)dataRow["LI_No"],
@@ -44,9 +43,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 LI_Telecopie = dataRow["LI_Telecopie"] != System.DBNull.Value ? (string)dataRow["LI_Telecopie"] : null,
                 LI_EMail = dataRow["LI_EMail"] != System.DBNull.Value ? (string)dataRow["LI_EMail"] : null,
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
-                IsInitializing = false
-            };
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
+            }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Returns null for unrecognised field names, so callers must skip or reject a null

@@ -21,8 +21,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         /// <summary>
         /// IsInitializing wraps the assignments and must stay at both ends of the initializer.
         /// </summary>
-        public override F_LOTFIFO GetObjectFromDataRow(DataRow dataRow) =>
-            new F_LOTFIFO
+        public override F_LOTFIFO GetObjectFromDataRow(DataRow dataRow) { var item = new F_LOTFIFO
             {
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
@@ -37,9 +36,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 LF_MvtStock = dataRow["LF_MvtStock"] == System.DBNull.Value ? (short?)null : (short?)dataRow["LF_MvtStock"],
                 LF_DateBL = dataRow["LF_DateBL"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["LF_DateBL"],
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
-                IsInitializing = false
-            };
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
+            }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Returns null for any field name not handled here.

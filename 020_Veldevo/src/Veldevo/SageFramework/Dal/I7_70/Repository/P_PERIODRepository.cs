@@ -14,13 +14,14 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository {
 
 		public override P_PERIOD GetObjectFromDataRow(DataRow dataRow)
 		{
-			return new P_PERIOD
+			var item = new P_PERIOD
 			{
 				IsInitializing = true,
 				P_Period = dataRow["P_Period"] != DBNull.Value ? (System.String)dataRow["P_Period"] : default,
-				cbIndice = dataRow["cbIndice"] != DBNull.Value ? (System.Int16?)dataRow["cbIndice"] : default,
-				IsInitializing = false
+				cbIndice = dataRow["cbIndice"] != DBNull.Value ? (System.Int16?)dataRow["cbIndice"] : default
 			};
+			item.IsInitializing = false;
+			return item;
 		}
 
 		public override SqlParameter GetSqlParameter(string fieldName, P_PERIOD item)

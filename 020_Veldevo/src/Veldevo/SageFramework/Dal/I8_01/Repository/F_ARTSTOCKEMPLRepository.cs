@@ -26,9 +26,9 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository {
                 AE_QtePrepa = dataRow["AE_QtePrepa"] == DBNull.Value ? null : (decimal?)dataRow["AE_QtePrepa"],
                 AE_QteAControler = dataRow["AE_QteAControler"] == DBNull.Value ? null : (decimal?)dataRow["AE_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
             return item;
         }
         public override SqlParameter GetSqlParameter(string fieldName, F_ARTSTOCKEMPL item) {

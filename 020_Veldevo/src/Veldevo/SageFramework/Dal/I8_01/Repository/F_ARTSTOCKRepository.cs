@@ -34,9 +34,9 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository {
                 DP_NoControle = dataRow["DP_NoControle"] == DBNull.Value ? null : (int?)dataRow["DP_NoControle"],
                 AS_QteAControler = dataRow["AS_QteAControler"] == DBNull.Value ? null : (decimal?)dataRow["AS_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
             return item;
         }
         public override SqlParameter GetSqlParameter(string fieldName, F_ARTSTOCK item) {

@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             // and false last, so every assignment in between runs while the flag is true. Moving
             // either line, or adding a property after the final one, changes which assignments see
             // the flag set.
-            return new F_BANQUE
+            var item = new F_BANQUE
             {
                 IsInitializing = true,
                 BQ_No = (int) dataRow["BQ_No"],
@@ -187,9 +187,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 BQ_VTImputation = dataRow["BQ_VTImputation"] == DBNull.Value ? null : (short?) dataRow["BQ_VTImputation"],
                 BQ_ModeleParam = dataRow["BQ_ModeleParam"] == DBNull.Value ? null : (string) dataRow["BQ_ModeleParam"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string) dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?) dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?) dataRow["cbModification"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

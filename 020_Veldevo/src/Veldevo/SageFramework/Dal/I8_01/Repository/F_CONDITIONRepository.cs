@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         {
             // IsInitializing is set true first and false last; object initializers assign in
             // written order, so the column values are set while the flag is true.
-            return new F_CONDITION
+            var item = new F_CONDITION
             {
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
@@ -42,9 +42,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				CO_Principal = dataRow["CO_Principal"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Principal"],
 				CO_EdiCode = dataRow["CO_EdiCode"] == DBNull.Value ? null : (string)dataRow["CO_EdiCode"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

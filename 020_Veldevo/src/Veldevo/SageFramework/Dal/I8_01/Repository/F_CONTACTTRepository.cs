@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         {
             // IsInitializing is true while the columns are assigned and set false by the last
             // initializer entry; assignment follows written order.
-            return new F_CONTACTT
+            var item = new F_CONTACTT
             {
                 IsInitializing = true,
                 CT_Num = (string)dataRow["CT_Num"],
@@ -46,9 +46,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				N_Contact = dataRow[nameof(F_CONTACTT.N_Contact)] == DBNull.Value ? (short?)null : (short?)dataRow[nameof(F_CONTACTT.N_Contact)],
 				CT_No = dataRow["CT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CT_No"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         {
             // IsInitializing is true during column assignment and reset to false last, relying on
             // initializer order.
-            return new F_DEPOTEMPL
+            var item = new F_DEPOTEMPL
             {
                 IsInitializing = true,
                 DE_No = (int)dataRow["DE_No"],
@@ -40,9 +40,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				DP_Zone = dataRow["DP_Zone"] == DBNull.Value ? (short?)null : (short?)dataRow["DP_Zone"],
 				DP_Type = dataRow["DP_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DP_Type"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         {
             // IsInitializing is true while the properties are assigned and false once the last
             // initializer runs.
-            return new F_DEPOT
+            var item = new F_DEPOT
             {
                 IsInitializing = true,
                 DE_No = dataRow["DE_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_No"],
@@ -52,9 +52,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				DP_NoDefaut = dataRow["DP_NoDefaut"] == DBNull.Value ? (int?)null : (int?)dataRow["DP_NoDefaut"],
 				DE_Exclure = dataRow["DE_Exclure"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_Exclure"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

@@ -33,9 +33,9 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 DL_Qte = dataRow["DL_Qte"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"],
                 DL_QteAControler = dataRow["DL_QteAControler"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             };
+            obj.IsInitializing = false;
             return obj;
         }
         public override SqlParameter GetSqlParameter(string fieldName, F_DOCLIGNEEMPL item)

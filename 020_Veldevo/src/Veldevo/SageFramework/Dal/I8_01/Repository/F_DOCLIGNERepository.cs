@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             // DO_Type, DO_Piece and PF_Num are read without a DBNull check: a NULL in any of them
             // throws InvalidCastException instead of giving null. All other columns turn DBNull
             // into null.
-            return new F_DOCLIGNE()
+            var item = new F_DOCLIGNE()
             {
                 IsInitializing = true
               , DO_Domaine = (dataRow["DO_Domaine"] == DBNull.Value ? null : (Int16?)dataRow["DO_Domaine"])
@@ -126,8 +126,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
               , DL_Operation = ((dataRow["DL_Operation"] == DBNull.Value) ? null : (System.String)dataRow["DL_Operation"])
               , cbCreateur = ((dataRow["cbCreateur"] == DBNull.Value) ? null : (System.String)dataRow["cbCreateur"])
               , cbModification = (dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"])
-              , IsInitializing = false
+              
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

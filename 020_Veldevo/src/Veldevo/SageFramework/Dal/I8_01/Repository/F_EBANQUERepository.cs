@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
              // Object initializer members are assigned in the order written. IsInitializing is set
              // true first and false last, so every column assignment runs while the flag is true.
              // New columns must go between these two lines, not after the final one.
-             return new F_EBANQUE
+             var item = new F_EBANQUE
              {
                 IsInitializing = true,
                 BQ_No = (int)dataRow["BQ_No"],
@@ -89,8 +89,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 EB_BDFCodeRemettant = dataRow["EB_BDFCodeRemettant"] != DBNull.Value ? (string)dataRow["EB_BDFCodeRemettant"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
                 cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"],
-                IsInitializing = false,
+                
              };
+             item.IsInitializing = false;
+             return item;
          }
 
 

@@ -44,7 +44,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 			// loading can tell a load from a user edit; keep new fields between the two.
 			// SA_Enumere is cast without a DBNull check, so a null in that column throws
 			// InvalidCastException.
-			F_ENUMSTATART obj = new F_ENUMSTATART { IsInitializing = true, SA_Champ = (dataRow["SA_Champ"] == DBNull.Value) ? null : (Int16?)dataRow["SA_Champ"], SA_Enumere = (string)dataRow["SA_Enumere"], cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"], cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"], IsInitializing = false };
+			F_ENUMSTATART obj = new F_ENUMSTATART { IsInitializing = true, SA_Champ = (dataRow["SA_Champ"] == DBNull.Value) ? null : (Int16?)dataRow["SA_Champ"], SA_Enumere = (string)dataRow["SA_Enumere"], cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"], cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"] };
+			obj.IsInitializing = false;
             return obj;
         }
 

@@ -43,7 +43,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 			// FA_CodeFamille and CT_Num are cast directly, so a DBNull in either throws; every
 			// other column maps DBNull to null. The IsInitializing flag brackets the whole load,
 			// so new fields go between the two assignments.
-			F_FAMCLIENT obj = new F_FAMCLIENT { IsInitializing = true, FA_CodeFamille = (string)dataRow["FA_CodeFamille"], CT_Num = (string)dataRow["CT_Num"], FC_Remise = (dataRow["FC_Remise"] == DBNull.Value) ? null : (decimal?)dataRow["FC_Remise"], cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"], cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"], IsInitializing = false };
+			F_FAMCLIENT obj = new F_FAMCLIENT { IsInitializing = true, FA_CodeFamille = (string)dataRow["FA_CodeFamille"], CT_Num = (string)dataRow["CT_Num"], FC_Remise = (dataRow["FC_Remise"] == DBNull.Value) ? null : (decimal?)dataRow["FC_Remise"], cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"], cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"] };
+			obj.IsInitializing = false;
             return obj;
         }
 

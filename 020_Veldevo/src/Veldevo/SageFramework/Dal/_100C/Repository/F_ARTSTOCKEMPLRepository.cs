@@ -34,9 +34,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 AE_QtePrepa = dataRow["AE_QtePrepa"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AE_QtePrepa"],
                 AE_QteAControler = dataRow["AE_QteAControler"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AE_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"]
             };
+            obj.IsInitializing = false;
 
             return obj;
         }

@@ -45,9 +45,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 AS_QteAControler = dataRow["AS_QteAControler"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteAControler"],
                 AS_Mouvemente = dataRow["AS_Mouvemente"] == DBNull.Value ? (Int16?) null : (Int16)dataRow["AS_Mouvemente"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"]
             };
+            obj.IsInitializing = false;
 
             return obj;
         }

@@ -31,9 +31,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"],
                 DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            obj.IsInitializing = false;
 
             return obj;
         }

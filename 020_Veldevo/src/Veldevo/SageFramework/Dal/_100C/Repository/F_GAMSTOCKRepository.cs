@@ -49,9 +49,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 DP_NoControle = dataRow["DP_NoControle"] != DBNull.Value ? (int?)dataRow["DP_NoControle"] : null,
                 GS_QteAControler = dataRow["GS_QteAControler"] != DBNull.Value ? (decimal?)dataRow["GS_QteAControler"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null
             };
+            result.IsInitializing = false;
 
             return result;
         }

@@ -35,9 +35,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 JM_Cloture = dataRow["JM_Cloture"] != DBNull.Value ? (short?)dataRow["JM_Cloture"] : null,
                 JM_Impression = dataRow["JM_Impression"] != DBNull.Value ? (short?)dataRow["JM_Impression"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null
             };
+            result.IsInitializing = false;
 
             return result;
         }

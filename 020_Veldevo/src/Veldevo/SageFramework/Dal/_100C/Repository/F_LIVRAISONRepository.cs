@@ -49,9 +49,9 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 LI_Telecopie = dataRow["LI_Telecopie"] != DBNull.Value ? (string)dataRow["LI_Telecopie"] : null,
                 LI_EMail = dataRow["LI_EMail"] != DBNull.Value ? (string)dataRow["LI_EMail"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null
             };
+            result.IsInitializing = false;
 
             return result;
         }

@@ -23,14 +23,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_CATTARIF GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_CATTARIF
+      var item = new P_CATTARIF
       {
         IsInitializing = true,
         CT_Intitule = dataRow["CT_Intitule"] != System.DBNull.Value ? (string)dataRow["CT_Intitule"] : null,
         CT_PrixTTC = dataRow["CT_PrixTTC"] != System.DBNull.Value ? (short?)dataRow["CT_PrixTTC"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_CATTARIF item)

@@ -23,13 +23,14 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_CONDITIONNEMENT GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_CONDITIONNEMENT
+      var item = new P_CONDITIONNEMENT
       {
         IsInitializing = true,
         P_Conditionnement = dataRow["P_Conditionnement"] != System.DBNull.Value ? (string)dataRow["P_Conditionnement"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_CONDITIONNEMENT item)

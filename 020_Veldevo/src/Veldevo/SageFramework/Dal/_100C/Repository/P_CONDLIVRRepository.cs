@@ -22,14 +22,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_CONDLIVR GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_CONDLIVR
+      var item = new P_CONDLIVR
       {
         IsInitializing = true,
         C_Intitule = dataRow["C_Intitule"] != System.DBNull.Value ? (string)dataRow["C_Intitule"] : null,
         C_Mode = dataRow["C_Mode"] != System.DBNull.Value ? (string)dataRow["C_Mode"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_CONDLIVR item)

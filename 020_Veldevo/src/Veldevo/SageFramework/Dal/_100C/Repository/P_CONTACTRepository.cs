@@ -22,13 +22,14 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_CONTACT GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_CONTACT
+      var item = new P_CONTACT
       {
         IsInitializing = true,
         C_Intitule = dataRow["C_Intitule"] != System.DBNull.Value ? (string)dataRow["C_Intitule"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_CONTACT item)

@@ -22,16 +22,17 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_CRISQUE GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_CRISQUE
+      var item = new P_CRISQUE
       {
         IsInitializing = true,
         R_Intitule = dataRow["R_Intitule"] != System.DBNull.Value ? (string)dataRow["R_Intitule"] : null,
         R_Type = dataRow["R_Type"] != System.DBNull.Value ? (short?)dataRow["R_Type"] : null,
         R_Min = dataRow["R_Min"] != System.DBNull.Value ? (decimal?)dataRow["R_Min"] : null,
         R_Max = dataRow["R_Max"] != System.DBNull.Value ? (decimal?)dataRow["R_Max"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_CRISQUE item)

@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     public override P_DEVISE GetObjectFromDataRow(DataRow dataRow)
     {
-      return new P_DEVISE
+      var item = new P_DEVISE
       {
         IsInitializing = true,
         D_Intitule = dataRow["D_Intitule"] != System.DBNull.Value ? (string)dataRow["D_Intitule"] : null,
@@ -44,9 +44,10 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
         D_CodeRemise = dataRow["D_CodeRemise"] != System.DBNull.Value ? (short?)dataRow["D_CodeRemise"] : null,
         D_Euro = dataRow["D_Euro"] != System.DBNull.Value ? (short?)dataRow["D_Euro"] : null,
         D_CodeISONum = dataRow["D_CodeISONum"] != System.DBNull.Value ? (string)dataRow["D_CodeISONum"] : null,
-        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null,
-        IsInitializing = false
+        cbIndice = dataRow["cbIndice"] != System.DBNull.Value ? (short?)dataRow["cbIndice"] : null
       };
+      item.IsInitializing = false;
+      return item;
     }
 
     public override SqlParameter GetSqlParameter(string fieldName, P_DEVISE item)

@@ -27,12 +27,13 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
   {
    // IsInitializing is set first and cleared last, so the column assignments happen while the flag
    // is true.
-   return new P_INTSTATART {
+   var item = new P_INTSTATART {
     IsInitializing = true,
     P_IntStatArt = dataRow["P_IntStatArt"] == DBNull.Value ? default(string) : (string)dataRow["P_IntStatArt"],
-    cbIndice     = dataRow["cbIndice"]     == DBNull.Value ? default(short?)  : (short?)dataRow["cbIndice"],
-    IsInitializing = false
+    cbIndice     = dataRow["cbIndice"]     == DBNull.Value ? default(short?)  : (short?)dataRow["cbIndice"]
    };
+   item.IsInitializing = false;
+   return item;
   }
 
   // GetSqlParameter

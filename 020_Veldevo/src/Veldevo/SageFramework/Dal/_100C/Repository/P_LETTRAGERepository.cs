@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
   {
    // The object initializer runs in written order, so IsInitializing is true while every column is
    // assigned and false only after the last one.
-   return new P_LETTRAGE {
+   var item = new P_LETTRAGE {
     IsInitializing       = true,
     JO_Num               = dataRow["JO_Num"]               == DBNull.Value ? default(string)   : (string)dataRow["JO_Num"],
     PI_NoDebit           = dataRow["PI_NoDebit"]           == DBNull.Value ? default(int?)     : (int?)dataRow["PI_NoDebit"],
@@ -42,9 +42,10 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
     JO_NumChange         = dataRow["JO_NumChange"]         == DBNull.Value ? default(string)   : (string)dataRow["JO_NumChange"],
     PI_NoDebitChange     = dataRow["PI_NoDebitChange"]     == DBNull.Value ? default(int?)     : (int?)dataRow["PI_NoDebitChange"],
     PI_NoCreditChange    = dataRow["PI_NoCreditChange"]    == DBNull.Value ? default(int?)     : (int?)dataRow["PI_NoCreditChange"],
-    cbIndice             = dataRow["cbIndice"]             == DBNull.Value ? default(short?)   : (short?)dataRow["cbIndice"],
-    IsInitializing       = false
+    cbIndice             = dataRow["cbIndice"]             == DBNull.Value ? default(short?)   : (short?)dataRow["cbIndice"]
    };
+   item.IsInitializing = false;
+   return item;
   }
 
   // GetSqlParameter

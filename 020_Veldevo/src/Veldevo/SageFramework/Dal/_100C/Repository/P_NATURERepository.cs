@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             // that window, so new columns belong above it. If any lookup or cast throws partway
             // through, the initializer never completes and no object reaches the caller, so a
             // half-filled object with IsInitializing still true is never returned.
-            return new P_NATURE
+            var item = new P_NATURE
             {
                 IsInitializing = true,
 				N_Nature01N_Debut  = dataRow["N_Nature01N_Debut"] != System.DBNull.Value ? (string)dataRow["N_Nature01N_Debut"] : null,
@@ -165,9 +165,10 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 				N_Nature10CG_Tiers  = dataRow["N_Nature10CG_Tiers"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Nature10CG_Tiers"],
 				N_Nature10CG_Report  = dataRow["N_Nature10CG_Report"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Nature10CG_Report"],
 				N_Nature10CG_ReportAnal  = dataRow["N_Nature10CG_ReportAnal"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Nature10CG_ReportAnal"],
-				cbIndice  = dataRow["cbIndice"] == System.DBNull.Value ? (short?)null : (short?)dataRow["cbIndice"],
-                IsInitializing = false
+				cbIndice  = dataRow["cbIndice"] == System.DBNull.Value ? (short?)null : (short?)dataRow["cbIndice"]
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

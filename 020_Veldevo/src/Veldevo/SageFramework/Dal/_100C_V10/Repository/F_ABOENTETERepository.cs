@@ -79,10 +79,9 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
 			    EB_No= dataRow["EB_No"] != DBNull.Value ? (int?)dataRow["EB_No"] : null,
 			    AE_RefExterne= dataRow["AE_RefExterne"] != DBNull.Value ? (string) dataRow["AE_RefExterne"] : null,
 			    CFAR_No= dataRow["CFAR_No"] != DBNull.Value ? (int?)dataRow["CFAR_No"] : null,
-			    AE_CodeService= dataRow["AE_CodeService"] != DBNull.Value ? (string) dataRow["AE_CodeService"] : null,
-
-                IsInitializing = false
+			    AE_CodeService= dataRow["AE_CodeService"] != DBNull.Value ? (string) dataRow["AE_CodeService"] : null
             };
+            item.IsInitializing = false;
 
             return item;
         }

@@ -113,8 +113,8 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?) dataRow["cbCreation"],
                 cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?) dataRow["cbCreationUser"],
                 AL_NbPeriodes = dataRow["AL_NbPeriodes"] == DBNull.Value ? (Int16?)null : (Int16?) dataRow["AL_NbPeriodes"],
-                AL_RefExterne = dataRow["AL_RefExterne"] != DBNull.Value ? (String)dataRow["AL_RefExterne"] : null,
-            IsInitializing = false};
+                AL_RefExterne = dataRow["AL_RefExterne"] != DBNull.Value ? (String)dataRow["AL_RefExterne"] : null};
+			f_ABOLIGNE.IsInitializing = false;
 			
 			// The returned object is filled from this single row only. Nothing is cached or shared
 			// between calls.

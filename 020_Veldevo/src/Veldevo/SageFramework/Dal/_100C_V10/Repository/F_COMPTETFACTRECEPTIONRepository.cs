@@ -19,8 +19,7 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
 
         public override string GetTableName() => "F_COMPTETFACTRECEPTION";
 
-        public override Dto.F_COMPTETFACTRECEPTION GetObjectFromDataRow(DataRow dataRow) =>
-            new Dto.F_COMPTETFACTRECEPTION
+        public override Dto.F_COMPTETFACTRECEPTION GetObjectFromDataRow(DataRow dataRow) { var item = new Dto.F_COMPTETFACTRECEPTION
             {
                 IsInitializing = true,
                 CT_Num = (string)dataRow["CT_Num"],
@@ -32,9 +31,8 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"],
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"],
-                IsInitializing = false
-            };
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"]
+            }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Returns null for any field name not handled below, so callers must skip or reject

@@ -205,9 +205,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                 CT_Facebook =
                     dataRow["CT_Facebook"] != DBNull.Value ? (string) dataRow["CT_Facebook"] : null,
                 CT_LinkedIn =
-                    dataRow["CT_LinkedIn"] != DBNull.Value ? (string) dataRow["CT_LinkedIn"] : null,
-                IsInitializing = false
+                    dataRow["CT_LinkedIn"] != DBNull.Value ? (string) dataRow["CT_LinkedIn"] : null
             };
+            obj.IsInitializing = false;
 
             // All nullable columns come back as C# null rather than DBNull, so callers test with
             // == null or HasValue. Only CT_Num and CG_NumPrinc are guaranteed non-null.

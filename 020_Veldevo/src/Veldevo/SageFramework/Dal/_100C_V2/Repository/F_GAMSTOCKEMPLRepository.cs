@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
             // The parameter name is the field name with diacritics stripped and an @ prefix, e.g.
             // "AR_Ref" becomes "@AR_Ref"; SQL text built elsewhere has to use the same stripped
             // form.
-            var parameter = new SqlParameter($"@{TextHelper.RemoveDiacritics(fieldName)}");
+            var parameter = new SqlParameter { ParameterName = $"@{TextHelper.RemoveDiacritics(fieldName)}" };
 
             // Matching is exact and case-sensitive, so "ar_ref" falls through to the default and
             // yields null.

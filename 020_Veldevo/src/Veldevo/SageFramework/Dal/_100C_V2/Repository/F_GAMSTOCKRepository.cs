@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
         {
             // The name is "@" plus the field name with diacritics removed, e.g. "GS_QteSto"
             // becomes "@GS_QteSto", and must match the placeholders in the generated SQL.
-            var parameter = new SqlParameter($"@{TextHelper.RemoveDiacritics(fieldName)}");
+            var parameter = new SqlParameter { ParameterName = $"@{TextHelper.RemoveDiacritics(fieldName)}" };
 
             // Case-sensitive exact match against column names; any other spelling reaches the
             // default and returns null.

@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
         {
             // "@" plus the diacritic-free field name, e.g. "LS_NoSerie" becomes "@LS_NoSerie"; SQL
             // text must use the same form.
-            var parameter = new SqlParameter($"@{TextHelper.RemoveDiacritics(fieldName)}");
+            var parameter = new SqlParameter { ParameterName = $"@{TextHelper.RemoveDiacritics(fieldName)}" };
 
             // Case-sensitive; names not listed fall to the default and produce null.
             switch (fieldName)

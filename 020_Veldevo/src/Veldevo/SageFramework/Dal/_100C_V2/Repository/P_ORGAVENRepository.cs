@@ -188,9 +188,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 				D_LibelleSaisie = dataRow["D_LibelleSaisie"]==DBNull.Value ?  null:(string)dataRow["D_LibelleSaisie"],
 				D_LibelleConfirme = dataRow["D_LibelleConfirme"]==DBNull.Value ?  null:(string)dataRow["D_LibelleConfirme"],
 				D_LibelleValide = dataRow["D_LibelleValide"]==DBNull.Value ?  null:(string)dataRow["D_LibelleValide"],
-				cbIndice = dataRow["cbIndice"]==DBNull.Value ?  null:(Int16?)dataRow["cbIndice"],
- 				IsInitializing = false
+				cbIndice = dataRow["cbIndice"]==DBNull.Value ?  null:(Int16?)dataRow["cbIndice"]
 			};
+			result.IsInitializing = false;
 
 			// The returned object has IsInitializing false, so later property changes happen
 			// outside the loading window.

@@ -48,7 +48,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
             // Every other column is compared against System.DBNull.Value before its cast. For
             // example, an AL_Qte cell holding 2.5 gives AL_Qte = 2.5m, and a DBNull AL_Qte cell
             // gives AL_Qte = null.
-            return new F_ABOLIGNE()
+            var item = new F_ABOLIGNE()
                 {
                     IsInitializing = true,
                     AB_No = (int)dataRow["AB_No"],
@@ -234,9 +234,10 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                             : null,
                     cbModification = dataRow["cbModification"] != System.DBNull.Value
                             ? (System.DateTime?)dataRow["cbModification"]
-                            : null,
-                    IsInitializing = false
+                            : null
                 };
+            item.IsInitializing = false;
+            return item;
         }
         /// <summary>
         /// Returns one typed parameter for the named column of the item, or null when the name

@@ -43,9 +43,9 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                 PE_Livraison = dataRow["PE_Livraison"] == DBNull.Value ? null : (DateTime?)dataRow["PE_Livraison"],
                 PE_Etat = dataRow["PE_Etat"] == DBNull.Value ? null : (short?)dataRow["PE_Etat"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
             };
+            result.IsInitializing = false;
             return result;
         }
         /// <summary>

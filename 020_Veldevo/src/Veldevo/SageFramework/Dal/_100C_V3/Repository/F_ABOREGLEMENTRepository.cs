@@ -46,9 +46,9 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                 RA_TRepart = dataRow["RA_TRepart"] == DBNull.Value ? null : (short?)dataRow["RA_TRepart"],
                 RA_VRepart = dataRow["RA_VRepart"] == DBNull.Value ? null : (decimal?)dataRow["RA_VRepart"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
             };
+            result.IsInitializing = false;
             return result;
         }
         /// <summary>

@@ -60,9 +60,9 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                 CG_ReportAnal = dataRow["CG_ReportAnal"] == DBNull.Value ? null : (short?)dataRow["CG_ReportAnal"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                CG_LettrageSaisie = dataRow["CG_LettrageSaisie"] == DBNull.Value ? null : (short?)dataRow["CG_LettrageSaisie"],
-                IsInitializing = false
+                CG_LettrageSaisie = dataRow["CG_LettrageSaisie"] == DBNull.Value ? null : (short?)dataRow["CG_LettrageSaisie"]
             };
+            result.IsInitializing = false;
             return result;
         }
         /// <summary>

@@ -1,4 +1,6 @@
 using Veldevo.SageFramework.Dal.Common;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel;
 using System;
 
 namespace Veldevo.SageFramework.Dal._100C_V5.Dto

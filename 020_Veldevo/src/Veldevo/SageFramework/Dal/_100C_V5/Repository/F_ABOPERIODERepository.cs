@@ -43,8 +43,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
              cbCreateur= dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
              cbModification=dataRow["cbModification"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbModification"],
              cbCreation=dataRow["cbCreation"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbCreation"],
-             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? (System.Guid?) null :( System.Guid?) dataRow["cbCreationUser"],
-                IsInitializing = false};
+             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? (System.Guid?) null :( System.Guid?) dataRow["cbCreationUser"]};
+            obj.IsInitializing = false;
             return obj;
         }
         

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
         public override F_ARTICLEMEDIA GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing brackets the assignments, being true while each column is copied and
-            // false once the record is returned.
+            // false once the record is var item = d.
             var item = new F_ARTICLEMEDIA
             {
                 IsInitializing = true,
@@ -40,9 +40,10 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 ME_TypeMIME = dataRow["ME_TypeMIME"] != DBNull.Value ? (string)dataRow["ME_TypeMIME"] : null,
                 ME_Origine = dataRow["ME_Origine"] != DBNull.Value ? (string)dataRow["ME_Origine"] : null,
                 cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null,
-                cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null,
-                IsInitializing = false
+                cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null
             };
+            item.IsInitializing = false;
+            return item;
             return item;
         }
 

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             // set while IsInitializing is true and the final line turns it back to false. Any new
             // column must go between the two flag assignments, or it will be set with
             // IsInitializing already false.
-            return new F_CALENDRIER()
+            var item = new F_CALENDRIER()
             {
 			IsInitializing = true,
 			CAL_Intitule = (string)dataRow["CAL_Intitule"],
@@ -84,9 +84,10 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			cbCreateur = dataRow["cbCreateur"] ==  DBNull.Value ? null : (string)dataRow["cbCreateur"],
 			cbModification = dataRow["cbModification"] ==  DBNull.Value ? new Nullable<DateTime>() : (Nullable<DateTime>)dataRow["cbModification"],
 			cbCreation = dataRow["cbCreation"] ==  DBNull.Value ? new Nullable<DateTime>() : (Nullable<DateTime>)dataRow["cbCreation"],
-			cbCreationUser = dataRow["cbCreationUser"] ==  DBNull.Value ? (new Nullable<Guid>()) : (Nullable<Guid>)dataRow["cbCreationUser"],
-			IsInitializing = false
+			cbCreationUser = dataRow["cbCreationUser"] ==  DBNull.Value ? (new Nullable<Guid>()) : (Nullable<Guid>)dataRow["cbCreationUser"]
             };
+            item.IsInitializing = false;
+            return item;
         }
         
         /// <summary>

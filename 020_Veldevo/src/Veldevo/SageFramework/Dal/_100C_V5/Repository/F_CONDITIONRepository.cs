@@ -21,7 +21,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
         /// in initializing mode while the row is copied. Keep new columns between these two
         /// assignments.
         /// </summary>
-        public override F_CONDITION GetObjectFromDataRow(DataRow dataRow) => new F_CONDITION
+        public override F_CONDITION GetObjectFromDataRow(DataRow dataRow) { var item = new F_CONDITION
         {
             IsInitializing = true,
             AR_Ref = (String)dataRow["AR_Ref"],
@@ -35,9 +35,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
             cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : (String)null,
             cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
             cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-            IsInitializing = false
-        };
+            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
+        }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Builds the parameter for one column. Returns null when fieldName matches no case, so

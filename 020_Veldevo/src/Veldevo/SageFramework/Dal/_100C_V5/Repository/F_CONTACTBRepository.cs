@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
         /// IsInitializing brackets the whole copy: true before the first column, false after the
         /// last. New columns must go between them.
         /// </summary>
-        public override F_CONTACTB GetObjectFromDataRow(DataRow dataRow) => new F_CONTACTB
+        public override F_CONTACTB GetObjectFromDataRow(DataRow dataRow) { var item = new F_CONTACTB
         {
             IsInitializing = true,
             BQ_No = (Int32)dataRow["BQ_No"],
@@ -41,9 +41,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
             CB_LinkedIn = dataRow["CB_LinkedIn"] != DBNull.Value ? (String)dataRow["CB_LinkedIn"] : (String)null,
             CB_Skype = dataRow["CB_Skype"] != DBNull.Value ? (String)dataRow["CB_Skype"] : (String)null,
             cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-            IsInitializing = false
-        };
+            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
+        }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Returns a parameter named "@" plus fieldName with diacritics removed, or null for an

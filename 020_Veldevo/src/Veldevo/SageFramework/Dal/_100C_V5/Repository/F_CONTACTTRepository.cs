@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
         /// Setting IsInitializing true at the start and false at the end puts every column
         /// assignment inside initializing mode. Keep that order when adding columns.
         /// </summary>
-        public override F_CONTACTT GetObjectFromDataRow(DataRow dataRow) => new F_CONTACTT
+        public override F_CONTACTT GetObjectFromDataRow(DataRow dataRow) { var item = new F_CONTACTT
         {
             IsInitializing = true,
             CT_Num = (String)dataRow["CT_Num"],
@@ -41,9 +41,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
             CT_LinkedIn = dataRow["CT_LinkedIn"] != DBNull.Value ? (String)dataRow["CT_LinkedIn"] : (String)null,
             CT_Skype = dataRow["CT_Skype"] != DBNull.Value ? (String)dataRow["CT_Skype"] : (String)null,
             cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-            IsInitializing = false
-        };
+            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
+        }; item.IsInitializing = false; return item; }
 
         /// <summary>
         /// Builds one parameter for fieldName. For any name not listed in the switch it returns

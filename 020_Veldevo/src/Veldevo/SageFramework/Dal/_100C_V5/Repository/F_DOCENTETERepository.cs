@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             // set to true first and to false last, so every column assignment in between happens
             // while it is true. Moving either of those two lines changes which setters see the
             // flag set.
-            return new F_DOCENTETE()
+            var item = new F_DOCENTETE()
             {
                 IsInitializing = true,
                 DO_Domaine = (dataRow["DO_Domaine"] == DBNull.Value) ? (short?)null : (short?)dataRow["DO_Domaine"],
@@ -141,8 +141,10 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 DO_AdressePaiement = (dataRow["DO_AdressePaiement"] != DBNull.Value) ? (string)dataRow["DO_AdressePaiement"] : null,
                 DO_PaiementLigne = (dataRow["DO_PaiementLigne"] == DBNull.Value) ? (short?)null : (short?)dataRow["DO_PaiementLigne"],
                 DO_MotifDevis = (dataRow["DO_MotifDevis"] == DBNull.Value) ? (short?)null : (short?)dataRow["DO_MotifDevis"]
-                , IsInitializing = false,
+                , 
             };
+            item.IsInitializing = false;
+            return item;
         }
 
         /// <summary>

@@ -81,10 +81,9 @@ internal class F_EBANQUERepository : SageRepositoryV1<F_EBANQUE>
 		cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (string)dataRow["cbCreateur"] : null,
 		cbModification = (dataRow["cbModification"] != DBNull.Value) ? (DateTime?)dataRow["cbModification"] : null,
 		cbCreation = (dataRow["cbCreation"] != DBNull.Value) ? (DateTime?)dataRow["cbCreation"] : null,
-		cbCreationUser = (dataRow["cbCreationUser"] != DBNull.Value) ? (Guid?)dataRow["cbCreationUser"] : null,
-
-        IsInitializing = false
+		cbCreationUser = (dataRow["cbCreationUser"] != DBNull.Value) ? (Guid?)dataRow["cbCreationUser"] : null
         };
+		result.IsInitializing = false;
 
 		return result;
 	}

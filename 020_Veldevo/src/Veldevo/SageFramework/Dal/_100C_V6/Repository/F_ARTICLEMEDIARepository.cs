@@ -39,9 +39,9 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Repository
                     ME_Origine = (dataRow["ME_Origine"] != DBNull.Value ? (string)dataRow["ME_Origine"] : (string)null),
                     cbCreation = (dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null),
                     cbCreationUser = (dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null),
-                    ME_GedId = (dataRow["ME_GedId"] != DBNull.Value ? (string)dataRow["ME_GedId"] : (string)null),
-                    IsInitializing = false
+                    ME_GedId = (dataRow["ME_GedId"] != DBNull.Value ? (string)dataRow["ME_GedId"] : (string)null)
             };
+            item.IsInitializing = false;
 
             return item;
         }

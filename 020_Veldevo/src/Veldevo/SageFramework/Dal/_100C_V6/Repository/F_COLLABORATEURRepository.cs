@@ -61,9 +61,9 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Repository
                     CO_Skype = (dataRow["CO_Skype"] != DBNull.Value ? (string)dataRow["CO_Skype"] : (string)null),
                     cbCreation = (dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null),
                     cbCreationUser = (dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null),
-                    CO_Sommeil = (dataRow["CO_Sommeil"] != DBNull.Value ? (short?)dataRow["CO_Sommeil"] : null),
-                    IsInitializing = false
+                    CO_Sommeil = (dataRow["CO_Sommeil"] != DBNull.Value ? (short?)dataRow["CO_Sommeil"] : null)
             };
+            item.IsInitializing = false;
 
             return item;
         }

@@ -177,9 +177,9 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Repository
                 D_Laf = dataRow["D_Laf"] != DBNull.Value ? (short?)dataRow["D_Laf"] : null,
                 D_PasEcriture = dataRow["D_PasEcriture"] != DBNull.Value ? (decimal?)dataRow["D_PasEcriture"] : null,
                 D_Logo = dataRow["D_Logo"] != DBNull.Value ? (Guid?)dataRow["D_Logo"] : null,
-                D_InsereLogo = dataRow["D_InsereLogo"] != DBNull.Value ? (short?)dataRow["D_InsereLogo"] : null,
-                IsInitializing = false
+                D_InsereLogo = dataRow["D_InsereLogo"] != DBNull.Value ? (short?)dataRow["D_InsereLogo"] : null
             };
+            item.IsInitializing = false;
             // The object is returned with IsInitializing already reset to false by the
             // initializer.
             return item;

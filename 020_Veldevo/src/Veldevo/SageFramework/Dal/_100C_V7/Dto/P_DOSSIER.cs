@@ -5,7 +5,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Veldevo.SageFramework.Dal.Common;
-using QueryExtensions = Veldevo.SageFramework.Dal._100C_V7.QueryExtensions;
 #endregion
 
 namespace Veldevo.SageFramework.Dal._100C_V7.Dto

@@ -1217,7 +1217,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             // cbMarq is the only member reset here that is not declared in this class, so it comes
             // from SageObjectV1; it is set to zero along with the columns so a reset object
             // carries no record marker from a previous load.
-            this.cbMarq = ((System.Int64)(0L));
+            this.cbMarq = ((System.Int32)(0));
             this.PR_AppliquerFormes = ((System.Int16)(0));
         }
         #endregion

@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
 
         #region Variables
 
-        private Interface.Helpers.IUserCacheHelper _userCacheHelper;
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper _userCacheHelper;
 
         #endregion
         #endregion
@@ -48,7 +48,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             get { return _typeApplicationSageCollection; }
         }
 
-        private Interface.Helpers.IUserCacheHelper UserCacheHelper
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper UserCacheHelper
         {
             get
             {
@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             };
         }
 
-        private Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
         {
             return GlobalFactory.Helpers.GetNewUserCacheHelper();
         }

@@ -8,7 +8,7 @@ using ISageManager = Veldevo.SageFramework.Common.ISageManager;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
 {
-    internal class UserCacheHelper : Interface.Helpers.IUserCacheHelper, IDisposable
+    internal class UserCacheHelper : Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper, IDisposable
     {
         public UserCacheHelper(ISageManager manager)
         {

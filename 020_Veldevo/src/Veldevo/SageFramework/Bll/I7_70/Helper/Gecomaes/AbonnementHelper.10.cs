@@ -18,11 +18,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {
     internal partial class AbonnementHelper : AbstractSageManagerable
     {
-        private readonly DateTime MinDateValue;
-        private readonly DateTime DefaultCbModificationDateValue;
-        private ArrondiHelper ArrondiHelper { get; set; }
 
-        private Dictionary<Int32, String> TexteSupplementaireDico { get; }
 
         private AbonnementLigne Map(F_ABOLIGNE fAboLigne)
         {

@@ -10,8 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using AbonnementPeriodeModeGestion = Veldevo.SageFramework.DataModel.AbonnementPeriodeModeGestion;
-using ModeRegle = Veldevo.SageFramework.DataModel.ModeRegle;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

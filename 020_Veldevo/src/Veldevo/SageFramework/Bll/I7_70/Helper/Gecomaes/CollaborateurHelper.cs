@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using Veldevo.SageFramework.Common.Extensions;
 
-using CommonRules = Veldevo.SageFramework.Bll.Common.Rules;
 using CommonText = Veldevo.SageFramework.Bll.Common.TextHelper;
 using DomainModel = Veldevo.SageFramework.DataModel;
 
@@ -18,7 +17,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private readonly DateTime DefaultCbModificationDateValue = Dal.Common.SqlSmallDateTime.MinValue;
         private readonly DateTime MinDateValue = Dal.Common.SqlSmallDateTime.MinValue;
 
-        internal CollaborateurHelper(Common.ISageManager manager) : base(manager)
+        internal CollaborateurHelper(Veldevo.SageFramework.Common.ISageManager manager) : base(manager)
         {
         }
 

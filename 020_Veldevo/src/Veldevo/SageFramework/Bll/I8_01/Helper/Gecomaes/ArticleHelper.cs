@@ -16,6 +16,21 @@ using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Common.Extensions;
+using F_FAMILLERepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_FAMILLERepository;
+using F_ARTENUMREF = Veldevo.SageFramework.Dal.I8_01.Dto.F_ARTENUMREF;
+using F_ARTFOURNISS = Veldevo.SageFramework.Dal.I8_01.Dto.F_ARTFOURNISS;
+using F_ARTGAMME = Veldevo.SageFramework.Dal.I8_01.Dto.F_ARTGAMME;
+using F_ARTICLE = Veldevo.SageFramework.Dal.I8_01.Dto.F_ARTICLE;
+using F_ARTICLERepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_ARTICLERepository;
+using F_CATALOGUE = Veldevo.SageFramework.Dal.I8_01.Dto.F_CATALOGUE;
+using F_ENUMGAMME = Veldevo.SageFramework.Dal.I8_01.Dto.F_ENUMGAMME;
+using F_ENUMSTATART = Veldevo.SageFramework.Dal.I8_01.Dto.F_ENUMSTATART;
+using F_FAMILLE = Veldevo.SageFramework.Dal.I8_01.Dto.F_FAMILLE;
+using F_NOMENCLAT = Veldevo.SageFramework.Dal.I8_01.Dto.F_NOMENCLAT;
+using P_GAMMERepository = Veldevo.SageFramework.Dal.I8_01.Repository.P_GAMMERepository;
+using P_INTSTATART = Veldevo.SageFramework.Dal.I8_01.Dto.P_INTSTATART;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal.I8_01.Repository.P_INTSTATARTRepository;
+using P_UNITE = Veldevo.SageFramework.Dal.I8_01.Dto.P_UNITE;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

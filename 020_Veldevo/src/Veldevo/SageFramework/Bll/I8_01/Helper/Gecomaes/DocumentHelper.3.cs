@@ -6,7 +6,6 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.DataModel;
-using LibraryOM = SageFramework.Common.OM.LibraryOM;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

@@ -8,6 +8,11 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
+using F_ARTFOURNISSRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_ARTFOURNISSRepository;
+using F_FAMCLIENTRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_FAMCLIENTRepository;
+using F_FAMFOURNISSRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_FAMFOURNISSRepository;
+using F_FAMTARIFRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_FAMTARIFRepository;
+using F_TARIFQTERepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_TARIFQTERepository;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

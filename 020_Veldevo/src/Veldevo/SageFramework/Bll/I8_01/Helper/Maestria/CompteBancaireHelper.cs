@@ -8,7 +8,6 @@ using Veldevo.SageFramework.Dal.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ccs = Veldevo.SageFramework.Bll.Common.CurrentContextSetter;
 using System.Data;
 using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll.Common;

@@ -16,6 +16,9 @@ using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common.Extensions;
+using F_ECRITUREC = Veldevo.SageFramework.Dal.I8_01.Dto.F_ECRITUREC;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_ECRITURECRepository;
+using F_JMOUVRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_JMOUVRepository;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 {

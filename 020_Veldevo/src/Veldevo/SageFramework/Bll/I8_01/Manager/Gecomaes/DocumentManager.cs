@@ -14,6 +14,8 @@ using Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal.Common;
+using DocumentHelper = Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes.DocumentHelper;
+using DocumentLigneHelper = Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes.DocumentLigneHelper;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 {

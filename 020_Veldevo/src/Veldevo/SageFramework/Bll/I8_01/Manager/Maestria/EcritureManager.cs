@@ -17,6 +17,8 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
+using EcritureHelper = Veldevo.SageFramework.Bll.I8_01.Helper.Maestria.EcritureHelper;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_ECRITURECRepository;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
 {

@@ -13,6 +13,7 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework2.BL.I7_70;
 using Article = Veldevo.SageFramework.DataModel.Article;
 using Collaborateur = Veldevo.SageFramework.DataModel.Collaborateur;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -14,6 +14,8 @@ using System.Data.SqlClient;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;
 using System.Data;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
+using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

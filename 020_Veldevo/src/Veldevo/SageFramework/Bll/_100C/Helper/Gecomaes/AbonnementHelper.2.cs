@@ -8,7 +8,6 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using DataType = Veldevo.SageFramework.DataModel.DataType;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;

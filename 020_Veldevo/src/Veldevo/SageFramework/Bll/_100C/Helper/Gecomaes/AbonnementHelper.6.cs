@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using System.Data.SqlClient;
+using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -15,6 +15,21 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
+using F_ARTENUMREF = Veldevo.SageFramework.Dal._100C.Dto.F_ARTENUMREF;
+using F_ARTFOURNISS = Veldevo.SageFramework.Dal._100C.Dto.F_ARTFOURNISS;
+using F_ARTGAMME = Veldevo.SageFramework.Dal._100C.Dto.F_ARTGAMME;
+using F_ARTICLE = Veldevo.SageFramework.Dal._100C.Dto.F_ARTICLE;
+using F_ARTICLERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ARTICLERepository;
+using F_CATALOGUE = Veldevo.SageFramework.Dal._100C.Dto.F_CATALOGUE;
+using F_ENUMGAMME = Veldevo.SageFramework.Dal._100C.Dto.F_ENUMGAMME;
+using F_ENUMSTATART = Veldevo.SageFramework.Dal._100C.Dto.F_ENUMSTATART;
+using F_FAMILLE = Veldevo.SageFramework.Dal._100C.Dto.F_FAMILLE;
+using F_FAMILLERepository = Veldevo.SageFramework.Dal._100C.Repository.F_FAMILLERepository;
+using F_NOMENCLAT = Veldevo.SageFramework.Dal._100C.Dto.F_NOMENCLAT;
+using P_GAMMERepository = Veldevo.SageFramework.Dal._100C.Repository.P_GAMMERepository;
+using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
+using P_UNITE = Veldevo.SageFramework.Dal._100C.Dto.P_UNITE;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

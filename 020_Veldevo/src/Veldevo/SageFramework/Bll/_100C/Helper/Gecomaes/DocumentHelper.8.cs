@@ -9,7 +9,7 @@ using Veldevo.SageFramework.Dal._100C.Repository;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {
-    internal class DocumentHelper : AbstractSageManagerable
+    internal partial class DocumentHelper : AbstractSageManagerable
     {
         public void UpdateEnteteDocument(UpdateEnteteDocument updateEnteteDoc, bool sendMail = false)
         {

@@ -12,7 +12,7 @@ using System.Linq;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {
-    internal class DocumentHelper : AbstractSageManagerable
+    internal partial class DocumentHelper : AbstractSageManagerable
     {
         private const Int16 MaxLenghtNumDocument = 9;
         private readonly DateTime MinDateValue = SqlDateTime.MinValue;

@@ -11,7 +11,10 @@ using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
 using Gecomaes = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes;
-using Mapper = Veldevo.SageFramework.Bll._100C.Helper.Mapper;
+using F_ARTFOURNISSRepository = Veldevo.SageFramework.Dal._100C.Repository.F_ARTFOURNISSRepository;
+using F_FAMFOURNISSRepository = Veldevo.SageFramework.Dal._100C.Repository.F_FAMFOURNISSRepository;
+using F_FAMTARIFRepository = Veldevo.SageFramework.Dal._100C.Repository.F_FAMTARIFRepository;
+using F_TARIFQTERepository = Veldevo.SageFramework.Dal._100C.Repository.F_TARIFQTERepository;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -4,6 +4,7 @@ using Veldevo.SageFramework.Bll._100C.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
+using AbonnementHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.AbonnementHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 {

@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes;
+using DocumentHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.DocumentHelper;
+using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.DocumentLigneHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 {

@@ -18,6 +18,11 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
+using F_ARTCLIENT = Veldevo.SageFramework.Dal._100C.Dto.F_ARTCLIENT;
+using F_ARTCLIENTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_ARTCLIENTRepository;
+using F_TARIFGAM = Veldevo.SageFramework.Dal._100C.Dto.F_TARIFGAM;
+using F_TARIFGAMRepository = Veldevo.SageFramework.Dal._100C.Repository.F_TARIFGAMRepository;
+using TarifHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.TarifHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 {

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal._100C.Repository.F_ECRITURECRepository;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
 {

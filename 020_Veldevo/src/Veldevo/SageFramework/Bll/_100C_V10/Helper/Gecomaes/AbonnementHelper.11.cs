@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.Common.Extensions;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

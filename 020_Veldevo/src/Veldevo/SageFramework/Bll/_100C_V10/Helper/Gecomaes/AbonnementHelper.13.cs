@@ -13,6 +13,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Interface.Helpers;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

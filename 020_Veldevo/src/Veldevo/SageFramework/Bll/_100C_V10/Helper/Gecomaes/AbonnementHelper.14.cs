@@ -12,6 +12,7 @@ using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOENTETE;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

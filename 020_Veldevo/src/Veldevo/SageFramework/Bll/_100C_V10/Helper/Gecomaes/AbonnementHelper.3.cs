@@ -10,6 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOENTETE;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

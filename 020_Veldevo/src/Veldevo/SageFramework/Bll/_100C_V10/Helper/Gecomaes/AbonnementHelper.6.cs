@@ -7,6 +7,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using System;
 using System.Collections.Generic;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

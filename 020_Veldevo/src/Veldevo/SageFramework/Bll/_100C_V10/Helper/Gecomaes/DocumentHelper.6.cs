@@ -11,6 +11,8 @@ using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_DOCENTETE;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

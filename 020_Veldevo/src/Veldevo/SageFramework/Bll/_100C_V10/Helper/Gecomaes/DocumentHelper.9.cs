@@ -5,21 +5,10 @@ using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
-using SageCPL.Common;
-using SageCPL.DataModel.Immutable;
-using SageCPL.DataModel.Mutable;
-using SageCPL.DataModel.Mutable.Gecomaes;
-using SageCPL.SageFramework.Common;
-using SageCPL.SageFramework.DataModel.StructParam;
-using SageCPL.V5.Bll._100C.Helper.Gecomaes;
-using SageCPL.V5.Bll._100C.Mapper.Gecomaes;
-using SageCPL.V5.Dal._100C.Dto.Gecomaes;
-using SageCPL.V5.Dal._100C.Repository.Gecomaes;
-using SageCPL.V5.Dal.Common.Dto;
+
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {
     partial class DocumentHelper : AbstractSageManagerable

@@ -2,8 +2,6 @@ using P = Veldevo.SageFramework.Dal._100C_V10.Dto;
 using D = Veldevo.SageFramework.DataModel;
 using system = System;
 using SapConstants = Veldevo.SageFramework.Dal.Common;
-using DateHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.DateHelper;
-using ReglementTiersHelper100cV5 = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.ReglementTiersHelper;
 
 using System;
 using System.Linq;
@@ -31,6 +29,8 @@ using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V10.Repository.F_DOCENTETERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

@@ -18,6 +18,10 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V10.Repository.F_DOCENTETERepository;
+using F_DOCLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_DOCLIGNE;
+using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V10.Repository.F_DOCLIGNERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

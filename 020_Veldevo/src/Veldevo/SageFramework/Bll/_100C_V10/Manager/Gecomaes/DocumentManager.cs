@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using DTO = Veldevo.SageFramework.Dal._100C_V10.Dto;
 using DTO_SAGE_7_70_COMPTA = Veldevo.SageFramework.Dal._100C_V8.Dto;
-using Helper = Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes;
 using RepoDTO = Veldevo.SageFramework.Dal._100C_V10.Repository;
 using RepoDTO_SAGE_7_70_COMPTA = Veldevo.SageFramework.Dal._100C_V8.Repository;
 using Veldevo.SageFramework.Common;
@@ -15,6 +14,7 @@ using Veldevo.SageFramework.DataModel.Enum;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
 {
+    using Helper = Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes;
     /// <summary>
     /// A partir de SAGE 100 c/c++ V9.0/V10.0
     /// </summary>

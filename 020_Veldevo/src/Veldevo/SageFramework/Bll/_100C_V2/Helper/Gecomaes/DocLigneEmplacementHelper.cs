@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
     /// </summary>
     internal class DocLigneEmplacementHelper : AbstractSageManagerable
     {
-        public DocLigneEmplacementHelper(Common.ISageManager manager, ICacheHelper cacheHelper) : base(manager)
+        public DocLigneEmplacementHelper(Veldevo.SageFramework.Common.ISageManager manager, ICacheHelper cacheHelper) : base(manager)
         {
             CacheHelper = cacheHelper;
         }

@@ -1,4 +1,3 @@
-using LibraryOM100CV12;
 using Newtonsoft.Json;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;

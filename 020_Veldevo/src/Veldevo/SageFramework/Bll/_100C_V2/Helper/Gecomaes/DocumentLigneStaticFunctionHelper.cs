@@ -1,8 +1,8 @@
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {
     using DataModel;
-    using Interface.Helpers;
 
+    using Veldevo.SageFramework.Interface.Helpers;
     internal static class DocumentLigneStaticFunctionHelper
     {
         /// <summary>

@@ -11,6 +11,10 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
+using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOENTETE;
+using F_ABOENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOENTETERepository;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOLIGNE;
+using F_ABOLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOLIGNERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
 {

@@ -15,6 +15,9 @@ using Veldevo.SageFramework.Dal.Common;
 using Client = Veldevo.SageFramework.DataModel.Client;
 using Veldevo.SageFramework.Common.Extensions;
 using System.Reflection;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOLIGNE;
+using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOPERIODE;
+using F_ABOREGLEMENT = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOREGLEMENT;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -1,19 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Veldevo.SageFramework.DataModel;
-using Sage100Adaptator = Veldevo.SageFramework.Bll._100C_V3.Adaptator;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal._100C.Dto;
 using F_ABONNEMENT = Veldevo.SageFramework.Dal._100C.Dto.F_ABONNEMENT;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
-using F_ABOTYPECLIENT = Veldevo.SageFramework.Dal._100C.Dto.F_ABOTYPECLIENT;
-using F_ABO_INFO = Veldevo.SageFramework.Dal._100C.Dto.F_ABO_INFO;
-using F_ARTICLEGAMME = Veldevo.SageFramework.Dal._100C.Dto.F_ARTICLEGAMME;
 using F_CONDITION = Veldevo.SageFramework.Dal._100C.Dto.F_CONDITION;
-using F_DEPOTCIAL = Veldevo.SageFramework.Dal._100C.Dto.F_DEPOTCIAL;
-using F_DOCENTETE = Veldevo.SageFramework.Dal._100C.Dto.F_DOCENTETE;
-using F_PROTABLE = Veldevo.SageFramework.Dal._100C.Dto.F_PROTABLE;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

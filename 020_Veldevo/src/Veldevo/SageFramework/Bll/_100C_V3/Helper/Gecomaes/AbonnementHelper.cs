@@ -12,14 +12,9 @@ using Veldevo.SageFramework.DataModel.Enum;
 
 using DM = Veldevo.SageFramework.DataModel;
 using ComparisonOperator = Veldevo.SageFramework.DataModel.ComparisonOperator;
-using DeviseHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.DeviseHelper;
 using Devise = Veldevo.SageFramework.DataModel.Devise;
 using Collaborateur = Veldevo.SageFramework.DataModel.Collaborateur;
-using Behavior = Veldevo.SageFramework.DataModel.Behavior;
 using Tiers = Veldevo.SageFramework.DataModel.Tiers;
-using Period = Veldevo.SageFramework.DataModel.Period;
-using Encoding = Veldevo.SageFramework.DataModel.Encoding;
-using Exercice = Veldevo.SageFramework.DataModel.Exercice;
 using CompteGeneral = Veldevo.SageFramework.DataModel.CompteGeneral;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes

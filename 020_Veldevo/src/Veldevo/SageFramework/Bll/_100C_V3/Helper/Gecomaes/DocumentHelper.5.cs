@@ -5,9 +5,6 @@ using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using DataModel = Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
-using System.Data.Linq;
-using Dt = Veldevo.SageFramework.Common.Types.DateTimeType;
-using Wcf = Veldevo.SageFramework.Dal._100C_V3.Sql.Data;
 
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes

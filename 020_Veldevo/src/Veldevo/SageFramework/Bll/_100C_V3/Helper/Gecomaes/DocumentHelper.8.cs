@@ -18,6 +18,9 @@ using Veldevo.SageFramework.Bll.Common.Helper;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCREGLRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -12,6 +12,9 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

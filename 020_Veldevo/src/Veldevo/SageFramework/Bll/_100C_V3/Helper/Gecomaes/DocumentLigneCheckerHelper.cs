@@ -12,8 +12,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
     using Dal._100C_V3.Repository;
     using Dal.Common;
     using global::SageFramework.Common.Interfaces;
-    using Interface.Helpers;
 
+    using Veldevo.SageFramework.Interface.Helpers;
     using _100C = Veldevo.SageFramework.Bll._100C;
 
     internal class DocumentLigneCheckerHelper : AbstractSageManagerable

@@ -21,6 +21,10 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Common.Extensions;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
+using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCLIGNERepository;
+using F_DOCLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

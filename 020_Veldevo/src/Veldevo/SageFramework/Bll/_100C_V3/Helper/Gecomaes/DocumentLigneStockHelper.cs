@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using F_DOCLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

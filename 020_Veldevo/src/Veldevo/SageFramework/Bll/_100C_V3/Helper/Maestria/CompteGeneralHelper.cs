@@ -11,6 +11,8 @@ using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using F_COMPTEG = Veldevo.SageFramework.Dal._100C_V3.Dto.F_COMPTEG;
+using F_COMPTEGRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_COMPTEGRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 {

@@ -5,6 +5,7 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
 using System;
 using System.Collections.Generic;
+using AbonnementHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.AbonnementHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {

@@ -13,6 +13,11 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Bll.InternalDtos;
+using DocumentHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.DocumentHelper;
+using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.DocumentLigneHelper;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
+using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCLIGNERepository;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCREGLRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {

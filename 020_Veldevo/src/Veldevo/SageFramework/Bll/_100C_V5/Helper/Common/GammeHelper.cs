@@ -7,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Veldevo.SageFramework.Common;
+using F_ARTGAMME = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ARTGAMME;
+using F_ENUMGAMME = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ENUMGAMME;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
 {

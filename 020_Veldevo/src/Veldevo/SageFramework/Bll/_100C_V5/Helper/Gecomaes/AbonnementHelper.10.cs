@@ -12,9 +12,6 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.OM;
 using Veldevo.SageFramework.Common.Extensions;
 using Arrondis = Veldevo.SageFramework.Common.Arrondis;
-using ConditionnementHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.ConditionnementHelper;
-using DeviseHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.DeviseHelper;
-using EntityHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.EntityHelper;
 using MontantHelper = SageFramework2.BL.I7_70.MontantHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes

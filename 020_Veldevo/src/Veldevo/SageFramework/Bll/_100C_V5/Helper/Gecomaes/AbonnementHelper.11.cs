@@ -5,14 +5,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using System.Linq;
-    using Common.Dtos;
-    using Common.Extensions;
-    using Common.Helper;
+
+    using Veldevo.SageFramework.Common.Dtos;
+    using Veldevo.SageFramework.Common.Extensions;
+    using Veldevo.SageFramework.Common.Helper;
     using DataModel;
     using Dal._100C_V5.Dto;
     using Dal._100C_V5.Repository;
-    using Interface.Helpers;
-
+    using Veldevo.SageFramework.Interface.Helpers;
     internal partial class AbonnementHelper : AbstractSageManagerable
     {
         #region Methodes privées

@@ -11,14 +11,9 @@ using DocumentLigneStaticFunctionHelper = Veldevo.SageFramework.Bll.I7_70.Helper
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {
-    internal class AbonnementHelper : AbstractSageManagerable
+    internal partial class AbonnementHelper : AbstractSageManagerable
     {
-        readonly DateTime MinDateValue;
-        readonly DateTime DefaultCbModificationDateValue;
-        private CodeTaxeHelper CodeTaxeHelper { get; set; }
-        private PoidsHelper PoidsHelper { get; set; }
 
-        private ListInfoLibre ListInfoLibreLigneDocument { get; }
 
         /// <summary>
         /// Lecture des entêtes d'abonnement dans Sage 100c

@@ -12,9 +12,9 @@ using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
-using I100E_20_Compta = Veldevo.SageFramework.Bll.I7_70.Helper.Common.I100E_20_Compta;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Interface.Helpers;
+using CodeTaxeHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.CodeTaxeHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

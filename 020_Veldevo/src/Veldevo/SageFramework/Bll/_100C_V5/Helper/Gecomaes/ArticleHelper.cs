@@ -18,6 +18,8 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using API = Veldevo.SageFramework.Dal._100C_V5;
+using P_GAMMERepository = Veldevo.SageFramework.Dal._100C.Repository.P_GAMMERepository;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

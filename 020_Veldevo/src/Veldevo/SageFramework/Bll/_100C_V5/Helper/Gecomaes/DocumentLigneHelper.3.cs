@@ -4,7 +4,6 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using SageFramework.Common.Helper;
 using SageFramework2.BL.I7_70;
 using System;
 using System.Collections.Generic;

@@ -12,6 +12,7 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
 using SageFramework2.BL.I7_70;
 using NomenclatureArticle = Veldevo.SageFramework.DataModel.NomenclatureArticle;
+using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

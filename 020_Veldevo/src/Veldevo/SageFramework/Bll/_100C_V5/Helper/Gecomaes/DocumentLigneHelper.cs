@@ -13,7 +13,7 @@ using System.Linq;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {
-    internal class DocumentLigneHelper : AbstractSageManagerable
+    internal partial class DocumentLigneHelper : AbstractSageManagerable
     {
         private ICacheHelper _cacheHelper;
         private CMUPHelper _cmupHelper;
@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         #region Constructeurs
 
-        public DocumentLigneHelper(Common.ISageManager manager)
+        public DocumentLigneHelper(Veldevo.SageFramework.Common.ISageManager manager)
             : base(manager)
         {
             // This helper only handles the purchase/sale application type.

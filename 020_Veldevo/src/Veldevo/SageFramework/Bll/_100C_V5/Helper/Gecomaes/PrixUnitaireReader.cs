@@ -12,6 +12,14 @@ using SageFramework.Common.OM;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using F_ARTCLIENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTCLIENTRepository;
+using F_ARTFOURNISSRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTFOURNISSRepository;
+using F_ARTSTOCKRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTSTOCKRepository;
+using F_CONDITIONRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_CONDITIONRepository;
+using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOCLIGNERepository;
+using F_GAMSTOCKRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_GAMSTOCKRepository;
+using F_LOTSERIERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_LOTSERIERepository;
+using F_TARIFGAMRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_TARIFGAMRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -9,6 +9,7 @@ using Veldevo.SageFramework.Dal.Common;
 using I7_70 = Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
+using F_FAMCLIENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_FAMCLIENTRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private readonly DateTime DefaultCbModificationDateValue = Dal.Common.SqlDateTime.MinValue;
         private readonly DateTime MinDateValue = Dal.Common.SqlDateTime.MinValue;
         private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection;
-        private Interface.Helpers.IUserCacheHelper _userCacheHelper;
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper _userCacheHelper;
 
         public StockHelper(ISageManager manager)
             : base(manager)
@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// Lazily created without a lock, unlike the discount helper, so two threads making the
         /// first call may each create a helper.
         /// </summary>
-        private Interface.Helpers.IUserCacheHelper UserCacheHelper
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper UserCacheHelper
         {
             get
             {
@@ -254,7 +254,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         }
 
 
-        private Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
         {
             return GlobalFactory.Helpers.GetNewUserCacheHelper();
         }

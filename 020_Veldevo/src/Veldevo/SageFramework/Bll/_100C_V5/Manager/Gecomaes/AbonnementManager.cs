@@ -6,6 +6,7 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
+using AbonnementHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.AbonnementHelper;
 
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes

@@ -20,6 +20,19 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using F_ARTENUMREFRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTENUMREFRepository;
+using F_ARTFOURNISSRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTFOURNISSRepository;
+using F_ARTGAMMERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTGAMMERepository;
+using F_ARTICLE = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ARTICLE;
+using F_ARTICLERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTICLERepository;
+using F_CATALOGUERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_CATALOGUERepository;
+using F_CONDITIONRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_CONDITIONRepository;
+using F_ENUMGAMMERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ENUMGAMMERepository;
+using F_ENUMSTATARTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ENUMSTATARTRepository;
+using F_NOMENCLATRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_NOMENCLATRepository;
+using P_CONDITIONNEMENTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_CONDITIONNEMENTRepository;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
+using P_UNITERepository = Veldevo.SageFramework.Dal._100C.Repository.P_UNITERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 {

@@ -8,6 +8,8 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using System.Data.SqlClient;
 using System.Data;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
+using F_ARTGAMMERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ARTGAMMERepository;
+using GammeHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.GammeHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 {

@@ -1,3 +1,5 @@
+using EcritureHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.EcritureHelper;
+using RegistreRevisionHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.RegistreRevisionHelper;
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 {
     using System;

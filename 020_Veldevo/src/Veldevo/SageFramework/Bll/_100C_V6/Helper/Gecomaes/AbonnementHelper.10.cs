@@ -11,11 +11,9 @@ using System.Linq;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {
-	internal class AbonnementHelper : AbstractSageManagerable
+	internal partial class AbonnementHelper : AbstractSageManagerable
 	{
-		private readonly DateTime MinDateValue;
 
-		private ArrondiHelper ArrondiHelper { get; set; }
 
 		/// <summary>
 		/// Transaction subscriptions carry no billing period, so every period field is reset and

@@ -15,6 +15,7 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using SageFramework2.BL.I7_70;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -14,6 +14,9 @@
   using System.Collections.Generic;
   using System.Data.SqlClient;
   using System.Linq;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_ABOLIGNE;
+using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ABOPERIODE;
+using F_ABOREGLEMENT = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ABOREGLEMENT;
 
   // ReSharper disable InconsistentNaming
   namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes

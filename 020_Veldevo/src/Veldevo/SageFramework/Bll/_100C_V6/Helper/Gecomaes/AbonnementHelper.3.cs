@@ -11,6 +11,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_ABOLIGNE;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {
@@ -19,7 +20,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
     /// </summary>
     internal partial class AbonnementHelper : AbstractSageManagerable
     {
-        private ArrondiHelper ArrondiHelper { get; set; }
 
         private TrackingInfo GetUpdateTrackingInfoLigneAbonnement(F_ABOLIGNE f_AboLigne, F_ABOLIGNE f_OldAboLigne, Guid? guidUtilisateur)
         {

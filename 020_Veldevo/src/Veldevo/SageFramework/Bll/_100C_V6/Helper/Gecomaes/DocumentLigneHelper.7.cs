@@ -15,6 +15,7 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Interface.Helpers;
+using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
 
 #endregion
 

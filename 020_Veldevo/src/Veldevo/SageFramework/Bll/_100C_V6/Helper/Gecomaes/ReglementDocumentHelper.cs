@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private readonly DateTime DefaultCbModificationDateValue = Dal.Common.SqlDateTime.MinValue;
         private Dictionary<short, ModeReglement> dicoModeReglements;
         private Dictionary<Tuple<TypeDocument, string>, Document> dicoDocument;
-        private Interface.Helpers.IUserCacheHelper _userCacheHelper;
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper _userCacheHelper;
 
         public ReglementDocumentHelper(ISageManager manager) : base(manager)
         {
@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
         }
 
-        private Interface.Helpers.IUserCacheHelper UserCacheHelper
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper UserCacheHelper
         {
             get
             {
@@ -394,7 +394,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             return new Dal.Common.GenericRepository(Context);
         }
 
-        private Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
+        private Veldevo.SageFramework.Interface.Helpers.IUserCacheHelper GetNewUserCacheHelper()
         {
             return GlobalFactory.Helpers.GetNewUserCacheHelper();
         }

@@ -15,6 +15,11 @@ using Veldevo.SageFramework.Dal.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DocumentHelper = Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes.DocumentHelper;
+using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes.DocumentLigneHelper;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCREGLRepository;
+using MotifPerteDevisHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.MotifPerteDevisHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 {

@@ -10,7 +10,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
     /// <summary>
     /// Thin facade that delegates all payment reads and writes to ReglementDocumentHelper.
     /// </summary>
-    internal class ReglementDocumentManager : AbstractSageManagerable, Common.IReglementDocumentManager
+    internal class ReglementDocumentManager : AbstractSageManagerable, Veldevo.SageFramework.Common.IReglementDocumentManager
     {
         public ReglementDocumentManager(ISageManager manager)
             : base(manager)

@@ -9,7 +9,6 @@ using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TypePrixFranco = Veldevo.SageFramework.DataModel.TypePrixFranco;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

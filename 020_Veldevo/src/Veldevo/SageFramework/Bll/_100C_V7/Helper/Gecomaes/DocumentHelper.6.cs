@@ -10,6 +10,8 @@ using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
 using System.Data.SqlClient;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

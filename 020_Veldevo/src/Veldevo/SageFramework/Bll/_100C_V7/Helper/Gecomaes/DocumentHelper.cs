@@ -13,13 +13,16 @@ using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {
     /// <summary>
     /// Classe Helper pour les Documents
     /// </summary>
-    internal class DocumentHelper : AbstractSageManagerable
+    internal partial class DocumentHelper : AbstractSageManagerable
     {
         #region private
 

@@ -10,8 +10,10 @@ using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Interface.Helpers;
-using SageFramework.Common.Helper;
 using SageFramework2.BL.I7_70;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

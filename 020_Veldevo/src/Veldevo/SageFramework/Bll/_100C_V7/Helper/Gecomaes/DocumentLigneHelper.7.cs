@@ -16,6 +16,7 @@ using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using SageFramework.Common.OM;
 using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Dal._100C_V7.Dto;
+using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

@@ -11,10 +11,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
     using I7_70.Helper.Common;
     using I7_70.Helper.Gecomaes.Generals;
     using InternalDtos;
-    using Interface.Helpers;
 
 
-    internal class DocumentLigneHelper : AbstractSageManagerable
+    using Veldevo.SageFramework.Interface.Helpers;
+    internal partial class DocumentLigneHelper : AbstractSageManagerable
     {
         private const string Version = "100C V7";
 

@@ -17,6 +17,8 @@ using System.Data;
 using System.Text;
 using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Dal;
+using F_ECRITUREC = Veldevo.SageFramework.Dal._100C_V7.Dto.F_ECRITUREC;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal._100C_V7.Repository.F_ECRITURECRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 {

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Security.Principal;
 using Veldevo.SageFramework.Common.Helper;
 using System.Text.RegularExpressions;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

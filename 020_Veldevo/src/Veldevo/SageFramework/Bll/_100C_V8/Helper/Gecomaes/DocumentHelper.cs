@@ -12,6 +12,8 @@ using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

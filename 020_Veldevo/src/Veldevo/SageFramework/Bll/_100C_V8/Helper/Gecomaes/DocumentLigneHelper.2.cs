@@ -15,6 +15,8 @@ using Veldevo.SageFramework.Dal._100C_V6.Dto;
 using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.Dal._100C_V8.Dto;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
+using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using TypeFrancoModeExpedition = Veldevo.SageFramework.DataModel.TypeFrancoModeExpedition;
 using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

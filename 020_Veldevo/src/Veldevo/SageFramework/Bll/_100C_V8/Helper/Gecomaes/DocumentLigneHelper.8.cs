@@ -21,6 +21,11 @@ using System.Linq;
 using Veldevo.SageFramework.Dal._100C_V8.Repository;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using CodeTaxeHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.CodeTaxeHelper;
+using DocLigneEmplacementHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.DocLigneEmplacementHelper;
+using DocumentLigneStockHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.DocumentLigneStockHelper;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.F_DOCREGLRepository;
+using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

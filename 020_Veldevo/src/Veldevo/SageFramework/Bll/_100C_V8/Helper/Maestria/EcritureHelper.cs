@@ -15,6 +15,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using F_ECRITUREC = Veldevo.SageFramework.Dal._100C_V8.Dto.F_ECRITUREC;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.F_ECRITURECRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
 {

@@ -17,6 +17,8 @@ using Veldevo.SageFramework.DataModel.Enum;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using EcritureHelper = Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria.EcritureHelper;
+using F_ECRITURECRepository = Veldevo.SageFramework.Dal._100C_V9.Repository.F_ECRITURECRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
 {
