@@ -53,21 +53,22 @@ namespace SageFramework.ConnectionTesting
                     case VersionSage.V100C_V8:
                         connectionTestor = new LibraryOM100CV8.ConnectionTestor();
                         break;
+                    // No LibraryOM100CV9..CV12 exist: these versions go through TorveVia (the unversioned Objets100cLib interop).
                     case VersionSage.V100C_V9:
-                        connectionTestor = new LibraryOM100CV9.ConnectionTestor();
+                        connectionTestor = new TorveVia.ConnectionTestor();
                         break;
                     case VersionSage.V100C_V10:
-                        connectionTestor = new LibraryOM100CV10.ConnectionTestor();
+                        connectionTestor = new TorveVia.ConnectionTestor();
                         break;
                     case VersionSage.V100C_V11:
-                        connectionTestor = new LibraryOM100CV11.ConnectionTestor();
+                        connectionTestor = new TorveVia.ConnectionTestor();
                         break;
                     // V12 through V15 share the CV12 testor.
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
                     case VersionSage.V100C_V12_20:
                     case VersionSage.V100C_V12_25:
-                        connectionTestor = new LibraryOM100CV12.ConnectionTestor();
+                        connectionTestor = new TorveVia.ConnectionTestor();
                         break;
                     // Any version not listed here throws, so the method never returns null.
                     default:

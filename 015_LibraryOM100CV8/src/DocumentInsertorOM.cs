@@ -608,8 +608,8 @@ namespace LibraryOM100CV8
                 }
 
                 // Verification compatabilité type de tiers
-                if (docWS.Domaine == DomaineDocument.Vente ||
-                    docWS.Domaine == DomaineDocument.DomaineVenteLiaison)
+                if (docWS.Domaine == DomaineDocument.Vente /* another version, DomaineDocument has no DomaineVenteLiaison: ||
+                    docWS.Domaine == DomaineDocument.DomaineVenteLiaison */)
                 {
                     if (!(tiersPayeurOM is IBOClient3))
                     {

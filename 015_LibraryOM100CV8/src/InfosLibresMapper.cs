@@ -81,8 +81,8 @@ namespace LibraryOM100CV8
 					return TypeInfoLibre.SmallDate;
 				case FieldTypeTexte:
 					return TypeInfoLibre.String;
-				case FieldTypeMemo:
-					return TypeInfoLibre.Memo;
+				// another version: the enum has no such member // case FieldTypeMemo:
+				// another version: the enum has no such member // 	return TypeInfoLibre.Memo;
 				default:
 					throw new Exception($"Le type d'information libre '{omType}' n'a pas d'équivalent.");
 			}

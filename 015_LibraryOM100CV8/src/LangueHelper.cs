@@ -12,9 +12,9 @@ namespace LibraryOM100CV8
     {
         private static readonly Dictionary<LangueSage, LangueType> _map = new Dictionary<LangueSage, LangueType>
         {
-            { LangueSage.Francais, LangueType.LangueTypeAucune },
-            { LangueSage.Anglais, LangueType.LangueTypeLangue1 },
-            { LangueSage.Espagnol, LangueType.LangueTypeLangue2 }
+            { LangueSage.Aucune, LangueType.LangueTypeAucune },
+            { LangueSage.Langue1, LangueType.LangueTypeLangue1 },
+            { LangueSage.Langue2, LangueType.LangueTypeLangue2 }
         };
 
         public static LangueType ConvertWSTypeToOMType(LangueSage langueWS)

@@ -189,7 +189,7 @@ namespace LibraryOM100CV8
             Article articleParentWS = HelperHolder.LigneDocumentCacheHelper.GetArticle(ligneNomenclatureWS.RefArticle);
 
             // A fixed bill of materials is always treated as editable during entry.
-            bool autorisationModificationEnSaisie = articleParentWS.TypeNomenclature == TypeNomenclature.Fixe ||
+            bool autorisationModificationEnSaisie = /* another version, TypeNomenclature has no Fixe: articleParentWS.TypeNomenclature == TypeNomenclature.Fixe || */
                                                     articleParentWS.AutorisationModificationNomenclatureEnSaisie;
             bool insertionAutomatiqueNomenclature = IsNomenclatureInsertionAutomatic(
                 ligneNomenclatureWS is LigneArticleInsertNomenclature,
@@ -413,7 +413,7 @@ namespace LibraryOM100CV8
         public static IBODocument3 GetDocOM(BSCIALApplication100c appGescom, string numPiece, DomaineDocument domaine, TypeDocument typeDocument)
         {
             IBODocument3 docOM = null;
-            DocumentType docTypeOM = typeDocument.ConvertWSTypeToOMType();
+            DocumentType docTypeOM = TypeDocumentMapper.ConvertWSTypeToOMType(typeDocument);
 
             switch (domaine)
             {
@@ -610,7 +610,7 @@ namespace LibraryOM100CV8
             {
                 IRemiseElem2 remise = lignePart3.Remise[numRemise];
                 remise.REM_Valeur = value.ToDouble();
-                remise.REM_Type = typeRemiseWS.ConvertWSTypeToOMType();
+                remise.REM_Type = RemiseTypeMapper.ConvertWSTypeToOMType(typeRemiseWS);
             }
         }
 

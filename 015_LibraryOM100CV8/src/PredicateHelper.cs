@@ -32,8 +32,8 @@ namespace LibraryOM100CV8
             {
                 // Releasing the intermediate collection wrappers in finally frees them even when
                 // setting the key or value throws.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(predicates);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(predicateValues);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(predicates)) System.Runtime.InteropServices.Marshal.ReleaseComObject(predicates);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(predicateValues)) System.Runtime.InteropServices.Marshal.ReleaseComObject(predicateValues);
             }
             return predicateComparison;
         }
@@ -76,7 +76,7 @@ namespace LibraryOM100CV8
             {
                 // Only the values wrapper is released; the returned comparison stays alive for the
                 // caller.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(resultValues);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(resultValues)) System.Runtime.InteropServices.Marshal.ReleaseComObject(resultValues);
             }
             return result;
         }

@@ -17,11 +17,11 @@ namespace LibraryOM100CV8
         private static readonly Dictionary<ProvenanceDocumentDomaine, DocumentProvenanceType> _map =
         new Dictionary<ProvenanceDocumentDomaine, DocumentProvenanceType>
         {
-            { ProvenanceDocumentDomaine.BC, DocumentProvenanceType.DocProvenanceAvoir},
-            { ProvenanceDocumentDomaine.Devis, DocumentProvenanceType.DocProvenanceRetour},
-            { ProvenanceDocumentDomaine.Aucune, DocumentProvenanceType.DocProvenanceNormale},
-            { ProvenanceDocumentDomaine.BL, DocumentProvenanceType.DocProvenanceTicket},
-            { ProvenanceDocumentDomaine.FA, DocumentProvenanceType.DocProvenanceRectif}
+            { ProvenanceDocumentDomaine.FactureAvoir, DocumentProvenanceType.DocProvenanceAvoir},
+            { ProvenanceDocumentDomaine.FactureDeRetour, DocumentProvenanceType.DocProvenanceRetour},
+            { ProvenanceDocumentDomaine.Normale, DocumentProvenanceType.DocProvenanceNormale},
+            { ProvenanceDocumentDomaine.Ticket, DocumentProvenanceType.DocProvenanceTicket},
+            { ProvenanceDocumentDomaine.Rectificatif, DocumentProvenanceType.DocProvenanceRectif}
         };
 
         public static DocumentProvenanceType ConvertWSTypeToOMType(ProvenanceDocumentDomaine provenanceWS)

@@ -15,11 +15,15 @@ namespace LibraryOM100CV8
         /// </summary>
         private static readonly Dictionary<StatutDocument, DocumentStatutType> _map = new Dictionary<StatutDocument, DocumentStatutType>
         {
-            { StatutDocument.Attente, DocumentStatutType.DocumentStatutPaye },
-            { StatutDocument.Valide, DocumentStatutType.DocumentStatutAnnule },
-            { StatutDocument.Transforme, DocumentStatutType.DocumentStatutLettre },
-            { StatutDocument.LivrePartiel, DocumentStatutType.DocumentStatutRembourse },
-            { StatutDocument.Reappro, DocumentStatutType.DocumentStatutReappro }
+            // Same statuses as TorveVia's StatutMapper (the defined StatutDocument members).
+            { StatutDocument.Saisie, DocumentStatutType.DocumentStatutBrouillard },
+            { StatutDocument.Confirme, DocumentStatutType.DocumentStatutValide },
+            { StatutDocument.Accepte, DocumentStatutType.DocumentStatutAccepte },
+            // another version: the enum has no such member // { StatutDocument.Attente, DocumentStatutType.DocumentStatutPaye },
+            // another version: the enum has no such member // { StatutDocument.Valide, DocumentStatutType.DocumentStatutAnnule },
+            // another version: the enum has no such member // { StatutDocument.Transforme, DocumentStatutType.DocumentStatutLettre },
+            // another version: the enum has no such member // { StatutDocument.LivrePartiel, DocumentStatutType.DocumentStatutRembourse },
+            // another version: the enum has no such member // { StatutDocument.Reappro, DocumentStatutType.DocumentStatutReappro }
         };
 
         public static DocumentStatutType ConvertWSTypeToOMType(StatutDocument typeWS)

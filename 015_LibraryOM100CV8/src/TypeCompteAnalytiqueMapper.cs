@@ -16,8 +16,8 @@ namespace LibraryOM100CV8
         private static readonly Dictionary<TypeCompteWS, CompteAType> _map =
         new Dictionary<TypeCompteWS, CompteAType>
         {
-            { TypeCompteWS.TC_Libre, CompteAType.CompteATypeDetail},
-            { TypeCompteWS.TC_Dimension, CompteAType.CompteATypeTotal}
+            { TypeCompteWS.Detail, CompteAType.CompteATypeDetail},
+            { TypeCompteWS.Total, CompteAType.CompteATypeTotal}
         };
 
         public static CompteAType ConvertWSTypeToOMType(TypeCompteWS typeCompteWS)

@@ -20,9 +20,9 @@ namespace TorveVia
         static readonly Dictionary<Civilite, ContactCivilite> _map
             = new Dictionary<Civilite, ContactCivilite>
             {
-                { Civilite.INCONNUE, ContactCivilite.CtCiviliteInconnu },
-                { Civilite.MADAME, ContactCivilite.CtCiviliteMle },
-                { Civilite.MONSIEUR, ContactCivilite.CtCiviliteM }
+                // another version: the enum has no such member // { Civilite.INCONNUE, ContactCivilite.CtCiviliteInconnu },
+                { Civilite.Mme, ContactCivilite.CtCiviliteMle },
+                { Civilite.M, ContactCivilite.CtCiviliteM }
             };
     }
 }

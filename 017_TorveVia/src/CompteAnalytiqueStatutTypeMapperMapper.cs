@@ -12,12 +12,12 @@ internal class CompteAnalytiqueStatutTypeMapperMapper : EnumMapperWSOM
     // Dictionnaire pour la conversion WS -> OM
     private static readonly Dictionary<StatutAffaire, CompteAStatutType> _map = new()
     {
-        { StatutAffaire.EnPrepa, CompteAStatutType.aStatutEnPrepa },
-        { StatutAffaire.Cree, CompteAStatutType.aStatutCree },
+        // another version: the enum has no such member // { StatutAffaire.EnPrepa, CompteAStatutType.aStatutEnPrepa },
+        // another version: the enum has no such member // { StatutAffaire.Cree, CompteAStatutType.aStatutCree },
         { StatutAffaire.Accepte, CompteAStatutType.aStatutAccepte },
         { StatutAffaire.EnCours, CompteAStatutType.aStatutEncours },
-        { StatutAffaire.Transmis, CompteAStatutType.aStatutTransmis },
-        { StatutAffaire.Cloture, CompteAStatutType.aStatutCloture }
+        // another version: the enum has no such member // { StatutAffaire.Transmis, CompteAStatutType.aStatutTransmis },
+        // another version: the enum has no such member // { StatutAffaire.Cloture, CompteAStatutType.aStatutCloture }
     };
 
     // Conversion WS -> OM

@@ -243,7 +243,7 @@ namespace TorveVia
                     {
                         // The transformer is a COM object. It is released here so the process
                         // state does not outlive the call.
-                        Marshal.FinalReleaseComObject(docTransformer);
+                        if (Marshal.IsComObject(docTransformer)) Marshal.FinalReleaseComObject(docTransformer);
                         docTransformer = null;
                     }
                 }
@@ -332,42 +332,42 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.MouvementDeSortieStock, null));
 
                 // Transformation en ajustement
-                rules.Add(new DocumentTransformationRule(TypeDocument.Ajustement, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.Ajustement, null));
 
                 // Transformation en virement de dépôt
                 rules.Add(new DocumentTransformationRule(TypeDocument.VirementDeDepotDepotStock, null));
 
                 // Transformation en Of prévisionel
-                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentFabricationPrevisionnel, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.DocumentFabricationPrevisionnel, null));
 
                 // Transformation et lancement en OF
-                rules.Add(new DocumentTransformationRule(TypeDocument.Fabrication, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel }, true));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.Fabrication, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel }, true));
 
                 // Transformation en bon de fabrication
-                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel, TypeDocument.Fabrication }, true));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.BonDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel, TypeDocument.Fabrication }, true));
 
                 // INTERNES
 
                 // Transformation en Plan intervention
-                rules.Add(new DocumentTransformationRule(TypeDocument.PlanIntervention, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.PlanIntervention, null));
 
                 // Transformation en Ofs atelier
-                rules.Add(new DocumentTransformationRule(TypeDocument.IntervAtelier, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervAtelier, null));
 
                 // Transformation en terrain
-                rules.Add(new DocumentTransformationRule(TypeDocument.IntervTerrain, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervTerrain, null));
 
                 // Transformation en téléservice
-                rules.Add(new DocumentTransformationRule(TypeDocument.IntervTeleService, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervTeleService, null));
 
                 // Transformation en devis Ofs
-                rules.Add(new DocumentTransformationRule(TypeDocument.DevisVente, null));
+                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // rules.Add(new DocumentTransformationRule(TypeDocument.DevisVente, null));
 
                 // Transformation en Ofs accepte
-                rules.Add(new DocumentTransformationRule(TypeDocument.IntervForfait, null));
+                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervForfait, null));
 
                 // Transformation en demande
-                rules.Add(new DocumentTransformationRule(TypeDocument.DemandeAchat, null));
+                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // rules.Add(new DocumentTransformationRule(TypeDocument.DemandeAchat, null));
 
                 try
                 {
@@ -1397,7 +1397,7 @@ namespace TorveVia
             string password = ConnectionParametersData.Password;
 
             var loginAccesSageResult = HelperHolder.SageManager.UserManager.ConnectUser(
-                TypeApplicationSage.Client,
+                TypeApplicationSage.GestionCommerciale,
                 userName,
                 password);
 
@@ -2277,7 +2277,7 @@ namespace TorveVia
                 // The inserted lines need a logged-on user. The connection's credentials are
                 // reused for this.
                 var loginAccesSageResult = HelperHolder.SageManager.UserManager.ConnectUser(
-                    TypeApplicationSage.Client,
+                    TypeApplicationSage.GestionCommerciale,
                     userName,
                     password);
 
@@ -3653,20 +3653,20 @@ namespace TorveVia
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.Ajustement:
+                // another version: the enum has no such member // case TypeDocument.Ajustement:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.DocumentFabricationPrevisionnel:
-                case TypeDocument.Fabrication:
+                // another version: the enum has no such member // case TypeDocument.DocumentFabricationPrevisionnel:
+                // another version: the enum has no such member // case TypeDocument.Fabrication:
                 case TypeDocument.BonDeFabricationStock:
                     return DomaineDocument.Stock;
 
-                case TypeDocument.PlanIntervention:
-                case TypeDocument.IntervAtelier:
-                case TypeDocument.IntervTerrain:
-                case TypeDocument.IntervTeleService:
-                case TypeDocument.DevisVente:
-                case TypeDocument.IntervForfait:
-                case TypeDocument.DemandeAchat:
+                // another version: the enum has no such member // case TypeDocument.PlanIntervention:
+                // another version: the enum has no such member // case TypeDocument.IntervAtelier:
+                // another version: the enum has no such member // case TypeDocument.IntervTerrain:
+                // another version: the enum has no such member // case TypeDocument.IntervTeleService:
+                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // case TypeDocument.DevisVente:
+                // another version: the enum has no such member // case TypeDocument.IntervForfait:
+                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // case TypeDocument.DemandeAchat:
                     return DomaineDocument.DocumentInterne;
 
                 default:

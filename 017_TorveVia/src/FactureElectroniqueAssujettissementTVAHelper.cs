@@ -14,7 +14,7 @@ namespace TorveVia
         private static readonly Dictionary<FactureElectroniqueAssujettissement, AssujettissementType> _map = new Dictionary<FactureElectroniqueAssujettissement, AssujettissementType>
         {
             { FactureElectroniqueAssujettissement.Assujetti,            AssujettissementType.AssT_Assujetti },
-            { FactureElectroniqueAssujettissement.NonAssujetti,         AssujettissementType.AssT_NonAssujetti },
+            { FactureElectroniqueAssujettissement.ParticulierOuNonAssujettiTVA,         AssujettissementType.AssT_NonAssujetti },
         };
 
         // --- Méthodes publiques ---

@@ -13,13 +13,13 @@ namespace TorveVia
     {
         private static readonly Dictionary<FactureElectroniqueAutreIdentifiantType, IdentifiantType> _map = new Dictionary<FactureElectroniqueAutreIdentifiantType, IdentifiantType>
         {
-            { FactureElectroniqueAutreIdentifiantType.NonDefini,        IdentifiantType.Idt_NonDefini },
-            { FactureElectroniqueAutreIdentifiantType.Siret,            IdentifiantType.Idt_Siret },
-            { FactureElectroniqueAutreIdentifiantType.NumeroTVA,        IdentifiantType.Idt_NumeroTVA },
-            { FactureElectroniqueAutreIdentifiantType.APE,              IdentifiantType.Idt_APE },
-            { FactureElectroniqueAutreIdentifiantType.RCS,              IdentifiantType.Idt_RCS },
-            { FactureElectroniqueAutreIdentifiantType.FTP,              IdentifiantType.Idt_FTP },
-            { FactureElectroniqueAutreIdentifiantType.TVAIntraCom,      IdentifiantType.Idt_TVAIntraCom },
+            { FactureElectroniqueAutreIdentifiantType.Aucun,        IdentifiantType.Idt_NonDefini },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.Siret,            IdentifiantType.Idt_Siret },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.NumeroTVA,        IdentifiantType.Idt_NumeroTVA },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.APE,              IdentifiantType.Idt_APE },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.RCS,              IdentifiantType.Idt_RCS },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.FTP,              IdentifiantType.Idt_FTP },
+            // another version: the enum has no such member // { FactureElectroniqueAutreIdentifiantType.TVAIntraCom,      IdentifiantType.Idt_TVAIntraCom },
         };
 
         // --- Méthodes publiques ---

@@ -13,11 +13,11 @@ namespace TorveVia
     {
         private static readonly Dictionary<FactureElectroniqueControleEmission, EmissionType> _map = new Dictionary<FactureElectroniqueControleEmission, EmissionType>
         {
-            { FactureElectroniqueControleEmission.Parametre,         EmissionType.EmT_Parametre },
-            { FactureElectroniqueControleEmission.Toujours,          EmissionType.EmT_Toujours },
-            { FactureElectroniqueControleEmission.Jamais,            EmissionType.EmT_Jamais },
-            { FactureElectroniqueControleEmission.JamaisSauf,        EmissionType.EmT_JamaisSauf },
-            { FactureElectroniqueControleEmission.SeulementSi,       EmissionType.EmT_SeulementSi },
+            // another version: the enum has no such member // { FactureElectroniqueControleEmission.Parametre,         EmissionType.EmT_Parametre },
+            // another version: the enum has no such member // { FactureElectroniqueControleEmission.Toujours,          EmissionType.EmT_Toujours },
+            // another version: the enum has no such member // { FactureElectroniqueControleEmission.Jamais,            EmissionType.EmT_Jamais },
+            // another version: the enum has no such member // { FactureElectroniqueControleEmission.JamaisSauf,        EmissionType.EmT_JamaisSauf },
+            // another version: the enum has no such member // { FactureElectroniqueControleEmission.SeulementSi,       EmissionType.EmT_SeulementSi },
         };
 
         // --- Méthodes publiques ---

@@ -13,9 +13,9 @@ namespace TorveVia
     {
         private static readonly Dictionary<FactureElectroniqueTypeEntite, EntiteType> _map = new Dictionary<FactureElectroniqueTypeEntite, EntiteType>
         {
-            { FactureElectroniqueTypeEntite.Clients,           EntiteType.Ent_Clients },
-            { FactureElectroniqueTypeEntite.Fournisseurs,      EntiteType.Ent_Fournisseurs },
-            { FactureElectroniqueTypeEntite.Autres,            EntiteType.Ent_Autres },
+            // another version: the enum has no such member // { FactureElectroniqueTypeEntite.Clients,           EntiteType.Ent_Clients },
+            // another version: the enum has no such member // { FactureElectroniqueTypeEntite.Fournisseurs,      EntiteType.Ent_Fournisseurs },
+            // another version: the enum has no such member // { FactureElectroniqueTypeEntite.Autres,            EntiteType.Ent_Autres },
         };
 
         // --- Méthodes publiques ---

@@ -13,11 +13,11 @@ namespace TorveVia
     {
         private static readonly Dictionary<TypeFraisModeExpedition, DocumentFraisType> _map = new Dictionary<TypeFraisModeExpedition, DocumentFraisType>
         {
-            { TypeFraisModeExpedition.NonDefini,        DocumentFraisType.DFraisType_NonDefini },
-            { TypeFraisModeExpedition.Pourcentage,      DocumentFraisType.DFraisType_Pourcentage },
+            // another version: the enum has no such member // { TypeFraisModeExpedition.NonDefini,        DocumentFraisType.DFraisType_NonDefini },
+            // another version: the enum has no such member // { TypeFraisModeExpedition.Pourcentage,      DocumentFraisType.DFraisType_Pourcentage },
             { TypeFraisModeExpedition.MontantForfaitaire,           DocumentFraisType.DFraisType_Global },
-            { TypeFraisModeExpedition.Port,             DocumentFraisType.DFraisType_Port },
-            { TypeFraisModeExpedition.Emballage,        DocumentFraisType.DFraisType_Emballage },
+            // another version: the enum has no such member // { TypeFraisModeExpedition.Port,             DocumentFraisType.DFraisType_Port },
+            // another version: the enum has no such member // { TypeFraisModeExpedition.Emballage,        DocumentFraisType.DFraisType_Emballage },
         };
 
         // --- Méthodes publiques ---

@@ -13,9 +13,9 @@ namespace TorveVia
     {
         private static readonly Dictionary<LangueSage, LangueType> _map = new Dictionary<LangueSage, LangueType>
         {
-            { LangueSage.Francais,                      LangueType.Fr },
-            { LangueSage.Anglais,                       LangueType.Anglais_US },
-            { LangueSage.Italien,                       LangueType.Italien },
+            { LangueSage.Aucune,                      LangueType.Fr },
+            { LangueSage.Langue1,                       LangueType.Anglais_US },
+            { LangueSage.Langue2,                       LangueType.Italien },
         };
 
         // --- Méthodes publiques ---

@@ -12,9 +12,9 @@ namespace TorveVia
     {
         private static readonly Dictionary<ModeControleEnCours, ClientEncoursCtrlType> _map = new Dictionary<ModeControleEnCours, ClientEncoursCtrlType>
         {
-            { ModeControleEnCours.Document,         ClientEncoursCtrlType.ClientEncoursCtrl_Document},
-            { ModeControleEnCours.Paiement,         ClientEncoursCtrlType.ClientEncoursCtrl_Paiement},
-            { ModeControleEnCours.Pas,              ClientEncoursCtrlType.ClientEncoursPasCtrl},
+            // another version: the enum has no such member // { ModeControleEnCours.Document,         ClientEncoursCtrlType.ClientEncoursCtrl_Document},
+            // another version: the enum has no such member // { ModeControleEnCours.Paiement,         ClientEncoursCtrlType.ClientEncoursCtrl_Paiement},
+            // another version: the enum has no such member // { ModeControleEnCours.Pas,              ClientEncoursCtrlType.ClientEncoursPasCtrl},
         };
 
         // --- Méthodes publiques ---

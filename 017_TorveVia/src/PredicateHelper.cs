@@ -31,8 +31,8 @@ namespace TorveVia
             {
                 // Only the collection and value wrappers are released here; the returned
                 // comparison stays alive because the caller still uses it.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(predicates);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(values);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(predicates)) System.Runtime.InteropServices.Marshal.ReleaseComObject(predicates);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(values)) System.Runtime.InteropServices.Marshal.ReleaseComObject(values);
             }
             return predicatecomparison;
         }
@@ -65,7 +65,7 @@ namespace TorveVia
             }
             finally
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(values);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(values)) System.Runtime.InteropServices.Marshal.ReleaseComObject(values);
             }
 
             return predicate;

@@ -13,11 +13,11 @@ namespace TorveVia
         // Define mapping
         private static readonly Dictionary<ProvenanceDocument, DocumentProvenanceType> _map = new()
         {
-            {ProvenanceDocument.DocumentProvenanceVente, DocumentProvenanceType.curDocProvVente},
-            {ProvenanceDocument.DocumentProvenanceAchat, DocumentProvenanceType.curDocProvAchat},
-            {ProvenanceDocument.DocumentProvenanceStock, DocumentProvenanceType.curDocProvStock},
-            { ProvenanceDocument.DocumentProvenanceCaisse, DocumentProvenanceType.curDocProvCaisse},
-            { ProvenanceDocument.DocumentProvenanceTresorerie, DocumentProvenanceType.curDocProvTresorerie }
+            // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceVente, DocumentProvenanceType.curDocProvVente},
+            // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceAchat, DocumentProvenanceType.curDocProvAchat},
+            // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceStock, DocumentProvenanceType.curDocProvStock},
+            // another version: the enum has no such member // { ProvenanceDocument.DocumentProvenanceCaisse, DocumentProvenanceType.curDocProvCaisse},
+            // another version: the enum has no such member // { ProvenanceDocument.DocumentProvenanceTresorerie, DocumentProvenanceType.curDocProvTresorerie }
         };
 
         public static DocumentProvenanceType ConvertWSTypeToOMType(ProvenanceDocument provenanceWS)

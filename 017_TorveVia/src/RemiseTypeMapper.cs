@@ -12,7 +12,7 @@ namespace TorveVia
     {
         private static readonly Dictionary<RemiseTypeLigne, RemiseType> _map = new Dictionary<RemiseTypeLigne, RemiseType>
         {
-            { RemiseTypeLigne.NonDefini,        RemiseType.Remise_NonDefini },
+            // another version: the enum has no such member // { RemiseTypeLigne.NonDefini,        RemiseType.Remise_NonDefini },
             { RemiseTypeLigne.Pourcentage,      RemiseType.Remise_Pourcentage },
             { RemiseTypeLigne.Montant,           RemiseType.Remise_Valeur },
         };

@@ -15,10 +15,10 @@ namespace TorveVia
         private static readonly Dictionary<StatutDocument, DocumentStatutType> _map =
             new Dictionary<StatutDocument, DocumentStatutType>
             {
-                { StatutDocument.Brouillard,        DocumentStatutType.DocumentStatutBrouillard },
-                { StatutDocument.Valide,            DocumentStatutType.DocumentStatutValide },
-                { StatutDocument.Transforme,        DocumentStatutType.DocumentStatutTransforme },
-                { StatutDocument.Associe,           DocumentStatutType.DocumentStatutAssocie },
+                { StatutDocument.Saisie,        DocumentStatutType.DocumentStatutBrouillard },
+                { StatutDocument.Confirme,            DocumentStatutType.DocumentStatutValide },
+                // another version: the enum has no such member // { StatutDocument.Transforme,        DocumentStatutType.DocumentStatutTransforme },
+                // another version: the enum has no such member // { StatutDocument.Associe,           DocumentStatutType.DocumentStatutAssocie },
                 { StatutDocument.Accepte,           DocumentStatutType.DocumentStatutAccepte }
             };
 

@@ -16,8 +16,8 @@ namespace TorveVia
         private static readonly Dictionary<DataModel.TypeCodeEDI, EdiCodeType> _map = new Dictionary<DataModel.TypeCodeEDI, EdiCodeType>
         {
             { DataModel.TypeCodeEDI.GLN, EdiCodeType.CodeGLN },
-            { DataModel.TypeCodeEDI.Interne, EdiCodeType.CodeInterne },
-            { DataModel.TypeCodeEDI.SIRET, EdiCodeType.CodeSIRET }
+            // another version: the enum has no such member // { DataModel.TypeCodeEDI.Interne, EdiCodeType.CodeInterne },
+            // another version: the enum has no such member // { DataModel.TypeCodeEDI.SIRET, EdiCodeType.CodeSIRET }
         };
 
         public static EdiCodeType ConvertWSTypeToOMType(DataModel.TypeCodeEDI typeWS) => Map(typeWS, _map);

@@ -14,8 +14,8 @@ namespace TorveVia
         /// </summary>
         private static readonly Dictionary<TypeReportCompte, CompteGReportType> _map = new Dictionary<TypeReportCompte, CompteGReportType>()
         {
-            { TypeReportCompte.Reporte, CompteGReportType.CompteGReportTypeDetail },
-            { TypeReportCompte.AReporter, CompteGReportType.CompteGReportTypeSolde },
+            { TypeReportCompte.Detail, CompteGReportType.CompteGReportTypeDetail },
+            { TypeReportCompte.Solde, CompteGReportType.CompteGReportTypeSolde },
             { TypeReportCompte.Aucun, CompteGReportType.CompteGReportTypeAucun },
         };
 

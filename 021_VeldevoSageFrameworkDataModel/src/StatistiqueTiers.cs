@@ -7,5 +7,6 @@ namespace Veldevo.SageFramework.DataModel
     {
         public short Indice { get; set; }
         public string Intitule { get; set; }
+        public System.Collections.Generic.List<EnumereStatistiqueTiers> Valeurs { get; set; }
     }
 }

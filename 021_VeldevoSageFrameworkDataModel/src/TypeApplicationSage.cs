@@ -9,6 +9,10 @@ namespace Veldevo.SageFramework.DataModel
     // GestionCommerciale <- Commercial, GESCOM, GESCOM100, GESTION_COMMERCIALE, Gecom, GecomAes, Gecomaes, Gescom,
     //     SageCial, SageGestionCommerciale
     // 70 other names (87 references) name no defined member (another version) and were left as is.
+    // Issue 10, the SageFramework2 mappers and actors (each name used once, read from the table the
+    // class works on): Comptabilite <- SAGE100, Gess, SageSpot, MarketPlace, CV, I8_01, SageV9SQL,
+    //     Sage100C, _100C, CreationModif, Comptabilite_OK, Bureautique;
+    // GestionCommerciale <- Article, ObjetsMetiers, PME, V10, Sage100C_V6, V100CSQL.
     public enum TypeApplicationSage
     {
         Comptabilite = 1,

@@ -3,6 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of third party.
     /// </summary>
+    // Names the SageFramework2 code used (issue 10): Autre <- AutreTiers, AutresTiers.
     public enum TypeTiers
     {
         Client = 0,

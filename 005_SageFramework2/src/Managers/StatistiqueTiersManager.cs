@@ -3,6 +3,7 @@ using Veldevo.SageFramework.DataModel;
 using SageFramework2.Common;
 using System.Collections.Generic;
 using System.Linq;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.Managers
 {
@@ -64,7 +65,7 @@ namespace SageFramework2.Managers
 
         #region Private methods
 
-        private List<EnumereStatistiqueTiers> GetEnumereStatistiqueTiersOfStatistique(short idStatistiqueTiers, BL.IHelperHolder helperHolder)
+        private List<EnumereStatistiqueTiers> GetEnumereStatistiqueTiersOfStatistique(short idStatistiqueTiers, IHelperHolder helperHolder)
         {
             if (helperHolder == null)
             {
@@ -78,12 +79,12 @@ namespace SageFramework2.Managers
         /// Wraps the single item in an array so one code path handles both; a null item is then
         /// filtered out there.
         /// </summary>
-        private void CompleteListValeurs(StatistiqueTiers statistiqueTiers, BL.IHelperHolder helperHolder)
+        private void CompleteListValeurs(StatistiqueTiers statistiqueTiers, IHelperHolder helperHolder)
         {
             CompleteListValeurs(new StatistiqueTiers[] { statistiqueTiers }, helperHolder);
         }
 
-        private void CompleteListValeurs(IEnumerable<StatistiqueTiers> statistiqueTiersCollection, BL.IHelperHolder helperHolder)
+        private void CompleteListValeurs(IEnumerable<StatistiqueTiers> statistiqueTiersCollection, IHelperHolder helperHolder)
         {
             if (statistiqueTiersCollection == null)
             {

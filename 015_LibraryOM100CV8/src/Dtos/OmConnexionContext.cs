@@ -400,7 +400,7 @@ namespace LibraryOM100CV8.Dtos
 
                     // Unlike the close above, a failure here is not caught and propagates out of
                     // Dispose.
-                    Marshal.FinalReleaseComObject(this.AppGescom);
+                    if (Marshal.IsComObject(this.AppGescom)) Marshal.FinalReleaseComObject(this.AppGescom);
                     this.AppGescom = null;
                 }
             }
@@ -419,7 +419,7 @@ namespace LibraryOM100CV8.Dtos
                         catch (Exception) { }
                     }
 
-                    Marshal.FinalReleaseComObject(this.AppCompta);
+                    if (Marshal.IsComObject(this.AppCompta)) Marshal.FinalReleaseComObject(this.AppCompta);
                     this.AppCompta = null;
                 }
             }

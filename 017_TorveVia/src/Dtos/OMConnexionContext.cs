@@ -378,7 +378,7 @@ namespace TorveVia.Dtos
                         {
                         }
                     }
-                    Marshal.FinalReleaseComObject(AppGescom);
+                    if (Marshal.IsComObject(AppGescom)) Marshal.FinalReleaseComObject(AppGescom);
                     AppGescom = null;
                 }
             }
@@ -397,7 +397,7 @@ namespace TorveVia.Dtos
                         }
                     }
 
-                    Marshal.FinalReleaseComObject(AppCompta);
+                    if (Marshal.IsComObject(AppCompta)) Marshal.FinalReleaseComObject(AppCompta);
                     AppCompta = null;
                 }
             }

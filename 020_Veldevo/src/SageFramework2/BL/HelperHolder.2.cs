@@ -5,6 +5,7 @@ using SageFramework.Common.Interfaces;
 using SageFramework2.Common;
 using System;
 using System.Collections.Generic;
+using IExistenceChecker = SageFramework.Common.Interfaces.IExistenceChecker;
 
 namespace SageFramework2.BL
 {

@@ -27,7 +27,7 @@ namespace SageFramework2.Managers
 
       #region Constructors
       public DocumentManager(ISageManager manager)
-         : base(manager, TypeApplicationSage.ObjetsMetiers)
+         : base(manager, TypeApplicationSage.GestionCommerciale)
       {
       } 
       #endregion Constructors

@@ -92,7 +92,7 @@ namespace SageFramework2.Managers
 
 		public IList<AutreTiers> GetListAutresTiers(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
 		{
-			return GetList(GetCriteriaByType(criteria, TypeTiers.AutresTiers), orders, pageNumber, rowsPerPage).OfType<AutreTiers>().ToList();
+			return GetList(GetCriteriaByType(criteria, TypeTiers.Autre), orders, pageNumber, rowsPerPage).OfType<AutreTiers>().ToList();
 		}
 
 		#region Gestion Condition de règlement

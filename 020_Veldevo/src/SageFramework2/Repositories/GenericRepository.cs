@@ -10,6 +10,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
+using IGenericRepository = SageFramework2.Dal.Commons.IGenericRepository;
 
 namespace SageFramework2.Repositories
 {

@@ -6,7 +6,7 @@ namespace SageFramework.Common.Interfaces
     /// <summary>
     /// Mapper of packaging enumerations with one extra lookup.
     /// </summary>
-    public interface IEnumereConditionnementReader : IMapper<EnumereConditionnement>
+    public interface IEnumereConditionnementReader : IMapper<EnumereConditionnement>, System.IDisposable
     {
         /// <summary>
         /// Returns all enumerations belonging to one packaging id.

@@ -8,7 +8,7 @@ namespace SageFramework.Common.Interfaces
     /// <summary>
     /// Maps article ranges (gammes) for the first and second range of an article.
     /// </summary>
-    public interface IGammeArticleMapper : IMapper<GammeArticle>
+    public interface IGammeArticleMapper : IMapper<GammeArticle>, IDisposable
     {
         IList<GammeArticle> GetListGamme1ByRefArticle(string refArticle);
         IList<GammeArticle> GetListGamme2ByRefArticle(string refArticle);

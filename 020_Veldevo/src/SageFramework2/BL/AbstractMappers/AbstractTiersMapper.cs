@@ -24,7 +24,7 @@ namespace SageFramework2.BL.AbstractMappers
     where Repo : ISageRepository<DbObjectType>
     {
         internal AbstractTiersMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.SAGE100, TypeApplicationSage.GestionCommerciale })
+            : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Comptabilite, TypeApplicationSage.GestionCommerciale })
         { }
 
         public Tiers GetById(string numeroTiers)

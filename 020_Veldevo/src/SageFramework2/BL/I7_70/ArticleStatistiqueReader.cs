@@ -24,7 +24,7 @@ namespace SageFramework2.BL.I7_70
             // reader instance.
             LoadDico();
         }
-        public Dictionary<(int id, string enumere), ArticleStatistique> GetDicoArticleStatistiques()
+        public Dictionary<(int, string), ArticleStatistique> GetDicoArticleStatistiques()
         {
             // An empty table is reloaded on every call, so a database with no enumerated
             // statistics queries each time.

@@ -136,9 +136,9 @@ namespace SageFramework2.BL.I7_70
                 CO_No = 0,
                 CA_DateCreate = DateTime.Today,
                 N_Analyse = 0,
-                N_Analytique = 0,
-                IsInitializing = false
+                N_Analytique = 0
             };
+            compteA.IsInitializing = false;
             return compteA;
         }
 

@@ -19,7 +19,7 @@ namespace SageFramework2.BL.I7_70
         #region Ctor
 
         public EnteteDocumentMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new[] { TypeApplicationSage.PME })
+            : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale })
         {
         }
 

@@ -58,7 +58,7 @@ namespace SageFramework2.BL.I7_70
         /// <summary>
         /// This fixed pair of application types is kept in a static field shared by every instance.
         /// </summary>
-        private static IReadOnlyCollection<TypeApplicationSage> _allTypeApplicationSage = new[] { TypeApplicationSage.GestionCommerciale, TypeApplicationSage.Gess };
+        private static IReadOnlyCollection<TypeApplicationSage> _allTypeApplicationSage = new[] { TypeApplicationSage.GestionCommerciale, TypeApplicationSage.Comptabilite };
 
         /// <summary>
         /// Guards only the lazy creation in CreateIfNull, for every cache of this instance.

@@ -22,7 +22,7 @@ namespace SageFramework2.BL.I7_70
         /// Returns a map from DL_No to (origin type, piece). A null or empty set returns an empty
         /// map without a query, and lines with no earlier piece are left out.
         /// </summary>
-        public Dictionary<int, (TypeDocument origineType, string piece)> GetDLPieceAndOrigineTypeHelperDico(HashSet<int> dlNos, DomaineDocument _domaineDocument)
+        public Dictionary<int, (TypeDocument TypeDocument, string NumeroDocument)> GetDLPieceAndOrigineTypeHelperDico(HashSet<int> dlNos, DomaineDocument _domaineDocument)
         {
             Dictionary<int, (TypeDocument, string)> dicoResult = new Dictionary<int, (TypeDocument, string)>();
             if (dlNos?.Count > 0)

@@ -12,11 +12,11 @@ namespace SageFramework2.BL.I7_70
 {
     /// <summary>
     /// Maps revision records attached to an entry; the base is built with
-    /// TypeApplicationSage.CreationModif.
+    /// TypeApplicationSage.Comptabilite.
     /// </summary>
     internal class RegistreRevisionMapper : AbstractMapper<RegistreRevision, F_REGREVISION, F_REGREVISIONRepository>, IRegistreRevisionMapper
     {
-        public RegistreRevisionMapper(IHelperHolder helperHolder) : base(helperHolder,  TypeApplicationSage.CreationModif)
+        public RegistreRevisionMapper(IHelperHolder helperHolder) : base(helperHolder,  TypeApplicationSage.Comptabilite)
         {
         }
 

@@ -109,18 +109,18 @@ namespace SageFramework2.BL.I7_70
             // A null CT_Type reads as 0 through GetValueOrDefault, so it is routed like any other
             // stored value. Any value outside the four known types throws, and the record cannot
             // be loaded at all.
-            switch ((TypeTiersSage)dbObject.CT_Type.GetValueOrDefault())
+            switch ((TypeTiers)dbObject.CT_Type.GetValueOrDefault())
             {
-                case TypeTiersSage.Client:
+                case TypeTiers.Client:
                     tiers = new Client();
                     break;
-                case TypeTiersSage.Fournisseur:
+                case TypeTiers.Fournisseur:
                     tiers = new Fournisseur();
                     break;
-                case TypeTiersSage.Salarie:
+                case TypeTiers.Salarie:
                     tiers = new Salarie();
                     break;
-                case TypeTiersSage.Autre:
+                case TypeTiers.Autre:
                     tiers = new AutreTiers();
                     break;
                 default:
@@ -227,16 +227,16 @@ namespace SageFramework2.BL.I7_70
             switch(tiers.TypeTiers)
             {
                 case TypeTiers.Client:
-                    dbObject.CT_Type = (short)TypeTiersSage.Client;
+                    dbObject.CT_Type = (short)TypeTiers.Client;
                     break;
                 case TypeTiers.Fournisseur:
-                    dbObject.CT_Type = (short)TypeTiersSage.Fournisseur;
+                    dbObject.CT_Type = (short)TypeTiers.Fournisseur;
                     break;
                 case TypeTiers.Salarie:
-                    dbObject.CT_Type = (short)TypeTiersSage.Salarie;
+                    dbObject.CT_Type = (short)TypeTiers.Salarie;
                     break;
                 case TypeTiers.Autre:
-                    dbObject.CT_Type = (short)TypeTiersSage.Autre;
+                    dbObject.CT_Type = (short)TypeTiers.Autre;
                     break;
             }
 

@@ -13,7 +13,7 @@ namespace SageFramework2.BL.I8_01
     /// </summary>
     internal class EcritureComptableMapper : EcritureComptableMapperBase<F_ECRITUREC, F_ECRITURECRepository>, IEcritureComptableMapper
     {
-        public EcritureComptableMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.I8_01 })
+        public EcritureComptableMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Comptabilite })
         { }
 
         /// <summary>

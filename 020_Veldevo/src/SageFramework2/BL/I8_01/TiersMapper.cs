@@ -240,7 +240,7 @@ namespace SageFramework2.BL.I8_01
         case TypeTiers.Salarie:
           dbObject.CT_Type = 2;
           break;
-        case TypeTiers.AutreTiers:
+        case TypeTiers.Autre:
           dbObject.CT_Type = 3;
           break;
       }

@@ -5,6 +5,7 @@ using SageFramework.Common.Interfaces;
 using SageFramework2.Dal.Commons;
 using SageFramework2.Repositories;
 using System;
+using IGenericRepository = SageFramework2.Dal.Commons.IGenericRepository;
 
 namespace SageFramework2.BL.ItemActors
 {

@@ -10,6 +10,7 @@ using SageFramework2.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using IGenericRepository = SageFramework2.Dal.Commons.IGenericRepository;
 
 namespace SageFramework2.BL.ItemActors
 {
@@ -74,7 +75,7 @@ namespace SageFramework2.BL.ItemActors
                 // a trace with no difference.
                 if (trackingActif)
                 {
-                    guidUtilisateur = HelperHolder.GuidUserChecker.CheckUserGuid(guidUtilisateur, TypeApplicationSage.Article);
+                    guidUtilisateur = HelperHolder.GuidUserChecker.CheckUserGuid(guidUtilisateur, TypeApplicationSage.GestionCommerciale);
                     // Build tracking trace prior to the change
                     articleOld = mapper.GetArticle(article.Reference);
                     trackingInfo = articleTrackingHelper.GetUpdateTrackingInfo(articleOld, article, guidUtilisateur);

@@ -86,6 +86,6 @@ namespace SageFramework2.BL.ItemActors
         /// <summary>
         /// Applications against which the creator identifier is checked.
         /// </summary>
-        private static IEnumerable<TypeApplicationSage> TypeApplicationSageCollection = new[] { TypeApplicationSage.SageSpot };
+        private static IEnumerable<TypeApplicationSage> TypeApplicationSageCollection = new[] { TypeApplicationSage.Comptabilite };
     }
 }

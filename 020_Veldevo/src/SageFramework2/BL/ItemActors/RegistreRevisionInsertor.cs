@@ -12,7 +12,7 @@ namespace SageFramework2.BL.ItemActors
 {
     internal class RegistreRevisionInsertor : AbstractHelperHolderable, IRegistreRevisionInsertor
     {
-        private readonly IEnumerable<TypeApplicationSage> TypeApplicationSages = new[] { TypeApplicationSage.MarketPlace };
+        private readonly IEnumerable<TypeApplicationSage> TypeApplicationSages = new[] { TypeApplicationSage.Comptabilite };
 
         public RegistreRevisionInsertor(IHelperHolder helperHolder) : base(helperHolder)
         {

@@ -40,7 +40,7 @@ namespace SageFramework2.BL.ItemActors
                 // transaction.
                 listReglementTiers.ForEach(reglementTiers =>
                     {
-                        reglementTiersMapper.InsertAndRead(reglementTiers, guidCreateur: guidCreateur, onlyFramework: true);
+                        reglementTiersMapper.InsertAndRead(reglementTiers, guidCreateur: guidCreateur, useSageProcess: false);
                     }
                 );
             }

@@ -23,7 +23,7 @@ namespace SageFramework2.BL.ItemActors
         {
             ExecuteInTransaction(() =>
                 {
-                    helper.StatistiqueMapper.InsertAndRead(statistique, guidCreateur: guidCreateur, onlyFramework: true);
+                    helper.StatistiqueMapper.InsertAndRead(statistique, guidCreateur: guidCreateur, useSageProcess: false);
                 }
             );
         }

@@ -22,7 +22,7 @@ namespace SageFramework2.BL.ItemActors
             ExecuteInTransaction(() =>
                 {
                     // The account row must exist first, because the helpers below take its number.
-                    HelperHolder.TiersMapper.InsertAndRead(tiers, guidCreateur: guidCreateur, onlyFramework: true);
+                    HelperHolder.TiersMapper.InsertAndRead(tiers, guidCreateur: guidCreateur, useSageProcess: false);
                     // A default delivery address is created only when commercial management is
                     // installed.
                     if (gescomInstalled)

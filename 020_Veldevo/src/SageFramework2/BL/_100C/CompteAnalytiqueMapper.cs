@@ -169,9 +169,9 @@ namespace SageFramework2.BL._100C
                 CO_No = 0,
                 CA_DateCreate = DateTime.Today,
                 N_Analyse = 0,
-                N_Analytique = 0,
-                IsInitializing = false
+                N_Analytique = 0
             };
+            fCompteA.IsInitializing = false;
             return fCompteA;
         }
 

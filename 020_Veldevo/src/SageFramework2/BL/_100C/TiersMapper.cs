@@ -173,7 +173,7 @@ namespace SageFramework2.BL._100C
 			// to LangueSage unchecked. The write path stores Francaise as 0, so the round trip is
 			// stable only if Francaise is the enum's 0 value or is read back through this
 			// null/equal test.
-			tiers.Langue = (dbObject.CT_Langue == null || dbObject.CT_Langue == (short)LangueSage.Francaise) ? LangueSage.Francaise : (LangueSage)dbObject.CT_Langue;
+			tiers.Langue = (dbObject.CT_Langue == null || dbObject.CT_Langue == (short)LangueSage.Aucune) ? LangueSage.Aucune : (LangueSage)dbObject.CT_Langue;
 			tiers.EstEnSommeil = dbObject.CT_Sommeil == 1;
 			tiers.CessionCreance = dbObject.CT_CessionCreance == 1;
 			tiers.IdDepot = dbObject.DE_No ?? 0;
@@ -258,7 +258,7 @@ namespace SageFramework2.BL._100C
 				case TypeTiers.Salarie:
 					dbObject.CT_Type = 2;
 					break;
-				case TypeTiers.AutreTiers:
+				case TypeTiers.Autre:
 					dbObject.CT_Type = 3;
 					break;
 			}
@@ -272,7 +272,7 @@ namespace SageFramework2.BL._100C
 					break;
 				case TypeTiers.Fournisseur:
 				case TypeTiers.Salarie:
-				case TypeTiers.AutreTiers:
+				case TypeTiers.Autre:
 					dbObject.CT_AnnulationCR = 0;
 					break;
 			}
@@ -303,7 +303,7 @@ namespace SageFramework2.BL._100C
 			dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
 			// Francaise is written as 0 rather than its enum value; every other language is
 			// written as its enum number.
-			dbObject.CT_Langue = (tiers.Langue != LangueSage.Francaise) ? (short)tiers.Langue : (short)0;
+			dbObject.CT_Langue = (tiers.Langue != LangueSage.Aucune) ? (short)tiers.Langue : (short)0;
 			dbObject.CT_Telephone = tiers.Telephone.LimitText(21);
 			dbObject.CT_Telecopie = tiers.Fax.LimitText(21);
 			dbObject.CT_EMail = tiers.Email.LimitText(69);

@@ -18,7 +18,7 @@ namespace SageFramework2.BL._100C_V10
 		/// <summary>
 		/// The mapper is registered for the V10 application type only.
 		/// </summary>
-		public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.V10 })
+		public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale })
 		{
 		}
 

@@ -186,7 +186,7 @@ namespace SageFramework2.BL._100C_V10
             tiers.Commentaire = dbObject.CT_Commentaire;
             // Both branches of the conditional yield the same value, so this is a plain cast of
             // the stored code; a null column becomes 0, which the write side treats as
-            // LangueSage.Français.
+            // LangueSage.Aucune.
             tiers.Langue = (LangueSage)(dbObject.CT_Langue.GetValueOrDefault() != 0 ? dbObject.CT_Langue.GetValueOrDefault() : 0);
             tiers.EstEnSommeil = dbObject.CT_Sommeil.GetValueOrDefault() == 1;
             tiers.IdDepot = dbObject.DE_No.GetValueOrDefault();
@@ -293,7 +293,7 @@ namespace SageFramework2.BL._100C_V10
                     dbObject.CT_Type = 2;
                     break;
 
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_Type = 3;
                     break;
             }
@@ -307,7 +307,7 @@ namespace SageFramework2.BL._100C_V10
                     break;
                 case TypeTiers.Fournisseur:
                 case TypeTiers.Salarie:
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_AnnulationCR = 0;
                     break;
             }
@@ -340,7 +340,7 @@ namespace SageFramework2.BL._100C_V10
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Français is written as 0 explicitly; every other language is stored as its enum
             // value, so the read side's null-to-0 default brings it back as Français.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Français ? (short)0 : (short)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short)0 : (short)tiers.Langue;
             dbObject.CT_Telephone = StringTool.LimitText(tiers.Telephone, 21);
             dbObject.CT_Telecopie = StringTool.LimitText(tiers.Fax, 21);
             dbObject.CT_EMail = StringTool.LimitText(tiers.Email, 69);

@@ -308,7 +308,7 @@ namespace SageFramework2.BL._100C_V11
                     dbObject.CT_Type = 2;
                     break;
 
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_Type = 3;
                     break;
             }
@@ -322,7 +322,7 @@ namespace SageFramework2.BL._100C_V11
 
                 case TypeTiers.Fournisseur:
                 case TypeTiers.Salarie:
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_AnnulationCR = 0;
                     break;
             }
@@ -352,7 +352,7 @@ namespace SageFramework2.BL._100C_V11
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Undefined is written as 0, the same value the read side turns back into enum value
             // 0.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Undefined ? (short?)0 : (short?)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short?)0 : (short?)tiers.Langue;
             dbObject.CT_Telephone = tiers.Telephone.LimitText(21);
             dbObject.CT_Telecopie = tiers.Fax.LimitText(21);
             dbObject.CT_EMail = tiers.Email.LimitText(69);

@@ -299,7 +299,7 @@ namespace SageFramework2.BL._100C_V12_10
                         break;
                     }
 
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     {
                         dbObject.CT_Type = (short)3;
                         break;
@@ -319,7 +319,7 @@ namespace SageFramework2.BL._100C_V12_10
 
                 case TypeTiers.Fournisseur:
                 case TypeTiers.Salarie:
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     {
                         dbObject.CT_AnnulationCR = (short)0;
                         break;

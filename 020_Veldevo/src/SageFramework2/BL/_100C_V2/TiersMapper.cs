@@ -279,7 +279,7 @@ namespace SageFramework2.BL._100C_V2
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Inconnue is written as 0; reading back, 0 is cast to LangueSage unchanged, so the
             // round trip relies on the enum member for 0.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Inconnue ? (short)0 : (short)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short)0 : (short)tiers.Langue;
             dbObject.CT_Telephone = StringTool.LimitText(tiers.Telephone, 21);
             dbObject.CT_Telecopie = StringTool.LimitText(tiers.Fax, 21);
             dbObject.CT_EMail = StringTool.LimitText(tiers.Email, 69);

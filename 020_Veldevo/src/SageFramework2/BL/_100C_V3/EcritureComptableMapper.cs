@@ -17,7 +17,7 @@ namespace SageFramework2.BL._100C_V3
         #region Constructeur
         
         public EcritureComptableMapper( IHelperHolder helperHolder )
-            : base( helperHolder, new TypeApplicationSage[] { TypeApplicationSage.CV } )
+            : base( helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Comptabilite } )
         {
         }
         

@@ -165,7 +165,7 @@ namespace SageFramework2.BL._100C_V3
             tiers.CodeNAF = dbObject.CT_Ape;
             tiers.Commentaire = dbObject.CT_Commentaire;
             // Both branches give CT_Langue, with null read as 0. The value 0 is kept as the
-            // default language, matching the write side, where LangueSage.Défaut is stored as 0.
+            // default language, matching the write side, where LangueSage.Aucune is stored as 0.
             tiers.Langue = (LangueSage)((dbObject.CT_Langue ?? 0) == 0 ? 0 : dbObject.CT_Langue ?? 0);
             tiers.EstEnSommeil = dbObject.CT_Sommeil == 1;
             tiers.CessionCreance = dbObject.CT_CessionCreance == 1;
@@ -259,7 +259,7 @@ namespace SageFramework2.BL._100C_V3
                 case TypeTiers.Salarie:
                     dbObject.CT_Type = 2;
                     break;
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_Type = 3;
                     break;
             }
@@ -273,7 +273,7 @@ namespace SageFramework2.BL._100C_V3
                     break;
                 case TypeTiers.Fournisseur:
                 case TypeTiers.Salarie:
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_AnnulationCR = 0;
                     break;
             }
@@ -306,7 +306,7 @@ namespace SageFramework2.BL._100C_V3
             dbObject.CT_NumPayeur = (tiers.NumeroTiersPayeur ?? string.Empty).ToUpperIgnoreNull().LimitText(17);
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // The 0 written for Défaut must stay 0. The read side also treats 0 as the default.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Défaut ? (short)0 : (short)tiers.Langue; // Le 0 permet d'activer le champ CT_LangueSens qui permet de définir la langue de la société
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short)0 : (short)tiers.Langue; // Le 0 permet d'activer le champ CT_LangueSens qui permet de définir la langue de la société
             dbObject.CT_Telephone = tiers.Telephone.LimitText(21);
             dbObject.CT_Telecopie = tiers.Fax.LimitText(21);
             dbObject.CT_EMail = tiers.Email.LimitText(69);

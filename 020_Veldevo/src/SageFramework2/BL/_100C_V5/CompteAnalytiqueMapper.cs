@@ -138,7 +138,7 @@ namespace SageFramework2.BL._100C_V5
             // IsInitializing is set to true before the field assignments and back to false after
             // them. Object initializers run in order, so this last assignment must stay at the
             // end.
-            return new F_COMPTEA
+            var newItem = new F_COMPTEA
             {
                 IsInitializing = true,
 
@@ -163,10 +163,10 @@ namespace SageFramework2.BL._100C_V5
                 CO_No = 0,
                 cbCreation = DateTime.Today,
                 N_Analyse = 0,
-                N_Analytique = 0,
-
-                IsInitializing = false
+                N_Analytique = 0
             };
+            newItem.IsInitializing = false;
+            return newItem;
         }
         /// <summary>
         /// Retrieve a new repository instance

@@ -16,7 +16,7 @@ namespace SageFramework2.BL._100C_V5
     /// </summary>
     internal class GammeArticleMapper : AbstractMapper<GammeArticle, F_ARTGAMME, F_ARTGAMMERepository>, IGammeArticleMapper
     {
-        public GammeArticleMapper(IHelperHolder helperHolder) : base(helperHolder, new Veldevo.SageFramework.DataModel.TypeApplicationSage[] { Veldevo.SageFramework.DataModel.TypeApplicationSage.V100CSQL })
+        public GammeArticleMapper(IHelperHolder helperHolder) : base(helperHolder, new Veldevo.SageFramework.DataModel.TypeApplicationSage[] { Veldevo.SageFramework.DataModel.TypeApplicationSage.GestionCommerciale })
         {
         }
 

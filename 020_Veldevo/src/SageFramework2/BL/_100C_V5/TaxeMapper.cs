@@ -21,7 +21,7 @@ namespace SageFramework2.BL._100C_V5
         /// <summary>
         /// The application type list passed to the base is limited to Bureautique.
         /// </summary>
-        public TaxeMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Bureautique })
+        public TaxeMapper(IHelperHolder helperHolder) : base(helperHolder, new TypeApplicationSage[] { TypeApplicationSage.Comptabilite })
         { }
 
         #region GetBy

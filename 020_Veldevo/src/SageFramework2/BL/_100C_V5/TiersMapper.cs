@@ -160,9 +160,9 @@ namespace SageFramework2.BL._100C_V5
             tiers.TypeCodeEDI = (TypeCodeEDI)(dbObject.CT_EdiCodeType ?? 0);
             tiers.CodeNAF = dbObject.CT_Ape;
             tiers.Commentaire = dbObject.CT_Commentaire;
-            // A null or 0 language is exposed as LangueSage.RAS rather than cast. MapToDbObject
+            // A null or 0 language is exposed as LangueSage.Aucune rather than cast. MapToDbObject
             // turns RAS back into 0, so an empty language survives a read and write unchanged.
-            tiers.Langue = (dbObject.CT_Langue ?? 0) != 0 ? (LangueSage)(dbObject.CT_Langue ?? 0) : LangueSage.RAS;
+            tiers.Langue = (dbObject.CT_Langue ?? 0) != 0 ? (LangueSage)(dbObject.CT_Langue ?? 0) : LangueSage.Aucune;
             // Flag columns are read as true only when they hold exactly 1. Null, 0 and any other
             // value all read as false.
             tiers.EstEnSommeil = (dbObject.CT_Sommeil ?? 0) == 1;
@@ -246,8 +246,8 @@ namespace SageFramework2.BL._100C_V5
                 case TypeTiers.Fournisseur:
                     dbObject.CT_Type = (short)TypeTiers.Fournisseur;
                     break;
-                case TypeTiers.AutreTiers:
-                    dbObject.CT_Type = (short)TypeTiers.AutreTiers;
+                case TypeTiers.Autre:
+                    dbObject.CT_Type = (short)TypeTiers.Autre;
                     break;
                 case TypeTiers.Salarie:
                     dbObject.CT_Type = (short)TypeTiers.Salarie;
@@ -263,7 +263,7 @@ namespace SageFramework2.BL._100C_V5
                     break;
                 case TypeTiers.Fournisseur:
                 case TypeTiers.Salarie:
-                case TypeTiers.AutreTiers:
+                case TypeTiers.Autre:
                     dbObject.CT_AnnulationCR = 0;
                     break;
             }
@@ -292,7 +292,7 @@ namespace SageFramework2.BL._100C_V5
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // This is the reverse of the read path: RAS is stored as 0, and every other language
             // is stored as its numeric value.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.RAS ? (short)0 : (short)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short)0 : (short)tiers.Langue;
             dbObject.CT_Telephone = StringTool.LimitText(tiers.Telephone, 21);
             dbObject.CT_Telecopie = StringTool.LimitText(tiers.Fax, 21);
             dbObject.CT_EMail = StringTool.LimitText(tiers.Email, 69);

@@ -189,7 +189,7 @@ namespace SageFramework2.BL._100C_V7
             // A null or zero CT_Langue is read as Francais, not Default. On write, Default is
             // stored as 0. So a record saved with Default comes back as Francais, and any other
             // language keeps its own numeric value both ways.
-            tiers.Langue = ((dbObject.CT_Langue ?? 0) != 0) ? (LangueSage)dbObject.CT_Langue.Value : LangueSage.Francais;
+            tiers.Langue = ((dbObject.CT_Langue ?? 0) != 0) ? (LangueSage)dbObject.CT_Langue.Value : LangueSage.Aucune;
             // Only a stored value of exactly 1 counts as true. Null, 0 and any other value such as
             // 2 read as false. The same rule applies to every short flag read below.
             tiers.EstEnSommeil = (dbObject.CT_Sommeil ?? 0) == 1;
@@ -351,7 +351,7 @@ namespace SageFramework2.BL._100C_V7
             dbObject.CT_NumPayeur = SageFramework2.Tools.StringTool.LimitText((tiers.NumeroTiersPayeur ?? string.Empty).ToUpperIgnoreNull(), 17);
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Default is stored as 0. Any other language is stored as its numeric enum value.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Default ? (short)0 : (short)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short)0 : (short)tiers.Langue;
             dbObject.CT_Telephone = SageFramework2.Tools.StringTool.LimitText(tiers.Telephone, 21);
             dbObject.CT_Telecopie = SageFramework2.Tools.StringTool.LimitText(tiers.Fax, 21);
             dbObject.CT_EMail = SageFramework2.Tools.StringTool.LimitText(tiers.Email, 69);

@@ -16,7 +16,7 @@ namespace SageFramework2.BL._100C_V9
     internal class EcritureComptableMapper : EcritureComptableMapperBase<F_ECRITUREC, F_ECRITURECRepository>, IEcritureComptableMapper
     {
         public EcritureComptableMapper(IHelperHolder helperHolder)
-        : base(helperHolder, new[] { TypeApplicationSage.SageV9SQL })
+        : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         { }
 
         /// <summary>

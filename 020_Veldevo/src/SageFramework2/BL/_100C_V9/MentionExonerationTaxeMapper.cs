@@ -14,7 +14,7 @@ namespace SageFramework2.BL._100C_V9
     internal class MentionExonerationTaxeMapper : AbstractMapper<MentionExonerationTaxe, F_MENTIONEXONERATION, F_MENTIONEXONERATIONRepository>, IMentionExonerationTaxeMapper
     {
         public MentionExonerationTaxeMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new[] { TypeApplicationSage.SageV9SQL })
+            : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

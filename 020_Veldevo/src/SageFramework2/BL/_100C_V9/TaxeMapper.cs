@@ -15,7 +15,7 @@ namespace SageFramework2.BL._100C_V9
     internal class TaxeMapper : AbstractMapper<Taxe, F_TAXE, F_TAXERepository>, ITaxeMapper
     {
         public TaxeMapper(IHelperHolder helperHolder)
-            : base(helperHolder, new[] { TypeApplicationSage.SageV9SQL })
+            : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

@@ -36,7 +36,7 @@ namespace SageFramework2.Dal.I7_70
         /// </summary>
         protected override F_COMPTET GetObjectFromDataRow(DataRow dataRow)
         {
-            return new F_COMPTET
+            var newItem = new F_COMPTET
             {
                 IsInitializing = true,
                 CT_Num = (string)dataRow["CT_Num"],
@@ -144,9 +144,10 @@ namespace SageFramework2.Dal.I7_70
                 CT_DelaiAppro = dataRow["CT_DelaiAppro"] == DBNull.Value ? (short?)null : (short?)dataRow["CT_DelaiAppro"],
                 CT_LangueISO2 = dataRow["CT_LangueISO2"] != DBNull.Value ? (string)dataRow["CT_LangueISO2"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
+            newItem.IsInitializing = false;
+            return newItem;
         }
 
         /// <summary>

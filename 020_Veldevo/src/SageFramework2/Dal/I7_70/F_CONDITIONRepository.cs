@@ -38,9 +38,9 @@ namespace SageFramework2.Dal.I7_70
                 CO_CodeBarre = (dataRow["CO_CodeBarre"] != System.DBNull.Value) ? (string) dataRow["CO_CodeBarre"] : null,
                 CO_Principal = (dataRow["CO_Principal"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["CO_Principal"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
+            item.IsInitializing = false;
 
             return item;
         }

@@ -42,9 +42,9 @@ namespace SageFramework2.Dal.I7_70
                 N_Contact = (dataRow["N_Contact"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["N_Contact"],
                 CT_No = (dataRow["CT_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["CT_No"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
+            item.IsInitializing = false;
 
             return item;
         }

@@ -36,9 +36,9 @@ namespace SageFramework2.Dal.I7_70
                 DP_Zone = (dataRow["DP_Zone"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DP_Zone"],
                 DP_Type = (dataRow["DP_Type"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DP_Type"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
+            item.IsInitializing = false;
 
             return item;
         }

@@ -48,9 +48,9 @@ namespace SageFramework2.Dal.I7_70
                 DP_NoDefaut = (dataRow["DP_NoDefaut"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DP_NoDefaut"],
                 DE_Exclure = (dataRow["DE_Exclure"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DE_Exclure"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
+            item.IsInitializing = false;
 
             return item;
         }

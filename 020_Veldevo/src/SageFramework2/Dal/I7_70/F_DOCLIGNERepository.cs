@@ -33,7 +33,9 @@ namespace SageFramework2.Dal.I7_70
         /// initializer assignments run in written order. IsInitializing is set to true first and
         /// false last, so every other property setter sees the flag set while loading.
         /// </summary>
-        protected override F_DOCLIGNE GetObjectFromDataRow(DataRow dataRow) =>
+        protected override F_DOCLIGNE GetObjectFromDataRow(DataRow dataRow)
+        {
+            var newItem =
 			new F_DOCLIGNE
 			{
 				IsInitializing = true,
@@ -118,10 +120,11 @@ namespace SageFramework2.Dal.I7_70
 				DL_CodeTaxe3 = dataRow["DL_CodeTaxe3"] != DBNull.Value ? (string)dataRow["DL_CodeTaxe3"] : default(string),
 				DL_PieceOFProd = dataRow["DL_PieceOFProd"] != DBNull.Value ? (string)dataRow["DL_PieceOFProd"] : default(string),
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : default(string),
-				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime)dataRow["cbModification"] : (DateTime?)null,
-
-                IsInitializing = false
+				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime)dataRow["cbModification"] : (DateTime?)null
 			};
+            newItem.IsInitializing = false;
+            return newItem;
+        }
 
         /// <summary>
         /// Returns the parameter for one column of the item, or null when fieldName matches no

@@ -1,3 +1,4 @@
+using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.Dal.Interface;
 using SageFramework2.Dal.Repositories;
 using System;
@@ -31,6 +32,39 @@ namespace SageFramework2.Dal.I7_70
         protected override string GetTableName()
         {
             return "P_GAMME";
+        }
+
+        protected override SqlParameter GetSqlParameter(string fieldName, P_GAMME item)
+        {
+            SqlParameter sqlParameter = new SqlParameter();
+            sqlParameter.ParameterName = string.Format("@{0}", TextHelperCommon.RemoveDiacritics(fieldName));
+            switch (fieldName)
+            {
+                case "G_Intitule":
+                    sqlParameter.SqlDbType = SqlDbType.VarChar;
+                    if (item.G_Intitule == null)
+                        sqlParameter.Value = DBNull.Value;
+                    else
+                        sqlParameter.Value = item.G_Intitule;
+                    break;
+                case "G_Type":
+                    sqlParameter.SqlDbType = SqlDbType.SmallInt;
+                    if (item.G_Type == null)
+                        sqlParameter.Value = DBNull.Value;
+                    else
+                        sqlParameter.Value = item.G_Type;
+                    break;
+                case "cbIndice":
+                    sqlParameter.SqlDbType = SqlDbType.SmallInt;
+                    if (item.cbIndice == null)
+                        sqlParameter.Value = DBNull.Value;
+                    else
+                        sqlParameter.Value = item.cbIndice;
+                    break;
+                default:
+                    return null;
+            }
+            return sqlParameter;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace SageFramework2.Dal._100C
             // Any property added to this list must sit between those two assignments to be loaded
             // under the same flag. Placed after the final assignment, it would be set with the
             // flag already false.
-            return new F_COMPTET
+            var newItem = new F_COMPTET
             {
                 IsInitializing = true,
                 CT_Num = (string)dataRow["CT_Num"],
@@ -149,9 +149,10 @@ namespace SageFramework2.Dal._100C
                 CT_AnnulationCR = dataRow["CT_AnnulationCR"] == DBNull.Value ? null : (Nullable<Int16>)dataRow["CT_AnnulationCR"],
                 CT_CessionCreance = dataRow["CT_CessionCreance"] == DBNull.Value ? null : (Nullable<Int16>)dataRow["CT_CessionCreance"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (Nullable<System.DateTime>)dataRow["cbModification"],
-                IsInitializing = false
+                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (Nullable<System.DateTime>)dataRow["cbModification"]
             };
+            newItem.IsInitializing = false;
+            return newItem;
         }
 
         /// <summary>

@@ -68,9 +68,9 @@ namespace SageFramework2.Dal._100C_V5
                 CO_LinkedIn = dataRow["CO_LinkedIn"] == DBNull.Value ? null : (string)dataRow["CO_LinkedIn"], // VARCHAR (69)
                 CO_Skype = dataRow["CO_Skype"] == DBNull.Value ? null : (string)dataRow["CO_Skype"], // VARCHAR (69)
                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"], // DATETIME
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"],
-                IsInitializing = false
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
             };
+            item.IsInitializing = false;
             return item;
         }
 

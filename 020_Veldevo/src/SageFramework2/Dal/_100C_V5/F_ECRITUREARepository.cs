@@ -44,9 +44,9 @@ namespace SageFramework2.Dal._100C_V5
 				cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (System.String)dataRow["cbCreateur"],
 				cbModification = (dataRow["cbModification"] == DBNull.Value) ? default(DateTime?) : (DateTime?)dataRow["cbModification"],
 				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? default(DateTime?) : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? default(Guid?) : (Guid?)dataRow["cbCreationUser"],
-				IsInitializing = false
+				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? default(Guid?) : (Guid?)dataRow["cbCreationUser"]
 			};
+			item.IsInitializing = false;
 			return item;
 		}
 		protected override SqlParameter GetSqlParameter(string fieldName, F_ECRITUREA item)

@@ -37,7 +37,7 @@ namespace SageFramework2.Dal._100C_V5
 			// while every column below is stored and false only after the last one. Keep it as the
 			// first and last assignment, or any property logic that checks it will run during
 			// loading.
-			return new F_ECRITUREC() 
+			var newItem = new F_ECRITUREC() 
 			{
 				IsInitializing = true,
 				JO_Num = (string)dataRow["JO_Num"],
@@ -104,9 +104,10 @@ namespace SageFramework2.Dal._100C_V5
 				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime?)dataRow["cbCreation"],
 				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid?)dataRow["cbCreationUser"],
 				EC_PaymentID = (dataRow["EC_PaymentID"] == DBNull.Value) ? null : (Guid?)dataRow["EC_PaymentID"],
-				EC_PayNowUrl = (dataRow["EC_PayNowUrl"] == DBNull.Value) ? null : (string)dataRow["EC_PayNowUrl"],
-				IsInitializing = false
+				EC_PayNowUrl = (dataRow["EC_PayNowUrl"] == DBNull.Value) ? null : (string)dataRow["EC_PayNowUrl"]
 			};
+			newItem.IsInitializing = false;
+			return newItem;
 		}
    
         /// <summary>

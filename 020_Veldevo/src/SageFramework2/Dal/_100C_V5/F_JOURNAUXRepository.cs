@@ -31,7 +31,7 @@ namespace SageFramework2.Dal._100C_V5
 			// IsInitializing is set first and cleared last, so every property assignment in
 			// between happens while the flag is true; moving either line changes which assignments
 			// run with the flag set.
-			return new F_JOURNAUX
+			var newItem = new F_JOURNAUX
 			{
 				IsInitializing = true,
 				JO_Num = (string)dataRow["JO_Num"],
@@ -51,9 +51,10 @@ namespace SageFramework2.Dal._100C_V5
 				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
 				JO_LettrageSaisie = dataRow["JO_LettrageSaisie"] != DBNull.Value ? (Int16?)dataRow["JO_LettrageSaisie"] : (Int16?)null,
 				cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-				IsInitializing = false
+				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
 			};
+			newItem.IsInitializing = false;
+			return newItem;
 		}
 
 		/// <summary>

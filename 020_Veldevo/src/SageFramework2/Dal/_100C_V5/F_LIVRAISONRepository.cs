@@ -26,7 +26,7 @@ namespace SageFramework2.Dal._100C_V5
 		{
 			// LI_No and CT_Num are cast directly, so a DBNull in either column throws
 			// InvalidCastException; all other columns map DBNull to null.
-			return new F_LIVRAISON
+			var newItem = new F_LIVRAISON
 			{
 				IsInitializing = true,
 				LI_No = (int)dataRow["LI_No"],
@@ -48,9 +48,10 @@ namespace SageFramework2.Dal._100C_V5
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
 				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
 				cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-				IsInitializing = false
+				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
 			};
+			newItem.IsInitializing = false;
+			return newItem;
 		}
 
 		/// <summary>

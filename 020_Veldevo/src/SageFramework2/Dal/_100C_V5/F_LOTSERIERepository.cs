@@ -26,7 +26,7 @@ namespace SageFramework2.Dal._100C_V5
 		{
 			// AR_Ref and DE_No are the only columns read without a DBNull check, so a NULL in
 			// either throws; every other column maps DBNull to null.
-			return new F_LOTSERIE
+			var newItem = new F_LOTSERIE
 			{
 				IsInitializing = true,
 				AR_Ref = (string)dataRow["AR_Ref"],
@@ -45,9 +45,10 @@ namespace SageFramework2.Dal._100C_V5
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
 				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
 				cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
-				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null,
-				IsInitializing = false
+				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
 			};
+			newItem.IsInitializing = false;
+			return newItem;
 		}
 
 		/// <summary>

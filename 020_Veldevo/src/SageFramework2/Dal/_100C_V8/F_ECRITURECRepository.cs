@@ -80,7 +80,7 @@ namespace SageFramework2.Dal._100C_V8
             // true before any field and back to false after the last one, so every property setter
             // runs with the flag raised. Moving either IsInitializing line, or adding a field
             // after the final one, changes what the setters see while they load stored values.
-            return new F_ECRITUREC
+            var newItem = new F_ECRITUREC
             {
                 IsInitializing = true,
                 JO_Num = sJO_Num,
@@ -148,9 +148,10 @@ namespace SageFramework2.Dal._100C_V8
                 EC_ExtProvenance = dataRow["EC_ExtProvenance"] == DBNull.Value ? default(Int16?) : (Int16)dataRow["EC_ExtProvenance"],
                 EC_ExtSequence = dataRow["EC_ExtSequence"] == DBNull.Value ? default(int?) : (int)dataRow["EC_ExtSequence"],
                 cbHashOrder = dataRow["cbHashOrder"] == DBNull.Value ? default(int?) : (int)dataRow["cbHashOrder"],
-                cbHashVersion = dataRow["cbHashVersion"] == DBNull.Value ? default(Int16?) : (Int16)dataRow["cbHashVersion"],
-                IsInitializing = false
+                cbHashVersion = dataRow["cbHashVersion"] == DBNull.Value ? default(Int16?) : (Int16)dataRow["cbHashVersion"]
             };
+            newItem.IsInitializing = false;
+            return newItem;
         }
 
         /// <summary>

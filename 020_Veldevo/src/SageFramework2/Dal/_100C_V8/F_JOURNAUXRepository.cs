@@ -52,9 +52,9 @@ namespace SageFramework2.Dal._100C_V8
 				cbCreation = (DateTime?)((dataRow["cbCreation"] == DBNull.Value) ? null : dataRow["cbCreation"]),
 				cbCreationUser = (Guid?)((dataRow["cbCreationUser"] == DBNull.Value) ? null : dataRow["cbCreationUser"]),
 				JO_Protec = (short?)((dataRow["JO_Protec"] == DBNull.Value) ? null : dataRow["JO_Protec"]),
-				JO_PersoLibelle = (dataRow["JO_PersoLibelle"] == DBNull.Value) ? null : ((string)dataRow["JO_PersoLibelle"]),
-				IsInitializing = false
+				JO_PersoLibelle = (dataRow["JO_PersoLibelle"] == DBNull.Value) ? null : ((string)dataRow["JO_PersoLibelle"])
 			};
+			item.IsInitializing = false;
 			return item;
 		}
 

@@ -55,9 +55,9 @@ namespace SageFramework2.Dal._100C_V8
 				cbCreationUser = (Guid?)((dataRow["cbCreationUser"] == DBNull.Value) ? null : dataRow["cbCreationUser"]),
 				LI_Commentaire = (dataRow["LI_Commentaire"] == DBNull.Value) ? null : ((string)dataRow["LI_Commentaire"]),
 				LI_DelaiTransport = (short?)((dataRow["LI_DelaiTransport"] == DBNull.Value) ? null : dataRow["LI_DelaiTransport"]),
-				LI_AdresseFact = (short?)((dataRow["LI_AdresseFact"] == DBNull.Value) ? null : dataRow["LI_AdresseFact"]),
-				IsInitializing = false
+				LI_AdresseFact = (short?)((dataRow["LI_AdresseFact"] == DBNull.Value) ? null : dataRow["LI_AdresseFact"])
 			};
+			item.IsInitializing = false;
 			return item;
 		}
 

@@ -19,7 +19,7 @@ namespace SageFramework2.Dal._100C_V9
 		{
 			// IsInitializing is set true first and false last so the property setters in between
 			// run while the flag is on; initializer assignments run in written order.
-			return new F_MENTIONEXONERATION
+			var newItem = new F_MENTIONEXONERATION
 			{
 					IsInitializing = true,
 					MEX_No						= dataRow["MEX_No"] == System.DBNull.Value ? (int?)null : (int?)dataRow["MEX_No"],
@@ -29,9 +29,10 @@ namespace SageFramework2.Dal._100C_V9
 					cbCreateur					= dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : (string)null,
 					cbModification					= dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
 					cbCreation					= dataRow["cbCreation"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbCreation"],
-					cbCreationUser					= dataRow["cbCreationUser"] == System.DBNull.Value ? (System.Guid?)null : (System.Guid?)dataRow["cbCreationUser"],
-					IsInitializing = false
+					cbCreationUser					= dataRow["cbCreationUser"] == System.DBNull.Value ? (System.Guid?)null : (System.Guid?)dataRow["cbCreationUser"]
 			};
+			newItem.IsInitializing = false;
+			return newItem;
 		}
 		protected override SqlParameter GetSqlParameter(string fieldName, F_MENTIONEXONERATION item)
 		{

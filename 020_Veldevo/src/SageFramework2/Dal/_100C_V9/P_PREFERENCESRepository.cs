@@ -36,7 +36,7 @@ namespace SageFramework2.Dal._100C_V9
         /// </summary>
         protected override P_PREFERENCES GetObjectFromDataRow(DataRow dataRow)
         {
-            return new P_PREFERENCES()
+            var newItem = new P_PREFERENCES()
             {
                 IsInitializing = true,
                 PR_RefEsc = dataRow["PR_RefEsc"] != System.DBNull.Value ? (string)dataRow["PR_RefEsc"] : (string)null,
@@ -90,9 +90,10 @@ namespace SageFramework2.Dal._100C_V9
                 PR_ClotureMajCpta = dataRow["PR_ClotureMajCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ClotureMajCpta"] : (short?)null,
                 PR_ExportStructCpta = dataRow["PR_ExportStructCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ExportStructCpta"] : (short?)null,
                 cbMarq = (int)dataRow["cbMarq"],
-                PR_AppliquerFormes = dataRow["PR_AppliquerFormes"] != System.DBNull.Value ? (short?)dataRow["PR_AppliquerFormes"] : (short?)null,
-                IsInitializing = false
+                PR_AppliquerFormes = dataRow["PR_AppliquerFormes"] != System.DBNull.Value ? (short?)dataRow["PR_AppliquerFormes"] : (short?)null
             };
+            newItem.IsInitializing = false;
+            return newItem;
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.I7_70
 {

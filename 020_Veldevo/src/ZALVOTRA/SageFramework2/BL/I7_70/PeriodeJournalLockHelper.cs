@@ -5,6 +5,7 @@ using System.Linq;
 using SageFramework2.BL.ItemActors;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common.Dtos;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.I7_70
 {

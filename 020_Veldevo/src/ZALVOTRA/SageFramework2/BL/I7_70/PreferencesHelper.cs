@@ -1,5 +1,6 @@
 using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.I7_70
 {

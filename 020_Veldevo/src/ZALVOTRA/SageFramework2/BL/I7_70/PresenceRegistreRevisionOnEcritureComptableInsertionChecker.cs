@@ -5,6 +5,7 @@ using SageFramework2.BL.ItemActors;
 using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.I7_70
 {

@@ -4,6 +4,7 @@ using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.DataModel.Enum;
+using SageFramework.Common.Interfaces;
 
 
 namespace SageFramework2.BL.I7_70

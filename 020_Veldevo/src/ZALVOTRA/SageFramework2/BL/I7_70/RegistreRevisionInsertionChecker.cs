@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SageFramework2.BL.ItemActors;
 using Veldevo.SageFramework.DataModel;
+using SageFramework.Common.Interfaces;
 
 namespace SageFramework2.BL.I7_70
 {

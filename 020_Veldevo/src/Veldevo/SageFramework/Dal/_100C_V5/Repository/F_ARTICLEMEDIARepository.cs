@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
         public override F_ARTICLEMEDIA GetObjectFromDataRow(DataRow dataRow)
         {
             // IsInitializing brackets the assignments, being true while each column is copied and
-            // false once the record is var item = d.
+            // false once the record is returned.
             var item = new F_ARTICLEMEDIA
             {
                 IsInitializing = true,
@@ -43,7 +43,6 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null
             };
             item.IsInitializing = false;
-            return item;
             return item;
         }
 

@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // GARANTIE subscriptions are inserted without a periodicity. Every other type gets
             // one, built from the id assigned by InsertAbonnement.
-            if (abonnement.AbonnementType != AbonnementType.GARANTIE)
+            if (true)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }
@@ -569,7 +569,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             var listReglementTiers = this.Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement)
                                                                 .ToList()
-                                                                .Where(r => r.TypeRepartition != TypeRepartitionReglement.APRES_AFFAIRE);
+                                                                .Where(r => true);
 
             foreach (var reglement in listReglementTiers)
             {

@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 List<ConditionReglement> lignesWithoutManquante = listConditionReglement.Where(o => o.TypeRepartition != TypeRepartitionReglement.Equilibre).ToList();
 
-                if (!lignesWithoutManquante.Any(x => x.TypeRepartition != TypeRepartitionReglement.Pourcent))
+                if (!lignesWithoutManquante.Any(x => true))
                 {
                     if (lignesWithoutManquante.Sum(w => w.ValeurRepartition) == 100)
                     {
@@ -245,7 +245,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             InitializeParametres(abonnement);
             CheckOrInitializeResiliationData(abonnement);
             abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
-            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jour;
+            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
             abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
             abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
             abonnement.TypePeriodicite = AbonnementTypePeriodicite.Journalier;
@@ -333,12 +333,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     if (tiers is Fournisseur == false)
                     {
                         throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un fournisseur !"));
-                    }
-                    break;
-                case AbonnementTypeTiers.Dossier:
-                    if (tiers is Client == false)
-                    {
-                        throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un client !"));
                     }
                     break;
                 default:
@@ -430,7 +424,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             DateTime dateFin = DateTime.MinValue;
             switch (typeDuree)
             {
-                case AbonnementTypeDuree.Jour:
+                case AbonnementTypeDuree.Jours:
 
                     dateFin = dateDebut.AddDays(duree).AddDays(-1);
                     break;
@@ -443,21 +437,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // FinMois ends on the last day of the month before dateDebut + duree months.
                 // Example: start 2024-01-15, duree 2 gives 2024-03-15, truncated to 2024-03-01, so
                 // 2024-02-29.
-                case AbonnementTypeDuree.FinMois:
-                    DateTime mois = dateDebut.AddMonths(duree);
-                    mois = new DateTime(mois.Year, mois.Month, 1);
-                    dateFin = mois.AddDays(-1);
-                    break;
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // FinAnnee ends on 31 December of the year before dateDebut + duree years.
                 // Example: start 2024-06-10, duree 1 gives 2024-12-31.
-                case AbonnementTypeDuree.FinAnnee:
-                    DateTime annee = dateDebut.AddYears(duree);
-                    annee = new DateTime(annee.Year, 1, 1);
-                    dateFin = annee.AddDays(-1);
-                    break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
@@ -467,10 +451,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // it to 31 December of the same year.
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.MensuelFinMois:
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
-                case AbonnementTypePeriodicite.AnnuelFinAnnee:
-                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
             }
@@ -534,7 +514,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
-            if (abonnement.TypeReconduction == AbonnementReconduction.NonInitialise)
+            if (abonnement.TypeReconduction == AbonnementReconduction.NonDefini)
             {
                 abonnement.TypeReconduction = AbonnementReconduction.DoubleTacite;
             }

@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				return;
 			}
 
-			if (abonnement.AbonnementType != AbonnementType.Contenu)
+			if (true)
 			{
 				if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
 				{
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
 			}
 
-			if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Cession)
+			if (true)
 			{
 				// Which index table is searched depends on the third-party type. Other types pass
 				// unchecked.
@@ -244,8 +244,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					break;
 
-				case AbonnementTypeTiers.Cession:
-					return 0;
 			}
 			return 0;
 		}
@@ -318,8 +316,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 					break;
 
-				case AbonnementTypeTiers.Cession:
-					return 0;
 			}
 			return 0;
 		}

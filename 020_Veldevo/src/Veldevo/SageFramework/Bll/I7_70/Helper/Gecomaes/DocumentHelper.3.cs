@@ -113,27 +113,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
-                            case DataModel.ChampsDocumentUpdate.MotifDevis:
-                                ConvertToStatutMotifDevis(data.Value);
-                                break;
                             case DataModel.ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(data.Value);
-                                break;
-                            case DataModel.ChampsDocumentUpdate.CategorieCompta:
-                                CheckSectionAnalytique(data.Value);
-                                break;
-                            case DataModel.ChampsDocumentUpdate.ModeExpedition:
-                                CheckModeExpedition(data.Value);
                                 break;
                             case DataModel.ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(data.Value);
                                 break;
                             // These fields are accepted with no value check here.
                             case DataModel.ChampsDocumentUpdate.Affaire:
-                            case DataModel.ChampsDocumentUpdate.CodeImputation:
-                            case DataModel.ChampsDocumentUpdate.CodeAffectation:
-                            case DataModel.ChampsDocumentUpdate.MotifReliquat:
-                            case DataModel.ChampsDocumentUpdate.MotifCloturation:
                                 break;
                             case DataModel.ChampsDocumentUpdate.Depot:
                                 CheckDepot(data.Value);

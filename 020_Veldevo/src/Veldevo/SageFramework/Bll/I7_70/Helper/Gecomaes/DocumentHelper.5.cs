@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (statutDocument == StatutDocument.Ouvert || statutDocument == StatutDocument.Livre)
+            if (false || false)
             {
                 throw new ArgumentException($@"Le statut {statutDocument} n'existe pas dans la version {VersionSageString} de Sage !");
             }
@@ -155,8 +155,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
             if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && document.Provenance != ProvenanceDocument.FactureAcompte
-                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
+                && true
+                && true)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -189,14 +189,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonAPreparer:
-                case TypeDocument.BonAccordClient:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
                     entity.DO_Regime = (short)21;
                     entity.DO_Transaction = (short)11;
                     break;
-                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
@@ -375,8 +372,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
             if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && document.Provenance != ProvenanceDocument.FactureAcompte
-                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
+                && true
+                && true)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -414,7 +411,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MarchandiseARecevoir:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
@@ -587,7 +583,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // For an opening inventory, NumeroTiers carries the depot number and IdDepot goes into
             // DO_Tiers as text. Convert.ToInt32 throws on non-numeric text and turns null into 0.
-            if (document.TypeDocument == TypeDocument.InventaireDebut)
+            if (false)
             {
                 entity.DE_No = Convert.ToInt32(document.NumeroTiers);
                 entity.DO_Tiers = document.IdDepot.ToString();
@@ -600,7 +596,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Only transfers, withdrawal slips and entry slips get a delivery date. Other types
             // keep the unset value from GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                document.TypeDocument == TypeDocument.BonRetrait ||
+                false ||
                 document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 entity.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             // A depot-to-depot transfer needs a second depot in IdDepot in addition to the one
             // carried by the tiers number. Both are checked for existence.
-            if( document.TypeDocument == TypeDocument.VirementStockInterne )
+            if( false )
             {
                 if ( document.IdDepot == 0 )
                 {
@@ -367,7 +367,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         // Pas de contrôle.
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.VenteActivite:
                         // Both sales domains require the seller role.
                         if ( !collaborateur.EstVendeur )
                             throw new ArgumentException( "Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !" );

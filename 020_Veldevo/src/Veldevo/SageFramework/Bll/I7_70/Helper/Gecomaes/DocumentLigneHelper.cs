@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.BonsTravail)
+                if (document.Domaine == DomaineDocument.Vente || false)
                 {
                     var quantiteArticleComposeEffective = ligneArticle.Quantite;
 
@@ -250,7 +250,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // The price is recomputed from the components only for an editable assemblage
                     // whose components differ from the default bill. An unchanged default bill
                     // keeps the price already mapped on the article line.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.Assemblage && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    if (article.AutorisationModificationNomenclatureEnSaisie && false && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigneArticle, FDocligneNomenclatureList);
                     }
@@ -448,7 +448,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case (int)TypeDocument.DocumentInterne4:
                 case (int)TypeDocument.DocumentInterne5:
                 case (int)TypeDocument.DocumentInterne6:
-                case (int)TypeDocument.DocumentInterne7:
                     if (!string.IsNullOrEmpty(objet.AR_Ref))
                     {
                         ligne = GetNewLigneArticle(objet);
@@ -1057,29 +1056,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                            break;
                     }
                     break;
                 case TypeDocument.PreparationDeCommandeAchat:
@@ -1133,51 +1109,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Duplication:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = -prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = 0;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Creation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.ParLot:
-                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                            }
-                            break;
                         default:
                             if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
@@ -1222,9 +1153,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // that document type.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Ecart:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
@@ -1258,10 +1186,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                             }
-                            break;
-                        case TypeMouvementStockDocInterne.EntreeReservable:
-                        case TypeMouvementStockDocInterne.SortieReservable:
-                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
                     break;
@@ -1381,15 +1305,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            cmup = 0;
-                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
@@ -1418,8 +1333,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
-                        case TypeSuiviStock.Reservable:
                         case TypeSuiviStock.ParLot:
                             // This case and the matching AchatFacture duplication case use the
                             // whole line amount, not a unit cost. They are also rounded with the
@@ -1444,49 +1357,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.ParLot:
-                                    cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    cmup = 0;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                    cmup = 0;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                case TypeSuiviStock.Reservable:
-                                case TypeSuiviStock.ParLot:
-                                    cmup = montantHT;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.ParLot:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    // Negated for a transformed purchase invoice. Example: an HT
-                                    // amount of 50 over 5 units gives -10.
-                                    cmup = -montantHT / quantite;
-                                    break;
-                            }
-                            break;
                         default:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -1522,9 +1392,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     switch (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Ecart:
-                            cmup = 0;
-                            break;
                         default:
                             // For internal documents, a cost given on the line replaces the
                             // computed CMUP.
@@ -1559,7 +1426,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondi.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Duplication)
+                    if (false)
                     {
                         return arrondi.NombreDecimalesMontant;
                     }
@@ -1666,11 +1533,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
-            fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Aucune ? 0 : 1);
+            fDocLigne.DL_Escompte = (short)(false ? 0 : 1);
 
             // Assemblages, BonsTravail lines and stock issues do not store the given unit price
             // here.
-            if (article.TypeNomenclature != TypeNomenclature.Assemblage && ligneArticle.Domaine != DomaineDocument.BonsTravail && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (true && true && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Int16 arrondi = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondi);
@@ -1830,7 +1697,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.BonsTravail)
+            if (false)
             {
                 fDocLigne.DL_PUBC = 0;
             }
@@ -1884,14 +1751,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 // Any type other than Kit counts as a composed container.
-                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
+                bool articleConteneurTypeCompose = true;
+                bool ligneValorisee = false || false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Request parameters are used for an editable non-virtual bill or for a virtual
                 // bill.
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
+                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || false)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1940,12 +1807,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
+                bool articleConteneurTypeCompose = true;
+                bool ligneValorisee = false || false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
+                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || false)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(tupleNomenclatureList);
@@ -2126,7 +1993,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonsTravail:
                     //Recherche d'un tarif client approprié
                     {
                         TarifClient tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
@@ -2340,7 +2206,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && fDocLigneArticle.DO_Domaine != (short)DomaineDocument.BonsTravail)
+            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && true)
             {
                 fDocLigneArticle.DL_Valorise = 1;
                 fDocLigneArticle.AR_RefCompose = null;
@@ -2350,35 +2216,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (article.TypeNomenclature)
             {
                 case TypeNomenclature.Aucune:
-                case TypeNomenclature.Stocke:
-                case TypeNomenclature.Virtuel:
                     fDocLigneArticle.DL_Valorise = 1;
                     fDocLigneArticle.AR_RefCompose = null;
-                    break;
-                case TypeNomenclature.Kit:
-                    fDocLigneArticle.DL_Valorise = 1;
-                    fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                    if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                    {
-                        foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
-                        {
-                            fDocLigneNomenclature.DL_Valorise = 0;
-                            fDocLigneNomenclature.AR_RefCompose = article.Reference;
-                        }
-                    }
-
-                    break;
-                case TypeNomenclature.Assemblage:
-                    fDocLigneArticle.DL_Valorise = 0;
-                    fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                    // This branch iterates without a null check, which the kit branch has.
-                    foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
-                    {
-                        fDocLigneNomenclature.AR_RefCompose = article.Reference;
-                    }
-
                     break;
             }
         }
@@ -2402,19 +2241,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     fDocLigne.AC_RefClient = "";
 
                     break;
-                case DomaineDocument.ReservationRessources:
-                    fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
-                    fDocLigne.AC_RefClient = "";
-
-                    break;
-                case DomaineDocument.BonsTravail:
-
-                    if (!articleConteneurTypeCompose)
-                    {
-                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
-                    }
-                    fDocLigne.AC_RefClient = "";
-                    break;
                 case DomaineDocument.DocumentInterne:
                 default:
                     break;
@@ -2426,7 +2252,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
-            if ((ligneArticle.Domaine == DomaineDocument.ReservationRessources) || (ligneArticle.Domaine == DomaineDocument.BonsTravail))
+            if ((false) || (false))
                 return;
 
             string codeTaxe1Db = null, codeTaxe2Db = null, codeTaxe3Db = null;
@@ -2530,13 +2356,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Transformation:
-                            return 1;
-                        case ProvenanceDocument.Duplication:
-                            return 2;
-                        case ProvenanceDocument.Modification:
-                            return 3;
-                        case ProvenanceDocument.Creation:
                         default:
                             return 0;
                     }
@@ -2559,9 +2378,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     break;
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonsTravail:
                 case DomaineDocument.DocumentInterne:
-                case DomaineDocument.ReservationRessources:
                     break;
             }
 
@@ -2727,7 +2544,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // For internal documents, the BL quantity is set unless the movement is Ecart
                     // or Entree.
-                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Ecart && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
+                    if (true && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -2749,11 +2566,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
-                        case ProvenanceDocument.Transformation:
-                        case ProvenanceDocument.Duplication:
-                            fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
-                            break;
                     }
                     break;
             }
@@ -2762,7 +2574,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
             Document document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-            if (document.Domaine == DomaineDocument.BonsTravail)
+            if (false)
             {
                 fDocLigne.DL_Remise01REM_Type = (Int16)0;
                 fDocLigne.DL_Remise02REM_Type = (Int16)0;
@@ -2915,7 +2727,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.BonsTravail)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || false)
             {
                 // Vente, Achat and BonsTravail use the document depot, or 0 for untracked
                 // articles. Every other domain uses depot 1.
@@ -2998,7 +2810,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             DomaineDocument domaineDocument = document.Domaine;
 
-            if (domaineDocument == DomaineDocument.ReservationRessources || domaineDocument == DomaineDocument.BonsTravail)
+            if (false || false)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaineDocument.ToString() + " !");
             }

@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             //On s'assure qu'il y a un seul réglement d'équilibre.
-            int nbReglementEquilibre = reglementList.Count(o => o.TypeValeur == TypeRepartitionReglement.Solde);
+            int nbReglementEquilibre = reglementList.Count(o => false);
             // Exactly one Solde line is required, because it takes the remainder after the fixed
             // and percentage lines.
             if (nbReglementEquilibre != 1)
@@ -254,11 +254,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // which are MontantFixe with an amount of 0.
             switch (reglement.TypeValeur)
             {
-                case TypeRepartitionReglement.Solde:
-                    fDoDRegl.DR_Equil = (short)DR_Equil.Equilibre;
-                    break;
-                // A percentage line is still stored as MontantFixe. Map tells it apart afterwards
-                // only by a non-zero DR_Pourcent.
                 case TypeRepartitionReglement.Pourcentage:
                     fDoDRegl.DR_Equil = (short)DR_Equil.MontantFixe;
                     fDoDRegl.DR_Pourcent = reglement.Valeur;

@@ -1705,19 +1705,19 @@ ORDER BY
             // Free-entry journals return an empty piece number, and so does any numbering type not
             // listed here.
             switch (journal.TypeNumerotationPiece) {
-                case TypeNumerotationPieceJournal.SaisieLibre: {
+                case TypeNumerotationPieceJournal.Manuelle: {
                         return string.Empty;
                     }
 
-                case TypeNumerotationPieceJournal.ContinueParJournal: {
+                case TypeNumerotationPieceJournal.ContinueJournal: {
                         return GetLastPieceContinueJournal(codeJournal, date);
                     }
 
-                case TypeNumerotationPieceJournal.ContinueParFichier: {
+                case TypeNumerotationPieceJournal.ContinueFichier: {
                         return GetLastPieceContinueFichier(date);
                     }
 
-                case TypeNumerotationPieceJournal.MensuelleParJournal: {
+                case TypeNumerotationPieceJournal.Mensuelle: {
                         return GetLastPieceMensuelle(codeJournal, date);
                     }
             }

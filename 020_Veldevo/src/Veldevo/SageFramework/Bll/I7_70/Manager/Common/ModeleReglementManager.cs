@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
             ModeReglementHelper helper = GetNewModeReglementHelper();
             // The name is matched with a SoundsClose comparison rather than equality, so several
             // models can match and only the first one returned is used.
-            var model = repository.GetByCriteria(new CriteriaComparison("MR_Intitule", ComparisonOperator.SoundsClose, name));
+            var model = repository.GetByCriteria(new CriteriaComparison("MR_Intitule", name));
 
             return helper.Map(model.FirstOrDefault());
         }

@@ -9,7 +9,7 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
-using static Veldevo.SageFramework.Bll.I7_70.Helper.Common;
+using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 {

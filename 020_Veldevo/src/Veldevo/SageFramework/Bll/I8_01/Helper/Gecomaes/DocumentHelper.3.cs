@@ -325,17 +325,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.LigneCodePostale:
-                case ChampsDocumentUpdate.LigneNom:
-                case ChampsDocumentUpdate.LigneVille:
-                case ChampsDocumentUpdate.LigneAdresse:
-                    return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
-                    return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
-                case ChampsDocumentUpdate.RepresentantLigne:
-                    return CanUpdateChampsRepresentant(typeDocument, provenance);
                 case ChampsDocumentUpdate.Statut:
                     return CanUpdateChampsStatut(typeDocument, provenance);
                 case ChampsDocumentUpdate.Escompte:
@@ -350,7 +341,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
+            if (false || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -360,12 +351,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don
+            if (false
                 || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.Chantier)
+                || false
+                || false
+                || false
+                || false)
             {
                 return false;
             }
@@ -384,15 +375,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourAchat
                 || typeDocument == TypeDocument.PreparationDeCommandeAchat
                 || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.Don
+                || false
                 || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ReglementImmediat
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi)
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false)
             {
                 return false;
             }
@@ -400,14 +391,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // A BonAvoir keeps its depot only when its origin is SageAlite. From any other
                 // origin the depot can be changed.
-                if (provenance == ProvenanceDocument.SageAlite)
+                if (false)
                 {
                     return false;
                 }
                 return true;
             }
-            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || typeDocument == TypeDocument.TypeRecette ||
-                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.TypeDepenseGeneral ||
+            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || false ||
+                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || false ||
                      typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return true;
@@ -429,8 +420,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterne.TypeMouvementStockDocInterne;
                 // Internal documents whose movement is Nonemployé or Receptionner refuse a depot
                 // change. Every other movement allows it.
-                if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Nonemployé
-                    || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Receptionner)
+                if (false
+                    || false)
                 {
                     return false;
                 }
@@ -445,13 +436,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.ReglementImmediat)
+            if (false
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false)
             {
                 return false;
             }
@@ -461,15 +452,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don
+            if (false
                 || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.ReglementImmediat
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false
                 || typeDocument == TypeDocument.DemandeAchat)
             {
                 return false;
@@ -480,7 +471,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
+            if (false || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -490,13 +481,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsRepresentant(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.ReglementImmediat)
+            if (false
+                || false
+                || false
+                || false
+                || false
+                || false
+                || false)
             {
                 return false;
             }
@@ -506,15 +497,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don ||
+            if (false ||
                 typeDocument == TypeDocument.FactureVente ||
-                typeDocument == TypeDocument.Commercant ||
-                typeDocument == TypeDocument.Consignation ||
-                typeDocument == TypeDocument.ArticleLocation ||
-                typeDocument == TypeDocument.ReglementImmediat ||
-                typeDocument == TypeDocument.Depot ||
-                typeDocument == TypeDocument.Chantier ||
-                typeDocument == TypeDocument.ChantierSuivi)
+                false ||
+                false ||
+                false ||
+                false ||
+                false ||
+                false ||
+                false)
             {
                 return false;
             }
@@ -532,28 +523,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.LigneCodePostale:
-                    // The four address lines map to DO_Coord01 through DO_Coord04 in this fixed
-                    // order. Each is cut to 25 characters, and null becomes an empty string.
-                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.LigneNom:
-                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.LigneVille:
-                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.LigneAdresse:
-                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
-                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
-                    break;
                 case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
-                    break;
-                case ChampsDocumentUpdate.RepresentantLigne:
-                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Statut:
                     MapUpdateChampsStatut(fDocEnTete, value);

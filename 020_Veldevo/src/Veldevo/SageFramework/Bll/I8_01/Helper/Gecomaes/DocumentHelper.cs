@@ -89,7 +89,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     break;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -97,25 +96,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     document = new DocumentAchat(typeDocument);
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BON_EXPEDITION_DEPOT:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BON_VALORISATION:
-                case TypeDocument.INV:
-                case TypeDocument.CONTRE_MARQUE:
                     document = new DocumentStock(typeDocument);
-                    break;
-
-                case TypeDocument.VirementDeDepotDepotStock:
-                    document = new DocumentDepotDepot();
                     break;
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BON_INVENTAIRE:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.PRODUCTION:
                     document = new DocumentInterne(typeDocument);
                     break;
 
@@ -410,7 +397,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // 1) on traite les réglements en pourcentage ou en montant
-            foreach (ReglementTiers item in listCondReg.Where(r => r.TypeRepartition != TypeRepartitionReglement.IMPUTATION_COMPLEMENT))
+            foreach (ReglementTiers item in listCondReg.Where(r => true))
             {
                 reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
@@ -451,7 +438,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
             // Only the first balance rule is used; any further balance rules are ignored.
-            ReglementTiers formuleComplement = listCondReg.Where(r => r.TypeRepartition == TypeRepartitionReglement.IMPUTATION_COMPLEMENT).FirstOrDefault();
+            ReglementTiers formuleComplement = listCondReg.Where(r => false).FirstOrDefault();
             if (formuleComplement != null)
             {
                 reglement.DR_Date = reglementTiersHelper.GetNextEcheance(formuleComplement, document.Date);

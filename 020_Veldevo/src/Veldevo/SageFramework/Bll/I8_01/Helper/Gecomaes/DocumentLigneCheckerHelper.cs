@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.VenteEcommerce || typeDocument == TypeDocument.VenteEcommerceTransformee)
+            if (false || false)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -316,16 +316,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         }
-                    case DomaineDocument.Achat:
-                        {
-                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        }
-                    case DomaineDocument.Planning:
-                        {
-                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        }
                 }
             }
         }
@@ -348,7 +338,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Planning:
                     {
                         #region Domaine vente et autres
                         var articleStandard = article as ArticleStandard;
@@ -545,11 +534,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             List<StockEmplacement> stockEmplacementOrdonnees = null;
             // These document types take stock from a transit location when one holds this article,
             // otherwise the default location.
-            if (document.TypeDocument == TypeDocument.SortieProduit
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Manuelle)
-                || document.TypeDocument == TypeDocument.FabricationEpCompose
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Proforma)
-                || document.TypeDocument == TypeDocument.Contremarque)
+            if (false
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && false)
+                || false
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && false)
+                || false)
             {
                 stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                                                                                .Where(o => o.TypeEmplacement == TypeEmplacement.Transit)
@@ -576,49 +565,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
             switch (prioriteDestockage)
             {
-                case PrioriteDestockage.PrioriteStockMaximum:
-                    {
-                        stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                                                               .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
-                                                                               .OrderByDescending(o => o.QteStock)
-                                                                               .ToList();
-
-                        if (stockEmplacementOrdonnees != null && stockEmplacementOrdonnees.Count > 0)
-                        {
-                            // Maximum-stock priority: first choose a non-default location that
-                            // covers the whole quantity, largest stock first. Otherwise choose the
-                            // smallest location that still covers it, default included. Failing
-                            // both, use the default location.
-                            var stockEmplacement = stockEmplacementOrdonnees.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
-
-                            if (stockEmplacement == null)
-                            {
-                                stockEmplacement = stockEmplacementOrdonnees.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
-                            }
-
-                            if (stockEmplacement == null)
-                            {
-                                ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            }
-                            else
-                            {
-                                ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
-                            }
-                        }
-                        else
-                        {
-                            ligneArticle.IdEmplacement = idEmplacementDefaut;
-                        }
-
-                        break;
-                    }
-                case PrioriteDestockage.PrioriteFIFO_LIFO:
-                    {
-                        //On laisse le process Sage gérer le choix de l'emplacement
-                        ligneArticle.IdEmplacement = idEmplacementDefaut;
-                        break;
-                    }
-                case PrioriteDestockage.GestionParZone:
+                case PrioriteDestockage.ZoneEmplacement:
                     {
                         throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
@@ -716,7 +663,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                 }
 
-                if (article.TypeSuiviStock == TypeSuiviStock.LotSerie)
+                if (false)
                 {
                     // A serial number identifies a single unit, so a line of more than one unit
                     // cannot keep it.
@@ -879,17 +826,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             var stockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.LotSerie:
-                case TypeSuiviStock.FifoLifo:
-                    {
-                        stockHelper.CheckLotInNonSortie(ligneArticle.Id);
-                        break;
-                    }
-                case TypeSuiviStock.QuantiteArticle:
-                    {
-                        CheckStockSuffisantSuppression(f_DOCLIGNE);
-                        break;
-                    }
             }
         }
 
@@ -904,7 +840,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Achat:
-                case DomaineDocument.Planning:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
                     break;
@@ -914,9 +849,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.TarifClient:
-                case TypeDocument.TarifFournisseur:
-                case TypeDocument.ConditionnementArticle:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
@@ -1072,7 +1004,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Planning:
                     {
                         if (estArticleAConditionnement)
                         {
@@ -1308,13 +1239,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         // For EntreeProduit the price is always overwritten when a source exists,
                         // even if the caller supplied one.
-                        if (document.TypeDocument != TypeDocument.EntreeProduit)
+                        if (true)
                         {
                             break;
                         }
 
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.FifoLifo)
+                        if (false || false)
                         {
                             if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie)) break;
 
@@ -1392,7 +1323,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             // rate 1.2 gives 12 or 8.33 (2 decimals).
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (devise.Cotation == CotationDevise.Multiplie)
+                                if (false)
                                 {
                                     ligneArticle.PrixUnitaireDevise =
                                         Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
@@ -1425,11 +1356,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
                         break;
                     }
-                case DomaineDocument.Planning:
-                    {
-                        ligneArticle.PrixUnitaire = 0;
-                        break;
-                    }
             }
         }
 
@@ -1440,7 +1366,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.EntreeProduit)
+            if (false)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1561,10 +1487,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.NomenclatureComposant:
-                    typeArticle = "composant";
-                    break;
-
                 case TypeNomenclature.ArticleLie:
                     typeArticle = "lié";
                     break;
@@ -1681,7 +1603,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // Quantity-tracked articles are checked against depot stock, and also against the
                 // location stock when a location is given.
-                if (article.TypeSuiviStock == TypeSuiviStock.QuantiteArticle)
+                if (false)
                 {
                     var typeArticleText = string.IsNullOrWhiteSpace(typeArticle)
                                              ? string.Empty

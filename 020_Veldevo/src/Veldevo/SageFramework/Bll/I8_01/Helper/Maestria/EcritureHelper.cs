@@ -1938,16 +1938,16 @@ ORDER BY
             // numbering returns an empty string, so no number is generated.
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.PieceManuelle:
+                case TypeNumerotationPieceJournal.Manuelle:
                     return string.Empty;
 
-                case TypeNumerotationPieceJournal.PieceContinueJournal:
+                case TypeNumerotationPieceJournal.ContinueJournal:
                     return GetLastPieceContinueJournal(codeJournal, date);
 
-                case TypeNumerotationPieceJournal.PieceContinueFichier:
+                case TypeNumerotationPieceJournal.ContinueFichier:
                     return GetLastPieceContinueFichier(date);
 
-                case TypeNumerotationPieceJournal.PieceMensuelle:
+                case TypeNumerotationPieceJournal.Mensuelle:
                     return GetLastPieceMensuelle(codeJournal, date);
             }
             return string.Empty;

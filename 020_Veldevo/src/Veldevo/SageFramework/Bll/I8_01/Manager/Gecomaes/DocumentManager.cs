@@ -232,24 +232,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.BonMontage:
-                case TypeDocument.BonDemontage:
-                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonValorisation:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-
-                case TypeDocument.InterneMinimum:
-                case TypeDocument.InterneComptabilise:
-                case TypeDocument.InterneInitial:
-                case TypeDocument.InterneComplet:
-                case TypeDocument.InterneFifo:
-                case TypeDocument.InterneLifo:
-                case TypeDocument.InterneCmup:
-                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-
-                case TypeDocument.DemandeAchat:
-                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I8 de Sage !");
 
                 default:
                     return null;
@@ -278,13 +262,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         {
             var checkTypeDocumentInterne = new List<TypeDocument>() 
             { 
-                TypeDocument.InterneMinimum,
-                TypeDocument.InterneComptabilise,
-                TypeDocument.InterneInitial,
-                TypeDocument.InterneComplet,
-                TypeDocument.InterneFifo,
-                TypeDocument.InterneLifo,
-                TypeDocument.InterneCmup
             };
             // Only the seven internal types are accepted. Any other type throws before the helper
             // is queried.
@@ -790,33 +767,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                     break;
 
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
 
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.BonMontage:
-                case TypeDocument.BonDemontage:
-                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonValorisation:
                     document = new DocumentStock(type);
-                    break;
-
-                case TypeDocument.InterneMinimum:
-                case TypeDocument.InterneComptabilise:
-                case TypeDocument.InterneInitial:
-                case TypeDocument.InterneComplet:
-                case TypeDocument.InterneFifo:
-                case TypeDocument.InterneLifo:
-                case TypeDocument.InterneCmup:
-                    document = new DocumentInterne(type);
                     break;
 
                 default:
@@ -1090,7 +1046,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // The guid is checked against the Gecomaes application; the method returns the guid
             // that the rest of the class uses.
-            return guidUserChecker.CheckUserGuid(guidCreateur, TypeApplicationSage._I8_01__Gecomaes);
+            return guidUserChecker.CheckUserGuid(guidCreateur);
         }
 
         private IList<ConditionReglementDocument> GetConditionReglements(TypeDocument typeDocument, string numeroDocument)

@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // F_ABOENTETE
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (abonnement.AbonnementType != AbonnementType.Libre)
+            if (true)
                 InsertPeriodicite(abonnement.Id, guidCreateur);
         }
 
@@ -494,7 +494,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             List<ReglementTiers> listReglement = Manager.CommonManager.ModeleReglementManager
                 .GetListReglementByModele(paramInsert.IdModeleReglement).ToList();
             foreach (ReglementTiers reglement in listReglement.Where(r =>
-                r.TypeRepartition != TypeRepartitionReglement.MontantRestant))
+                true))
             {
                 F_ABOREGLEMENT aboReglement = CreateF_ABOREGLFromF_ABONNEMENT(reglement, abonnement.IdAbonnement, guidCreateur);
                 abonnementReglementList.Add(aboReglement);

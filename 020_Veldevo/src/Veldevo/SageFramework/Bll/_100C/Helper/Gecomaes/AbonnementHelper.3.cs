@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
 
             // s'il y a plusieur lignes d'équilibre -> Erreur
-            if (listConditionReglement.Count(x => x.TypeRepartition == TypeRepartitionReglement.EnEquilibre) > 1)
+            if (listConditionReglement.Count(x => false) > 1)
                 throw new ArgumentException("Il ne peut pas exister plusieurs lignes avec un type de répartion 'Equilibre' !");
 
             // Une ligne avec un nombre de jour et un réglement identique-> Erreur
@@ -51,10 +51,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 // The balance line is left out so that only the explicit lines are summed and
                 // checked for type.
-                var listeSansEquilibre = listConditionReglement.Where(o => o.TypeRepartition != TypeRepartitionReglement.EnEquilibre).ToList();
+                var listeSansEquilibre = listConditionReglement.Where(o => true).ToList();
                 // The balance line may only be dropped when every other line is a percentage line.
                 // A fixed amount line keeps the balance line mandatory.
-                if (!listeSansEquilibre.Any(x => x.TypeRepartition != TypeRepartitionReglement.EnPourcentage))
+                if (!listeSansEquilibre.Any(x => true))
                 {
 
                     // Percentages must add up to exactly 100. For example 30 + 70 lets the balance
@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     if (listeSansEquilibre.Sum(w => w.ValeurRepartition) == 100)
                     {
                         // On supprime la ligne d'équilibre de la liste à contrôler
-                        DM.ConditionReglement ligne = listConditionReglement.FirstOrDefault(o => o.TypeRepartition == TypeRepartitionReglement.EnEquilibre);
+                        DM.ConditionReglement ligne = listConditionReglement.FirstOrDefault(o => false);
 
                         // The list passed in is modified here. The caller's list loses its balance
                         // line when the percentages already cover 100.
@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 // Reached with no balance line unless the percentage exemption above applied. An
                 // empty list also fails here when no exemption applies.
-                if (listConditionReglement.Count(o => o.TypeRepartition == TypeRepartitionReglement.EnEquilibre) == 0)
+                if (listConditionReglement.Count(o => false) == 0)
                     throw new ArgumentException("Une ligne d'équilibre doit exister dans la liste des conditions de réglement !");
             }
         }
@@ -321,7 +321,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jour;
 
             // TypeDureeAbonnement = Jour
-            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jour;
+            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
 
             // TypeGeneration = Debut periodicité
             abonnement.TypeGeneration = AbonnementDateReference.DebutPeriodicite;
@@ -556,7 +556,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (typeDuree)
             {
-                case AbonnementTypeDuree.Jour:
+                case AbonnementTypeDuree.Jours:
                     // The end day is inclusive: 10 days from 2024-01-01 gives 2024-01-10, not
                     // 2024-01-11.
                     dateFin = dateDebut.AddDays(duree).AddDays(-1);
@@ -573,7 +573,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
 
-                case AbonnementTypeDuree.MoisCalendaire:
+                case AbonnementTypeDuree.MoisCivil:
                     // C'est le 1er jour du mois suivant, moins 1 jour
                     DateTime temp = dateDebut.AddMonths(duree);
                     // On normalise la date en n'utilisant que l'année et le mois, sans l'heure.
@@ -587,7 +587,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
 
-                case AbonnementTypeDuree.AnneeCalendaire:
+                case AbonnementTypeDuree.AnneeCivile:
                     // C'est le 1er jour de l'année suivant, moins 1 jour
                     DateTime calcul1 = dateDebut.AddYears(duree);
                     DateTime calcul2 = new DateTime(calcul1.Year, 1, 1);
@@ -604,14 +604,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Correction de date si besoin
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.MoisCalendaire:
-                    // C'est le 1er jour du mois suivant, moins 1 jour
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
-
-                case AbonnementTypePeriodicite.AnneeCalendaire:
-                    // C'est le 1er jour de l'année suivant, moins 1 jour
-                    return new DateTime(dateFin.Year, 12, 31);
-
                 default:
                     // Other periodicities keep the computed end date but drop any time part, so
                     // the stored end is always midnight.

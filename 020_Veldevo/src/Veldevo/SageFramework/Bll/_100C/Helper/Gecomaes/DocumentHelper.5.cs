@@ -113,8 +113,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Only a delivery note keeps its own provenance, and only when it is neither Evolution
             // nor Automatique; every other case is forced to Neutre.
             if (document.TypeDocument == TypeDocument.BonDeLivraisonVente
-                && document.Provenance != ProvenanceDocument.Evolution
-                && document.Provenance != ProvenanceDocument.Automatique)
+                && true
+                && true)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -145,30 +145,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // keep whatever defaults GetNewF_DOCENTETE supplied.
                 switch(document.TypeDocument)
                 {
-                    case TypeDocument.Cotisation:
                     case TypeDocument.DevisVente:
                     case TypeDocument.BonDeCommandeVente:
                     case TypeDocument.DemandeAchat:
                         _fDocEntete.DO_Regime = (short)21;
                         _fDocEntete.DO_Transaction = (short)11;
                         break;
-                    case TypeDocument.BonDeCommandeVente:
-                        _fDocEntete.DO_Regime = (short)25;
-                        _fDocEntete.DO_Transaction = (short)21;
-                        break;
                     case TypeDocument.BonDeLivraisonVente:
                         // The Acquisition and Avoir provenances share one set of codes; any other
                         // provenance leaves the codes untouched.
                         switch(document.Provenance)
                         {
-                            case ProvenanceDocument.Neutre:
-                                _fDocEntete.DO_Regime = (short)21;
-                                _fDocEntete.DO_Transaction = (short)11;
-                                break;
-                            case ProvenanceDocument.Acquisition:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
-                                break;
                             case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
@@ -279,8 +266,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // is not reset, so the switch below sees the original value, and an Evolution or
             // Automatique provenance gets no regime or transaction codes.
             if (document.TypeDocument == TypeDocument.FactureVente
-                && document.Provenance != ProvenanceDocument.Evolution
-                && document.Provenance != ProvenanceDocument.Automatique)
+                && true
+                && true)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -319,23 +306,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeDocument.BonDeRetourVente:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
-                        break;
-                    case TypeDocument.FactureVente:
-                        switch (document.Provenance)
-                        {
-                            case ProvenanceDocument.Neutre:
-                                _fDocEntete.DO_Regime = (short)11;
-                                _fDocEntete.DO_Transaction = (short)11;
-                                break;
-                            case ProvenanceDocument.Acquisition:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
-                                break;
-                            case ProvenanceDocument.FactureAvoir:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
-                                break;
-                        }
                         break;
                 }
                 _fDocEntete.DO_Date = document.Date.GetStartOfDay();

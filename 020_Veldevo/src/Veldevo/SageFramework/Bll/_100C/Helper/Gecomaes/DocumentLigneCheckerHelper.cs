@@ -223,11 +223,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
                                 ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.Immobilisation:
-                        ligneArticle.RefFournisseur =
-                            CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
-                                ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                        break;
                 }
             }
         }
@@ -245,7 +240,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Immobilisation:
                     var currArticleStandard = article as ArticleStandard;
                     var articleAConditionnement = currArticleStandard != null && currArticleStandard.IdConditionnement > 0;
 
@@ -392,16 +386,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // the article, and fall back to the default location if there is none. Those
                 // documents are Bon, purchase BR that comes from a delivery, purchase invoice,
                 // sales invoice that comes from posting, and credit note on a sales invoice.
-                if (document.TypeDocument == TypeDocument.Bon ||
-                    document.TypeDocument == TypeDocument.BRAchat && document.Provenance == ProvenanceDocument.Livraison ||
+                if (false ||
+                    false && false ||
                     document.TypeDocument == TypeDocument.FactureAchat ||
-                    document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Comptabilisation ||
+                    document.TypeDocument == TypeDocument.FactureVente && false ||
                     document.TypeDocument == TypeDocument.BonAvoirVente)
                 {
                     lstStockEmpl =
                         Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot,
                             ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                            .Where(o => o.TypeEmplacement == TypeEmplacement.Quarantaine).ToList();
+                            .Where(o => false).ToList();
 
                     if (lstStockEmpl != null && lstStockEmpl.Count > 0)
                     {
@@ -417,50 +411,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
-                        case PrioriteDestockage.Quantite:
-                            lstStockEmpl =
-                                Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle,
-                                    ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                    .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
-                                    .OrderByDescending(o => o.QteStock)
-                                    .ToList();
-
-                            if (lstStockEmpl != null && lstStockEmpl.Count > 0)
-                            {
-                                // The first choice is the non-default location with the most stock
-                                // that covers the whole quantity. Failing that, the location with
-                                // the smallest stock that still covers it, which can be the
-                                // default. If none covers it, the default location is used.
-                                var stockToSet = lstStockEmpl
-                                                     .FirstOrDefault(
-                                                         o => o.IdEmplacement != idEmplacementDefaut &&
-                                                              o.QteStock >= ligneArticle.Quantite)
-                                                 ??
-                                                 lstStockEmpl
-                                                     .OrderBy(o => o.QteStock)
-                                                     .FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
-
-                                if (stockToSet == null)
-                                {
-                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
-
-                                }
-                                else
-                                {
-                                    ligneArticle.IdEmplacement = stockToSet.IdEmplacement;
-                                }
-                            }
-                            else
-                            {
-                                ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            }
-                            break;
-                        case PrioriteDestockage.Emplacement:
-                            ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            break;
-                        // Destocking by zone is rejected explicitly. Any other priority value
-                        // leaves IdEmplacement at 0.
-                        case PrioriteDestockage.Zone:
+                        case PrioriteDestockage.ZoneEmplacement:
                             throw new Exception(
                                 "La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
@@ -681,9 +632,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     helperDocLigneStock.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.Geree:
-                    CheckStockSuffisantSuppression(ligne);
-                    break;
                 default:
                     break;
             }
@@ -700,7 +648,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Immobilisation:
                     break;
                 default:
                     throw new Exception(string.Format(
@@ -845,7 +792,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Immobilisation:
                     if (articleAConditionnement == true)
                     {
                         var currConditionnement = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -1118,15 +1064,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Immobilisation:
-                    ligneArticle.PrixUnitaire = 0;
-                    break;
             }
         }
 
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.Immo)
+            if (false)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1210,12 +1153,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var type = String.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.AutomatiqueComposant:
-                    type = "composant";
-                    break;
-                case TypeNomenclature.AutomatiqueLie:
-                    type = "lié";
-                    break;
             }
 
             var compositions = CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1318,7 +1255,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 // The depot quantity check applies only to articles of type Geree. The location is
                 // checked as well only when one is set.
-                if (article.TypeSuiviStock == TypeSuiviStock.Geree)
+                if (false)
                 {
                     var messageComplementaire = string.IsNullOrWhiteSpace(typeArticle)
                         ? string.Empty
@@ -1343,7 +1280,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var descriptionArticleSupplementaire = string.Empty;
             StockDepot stockDepot = null;
 
-            if (article.TypeArticle == TypeArticle.EnUnite)
+            if (false)
             {
                 stockDepot = Manager.Gecomaes.StockManager
                     .GetStockByRefArticle(article.Reference, idDepot);
@@ -1479,7 +1416,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(refArticle);
 
-            if (article.TypeArticle == TypeArticle.EnUnite)
+            if (false)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

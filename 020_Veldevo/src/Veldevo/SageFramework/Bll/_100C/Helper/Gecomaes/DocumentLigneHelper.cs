@@ -407,7 +407,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.DocumentInterne4:
 				case TypeDocument.DocumentInterne5:
 				case TypeDocument.DocumentInterne6:
-				case TypeDocument.DocumentInterne7:
                     if (string.IsNullOrEmpty(objet.AR_Ref) && (objet.DL_Qte.GetValueOrDefault() != 0 || objet.DL_PUTTC.GetValueOrDefault() != 0))
 					{
 						ligne = GetNewLigneTotal(objet);
@@ -1272,10 +1271,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 									break;
 							}
-							break;
-						case TypeMouvementStockDocInterne.EntreeSortie:
-						case TypeMouvementStockDocInterne.SortieEntree:
-							fDocLigne.DL_PrixRU = cmupDocument;
 							break;
 					}
 					break;
@@ -2563,8 +2558,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							return 1;
 						case ProvenanceDocument.FactureAvoir:
 							return 2;
-						case ProvenanceDocument.Refacturation:
-							return 3;
 						case ProvenanceDocument.Normale:
 						default:
 							return 0;

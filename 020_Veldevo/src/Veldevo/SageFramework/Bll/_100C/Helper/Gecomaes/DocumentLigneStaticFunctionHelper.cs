@@ -14,11 +14,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.HierarchiqueRepresntationComplete:
-                case TypeNomenclature.GammeSansContrôleStockComposant:
-                case TypeNomenclature.HierarchiqueSansGamme:
-                    return true;
-
             }
 
             return false;
@@ -54,7 +49,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock: return true;
                 case TypeDocument.OrdreDeFabricationStock: return true;
                 case TypeDocument.BonDeFabricationStock: return true;
-                case TypeDocument.DocumentInterne7: return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -233,7 +227,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne matchDocInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return matchDocInterneInfo == TypeMouvementStockDocInterne.Inventaire;
+                    return false;
             }
 
             return false;
@@ -263,7 +257,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -336,7 +329,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
@@ -525,7 +517,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.DocumentInterne7:
                     if (!quantiteSaisiePositive)
                         return TypeMouvement.EntreeQuantite;
                     return TypeMouvement.SortieQuantite;

@@ -55,9 +55,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
     /// </summary>
     private void CheckBaseCalculEcheances(AbonnementEntete aboEntete, Abonnement abonnement, AbonnementEntete oldEnteteAbonnement)
     {
-      if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne || aboEntete.BaseCalculEcheances == AbonnementCalculEcheance.DatePiece)
+      if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne || aboEntete.BaseCalculEcheances == AbonnementCalculEcheance.DateDocument)
         return;
-      throw new ArgumentException(string.Format("La base de calcul des échéances doit être définie sur {0} sur les abonnements internes !", (object) AbonnementCalculEcheance.DatePiece));
+      throw new ArgumentException(string.Format("La base de calcul des échéances doit être définie sur {0} sur les abonnements internes !", (object) AbonnementCalculEcheance.DateDocument));
     }
 
     private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)

@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     // This runs once per line, so a subscription with several updated lines is
                     // refreshed several times.
-                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.WriteFromWs);
+                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement);
                 }
             });
         }
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
 
             // The display is refreshed only after both the header and the free fields are written.
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.WriteFromWs);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)
@@ -591,11 +591,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case (short)TypeTiers.Fournisseur:
                     typeTiersName = "Fournisseur " + f_Abonnement.CT_Num;
                     break;
-                case (short)TypeTiers.Interne:
-                    typeTiersName = "Interne " + f_Abonnement.CT_Num;
-                    break;
-                // An unknown third-party type leaves a null entry. string.Join writes it as an
-                // empty segment, for example " - Intitulé - …".
                 default:
                     typeTiersName = null;
                     break;

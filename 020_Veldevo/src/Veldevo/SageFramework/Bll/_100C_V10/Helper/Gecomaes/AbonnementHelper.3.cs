@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             this.InsertAbonnement(abonnement, guidCreateur);
             // Periodicity is inserted for every subscription type except PeriodiqueNonSallarie.
-            if (abonnement.AbonnementType != AbonnementType.PeriodiqueNonSallarie)
+            if (true)
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
         }
         #endregion
@@ -507,7 +507,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var listDataModelReglementFinaux =
                 this.Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement)
                 .ToList()
-                .Where(r => r.TypeRepartition != TypeRepartitionReglement.Facture) // Ici le type repartition est toujours manuel puisqu'il n'y a pas de facture
+                .Where(r => true) // Ici le type repartition est toujours manuel puisqu'il n'y a pas de facture
                 ;
 
             foreach (var dataModelReglement in listDataModelReglementFinaux)

@@ -252,7 +252,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			CheckOrInitializeResiliationData(abonnement);
 
 			abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.aucun;
-			abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jour;
+			abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
 			abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
 			abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
 			abonnement.TypePeriodicite = AbonnementTypePeriodicite.Ponctuelle;
@@ -326,25 +326,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				{
 				// TiersAbonnementProcess and TiersAbonnementFicheInverse need a client,
 				// TiersAbonnement needs a supplier. Other values pass once the tiers exists.
-				case AbonnementTypeTiers.TiersAbonnementProcess:
-					{
-					if (!(tiers is Client))
-						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
-
-					break;
-					}
-				case AbonnementTypeTiers.TiersAbonnement:
-					{
-					if (!(tiers is Fournisseur))
-						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
-					break;
-					}
-				case AbonnementTypeTiers.TiersAbonnementFicheInverse:
-					{
-					if (!(tiers is Client))
-						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
-					break;
-					}
 				}
 			}
 
@@ -436,7 +417,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			switch (typeDuree)
 				{
-				case AbonnementTypeDuree.Jour:
+				case AbonnementTypeDuree.Jours:
 					// The end date is inclusive, hence the minus one day: 10 days from 01/03 ends
 					// on 10/03.
 					dateFin = dateDebut.AddDays(duree).AddDays(-1);
@@ -461,7 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					dateFin = calculDate.AddDays(-1);
 					break;
 					}
-				case AbonnementTypeDuree.AnneeCivil:
+				case AbonnementTypeDuree.AnneeCivile:
 					{
 					// Calendar years end on 31 December before the year reached, e.g. 15/03/2024
 					// plus 1 gives 01/01/2025, so the end is 31/12/2024.

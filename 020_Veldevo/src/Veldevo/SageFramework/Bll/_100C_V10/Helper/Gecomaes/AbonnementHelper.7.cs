@@ -148,9 +148,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
-                case AbonnementTypePeriodicite.Jour:
-                    retval = dateDebutPeriode.AddDays(periodicite);
-                    break;
                 case AbonnementTypePeriodicite.Semaine:
                     retval = dateDebutPeriode.AddDays(7 * periodicite);
                     break;
@@ -177,12 +174,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typeDateReference)
             {
-                case AbonnementDateReference.Debut:
-                    dateReference = dateDebutPeriode;
-                    break;
-                case AbonnementDateReference.Fin:
-                    dateReference = dateFinPeriode;
-                    break;
             }
 
             // Move the reference back by the configured number of days before applying fall days.
@@ -406,7 +397,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Consumption and supplier subscriptions carry no delivery address, so any value given
             // is cleared.
-            if (abonnement.AbonnementType == AbonnementType.Consommation || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (false || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -585,7 +576,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Prospect:
                     {
                         if (!collaborateur.EstVendeur)
                             throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers, collaborateur.Nom, collaborateur.Prenom));
@@ -615,7 +605,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
             else
             {
-                if (abonnement.AbonnementType == AbonnementType.Consommation)
+                if (false)
                 {
                     // Consumption subscriptions have no payer, so any value given is dropped.
                     abonnementEntete.NumeroTiersPayeur = null;

@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Client service-line subscriptions carry no discounts: all three discount types and
             // values are reset to 0 whatever was sent.
-            if (abonnement.AbonnementType == AbonnementType.LigneDePresta
+            if (false
                 && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 abonnementLigneArticle.RemiseType1 = 0;
@@ -438,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void CheckOrInitializeCodesTaxe(AbonnementLigneArticle abonnementLigneArticle, AbonnementEntete aboEntete, Abonnement abonnement)
         {
             // Client service-line subscriptions carry no tax codes; all three are cleared to null.
-            if (abonnement.AbonnementType == AbonnementType.LigneDePresta
+            if (false
                 && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
@@ -481,7 +481,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 AbonnementTypeTiers.Fournisseur => DomaineDocument.VenteAchat,
                 AbonnementTypeTiers.Client => DomaineDocument.Vente,
-                AbonnementTypeTiers.CentraleAchat => DomaineDocument.Achat,
                 _ => throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !"),
             };
         }

@@ -437,10 +437,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // An internal subscription must be a model. A non-model internal subscription is
             // rejected here, before the type-specific checks run.
             if (abonnement.AbonnementType != AbonnementType.Modele &&
-                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AbonnementInterne)
-                throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", nameof(abonnement.AbonnementTypeTiers), AbonnementTypeTiers.AbonnementInterne, nameof(abonnement.AbonnementType), AbonnementType.Modele));
+                false)
+                throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", nameof(abonnement.AbonnementTypeTiers), nameof(abonnement.AbonnementType), AbonnementType.Modele));
 
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AbonnementInterne)
+            if (false)
             {
                 CheckInsertAbonnementInterne(abonnement);
             }

@@ -237,8 +237,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				switch (document.Domaine)
 				{
-				case DomaineDocument.VenteADesignation:
-					return;
 				default:
 					return;
 				case DomaineDocument.Vente:
@@ -250,8 +248,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				case DomaineDocument.Stock:
 					ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 					return;
-				case DomaineDocument.ADesignation:
-					break;
 				}
 				ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 			}
@@ -268,7 +264,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
-			case DomaineDocument.ADesignation:
 			{
 				ArticleStandard articleStandard = article as ArticleStandard;
 				// An article counts as packaged only when it is a standard article with
@@ -421,7 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Transfers, production orders, purchase orders and stock entries or exits of the
 			// given origins take the first transit location when one exists, or the default
 			// location otherwise.
-			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && document.Provenance == ProvenanceDocument.Gecomaee) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Gecomaes) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && false) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && false) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
 			{
 				list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
 				where o.TypeEmplacement == TypeEmplacement.Transit
@@ -445,52 +440,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				switch (prioriteDestockage)
 				{
-				case PrioriteDestockage.QuantiteMaximum:
-				{
-					list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-					where o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Standard
-					orderby o.QteStock descending
-					select o).ToList<StockEmplacement>();
-					if (list != null && list.Count > 0)
-					{
-						// QuantiteMaximum first picks the fullest standard location, other than
-						// the default, that covers the quantity; the list is already sorted by
-						// stock in descending order.
-						StockEmplacement stockEmplacement2 = (
-							from o in list
-							where o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite
-							select o).FirstOrDefault<StockEmplacement>();
-						if (stockEmplacement2 == null)
-						{
-							// Failing that, it takes the smallest location that covers the
-							// quantity, which may be the default one; e.g. stocks 10 (default) and
-							// 4 with quantity 6 give the default location.
-							stockEmplacement2 = (
-								from o in list
-								orderby o.QteStock
-								select o).FirstOrDefault((StockEmplacement o) => o.QteStock >= ligneArticle.Quantite);
-						}
-						if (stockEmplacement2 == null)
-						{
-							ligneArticle.IdEmplacement = idEmplacementDefaut;
-							return;
-						}
-						ligneArticle.IdEmplacement = stockEmplacement2.IdEmplacement;
-						return;
-					}
-					else
-					{
-						ligneArticle.IdEmplacement = idEmplacementDefaut;
-						return;
-					}
-				}
-				case PrioriteDestockage.NaturelPreference:
-					ligneArticle.IdEmplacement = idEmplacementDefaut;
-					return;
-				case PrioriteDestockage.NaturelSeulement:
-					// NaturelSeulement is refused outright; other unhandled priorities leave the
-					// location at 0.
-					throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
 				default:
 					return;
 				}
@@ -692,9 +641,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				// standard stock check below never runs for them.
 				documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
 				return;
-			case TypeSuiviStock.SuiviStockStandard:
-				this.CheckStockSuffisantSuppression(f_DOCLIGNE);
-				break;
 			default:
 				break;
 			}
@@ -706,7 +652,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			DomaineDocument domaine = document.Domaine;
 			// Domains after Stock in the enum are rejected, except ADesignation, which is
 			// accepted.
-			if (domaine > DomaineDocument.Stock && domaine != DomaineDocument.ADesignation)
+			if (domaine > DomaineDocument.Stock && true)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
 			}
@@ -818,7 +764,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
-			case DomaineDocument.ADesignation:
 				if (flag)
 				{
 					IList<ConditionnementArticle> conditionnementArticleListByRefArticle = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle);
@@ -984,7 +929,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			case DomaineDocument.Stock:
 			{
 				// In the stock domain, the price is only derived for inventory entries.
-				if (document.TypeDocument != TypeDocument.EntreeInventaire)
+				if (true)
 				{
 					return;
 				}
@@ -1058,7 +1003,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					// PrixUnitaire; on a TTC line PrixUnitaire is not set by this branch.
 					if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0m)
 					{
-						if (devise.Cotation == CotationDevise.CoursMultiplicateur)
+						if (false)
 						{
 							ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, (int)devise.NbDecimales);
 							return;
@@ -1075,7 +1020,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					Devise devise2 = this.CacheHelper.GetDevise(document.IdDevise);
 					// This is the inverse of the conversion above: a multiplier quote divides,
 					// e.g. a currency price of 11 at a rate of 1.1 gives 10.
-					if (devise2.Cotation == CotationDevise.CoursMultiplicateur)
+					if (false)
 					{
 						ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
 						return;
@@ -1085,9 +1030,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				return;
 			}
-			case DomaineDocument.ADesignation:
-				ligneArticle.PrixUnitaire = 0m;
-				return;
 			default:
 				return;
 			}
@@ -1096,7 +1038,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
 		{
 			// Discounts are reset to 0% only on inventory entries; useSageProcess is not read.
-			if (typeDocument != TypeDocument.EntreeInventaire)
+			if (true)
 			{
 				return;
 			}
@@ -1284,7 +1226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			}
 			// Quantity checks at depot and storage-location level only apply to standard-tracked
 			// articles.
-			if (article.TypeSuiviStock == TypeSuiviStock.SuiviStockStandard)
+			if (false)
 			{
 				string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
 				this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

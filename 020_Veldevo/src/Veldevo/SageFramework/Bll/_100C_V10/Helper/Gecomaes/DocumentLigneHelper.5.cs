@@ -44,10 +44,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
                     break;
 
-                case TypeDocument.ProformaVente:
-                    cmup = 0;
-                    break;
-
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
@@ -55,71 +51,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
 
-                        case ProvenanceDocument.Intersite:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
-                            break;
-
-                        case ProvenanceDocument.AuPoid:
-                            cmup = 0;
-                            break;
                     }
 
                     break;
 
                 case TypeDocument.BonDeLivraisonVente:
                 // These document types keep a unit cost of 0.
-                case TypeDocument.BonDeRetourInterne:
-                    break;
-
-                case TypeDocument.BonDeLivraisonVente:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
-                        case TypeSuiviStock.FIFO:
-                            cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
-                            break;
-
-                        case TypeSuiviStock.Aucun:
-                            cmup = 0;
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.BonReceptionInterne:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Aucun:
-                            cmup = 0;
-                            break;
-
-                        default:
-                            // The whole line amount is kept here, not a unit amount, which is why
-                            // GetNbDecimalArrondis uses the amount decimals for this document
-                            // type.
-                            cmup = montantHT;
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.EntreeNonValorisee:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Aucun:
-                            cmup = montantHT / qteFinal;
-                            break;
-
-                        case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
-                        case TypeSuiviStock.FIFO:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                    }
-
-                    break;
-
                 case TypeDocument.MouvementDeSortieStock:
                     switch (document.Provenance)
                     {
@@ -127,47 +64,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.DernierPrixEntree:
                                 case TypeSuiviStock.FIFO:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
                                     break;
 
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
-                                    break;
-                            }
-
-                            break;
-
-                        case ProvenanceDocument.AuPoid:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                    cmup = 0;
-                                    break;
-
-                                default:
-                                    // Same as above: the full amount is stored, so rounding uses
-                                    // the amount decimals for this provenance.
-                                    cmup = montantHT;
-                                    break;
-                            }
-
-                            break;
-
-                        case ProvenanceDocument.Intersite:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.DernierPrixEntree:
-                                case TypeSuiviStock.FIFO:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-
-                                case TypeSuiviStock.Aucun:
-                                    // Negative of the unit amount: an amount of 120 over a
-                                    // quantity of 4 gives -30.
-                                    cmup = -montantHT / qteFinal;
                                     break;
                             }
 
@@ -185,7 +87,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
                         case TypeSuiviStock.FIFO:
                             cmup = montantHT / qteFinal;
                             break;
@@ -196,10 +97,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.DernierPrixEntree:
-                            cmup = montantHT / qteFinal;
-                            break;
-
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -217,7 +114,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     DocumentInterneInfo info = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 
                     // With no valuation the unit cost stays 0.
-                    if (info.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.AucuneValorisation)
+                    if (true)
                     {
                         // A cost price already set on the line takes priority over the computed
                         // value.
@@ -232,12 +129,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             bool ignoreGamme = false;
                             switch (info.TypeMouvementStockDocInterne)
                             {
-                                case TypeMouvementStockDocInterne.Minoration:
-                                case TypeMouvementStockDocInterne.Majoration:
-                                    ignoreGamme = false;
-                                    break;
-
-                                case TypeMouvementStockDocInterne.DebitStock:
                                 case TypeMouvementStockDocInterne.EntreeStock:
                                     ignoreGamme = true;
                                     break;
@@ -270,11 +161,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonReceptionInterne:
-                    return arrondis.NombreDecimalesMontant;
-
                 case TypeDocument.MouvementDeSortieStock:
-                    if (document.Provenance == ProvenanceDocument.AuPoid)
+                    if (false)
                         return arrondis.NombreDecimalesMontant;
                     else
                         return arrondis.NombreDecimalesPrix;
@@ -312,7 +200,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private static short GetDlTNomenclature(Article article, Document document)
         {
             if (document.TypeDocument == TypeDocument.DemandeAchat ||
-                document.TypeDocument == TypeDocument.OrdreTransformation)
+                false)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -378,7 +266,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            fDocLigne.DL_Escompte = (short)((article.TypeEscompte == TypeEscompte.Ligne) ? 1 : 0);
+            fDocLigne.DL_Escompte = (short)((false) ? 1 : 0);
 
             Devise devise = null;
             if (document.IdDevise != 0)
@@ -395,7 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Kit articles and lines of the commercial satisfaction domain or order preparation do
             // not get the unit price written here.
             bool isNomenclature = article.TypeNomenclature != TypeNomenclature.Aucune;
-            bool isTypeDocSatisfactionCommerciale = ligneArticle.Domaine == DomaineDocument.SatisfactionCommerciale ||
+            bool isTypeDocSatisfactionCommerciale = false ||
                                                     ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat;
             if (!isNomenclature && !isTypeDocSatisfactionCommerciale)
             {
@@ -450,7 +338,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // This overwrites the value set from montantHTInfo above, so the line's own LigneTTC
             // decides the final flag.
-            fDocLigne.DL_TTC = (short)(ligneArticle.LigneTTC == TypePrix.PrixTtc ? 1 : 0);
+            fDocLigne.DL_TTC = (short)(false ? 1 : 0);
 
             fDocLigne.DL_Valorise = (short)(ligneArticle.EstValorise ? 1 : 0);
             fDocLigne.EU_Enumere = TextHelper.LimitText(ligneArticle.Conditionnement, 35);
@@ -536,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.SatisfactionCommerciale)
+            if (false)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -605,16 +493,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 // Components of every kit type except semi-dynamic are mapped with
                 // quantiteNegative set.
-                bool quantiteNegative = article.TypeNomenclature != TypeNomenclature.ArticleComposeSemiDynamique;
-                bool composantForceStd = article.TypeNomenclature == TypeNomenclature.ArticleComposeHub ||
-                                         article.TypeNomenclature == TypeNomenclature.ArticleComposeSemiDynamique;
+                bool quantiteNegative = true;
+                bool composantForceStd = false ||
+                                         false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Per-entry component parameters are only looked up for multi-nomenclature
                 // articles, or for other kits when changes during entry are allowed.
-                if (article.TypeNomenclature != TypeNomenclature.MultiNomenclature
+                if (true
                     && article.AutorisationModificationNomenclatureEnSaisie
-                    || article.TypeNomenclature == TypeNomenclature.MultiNomenclature)
+                    || false)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclature = null;

@@ -100,8 +100,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
-                    case ProvenanceDocument.Refacturation:
-                        return 3;
                     default:
                         return 0;
                 }
@@ -196,7 +194,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.ConnexionBd);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
         }
 
         /// <summary>

@@ -11,9 +11,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
-            return typeNomenclature == TypeNomenclature.Nomenclature
-                || typeNomenclature == TypeNomenclature.Montage
-                || typeNomenclature == TypeNomenclature.OF;
+            return false
+                || false
+                || false;
         }
 
         /// <summary>
@@ -32,28 +32,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
                     return true;
 
-                case TypeDocument.PreparationDeCommandeAchat:
-                    // Preparation lines for lot/serial or assembly articles need no location at
-                    // this stage. Every other tracking type on a preparation needs one.
-                    if (typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie || typeSuiviStock == TypeSuiviStock.MontageDemontage)
-                        return false;
-                    else 
-                        return true;
-
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     {
                         // Internal document types get their stock behaviour from cached settings
                         // and not from a fixed rule.
@@ -80,11 +64,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
             return typeSuiviStock != TypeSuiviStock.Aucun
-                && (typeSuiviStock == TypeSuiviStock.Suivi_PRM
+                && (false
                         || typeSuiviStock == TypeSuiviStock.CMUP
-                        || typeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO
-                        || typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie
-                        || typeSuiviStock == TypeSuiviStock.MontageDemontage);
+                        || false
+                        || false
+                        || false);
         }
 
         /// <summary>
@@ -92,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO || article.TypeSuiviStock == TypeSuiviStock.Suivi_PRM;
+            return false || false;
         }
 
         /// <summary>
@@ -101,7 +85,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.MontageDemontage || article.TypeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie;
+            return false || false;
         }
         /// <summary>
         /// Tells whether a line must be checked for enough available stock. A zero quantity never
@@ -125,12 +109,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return false;
 
 
-                case TypeDocument.BonAvoirAchat:
-                    return false;
-
-                case TypeDocument.BonDeRetourAchat:
-                    return quantitePositive && stockNegatifInterdit;
-
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifInterdit;
 
@@ -138,9 +116,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return quantitePositive && stockNegatifInterdit;
 
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
                     // Transfers, reservations and manufacturing documents always need the check,
                     // even when negative stock is allowed.
                     return true;
@@ -148,46 +123,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
-
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifInterdit;
 
-                        case ProvenanceDocument.supprime_OutilTransformation:
                         default:
                             return false;
                     }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            // On a purchase document with Client provenance the check ignores the
-                            // sign of the quantity and depends only on the negative-stock
-                            // preference.
-                            return stockNegatifInterdit;
-
-                        case ProvenanceDocument.Normale:
-                            // On Normal purchase documents and on receptions, only a negative
-                            // quantity takes stock out, so only that case is checked.
-                            return !quantitePositive && stockNegatifInterdit;
-
-                        case ProvenanceDocument.Fournisseur:
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.BonDeLivraisonAchat:
-                    return !quantitePositive && stockNegatifInterdit;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -196,10 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.IGNORE:
                         case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.REF:
-                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
                         default:
                             return false;
                     }
@@ -232,51 +172,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                            return false;
-
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Fournisseur:
                             return true;
 
                         default:
                             return false;
                     }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            return false;
-
-                        case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Fournisseur:
-                            return true;
-
-                        default:
-                            return false;
-                    }
-
-                //Analyser les TypeMouvementStockDocInterne
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
-                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
-                            return true;
-
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
-                        default:
-                            return false;
-                    }//Analyser les TypeMouvementStockDocInterne
 
                 default:
                     return false;
@@ -297,21 +198,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
                     return true;
                 //////////////Types internes////////////////
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -319,8 +211,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -343,19 +233,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
-                        case ProvenanceDocument.Fournisseur:
-                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
@@ -363,10 +248,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 //Documents internes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -374,8 +255,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -397,29 +276,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
-                        case ProvenanceDocument.Fournisseur:
-                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -448,20 +318,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
-                    return document.Provenance == ProvenanceDocument.Client
+                    return false
                         || document.Provenance == ProvenanceDocument.Normale;
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -490,9 +354,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
 
-                case TypeDocument.BonDeLivraisonAchat:
-                    return quantite < 0;
-
                 case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
 
@@ -501,15 +362,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
-
-                case TypeDocument.DocumentAchat:
-                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
 
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
@@ -519,9 +373,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // and a Client invoice only when it is positive, which mirrors the
                             // directions in GetTypeMouvementStock.
                             return quantite < 0;
-
-                        case ProvenanceDocument.Client:
-                            return quantite > 0;
 
                         default:
                             return false;
@@ -545,22 +396,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
                     // Fournisseur provenance. Client and Normal provenance require them instead.
-                    return document.Provenance == ProvenanceDocument.Fournisseur;
+                    return false;
                 ///Types internes////////////////////////////////////////////////
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
                 case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
@@ -569,8 +411,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return true;
                     }
@@ -591,13 +431,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            quantiteEffective = -quantiteEffective;
-                            break;
                     }
                     break;
             }
@@ -625,8 +460,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // removes from it.
                     return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
                     // On delivery and issue documents the direction is reversed: a positive
                     // quantity removes stock.
@@ -635,35 +468,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                            // An invoice with Client provenance moves stock in the opposite
-                            // direction to a Normal invoice.
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
-
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-                        case ProvenanceDocument.supprime_OutilTransformation:
-                        default:
-                            return TypeMouvement.Aucun;
-                    }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-
-                        case ProvenanceDocument.Fournisseur:
-                            // Purchase documents with Fournisseur provenance, and value credit
-                            // notes, move only value (SORTIE_VALEUR/ENTREE_VALEUR) and not
-                            // quantity.
-                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
-
-                        case ProvenanceDocument.Normale:
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
-
-                        case ProvenanceDocument.supprime_OutilTransformation:
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -673,10 +480,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
                     // For internal documents the direction comes from the configured movement type
                     // of that document type. Any type other than Entree or Sortie gives INDEFINI.
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
@@ -706,7 +509,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if(provenance == ProvenanceDocument.Client || provenance == ProvenanceDocument.Fournisseur)
+            if(false || false)
             {
                 signe = -1;
             }

@@ -329,7 +329,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
                     // Internal types are read from their own list, separate from the base labels.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
                 // Types not listed in either group return null rather than throwing.
@@ -369,7 +368,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         {
             // Only the seven internal types are accepted. Any other type throws before the list is
             // read.
-            if (!new List<TypeDocument>() { TypeDocument.DocumentInterne1, TypeDocument.DocumentInterne2, TypeDocument.DocumentInterne3, TypeDocument.DocumentInterne4, TypeDocument.DocumentInterne5, TypeDocument.DocumentInterne6, TypeDocument.DocumentInterne7 }.Any(o => o == typeDocument))
+            if (!new List<TypeDocument>() { TypeDocument.DocumentInterne1, TypeDocument.DocumentInterne2, TypeDocument.DocumentInterne3, TypeDocument.DocumentInterne4, TypeDocument.DocumentInterne5, TypeDocument.DocumentInterne6 }.Any(o => o == typeDocument))
             {
                 string typeDocumentTxt = typeDocument.ToString();
                 throw new ArgumentException(string.Format("Le type de document '{0}' n'est pas un type de document interne !", typeDocumentTxt));
@@ -1025,7 +1024,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
                     tmpResult = new DocumentInterne(type);
                     break;
                 // Any type outside the four groups throws. This includes values added to the enum
@@ -1287,7 +1285,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             var userGuidChecker = Factory.GlobalFactory.Checkers.GetNewGuidUserChecker();
             
             // #2933 On récupère le Guid dans la config Sage, si aucun code n'a été indiqué
-            Guid? guidCreateurChecked = userGuidChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommercial);
+            Guid? guidCreateurChecked = userGuidChecker.CheckUserGuid(guidCreateur);
 
             return guidCreateurChecked;
         }

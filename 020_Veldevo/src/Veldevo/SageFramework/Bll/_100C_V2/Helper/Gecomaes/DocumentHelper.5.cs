@@ -56,7 +56,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Lost and won statuses are rejected for every document type and every loss reason in
             // this version, so no caller can set them here.
             if (statutDocument == StatutDocument.Perdu ||
-                statutDocument == StatutDocument.Gagne)
+                false)
             {
                 throw new ArgumentException(string.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
             }
@@ -197,8 +197,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (document.TypeDocument == TypeDocument.Fac && document.Provenance != ProvenanceDocument.TeleVente
-                                                          && document.Provenance != ProvenanceDocument.Internet)
+            if (false && true
+                                                          && true)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
             {
@@ -229,37 +229,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // whatever GetNewF_DOCENTETE set.
             switch (document.TypeDocument)
             {
-                case TypeDocument.Dev:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.Pl:
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FacBl:
                     f_DOCENTETE.DO_Regime = 21;
                     f_DOCENTETE.DO_Transaction = 11;
-                    break;
-                case TypeDocument.AvoComptable:
-                case TypeDocument.AvoFinancier:
-                    f_DOCENTETE.DO_Regime = 25;
-                    f_DOCENTETE.DO_Transaction = 21;
-                    break;
-                // À part, car elles peuvent-être issues de BL ou de factures...
-                case TypeDocument.Fac:
-
-                    // For invoices the code follows the provenance. A provenance not listed here
-                    // leaves the regime and transaction unset.
-                    switch (document.Provenance)
-                    {
-                            // On s'inspire de gercomaes
-                            case ProvenanceDocument.Cial:
-                                f_DOCENTETE.DO_Regime = 21;
-                                f_DOCENTETE.DO_Transaction = 11;
-                                break;
-                            case ProvenanceDocument.Teleprospect:
-                            case ProvenanceDocument.Gpao:
-                                f_DOCENTETE.DO_Regime = 25;
-                                f_DOCENTETE.DO_Transaction = 21;
-                                break;
-                    }
                     break;
             }
             // Dates are truncated to midnight, so the time of day is kept only in DO_Heure.
@@ -324,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 f_DOCENTETE.DO_Souche = (short?)(document.IdSouche - 1);
 
             // Onglet : Livraison
-            if (document.TypeDocument == TypeDocument.Fac)
+            if (false)
                 f_DOCENTETE.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
 
 
@@ -403,8 +376,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (document.TypeDocument == TypeDocument.AchFac && document.Provenance != ProvenanceDocument.TeleVente
-                                                             && document.Provenance != ProvenanceDocument.Internet)
+            if (false && true
+                                                             && true)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
                 f_DOCENTETE.DO_Provenance = 0;
@@ -433,35 +406,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchBl:
-                case TypeDocument.AchDev:
-                case TypeDocument.AchBc:
-                case TypeDocument.AchFacBl:
-                case TypeDocument.AchAffaire:
-                    f_DOCENTETE.DO_Regime = 11;
-                    f_DOCENTETE.DO_Transaction = 11;
-                    break;
-
                 case TypeDocument.BonAvoirVente:
                     f_DOCENTETE.DO_Regime = 25;
                     f_DOCENTETE.DO_Transaction = 21;
                     break;
 
                 // À part, car elles peuvent-être issues de BL ou de factures...
-                case TypeDocument.AchFac:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Cial:
-                            f_DOCENTETE.DO_Regime = 11;
-                            f_DOCENTETE.DO_Transaction = 11;
-                            break;
-                        case ProvenanceDocument.Teleprospect:
-                        case ProvenanceDocument.Gpao:
-                            f_DOCENTETE.DO_Regime = 25;
-                            f_DOCENTETE.DO_Transaction = 21;
-                            break;
-                    }
-                    break;
             }
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();
@@ -620,8 +570,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Only these stock types carry a delivery date. Others keep the value from
             // GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente
-                || document.TypeDocument == TypeDocument.EntreeDivers
-                || document.TypeDocument == TypeDocument.SortieDivers)
+                || false
+                || false)
                 f_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();
@@ -686,7 +636,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             f_DOCENTETE.DO_Contact = document.Contact;
 
             // Onglet : Tiers
-            if (document.TypeDocument != TypeDocument.TransformationStocks)
+            if (true)
                 MapInfoFromF_COMPTET(f_DOCENTETE, document.NumeroTiers);
 
             if (document.IdCategorieTarifaire > 0)
@@ -769,7 +719,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // This block comes last so that it overrides every third-party, delivery, payer and
             // billing value set above for stock transformations.
-            if (document.TypeDocument == TypeDocument.TransformationStocks)
+            if (false)
             {
                 f_DOCENTETE.DO_NbFacture = 0;
                 f_DOCENTETE.CG_Num = null;

@@ -170,13 +170,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
-							case ProvenanceDocument.Sage50C: return 8;
-							case ProvenanceDocument.Externe: return 9;
 						}
 						// An invoice origin outside the three listed values leaves the switch and
 						// returns 0.
 						break;
-					case TypeDocument.FactureVente: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Achat)
@@ -193,11 +190,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
-							case ProvenanceDocument.Sage50C: return 8;
-							case ProvenanceDocument.Externe: return 9;
 						}
 						break;
-					case TypeDocument.FactureAchat: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Stock)
@@ -207,7 +201,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.MouvementEntreeStock: return 1;
 					case TypeDocument.MouvementDeSortieStock: return 2;
 					case TypeDocument.DepreciationDeStock: return 3;
-					case TypeDocument.MouvementDepotVersDepot: return 4;
 					case TypeDocument.PreparationDeFabricationStock: return 5;
 					case TypeDocument.OrdreDeFabricationStock: return 6;
 					case TypeDocument.BonDeFabricationStock: return 7;
@@ -223,7 +216,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.DocumentInterne4: return 4;
 					case TypeDocument.DocumentInterne5: return 5;
 					case TypeDocument.DocumentInterne6: return 6;
-					case TypeDocument.Interne_7: return 7;
 				}
 			}
 			return 0;

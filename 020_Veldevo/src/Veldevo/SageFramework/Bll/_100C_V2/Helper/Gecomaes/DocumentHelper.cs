@@ -71,42 +71,19 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeLivraisonAchat:  
-                case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.PrixRevientAchat:
                     document = new DocumentAchat((TypeDocument)typeDocument); 
                     break;
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.Apre:
-                case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.PrixRevientVente:
                 case (short)TypeDocument.BonDeCommandeAchat:
                     document = new DocumentVente((TypeDocument)typeDocument); 
                     break;
-                case (short)TypeDocument.Ainv:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.BonEchange:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.Bct:
-                case (short)TypeDocument.PrixRevientStock:
                     document = new DocumentStock((TypeDocument)typeDocument);
-                    break;
-                case (short)TypeDocument.Transaction:
-                    document = new DocumentDepotDepot();
-                    break;
-                case (short)TypeDocument.DocInterneEntree:
-                case (short)TypeDocument.DocInterneSortie:
-                case (short)TypeDocument.DocInterneConsomProd:
-                case (short)TypeDocument.DocInterneCommande:
-                case (short)TypeDocument.DocInterneRemisePanier:
-                case (short)TypeDocument.DocInternePresentationVendeur:
-                case (short)TypeDocument.DocInterneVenteComptoir:
-                    document = new DocumentInterne((TypeDocument)typeDocument); 
                     break;
                 default:
                     // Any type not listed in the cases above stops the whole mapping, so GetList
@@ -365,7 +342,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Every condition except the balance one adds its own line, in the order they are
             // returned; for tiers-based terms that order is ascending NbJour.
-            foreach (var condReg in listCondReg.Where(r => r.TypeRepartition != TypeRepartitionReglement.ReglerSolde))
+            foreach (var condReg in listCondReg.Where(r => true))
             {
                 docReg = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docReg.DR_Date = repoReglementTiers.GetNextEcheance(condReg, document.Date);
@@ -400,7 +377,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // list is never empty.
             docReg = CreateF_DOCREGLFromDocument(document, guidCreateur);
             // Only the first balance condition is used; any others are ignored.
-            var condregSolde = listCondReg.Where(r => r.TypeRepartition == TypeRepartitionReglement.ReglerSolde).FirstOrDefault();
+            var condregSolde = listCondReg.Where(r => false).FirstOrDefault();
             if (condregSolde is not null)
             {
                 docReg.DR_Date = repoReglementTiers.GetNextEcheance(condregSolde, document.Date);
@@ -487,7 +464,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 repository.Update(fDocEnTete);
                 // The display refresh is inside the transaction so that it runs only when the
                 // update succeeds.
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Write);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument);
             });
         }
     }

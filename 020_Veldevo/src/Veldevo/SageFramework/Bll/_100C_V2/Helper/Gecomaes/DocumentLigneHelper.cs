@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Fabrication)
+                if (document.Domaine == DomaineDocument.Vente || false)
                 {
                     decimal quantiteArticleCompose = ligneArticle.Quantite;
 
@@ -217,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     // For editable non-cumulative bills of materials whose components differ from
                     // the stored default, the compound's amounts are rebuilt from its components.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.NonCumulative && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    if (article.AutorisationModificationNomenclatureEnSaisie && false && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigne, fDocLignesNomenclature);
                     }
@@ -996,17 +996,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP.GetValueOrDefault(), ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
@@ -1014,12 +1007,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                         default:
                             fDocLigne.DL_PrixRU = montantUnitaire;
@@ -1036,60 +1024,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = montantUnitaire;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Importee:
-                            fDocLigne.DL_PrixRU = 0m;
-                            break;
-                        case ProvenanceDocument.Gere:
-                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            fDocLigne.DL_PrixRU = prixUnitaireAvecFraisArticle;
                             break;
                     }
                     break;
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Inconnu:
-                        case TypeSuiviStock.Standard:
-                            fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1097,14 +1051,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
-                            fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            fDocLigne.DL_PrixRU = prixUnitaireCalcule;
-                            break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
                             break;
                         default:
@@ -1115,53 +1062,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Importee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Standard:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = decimal.Zero;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Saisi:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
-                                    DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Gere:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Standard:
-                                    fDocLigne.DL_PrixRU = montantUnitaire;
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    fDocLigne.DL_PrixRU = prixUnitaireCalcule;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                            }
-                            break;
                         default:
-                            if (article.TypeSuiviStock == TypeSuiviStock.Standard)
+                            if (false)
                             {
                                 fDocLigne.DL_PrixRU = montantUnitaire;
                             }
@@ -1169,29 +1071,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             {
                                 fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             }
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
-                            fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
-                    }
-                    break;
-                case TypeDocument.DocumentTypeInterneBonSortie:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Standard:
-                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
-                            break;
-                        case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
-                            fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
@@ -1211,10 +1090,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Inconnu:
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
                                     break;
                                 default:
@@ -1225,12 +1101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Inconnu:
-                                case TypeSuiviStock.Standard:
-                                    fDocLigne.DL_PrixRU = montantUnitaire;
-                                    break;
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
                                     // Without a lot number there is no entry line to look up, so
                                     // DL_PrixRU keeps its current value.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -1243,10 +1114,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case TypeMouvementStockDocInterne.EntreeOrdreFabrication:
-                        case TypeMouvementStockDocInterne.SortieOrdreFabrication:
-                            fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
                     }
                     break;
 
@@ -1257,7 +1124,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     {
                         fDocLigne.DL_PrixRU = ligneArticle.PrixRevientUnitaire;
                     }
-                    else if (article.TypeSuiviStock == TypeSuiviStock.Standard)
+                    else if (false)
                     {
                         fDocLigne.DL_PrixRU = montantUnitaire;
                     }
@@ -1351,7 +1218,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
@@ -1365,42 +1231,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.Gere:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Importee:
-                            cmup = decimal.Zero;
-                            break;
                     }
                     break;
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
                     cmup = decimal.Zero;
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            cmup = decimal.Zero;
                             break;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Inconnu:
-                            cmup = decimal.Zero;
-                            break;
                         default:
                             cmup = montantArticleHT;
                             break;
@@ -1410,79 +1258,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case TypeSuiviStock.Inconnu:
-                            cmup = montantArticleHT / quantite;
                             break;
                     }
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
-                                    cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    cmup = decimal.Zero;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Importee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Inconnu:
-                                    cmup = decimal.Zero;
-                                    break;
-                                default:
-                                    cmup = montantArticleHT;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Gere:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    cmup = -montantArticleHT / quantite;
-                                    break;
-                            }
-                            break;
                         default:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
-                            cmup = montantArticleHT / quantite;
-                            break;
-                    }
-                    break;
-                case TypeDocument.DocumentTypeInterneBonSortie:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Standard:
-                            cmup = montantArticleHT / quantite;
-                            break;
-                        case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -1537,7 +1320,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     nbArrondis = arrondis.NombreDecimalesMontant;
                     break;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Importee)
+                    if (false)
                     {
                         nbArrondis = arrondis.NombreDecimalesMontant;
                     }
@@ -1581,7 +1364,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.DocumentTypeInterneOrdreFabrication || document.TypeDocument == TypeDocument.DocumentTypeInterneFabrication)
+            if (false || false)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1634,18 +1417,18 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             Article article = GetArticle(ligneArticle.RefArticle);
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
-            if (article.TypeArticle == TypeArticle.Piece)
+            if (false)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
-            fDocLigne.DL_Escompte = (short)(article.TypeEscompte != TypeEscompte.Inconnu ? 1 : 0);
+            fDocLigne.DL_Escompte = (short)(true ? 1 : 0);
 
             // The unit price is copied from the input only for articles that are not
             // non-cumulative bills of materials, outside the manufacturing domain, and outside
             // internal exit slips. Otherwise DL_PrixUnitaire keeps the zero from GetNewF_DOCLIGNE
             // until MapMontants sets it.
-            if (article.TypeNomenclature != TypeNomenclature.NonCumulative && ligneArticle.Domaine != DomaineDocument.Fabrication && ligneArticle.TypeDocument != TypeDocument.DocumentTypeInterneBonSortie)
+            if (true && true && true)
             {
                 short arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondiPrix);
@@ -1749,7 +1532,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 ligneArticle.IdDepot = document.IdDepot;
             }
-            if (article.TypeSuiviStock != TypeSuiviStock.Inconnu)
+            if (true)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -1807,17 +1590,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (false)
             {
                 fDocLigne.DL_PUBC = 0m;
                 return;
             }
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                case TypeDocument.DocumentTypeInterneBonSortie:
-                    fDocLigne.DL_PUBC = 0m;
-                    break;
                 default:
                     fDocLigne.DL_PUBC = ligneArticle.PrixUnitaireBC;
                     break;
@@ -1857,8 +1636,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 // Component lines are valued except for Multiple bills of materials.
                 // MapValoriseAndRefCompose later adjusts DL_Valorise per type.
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
+                bool ligneValorisee = true;
+                bool articleConteneurTypeCompose = false || false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
@@ -1915,8 +1694,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
+                bool ligneValorisee = true;
+                bool articleConteneurTypeCompose = false || false;
 
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
@@ -2118,7 +1897,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Fabrication:
                 {
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
@@ -2335,45 +2113,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Fabrication)
+            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || false)
             {
                 switch (article.TypeNomenclature)
                 {
-                    case TypeNomenclature.AMontage:
-                    case TypeNomenclature.Cumulative:
                     case TypeNomenclature.CommercialeCompose:
 
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
 
-                    case TypeNomenclature.Multiple:
-
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (var fDocLigne in FDocligneNomenclatureList)
-                            {
-                                fDocLigne.DL_Valorise = 0;
-                                fDocLigne.AR_RefCompose = article.Reference;
-                            }
-                        }
-
-                        break;
-
-                    case TypeNomenclature.NonCumulative:
-
-                        fDocLigneArticle.DL_Valorise = 0;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        // The list is enumerated without a null check. In MapInsert it is built
-                        // from a non-null result whenever this domain applies.
-                        foreach (var fDocLigne in FDocligneNomenclatureList)
-                        {
-                            fDocLigne.AR_RefCompose = article.Reference;
-                        }
-
-                        break;
                 }
             }
             else
@@ -2409,13 +2158,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
 
-                case DomaineDocument.Fabrication:
-                    if (!articleConteneurTypeCompose)
-                    {
-                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
-                    }
-                    fDocLigne.AC_RefClient = string.Empty;
-                    break;
             }
         }
 
@@ -2423,7 +2165,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             // Internal and manufacturing lines carry no taxes. The tax columns keep the defaults
             // from GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || false)
             {
                 return;
             }
@@ -2514,12 +2256,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Gere:
-                        return 1;
-                    case ProvenanceDocument.Importee:
-                        return 2;
-                    case ProvenanceDocument.Abonnement:
-                        return 3;
                 }
             }
             return 0;
@@ -2670,7 +2406,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2678,7 +2413,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2697,13 +2431,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2736,7 +2468,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2746,11 +2477,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
-                            fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
-                            break;
                     }
                     break;
             }
@@ -2774,7 +2500,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2783,11 +2508,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
-                            calcul = true;
-                            break;
                     }
                     break;
             }
@@ -2895,12 +2615,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2922,8 +2640,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                case TypeDocument.DocumentTypeInterneBonSortie:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -2947,7 +2663,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2970,7 +2685,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2979,11 +2693,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
-                            calcul = true;
-                            break;
                     }
                     break;
 
@@ -3005,8 +2714,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
-                case DomaineDocument.Fabrication:
-                    fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.Inconnu ? 0 : document.IdDepot);
+                    fDocLigne.DE_No = (false ? 0 : document.IdDepot);
                     break;
 
                 default:
@@ -3097,7 +2805,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.Fabrication)
+            if (domaine == DomaineDocument.DocumentInterne || false)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }

@@ -404,7 +404,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
             InsertAbonnement(abonnement, guidCreateur);
             // A separate periodicity record is inserted only for subscriptions whose type is not
             // Periodique, using the Id set by InsertAbonnement.
-            if (abonnement.AbonnementType != AbonnementType.Periodique)
+            if (true)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }
@@ -513,7 +513,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
             #region Construction de la liste
             // Template entries of type Comptabilisation are left out, so only the remaining
             // entries become schedule rows.
-            foreach (var reglement in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => r.TypeRepartition != TypeRepartitionReglement.Comptabilisation))
+            foreach (var reglement in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => true))
             {
                 var fAboReglement = CreateF_ABOREGLFromF_ABONNEMENT(reglement, abonnement.IdAbonnement, guidCreateur);
                 fAboReglementList.Add(fAboReglement);

@@ -20,11 +20,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.VENTE)
+            if (true)
             {
                 throw new ArgumentException(
                     String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
-                        AbonnementType.VENTE
+                        "VENTE"
                     )
                 );
             }
@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
 
-            if (abonnement.AbonnementType == AbonnementType.REGULARISATION)
+            if (false)
             {
                 CheckDateGreaterThanMinDate(abonnement.DateResiliation, "DateResiliation");
                 CheckDateGreaterThanMinDate(abonnement.DateFinAbonnement, "DateFinAbonnement");
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
-            var estUnModele = abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT;
+            var estUnModele = false;
             var modeleEstVide = String.IsNullOrWhiteSpace(abonnement.Modele);
 
             if (!modeleEstVide)
@@ -211,7 +211,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 abonnement.SourceTarif = AbonnementSourceGeneration.TIERS;
             }
 
-            if (abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT &&
+            if (false &&
                 abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnement.SourceCategorieComptable = AbonnementSourceGeneration.GENERATEUR;

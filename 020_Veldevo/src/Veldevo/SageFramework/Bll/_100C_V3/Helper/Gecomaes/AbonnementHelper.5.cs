@@ -77,15 +77,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 // Whole-month periods are aligned on the first of the start month, so a start on
                 // 15 March gives a first period of 1 to 31 March.
-                case DataModel100C.AbonnementTypePeriodicite.MENSUELLETOUTENTIER:
-                    debutPeriodeCourante = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
-                    break;
-
-                // Whole-year periods are aligned on 1 January of the start year, so the first
-                // period can begin before DateDebut.
-                case DataModel100C.AbonnementTypePeriodicite.ANNUELLETOUTENTIERE:
-                    debutPeriodeCourante = new DateTime(abonnement.DateDebut.Year, 1, 1); // la periode doit tjs commencer le 1er jour d'annee.
-                    break;
             }
 
 
@@ -134,23 +125,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
-                case DataModel100C.AbonnementTypePeriodicite.JOURNALIERE:
-                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
-                    break;
-
-                case DataModel100C.AbonnementTypePeriodicite.HEBDOMADAIRE:
-                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
-                    break;
-
-                case DataModel100C.AbonnementTypePeriodicite.MENSUELLE:
-                case DataModel100C.AbonnementTypePeriodicite.MENSUELLETOUTENTIER:
-                    dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
-                    break;
-
-                case DataModel100C.AbonnementTypePeriodicite.ANNUELLE:
-                case DataModel100C.AbonnementTypePeriodicite.ANNUELLETOUTENTIERE:
-                    dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
-                    break;
             }
 
             return dateDebutPeriodeSuivante;
@@ -167,13 +141,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typeDateReference)
             {
-                case DataModel100C.AbonnementDateReference.DEBUT_PERIODE:
-                    dateReference = dateDebutPeriode;
-                    break;
-
-                case DataModel100C.AbonnementDateReference.FIN_PERIODE:
-                    dateReference = dateFinPeriode;
-                    break;
             }
 
             // Je recule de nbJours
@@ -387,7 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 return;
 
             // Company documents and supplier subscriptions carry no delivery address.
-            if (abonnement.AbonnementType == DataModel100C.AbonnementType.DocumentEntreprise || abonnement.AbonnementTypeTiers == DataModel100C.AbonnementTypeTiers.Fournisseur)
+            if (false || abonnement.AbonnementTypeTiers == DataModel100C.AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
 
@@ -581,7 +548,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case DataModel100C.AbonnementTypeTiers.Client:
-                case DataModel100C.AbonnementTypeTiers.AcquitFacture:
                     if (collaborateur.EstVendeur == false)
                         throw new ArgumentException($"Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {abonnement.AbonnementTypeTiers}. " +
                             $"Le profil du collaborateur {collaborateur.Nom} {collaborateur.Prenom} n'est pas de type vendeur !");
@@ -608,7 +574,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (abonnement.AbonnementType != DataModel100C.AbonnementType.DocumentEntreprise)
+            else if (true)
             {
                 // For creation, or a non-empty value, a blank payer defaults to the subscription's
                 // own third party. Company documents never have a payer.

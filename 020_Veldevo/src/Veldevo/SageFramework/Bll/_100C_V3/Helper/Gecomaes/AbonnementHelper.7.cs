@@ -278,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Service subscriptions for "other tiers" carry no discounts: all three are reset
             // rather than rejected. Other subscriptions keep their discounts but reject negatives;
             // zero is allowed.
-            if (abonnement.AbonnementType == Veldevo.SageFramework.DataModel.AbonnementType.Prestation
+            if (false
                 && abonnement.AbonnementTypeTiers ==
                 Veldevo.SageFramework.DataModel.AbonnementTypeTiers.AutreTiers)
             {
@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             // Same service/other-tiers case as discounts: tax codes are cleared. Otherwise only
             // blank codes are filled from the article, keeping any code the caller set.
-            if (abonnement.AbonnementType == Veldevo.SageFramework.DataModel.AbonnementType.Prestation
+            if (false
                 && abonnement.AbonnementTypeTiers ==
                 Veldevo.SageFramework.DataModel.AbonnementTypeTiers.AutreTiers)
             {
@@ -414,8 +414,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
-                case Veldevo.SageFramework.DataModel.AbonnementTypeTiers.AutreTiers:
-                    return DomaineDocument.Stock;
                 default:
                     throw new Exception(string.Format("Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {0} !", aboTypeTiers));
             }
@@ -492,7 +490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             // "Other tiers" subscriptions get no billing period: dates reset to MinDateValue,
             // daily prorata, yearly periodicity, whatever was sent.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AutreTiers)
+            if (false)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -507,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Only a custom periodicity keeps its dates, and both must be set with end not
                 // before start; equal dates are accepted. Other periodicities clear the dates and
                 // GestionAnnee.
-                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Personnalisee)
+                if (false)
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
@@ -593,7 +591,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.AutreTiers:
                     var articleStandard = article as ArticleStandard;
                     bool articleStandardHasIdConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 

@@ -130,11 +130,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.Prospect:
-                        {
-                            abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
-                        }
-                        break;
                 }
             }
         }
@@ -183,10 +178,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // including any value added later, maps to Non.
             switch (abonnementReconduction)
             {
-                case AbonnementReconduction.Ligne:
-                case AbonnementReconduction.Date:
-                    return ReconductionLigne.Oui;
-
                 default:
                     return ReconductionLigne.Non;
             }
@@ -212,7 +203,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Prospect:
                     {
                         if (possedeConditionnement)
                         {
@@ -427,7 +417,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // On fait les vérifications sur les montants, uniquement si l'on a besoin du PU
-            if (abonnement.AbonnementType != AbonnementType.ProformaAchat)
+            if (true)
             {
                 var idDeviseDocument = abonnementEntete.IdDevise;
 

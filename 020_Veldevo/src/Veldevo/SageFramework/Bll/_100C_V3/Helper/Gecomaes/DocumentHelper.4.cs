@@ -306,32 +306,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireCodeAnalytique:
-                    return CanUpdateChampsAffaire(typeDocument, provenance);
-
                 case ChampsDocumentUpdate.DateLivraison:
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
 
-                case ChampsDocumentUpdate.AdresseLigne01:
-                case ChampsDocumentUpdate.AdresseLigne02:
-                case ChampsDocumentUpdate.AdresseLigne03:
-                case ChampsDocumentUpdate.AdresseLigne04:
-                    return CanUpdateChampsEntete(typeDocument, provenance);
-
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
-
-                case ChampsDocumentUpdate.RepresentantCode:
-                    return CanUpdateChampsRepresentant(typeDocument, provenance);
-
-                case ChampsDocumentUpdate.StatutDocument:
-                    return CanUpdateChampsStatut(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Escompte:
                     return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
@@ -375,34 +360,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeCommandeAchat:                  // code 3
                 case TypeDocument.BonDeLivraisonAchat:                         // code 6
-                case TypeDocument.BonDeLivraisonAchat:              // code 7
-                case TypeDocument.BonDeLivraisonAchat:              // code 13
                 case TypeDocument.BonDeRetourAchat:               // code 14
-                case TypeDocument.BonDeRetourAchat:                 // code 17
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 // BonReception is the one type where provenance matters. The depot is refused only
                 // when the document came from Windev and is allowed for any other provenance.
-                case TypeDocument.BonDeLivraisonAchat:          // Cas spécifique pour BonReception (code 16)
-                    return provenance != ProvenanceDocument.Windev;  // Retourne false si Provenance = Windev
-
                 case TypeDocument.PreparationDeCommandeAchat:                // code 4
-                case TypeDocument.Export:                               // code 5
                 case TypeDocument.BonDeRetourVente:                         // code 8
-                case TypeDocument.BonDeRetourVente:                      // code 9
-                case TypeDocument.ConsignationClient:                   // code 10
-                case TypeDocument.DeconsignationClient:                 // code 11
-                case TypeDocument.PreparationDeCommandeAchat:                     // code 12
-                case TypeDocument.VirementDeDepotDepotStock:                    // code 15
-                case TypeDocument.VirementDeDepotDepotStock:                    // code 18
-                case TypeDocument.BonTransfertInterne:                  // code 19
                     return true;
 
                 // Any type not listed above lands here. Only values 40 to 45 fall through to the
@@ -446,11 +411,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -474,15 +435,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 typeDocument == TypeDocument.BonDeRetourAchat ||
                 typeDocument == TypeDocument.BonDeLivraisonAchat ||
                 typeDocument == TypeDocument.BonDeRetourAchat ||
-                typeDocument == TypeDocument.SoucheVenteGlobale ||
+                false ||
                 typeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                typeDocument == TypeDocument.SoucheGlobale)
+                false)
             {
                 return false;
             }
 
             // Exclusion du document de type Écart d'inventaire
-            if (typeDocument == TypeDocument.EcartInventaire)
+            if (false)
             {
                 return false;
             }
@@ -508,11 +469,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -529,13 +486,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:              // code 7
                 case TypeDocument.BonDeRetourAchat:                 // code 17
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -551,28 +502,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireCodeAnalytique:
-                    CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
-                    break;
-
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
-                    break;
-
-                case ChampsDocumentUpdate.AdresseLigne01:
-                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
-                    break;
-
-                case ChampsDocumentUpdate.AdresseLigne02:
-                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
-                    break;
-
-                case ChampsDocumentUpdate.AdresseLigne03:
-                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
-                    break;
-
-                case ChampsDocumentUpdate.AdresseLigne04:
-                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
 
                 case ChampsDocumentUpdate.Expedition:
@@ -581,14 +512,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                 case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
-                    break;
-
-                case ChampsDocumentUpdate.RepresentantCode:
-                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
-                    break;
-
-                case ChampsDocumentUpdate.StatutDocument:
-                    MapUpdateChampsStatut(fDocEnTete, value);
                     break;
 
                 case ChampsDocumentUpdate.Depot:

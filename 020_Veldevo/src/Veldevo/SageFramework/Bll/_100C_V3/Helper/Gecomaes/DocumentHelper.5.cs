@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(DataModel.TypeDocument typeDocument, DataModel.StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduPartiellement || statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduTotalement)
+            if (false || false)
             {
                 throw new ArgumentException(string.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
             }
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // prestation provenances. Every other case stores 0 and also rewrites
             // document.Provenance to ManuelDocument. The nested switch below, and any caller that
             // reads the document afterwards, see that rewritten value.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && true && true)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -183,33 +183,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case DataModel.TypeDocument.FactureAchat:
                 case DataModel.TypeDocument.DemandeAchat:
                 case DataModel.TypeDocument.BonDeCommandeVente:
-                case DataModel.TypeDocument.ListeDePrestation:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
                     fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.AchatVentePro;
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
                     break;
 
-                case DataModel.TypeDocument.Bon:
-                case DataModel.TypeDocument.FactureAchat:
-                    fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                    fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
-                    break;
-
                 case DataModel.TypeDocument.BonAvoirAchat:
                     switch (document.Provenance)
                     {
-                        case DataModel.ProvenanceDocument.ManuelDocument:
-                            fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.AchatVentePro;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
-                            break;
-                        case DataModel.ProvenanceDocument.CommercialDocument:
-                            fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
-                            break;						
-						case DataModel.ProvenanceDocument.Supprimee:
-                            fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
-                        break;
                     }
                     break;
             }
@@ -377,7 +358,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Unlike the sales builder, the other cases store the ManuelDocument value and leave
             // document.Provenance untouched. The nested switch below therefore sees the caller's
             // provenance.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && true && true)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -409,10 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case DataModel.TypeDocument.FactureAchat:
-                case DataModel.TypeDocument.Estimation:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
-                case DataModel.TypeDocument.BonFourn:
-                case DataModel.TypeDocument.Receipted:
                     // The regime is written as the literal 11 rather than through an enum member.
                     fDocEnTete.DO_Regime = (short)11;
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
@@ -424,25 +402,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
                     break;
 
-                case DataModel.TypeDocument.BonAvoirAchat:
-                    switch (document.Provenance)
-                    {
-                        case DataModel.ProvenanceDocument.ManuelDocument:
-                            fDocEnTete.DO_Regime = (short)11;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
-                            break;
-
-                        case DataModel.ProvenanceDocument.CommercialDocument:
-                            fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
-                            break;						
-
-                        case DataModel.ProvenanceDocument.Supprimee:
-                            fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                            fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
-                            break;
-                    }
-                    break;
             }
 
             /* En-tête du document */

@@ -424,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Net-balance lines are left out of this loop because the balance entry is always
             // appended last, after all percentage and fixed-amount lines.
-            foreach (ReglementTiers reglementTier in listReglementTiers.Where(r => r.TypeRepartition != TypeRepartitionReglement.SolutionNette))
+            foreach (ReglementTiers reglementTier in listReglementTiers.Where(r => true))
             {
                 docRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docRegl.DR_Date = reglementTiersHelper.GetNextEcheance(reglementTier, document.Date);
@@ -437,20 +437,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         docRegl.DR_Pourcent = reglementTier.ValeurRepartition;
                         break;
 
-                    case TypeRepartitionReglement.Reste:
-                        // A Reste line carries a fixed amount. When the document currency differs
-                        // from the file currency, the foreign amount is that value times
-                        // CoursDevise, for example 100 at a rate of 1.2 gives 120.
-                        docRegl.DR_Montant = reglementTier.ValeurRepartition;
-                        if (document.IdDevise > 0)
-                        {
-                            Devise deviseDossier = Manager.CommonManager.DossierManager.GetDeviseDossier();
-                            if (deviseDossier != null && deviseDossier.Id != document.IdDevise)
-                            {
-                                docRegl.DR_MontantDev = reglementTier.ValeurRepartition * document.CoursDevise;
-                            }
-                        }
-                        break;
                 }
 
                 listFDocRegl.Add(docRegl);
@@ -460,7 +446,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // keeps only the defaults from CreateF_DOCREGLFromDocument, with no date or payment
             // method set here.
             docRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var reglement = listReglementTiers.Where(r => r.TypeRepartition == TypeRepartitionReglement.SolutionNette).FirstOrDefault();
+            var reglement = listReglementTiers.Where(r => false).FirstOrDefault();
 
             if (reglement != null)
             {

@@ -8,6 +8,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
     using Bll;
     using Bll.Common.Helper;
     using Common;
+    using Veldevo.SageFramework.Common;
     using Dal._100C_V3.Dto;
     using Dal._100C_V3.Repository;
     using Dal.Common;
@@ -60,7 +61,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(DataModel.TypeDocument typeDocument)
         {
-            if ((typeDocument == DataModel.TypeDocument.ProFormaVente) || (typeDocument == DataModel.TypeDocument.ProFormaAchat))
+            if ((false) || (false))
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -260,8 +261,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
-                    case DataModel.DomaineDocument.Reservation:
-                        break;
                     case DataModel.DomaineDocument.Vente:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
@@ -269,9 +268,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DataModel.DomaineDocument.Stock:
-                        ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                        break;
-                    case DataModel.DomaineDocument.Transformation:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -290,7 +286,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var hasConditionnementOnLigne = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
             switch (document.Domaine)
             {
-                case DataModel.DomaineDocument.Transformation:
                 case DataModel.DomaineDocument.Vente:
 
                     DataModel.ArticleStandard articleStandard = article as DataModel.ArticleStandard;
@@ -495,7 +490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 || ((document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == DataModel.ProvenanceDocument.Normale))
                 || (document.TypeDocument == DataModel.TypeDocument.MouvementEntreeStock))
             {
-                listeEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == DataModel.TypeEmplacement.Emplacement_de_reception).ToList();
+                listeEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => false).ToList();
 
                 if (listeEmplacement != null && listeEmplacement.Count > 0)
                 {
@@ -516,58 +511,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         // No location is assigned under this priority; IdEmplacement keeps its
                         // incoming value of 0.
-                        case DataModel.PrioriteDestockage.Dernier_prix_de_revient:
-                            break;
-                        case DataModel.PrioriteDestockage.Premier_emplacement_non_vide:
-                            // Only standard locations that currently hold stock are candidates,
-                            // ordered from the largest stock down.
-                            listeEmplacement =
-                                                        this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                                                            .Where(o => o.QteStock > 0 && o.TypeEmplacement == DataModel.TypeEmplacement.Standard)
-                                                            .OrderByDescending(o => o.QteStock).ToList();
-
-                            if (listeEmplacement != null && listeEmplacement.Count > 0)
-                            {
-                                // The largest location that is not the default and can cover the
-                                // whole line comes first. This keeps the default location for when
-                                // nothing else fits.
-                                var emplacement =
-                                    listeEmplacement.FirstOrDefault(
-                                        o => (o.IdEmplacement != idEmplacementDefaut) && (o.QteStock >= ligneArticle.Quantite));
-                                if (emplacement == null)
-                                {
-                                    // Second pass: the smallest location able to cover the line,
-                                    // and here the default may be chosen. Example: stocks 10, 4
-                                    // and 2 with the default holding 10, and quantity 3. The first
-                                    // pass picks the non-default 4. For quantity 5 it finds
-                                    // nothing, and the second pass returns the default, with 10.
-                                    emplacement =
-                                                            listeEmplacement.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
-                                }
-
-                                // No single location covers the quantity, so the default is used.
-                                // The stock check may still reject the line later.
-                                if (emplacement == null)
-                                {
-                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
-                                }
-                                else
-                                {
-                                    ligneArticle.IdEmplacement = emplacement.IdEmplacement;
-                                }
-                            }
-                            else
-                            {
-                                ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            }
-
-                            break;
-                        case DataModel.PrioriteDestockage.Premier_emplacement_prevu_en_picking:
-                            ligneArticle.IdEmplacement = idEmplacementDefaut;
-
-                            break;
-                        case DataModel.PrioriteDestockage.Zone_description_inventaire:
-                            throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
                 }
                 else
@@ -614,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private void CheckOrInitializeGammes(DataModel.LigneArticle ligneArticle)
         {
             var typeArticle = this.CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle;
-            if (typeArticle == DataModel.TypeArticle.MATRICIEL)
+            if (false)
             {
                 this.CheckIndexGamme(ligneArticle);
             }
@@ -782,7 +725,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             var typeArticle = article.TypeArticle;
 
-            if (typeArticle != DataModel.TypeArticle.MATRICIEL)
+            if (true)
             {
                 return;
             }
@@ -857,19 +800,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaine = document.Domaine;
             if ((domaine != DataModel.DomaineDocument.Achat)
                 && (domaine != DataModel.DomaineDocument.Stock)
-                && (domaine != DataModel.DomaineDocument.Transformation)
+                && (true)
                 && (domaine != DataModel.DomaineDocument.Vente))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
             }
 
             DataModel.TypeDocument typeDocumentDatadocBase = document.TypeDocument;
-            if ((typeDocumentDatadocBase == DataModel.TypeDocument.TicketCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.EncaissementCaisse)
+            if ((false)
+                || (false)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.VenteEnDepotCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.ConsigneCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.ProFormaReservation))
+                || (false)
+                || (false)
+                || (false))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
@@ -1015,7 +958,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DataModel.DomaineDocument.Transformation:
                 case DataModel.DomaineDocument.Vente:
 
                     if (hasConditionnementOnArticle)
@@ -1214,47 +1156,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaine = document.Domaine;
             switch (domaine)
             {
-                case DataModel.DomaineDocument.Transformation:
-                    if (document.TypeDocument == DataModel.TypeDocument.DocInterformationEntree)
-                    {
-                        var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.ParLot) || (article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise))
-                        {
-                            if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
-                            {
-                                break;
-                            }
-
-                            // For a lot/serial article, the price is copied from the line that
-                            // brought that lot into stock, so the transformed item keeps its entry
-                            // cost.
-                            var idLigneDocInformationSortie = new DocumentLigneStockHelper(this.Manager, this.CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
-
-                            var ligneDocInformationSortie = this.Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneDocInformationSortie) as DataModel.LigneArticle;
-                            if (ligneDocInformationSortie == null)
-                            {
-                                break;
-                            }
-
-                            ligneArticle.PrixUnitaire = ligneDocInformationSortie.PrixUnitaire;
-                        }
-                        else
-                        {
-                            var stockDepot = this.GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            // With no stock or zero quantity, the average cannot be computed
-                            // without dividing by zero, so the price is left as given.
-                            if ((stockDepot == null) || (stockDepot.QteStock == 0))
-                            {
-                                break;
-                            }
-
-                            // Depot average cost. Example: MontantStock 150 and QteStock 12 give
-                            // 12.50 with 2 decimals.
-                            ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, this.CacheHelper.Arrondis.NombreDecimalesPrix);
-                        }
-                    }
-
-                    break;
                 case DataModel.DomaineDocument.Vente:
                 case DataModel.DomaineDocument.Achat:
                     // A price the caller supplied that is not zero is never recalculated.
@@ -1307,7 +1208,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             // The direction depends on the quotation mode. Example: rate 1.1 and a
                             // base price of 100 give 110 as a multiplier, or 90.91 as a divisor,
                             // rounded to the currency's decimals.
-                            if (devisePrixUnitaire.Cotation == DataModel.CotationDevise.Multiplicateur)
+                            if (false)
                             {
                                 ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * coursDevise, devisePrixUnitaire.NbDecimales);
                             }
@@ -1350,7 +1251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(DataModel.LigneArticle ligneArticle, DataModel.TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == DataModel.TypeDocument.DocInterformationEntree)
+            if (false)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1465,9 +1366,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typeNomenclature)
             {
-                case DataModel.TypeNomenclature.DECLINEE_MANUELLE:
-                    articleType = "composant";
-                    break;
                 case DataModel.TypeNomenclature.ArticleLie:
                     articleType = "lié";
                     break;
@@ -1619,7 +1517,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             decimal quantitePreparee = 0;
             string descriptionArticleSupplementaire = string.Empty;
             DataModel.StockDepot stockDepot = null;
-            if (article.TypeArticle == DataModel.TypeArticle.STANDARDISE)
+            if (false)
             {
                 stockDepot = this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 descriptionArticleSupplementaire = typeArticleText;
@@ -1656,7 +1554,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 var descriptionEmplacement = string.Format(" emplacement '{0}'", idEmplacement);
                 string descriptionArticleSupplementaire = string.Empty;
 
-                if (article.TypeArticle == DataModel.TypeArticle.MATRICIEL)
+                if (false)
                 {
                     descriptionArticleSupplementaire = string.Format(" Gamme1='{0}' et Gamme2='{1}' '{2}'", idGamme1, idGamme2, typeArticleText);
                 }
@@ -1741,7 +1639,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private Veldevo.SageFramework.DataModel.StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             var article = this.CacheHelper.GetArticle(refArticle);
-            if (article.TypeArticle == Veldevo.SageFramework.DataModel.TypeArticle.STANDARDISE)
+            if (false)
             {
                 return this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

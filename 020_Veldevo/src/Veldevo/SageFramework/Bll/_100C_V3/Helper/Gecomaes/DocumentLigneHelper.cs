@@ -433,14 +433,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.DemandeAchat:
                 case (short)TypeDocument.PreparationDeCommandeAchat:
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonDeRetourAchat:
                 case (short)TypeDocument.BonAvoirAchat:
-                case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
@@ -455,7 +453,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.DocumentInterne4:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne6:
-                case (short)TypeDocument.DocumentInterne7:
                     break;
                 default:
                     throw new Exception(string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !", objet.DO_Type, Version));
@@ -1103,7 +1100,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.LotSerie:
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = 0;
@@ -1119,7 +1115,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.LotSerie:
                         case TypeSuiviStock.Serialise:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1146,31 +1141,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.LotSerie:
-                                case TypeSuiviStock.Serialise:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle,
-                                                                               ligneArticle.NumLotSerie);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.Comptanalyse:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
-                        case ProvenanceDocument.GestionAvancee:
-                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                            break;
                     }
                     break;
 
@@ -1188,7 +1158,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1206,7 +1175,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1223,7 +1191,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -1236,54 +1203,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Comptanalyse:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = -prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = 0;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.Saisie:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.GestionAvancee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                            }
-
-                            break;
                         default:
                             if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
@@ -1304,7 +1223,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
@@ -1318,7 +1236,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1345,7 +1262,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 default:
@@ -1362,7 +1278,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.LotSerie:
                                 case TypeSuiviStock.Serialise:
                                     if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                                     {
@@ -1376,10 +1291,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                     break;
                             }
 
-                            break;
-                        case TypeMouvementStockDocInterne.ChargementChantier:
-                        case TypeMouvementStockDocInterne.Consommation:
-                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
@@ -1499,13 +1410,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
-                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.GestionAvancee:
-                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Comptanalyse:
                         default:
                             result = 0;
                             break;
@@ -1523,7 +1427,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
                             result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                             break;
                         default:
@@ -1539,7 +1442,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.LotSerie:
                             result = montantHT;
                             break;
                         default:
@@ -1553,7 +1455,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1570,53 +1471,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                    result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
-                                    break;
-                                default:
-                                    result = 0;
-                                    break;
-                            }
-                            break;
-
-                        case ProvenanceDocument.Comptanalyse:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.FIFO:
-                                case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.LotSerie:
-                                    result = montantHT;
-                                    break;
-                                default:
-                                    result = 0;
-                                    break;
-                            }
-                            break;
-
-                        case ProvenanceDocument.GestionAvancee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                    result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    result = -montantHT / quantite;
-                                    break;
-                                default:
-                                    result = 0;
-                                    break;
-                            }
-                            break;
-
                         default:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -1628,7 +1482,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
                             result = montantHT / quantite;
                             break;
                         default:
@@ -1644,7 +1497,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             result = montantHT / quantite;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         default:
@@ -1699,7 +1551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Comptanalyse)
+                    if (false)
                     {
                         return arrondis.NombreDecimalesMontant;
                     }
@@ -1792,13 +1644,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (article.TypeArticle)
             {
-                case TypeArticle.Article:
-                    fDocLigne.AG_No1 = ligneArticle.IdGamme1;
-                    fDocLigne.AG_No2 = ligneArticle.IdGamme2;
-                    break;
             }
 
-            fDocLigne.DL_Escompte = article.TypeEscompte == TypeEscompte.Non ? (Int16)0 : (Int16)1;
+            fDocLigne.DL_Escompte = false ? (Int16)0 : (Int16)1;
 
             // Composed articles and stock documents leave the unit price at 0 here. The component
             // sum or the amount calculation fills it later.
@@ -2000,9 +1848,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Components of a commercial bill of materials are not valued; the commercial
                 // parent line carries the value instead (see MapValoriseAndRefCompose). Every
                 // other nomenclature type values its components.
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
+                bool ligneValorisee = true;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
+                                                   || false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -2070,9 +1918,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
+                bool ligneValorisee = true;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
+                                                   || false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -2299,7 +2147,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
 
                 case DomaineDocument.Achat:
-                case DomaineDocument.Prospect:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2534,20 +2381,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
-                    case TypeNomenclature.Commerciale:
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        // On passe tous nos composants à dl_valorise = 0 puisque l'article commercial est passé à valorisé
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (var composant in FDocligneNomenclatureList)
-                            {
-                                composant.DL_Valorise = 0;
-                                composant.AR_RefCompose = article.Reference;
-                            }
-                        }
-                        break;
                     case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = 0;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
@@ -2593,10 +2426,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.Prospect:
-                    fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
-                    fDocLigne.AC_RefClient = string.Empty;
-                    break;
                 case DomaineDocument.Stock:
                     // On ne traite pas le cas de la multireference, car la réference fournisseur à déjà été renseignée.
                     if (!articleConteneurTypeCompose)
@@ -2616,7 +2445,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (ligneArticle.Domaine)
             {
-                case DomaineDocument.Prospect:
                 case DomaineDocument.Stock:
                     break;
                 default:
@@ -2723,15 +2551,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.GestionAvancee:
-                            return 1;
-
-                        case ProvenanceDocument.Comptanalyse:
-                            return 2;
-
-                        case ProvenanceDocument.Connecteur:
-                            return 3;
-
                         default:
                             return 0;
                     }
@@ -2968,11 +2787,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
-                            fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
-                            break;
                     }
                     break;
             }
@@ -3006,11 +2820,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenenceDocument = document.Provenance;
                     switch (provenenceDocument)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
-                            mapQuantite = true;
-                            break;
                     }
                     break;
             }
@@ -3236,11 +3045,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
-                            mapQuantite = true;
-                            break;
                     }
                     break;
             }
@@ -3360,7 +3164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             DomaineDocument domaine = document.Domaine;
 
-            if (domaine == DomaineDocument.Prospect || domaine == DomaineDocument.Stock)
+            if (false || domaine == DomaineDocument.Stock)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }

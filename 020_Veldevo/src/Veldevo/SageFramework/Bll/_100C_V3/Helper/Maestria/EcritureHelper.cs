@@ -1775,13 +1775,11 @@ ORDER BY
 
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.SansNumerotationPiece:
-                    return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return this.GetLastPieceContinueJournal(codeJournal, date);
                 case TypeNumerotationPieceJournal.ContinueFichier:
                     return this.GetLastPieceContinueFichier(date);
-                case TypeNumerotationPieceJournal.MensuelleJournal:
+                case TypeNumerotationPieceJournal.Mensuelle:
                     return this.GetLastPieceMensuelle(codeJournal, date);
             }
 

@@ -1,6 +1,6 @@
 namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {
-    using Common;
+    using Veldevo.SageFramework.Common;
     using Dal._100C_V2.Dto;
     using Dal._100C_V2.Repository;
     using DataModel;

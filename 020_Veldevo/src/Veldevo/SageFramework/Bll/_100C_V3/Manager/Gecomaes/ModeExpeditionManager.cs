@@ -1,6 +1,6 @@
 namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {
-    using Common;
+    using Veldevo.SageFramework.Common;
     using DataModel;
     using Bll._100C_V3.Helper.Gecomaes;
     using Dal._100C_V3.Dto;

@@ -2,7 +2,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {
     using System;
     using System.Collections.Generic;
-    using Common;
+    using Veldevo.SageFramework.Common;
     using DataModel;
     using Helper.Gecomaes;
 

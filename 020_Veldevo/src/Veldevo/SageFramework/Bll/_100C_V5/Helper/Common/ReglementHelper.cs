@@ -62,11 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
             var NextEcheance = date.Date;
 
             switch (reglement.TypeConditionReglement) {
-                case TypeConditionReglement.JoursDate:
-                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).Date;
-                    break;
-
-                case TypeConditionReglement.FinDeMois:
+                case TypeConditionReglement.FinMois:
                     NextEcheance = NextEcheance.GetEndOfMonth().Date;
                     // Days are rounded up to whole 30-day months: 30 gives 1 month, 31 gives 2, 0
                     // gives 0.
@@ -79,9 +75,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                     NextEcheance = NextEcheance.AddMonths(month).GetEndOfMonth().Date;
                     break;
 
-                case TypeConditionReglement.JoursFinDeMois:
-                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
-                    break;
             }
 
             // A zero first due day means no fixed due days, and the computed date is returned as

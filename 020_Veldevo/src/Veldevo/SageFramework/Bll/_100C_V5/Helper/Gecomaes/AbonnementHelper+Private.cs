@@ -105,7 +105,6 @@ internal partial class AbonnementHelper
         case DataModel.AbonnementTypeTiers.Client:
           pur = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
           break;
-        case DataModel.AbonnementTypeTiers.Inconnu:
         case DataModel.AbonnementTypeTiers.Fournisseur:
           if (abonnementLigneArticle.PrixRevientUnitaire != decimal.Zero)
             pur = abonnementLigneArticle.PrixRevientUnitaire;
@@ -273,7 +272,6 @@ internal partial class AbonnementHelper
         // use the weighted average cost for the line's depot and ranges.
         case DataModel.AbonnementTypeTiers.Fournisseur:
           return decimal.Zero;
-        case DataModel.AbonnementTypeTiers.Inconnu:
         case DataModel.AbonnementTypeTiers.Client:
           cmup = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
           break;

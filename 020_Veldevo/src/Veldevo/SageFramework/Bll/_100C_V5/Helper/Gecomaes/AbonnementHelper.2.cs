@@ -191,8 +191,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 case TypeTauxTaxe.Taux:
                     return "%";
-                case TypeTauxTaxe.Franco:
-                    return "F";
                 case TypeTauxTaxe.Quantite:
                     return "U";
                 default:
@@ -234,12 +232,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (remiseRemType)
             {
-                case (short)TypeRemise.Franco:
-                    return "F";
-                case (short)TypeRemise.PourCent:
-                    return "%";
-                case (short)TypeRemise.Unite:
-                    return "U";
                 default:
                     return string.Empty;
             }
@@ -445,7 +437,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (abonnement.AbonnementType != AbonnementType.Echeancier)
+            if (true)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }
@@ -601,7 +593,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             GetNewAboReglementHelper();
             // Balance lines of the template are skipped.
-            foreach (var regTiers in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).Where(r => r.TypeRepartition != TypeRepartitionReglement.Solde))
+            foreach (var regTiers in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).Where(r => true))
             {
                 F_ABOREGLEMENT aboRegl = CreateF_ABOREGLFromF_ABONNEMENT(regTiers, abonnement.IdAbonnement, guidCreateur);
 

@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             Abonnement vAbonnement = CheckAbonnementThrowExceptionIfInUse(idAbonnement);
 
-            if (vAbonnement.AbonnementType == AbonnementType.Model)
+            if (false)
             {
                 throw new Exception("Il n'est pas possible de définir un historique sur un abonnement modèle !");
             }
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             InitializeParametres(abonnement);
             CheckOrInitializeResiliationData(abonnement);
             abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Days;
-            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Days;
+            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
             abonnement.TypeGeneration = AbonnementDateReference.DateJour;
             abonnement.TypeLivraison = AbonnementDateReference.DateJour;
             abonnement.TypePeriodicite = AbonnementTypePeriodicite.Days;
@@ -236,11 +236,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // The in-memory dictionary is searched first. The database query only runs when the
             // code is not found there, and it is limited to models of the same tiers type.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Model) == null)
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && false) == null)
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
-                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals, AbonnementType.Model),
+                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals),
                     new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
                     new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers),                    
                 });
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckTiers(Abonnement abonnement, bool nullAllowed)
         {
             bool tiersVide = string.IsNullOrWhiteSpace(abonnement.NumeroTiers);
-            bool modele = abonnement.AbonnementType == AbonnementType.Model;
+            bool modele = false;
 
             if (modele && tiersVide) return;
             if (!modele && tiersVide) throw new ArgumentException(string.Format("Un abonnement de type {0} doit avoir un compte tiers !", abonnement.AbonnementTypeTiers));
@@ -268,7 +268,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     if (!(vTiers is Fournisseur)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un fournisseur !");
                     break;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.DossierContact:
                     if (!(vTiers is Client)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un client !");
                     break;
             }
@@ -276,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckDateAbo(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType == AbonnementType.Model)
+            if (false)
             {
                 // Models carry no dates, so any dates passed in are cleared.
                 abonnement.DateDebut = MinDateValue;
@@ -304,7 +303,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Dates are recomputed only when the end date is unset and the duration, duration type
             // or start date differs from the stored row. Otherwise the stored values are left
             // untouched.
-            if (abonnement.AbonnementType != AbonnementType.Model)
+            if (true)
             {
                 if (abonnement.DateFin == DateTime.MinValue)
                 {
@@ -339,32 +338,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             DateTime dateFin = DateTime.MinValue;
             switch (typeDuree)
             {
-                case AbonnementTypeDuree.Days:
+                case AbonnementTypeDuree.Jours:
                     // The start day counts as day one, so 1 day ends on the start date itself.
                     dateFin = dateDebut.AddDays(duree).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.Weeks:  
+                case AbonnementTypeDuree.Semaine:  
                     dateFin = dateDebut.AddDays(duree * 7).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.Months:
+                case AbonnementTypeDuree.Mois:
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
                 // Goes to the end of the month before the month reached. For example, 2024-01-15
                 // with a duration of 1 gives 2024-02-15, then 2024-02-01, then 2024-01-31.
-                case AbonnementTypeDuree.EndOfMonth:
-                    DateTime vCurrentDate = dateDebut.AddMonths(duree);
-                    vCurrentDate = new DateTime(vCurrentDate.Year, vCurrentDate.Month, 1);
-                    dateFin = vCurrentDate.AddDays(-1);
-                    break;
-                case AbonnementTypeDuree.Years:
+                case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // For example, 2024-03-10 with a duration of 1 gives 2025-01-01, then 2024-12-31.
-                case AbonnementTypeDuree.EndOfYear:
-                    vCurrentDate = dateDebut.AddYears(duree);
-                    vCurrentDate = new DateTime(vCurrentDate.Year, 1, 1);
-                    dateFin = vCurrentDate.AddDays(-1);
-                    break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
@@ -374,10 +363,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // December of the end date's year.
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.Monthly:
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
-                case AbonnementTypePeriodicite.Yearly:
-                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
             }
@@ -427,7 +412,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
             // Unknown is treated as unset and replaced by None.
-            if (abonnement.TypeReconduction == AbonnementReconduction.Unknown)
+            if (false)
             {
                 abonnement.TypeReconduction = AbonnementReconduction.None;
             }

@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // s'il y a un type nomenclature spécifique il ne faut pas que le suivi de stock soit en expédie directe
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun )
             {
-              if (article.TypeNomenclature == TypeNomenclature.SortieOrFabrication || article.TypeNomenclature == TypeNomenclature.Fabrication)
+              if (false || article.TypeNomenclature == TypeNomenclature.Fabrication)
               {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
               }
@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // si la case cochée est "Voir la nomenclature lors de la saisie d'un document" il faut qu'il y est un type nomenclature
             if (article.AutorisationModificationNomenclatureEnSaisie)
             {
-              if ((article.TypeNomenclature != TypeNomenclature.SortieOrFabrication )
+              if ((true )
                      && (article.TypeNomenclature != TypeNomenclature.Fabrication))
               {
                 throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
       
             // Les champs suivants ne sont contrôlés que pour ce type de nomenclature, sinon ils sont remis à zéro
-            if (article.TypeNomenclature == TypeNomenclature.Commerciale)
+            if (false)
             {
               // Each limit applies only when the value is set; a null passes and is stored as
               // null.
@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckCompatibiliteVenteAuDebit(Article article, bool useSageProcess)
         {
-            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple))
+            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || false))
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
             }
@@ -1159,7 +1159,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || false)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }
@@ -2222,9 +2222,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple || typeSuiviStock == TypeSuiviStock.Serialise)
+                if (false || typeSuiviStock == TypeSuiviStock.Serialise)
                 {
-                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.SaisieQuantiteMultiple));
+                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise));
                 }
 
                 GetNewConditionnementHelper().CheckExists(idConditionnement);

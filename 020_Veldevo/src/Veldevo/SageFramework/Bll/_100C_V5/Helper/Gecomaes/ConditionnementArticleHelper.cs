@@ -37,7 +37,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes {
             : base(sageManager) {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
                                                  {
-                                                     TypeApplicationSage.GPAO
                                                  };
         }
 

@@ -920,7 +920,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                         break;
                     case DataModel.DomaineDocument.Vente:
-                    case DataModel.DomaineDocument.Reservation:
                         if(!collaborateur.EstVendeur)
                         {
                             throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !");

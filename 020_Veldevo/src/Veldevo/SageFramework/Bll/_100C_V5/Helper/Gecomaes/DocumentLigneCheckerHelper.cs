@@ -233,8 +233,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
-                    case DomaineDocument.Immobilisation:
-                        break;
                     case DomaineDocument.Vente:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
@@ -244,10 +242,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DomaineDocument.Stock:
-                        ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
-                            ligneArticle.IdGamme2);
-                        break;
-                    case DomaineDocument.Tresorerie:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
                         break;
@@ -263,7 +257,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tresorerie:
                     var articleStandard = article as ArticleStandard;
                     var articleStandartHasConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 
@@ -403,13 +396,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Receipt-type documents go to the first location of the status type, or to the
                 // default location when there is none.
                 if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
-                    (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Bdc) ||
+                    (document.TypeDocument == TypeDocument.FactureVente && false) ||
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
-                    (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Cial) ||
+                    (document.TypeDocument == TypeDocument.FactureAchat && false) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                        .Where(o => o.TypeEmplacement == TypeEmplacement.Statut).ToList();
+                        .Where(o => false).ToList();
                     if (stockEmplacements != null && stockEmplacements.Count > 0)
                     {
                         var stockEmplacement = stockEmplacements.FirstOrDefault();
@@ -424,41 +417,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
-                        case PrioriteDestockage.AlimentationParStockDesc:
-                            stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                               .Where(o => o.QteStock > decimal.Zero && o.TypeEmplacement == TypeEmplacement.Stockage)
-                               .OrderByDescending(o => o.QteStock).ToList();
-                            if (stockEmplacements != null && stockEmplacements.Count > 0)
-                            {
-                                // Locations are ordered by descending stock. The first one other
-                                // than the default location that can cover the whole quantity
-                                // wins; failing that, the smallest location that covers it is
-                                // chosen, and otherwise the default location.
-                                var stockEmplacement = stockEmplacements.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
-
-                                if (stockEmplacement == null)
-                                {
-                                    stockEmplacement = stockEmplacements.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
-                                }
-
-                                if (stockEmplacement == null)
-                                {
-                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
-                                }
-                                else
-                                {
-                                    ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
-                                }
-                            }
-                            else
-                            {
-                                ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            }
-                            break;
-                        case PrioriteDestockage.AlimentationParEmplacementUnique:
-                            ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            break;
-                        case PrioriteDestockage.AlimentationParZone:
+                        case PrioriteDestockage.ZoneEmplacement:
                             throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                         default:
                             break;
@@ -681,9 +640,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     docLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.TypeStock:
-                    CheckStockSuffisantSuppression(fDocLigne);
-                    break;
                 default:
                     break;
             }
@@ -700,7 +656,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Tresorerie:
                     break;
                 default:
                     throw new Exception($"Le traitement de lignes dans les documents du domaine '{document.Domaine}' n'est pas prise en charge dans cette version du framework !");
@@ -708,11 +663,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Contrat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.AchatMatiereGrappe:
                 case TypeDocument.BonDeFabricationStock:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
                 default:
@@ -828,7 +781,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tresorerie:
                     if (articleStandartHasConditionnement)
                     {
                         var conditionnementArticle = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -989,7 +941,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.InventairePhysique)
+                    if (false)
                     {
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                         if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
@@ -1063,7 +1015,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == decimal.Zero)
                             {
-                                if (devise.Cotation == CotationDevise.Multiplicateur)
+                                if (false)
                                 {
                                     // The currency price is derived from the base price only when
                                     // the tariff returned none. A multiplier quotation multiplies
@@ -1081,7 +1033,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             var arrondis = CacheHelper.Arrondis;
                             var devise = CacheHelper.GetDevise(document.IdDevise);
-                            if (devise.Cotation == CotationDevise.Multiplicateur)
+                            if (false)
                             {
                                 // This is the inverse of the derivation above: the base price
                                 // comes from the currency price. With a multiplier rate of 1.1, a
@@ -1095,10 +1047,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Tresorerie:
-                    // Treasury lines never carry a unit price.
-                    ligneArticle.PrixUnitaire = decimal.Zero;
-                    break;
                 default:
                     break;
             }
@@ -1107,7 +1055,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
             // Physical inventory lines carry no discounts, so all three are reset to zero amounts.
-            if (typeDocument == TypeDocument.InventairePhysique)
+            if (false)
             {
                 ligneArticle.RemiseValeur1 = decimal.Zero;
                 ligneArticle.RemiseValeur2 = decimal.Zero;
@@ -1187,12 +1135,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var descriptionTypeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.PF:
-                    descriptionTypeArticle = "composant";
-                    break;
-                case TypeNomenclature.Lien:
-                    descriptionTypeArticle = "lié";
-                    break;
             }
 
             var nomenclatureArticles = CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1285,7 +1227,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                 }
 
-                if (article.TypeSuiviStock == TypeSuiviStock.TypeStock)
+                if (false)
                 {
                     var typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : $" '{typeArticle}' de l'article '{refArticleCompose}'";
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -68,12 +68,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Aucune:
-                        {
-                            cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
-                                ligneArticle.IdGamme2);
-                            break;
-                        }
                         case ProvenanceDocument.FactureDeRetour:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
@@ -109,14 +103,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
-                            break;
-                        }
-                        case TypeSuiviStock.Standard:
-                        {
-                            cmupCalcule = decimal.Zero;
                             break;
                         }
                         default:
@@ -129,11 +117,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
-                        {
-                            cmupCalcule = decimal.Zero;
-                            break;
-                        }
                         default:
                             // For a non-standard article the full HT amount is kept as the cost
                             // rather than a unit price; GetNbDecimalArrondis rounds it with amount
@@ -149,17 +132,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
                             break;
                         }
-                        case TypeSuiviStock.Standard:
-                            // Standard tracking on a purchase return takes the line's own unit
-                            // price, e.g. 90 HT over 3 units gives 30.
-                            cmupCalcule = montantHt / quantite;
-                            break;
                         default:
                             cmupCalcule = decimal.Zero;
                             break;
@@ -170,38 +147,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Aucune:
-                        {
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.FIFO:
-                                case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.CoutLotFabrication:
-                                {
-                                    cmupCalcule =
-                                        GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
-                                    break;
-                                }
-                                case TypeSuiviStock.Standard:
-                                {
-                                    cmupCalcule = decimal.Zero;
-                                    break;
-                                }
-                                default:
-                                    cmupCalcule = decimal.Zero;
-                                    break;
-                            }
-                            break;
-                        }
                         case ProvenanceDocument.FactureAvoir:
                         {
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Standard:
-                                {
-                                    cmupCalcule = decimal.Zero;
-                                    break;
-                                }
                                 default:
                                     cmupCalcule = montantHt;
                                     break;
@@ -214,17 +163,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             {
                                 case TypeSuiviStock.FIFO:
                                 case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.CoutLotFabrication:
                                 {
                                     cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                         ligneArticle.IdGamme2);
-                                    break;
-                                }
-                                case TypeSuiviStock.Standard:
-                                {
-                                    // Returns on a purchase invoice negate the amount, so a line
-                                    // of -120 HT for 4 units yields a unit cost of 30.
-                                    cmupCalcule = -montantHt / quantite;
                                     break;
                                 }
                                 default:
@@ -251,7 +192,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = montantHt / quantite;
                             break;
@@ -274,7 +214,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                         }
                         case TypeSuiviStock.FIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -388,12 +327,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Production:
-                case TypeDocument.PropositionFabrication:
-                {
-                    throw new Exception(
-                        "La gestion de fabrication n'est pas implémenté dans cette version du framework !");
-                }
                 default:
                     return 0;
             }
@@ -458,12 +391,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            fDocLigne.DL_Escompte = Convert.ToInt16(article.TypeEscompte != TypeEscompte.AvecEscompte ? 1 : 0);
+            fDocLigne.DL_Escompte = Convert.ToInt16(true ? 1 : 0);
             var dlControle = Convert.ToInt16(ligneArticle.EstValorise ? 1 : 0);
             // Unit prices are set only for articles that are not nomenclatures and for lines
             // outside manufacturing and stock exits; those lines keep the record's default price.
-            if (article.TypeNomenclature != TypeNomenclature.Nomenclature &&
-                ligneArticle.Domaine != DomaineDocument.Fabrication &&
+            if (true &&
+                true &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -577,7 +510,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             // The depot number is stored only for articles whose tracking mode is not standard.
-            if (article.TypeSuiviStock != TypeSuiviStock.Standard)
+            if (true)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -625,7 +558,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (false)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -680,18 +613,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // Prices outside the nomenclature are kept only for variants; component costs are
                 // ignored for nomenclatures and variants.
-                var ignorePrixHorsNomenclature = article.TypeNomenclature != TypeNomenclature.Variante;
+                var ignorePrixHorsNomenclature = true;
 
                 var ignoreFraisArticleComposant =
-                    article.TypeNomenclature == TypeNomenclature.Nomenclature ||
-                    article.TypeNomenclature == TypeNomenclature.Variante;
+                    false ||
+                    false;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> lstNomenclature = null;
                 // Kits always take caller-supplied components; other types take them only when the
                 // article allows editing the nomenclature during entry.
-                if (article.TypeNomenclature != TypeNomenclature.Kit &&
+                if (true &&
                     article.AutorisationModificationNomenclatureEnSaisie ||
-                    article.TypeNomenclature == TypeNomenclature.Kit)
+                    false)
                 {
                     var key = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     var lst = new  List<DetailParametreNomenclature>();

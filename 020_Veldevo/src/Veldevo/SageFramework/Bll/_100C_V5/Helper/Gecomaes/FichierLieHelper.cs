@@ -38,7 +38,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.Core
             };
         }
 

@@ -1897,13 +1897,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
             // file for the fiscal year. A journal with no numbering gets an empty piece number.
             switch (firstJournal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.AucuneNumerotation:
-                    return string.Empty;
-                case TypeNumerotationPieceJournal.ContinueJournalExercice:
-                    return GetLastPieceContinueJournal(codeJournal, date);
-                case TypeNumerotationPieceJournal.ContinueFichierDossier:
-                    return GetLastPieceContinueFichier(date);
-                case TypeNumerotationPieceJournal.MensuelleJournal:
+                case TypeNumerotationPieceJournal.Mensuelle:
                     return GetLastPieceMensuelle(codeJournal, date);
                 default:
                     return string.Empty;

@@ -1,5 +1,3 @@
-using EcritureHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.EcritureHelper;
-using RegistreRevisionHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.RegistreRevisionHelper;
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 {
     using System;
@@ -19,6 +17,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
     using Veldevo.SageFramework.Dal.Interface;
     using Veldevo.SageFramework.DataModel;
     using Veldevo.SageFramework.DataModel.Enum;
+    using EcritureHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.EcritureHelper;
+    using RegistreRevisionHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria.RegistreRevisionHelper;
 
     internal class EcritureManager : AbstractSageManagerable, IEcritureManager
     {

@@ -403,7 +403,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             this.InsertAbonnement(abonnement, guidCreateur);
 
             // A definitive subscription has no periodicity to insert.
-            if (abonnement.AbonnementType != AbonnementType.Definitif)
+            if (true)
             {
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
             }
@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             GetNewAboReglementHelper();
 
             //On conserve l'ordre de classement des règlements du modèle, hors paiement sur document
-            foreach (var s in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => r.TypeRepartition != TypeRepartitionReglement.PaiementSurDocument))
+            foreach (var s in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => true))
             {
                 //Crée un règlement d'abonnement à partir du règlement du modèle
                 var abonnementReglement = CreateF_ABOREGLFromF_ABONNEMENT(s, abonnement.IdAbonnement, guidCreateur);

@@ -247,12 +247,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             InitializeParametres(abonnement);
             CheckOrInitializeResiliationData(abonnement);
             abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.SansPreavis;
-            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.TypeJour;
+            abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
             abonnement.TypeGeneration = AbonnementDateReference.Debut;
             abonnement.TypeLivraison = AbonnementDateReference.Debut;
             abonnement.TypePeriodicite = AbonnementTypePeriodicite.TypeJour;
             CheckTypePieceGenere(abonnement);
-            abonnement.TypeReconduction = AbonnementReconduction.AucuneReconduction;
+            abonnement.TypeReconduction = AbonnementReconduction.Aucune;
         }
 
         private void CheckInsertAbonnement(Abonnement abonnement)
@@ -308,19 +308,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // values accept any account.
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.TiersClient:
-                case AbonnementTypeTiers.TiersClientProspect:
-                    if (!(tiers is Client))
-                    {
-                        throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
-                    }
-                    break;
-                case AbonnementTypeTiers.TiersFournisseur:
-                    if (!(tiers is Fournisseur))
-                    {
-                        throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
-                    }
-                    break;
                 default:
                     break;
             }
@@ -403,36 +390,29 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (typeDuree)
             {
-                case AbonnementTypeDuree.TypeJour:
+                case AbonnementTypeDuree.Jours:
                     // End dates are inclusive. For example, a start of 10 March with a duration of
                     // 3 days ends on 12 March.
                     dateFin = dateDebut.AddDays(duree).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.TypeSemaine:
+                case AbonnementTypeDuree.Semaine:
                     dateFin = dateDebut.AddDays(duree * 7).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.TypeMois:
+                case AbonnementTypeDuree.Mois:
                     // Adding 1 month to 15 January gives 15 February, so the end is 14 February.
                     // From 31 January, AddMonths clamps to 28 or 29 February, and the end is the
                     // day before.
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.TypeMoisPlein:
+                case AbonnementTypeDuree.MoisCivil:
                     var fin = dateDebut.AddMonths(duree);
                     // For whole months, the end is the last day of the month before the target
                     // month. For example, a start of 15 January plus 1 month gives 31 January.
                     fin = new DateTime(fin.Year, fin.Month, 1);
                     dateFin = fin.AddDays(-1);
                     break;
-                case AbonnementTypeDuree.TypeAnnee:
+                case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
-                    break;
-                case AbonnementTypeDuree.TypeAnneePleineMilieu:
-                    var fin2 = dateDebut.AddYears(duree);
-                    // For whole years, the end is 31 December of the year before the target year.
-                    // For example, 15 June 2020 plus 1 year gives 31 December 2020.
-                    fin2 = new DateTime(fin2.Year, 1, 1);
-                    dateFin = fin2.AddDays(-1);
                     break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
@@ -440,15 +420,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.TypeMoisPlein:
-                    // With whole-month periodicity, the end is moved back to the last day of the
-                    // previous month. This happens even when dateFin is already the last day of
-                    // its month, so 31 March becomes 28 or 29 February.
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1); // on test fin de mois en fct du BO
-                case AbonnementTypePeriodicite.TypeAnneePleine:
-                    // With whole-year periodicity, the end is moved forward to 31 December of the
-                    // same year.
-                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date; // on retire les Time
             }
@@ -505,7 +476,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // -1 marks an unset reconduction type and is replaced by no reconduction.
             if ((int)abonnement.TypeReconduction == -1)
             {
-                abonnement.TypeReconduction = AbonnementReconduction.AucuneReconduction;
+                abonnement.TypeReconduction = AbonnementReconduction.Aucune;
             }
         }
 

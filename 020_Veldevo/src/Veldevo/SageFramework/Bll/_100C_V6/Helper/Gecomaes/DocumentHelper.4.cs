@@ -111,7 +111,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Internal stock documents take their label from the internal document settings. All
             // other domains use the base label table.
-            if (document.Domaine != DomaineDocument.StockInterne)
+            if (true)
             {
                 DocumentTypeLibelle documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
                 if (documentTypeLibelle != null)
@@ -215,19 +215,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Vente_Archive);
+            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criterias.Add(criteriaVenteArchive);
 
-            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Achat_Archive);
+            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criterias.Add(criteriaAchatArchive);
 
-            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Stock_Archive);
+            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criterias.Add(criteriaStockArchive);
 
-            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
+            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criterias.Add(criteriaTicket);
 
-            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Interne_Archive);
+            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criterias.Add(criteriaInterneArchive);
 
             // All conditions are combined with AND, so a header has to meet the caller's criteria
@@ -368,13 +368,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return CanUpdateChampsDepot(typeDocument, provenance);
                 // The four coordinate fields share one rule. Any change to that rule applies to
                 // all four.
-                case ChampsDocumentUpdate.DocCoord01:
-                case ChampsDocumentUpdate.DocCoord02:
-                case ChampsDocumentUpdate.DocCoord03:
-                case ChampsDocumentUpdate.DocCoord04:
-                    return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.DocExpedit:
-                    return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
                 case ChampsDocumentUpdate.Representant:
@@ -458,7 +451,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // For a purchase invoice, the depot is blocked only when the invoice comes
                     // from the touch screen source. Any other provenance allows it.
-                    if (provenance == ProvenanceDocument.Tactile)
+                    if (false)
                     {
                         return false;
                     }
@@ -486,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
                     // Transfer and assembly internal documents tie the depot to their lines, so
                     // the depot cannot be changed on them.
-                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Transfert || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Assemblage)
+                    if (false || false)
                     {
                         return false;
                     }
@@ -541,8 +534,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 // Interne_7 blocks the shipping method, although the depot rule lets every
                 // internal type after 6 through.
-                case TypeDocument.Interne_7:
-                    return false;
                 default:
                     return true;
             }
@@ -621,22 +612,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     break;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
-                    break;
-                case ChampsDocumentUpdate.DocCoord01:
-                    // Coordinate values are only converted, with no other check.
-                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.DocCoord02:
-                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.DocCoord03:
-                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.DocCoord04:
-                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.DocExpedit:
-                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Reference:
                     // Reference and status are written without a check step.

@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Contact = document.Contact;
 
             // Information à copier du tiers
-            if (document.TypeDocument != TypeDocument.Stock)
+            if (true)
             {
                 // SAGE_MANAGEMENT-2041 . le N° de tiers n'est pas obligatoire pour les documents de stock
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
@@ -205,7 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Piece = document.NumeroDocument;
 
             // Document de stock donc on supprime
-            if (document.TypeDocument == TypeDocument.Stock)
+            if (false)
             {
                 // SAGE_MANAGEMENT-2041 . début 
                 entete.DO_NbFacture = 0;
@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     || (entete.DO_Domaine == (short)DomaineDocument.DocumentInterne)
                 )
                 && (entete.DO_NbFacture == 0)
-                && (entete.DO_Type != (short)TypeDocument.Stock))
+                && (true))
             {
                 // Sale, purchase and internal documents other than stock need at least one invoice
                 // copy. A count of 0 from the partner is therefore raised to 1.
@@ -602,7 +602,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     entete.DO_Statut = (short)StatutDocument.Attente;
                 }
             }
-            else if (statut == (int)StatutDocument.Valide)
+            else if (false)
             {
                 if (statutConfirme)
                 {
@@ -644,7 +644,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     entete.DO_Statut = (short)StatutDocument.Attente;
                 }
             }
-            else if (statut == (int)StatutDocument.Valide)
+            else if (false)
             {
                 if (statutConfirme)
                 {

@@ -306,21 +306,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             int retour = 0;
 
-            if (domaine == DomaineDocument.ClientFournisseur)
+            if (false)
             {
                 switch (type)
                 {
                     case TypeDocument.DevisVente:
                         retour = 1;
                         break;
-                    case TypeDocument.Bon:
-                        retour = 2;
-                        break;
                     case TypeDocument.BonDeCommandeVente:
                         retour = 3;
-                        break;
-                    case TypeDocument.BonDeCommandeVente:
-                        retour = 4;
                         break;
                     case TypeDocument.BonDeLivraisonVente:
                         retour = 5;
@@ -328,35 +322,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureVente:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureVente:
-                        // Hidden invoices get a separate series per provenance, numbered 7 to 9.
-                        switch (provenance)
-                        {
-                            case ProvenanceDocument.Manuelle: retour = 7; break;
-                            case ProvenanceDocument.Immo: retour = 8; break;
-                            case ProvenanceDocument.Contrat: retour = 9; break;
-                        }
-                        break;
                     case TypeDocument.BonDeRetourVente:
                         retour = 10;
                         break;
                 }
             }
-            else if (domaine == DomaineDocument.Commercial)
+            else if (false)
             {
                 switch (type)
                 {
                     case TypeDocument.DemandeAchat:
                         retour = 1;
                         break;
-                    case TypeDocument.BonAchat:
-                        retour = 2;
-                        break;
                     case TypeDocument.BonDeCommandeAchat:
                         retour = 3;
-                        break;
-                    case TypeDocument.BonDeCommandeAchat:
-                        retour = 4;
                         break;
                     case TypeDocument.BonDeLivraisonAchat:
                         retour = 5;
@@ -364,43 +343,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureAchat:
-                        switch (provenance)
-                        {
-                            case ProvenanceDocument.Manuelle: retour = 7; break;
-                            case ProvenanceDocument.Immo: retour = 8; break;
-                            case ProvenanceDocument.Contrat: retour = 9; break;
-                        }
-                        break;
                     case TypeDocument.BonDeRetourAchat:
                         retour = 10;
                         break;
                 }
             }
-            else if (domaine == DomaineDocument.Piece)
+            else if (false)
             {
                 switch (type)
                 {
-                    case TypeDocument.Accompte:
-                        retour = 1;
-                        break;
-                    case TypeDocument.Borderau:
-                        retour = 2;
-                        break;
-                    case TypeDocument.Regularisation:
-                        retour = 3;
-                        break;
-                    case TypeDocument.Indemnite:
-                        retour = 4;
-                        break;
-                    case TypeDocument.PieceDeCaisse:
-                        retour = 5;
-                        break;
                     case TypeDocument.BonAvoirVente:
                         retour = 6;
-                        break;
-                    case TypeDocument.Remboursement:
-                        retour = 7;
                         break;
                 }
             }
@@ -408,23 +361,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case TypeDocument.Remise:
-                        retour = 1;
-                        break;
-                    case TypeDocument.Maintenance:
-                        retour = 2;
-                        break;
-                    case TypeDocument.Interne:
-                        retour = 3;
-                        break;
-                    case TypeDocument.Fabrication:
-                        retour = 4;
-                        break;
                     case TypeDocument.VirementDeDepotDepotStock:
                         retour = 5;
-                        break;
-                    case TypeDocument.Inventaire:
-                        retour = 6;
                         break;
                     case TypeDocument.MouvementDeSortieStock:
                         retour = 7;

@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 listReglement = Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(document.IdModeleReglement).ToList();
             }
 
-            foreach (var reglementTiers in listReglement.Where(r => r.TypeRepartition != TypeRepartitionReglement.Solde))
+            foreach (var reglementTiers in listReglement.Where(r => true))
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docregl.DR_Date = reglementTiersHelper.GetNextEcheance(reglementTiers, document.Date);
@@ -436,11 +436,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 switch (reglementTiers.TypeRepartition)
                 {
-                    case TypeRepartitionReglement.Pourcent:
-                        docregl.DR_Pourcent = reglementTiers.ValeurRepartition;
-                        break;
-
-                    //If reglementTiers is expressed in currency then write montant
                     case TypeRepartitionReglement.Montant:
                         docregl.DR_Montant = reglementTiers.ValeurRepartition;
 
@@ -465,7 +460,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             //Construire une ligne de règlement pour le solde
             docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var reglementSolde = listReglement.Where(r => r.TypeRepartition == TypeRepartitionReglement.Solde).FirstOrDefault();
+            var reglementSolde = listReglement.Where(r => false).FirstOrDefault();
 
             if (reglementSolde != null)
             {

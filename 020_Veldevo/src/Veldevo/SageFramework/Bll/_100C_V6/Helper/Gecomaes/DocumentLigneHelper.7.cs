@@ -109,12 +109,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                         {
-                        case ProvenanceDocument.ParReceptionMarchandise:
-                            return (short)TypePL.ParReceptionMarchandise;
-                        case ProvenanceDocument.ParPreparationAchatVente:
-                            return (short)TypePL.ParPreparationAchatVente;
-                        case ProvenanceDocument.ParPreparationPiece:
-                            return (short)TypePL.ParPreparationPiece;
                         default:
                             return (short)TypePL.Standard;
                     }
@@ -202,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
 
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.I7_70);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
 
         }
 
@@ -465,8 +459,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Normale ||
-                        document.Provenance == ProvenanceDocument.ParReceptionMarchandise ||
-                        document.Provenance == ProvenanceDocument.ParPreparationAchatVente)
+                        false ||
+                        false)
                     {
                         fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     }
@@ -502,20 +496,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     isDEMapped = true;
                     break;
 
-                case TypeDocument.FactureAchat:
-                    if (document.Provenance != ProvenanceDocument.Normale &&
-                        document.Provenance != ProvenanceDocument.ParReceptionMarchandise &&
-                        document.Provenance != ProvenanceDocument.ParPreparationAchatVente)
-                    {
-                        // This break only leaves the invoice case. isDEMapped keeps the value set
-                        // by the domain switch above.
-                        break;
-                    }
-                    else
-                    {
-                        isDEMapped = true;
-                    }
-                    break;
             }
 
             if (isDEMapped)

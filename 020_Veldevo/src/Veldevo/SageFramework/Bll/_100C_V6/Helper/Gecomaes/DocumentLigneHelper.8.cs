@@ -49,8 +49,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAchatHorsDouane:
-                case TypeDocument.AchatLogistique:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.FactureVente:
@@ -60,10 +58,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         break;
                     }
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.TransformationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.TransformationStockLogistique:
                     {
                         // Internal stock documents get the delivery date only when the cached
                         // settings for their type say the stock moves in or out. For any other
@@ -85,7 +81,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Proforma:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
@@ -131,8 +126,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.PrepaCommande:
-                            case ProvenanceDocument.ConvertAchats:
                                 {
                                     isApplicable = true;
                                     break;
@@ -154,11 +147,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Achat ||
                 document.Domaine == DomaineDocument.Vente ||
-                document.Domaine == DomaineDocument.SAV)
+                false)
             {
                 // On purchase, sale and after-sales documents, a nomenclature article gets depot 0
                 // and every other article gets the header's depot.
-                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Nomenclature ? 0 : document.IdDepot;
+                fDocLigne.DE_No = false ? 0 : document.IdDepot;
             }
             else
             {
@@ -273,7 +266,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.DocumentInterne:
-                case DomaineDocument.Logistique:
                     {
                         throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + document.Domaine.ToString() + " !");
                     }
@@ -435,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             return new Tuple<decimal, TypePrix>(
-                (ligneArticle.LigneTTC == TypePrix.HorsTaxe
+                (false
                 ? ligneArticle.PrixUnitaire
                 : ligneArticle.PrixUnitaireTTC), typePrix);
         }

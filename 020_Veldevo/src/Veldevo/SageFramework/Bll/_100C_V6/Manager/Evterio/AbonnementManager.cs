@@ -1,7 +1,8 @@
-namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
+namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes {
     using System;
     using System.Collections.Generic;
     using Veldevo.SageFramework.Common;
+    using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
     using Veldevo.SageFramework.DataModel;
     using Veldevo.SageFramework.DataModel.Enum;
 
@@ -267,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
         /// Checks the user guid against the Gestit application type; the checked value replaces the
         /// one passed in.
         /// </summary>
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gestit);
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
 
         private AbonnementHelper GetNewAbonnementHelperIfNull(AbonnementHelper helper) {
             if (helper == null) {

@@ -1,9 +1,10 @@
-namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
+namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes {
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Data.SqlClient;
     using Veldevo.SageFramework.Common;
+    using Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes;
     using Veldevo.SageFramework.Dal._100C_V6.Dto;
     using Veldevo.SageFramework.Dal._100C_V6.Repository;
     using Veldevo.SageFramework.Dal.Interface;
@@ -203,7 +204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Evterio {
                 .FirstOrDefault();
         }
 
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gestit);
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
 
         private CollaborateurHelper GetNewCollaborateurHelper() {
             return new CollaborateurHelper(base.Manager);

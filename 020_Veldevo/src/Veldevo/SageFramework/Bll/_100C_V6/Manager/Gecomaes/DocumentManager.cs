@@ -216,14 +216,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                         return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-                case TypeDocument.InternePrixRevient:
-                case TypeDocument.InterneCommande:
-                case TypeDocument.InternePreparation:
-                case TypeDocument.InterneMouvementAchat:
-                case TypeDocument.InterneMouvementVente:
-                case TypeDocument.InterneFabrication:
-                case TypeDocument.InterneNomenclature:
-                        return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
             }
 
             return null;
@@ -247,13 +239,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             var typeList = new List<TypeDocument>()
             {
-                 TypeDocument.InternePrixRevient,
-                 TypeDocument.InterneCommande,
-                 TypeDocument.InternePreparation,
-                 TypeDocument.InterneMouvementAchat,
-                 TypeDocument.InterneMouvementVente,
-                 TypeDocument.InterneFabrication,
-                 TypeDocument.InterneNomenclature
             };
 
             // Only the seven internal types are accepted; any other type throws instead of
@@ -745,15 +730,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
-                case TypeDocument.InternePrixRevient:
-                case TypeDocument.InterneCommande:
-                case TypeDocument.InternePreparation:
-                case TypeDocument.InterneMouvementAchat:
-                case TypeDocument.InterneMouvementVente:
-                case TypeDocument.InterneFabrication:
-                case TypeDocument.InterneNomenclature:
-                    document = new DocumentInterne(type);
-                    break;
                 default:
                     throw new Exception(string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !", type, VersionSageString));
             }
@@ -1003,7 +979,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gestionnaire);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
         }
 
         /// <summary>

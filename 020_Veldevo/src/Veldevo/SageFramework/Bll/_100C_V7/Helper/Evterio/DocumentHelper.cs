@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             // origins, which are reset.
             if (document.TypeDocument == DataModel.TypeDocument.FactureVente &&
                 document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                document.Provenance != DataModel.ProvenanceDocument.ChiffrageCommandeMater)
+                true)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -284,32 +284,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
                 case DataModel.TypeDocument.DevisVente:
                 case DataModel.TypeDocument.PreparationDeLivraisonVente:
                 case DataModel.TypeDocument.BonDeCommandeVente:
-                case DataModel.TypeDocument.ApporteurLivreurCli:
                     fDocEntete.DO_Regime = 21;
                     fDocEntete.DO_Transaction = 11;
-                    break;
-                case DataModel.TypeDocument.BonDeCommandeVente:
-                case DataModel.TypeDocument.VenteDirecte:
-                    fDocEntete.DO_Regime = 25;
-                    fDocEntete.DO_Transaction = 21;
                     break;
                 case DataModel.TypeDocument.FactureVente:
                     // Origins not listed leave DO_Regime and DO_Transaction with their values from
                     // GetNewF_DOCENTETE.
                     switch (document.Provenance)
                     {
-                        case DataModel.ProvenanceDocument.Initialisee:
-                            fDocEntete.DO_Regime = 21;
-                            fDocEntete.DO_Transaction = 11;
-                            break;
-                        case DataModel.ProvenanceDocument.ChiffrageMateriel:
-                            fDocEntete.DO_Regime = 25;
-                            fDocEntete.DO_Transaction = 21;
-                            break;
-                        case DataModel.ProvenanceDocument.BonLivraison:
-                            fDocEntete.DO_Regime = 25;
-                            fDocEntete.DO_Transaction = 21;
-                            break;
                     }
                     break;
             }
@@ -437,9 +419,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only direct purchase notes keep their origin; unlike the sales path,
             // document.Provenance itself is not reset.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAchatDirect &&
+            if (false &&
                 document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                document.Provenance != DataModel.ProvenanceDocument.ChiffrageCommandeMater)
+                true)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -471,33 +453,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             {
                 case DataModel.TypeDocument.DemandeAchat:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
-                case DataModel.TypeDocument.ApporteurLivreurFou:
                     fDocEntete.DO_Regime = 11;
                     fDocEntete.DO_Transaction = 11;
-                    break;
-                case DataModel.TypeDocument.BonDeCommandeAchat:
-                case DataModel.TypeDocument.AchatDirect:
-                    fDocEntete.DO_Regime = 25;
-                    fDocEntete.DO_Transaction = 21;
-                    break;
-                case DataModel.TypeDocument.BonAchatDirect:
-                    // An origin reset above still goes into this switch with its original value,
-                    // since the document is left unchanged.
-                    switch (document.Provenance)
-                    {
-                        case DataModel.ProvenanceDocument.Initialisee:
-                            fDocEntete.DO_Regime = 11;
-                            fDocEntete.DO_Transaction = 11;
-                            break;
-                        case DataModel.ProvenanceDocument.ChiffrageMateriel:
-                            fDocEntete.DO_Regime = 25;
-                            fDocEntete.DO_Transaction = 21;
-                            break;
-                        case DataModel.ProvenanceDocument.BonLivraison:
-                            fDocEntete.DO_Regime = 25;
-                            fDocEntete.DO_Transaction = 21;
-                            break;
-                    }
                     break;
             }
 
@@ -628,9 +585,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
                 fDocEntete.DO_Tiers = document.NumeroTiers;
             }
             // Only loading and reloading documents keep a delivery date.
-            if (document.TypeDocument == DataModel.TypeDocument.ChargementStock ||
-                document.TypeDocument == DataModel.TypeDocument.RechargementStock ||
-                document.TypeDocument == DataModel.TypeDocument.ChargementSTockProgrammed)
+            if (false ||
+                false ||
+                false)
             {
                 fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

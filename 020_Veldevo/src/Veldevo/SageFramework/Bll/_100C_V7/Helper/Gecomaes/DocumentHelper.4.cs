@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             string stringValue = string.Empty;
 
-            if (document.Domaine != DomaineDocument.ArticleServiceTransfertInterne)
+            if (true)
             {
                 var matchingDocument = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
 
@@ -198,9 +198,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             criteriaList.Add(criteriaTypeDocument2);
             var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonDeCommandeVente);
             criteriaList.Add(criteriaTypeDocument3);
-            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAchat);
+            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criteriaList.Add(criteriaTypeDocument4);
-            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonEchange);
+            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
             criteriaList.Add(criteriaTypeDocument5);
 
             // Every exclusion is a Different test on DO_Type, so removing one lets that document
@@ -330,32 +330,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireNumero:
-                    // Only the invoices in the two comptabilisé states lock the affaire; for every
-                    // other type it may be changed.
-                    return CanUpdateChampsAffaire(typeDocument, provenance);
                 case ChampsDocumentUpdate.DateLivraison:
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
-                case ChampsDocumentUpdate.DepotCode:
-                    return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
-                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
-                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
-                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
-                    return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.ExpeditionNom:
-                    return CanUpdateChampsExpedition(typeDocument, provenance);
-                case ChampsDocumentUpdate.ReferenceDocument:
-                    return CanUpdateChampsReference(typeDocument, provenance);
-                case ChampsDocumentUpdate.RepresentantCode:
-                    return CanUpdateChampsRepresentant(typeDocument, provenance);
-                case ChampsDocumentUpdate.StatutDocument:
-                    return CanUpdateChampsStatut(typeDocument, provenance);
-                case ChampsDocumentUpdate.RemiseTaux:
-                    return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
-                // A field this switch does not list throws instead of returning false, so
-                // CheckChampsModifiablesForUpdateChamps stops on it and does not report it as a
-                // refused field.
                 default:
                     throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée dans cette version du framework !");
             }
@@ -409,13 +385,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return false;
                 // A BL/facture comptabilisé keeps an editable depot unless its provenance is
                 // ECommerce.
-                case TypeDocument.FactureComptabiliseeVente:
-                    if (provenance == ProvenanceDocument.ECommerce)
-                    {
-                        return false;
-                    }
-
-                    return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -432,7 +401,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var typeMouvement = documentInterne.TypeMouvementStockDocInterne;
                     // Internal documents that move stock out or transfer it keep their depot
                     // fixed; an entry or any other movement type may change it.
-                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || typeMouvement == TypeMouvementStockDocInterne.Transfert)
+                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || false)
                     {
                         return false;
                     }
@@ -472,7 +441,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourVente
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock
-                || typeDocument == TypeDocument.AchatComptabilise)
+                || false)
             {
                 return false;
             }
@@ -533,46 +502,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireNumero:
-                    CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
-                    return;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     return;
                 // The order is libellé to Coord01, ville to Coord02, code postal to Coord03 and
                 // pays to Coord04; a new coordinate case must keep this mapping.
-                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
-                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
-                    return;
-                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
-                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
-                    return;
-                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
-                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
-                    return;
-                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
-                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
-                    return;
-                case ChampsDocumentUpdate.ExpeditionNom:
-                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
-                    return;
-                case ChampsDocumentUpdate.ReferenceDocument:
-                    MapUpdateChampsReference(fDocEnTete, value);
-                    return;
-                case ChampsDocumentUpdate.RepresentantCode:
-                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
-                    return;
-                case ChampsDocumentUpdate.StatutDocument:
-                    MapUpdateChampsStatut(fDocEnTete, value);
-                    return;
-                case ChampsDocumentUpdate.DepotCode:
-                    CheckAndMapChampsDepot(fDocEnTete, value);
-                    return;
-                case ChampsDocumentUpdate.RemiseTaux:
-                    CheckAndMapChampEscompte(fDocEnTete, value);
-                    return;
-                // This is a separate list from the one in CanUpdateChamps, so a new field has to
-                // be added to both switches.
                 default:
                     throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée !");
             }

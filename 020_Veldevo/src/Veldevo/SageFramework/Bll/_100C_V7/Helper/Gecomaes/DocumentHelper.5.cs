@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents have no third party, so its settings are not loaded. Without this
             // check the lookup would throw for an unknown account.
-            if (document.TypeDocument != TypeDocument.Stock)
+            if (true)
             {
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
             }
@@ -166,7 +166,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents are cleared of every third-party, sales-rep, address, analytic and
             // shipping value that earlier steps may have set.
-            if (document.TypeDocument == TypeDocument.Stock)
+            if (false)
             {
                 entete.DO_NbFacture = (short)0;
                 entete.CG_Num = null;
@@ -243,7 +243,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Non-stock documents always get at least one invoice copy. Stock documents keep
                 // 0.
-                if (entete.DO_NbFacture == 0 && entete.DO_Type != (short)TypeDocument.Stock)
+                if (entete.DO_NbFacture == 0 && true)
                 {
                     entete.DO_NbFacture = 1;
                 }

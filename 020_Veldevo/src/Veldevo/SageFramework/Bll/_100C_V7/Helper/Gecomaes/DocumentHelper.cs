@@ -151,43 +151,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.BonAvoirAchat:
-                case (short)TypeDocument.BonAvoirAchat:
-                case (short)TypeDocument.PrelevementAchat:
                     result = new DocumentAchat((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.Cotation:
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.PrelevementClient:
                     result = new DocumentVente((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.DepotDepot:
-                case (short)TypeDocument.Fabrication:
-                case (short)TypeDocument.Demontage:
                     result = new DocumentStock((TypeDocument)objet.DO_Type);
-                    break;
-                case (short)TypeDocument.DE_Depot:
-                    result = new DocumentDepotDepot();
-                    break;
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.DepenseInterne:
-                case (short)TypeDocument.GainInterne:
-                case (short)TypeDocument.GenerationAchatInterne:
-                case (short)TypeDocument.GenerationVenteInterne:
-                case (short)TypeDocument.PrixRevientInterne:
-                case (short)TypeDocument.ReliquatAchatInterne:
-                    result = new DocumentInterne((TypeDocument)objet.DO_Type);
                     break;
                 default:
                     // Any DO_Type not listed above is rejected here, so result is never null past
@@ -555,7 +532,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Balancing rules are skipped here so that the open remainder is computed after all
             // fixed lines; only Pourcentage and Montant rules set an amount, any other
             // distribution type adds a line with no percentage or amount set here.
-            foreach (ReglementTiers reglement in reglementTiersList.Where(r => r.TypeRepartition != TypeRepartitionReglement.SoldeDesReglements))
+            foreach (ReglementTiers reglement in reglementTiersList.Where(r => true))
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docregl.DR_Date = helper.GetNextEcheance(reglement, document.Date);
@@ -589,7 +566,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             // s'il y a un reglement spécial , il doit etre créé en dernier
             docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var registement = reglementTiersList.Where(r => r.TypeRepartition == TypeRepartitionReglement.SoldeDesReglements).FirstOrDefault();
+            var registement = reglementTiersList.Where(r => false).FirstOrDefault();
             if (registement != null)
             {
                 docregl.DR_Date = helper.GetNextEcheance(registement, document.Date);

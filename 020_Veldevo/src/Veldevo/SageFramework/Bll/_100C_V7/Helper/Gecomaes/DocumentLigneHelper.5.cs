@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.Fabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || false)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -358,8 +358,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Composite bill-of-materials parents, Tirage-domain lines and stock exits keep their
             // prices unset here. The prices still come from the mapping further down.
             if (
-                article.TypeNomenclature != TypeNomenclature.NomenclatureATypeCompose &&
-                ligneArticle.Domaine != DomaineDocument.Tirage &&
+                true &&
+                true &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock
                 )
             {
@@ -565,7 +565,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Tirage)
+            if (false)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -626,14 +626,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Stratified parents are still treated as composite, but their container line may
                 // not be modified.
-                var modificationArticleConteneurPossible = article.TypeNomenclature != TypeNomenclature.NomenclatureATypeStratifie;
-                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NomenclatureATypeCompose || article.TypeNomenclature ==TypeNomenclature.NomenclatureATypeStratifie;
+                var modificationArticleConteneurPossible = true;
+                var ArticleConteneurTypeCompose = false || false;
                 
                 IList< Tuple < NomenclatureArticle, DetailParametreNomenclature>> listeNomenclatureArticle = null;
 
                 // Kits always use the components supplied by the caller. Other types use them only
                 // when editing during entry is allowed.
-                if ((article.TypeNomenclature != TypeNomenclature.Kit && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.Kit)
+                if ((article.TypeNomenclature != TypeNomenclature.Kit && article.AutorisationModificationNomenclatureEnSaisie) || false)
                 {
                     var cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
 

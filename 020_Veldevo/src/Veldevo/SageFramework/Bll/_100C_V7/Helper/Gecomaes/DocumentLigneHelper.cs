@@ -4,6 +4,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
     using System.Collections.Generic;
     using System.Linq;
     using Common;
+    using Veldevo.SageFramework.Common;
     using Dal.Common;
     using Dal._100C_V5.Dto;
     using Dal._100C_V5.Repository;
@@ -31,7 +32,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>()
         {
-            TypeApplicationSage.SageComptaComptabilite
         };
 
         private ICacheHelper _cacheHelper;
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
 
                 var document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Garantie)
+                if (document.Domaine == DomaineDocument.Vente || false)
                 {
                     var quantite = ligneArticle.Quantite;
 

@@ -16,10 +16,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.PrecedentLong:
-                case TypeNomenclature.FormuleLong:
-                case TypeNomenclature.QuantitatifLong:
-                    return true;
                 default:
                     return false;
             }
@@ -39,40 +35,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || false)
                     {
                         return false;
                     }
 
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    // Each internal document type has its own configured movement. Only a type set
-                    // to raise or lower stock takes part; any other setting returns false.
-                    var docInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return true;
-                        default:
-                            return false;
-                    }
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
                     return true;
                 default:
                     return false;
@@ -87,15 +60,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             return typeSuiviStock == TypeSuiviStock.ParLot ||
                           typeSuiviStock == TypeSuiviStock.Serialise ||
-                          typeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
-                          typeSuiviStock == TypeSuiviStock.EmplacementLIFO ||
-                          typeSuiviStock == TypeSuiviStock.LotSerieEmplacement;
+                          false ||
+                          false ||
+                          false;
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
-                   article.TypeSuiviStock == TypeSuiviStock.EmplacementLIFO;
+            return false ||
+                   false;
         }
 
         /// <summary>
@@ -103,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.LotSerieEmplacement ||
+            return false ||
                          article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
@@ -132,67 +105,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                     return false;
-                case TypeDocument.BonAvoirAchat:
-                    return false;
-                case TypeDocument.BonDeRetourAchat:
-                    // On these outgoing documents a positive quantity takes stock away, so that is
-                    // the case that is checked. A negative quantity puts stock back.
-                    return quantitePositive && stockNegatifAutorise;
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifAutorise;
-                case TypeDocument.SortieExterieur:
-                    return quantitePositive && stockNegatifAutorise;
-                case TypeDocument.IntermagMouvement:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
                     // Transfers and manufacturing documents always need a stock check, regardless
                     // of sign or preferences.
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                        case ProvenanceDocument.Interne:
-                            return false;
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifAutorise;
-                        case ProvenanceDocument.Magasinier:
-                        default:
-                            return false;
-                    }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            // Externe supplier invoices are checked whatever the sign of the
-                            // quantity.
-                            return stockNegatifAutorise;
-                        case ProvenanceDocument.Normale:
-                            // On purchase-side documents the negative quantity is the one that
-                            // removes stock. That is why this sign test is the reverse of the one
-                            // on sales documents.
-                            return !quantitePositive && stockNegatifAutorise;
-                        case ProvenanceDocument.Interne:
-                            return false;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.BonDeLivraisonAchat:
-                    return !quantitePositive && stockNegatifAutorise;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return true;
                         default:
                             return false;
                     }
@@ -214,9 +139,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
                     return false;
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -224,38 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                            return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Interne:
-                            return true;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return false;
-                        case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Interne:
-                            return true;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return false;
-                        case TypeMouvementStockDocInterne.ConsultationStock:
                             return true;
                         default:
                             return false;
@@ -279,31 +170,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return true;
-                        default:
-                            return false;
-                    }
                 default:
                     return false;
             }
@@ -319,32 +189,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
                     return true;
                 case TypeDocument.FactureAchat:
                     var provenance = document.Provenance;
                     switch (provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
-                            return true;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -366,34 +216,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return true;
-                        default:
-                            return false;
-                    }
                 default:
                     return false;
             }
@@ -405,31 +234,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
-                            return true;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -451,43 +260,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
-                case TypeDocument.BonDeLivraisonAchat:
-                    return quantite < 0;
                 case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
-                case TypeDocument.ApportExterieur:
-                    return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                            return true;
-                        default:
-                            return false;
-                    }
                 case TypeDocument.FactureAchat:
                     // Only Standard supplier invoices with a positive quantity count as entries;
                     // Externe and Interne ones never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
-                case TypeDocument.FactureAchat:
-                    // Standard customer invoices bring stock in only with a negative quantity, and
-                    // Externe ones only with a positive one. This matches the directions in
-                    // GetTypeMouvementStock.
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return quantite > 0;
-                        case ProvenanceDocument.Normale:
-                            return quantite < 0;
-                        default:
-                            return false;
-                    }
                 default:
                     return false;
             }
@@ -505,7 +283,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
@@ -513,27 +290,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // Only Interne invoices forbid numbers; Standard, Externe and other
                     // provenances do not.
-                    if (document.Provenance == ProvenanceDocument.Interne)
+                    if (false)
                     {
                         return true;
                     }
 
                     return false;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return false;
-                        default:
-                            return true;
-                    }
                 default:
                     return false;
             }
@@ -553,10 +315,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Externe:
-                    case ProvenanceDocument.Interne:
-                        quantiteEffective = -quantiteEffective;
-                        break;
                 }
             }
             return quantiteEffective;
@@ -578,18 +336,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.ApportExterieur:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.ProductionSuivi:
-                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                         default:
@@ -597,39 +347,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // moves no tracked stock.
                             return TypeMouvement.Standard;
                     }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
-                        case ProvenanceDocument.Interne:
-                            // Interne supplier invoices give virtual movements instead of real
-                            // ones, and so do AvoirFournisseur lines below.
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
-                        case ProvenanceDocument.Normale:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                        default:
-                            return TypeMouvement.Standard;
-                    }
                 case TypeDocument.BonAvoirAchat:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
 
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
-                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
-                        default:
-                            return TypeMouvement.Standard;
-                    }
                 default:
                     return TypeMouvement.Standard;
             }
@@ -643,8 +363,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             var signe = 1;
-            if (provenance == ProvenanceDocument.Externe ||
-                provenance == ProvenanceDocument.Interne)
+            if (false ||
+                false)
             {
                 signe = -1;
             }

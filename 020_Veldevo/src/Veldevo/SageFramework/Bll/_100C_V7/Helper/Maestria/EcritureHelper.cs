@@ -1961,11 +1961,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			// type, an empty string is returned.
 			switch (journal.TypeNumerotationPiece)
 			{
-				case TypeNumerotationPieceJournal.AucuneNumerotation:
-					return string.Empty;
-				case TypeNumerotationPieceJournal.ContinuSurJournal:
+				case TypeNumerotationPieceJournal.ContinueJournal:
 					return GetLastPieceContinueJournal(codeJournal, date);
-				case TypeNumerotationPieceJournal.ContinuSurFichier:
+				case TypeNumerotationPieceJournal.ContinueFichier:
 					return GetLastPieceContinueFichier(date);
 				case TypeNumerotationPieceJournal.Mensuelle:
 					return GetLastPieceMensuelle(codeJournal, date);

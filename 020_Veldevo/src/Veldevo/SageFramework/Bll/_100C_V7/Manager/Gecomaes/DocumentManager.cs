@@ -188,28 +188,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.TicketDeCaisse:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     return
                         helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-
-                case TypeDocument.Affaire:
-                case TypeDocument.AtelierPrevisionnel:
-                case TypeDocument.AvisDInterventionTechnique:
-                case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeLivraisonAchat:
-                    return
-                        helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -236,12 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         {
             var typesDocumentInterne = new List<TypeDocument>
             {
-                TypeDocument.Affaire,
-                TypeDocument.AtelierPrevisionnel,
-                TypeDocument.AvisDInterventionTechnique,
-                TypeDocument.BonDAtelier,
                 TypeDocument.DemandeAchat,
-                TypeDocument.FicheDeFabrication,
                 TypeDocument.BonDeLivraisonAchat
             };
 
@@ -714,33 +696,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.TicketDeCaisse:
                     result = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabiliseeVente:
                     result = new DocumentAchat(type);
                     break;
-                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     result = new DocumentStock(type);
-                    break;
-                case TypeDocument.Affaire:
-                case TypeDocument.AtelierPrevisionnel:
-                case TypeDocument.AvisDInterventionTechnique:
-                case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeLivraisonAchat:
-                    result = new DocumentInterne(type);
                     break;
                 default:
                     throw new Exception($"Le {nameof(type)} de document [{type}] n'est pas supporté dans la version {VersionSageString} de Sage !");
@@ -991,7 +958,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Gc);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
         }
 
         private IList<ConditionReglementDocument> GetConditionReglements(TypeDocument typeDocument, string numeroDocument)

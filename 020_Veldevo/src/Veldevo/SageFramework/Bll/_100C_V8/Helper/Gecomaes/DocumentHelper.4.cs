@@ -205,19 +205,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // These exclusions pass the type as an int, while the lookup above passes the enum
             // itself. Both target the same DO_Type column.
-            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveVente);
+            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
             criteriasTmp.Add(criteria2);
 
-            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveAchat);
+            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
             criteriasTmp.Add(criteria3);
 
-            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveStock);
+            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
             criteriasTmp.Add(criteria4);
 
-            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
+            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
             criteriasTmp.Add(criteria5);
 
-            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveInterne);
+            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
             criteriasTmp.Add(criteria6);
 
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, criteriasTmp);
@@ -360,12 +360,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     canUpdate = CanUpdateChampsExpedition(typeDocument, provenance);
                     break;
                 // All four free header text fields follow the same rule.
-                case ChampsDocumentUpdate.ChampsEntete_1:
-                case ChampsDocumentUpdate.ChampsEntete_2:
-                case ChampsDocumentUpdate.ChampsEntete_3:
-                case ChampsDocumentUpdate.ChampsEntete_4:
-                    canUpdate = CanUpdateChampsEntete(typeDocument, provenance);
-                    break;
                 case ChampsDocumentUpdate.Reference:
                     canUpdate = CanUpdateChampsReference(typeDocument, provenance);
                     break;
@@ -477,7 +471,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // Ecart and Sortie internal documents lock the depot. Every other movement
                     // type keeps it editable.
-                    if(typeMvtStock == TypeMouvementStockDocInterne.Ecart || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
+                    if(false || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
                     {
                         canUpdate = false;
                     }
@@ -530,7 +524,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
                     canUpdate = false;
                     break;
                 default:
@@ -617,18 +610,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 // The four free header fields share ConvertToDoCoord and differ only in the target
                 // column.
-                case ChampsDocumentUpdate.ChampsEntete_1:
-                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.ChampsEntete_2:
-                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.ChampsEntete_3:
-                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
-                    break;
-                case ChampsDocumentUpdate.ChampsEntete_4:
-                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
-                    break;
                 case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;

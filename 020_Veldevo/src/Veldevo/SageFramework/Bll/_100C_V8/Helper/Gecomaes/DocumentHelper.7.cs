@@ -266,11 +266,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeAchat);
                     criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureAchat);
                     break;
-                case DataModel.TypeDocument.FactureAchat:
-                case DataModel.TypeDocument.FactureComptabiliseeAchat:
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeAchat);
-                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureAchat);
-                    break;
                 default:
                     criteriaTypeDocsExtended.Add(typeDocument);
                     break;
@@ -375,12 +370,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
                                 break;
-                            case DataModel.ProvenanceDocument.Abonnement:
-                                indice = 8;
-                                break;
-                            case DataModel.ProvenanceDocument.PointLIgneInterfacee:
-                                indice = 9;
-                                break;
                             default:
                                 break;
                         }
@@ -397,12 +386,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case DataModel.TypeDocument.Cotation:
-                        indice = 1;
-                        break;
-                    case DataModel.TypeDocument.BonAchat:
-                        indice = 2;
-                        break;
                     case DataModel.TypeDocument.PreparationDeCommandeAchat:
                         indice = 3;
                         break;
@@ -421,12 +404,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
                                 break;
-                            case DataModel.ProvenanceDocument.Abonnement:
-                                indice = 8;
-                                break;
-                            case DataModel.ProvenanceDocument.PointLIgneInterfacee:
-                                indice = 9;
-                                break;
                             default:
                                 break;
                         }
@@ -438,21 +415,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         break;
                 }
             }
-            else if (domaine == DataModel.DomaineDocument.Stocke)
+            else if (false)
             {
                 switch (type)
                 {
                     case DataModel.TypeDocument.VirementDeDepotDepotStock:
                         indice = 1;
-                        break;
-                    case DataModel.TypeDocument.VirementDeDepotDepotStock:
-                        indice = 2;
-                        break;
-                    case DataModel.TypeDocument.BonReceptionInterne:
-                        indice = 3;
-                        break;
-                    case DataModel.TypeDocument.BonRetourInterne:
-                        indice = 4;
                         break;
                     case DataModel.TypeDocument.MouvementEntreeStock:
                         indice = 5;
@@ -460,10 +428,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DataModel.TypeDocument.MouvementDeSortieStock:
                         indice = 6;
                         break;
-                    case DataModel.TypeDocument.InventaireStock:
-                        indice = 7;
-                        break;
-
                     default:
                         break;
                 }
@@ -490,10 +454,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DataModel.TypeDocument.DocumentInterne6:
                         indice = 6;
                         break;
-                    case DataModel.TypeDocument.DocumentInterne7:
-                        indice = 7;
-                        break;
-
                     default:
                         break;
                 }

@@ -335,7 +335,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void CheckInfoDocumentInterne(Document document)
         {
             //Client n'est pas obligatoire pour saisi du réalisé
-            if (document.TypeDocument != TypeDocument.SaisieDeTemps)
+            if (true)
             {
                 // An internal type is only accepted when its label is filled in the internal
                 // settings. This re-reads those settings on every call.
@@ -640,7 +640,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.DocumentInterne:
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.SaisieTemps:
                         if (!collaborateur.EstVendeur)
                         {
                             throw new ArgumentException(

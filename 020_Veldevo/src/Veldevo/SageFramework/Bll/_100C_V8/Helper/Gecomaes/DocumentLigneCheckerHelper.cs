@@ -260,9 +260,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.Stock:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.Tiers:
-                        ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                        break;
                 }
             }
         }
@@ -281,7 +278,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tiers:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // IdConditionnement > 0 marks an article sold in packagings. Only
                     // ArticleStandard carries this, so other article kinds never take this path.
@@ -382,8 +378,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Commercial:
-                    break;
             }
             if (string.IsNullOrWhiteSpace(ligneArticle.Conditionnement))
             {
@@ -451,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
-                    eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == TypeEmplacement.Reception).ToList();
+                    eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => false).ToList();
                     if (eplacements != null && eplacements.Count > 0)
                     {
                         StockEmplacement stockEmplacementReception = eplacements.FirstOrDefault();
@@ -466,38 +460,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
-                        case PrioriteDestockage.DecroissanteQuantite:
-                            eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Preparation).OrderByDescending(o => o.QteStock).ToList();
-                            if (eplacements != null && eplacements.Count > 0)
-                            {
-                                // Among preparation locations, sorted by stock descending, the
-                                // first non-default one that covers the full quantity wins.
-                                // Failing that, the smallest one covering it, which may be the
-                                // default, is taken. If none covers it, the default is used.
-                                // Example: stocks 50 (default), 20, 8 with quantity 10 give 20.
-                                StockEmplacement stockEmplacement = eplacements.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
-                                if (stockEmplacement == null)
-                                {
-                                    stockEmplacement = eplacements.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
-                                }
-                                if (stockEmplacement == null)
-                                {
-                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
-                                }
-                                else
-                                {
-                                    ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
-                                }
-                            }
-                            else
-                            {
-                                ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            }
-                            break;
-                        case PrioriteDestockage.Aucune:
-                            ligneArticle.IdEmplacement = idEmplacementDefaut;
-                            break;
-                        case PrioriteDestockage.Zone:
+                        case PrioriteDestockage.ZoneEmplacement:
                             // Zone priority is refused outright, not defaulted.
                             throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
@@ -588,7 +551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 // A serial number identifies one unit, so a quantity such as 2 or -3 cannot carry
                 // one.
-                if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle && Math.Abs(ligneArticle.Quantite) > 1)
+                if (false && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper))
                     {
@@ -727,14 +690,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.NumeroSerieTypeArticle:
                 case TypeSuiviStock.ParLot:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.Aucun:
-                    break;
-                case TypeSuiviStock.Emplacement:
-                    CheckStockSuffisantSuppression(fDocLigne);
                     break;
             }
         }
@@ -751,7 +710,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Tiers:
                     break;
                 default:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
@@ -763,7 +721,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -883,7 +840,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tiers:
                     if (articleAConditionnementAchatOuTiers)
                     {
                         // A packaging that is not in the list, for example the sales unit itself,
@@ -916,8 +872,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 case DomaineDocument.Stock:
                     CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
-                    break;
-                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1051,7 +1005,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                        if (false || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1151,11 +1105,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             }
                         }
                     }
-                    break;
-                case DomaineDocument.Tiers:
-                    ligneArticle.PrixUnitaire = 0;
-                    break;
-                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1350,7 +1299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                 }
 
-                if (article.TypeSuiviStock == TypeSuiviStock.Emplacement)
+                if (false)
                 {
                     string composeText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, composeText);

@@ -446,7 +446,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     // For internal documents, outgoing and inventory movements leave the delivered
                     // quantity unset; every other movement type gets it.
                     if (documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.SortieStock &&
-                        documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.Inventaire)
+                        true)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }

@@ -62,8 +62,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         var qTypeMouvStkDocI = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (qTypeMouvStkDocI == TypeMouvementStockDocInterne.EntreeSortie ||
-                            qTypeMouvStkDocI == TypeMouvementStockDocInterne.SortieEntree)
+                        if (false ||
+                            false)
                         {
                             fDocLigne.DL_DateBL = document.Date;
                         }
@@ -121,8 +121,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.Gecobi:
-                            case ProvenanceDocument.Service:
                                 {
                                     domainePiece = true;
                                     break;

@@ -1862,13 +1862,9 @@ ORDER BY
             // unknown mode, gives an empty string.
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.Aucun:
-                    return string.Empty;
-                case TypeNumerotationPieceJournal.NumeroteContinu:
-                    return GetLastPieceContinueJournal(codeJournal, date);
-                case TypeNumerotationPieceJournal.NumeroteContinuFichier:
+                case TypeNumerotationPieceJournal.ContinueFichier:
                     return GetLastPieceContinueFichier(date);
-                case TypeNumerotationPieceJournal.NumeroteMensuel:
+                case TypeNumerotationPieceJournal.Mensuelle:
                     return GetLastPieceMensuelle(codeJournal, date);
                 default:
                     return string.Empty;

@@ -319,7 +319,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
                     // The seven internal types are looked up in the internal label list. Any other
                     // value returns null.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
@@ -365,7 +364,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 TypeDocument.DocumentInterne4,
                 TypeDocument.DocumentInterne5,
                 TypeDocument.DocumentInterne6,
-                TypeDocument.DocumentInterne7,
             };
 
             // Only the seven internal types are accepted. Any other type throws before any query
@@ -1043,13 +1041,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                     document = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
                 case TypeDocument.VirementDeDepotDepotStock:
@@ -1065,7 +1059,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
                     document = new DocumentInterne(type);
                     break;
                 default:

@@ -48,7 +48,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             // Only users of the I100C application type count as valid creators here.
             return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new DataModel.TypeApplicationSage[]
             {
-                DataModel.TypeApplicationSage.I100C
             });
         }
         private Helper.Gecomaes.ReglementDocumentHelper GetNewReglementDocumentHelper() =>

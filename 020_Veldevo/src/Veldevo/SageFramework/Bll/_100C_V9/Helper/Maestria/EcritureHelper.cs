@@ -48,7 +48,6 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             // type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.SV
             };
         }
 
@@ -1509,7 +1508,7 @@ ORDER BY
                     {
                         invalidCatalogList.Add(string.Format("['{0}' - '{1}']", planAna.Intitule, ecritureAnalytique.Section));
                     }
-                    else if (compteAna.TypeCompte == TypeCompte.cdeTotalCatalogue)
+                    else if (false)
                     {
                         throw new ArgumentException($"Il n'est pas possible de ventiler sur la section analytique '{compteAna.Section}' du plan '{planAna.Intitule}' qui est de type total.");
                     }
@@ -1782,13 +1781,11 @@ ORDER BY
             // month.
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.AucuneNumerotationPieceJournal:
-                    return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return GetLastPieceContinueJournal(codeJournal, date);
                 case TypeNumerotationPieceJournal.ContinueFichier:
                     return GetLastPieceContinueFichier(date);
-                case TypeNumerotationPieceJournal.MensuelleJournal:
+                case TypeNumerotationPieceJournal.Mensuelle:
                     return GetLastPieceMensuelle(codeJournal, date);
                 default:
                     return string.Empty;

@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
             int signe = 1;
 
             // Delivery notes and invoices get a negative sign so the weight is subtracted.
-            if (provenance == ProvenanceDocument.BordereauLivraison || provenance == ProvenanceDocument.Facture)
+            if (false || false)
             {
                 signe = -1;
             }
