@@ -7,16 +7,19 @@ namespace Veldevo.SageFramework.DataModel
     // member on the left; one mapping for the whole code base.
     // Equals <- EGAL, EQUAL, Egal, EgalInsensible, Eq, Equal, EqualIgnoreCase, EqualNoCaseSensitive, EqualString,
     //     EqualTo, EqualWithoutDiacritic, Equality, EqualsIgnoreCase, EqualsTo, IdenticalTo, IsEqual, IsEqualTo
-    // GreaterThan <- Greater, Superior, UnSafeGreaterThan
+    // GreaterThan <- Greater, Superior
+    // NotGreaterThan <- UnSafeGreaterThan (ParamHelper's "!>", as SageFramework2 writes NotGreaterThan)
     // GreaterThanOrEqualTo <- GREATER_OR_EQUAL, Ge, GreaterOrEqual, GreaterOrEqualThan, GreaterThanOrEqual,
     //     GreaterThanOrEqualWithTime, GreatherOrEqualsThan, SupEgal
-    // LessThan <- Inferieur, Lesser, UnSafeLessThan
+    // LessThan <- Inferieur, Lesser
+    // NotLessThan <- UnSafeLessThan (ParamHelper's "!<")
     // LessThanOrEqualTo <- InfEgal, LOWER_OR_EQUAL, Le, LessOrEqual, LessOrEqualThan, LessOrEqualsThan,
     //     LessThanOrEqual, LowerThanOrEqualWithTime
     // Like <- Contient, LIKE, LikeBothSide, StartWith, StartsWithGiveWild
     // NotEqualTo <- Diff, Difference, Different, DifferentFrom, DifferentTo, Différent, DoesNotEqual, IsDifferent,
     //     IsNot, IsNotEqual, IsNotEqualTo, NOT_EQUAL, Ne, NotEq, NotEqual, NotEquals
     // NotLike <- Notlike
+    // Equals <- Égal (issue 10, SageFramework2)
     // 3 other names (17 references) name no defined member (another version) and were left as is.
     public enum ComparisonOperator
     {

@@ -619,7 +619,7 @@ CREATE TABLE dbo."F_ARTSTOCK" (
   "cbModification" timestamp,
   "AS_Mouvemente" smallint,
   "cbCreation" timestamp,
-  "cbCreationUser" citext,
+  "cbCreationUser" uuid,
   "cbReplication" integer DEFAULT 0,
   "cbFlag" smallint DEFAULT 0,
   "cbHashVersion" integer,

@@ -47,9 +47,17 @@ namespace Veldevo.SageFramework.Tests
             }
         }
 
+        // A Sage company always has its delivery modes and numbering series; the seed leaves these tables empty.
+        private static void EnsureCompanyParameters()
+        {
+            Scalar("IF NOT EXISTS (SELECT 1 FROM P_EXPEDITION) INSERT INTO P_EXPEDITION (E_Intitule, cbIndice) VALUES (@i, 1)", ("@i", "Transporteur"));
+            Scalar("IF NOT EXISTS (SELECT 1 FROM P_SOUCHEVENTE) INSERT INTO P_SOUCHEVENTE (S_Intitule, S_Valide, JO_Num, cbIndice) VALUES (@i, 1, 'VTE', 1)", ("@i", "N° Pièce"));
+        }
+
         [Fact]
         public void DocumentInsertorOM_InsertsASalesDocumentWithItsLines()
         {
+            EnsureCompanyParameters();
             var helperHolder = HelperHolderProxy.Create<IHelperHolder>();
             var document = new DocumentVente(TypeDocument.BonDeCommandeVente)
             {

@@ -30,7 +30,7 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            var criteria = new CriteriaComparison("Id", ComparisonOperator.Égal, indice);
+            var criteria = new CriteriaComparison("Id", ComparisonOperator.Equals, indice);
             var list = GetByCriteria(criteria);
             // Kept as a guard because GetByCriteria's result is not checked elsewhere here.
             if (list == null)
@@ -52,7 +52,7 @@ namespace SageFramework2.BL.I7_70
                 return null;
             }
 
-            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.Égal, name);
+            var criteria = new CriteriaComparison("Intitule", ComparisonOperator.Equals, name);
             var list = GetByCriteria(criteria);
             if (list == null)
             {

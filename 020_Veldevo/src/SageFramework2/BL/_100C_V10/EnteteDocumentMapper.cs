@@ -28,8 +28,8 @@ namespace SageFramework2.BL._100C_V10
 		/// </summary>
 		public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
 		{
-			var criteriaTypeDoc = new CriteriaComparison(Document.FIELD_TypeDocument, ComparisonOperator.Égal, typeDocument);
-			var criteriaNumDoc = new CriteriaComparison(Document.FIELD_NumeroDocument, ComparisonOperator.Égal, numeroDocument);
+			var criteriaTypeDoc = new CriteriaComparison(Document.FIELD_TypeDocument, ComparisonOperator.Equals, typeDocument);
+			var criteriaNumDoc = new CriteriaComparison(Document.FIELD_NumeroDocument, ComparisonOperator.Equals, numeroDocument);
 			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
 			// Both criteria must hold, so a number shared by two document types still resolves to
 			// a single type.

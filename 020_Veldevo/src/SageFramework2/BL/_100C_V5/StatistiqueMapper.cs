@@ -28,7 +28,7 @@ namespace SageFramework2.BL._100C_V5
         public Statistique GetByIndice(int indice)
         {
             // Returns null when no category has this index.
-            return GetList(new CriteriaComparison("N_Statistique", ComparisonOperator.Égal, indice)).FirstOrDefault();
+            return GetList(new CriteriaComparison("N_Statistique", ComparisonOperator.Equals, indice)).FirstOrDefault();
         }
 
         /// <summary>

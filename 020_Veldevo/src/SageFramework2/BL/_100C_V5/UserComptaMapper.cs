@@ -126,7 +126,7 @@ namespace SageFramework2.BL._100C_V5
             }
             // "Guid" is turned into PROT_Guid through CompleteStandardFieldDico; without that
             // entry this criterion would not map to a column.
-            return GetByCriteria(new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Equals, guid)).FirstOrDefault();
         }
         private UtilisateurSage PrivateGetActiveByGuid(Guid? guid)
         {
@@ -137,8 +137,8 @@ namespace SageFramework2.BL._100C_V5
 
             // "Prot_disabled" is given as a column name, not as a business name from the field
             // dictionary; the active filter depends on the column keeping this name.
-            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
-                                                                                   , new CriteriaComparison("Prot_disabled", ComparisonOperator.Égal, 0) });
+            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Equals, guid)
+                                                                                   , new CriteriaComparison("Prot_disabled", ComparisonOperator.Equals, 0) });
 
             return GetByCriteria(crit).FirstOrDefault();
         }

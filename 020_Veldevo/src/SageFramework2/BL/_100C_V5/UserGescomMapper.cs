@@ -137,7 +137,7 @@ namespace SageFramework2.BL._100C_V5
                 return null;
             }
             // Depends on the "Guid" to PROT_Guid entry added in CompleteStandardFieldDico.
-            return GetByCriteria(new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Equals, guid)).FirstOrDefault();
         }
         private UtilisateurSage PrivateGetActiveByGuid(Guid? guid)
         {
@@ -147,8 +147,8 @@ namespace SageFramework2.BL._100C_V5
             }
 
             // Both conditions must hold: same guid and Prot_disabled = 0.
-            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Égal, guid)
-                                                                                   , new CriteriaComparison("Prot_disabled", ComparisonOperator.Égal, 0) });
+            Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison(nameof(UtilisateurSage.Guid), ComparisonOperator.Equals, guid)
+                                                                                   , new CriteriaComparison("Prot_disabled", ComparisonOperator.Equals, 0) });
 
             return GetByCriteria(crit).FirstOrDefault();
         }

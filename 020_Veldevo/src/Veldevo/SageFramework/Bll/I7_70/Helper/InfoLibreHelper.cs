@@ -11,6 +11,7 @@ using DataModel = Veldevo.SageFramework.DataModel;
 using Dal = Veldevo.SageFramework.Dal.I7_70;
 using System.Linq;
 using Veldevo.SageFramework.Common.Extensions;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper
 {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using P_DOSSIERCIALRepository = Veldevo.SageFramework.Dal._100C_V9.Repository.P_DOSSIERCIALRepository;
+using P_DOSSIERCIAL = Veldevo.SageFramework.Dal._100C_V9.Dto.P_DOSSIERCIAL;
 
 namespace Veldevo.SageFramework.Bll._100C_V9.Manager
 {

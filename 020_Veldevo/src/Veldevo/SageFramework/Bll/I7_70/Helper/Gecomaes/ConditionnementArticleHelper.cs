@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using Veldevo.SageFramework.Common;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

@@ -10,6 +10,7 @@ using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I7_70.Repository;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Common.Extensions;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {

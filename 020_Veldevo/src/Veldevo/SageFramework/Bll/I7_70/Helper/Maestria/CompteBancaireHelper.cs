@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 {

@@ -7,6 +7,7 @@ using Veldevo.SageFramework.Dal.Common;
 using System;
 using System.Linq;
 using Veldevo.SageFramework.Bll.Common;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 {

@@ -12,6 +12,7 @@ using Veldevo.SageFramework.Dal.I8_01.Repository;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using F_CONDITION = Veldevo.SageFramework.Dal.I8_01.Dto.F_CONDITION;
 using F_CONDITIONRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_CONDITIONRepository;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

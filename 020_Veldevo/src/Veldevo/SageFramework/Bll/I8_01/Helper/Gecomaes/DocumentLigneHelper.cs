@@ -17,6 +17,7 @@ using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Interface.Helpers;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 {

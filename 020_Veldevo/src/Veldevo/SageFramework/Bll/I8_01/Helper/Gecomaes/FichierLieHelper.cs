@@ -5,6 +5,7 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using System;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes

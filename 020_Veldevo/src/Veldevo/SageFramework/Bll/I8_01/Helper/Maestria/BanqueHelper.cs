@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria

@@ -19,6 +19,7 @@ using Veldevo.SageFramework.Common.Extensions;
 using F_ECRITUREC = Veldevo.SageFramework.Dal.I8_01.Dto.F_ECRITUREC;
 using F_ECRITURECRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_ECRITURECRepository;
 using F_JMOUVRepository = Veldevo.SageFramework.Dal.I8_01.Repository.F_JMOUVRepository;
+using F_JMOUV = Veldevo.SageFramework.Dal.I8_01.Dto.F_JMOUV;
 
 namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 {

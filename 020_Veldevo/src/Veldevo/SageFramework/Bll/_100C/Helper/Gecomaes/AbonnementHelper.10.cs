@@ -14,6 +14,7 @@ using SageFramework2.BL.I7_70;
 using Article = Veldevo.SageFramework.DataModel.Article;
 using Collaborateur = Veldevo.SageFramework.DataModel.Collaborateur;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
+using F_DOCLIGNETEXTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_DOCLIGNETEXTRepository;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -21,6 +21,10 @@ using System.Linq;
 using System.Reflection;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
 using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
+using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABOPERIODERepository;
+using F_DOCLIGNETEXT = Veldevo.SageFramework.Dal._100C.Dto.F_DOCLIGNETEXT;
+using F_DOCLIGNETEXTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_DOCLIGNETEXTRepository;
+using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C.Repository.P_PARAMETRECIALRepository;
 
 #endregion
 

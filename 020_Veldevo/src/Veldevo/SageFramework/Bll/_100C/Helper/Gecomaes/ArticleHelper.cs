@@ -30,6 +30,7 @@ using P_GAMMERepository = Veldevo.SageFramework.Dal._100C.Repository.P_GAMMERepo
 using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
 using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
 using P_UNITE = Veldevo.SageFramework.Dal._100C.Dto.P_UNITE;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

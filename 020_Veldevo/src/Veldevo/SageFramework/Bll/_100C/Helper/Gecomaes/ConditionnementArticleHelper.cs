@@ -10,6 +10,7 @@ using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.I8_01.Dto;
 using Veldevo.SageFramework.Dal.I8_01.Repository;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 #endregion
 

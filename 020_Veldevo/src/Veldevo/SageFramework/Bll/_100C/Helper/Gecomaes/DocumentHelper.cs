@@ -9,6 +9,7 @@ using Veldevo.SageFramework.Dal._100C.Repository;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 {

@@ -17,6 +17,7 @@ using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.DataModel;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 
 

@@ -15,6 +15,7 @@ using Veldevo.SageFramework.Dal._100C.Dto;
 using Veldevo.SageFramework.Dal._100C.Repository;
 using Veldevo.SageFramework.Dal.I7_70.Dto;
 using F_ECRITUREC = Veldevo.SageFramework.Dal._100C.Dto.F_ECRITUREC;
+using F_JMOUV = Veldevo.SageFramework.Dal._100C.Dto.F_JMOUV;
 
 namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
 {

@@ -14,6 +14,8 @@ using Veldevo.SageFramework.Dal._100C_V10.Dto;
 using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Interface.Helpers;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_ABOLIGNE;
+using F_ABOREGLEMENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ABOREGLEMENTRepository;
+using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C_V10.Repository.P_PARAMETRECIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

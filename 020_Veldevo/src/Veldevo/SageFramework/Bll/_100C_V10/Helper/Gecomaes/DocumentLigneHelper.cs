@@ -11,6 +11,7 @@ using Veldevo.SageFramework.Dal._100C_V10.Repository;
 using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using Veldevo.SageFramework.Common;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

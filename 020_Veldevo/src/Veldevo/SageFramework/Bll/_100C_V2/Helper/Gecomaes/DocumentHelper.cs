@@ -9,6 +9,7 @@ using Veldevo.SageFramework.DataModel.Enum;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.Dal.Common;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

@@ -6,6 +6,7 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal.Common;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

@@ -11,6 +11,7 @@ using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Dal;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

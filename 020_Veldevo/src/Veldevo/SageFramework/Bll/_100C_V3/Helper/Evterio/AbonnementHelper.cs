@@ -15,6 +15,7 @@ using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOENTETE;
 using F_ABOENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOENTETERepository;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOLIGNE;
 using F_ABOLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOLIGNERepository;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
 {

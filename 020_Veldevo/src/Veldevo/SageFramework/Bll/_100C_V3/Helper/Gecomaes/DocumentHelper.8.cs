@@ -21,6 +21,7 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCENTETE;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCREGLRepository;
+using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.P_PARAMETRECIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

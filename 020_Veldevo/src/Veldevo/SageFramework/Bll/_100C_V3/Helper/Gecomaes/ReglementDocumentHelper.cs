@@ -9,6 +9,7 @@ using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

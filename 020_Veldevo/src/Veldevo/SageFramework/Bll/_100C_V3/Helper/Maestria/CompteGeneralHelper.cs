@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using F_COMPTEG = Veldevo.SageFramework.Dal._100C_V3.Dto.F_COMPTEG;
 using F_COMPTEGRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_COMPTEGRepository;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 {

@@ -18,6 +18,7 @@ using F_ECRITUREC_REP = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ECRITURE
 using F_ECRITUREA = Veldevo.SageFramework.Dal.I7_70.Dto.F_ECRITUREA;
 using F_ECRITUREA_REP = Veldevo.SageFramework.Dal.I7_70.Repository.F_ECRITUREARepository;
 using F_JMOUVRepository = Veldevo.SageFramework.Dal._100C.Repository.F_JMOUVRepository;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 {

@@ -18,6 +18,9 @@ using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.D
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
 using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCLIGNERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCREGLRepository;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCENTETE;
+using F_DOCLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCLIGNE;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 {

@@ -8,6 +8,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
+using F_COMPTETRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_COMPTETRepository;
+using P_ORGAACHRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.P_ORGAACHRepository;
+using P_ORGAVENRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.P_ORGAVENRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -13,6 +13,7 @@ using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V5.Manager;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOCENTETERepository;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -9,6 +9,7 @@ using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Interface.Helpers;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {

@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Interface.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
 {

@@ -33,6 +33,17 @@ using F_NOMENCLATRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_NO
 using P_CONDITIONNEMENTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_CONDITIONNEMENTRepository;
 using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
 using P_UNITERepository = Veldevo.SageFramework.Dal._100C.Repository.P_UNITERepository;
+using F_ARTENUMREF = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ARTENUMREF;
+using F_ARTFOURNISS = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ARTFOURNISS;
+using F_ARTGAMME = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ARTGAMME;
+using F_CATALOGUE = Veldevo.SageFramework.Dal._100C_V5.Dto.F_CATALOGUE;
+using F_CONDITION = Veldevo.SageFramework.Dal._100C_V5.Dto.F_CONDITION;
+using F_ENUMGAMME = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ENUMGAMME;
+using F_ENUMSTATART = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ENUMSTATART;
+using F_NOMENCLAT = Veldevo.SageFramework.Dal._100C_V5.Dto.F_NOMENCLAT;
+using P_CONDITIONNEMENT = Veldevo.SageFramework.Dal._100C.Dto.P_CONDITIONNEMENT;
+using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
+using P_UNITE = Veldevo.SageFramework.Dal._100C.Dto.P_UNITE;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 {

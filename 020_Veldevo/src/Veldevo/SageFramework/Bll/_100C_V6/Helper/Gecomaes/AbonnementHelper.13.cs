@@ -17,6 +17,7 @@
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_ABOLIGNE;
 using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ABOPERIODE;
 using F_ABOREGLEMENT = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ABOREGLEMENT;
+using F_ABOREGLEMENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_ABOREGLEMENTRepository;
 
   // ReSharper disable InconsistentNaming
   namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes

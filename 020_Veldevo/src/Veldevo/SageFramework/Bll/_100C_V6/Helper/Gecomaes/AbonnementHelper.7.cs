@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ABOENTETE;
+using F_ABOLIGNERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_ABOLIGNERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -15,6 +15,7 @@ using Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using SqlDateTime = Veldevo.SageFramework.Dal.Common.SqlDateTime;
 using CodeTaxeHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.CodeTaxeHelper;
+using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -9,6 +9,12 @@ using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using Veldevo.SageFramework.Dal._100C_V5.Dto;
 using Veldevo.SageFramework.Dal._100C_V5.Repository;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
+using F_COMPTET = Veldevo.SageFramework.Dal._100C_V5.Dto.F_COMPTET;
+using F_COMPTETRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_COMPTETRepository;
+using P_ORGAACH = Veldevo.SageFramework.Dal._100C_V5.Dto.P_ORGAACH;
+using P_ORGAACHRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.P_ORGAACHRepository;
+using P_ORGAVEN = Veldevo.SageFramework.Dal._100C_V5.Dto.P_ORGAVEN;
+using P_ORGAVENRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.P_ORGAVENRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -13,6 +13,9 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
 using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCREGLRepository;
+using P_PARAMETRECIAL = Veldevo.SageFramework.Dal._100C_V3.Dto.P_PARAMETRECIAL;
+using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.P_PARAMETRECIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

@@ -17,6 +17,7 @@ using Veldevo.SageFramework.Interface.Helpers;
 using Veldevo.SageFramework.Bll.I7_70.Helper;
 using Veldevo.SageFramework.Bll.I7_70.Helper.Common;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 {

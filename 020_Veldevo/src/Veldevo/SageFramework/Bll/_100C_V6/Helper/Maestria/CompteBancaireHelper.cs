@@ -14,6 +14,7 @@ using Veldevo.SageFramework.Dal._100C_V6.Repository;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal.Interface;
 using Veldevo.SageFramework.Interface.Helpers;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
 {

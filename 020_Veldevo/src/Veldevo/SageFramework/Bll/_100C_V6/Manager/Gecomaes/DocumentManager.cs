@@ -20,6 +20,7 @@ using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes.D
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCREGLRepository;
 using MotifPerteDevisHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.MotifPerteDevisHelper;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 {

@@ -11,6 +11,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Dto = Veldevo.SageFramework.Dal._100C_V7.Dto;
+using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 {

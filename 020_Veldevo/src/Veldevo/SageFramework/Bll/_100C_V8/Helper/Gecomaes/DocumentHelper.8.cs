@@ -12,6 +12,7 @@ using System.Security.Principal;
 using Veldevo.SageFramework.Common.Helper;
 using System.Text.RegularExpressions;
 using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
+using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.P_PARAMETRECIALRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

@@ -16,6 +16,8 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Bll.Common.Helper;
 using Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes;
+using ArticleHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.ArticleHelper;
+using DocumentLigneStockHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.DocumentLigneStockHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

@@ -26,6 +26,7 @@ using DocLigneEmplacementHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Geco
 using DocumentLigneStockHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.DocumentLigneStockHelper;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.F_DOCREGLRepository;
 using TrackingHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.TrackingHelper;
+using DocumentLigneCacheHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.DocumentLigneCacheHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 {

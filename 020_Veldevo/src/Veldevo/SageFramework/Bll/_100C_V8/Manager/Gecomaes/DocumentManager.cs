@@ -22,6 +22,8 @@ using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes.D
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V8.Repository.F_DOCREGLRepository;
 using MotifPerteDevisHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.MotifPerteDevisHelper;
+using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V8.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 {
