@@ -42,7 +42,7 @@ psql -h 127.0.0.1 -U sage -d "$db" -q -v ON_ERROR_STOP=1 -f "$here/seed.sql"
 
 # the stand-in
 dotnet build "$here/SqlServerStandIn.csproj" -nologo -v:q -clp:NoSummary >/dev/null
-nohup dotnet "$here/bin/Debug/net10.0/SqlServerStandIn.dll" "$here/standin.settings.json" >"$here/standin.log" 2>&1 &
+setsid nohup dotnet "$here/bin/Debug/net10.0/SqlServerStandIn.dll" "$here/standin.settings.json" >"$here/standin.log" 2>&1 &
 echo $! >"$here/standin.pid"
 for _ in $(seq 1 60); do
   if (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then echo "SQL Server stand-in listening on 127.0.0.1:$port"; exit 0; fi

@@ -27,7 +27,7 @@ namespace SageFramework2.Managers
 
       #region Constructors
       public DocumentManager(ISageManager manager)
-         : base(manager, TypeApplicationSage.GestionCommerciale)
+         : base(manager, new[] { TypeApplicationSage.GestionCommerciale })
       {
       } 
       #endregion Constructors

@@ -22,7 +22,7 @@ namespace SageFramework2.Managers
         /// Instantiates a new Ecriture manager, with the manager passed as parameter.
         /// </summary>
         public EcritureManager(ISageManager manager)
-            : base(manager, TypeApplicationSage.Comptabilite)
+            : base(manager, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

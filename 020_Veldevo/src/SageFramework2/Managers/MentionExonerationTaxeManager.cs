@@ -12,7 +12,7 @@ namespace SageFramework2.Managers
 	/// </summary>
 	internal class MentionExonerationTaxeManager : AbstractSageManagerable, IMentionExonerationTaxeManager
 	{
-		public MentionExonerationTaxeManager(ISageManager manager) : base(manager, TypeApplicationSage.Comptabilite)
+		public MentionExonerationTaxeManager(ISageManager manager) : base(manager, new[] { TypeApplicationSage.Comptabilite })
 		{
 		}
 

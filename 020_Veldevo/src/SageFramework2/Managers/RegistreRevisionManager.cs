@@ -13,7 +13,7 @@ namespace SageFramework2.Managers
     /// </summary>
     internal class RegistreRevisionManager : AbstractSageManagerable, IRegistreRevisionManager
     {
-        public RegistreRevisionManager(ISageManager manager) : base(manager, TypeApplicationSage.Comptabilite)
+        public RegistreRevisionManager(ISageManager manager) : base(manager, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

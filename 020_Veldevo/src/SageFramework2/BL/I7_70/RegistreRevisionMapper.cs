@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I7_70
     /// </summary>
     internal class RegistreRevisionMapper : AbstractMapper<RegistreRevision, F_REGREVISION, F_REGREVISIONRepository>, IRegistreRevisionMapper
     {
-        public RegistreRevisionMapper(IHelperHolder helperHolder) : base(helperHolder,  TypeApplicationSage.Comptabilite)
+        public RegistreRevisionMapper(IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I8_01
     /// </summary>
     class EnteteDocumentMapper : AbstractMapper<Document, F_DOCENTETE, F_DOCENTETERepository>, IEnteteDocumentMapper
     {
-        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.GestionCommerciale) { }
+        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale }) { }
 
         #region IEnteteDocumentMapper Members
 

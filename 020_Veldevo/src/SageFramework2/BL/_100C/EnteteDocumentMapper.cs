@@ -15,7 +15,7 @@ namespace SageFramework2.BL._100C {
 	/// </summary>
 	class EnteteDocumentMapper : AbstractMapper<Document, F_DOCENTETE, F_DOCENTETERepository>, SageFramework.Common.Interfaces.IEnteteDocumentMapper, IDisposable {
 
-		public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.GestionCommerciale) { }
+		public EnteteDocumentMapper(SageFramework.Common.Interfaces.IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale }) { }
 
 		/// <summary>
 		/// Returns null when no header matches; if several match, the first one returned by the

@@ -52,7 +52,7 @@ namespace SageFramework2.BL._100C_V5
         /// </summary>
         /// <param name="helperHolder">Sage helper object</param>
         public EcritureAnalytiqueMapper(IHelperHolder helperHolder)
-            : base(helperHolder, TypeApplicationSage.Comptabilite)
+            : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         { }
 
         #endregion Constructors

@@ -18,7 +18,7 @@ namespace SageFramework2.BL._100C_V5
         #region Constructeur
 
         public RegistreRevisionMapper(IHelperHolder helperHolder)
-            : base(helperHolder, TypeApplicationSage.Comptabilite)
+            : base(helperHolder, new[] { TypeApplicationSage.Comptabilite })
         {
         }
 

@@ -15,7 +15,7 @@ namespace SageFramework2.BL._100C_V6
     /// </summary>
     internal class EnteteDocumentMapper : AbstractMapper<Document, F_DOCENTETE, F_DOCENTETERepository>, IEnteteDocumentMapper
     {
-        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, TypeApplicationSage.GestionCommerciale)
+        public EnteteDocumentMapper(IHelperHolder helperHolder) : base(helperHolder, new[] { TypeApplicationSage.GestionCommerciale })
         {
         }
 

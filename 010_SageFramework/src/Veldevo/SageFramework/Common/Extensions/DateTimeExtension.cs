@@ -38,5 +38,13 @@ namespace Veldevo.SageFramework.Common.Extensions
         {
             return date > MinDateValue;
         }
+
+        /// <summary>
+        /// Midnight of the day of date.
+        /// </summary>
+        public static DateTime GetStartOfDay(this DateTime date)
+        {
+            return new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
+        }
     }
 }

@@ -48,5 +48,44 @@ namespace Veldevo.SageFramework.Common.Extensions
         {
             return !string.IsNullOrWhiteSpace(value);
         }
+
+        public static string TrimIgnoreNull(this string value)
+        {
+            return value?.Trim();
+        }
+
+        public static bool IsEqualToCaseInsensitive(this string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Decodes a URL-encoded file name whose %XX escapes are Windows-1252 bytes (the form Sage
+        /// stores linked file names in).
+        /// </summary>
+        public static string DecodeWindows1252Url(this string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+
+            var bytes = new System.Collections.Generic.List<byte>();
+            var encoding = System.Text.Encoding.GetEncoding(1252);
+            for (int i = 0; i < value.Length; i++)
+            {
+                if (value[i] == '%' && i + 2 < value.Length && Uri.IsHexDigit(value[i + 1]) && Uri.IsHexDigit(value[i + 2]))
+                {
+                    bytes.Add(Convert.ToByte(value.Substring(i + 1, 2), 16));
+                    i += 2;
+                }
+                else
+                {
+                    bytes.AddRange(encoding.GetBytes(value[i] == '+' ? " " : value[i].ToString()));
+                }
+            }
+
+            return encoding.GetString(bytes.ToArray());
+        }
     }
 }

@@ -17,6 +17,11 @@ namespace Veldevo.SageFramework.Common.Helper
             }
         }
 
+        internal static void CheckIsValidPropertyValue<T>(T enumValue, string enumPropertyName) where T : struct, IConvertible
+        {
+            Check(enumValue, enumPropertyName, "de la propriété");
+        }
+
         internal static void CheckIsValidEnumValue<T>(T? enumValue) where T : struct, IConvertible
         {
             if (enumValue.HasValue)

@@ -13,7 +13,7 @@ namespace SageFramework2.BL.Managers
     /// </summary>
     internal class RegistreRevisionManager : AbstractSageManagerable, IRegistreRevisionManager
     {
-        public RegistreRevisionManager(ISageManager manager) : base(manager, TypeApplicationSage.GestionCommerciale) { }
+        public RegistreRevisionManager(ISageManager manager) : base(manager, new[] { TypeApplicationSage.GestionCommerciale }) { }
 
         /// <summary>
         /// guidUtilisateur is accepted but never passed on; deletion is by entry id only.

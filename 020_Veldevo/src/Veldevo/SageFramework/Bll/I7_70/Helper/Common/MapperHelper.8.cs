@@ -78,7 +78,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
         /// The conversion function is optional. When it is omitted, the mapping carries a null
         /// function.
         /// </summary>
-        private static PropertyNameMapping CreatePropertyNameMapping(string propertyName, Func<object, object> func = null)
+        private PropertyNameMapping CreatePropertyNameMapping(string propertyName, Func<object, object> func = null)
         {
             return new PropertyNameMapping(propertyName, func);
         }
@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
         /// value type, the body is wrapped in a conversion to object, so the member is read from
         /// the operand instead.
         /// </summary>
-        private static string GetPropertyName<T>(Expression<Func<T, object>> exp)
+        private string GetPropertyName<T>(Expression<Func<T, object>> exp)
         {
             var body = exp.Body as MemberExpression;
             if (body == null)
