@@ -54,36 +54,74 @@ namespace Veldevo.SageFramework.Tests
             Scalar("IF NOT EXISTS (SELECT 1 FROM P_SOUCHEVENTE) INSERT INTO P_SOUCHEVENTE (S_Intitule, S_Valide, JO_Num, cbIndice) VALUES (@i, 1, 'VTE', 1)", ("@i", "N° Pièce"));
         }
 
-        [Fact]
-        public void DocumentInsertorOM_InsertsASalesDocumentWithItsLines()
+        // A sales order through LibraryOM100CV8's DocumentInsertorOM (the actor ActorsFactory gives for V100C_V8).
+        private static string InsertOrder(string tiers, params (string refArticle, decimal quantite, decimal prix)[] lignes)
         {
             EnsureCompanyParameters();
-            var helperHolder = HelperHolderProxy.Create<IHelperHolder>();
             var document = new DocumentVente(TypeDocument.BonDeCommandeVente)
             {
                 Date = new DateTime(2026, 5, 4),
                 Reference = "OM TEST",
-                NumeroTiers = "BIJOUXPLUS",
+                NumeroTiers = tiers,
                 Statut = StatutDocument.Saisie,
                 Provenance = ProvenanceDocument.Normale,
             };
-            var lignes = new List<LigneDocument>
+            var ligneList = new List<LigneDocument>();
+            foreach (var (refArticle, quantite, prix) in lignes)
             {
-                new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = "MOCUIR01", Quantite = 2, PrixUnitaire = 108, IdDepot = 1 },
-                new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 },
-            };
+                ligneList.Add(new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = refArticle, Quantite = quantite, PrixUnitaire = prix, IdDepot = 1 });
+            }
 
-            string piece;
+            var helperHolder = HelperHolderProxy.Create<IHelperHolder>();
             using (var insertor = new LibraryOM100CV8.DocumentInsertorOM(helperHolder, Parameters()))
             {
-                piece = insertor.InsertDocumentAndLines(document, lignes, null, true, new List<ParametreNomenclature>());
+                string piece = insertor.InsertDocumentAndLines(document, ligneList, null, true, new List<ParametreNomenclature>());
+                Assert.Null(helperHolder.OMCallContext);
+                return piece;
             }
+        }
+
+        [Fact]
+        public void DocumentInsertorOM_InsertsASalesDocumentWithItsLines()
+        {
+            string piece = InsertOrder("BIJOUXPLUS", ("MOCUIR01", 2, 108), ("BAAR01", 1, 90));
 
             Assert.False(string.IsNullOrEmpty(piece));
             Assert.Equal("BIJOUXPLUS", Scalar("SELECT DO_Tiers FROM F_DOCENTETE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", piece)));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", piece))));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT DL_Qte FROM F_DOCLIGNE WHERE DO_Piece = @p AND AR_Ref = 'MOCUIR01'", ("@p", piece))));
-            Assert.Null(helperHolder.OMCallContext);
+        }
+
+        [Fact]
+        public void DocumentTransformatorOM_TurnsAnOrderIntoADeliveryNote()
+        {
+            string commande = InsertOrder("CARAT", ("MOSPORT01", 3, 144));
+            int dlNo = Convert.ToInt32(Scalar("SELECT DL_No FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", commande)));
+            var infos = new TransformationDocumentInfos
+            {
+                InformationsDocumentDestination = new InformationsDocumentDestinationTransformation { TypeDocument = TypeDocument.BonDeLivraisonVente, Date = new DateTime(2026, 5, 6) },
+                InformationsDocumentsOrigines = new InformationsDocumentsOrigines
+                {
+                    InformationsDocumentOrigineList = new List<InfoDocumentOrigineTransformation>
+                    {
+                        new InfoDocumentOrigineTransformation
+                        {
+                            TypeDocument = TypeDocument.BonDeCommandeVente,
+                            NumeroDocument = commande,
+                            Lignes = new List<LigneDocumentOrigineTransformation> { new LigneDocumentOrigineTransformation { Id = dlNo, RefArticle = "MOSPORT01", Quantite = 3 } },
+                        },
+                    },
+                },
+            };
+
+            string livraison;
+            using (var transformator = new TorveVia.DocumentTransformatorOM(HelperHolderProxy.Create<IHelperHolder>(), Parameters()))
+            {
+                livraison = transformator.TransformeDocument(infos, Guid.NewGuid());
+            }
+
+            Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT DL_Qte FROM F_DOCLIGNE WHERE DO_Type = 3 AND DO_Piece = @p AND AR_Ref = 'MOSPORT01'", ("@p", livraison))));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", commande))));
         }
 
         [Fact]

@@ -120,7 +120,8 @@ namespace Objets100cLib
                 case null: return DBNull.Value;
                 case Enum e: return Convert.ToInt16(e);
                 case bool b: return (short)(b ? 1 : 0);
-                case DateTime d: return d == default(DateTime) ? (object)DBNull.Value : d;
+                // An unset date is written as Sage's empty date (a NULL parameter has no type for the server).
+                case DateTime d: return d == default(DateTime) ? new DateTime(1900, 1, 1) : d;
                 default: return value;
             }
         }
@@ -502,6 +503,11 @@ namespace Objets100cLib
                 if (columns.ContainsKey(column) && !string.Equals(column, "cbMarq", StringComparison.OrdinalIgnoreCase) && Values.TryGetValue(column, out var value) && !(Of(value) != null))
                 {
                     row[column] = ToDb(value);
+                    if (row[column] is DBNull && (columns[column].IsPrimitive || columns[column] == typeof(decimal) || columns[column] == typeof(DateTime)))
+                    {
+                        // Sage keeps no NULL in its numeric columns (an unset link is 0); a NULL parameter has no type for the server.
+                        row[column] = columns[column] == typeof(DateTime) ? (object)new DateTime(1900, 1, 1) : Convert.ChangeType(0, columns[column]);
+                    }
                 }
             }
 

@@ -128,14 +128,7 @@ namespace Objets100cLib
         {
             for (int i = 0; i < values.Count; i++)
             {
-                var value = values[i];
-                if (value is DateTime date && date < System.Data.SqlTypes.SqlDateTime.MinValue.Value)
-                {
-                    // An unset date (DateTime.MinValue) is stored as Sage's empty date.
-                    value = new DateTime(1900, 1, 1);
-                }
-
-                command.Parameters.AddWithValue("@p" + i, value ?? DBNull.Value);
+                command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
             }
         }
 

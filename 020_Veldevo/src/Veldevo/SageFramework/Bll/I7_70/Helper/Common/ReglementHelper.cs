@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
         public ReglementHelper(ISageManager manager) : base(manager)
         {
             // Application types whose users are looked up when resolving creator names.
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.ExpertComptable };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
         }
 
         #region Properties

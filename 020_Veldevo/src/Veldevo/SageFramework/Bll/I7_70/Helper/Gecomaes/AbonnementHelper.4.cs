@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             if (true)
             {
-                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !"));
+                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
             }
         }
 

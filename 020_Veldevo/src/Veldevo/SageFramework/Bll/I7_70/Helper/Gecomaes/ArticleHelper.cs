@@ -48,7 +48,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         if (_intituleStatistiques == null)
         {
           P_INTSTATARTRepository intStatArtRepository = GetNewP_INTSTATARTRepository();
-          Criteria criteriaByP_IntStatart = new CriteriaComparison("P_IntStatArt");
+          Criteria criteriaByP_IntStatart = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsNotNull);
           // Combined with the IsNotNull criterion above, this is meant to exclude null and empty
           // labels.
           Criteria criteriaP_IntStatArtNotEmpty = new CriteriaComparison("P_IntStatArt", string.Empty);
@@ -1884,7 +1884,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
       {
         if (false || false)
         {
-          throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !"));
+          throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.VariableLocalise));
         }
 
         GetNewConditionnementHelper().CheckExists(idConditionnement);

@@ -181,16 +181,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var critereActivite = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.PreparationDeCommandeAchat);
             criterias.Add(critereActivite);
 
-            var critereAutre = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan);
+            var critereAutre = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.RegulationPasUtilisePreventEcrituresDoublons);
             criterias.Add(critereAutre);
 
             var critereSql = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.BonDeLivraisonAchat);
             criterias.Add(critereSql);
 
-            var critereBalanceEntree = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan);
+            var critereBalanceEntree = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.SaisieTemps);
             criterias.Add(critereBalanceEntree);
 
-            var critereException = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan);
+            var critereException = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.FeuilleTemps);
             criterias.Add(critereException);
 
             var result = new CriteriaLogical(LogicalOperator.And, criterias);

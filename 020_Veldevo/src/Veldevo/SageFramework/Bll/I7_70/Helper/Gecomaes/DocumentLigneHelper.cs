@@ -18,6 +18,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
+using InfoLibreHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 {
@@ -1759,7 +1760,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 // Request parameters are used for an editable non-virtual bill or for a virtual
                 // bill.
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || false)
+                if (true && article.AutorisationModificationNomenclatureEnSaisie || false)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1813,7 +1814,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || false)
+                if (true && article.AutorisationModificationNomenclatureEnSaisie || false)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(tupleNomenclatureList);

@@ -1015,7 +1015,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
 

@@ -1146,7 +1146,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         {
             // A null guid is resolved by the checker for the GescomMaes application. The value
             // returned here is what gets written as the creator.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

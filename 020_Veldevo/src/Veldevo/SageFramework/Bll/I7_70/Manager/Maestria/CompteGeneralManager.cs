@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         #region Méthodes privées
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
         private CompteGeneralHelper GetNewCompteGeneralHelper()
         {

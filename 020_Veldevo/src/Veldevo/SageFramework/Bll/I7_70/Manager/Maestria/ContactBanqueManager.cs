@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
         {
             // Contacts only accept a creator guid checked against FastCompta, while general
             // accounts also allow Web.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private ContactBanqueHelper GetNewContactBanqueHelper()

@@ -1046,7 +1046,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // The guid is checked against the Gecomaes application; the method returns the guid
             // that the rest of the class uses.
-            return guidUserChecker.CheckUserGuid(guidCreateur);
+            return guidUserChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private IList<ConditionReglementDocument> GetConditionReglements(TypeDocument typeDocument, string numeroDocument)

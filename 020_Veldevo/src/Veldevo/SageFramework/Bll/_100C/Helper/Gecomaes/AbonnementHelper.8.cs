@@ -601,12 +601,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
-                        throw new ArgumentException(String.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite)));
+                        throw new ArgumentException(String.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Intervalle));
                     }
 
                     if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                     {
-                        throw new ArgumentException(String.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite)));
+                        throw new ArgumentException(String.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Intervalle));
                     }
 
                     // Under Intervalle periodicity, both billing dates must be set before they are

@@ -233,7 +233,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             if (true && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 throw new ArgumentException(
-                    string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType"));
+                    string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.ModeleAbonnement));
             }
             // Internal templates and customer subscriptions follow different insert rules.
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)

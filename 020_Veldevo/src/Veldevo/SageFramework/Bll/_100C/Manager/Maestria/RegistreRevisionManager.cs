@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guid)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guid, new[] { TypeApplicationSage.OL });
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guid, new[] { TypeApplicationSage.Comptabilite });
         }
 
         #endregion

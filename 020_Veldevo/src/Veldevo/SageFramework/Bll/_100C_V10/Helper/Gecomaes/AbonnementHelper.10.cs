@@ -43,11 +43,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // requires both dates to be supplied.
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
-                        throw new System.ArgumentException(string.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite)));
+                        throw new System.ArgumentException(string.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Periodique));
                     }
                     if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                     {
-                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite)));
+                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Periodique));
                     }
                     // The line throws when the end date is after the start date; equal dates pass.
                     if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)

@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     // This runs once per line, so a subscription with several updated lines is
                     // refreshed several times.
-                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement);
+                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.WriteFromWs);
                 }
             });
         }
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
 
             // The display is refreshed only after both the header and the free fields are written.
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.WriteFromWs);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)

@@ -31,9 +31,9 @@ using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V10.Dto.F_DOCENTETE;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V10.Repository.F_DOCENTETERepository;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 using P_INTERNE = Veldevo.SageFramework.Dal._100C_V10.Dto.P_INTERNE;
 using P_INTERNERepository = Veldevo.SageFramework.Dal._100C_V10.Repository.P_INTERNERepository;
-using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

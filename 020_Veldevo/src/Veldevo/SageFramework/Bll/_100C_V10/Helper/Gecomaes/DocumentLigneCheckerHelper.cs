@@ -17,8 +17,8 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
-using ArticleHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.ArticleHelper;
 using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
+using ArticleHelper = Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes.ArticleHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 {

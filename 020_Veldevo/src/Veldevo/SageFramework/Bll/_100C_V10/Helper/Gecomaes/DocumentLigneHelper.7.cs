@@ -194,7 +194,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

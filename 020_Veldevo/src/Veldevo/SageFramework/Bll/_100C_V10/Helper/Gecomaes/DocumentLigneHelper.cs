@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <summary>
         /// Only the Production application type is listed.
         /// </summary>
-        private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Production };
+        private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.GestionCommerciale };
 
         private IUserCacheHelper _userCacheHelper;
         /// <summary>

@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 			// Templates are subscriptions whose AbonnementType is AbonnementModele, filtered
 			// further on the third-party type; both conditions must hold.
 			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]{
-				new CriteriaComparison("AbonnementType", ComparisonOperator.Equals),
+				new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.AbonnementModele),
 				new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)}
 			);
 			// A page number and rows per page of 0 are passed here, as in
@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 				#endregion
 
 				// Let's notify Sage UI display to update
-				Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement);
+				Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Menu);
 			});
 
 			// The returned Id is the one assigned during insertion, read back from the same
@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 		/// its result; the value returned replaces the one given.
 		/// </summary>
 		private Guid? CheckGuidCreateur(Guid? guidCreateur) {
-			return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+			return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 		}
 
 		private Helper.Gecomaes.AbonnementHelper GetNewAbonnementHelperIfNull(Helper.Gecomaes.AbonnementHelper helper) {

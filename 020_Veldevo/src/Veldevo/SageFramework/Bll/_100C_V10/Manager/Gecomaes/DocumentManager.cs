@@ -1285,7 +1285,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             var userGuidChecker = Factory.GlobalFactory.Checkers.GetNewGuidUserChecker();
             
             // #2933 On récupère le Guid dans la config Sage, si aucun code n'a été indiqué
-            Guid? guidCreateurChecked = userGuidChecker.CheckUserGuid(guidCreateur);
+            Guid? guidCreateurChecked = userGuidChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 
             return guidCreateurChecked;
         }

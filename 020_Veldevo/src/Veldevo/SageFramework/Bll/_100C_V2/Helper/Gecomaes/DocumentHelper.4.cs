@@ -181,23 +181,23 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
 
             // Add criteria for Document nature 'Archive vente'
-            Criteria criteriaArchiveVente = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteriaArchiveVente = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.VenteArchive);
             listCriteriaToIgnore.Add(criteriaArchiveVente);
 
             // Add criteria for Document nature 'Archive achat'
-            Criteria criteriaArchiveAchat = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteriaArchiveAchat = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.AchatArchive);
             listCriteriaToIgnore.Add(criteriaArchiveAchat);
 
             // Add criteria for Document nature 'Archive stock'
-            Criteria criteriaArchiveStock = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteriaArchiveStock = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.StockArchive);
             listCriteriaToIgnore.Add(criteriaArchiveStock);
 
             // Add criteria for Document nature 'Ticket'
-            Criteria criteriaTicket = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteriaTicket = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             listCriteriaToIgnore.Add(criteriaTicket);
 
             // Add criteria for Document nature 'Archive interne'
-            Criteria criteriaArchiveInterne = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteriaArchiveInterne = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.InterneArchive);
             listCriteriaToIgnore.Add(criteriaArchiveInterne);
 
             return new CriteriaLogical(LogicalOperator.And, listCriteriaToIgnore);

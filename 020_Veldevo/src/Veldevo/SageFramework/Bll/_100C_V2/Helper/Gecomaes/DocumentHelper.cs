@@ -465,7 +465,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 repository.Update(fDocEnTete);
                 // The display refresh is inside the transaction so that it runs only when the
                 // update succeeds.
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Write);
             });
         }
     }

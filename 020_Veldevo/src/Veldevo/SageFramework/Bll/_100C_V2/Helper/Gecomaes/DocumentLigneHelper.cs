@@ -19,8 +19,8 @@ using Veldevo.SageFramework.Bll.Interface.Gecomaes;
 using SageFramework2.BL.I7_70;
 using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll.InternalDtos;
-using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 using TextHelper = Veldevo.SageFramework.Bll.Common.TextHelper;
+using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 {

@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur,
-                TypeApplicationSage.Commerciale);
+                TypeApplicationSage.GestionCommerciale);
         }
 
         private CollaborateurHelper GetNewCollaborateurHelper()

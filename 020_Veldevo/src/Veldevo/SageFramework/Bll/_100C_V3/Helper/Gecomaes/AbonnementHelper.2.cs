@@ -526,24 +526,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
 
-                case AbonnementTypeDuree.Mois:
-                    // DureeMois ends at the end of the month before the one reached. For example,
-                    // a start of 15/03/2024 with 2 months reaches May and ends 30/04/2024.
-                    DateTime temp = dateDebut.AddMonths(duree);
-                    temp = new DateTime(temp.Year, temp.Month, 1);
-                    dateFin = temp.AddDays(-1);
-                    break;
-
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
-                    break;
-
-                case AbonnementTypeDuree.Annee:
-                    // DureeAnnee ends on 31 December of the year before the one reached. For
-                    // example, a start of 15/03/2024 with 1 year ends 31/12/2024.
-                    DateTime temp2 = dateDebut.AddYears(duree);
-                    temp2 = new DateTime(temp2.Year, 1, 1);
-                    dateFin = temp2.AddDays(-1);
                     break;
 
                 default:

@@ -1071,7 +1071,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         {
             // A null or invalid GUID is replaced by the GUID held by the manager, so the returned
             // value may differ from the input.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         private IList<ConditionReglementDocument> GetConditionReglements(TypeDocument typeDocument, string numeroDocument)

@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             F_COMPTEG entity = helper.Map(compte, guidCreateur, existing, useSageProcess);
             repository.Insert(entity);
             // Done after the insert so the refreshed display includes the new account number.
-            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(entity.CG_Num);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(entity.CG_Num, OperationType.InsertOrUpdate);
         }
 
         /// <summary>

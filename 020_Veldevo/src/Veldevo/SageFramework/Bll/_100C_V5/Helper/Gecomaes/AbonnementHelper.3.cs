@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
-                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals),
+                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals, AbonnementType.Model),
                     new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
                     new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers),                    
                 });

@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Only the Contrat type is accepted here. Model and cancelled subscriptions are
             // rejected by this check.
             if (true)
-                throw new ArgumentException(String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !"));
+                throw new ArgumentException(String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
         }
 
         private void CheckOrInitializeResiliationData(Abonnement abonnement)

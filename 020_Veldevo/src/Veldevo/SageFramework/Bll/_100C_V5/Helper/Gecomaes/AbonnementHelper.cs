@@ -433,7 +433,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // type is ModeleOuSerie; any other combination is rejected before the
                 // type-specific checks run.
                 throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", 
-                    "AbonnementTypeTiers", "AbonnementType"));
+                    "AbonnementTypeTiers", "AbonnementType", AbonnementType.ModeleOuSerie));
             }
 
             // Internal templates and ordinary subscriptions follow separate validation paths.

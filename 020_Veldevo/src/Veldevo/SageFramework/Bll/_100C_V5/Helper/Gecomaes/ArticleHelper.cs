@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         public ArticleHelper(ISageManager manager) : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.ComFichesAdherens };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
 
         #endregion
@@ -2224,7 +2224,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 if (false || typeSuiviStock == TypeSuiviStock.Serialise)
                 {
-                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise));
+                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.SaisieQuantiteMultiple));
                 }
 
                 GetNewConditionnementHelper().CheckExists(idConditionnement);

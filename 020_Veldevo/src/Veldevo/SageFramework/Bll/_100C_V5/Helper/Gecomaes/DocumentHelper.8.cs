@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     private Guid? CheckGuidCreateur(Guid? guidCreateur)
     {
       // The creator GUID is checked against the V8 commercial-management application type.
-      return this.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+      return this.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
     }
 
     /// <summary>

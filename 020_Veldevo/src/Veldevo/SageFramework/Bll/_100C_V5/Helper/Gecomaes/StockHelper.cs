@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         public StockHelper(ISageManager manager)
             : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.SAGE_100C };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection

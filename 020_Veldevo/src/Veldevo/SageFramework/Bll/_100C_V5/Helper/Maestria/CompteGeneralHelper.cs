@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             : base(manager)
         {
             // User names are resolved only against this application type.
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Sage100cMaestriaI7 };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection

@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             : base(manager)
         {
             // User names are only resolved for this application type.
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.SignEntree };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Comptabilite };
         }
 
         #endregion

@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 helper.CopyData(articleFromDB, article);
 
                 // Rafraîchissement de l'affichage de Sage.
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Edition);
             });
         }
 
@@ -1758,7 +1758,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // The user is checked against the Sage 100c Production application type.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
         }
 
         /// <summary>

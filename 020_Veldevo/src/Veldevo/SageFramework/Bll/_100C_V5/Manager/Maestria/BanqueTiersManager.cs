@@ -308,7 +308,7 @@ FROM
         {
             // Validates or resolves the user guid against the ComptaAffaire application. The
             // returned value replaces the caller's guid.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private BanqueTiers GetBanqueTiersThrowArgumentExceptionIfNull(int idBanqueTiers)

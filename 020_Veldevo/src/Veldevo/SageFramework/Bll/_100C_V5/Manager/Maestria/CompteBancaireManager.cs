@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.Comptabilite);
         }
 
         private TrackingHelper GetNewTrackingHelper()

@@ -215,19 +215,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Vente_Archive);
             criterias.Add(criteriaVenteArchive);
 
-            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Achat_Archive);
             criterias.Add(criteriaAchatArchive);
 
-            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Stock_Archive);
             criterias.Add(criteriaStockArchive);
 
-            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             criterias.Add(criteriaTicket);
 
-            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Interne_Archive);
             criterias.Add(criteriaInterneArchive);
 
             // All conditions are combined with AND, so a header has to meet the caller's criteria

@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
 
-            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 
         }
 

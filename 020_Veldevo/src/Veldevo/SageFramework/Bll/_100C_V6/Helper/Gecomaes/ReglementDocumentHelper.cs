@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         public ReglementDocumentHelper(ISageManager manager) : base(manager)
         {
             // User names for the creation user are looked up only for this one application type.
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { Veldevo.SageFramework.DataModel.TypeApplicationSage.Dynamic };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { Veldevo.SageFramework.DataModel.TypeApplicationSage.GestionCommerciale };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection

@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
         public CompteBancaireHelper(ISageManager manager)
             : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.ApplicationMAESTRIA };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Comptabilite };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;

@@ -265,10 +265,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes {
         }
 
         /// <summary>
-        /// Checks the user guid against the Gestit application type; the checked value replaces the
+        /// Checks the user guid against the GestionCommerciale application type; the checked value replaces the
         /// one passed in.
         /// </summary>
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 
         private AbonnementHelper GetNewAbonnementHelperIfNull(AbonnementHelper helper) {
             if (helper == null) {

@@ -204,7 +204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes {
                 .FirstOrDefault();
         }
 
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);
 
         private CollaborateurHelper GetNewCollaborateurHelper() {
             return new CollaborateurHelper(base.Manager);

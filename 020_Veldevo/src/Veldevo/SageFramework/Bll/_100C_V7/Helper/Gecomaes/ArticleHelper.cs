@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         public ArticleHelper(ISageManager manager)
             : base(manager)
         {
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.W100 };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.GestionCommerciale };
         }
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;

@@ -198,9 +198,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             criteriaList.Add(criteriaTypeDocument2);
             var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonDeCommandeVente);
             criteriaList.Add(criteriaTypeDocument3);
-            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAchat);
             criteriaList.Add(criteriaTypeDocument4);
-            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo);
+            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonEchange);
             criteriaList.Add(criteriaTypeDocument5);
 
             // Every exclusion is a Different test on DO_Type, so removing one lets that document

@@ -16,8 +16,8 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
 using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL;
-using ReglementTiersHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.ReglementTiersHelper;
 using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
+using ReglementTiersHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.ReglementTiersHelper;
 
 namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {

@@ -633,7 +633,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 // Kits always use the components supplied by the caller. Other types use them only
                 // when editing during entry is allowed.
-                if ((article.TypeNomenclature != TypeNomenclature.Kit && article.AutorisationModificationNomenclatureEnSaisie) || false)
+                if ((true && article.AutorisationModificationNomenclatureEnSaisie) || false)
                 {
                     var cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
 

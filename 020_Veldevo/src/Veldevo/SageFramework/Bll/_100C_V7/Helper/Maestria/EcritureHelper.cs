@@ -55,7 +55,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 		public EcritureHelper(ISageManager manager) : base(manager)
 		{
 			// User names are looked up for this single application type.
-			_typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.fsaMaestria };
+			_typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
 		}
 
 		#endregion Constructeurs

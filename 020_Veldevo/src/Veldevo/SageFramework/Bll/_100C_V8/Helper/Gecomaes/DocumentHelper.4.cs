@@ -205,19 +205,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // These exclusions pass the type as an int, while the lookup above passes the enum
             // itself. Both target the same DO_Type column.
-            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveVente);
             criteriasTmp.Add(criteria2);
 
-            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveAchat);
             criteriasTmp.Add(criteria3);
 
-            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveStock);
             criteriasTmp.Add(criteria4);
 
-            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
             criteriasTmp.Add(criteria5);
 
-            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo);
+            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveInterne);
             criteriasTmp.Add(criteria6);
 
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, criteriasTmp);

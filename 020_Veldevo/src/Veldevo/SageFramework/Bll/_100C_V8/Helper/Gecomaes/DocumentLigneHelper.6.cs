@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // A component list is taken from the input only for a dynamic sales article, or
                 // for another kit type whose component list may be changed during entry. In every
                 // other case the list stays null and no component line is produced.
-                if ((article.TypeNomenclature != TypeNomenclature.ArticleCommercialDynamiqueVente && article.AutorisationModificationNomenclatureEnSaisie == true) || false)
+                if ((true && article.AutorisationModificationNomenclatureEnSaisie == true) || false)
                 {
                     // On vérifie que les nomenclatures sélectionnées par l'utilisateur ne contiennent pas d'articles avec une gestion nomenclature autre que Non Nomenclature ou pack
                     nomenclaturesList = this.ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);

@@ -29,7 +29,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             : base(manager)
         {
             // Only this application type is listed for this version.
-            this._typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Psg };
+            this._typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.GestionCommerciale };
         }
 
         /// <summary>

@@ -145,7 +145,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
         public EcritureHelper(ISageManager manager) : base(manager)
         {
             // User names are resolved against the commercial management application only.
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.AppGestionCommerciale };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Comptabilite };
         }
         private IList<Taxe> _listTaxes;
         private Dictionary<string, CompteGeneral> _dicoCompteGeneral = null;
