@@ -3,6 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Date from which subscription due dates are computed.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // DateDocument <- DatePiece
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum AbonnementCalculEcheance
     {
         DateDocument = 0,

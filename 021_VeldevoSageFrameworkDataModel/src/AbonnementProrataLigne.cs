@@ -3,6 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How a subscription line is prorated, by quantity or by value.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // Aucun <- Prorata_Aucun
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum AbonnementProrataLigne
     {
         Aucun = 0,

@@ -3,6 +3,11 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Unit of subscription duration; the civil units follow calendar boundaries.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // Jours <- Jour, Days, TypeJour; Semaine <- Weeks, TypeSemaine; Mois <- Months, TypeMois, DureeMois
+    // Annee <- Years, TypeAnnee, DureeAnnee; MoisCivil <- MoisCalendaire, TypeMoisPlein
+    // AnneeCivile <- AnneeCivil, AnneeCalendaire
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum AbonnementTypeDuree
     {
         Jours = 0,

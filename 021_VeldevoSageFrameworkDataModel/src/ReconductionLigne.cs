@@ -3,6 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Whether a line is renewed; -1 means not set.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // Oui <- Reconduction_Oui, Reconduit; Non <- Reconduction_Non, PasReconduction; NonDefini <- NonPrecise
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum ReconductionLigne
     {
         NonDefini = -1,

@@ -13,6 +13,14 @@ namespace Veldevo.SageFramework.DataModel
     // class works on): Comptabilite <- SAGE100, Gess, SageSpot, MarketPlace, CV, I8_01, SageV9SQL,
     //     Sage100C, _100C, CreationModif, Comptabilite_OK, Bureautique;
     // GestionCommerciale <- Article, ObjetsMetiers, PME, V10, Sage100C_V6, V100CSQL.
+    // Issue 9, the legacy Bll helpers and managers (each name used once, read from the folder the class
+    // sits in: Maestria = accounting, Gecomaes = commercial management, or its own comment):
+    // Comptabilite <- ApplicationMAESTRIA, Banque, ComptaAffaire, ExpertComptable, FastCompta, OL,
+    //     Sage100cMaestriaI7, SignEntree, Web, fsaMaestria; GestionCommerciale <- AppGestionCommerciale,
+    //     ComFichesAdherens, Commerciale, ConnexionBd, Devis, Dynamic, GPAO, Gc, GescomMaes, Gestion,
+    //     GestionCommercial, Gestionnaire, Gestit, I7_70, Metasofia, Production, Psg, SAGE_100C, Sage100C (a
+    //     Gecomaes abonnement manager; the SageFramework2 use above reads Comptabilite), Sage100cProduction,
+    //     SageGestionDossier, TypeApplicationSageGecoV8, W100, _I8_01__Gecomaes.
     public enum TypeApplicationSage
     {
         Comptabilite = 1,

@@ -3,6 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Base date rule for payment terms.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // FinMois <- FinDeMois, Fin_de_mois
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum TypeConditionReglement
     {
         JourNet = 0,

@@ -3,6 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How entry numbers are assigned in a journal.
     /// </summary>
+    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // Manuelle <- SaisieLibre, PieceManuelle
+    // ContinueJournal <- ContinueParJournal, PieceContinueJournal, ContinuSurJournal
+    // ContinueFichier <- ContinueParFichier, PieceContinueFichier, ContinuSurFichier, NumeroteContinuFichier
+    // Mensuelle <- MensuelleParJournal, MensuelleJournal, PieceMensuelle, NumeroteMensuel
+    // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     public enum TypeNumerotationPieceJournal
     {
         Manuelle = 0,

@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using SageFramework.ConnectionTesting;
+using Veldevo.SageFramework.Bll.Common;
+using Veldevo.SageFramework.Common;
+using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.DataModel;
 using Xunit;
 
@@ -14,24 +18,53 @@ namespace Veldevo.SageFramework.Tests
 {
     // Issue 11: the Objets Métiers actors (015 LibraryOM100CV8, 017 TorveVia) and 004's connection testor, on the
     // Objets100cLib stand-ins, which write into the SQL Server stand-in (stubs/SqlServer, company SAGEDEMO).
-    // HelperHolder (020) is not built yet, so the actors get the IHelperHolder the factory would pass as a proxy:
-    // it keeps OMCallContext and answers the helpers named in Helpers; other helpers are no-ops.
+    // The actors come from ActorsFactory (020) as the program gets them. SageManager and HelperHolder (020) are not
+    // built yet, so both are interface proxies here: the manager hands the real SageConfig and SageContext to the
+    // factory; the helper holder keeps OMCallContext, its other helpers are no-ops (empty collections, defaults).
     public class ObjetsMetiersTests
     {
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User ID=sa;Password=Sage100!";
 
-        private static OMConnectionParameters Parameters(string database = "SAGEDEMO")
+        // TorveVia (the SPC library) cuts the server name at its first dot, so its tests name the server "localhost".
+        private static OMConnectionParameters Parameters(string database = "SAGEDEMO", string server = "127.0.0.1,1433")
         {
             return new OMConnectionParameters
             {
                 SchemaName = "dbo",
-                CompanyServer = "127.0.0.1,1433",
+                CompanyServer = server,
                 CompanyDatabaseName = database,
                 UserName = "<Administrateur>",
                 Password = "",
                 IsSPC = false,
             };
         }
+
+        // An environment with UseOM on the SQL Server stand-in; schema dbo, so not SPC.
+        private static ActorsFactory Factory(VersionSage version, string server)
+        {
+            var config = new SageConfig
+            {
+                ServerName = server,
+                DbName = "SAGEDEMO",
+                AuthenticationType = AuthenticationType.SqlServer,
+                UserName = "sa",
+                Password = "Sage100!",
+                VersionSage = version,
+                UseOM = true,
+                MaestriaDefaultUserName = "<Administrateur>",
+                MaestriaPassword = "",
+            };
+            var connectionManager = InterfaceProxy.Create<IConnectionManager>(new Dictionary<string, object> { ["GetContext"] = new SageContext(config) });
+            return new ActorsFactory(InterfaceProxy.Create<ISageManager>(new Dictionary<string, object> { ["SageConfig"] = config, ["ConnectionManager"] = connectionManager }));
+        }
+
+        // V100C_V8 goes through LibraryOM100CV8; later versions through TorveVia, which cuts the server name at its
+        // first dot, so those use "localhost".
+        private static ActorsFactory FactoryV8 => Factory(VersionSage.V100C_V8, "127.0.0.1,1433");
+
+        private static ActorsFactory FactoryV11 => Factory(VersionSage.V100C_V11, "localhost,1433");
+
+        private static IHelperHolder NewHelperHolder() => InterfaceProxy.Create<IHelperHolder>(new Dictionary<string, object> { ["OMCallContext"] = null });
 
         private static object Scalar(string sql, params (string, object)[] parameters)
         {
@@ -72,9 +105,10 @@ namespace Veldevo.SageFramework.Tests
                 ligneList.Add(new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = refArticle, Quantite = quantite, PrixUnitaire = prix, IdDepot = 1 });
             }
 
-            var helperHolder = HelperHolderProxy.Create<IHelperHolder>();
-            using (var insertor = new LibraryOM100CV8.DocumentInsertorOM(helperHolder, Parameters()))
+            var helperHolder = NewHelperHolder();
+            using (var insertor = FactoryV8.GetNewDocumentInsertor(helperHolder))
             {
+                Assert.IsType<LibraryOM100CV8.DocumentInsertorOM>(insertor);
                 string piece = insertor.InsertDocumentAndLines(document, ligneList, null, true, new List<ParametreNomenclature>());
                 Assert.Null(helperHolder.OMCallContext);
                 return piece;
@@ -115,13 +149,70 @@ namespace Veldevo.SageFramework.Tests
             };
 
             string livraison;
-            using (var transformator = new TorveVia.DocumentTransformatorOM(HelperHolderProxy.Create<IHelperHolder>(), Parameters()))
+            using (var transformator = FactoryV11.GetNewDocumentTransformator(NewHelperHolder()))
             {
+                Assert.IsType<TorveVia.DocumentTransformatorOM>(transformator);
                 livraison = transformator.TransformeDocument(infos, Guid.NewGuid());
             }
 
             Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT DL_Qte FROM F_DOCLIGNE WHERE DO_Type = 3 AND DO_Piece = @p AND AR_Ref = 'MOSPORT01'", ("@p", livraison))));
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", commande))));
+        }
+
+        // Two entries on the customer account, written as an earlier journal entry would have left them.
+        private static int InsertEcriture(short sens, decimal montant)
+        {
+            return Convert.ToInt32(Scalar(@"INSERT INTO F_ECRITUREC (JO_Num, EC_No, JM_Date, EC_Jour, EC_Date, EC_Piece, CG_Num, CT_Num, EC_Intitule, EC_Sens, EC_Montant, EC_Lettre, EC_Lettrage)
+                SELECT 'VTE', MAX(EC_No) + 1, @jm, 5, @d, '9', '411000', 'BIJOUXPLUS', 'OM lettrage', @s, @m, 0, '' FROM F_ECRITUREC;
+                SELECT MAX(EC_No) FROM F_ECRITUREC", ("@jm", new DateTime(2026, 5, 1)), ("@d", new DateTime(2026, 5, 5)), ("@s", sens), ("@m", montant)));
+        }
+
+        [Fact]
+        public void EcritureLettratorOM_LettersTwoBalancedEntries()
+        {
+            int debit = InsertEcriture(0, 250m);
+            int credit = InsertEcriture(1, 250m);
+
+            using (var lettrator = FactoryV11.GetNewEcritureLettrator(NewHelperHolder()))
+            {
+                lettrator.LettrerEcritures(new[] { debit, credit });
+            }
+
+            string lettrage = (string)Scalar("SELECT EC_Lettrage FROM F_ECRITUREC WHERE EC_No = @n AND EC_Lettre = 1", ("@n", debit));
+            Assert.False(string.IsNullOrEmpty(lettrage));
+            Assert.Equal(lettrage, Scalar("SELECT EC_Lettrage FROM F_ECRITUREC WHERE EC_No = @n AND EC_Lettre = 1", ("@n", credit)));
+        }
+
+        [Fact]
+        public void EcritureLettratorOM_UnbalancedEntries_ThrowTheProcessErrors()
+        {
+            int debit = InsertEcriture(0, 100m);
+            int credit = InsertEcriture(1, 90m);
+
+            using (var lettrator = FactoryV11.GetNewEcritureLettrator(NewHelperHolder()))
+            {
+                var e = Assert.ThrowsAny<Exception>(() => lettrator.LettrerEcritures(new[] { debit, credit }));
+                Assert.Contains("pas équilibrées", e.Message);
+            }
+
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM F_ECRITUREC WHERE EC_No IN (@a, @b) AND EC_Lettre = 1", ("@a", debit), ("@b", credit))));
+        }
+
+        [Fact]
+        public void CompteGeneralInsertorOM_CreatesTheAccount()
+        {
+            string numero = "4718" + (DateTime.Now.Ticks % 100000).ToString("00000");
+            var compte = new CompteGeneral { NumeroCompte = numero, Intitule = "Compte d'attente OM", TypeCompte = TypeCompte.Detail, ReportCompte = TypeReportCompte.Solde, LettrageEnSaisie = true };
+
+            using (var insertor = FactoryV11.GetNewCompteGeneralInsertor(NewHelperHolder()))
+            {
+                insertor.InsertCompteGeneral(compte, null);
+                var e = Assert.ThrowsAny<Exception>(() => insertor.InsertCompteGeneral(compte, null));
+                Assert.Contains("existe déjà", e.Message);
+            }
+
+            Assert.Equal("Compte d'attente OM", Scalar("SELECT CG_Intitule FROM F_COMPTEG WHERE CG_Num = @n", ("@n", numero)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM F_COMPTEG WHERE CG_Num = @n", ("@n", numero))));
         }
 
         [Fact]
@@ -134,34 +225,39 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
-        public void ConnectionTestor_UnknownDatabase_Throws()
+        public void ConnectionTestorFactory_SpcGoesThroughTorveVia_AndAnOlderVersionHasNoTestor()
         {
             var testor = ConnectionTestorFactory.Instance.GetConnectionTestor(VeltaTra.Model.DataContract.VersionSage.V100C_V11, true);
 
             Assert.IsType<TorveVia.ConnectionTestor>(testor);
-            Assert.ThrowsAny<Exception>(() => testor.TryToConnect(Parameters("NOSUCHDB")));
+            Assert.True(testor.TryToConnect(Parameters(server: "localhost,1433")));
+            Assert.ThrowsAny<Exception>(() => ConnectionTestorFactory.Instance.GetConnectionTestor(VeltaTra.Model.DataContract.VersionSage.V100C_V7, false));
         }
     }
 
-    // IHelperHolder as a transparent proxy: OMCallContext is kept, named helpers are returned, any other
-    // interface-typed member gets a no-op proxy (its methods return default values).
-    internal class HelperHolderProxy : RealProxy
+    // An interface as a transparent proxy: given members are returned, set properties are kept, any other
+    // interface-typed member gets a no-op proxy (its methods return empty collections or default values).
+    internal class InterfaceProxy : RealProxy, IRemotingTypeInfo
     {
         private readonly Dictionary<string, object> _values;
 
-        private HelperHolderProxy(Type type, Dictionary<string, object> values) : base(type)
+        private InterfaceProxy(Type type, Dictionary<string, object> values) : base(type)
         {
             _values = values;
         }
 
         internal static T Create<T>(Dictionary<string, object> values = null)
         {
-            values = values ?? new Dictionary<string, object>();
-            if (!values.ContainsKey("OMCallContext"))
-            {
-                values["OMCallContext"] = null;
-            }
-            return (T)new HelperHolderProxy(typeof(T), values).GetTransparentProxy();
+            return (T)new InterfaceProxy(typeof(T), values ?? new Dictionary<string, object>()).GetTransparentProxy();
+        }
+
+        // The program's objects implement several interfaces (SageManager is also an IGlobalFactoryHolder, its
+        // connection manager an IContextManager): the proxy can be cast to any interface.
+        public string TypeName { get; set; }
+
+        public bool CanCastTo(Type fromType, object o)
+        {
+            return fromType.IsInterface;
         }
 
         public override IMessage Invoke(IMessage msg)
@@ -181,7 +277,11 @@ namespace Veldevo.SageFramework.Tests
             }
             else if (method.ReturnType.IsInterface)
             {
-                result = _values[name] = new HelperHolderProxy(method.ReturnType, new Dictionary<string, object>()).GetTransparentProxy();
+                result = _values[name] = new InterfaceProxy(method.ReturnType, new Dictionary<string, object>()).GetTransparentProxy();
+            }
+            else if (method.ReturnType.IsGenericType && typeof(System.Collections.IEnumerable).IsAssignableFrom(method.ReturnType) && method.ReturnType.GetConstructor(Type.EmptyTypes) != null)
+            {
+                result = Activator.CreateInstance(method.ReturnType);
             }
             else
             {

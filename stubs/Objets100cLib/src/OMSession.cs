@@ -182,7 +182,8 @@ namespace Objets100cLib
 
         internal int Insert(string table, IDictionary<string, object> values)
         {
-            var names = values.Keys.ToList();
+            // A NULL parameter has no type for the server: unset columns are left to their default.
+            var names = values.Keys.Where(n => values[n] != null && !(values[n] is DBNull)).ToList();
             var parameters = names.Select(n => values[n]).ToList();
             var sql = new StringBuilder("INSERT INTO ").Append(Table(table))
                 .Append(" (").Append(string.Join(", ", names.Select(n => "[" + n + "]"))).Append(") VALUES (")
@@ -201,7 +202,8 @@ namespace Objets100cLib
                 return;
             }
 
-            var names = values.Keys.ToList();
+            // A NULL parameter has no type for the server: unset columns are left to their default.
+            var names = values.Keys.Where(n => values[n] != null && !(values[n] is DBNull)).ToList();
             var parameters = names.Select(n => values[n]).ToList();
             parameters.Add(cbMarq);
             string sql = "UPDATE " + Table(table) + " SET " + string.Join(", ", names.Select((n, i) => "[" + n + "] = @p" + i))

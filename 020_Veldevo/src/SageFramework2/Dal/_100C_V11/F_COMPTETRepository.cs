@@ -199,7 +199,7 @@ internal class F_COMPTETRepository: SageRepository<F_COMPTET>
             // The parameter name is "@" plus the field name with diacritics removed. The SQL text
             // built elsewhere must use the same stripped name, or the parameter will not bind.
             var result =
-                   new SqlParameter($"@{StringTool.RemoveDiacritics(fieldName)}")
+                   new SqlParameter { ParameterName = $"@{StringTool.RemoveDiacritics(fieldName)}" }
             ;
 
             switch (fieldName)

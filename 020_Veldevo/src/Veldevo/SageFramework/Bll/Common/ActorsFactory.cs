@@ -37,22 +37,22 @@ namespace Veldevo.SageFramework.Bll.Common
                     return new TorveVia.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                 }
 
-                // Each library targets one Sage version, with Sage10_800 and Sage10_900 sharing
-                // the CV12 library. Adding a new version means adding a case to every switch in
+                // V100C_V8 uses LibraryOM100CV8; later versions use TorveVia, the same library on the
+                // generic interop. Adding a new version means adding a case to every switch in
                 // this class, or that version falls to the default and throws.
                 switch (Config.VersionSage)
                 {
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureComptableInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'écritures comptables via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -75,14 +75,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.EcritureAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'écritures analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -103,14 +103,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         // This message speaks of analytic entries although the method builds
                         // review-record insertors.
@@ -133,14 +133,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.RegistreRevisionDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         // This message speaks of journal entry insertion although the method
                         // builds review-record deletors.
@@ -165,14 +165,14 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (Config.VersionSage)
                 {
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentTransformatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La transformation de document n'est pas supportée dans cette version de Sage " + VersionSageString + "!");
                 }
@@ -227,14 +227,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.DocumentInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de document via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -261,14 +261,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.LigneInsertor(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.LigneInsertor(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.LigneInsertor(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.LigneInsertor(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.LigneInsertor(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.LigneInsertor(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.LigneInsertor(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.LigneInsertor(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.LigneInsertor(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de ligne de document via objets métiers n'est pas supportée pour cette version de Sage !");
                 }   
@@ -359,14 +359,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.ModeReglementUpdator(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception($"La mise à jour des modes de règlement via objets métiers n'est pas supportée pour la version '{Config.VersionSage}' de Sage !");
                 }
@@ -393,7 +393,7 @@ namespace Veldevo.SageFramework.Bll.Common
             {
                 case VersionSage.V100C_V12:
                 case VersionSage.V100C_V12_10:
-                    return new LibraryOM100CV12.EcritureLettratorOM(helperHolder, pOMConnectionParameters);
+                    return new TorveVia.EcritureLettratorOM(helperHolder, pOMConnectionParameters);
                 default:
                     throw new Exception($"Le lettrage via objets métiers n'est pas supporté pour la version '{Config.VersionSage}' de Sage !");
             }
@@ -435,14 +435,14 @@ namespace Veldevo.SageFramework.Bll.Common
             switch (Config.VersionSage)
             {
                 case VersionSage.V100C_V10:
-                    return new LibraryOM100CV10.CompteGeneralInsertorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
                 case VersionSage.V100C_V11:
-                    return new LibraryOM100CV11.CompteGeneralInsertorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
                 case VersionSage.V100C_V12:
                 case VersionSage.V100C_V12_10:
-                    return new LibraryOM100CV12.CompteGeneralInsertorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInsertorOM(helperHolder, paramsOM);
 
                 default:
                     throw new Exception("L'insertion de comptes généraux via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -468,14 +468,14 @@ namespace Veldevo.SageFramework.Bll.Common
             switch (Config.VersionSage)
             {
                 case VersionSage.V100C_V10:
-                    return new LibraryOM100CV10.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
                 case VersionSage.V100C_V11:
-                    return new LibraryOM100CV11.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
                 case VersionSage.V100C_V12:
                 case VersionSage.V100C_V12_10:
-                    return new LibraryOM100CV12.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
+                    return new TorveVia.CompteGeneralInfoLibresUpdatorOM(helperHolder, paramsOM);
 
                 default:
                     throw new Exception("La mise à jour des infos libres de comptes généraux via objets métiers n'est pas supportée pour cette version de Sage !");
@@ -499,14 +499,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de comptes analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -527,14 +527,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CompteAnalytiqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de comptes analytiques via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -560,14 +560,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -588,14 +588,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -616,14 +616,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.CollaborateurDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La suppression de collaborateurs via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -648,14 +648,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de banque via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -676,14 +676,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueUpdatorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La mise à jour de banque via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -704,14 +704,14 @@ namespace Veldevo.SageFramework.Bll.Common
                     case VersionSage.V100C_V8:
                         return new LibraryOM100CV8.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V9:
-                        return new LibraryOM100CV9.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V10:
-                        return new LibraryOM100CV10.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V11:
-                        return new LibraryOM100CV11.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.BanqueDeletorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("La suppression de banque via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -735,7 +735,7 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.ContactTiersInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.ContactTiersInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion de contacts tiers via objets métiers n'est pas supportée pour cette version de Sage !");
                 }
@@ -760,7 +760,7 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                        return new LibraryOM100CV12.AdresseLivraisonInsertorOM(helperHolder, pOMConnectionParameters);
+                        return new TorveVia.AdresseLivraisonInsertorOM(helperHolder, pOMConnectionParameters);
                     default:
                         throw new Exception("L'insertion d'adresse de livraison via objets métiers n'est pas supportée pour cette version de Sage !");
                 }

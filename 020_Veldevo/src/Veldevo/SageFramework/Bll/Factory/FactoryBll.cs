@@ -42,6 +42,13 @@ using SageFramework2.BL;
 using SageFramework2.BL._100C;
 using SageFramework2.BL._100C_V5;
 using SageFramework2.BL.I7_70;
+using CategorieComptableManager = SageFramework2.Managers.CategorieComptableManager;
+using ConditionLivraisonManager = SageFramework2.Managers.ConditionLivraisonManager;
+using DossierManager = SageFramework2.Managers.DossierManager;
+using EcritureManager = SageFramework2.Managers.EcritureManager;
+using GammeManager = SageFramework2.Managers.GammeManager;
+using RegistreRevisionManager = SageFramework2.Managers.RegistreRevisionManager;
+using SoucheManager = SageFramework2.Managers.SoucheManager;
 
 namespace Veldevo.SageFramework.Bll.Factory
 {
@@ -1152,7 +1159,7 @@ namespace Veldevo.SageFramework.Bll.Factory
                 case VersionSage.V100C_V11:
                 case VersionSage.V100C_V12:
                 case VersionSage.V100C_V12_10:
-                    return new _100C_V7.Manager.Gecomaes.ArticleManager(Manager);
+                    return new _100C_V5.Manager.Gecomaes.ArticleManager(Manager);
 
                 default:
                     throw GetVersionNotImplementedException;
@@ -1329,7 +1336,7 @@ namespace Veldevo.SageFramework.Bll.Factory
                 case VersionSage.V100C_V11:
                 case VersionSage.V100C_V12:
                 case VersionSage.V100C_V12_10:
-                    return new _100C_V5.Manager.Gecomaes.TarifManager(Manager);
+                    return new _100C.Manager.Gecomaes.TarifManager(Manager);
 
                 default:
                     throw GetVersionNotImplementedException;

@@ -37,9 +37,9 @@ namespace SageFramework2.BL.I7_70
         {
             get
             {
-                // Without settings, the defaults are plan 0, no multi-location, standard unit
-                // cost, and type 0.
-                return ParametrageGescom?.PrioriteDestockage ?? PrioriteDestockage.CoutUnitaireStandard;
+                // Without settings, the defaults are plan 0, no multi-location, priority 0
+                // (EmplacementNonPrincipal), and type 0.
+                return ParametrageGescom?.PrioriteDestockage ?? PrioriteDestockage.EmplacementNonPrincipal;
             }
         }
 

@@ -117,9 +117,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria {
 
                 // All entries of a piece must share the journal, the month of the entry date and
                 // the piece number.
-                DateTime jmDate = DateHelper.GetStartOfMonth(firstEc.DateEcriture);
+                DateTime jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(firstEc.DateEcriture);
 
-                if (ecriture.Any(o => DateHelper.GetStartOfMonth(o.DateEcriture) != jmDate)) {
+                if (ecriture.Any(o => Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) != jmDate)) {
                     throw new ArgumentException($"Toutes les écriture d'une pièce comptable doivent avoir le même mois !");
                 }
 
@@ -1733,7 +1733,7 @@ ORDER BY
         /// <returns>La dernière pièce comptable.</returns>
         private string GetLastPieceMensuelle(string codeJournal, DateTime date) {
 
-            DateTime journalDate = DateHelper.GetStartOfMonth(date);
+            DateTime journalDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(date);
 
             IGenericRepository genericRepository = GetNewGenericRepository();
 
@@ -1761,7 +1761,7 @@ ORDER BY
 
             // A null scalar means the journal has no piece for that month, and an empty string is
             // passed on as the previous piece.
-            return SageHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
         }
 
         private string GetLastPieceContinueFichier(DateTime date) {
@@ -1795,7 +1795,7 @@ ORDER BY
 
             // The numbering runs across all journals for the whole fiscal year containing the
             // date.
-            return SageHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date) {
@@ -1832,7 +1832,7 @@ ORDER BY
 
 
             // The numbering runs per journal across the whole fiscal year containing the date.
-            return SageHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(res == null ? string.Empty : res.ToString().Trim());
         }
 
         private Journal GetSingleJournalFromJournalManager(string codeJournal) {

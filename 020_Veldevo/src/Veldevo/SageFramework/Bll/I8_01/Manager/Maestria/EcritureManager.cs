@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             // The grouping key includes the start of the month. Lines with the same journal and
             // document number but in different months therefore become separate documents.
             listPiece = list
-                .GroupBy(o => new { o.CodeJournal, o.NumeroPiece, Mois = DateHelper.GetStartOfMonth(o.DateEcriture) })
+                .GroupBy(o => new { o.CodeJournal, o.NumeroPiece, Mois = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) })
                 .Select(o => o.ToList())
                 .ToList();
 
@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             List<Tuple<string, DateTime>> listTupleJournalDate = new List<Tuple<string, DateTime>>();
             List<Ecriture> ecritureListJoin = listPiece.SelectMany(o => o).ToList();
             // Tuple compares by value, so Distinct yields each journal and month pair once.
-            IEnumerable<Tuple<string, DateTime>> tuplePeriodeCollection = ecritureListJoin.Select(o => new Tuple<string, DateTime>(o.CodeJournal, DateHelper.GetStartOfMonth(o.DateEcriture))).Distinct();
+            IEnumerable<Tuple<string, DateTime>> tuplePeriodeCollection = ecritureListJoin.Select(o => new Tuple<string, DateTime>(o.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture))).Distinct();
             try
             {
                 // Only periods that were actually locked are recorded. If a lock fails part way,
@@ -266,7 +266,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
                 IEnumerable<int> idEcritureCollection = dicoEcritureByCbMarq.Values.Select(o => o.Id); // Liste des EC_No crées
                 // The reread rows are regrouped with the same key used by InsertEcritures, so
                 // callers get one list per document.
-                return ReadEcritureCollectionPostInsert(idEcritureCollection, helper).GroupBy(o => new { o.CodeJournal, o.NumeroPiece, Mois = DateHelper.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
+                return ReadEcritureCollectionPostInsert(idEcritureCollection, helper).GroupBy(o => new { o.CodeJournal, o.NumeroPiece, Mois = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
             }
             finally
             {

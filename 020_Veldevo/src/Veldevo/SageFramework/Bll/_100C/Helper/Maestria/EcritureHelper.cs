@@ -171,8 +171,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
 
                 // All entries of a voucher must share the journal, the month and the voucher
                 // number, because the database stores them under a single journal/month period.
-                DateTime jmDate = DateHelper.GetStartOfMonth(first.DateEcriture);
-                if (pieceComptable.Any(o => DateHelper.GetStartOfMonth(o.DateEcriture) != jmDate))
+                DateTime jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(first.DateEcriture);
+                if (pieceComptable.Any(o => Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) != jmDate))
                 {
                     throw new ArgumentException("Toutes les écriture d'une pièce comptable doivent avoir le même mois !");
                 }
@@ -679,7 +679,7 @@ ORDER BY
             }
             else
             {
-                return SageHelper.IncreaseLettre(werewolf);
+                return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(werewolf);
             }
         }
 
@@ -1985,7 +1985,7 @@ ORDER BY
 
             // The padding is trimmed off before incrementing. When no row matches, MAX gives NULL
             // and the increment starts from an empty string.
-            return SageHelper.IncreasePiece((result == null ? string.Empty : result.ToString().Trim()));
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece((result == null ? string.Empty : result.ToString().Trim()));
         }
 
         private string GetLastPieceContinueFichier(DateTime date)
@@ -2020,7 +2020,7 @@ ORDER BY
                 new SqlParameter("@DATEFIN", exercice.Fin)
             });
 
-            return SageHelper.IncreasePiece((resultObject == null ? string.Empty : resultObject.ToString().Trim()));
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece((resultObject == null ? string.Empty : resultObject.ToString().Trim()));
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -2058,7 +2058,7 @@ ORDER BY
                 new SqlParameter("@DATEFIN", exercice.Fin)
             });
 
-            return SageHelper.IncreasePiece((resultObject == null ? string.Empty : resultObject.ToString().Trim()));
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece((resultObject == null ? string.Empty : resultObject.ToString().Trim()));
         }
 
         private Journal GetSingleJournalFromJournalManager(string codeJournal)

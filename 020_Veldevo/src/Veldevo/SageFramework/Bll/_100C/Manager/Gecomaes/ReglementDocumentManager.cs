@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, null);
         }
 
         /// <summary>

@@ -12,9 +12,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOLIGNE;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
 using F_ABONNEMENTRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABONNEMENTRepository;
-using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOPERIODE;
+using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
 using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOPERIODERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes

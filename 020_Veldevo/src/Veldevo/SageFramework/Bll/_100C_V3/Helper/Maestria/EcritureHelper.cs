@@ -200,8 +200,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 
                 // All entries of one voucher must share one journal, one month and one voucher
                 // number, because numbering, locking and closing work per journal and month.
-                var jmDate = DateHelper.GetStartOfMonth(first.DateEcriture);
-                if (pieceComptable.Any(o => DateHelper.GetStartOfMonth(o.DateEcriture) != jmDate))
+                var jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(first.DateEcriture);
+                if (pieceComptable.Any(o => Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) != jmDate))
                 {
                     throw new ArgumentException("Toutes les écriture d'une pièce comptable doivent avoir le même mois !");
                 }
@@ -332,7 +332,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 codeJournal = TextHelper.ToUpperIgnoreNull(itemEcriture.CodeJournal);
 
                 // --- périodes
-                jmDate = DateHelper.GetStartOfMonth(itemEcriture.DateEcriture);
+                jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(itemEcriture.DateEcriture);
                 if (!dicoJournauxClePeriodes.ContainsKey(codeJournal))
                 {
                     dicoJournauxClePeriodes.Add(codeJournal, new Dictionary<DateTime, List<Ecriture>>());
@@ -676,7 +676,7 @@ ORDER BY
             }
             else
             {
-                return SageHelper.IncreaseLettre(lettreMax);
+                return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(lettreMax);
             }
         }
 
@@ -745,7 +745,7 @@ ORDER BY
             if (string.IsNullOrWhiteSpace(firstEcriture.NumeroPiece))
             {
                 Func<string, Journal> funcLectureJournal = (string code) => { this.DicoJournal.TryGetValue(code, out var journal); return journal; };
-                var lastpiece = this.GetLastPiece(firstEcriture.CodeJournal, DateHelper.GetStartOfMonth(firstEcriture.DateEcriture), funcLectureJournal);
+                var lastpiece = this.GetLastPiece(firstEcriture.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(firstEcriture.DateEcriture), funcLectureJournal);
                 foreach (Ecriture ecriture in list)
                 {
                     ecriture.NumeroPiece = lastpiece.LimitText(13);
@@ -804,7 +804,7 @@ ORDER BY
 
         private void CheckJournalEnCoursUtilisation(List<List<Ecriture>> pieceComptableList)
         {
-            var journalPeriodes = pieceComptableList.SelectMany(o => o.Select(p => new Tuple<string, DateTime>(p.CodeJournal, DateHelper.GetStartOfMonth(p.DateEcriture)))).Distinct();
+            var journalPeriodes = pieceComptableList.SelectMany(o => o.Select(p => new Tuple<string, DateTime>(p.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(p.DateEcriture)))).Distinct();
 
             foreach (var journalPeriode in journalPeriodes)
             {
@@ -817,7 +817,7 @@ ORDER BY
 
         private void CheckCloturePeriodes(List<List<Ecriture>> pieceComptableList)
         {
-            var journalPeriodes = pieceComptableList.SelectMany(o => o.Select(p => new Tuple<string, DateTime>(p.CodeJournal, DateHelper.GetStartOfMonth(p.DateEcriture)))).Distinct();
+            var journalPeriodes = pieceComptableList.SelectMany(o => o.Select(p => new Tuple<string, DateTime>(p.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(p.DateEcriture)))).Distinct();
 
             var dicojournalDates = journalPeriodes.GroupBy(x => x.Item1, x => x.Item2, (key, g) => new { CodeJournal = key, DateList = g.Distinct().ToList() });
 
@@ -1791,7 +1791,7 @@ ORDER BY
 
         private string GetLastPieceMensuelle(string codeJournal, DateTime date)
         {
-            DateTime tempsDateDebut = DateHelper.GetStartOfMonth(date);
+            DateTime tempsDateDebut = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(date);
 
             IGenericRepository repository = this.GetNewGenericRepository();
 
@@ -1818,7 +1818,7 @@ ORDER BY
                     new SqlParameter("@JMDATE", tempsDateDebut)
                 });
 
-            return SageHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
         }
 
         private string GetLastPieceContinueFichier(DateTime date)
@@ -1850,7 +1850,7 @@ ORDER BY
                     new SqlParameter("@DATEFIN", exercice.Fin)
                 });
 
-            return SageHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -1884,7 +1884,7 @@ ORDER BY
                     new SqlParameter("@DATEFIN", exercice.Fin)
                 });
 
-            return SageHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(lastPiece == null ? string.Empty : lastPiece.ToString().Trim());
         }
         #endregion
 
@@ -2096,7 +2096,7 @@ ORDER BY
                 // The date is cut back to the first of the month, so every entry of the same
                 // journal and month maps to one period key. For example, 17 March and 30 March
                 // both give 1 March.
-                this.JmDate = DateHelper.GetStartOfMonth(jmDate);
+                this.JmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(jmDate);
             }
 
             internal string CodeJournal { get; private set; }

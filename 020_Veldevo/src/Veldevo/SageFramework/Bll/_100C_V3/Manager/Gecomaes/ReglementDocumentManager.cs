@@ -79,7 +79,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Unlike the attachment manager, no application type is passed to the checker here.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, null);
         }
 
         /// <summary>

@@ -18,6 +18,21 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
     {
         private readonly IEnumerable<TypeDocument> TypeDocumentSousTracking;
 
+        /// <summary>
+        /// The tracked document types are the ones GetUserFriendlyTrackedTypeDocument names: sales
+        /// delivery and return notes, sales credit notes and posted sales invoices.
+        /// </summary>
+        public TrackingHelper(ISageManager manager) : base(manager)
+        {
+            TypeDocumentSousTracking = new[]
+            {
+                TypeDocument.BonDeLivraisonVente,
+                TypeDocument.BonDeRetourVente,
+                TypeDocument.BonAvoirVente,
+                TypeDocument.FactureComptabiliseeVente
+            };
+        }
+
         internal void AddTrackingInfo(TrackingInfo trackingInfo)
         {
             if (trackingInfo == null) {

@@ -696,7 +696,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
                     objet.JM_Impression = 0;
                     objet.cbCreateur = "W100";
                     objet.cbCreationUser = guidCreateur;
-                    objet.cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now);
+                    objet.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now);
 
                     repository.Insert(objet);
                 }
@@ -747,7 +747,7 @@ ORDER BY
             }
             else
             {
-                return SageHelper.IncreaseLettre(lettrage);
+                return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(lettrage);
             }
         }
 
@@ -998,7 +998,7 @@ ORDER BY
             objet.EC_StatFinexKap = 0;
             objet.cbHashDate = MinDateValue;
 
-            objet.cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now);
+            objet.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now);
 
             return objet;
         }
@@ -1586,7 +1586,7 @@ ORDER BY
             objet.EA_Quantite = valDefaut;
 
             objet.cbCreateur = "W100";
-            objet.cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now);
+            objet.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now);
 
             return objet;
         }
@@ -1934,7 +1934,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
             // The column is padded, so the maximum is trimmed before it is incremented. When the
             // journal has no entry for the month, MAX is NULL and IncreasePiece receives an empty
             // string.
-            return SageHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
             
         }
 
@@ -1965,7 +1965,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
                 new SqlParameter("@DATEDEB",periode.Debut),
                 new SqlParameter("@DATEFIN",periode.Fin)
             });
-            return SageHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -1996,7 +1996,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
                 new SqlParameter("@DATEDEB",periode.Debut),
                 new SqlParameter("@DATEFIN",periode.Fin)
             });
-            return SageHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(max == null ? string.Empty : max.ToString().Trim());
         }
 
         private Journal GetSingleJournalFromJournalManager(string codeJournal)

@@ -430,7 +430,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // by a Retour is skipped for a FactureCache, and the reverse.
             while (IsDocumentExistByTypeAndNumPiece(typeDocument, numDoc))
             {
-                numDoc = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+                numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
             };
 
             // A number supplied by the caller is never overwritten, even when it is already taken.
@@ -441,11 +441,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // === next piece ===
-            numDoc = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+            numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
 
             while (IsDocumentExistByTypeAndNumPiece(typeDocument, numDoc))
             {
-                numDoc = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+                numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
             };
             // ==================
 
@@ -507,14 +507,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             while (Manager.Gecomaes.DocumentManager.GetDocument(typeDocument, numDoc) != null)
             {
-                numDoc = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+                numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
             };
 
             // Reservation du numero de pièce
             string numDocThisWillBeUsed = numDoc;
 
             // === next piece ===
-            docCurrentPiece.DC_Piece = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+            docCurrentPiece.DC_Piece = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
             // ==================
 
             // Enregistrement de la pièce
@@ -566,12 +566,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             while (Manager.Gecomaes.DocumentManager.GetDocument(typeDocument, numDoc) != null)
             {
-                numDoc = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+                numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
             };
 
             // The stored value is the number after the first free one at or after DO_Piece. With
             // DO_Piece "10" already saved, and "11" free, the counter becomes "12".
-            docCurrentPiece.DC_Piece = Common.Helper.SageDataHelper.IncreasePiece(numDoc);
+            docCurrentPiece.DC_Piece = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
 
             // Enregistrement de la pièce
             if (create)

@@ -895,7 +895,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 
 				cbHashDate = MinDateValue,
 
-				cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now)
+				cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now)
 			};
 		}
 
@@ -1580,7 +1580,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 
 				cbCreateur = W100Value,
 
-				cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now)
+				cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now)
 			};
 		}
 
@@ -2002,7 +2002,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 				new SqlParameter("@JMDATE", date1stMonth)
 			});
 
-			return SageHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
+			return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
 		}
 
 		private string GetLastPieceContinueFichier(DateTime date)
@@ -2037,7 +2037,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 				new SqlParameter("@DATEFIN", currentPeriod.Fin)
 			});
 
-			return SageHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
+			return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
 		}
 
 		private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -2073,7 +2073,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 				new SqlParameter("@DATEFIN", currentPeriod.Fin)
 			});
 
-			return SageHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
+			return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(result == null ? string.Empty : result.ToString().Trim());
 		}
 
 		private Journal GetSingleJournalFromJournalManager(string codeJournal)
@@ -2474,7 +2474,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 					jmouv.JM_Impression = 0;
 					jmouv.cbCreateur = W100Value;
 					jmouv.cbCreationUser = guidCreateur;
-					jmouv.cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now);
+					jmouv.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now);
 
 					repository.Insert(jmouv);
 				}
@@ -2519,7 +2519,7 @@ ORDER BY
 				return "A";
 			}
 
-			return SageHelper.IncreaseLettre(lastLettre);
+			return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(lastLettre);
 		}
 
 		internal bool LockJMouv(string codeJournal, DateTime jmDate)

@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
                 CodeJournal = codeJournal;
                 // Truncating to the month start makes every entry of the same journal and month
                 // map to the same period key.
-                JmDate = DateHelper.GetStartOfMonth(jmDate);
+                JmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(jmDate);
             }
 
             internal string CodeJournal { get; private set; }
@@ -145,7 +145,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
         public EcritureHelper(ISageManager manager) : base(manager)
         {
             // User names are resolved against the commercial management application only.
-            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.Comptabilite };
+            _typeApplicationSageCollection = new List<TypeApplicationSage>() { TypeApplicationSage.GestionCommerciale };
         }
         private IList<Taxe> _listTaxes;
         private Dictionary<string, CompteGeneral> _dicoCompteGeneral = null;
@@ -280,8 +280,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
                     throw new ArgumentException("Toutes les écritures d'une pièce comptable doivent avoir le même code journal !");
                 }
 
-                DateTime jmDate = DateHelper.GetStartOfMonth(first.DateEcriture);
-                if (pieceComptable.Any(o => DateHelper.GetStartOfMonth(o.DateEcriture) != jmDate))
+                DateTime jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(first.DateEcriture);
+                if (pieceComptable.Any(o => Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) != jmDate))
                 {
                     throw new ArgumentException("Toutes les écriture d'une pièce comptable doivent avoir le même mois !");
                 }
@@ -404,7 +404,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
                 
                 listEcriture.Add(ecriture);
                 key = ecriture.CodeJournal.ToUpperIgnoreNull();
-                keyMois = DateHelper.GetStartOfMonth(ecriture.DateEcriture);
+                keyMois = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(ecriture.DateEcriture);
                 if (!dicoJournalMois.ContainsKey(key))
                 {
                     dicoJournalMois.Add(key, new Dictionary<DateTime, List<Ecriture>>());
@@ -698,7 +698,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
                     jmouv.cbCreationUser = guidCreateur;
                     // Milliseconds are dropped from the creation stamp, as for the entry rows
                     // below.
-                    jmouv.cbCreation = DateHelper.TimeWithoutMilliseconds(System.DateTime.Now);
+                    jmouv.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(System.DateTime.Now);
                     repo.Insert(jmouv);
                 }
             }
@@ -736,7 +736,7 @@ ORDER BY
             {
                 return "A";
             }
-            return SageHelper.IncreaseLettre(lettre);
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(lettre);
         }
 
         internal bool LockJMouv(string codeJournal, DateTime jmDate)
@@ -804,7 +804,7 @@ ORDER BY
                 // The voucher number is drawn from the first entry's journal and month, which is
                 // consistent only if all entries share them. CheckInfoPieceComptableList enforces
                 // this.
-                string numeroPiece = GetLastPiece(first.CodeJournal, DateHelper.GetStartOfMonth(first.DateEcriture), funcLectureJournal);
+                string numeroPiece = GetLastPiece(first.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(first.DateEcriture), funcLectureJournal);
                 foreach (var ecriture in list)
                 {
                     // The number is cut to 13 characters, the width used by the voucher number
@@ -874,7 +874,7 @@ ORDER BY
 
         private void CheckJournalEnCoursUtilisation(List<List<Ecriture>> pieceComptableList)
         {
-            var journalPeriodeCollection = pieceComptableList.SelectMany(o => o.Select(p => new { p.CodeJournal, Date = DateHelper.GetStartOfMonth(p.DateEcriture) })).Distinct();
+            var journalPeriodeCollection = pieceComptableList.SelectMany(o => o.Select(p => new { p.CodeJournal, Date = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(p.DateEcriture) })).Distinct();
             foreach (var journalPeriode in journalPeriodeCollection)
             {
                 // A journal and month currently open for entry blocks the whole batch.
@@ -887,7 +887,7 @@ ORDER BY
 
         private void CheckCloturePeriodes(List<List<Ecriture>> pieceComptableList)
         {
-            var journalPeriodesCollection = pieceComptableList.SelectMany(o => o.Select(p => new { p.CodeJournal, Date = DateHelper.GetStartOfMonth(p.DateEcriture) }))
+            var journalPeriodesCollection = pieceComptableList.SelectMany(o => o.Select(p => new { p.CodeJournal, Date = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(p.DateEcriture) }))
                 .Distinct()
                 .GroupBy(o => o.CodeJournal, o => o.Date, (key, g) => new { CodeJournal = key, DateList = g.Distinct().ToList() });
             foreach (var journalPeriodes in journalPeriodesCollection)
@@ -957,7 +957,7 @@ ORDER BY
                 EC_FactureGUID = null,
                 cbCreateur = "W100",
                 cbHashDate = MinDateValue,
-                cbCreation = DateHelper.TimeWithoutMilliseconds(System.DateTime.Now),
+                cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(System.DateTime.Now),
 
                 EC_ExtProvenance = 0,
                 EC_ExtSequence = 0
@@ -1531,7 +1531,7 @@ ORDER BY
                 EA_Montant = 0,
                 EA_Quantite = 0,
                 cbCreateur = "W100",
-                cbCreation = DateHelper.TimeWithoutMilliseconds(System.DateTime.Now)
+                cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(System.DateTime.Now)
 
             };
             return objetNuevo;
@@ -1895,7 +1895,7 @@ ORDER BY
 
             // The padding is trimmed before incrementing. An empty result, meaning no prior
             // voucher, is handed to IncreasePiece as an empty string.
-            return SageHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
         }
 
         private string GetLastPieceContinueFichier(DateTime date)
@@ -1921,7 +1921,7 @@ ORDER BY
 	                ) AS A";
             var ret = repo.ExecuteScalar(query, new List<SqlParameter>() { new SqlParameter("@DATEDEB", exercice.Debut), new SqlParameter("@DATEFIN", exercice.Fin) });
 
-            return SageHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -1949,7 +1949,7 @@ ORDER BY
 	                ) AS A";
             var ret = repo.ExecuteScalar(query, new List<SqlParameter>() {new SqlParameter("@JONUM", codeJournal), new SqlParameter("@DATEDEB", exercice.Debut), new SqlParameter("@DATEFIN", exercice.Fin) });
 
-            return SageHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(ret == null ? string.Empty : ret.ToString().Trim());
         }
 
         private Journal GetSingleJournalFromJournalManager(string codeJournal)

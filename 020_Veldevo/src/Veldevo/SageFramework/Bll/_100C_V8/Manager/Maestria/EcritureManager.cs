@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
 
             // Entries are grouped into one voucher by journal, voucher number and month start, so
             // the same number in two months gives two vouchers.
-            var listPiece = list.GroupBy(o => new { o.CodeJournal, o.NumeroPiece, DateMois = DateHelper.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
+            var listPiece = list.GroupBy(o => new { o.CodeJournal, o.NumeroPiece, DateMois = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
             // The grouped result is flattened again, so callers get single entries read back from
             // the database, not the list objects they passed in.
             return InsertPieces(listPiece, guidCreateur).SelectMany(o => o.ToList());
@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             List<Ecriture> ecritureListJoin = listPiece.SelectMany(o => o).ToList();
             // Distinct works on the Tuple values, so each journal and month pair is locked once
             // however many entries share it.
-            IEnumerable<Tuple<string, DateTime>> tupleListJMouv = ecritureListJoin.Select(o => new Tuple<string, DateTime>(o.CodeJournal, DateHelper.GetStartOfMonth(o.DateEcriture))).Distinct();
+            IEnumerable<Tuple<string, DateTime>> tupleListJMouv = ecritureListJoin.Select(o => new Tuple<string, DateTime>(o.CodeJournal, Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture))).Distinct();
             try
             {
                 foreach (Tuple<string, DateTime> item in tupleListJMouv)
@@ -231,7 +231,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
 
                 // Entries are read back in chunks with analytic lines included and regrouped with
                 // the same voucher key as InsertEcritures.
-                return ReadEcritureCollectionPostInsert(dicoEcritureByCbMarq.Values.Select(o => o.Id), helper).GroupBy(o => new { o.CodeJournal, o.NumeroPiece, DateMois = DateHelper.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
+                return ReadEcritureCollectionPostInsert(dicoEcritureByCbMarq.Values.Select(o => o.Id), helper).GroupBy(o => new { o.CodeJournal, o.NumeroPiece, DateMois = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.DateEcriture) }).Select(o => o.ToList()).ToList();
             }
             finally 
             {

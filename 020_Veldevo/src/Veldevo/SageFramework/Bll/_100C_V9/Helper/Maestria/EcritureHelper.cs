@@ -614,7 +614,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
                     fJMouvC.cbCreationUser = guidCreateur;
                     // Milliseconds are removed from the creation time. The same rule applies to
                     // the other rows created here.
-                    fJMouvC.cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now);
+                    fJMouvC.cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now);
 
                     JMouvRepository.Insert(fJMouvC);
                 }
@@ -658,7 +658,7 @@ ORDER BY
                 return "A";
             }
 
-            return SageHelper.IncreaseLettre(lettre);
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(lettre);
         }
 
         internal bool LockJMouv(string codeJournal, DateTime jmDate)
@@ -881,7 +881,7 @@ ORDER BY
                 EC_FactureGUID = null,
                 cbCreateur = "W100",
                 cbHashDate = MinDateValue,
-                cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now),
+                cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now),
                 EC_ExtProvenance = 0,
                 EC_ExtSequence = 0,
                 SAC_Id = string.Empty,
@@ -1470,7 +1470,7 @@ ORDER BY
                 EA_Montant = default(decimal),
                 EA_Quantite = default(decimal),
                 cbCreateur = "W100",
-                cbCreation = DateHelper.TimeWithoutMilliseconds(DateTime.Now),
+                cbCreation = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.TimeWithoutMilliseconds(DateTime.Now),
             };
 
             return fEcritureA;
@@ -1822,7 +1822,7 @@ ORDER BY
 
             // A null MAX means no piece exists yet, so IncreasePiece receives an empty string. The
             // padding spaces added by the query are trimmed before the value is incremented.
-            return SageHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
         }
 
         private string GetLastPieceContinueFichier(DateTime date)
@@ -1854,7 +1854,7 @@ ORDER BY
                 new SqlParameter("@DATEFIN", exercice.Fin)
             });
 
-            return SageHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
         }
 
         private string GetLastPieceContinueJournal(string codeJournal, DateTime date)
@@ -1888,7 +1888,7 @@ ORDER BY
                 new SqlParameter("@DATEFIN", exercice.Fin)
             });
 
-            return SageHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(piece == null ? string.Empty : piece.ToString().Trim());
         }
 
         private Journal GetSingleJournalFromJournalManager(string codeJournal)
