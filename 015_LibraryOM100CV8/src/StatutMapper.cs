@@ -5,8 +5,7 @@ using System.Collections.Generic;
 namespace LibraryOM100CV8
 {
     /// <summary>
-    /// Translates document statuses; the pairs do not match by name, so each target is exactly the
-    /// one listed here.
+    /// Translates document statuses; each target is exactly the one listed here.
     /// </summary>
     internal class StatutMapper : EnumMapperWSOM
     {

@@ -13,6 +13,12 @@ namespace TorveVia
         // Define mapping
         private static readonly Dictionary<ProvenanceDocument, DocumentProvenanceType> _map = new()
         {
+            // The provenances of the defined enum, as LibraryOM100CV8's mapper has them (needed by DocumentInsertorOM).
+            { ProvenanceDocument.Normale, DocumentProvenanceType.DocProvenanceNormale },
+            { ProvenanceDocument.FactureDeRetour, DocumentProvenanceType.DocProvenanceRetour },
+            { ProvenanceDocument.FactureAvoir, DocumentProvenanceType.DocProvenanceAvoir },
+            { ProvenanceDocument.Ticket, DocumentProvenanceType.DocProvenanceTicket },
+            { ProvenanceDocument.Rectificatif, DocumentProvenanceType.DocProvenanceRectif },
             // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceVente, DocumentProvenanceType.curDocProvVente},
             // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceAchat, DocumentProvenanceType.curDocProvAchat},
             // another version: the enum has no such member // {ProvenanceDocument.DocumentProvenanceStock, DocumentProvenanceType.curDocProvStock},

@@ -3,6 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Courtesy title of a contact person.
     /// </summary>
+    // Also pointed at these members by the OM mappers of 015/017 (issue 11): M <- MONSIEUR; Mme <- MADAME
     public enum Civilite
     {
         M = 0,

@@ -3,6 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Whether the e-invoicing party is VAT liable or a private/non-liable person.
     /// </summary>
+    // Also pointed at these members by the OM mappers of 015/017 (issue 11): ParticulierOuNonAssujettiTVA <- NonAssujetti
     public enum FactureElectroniqueAssujettissement
     {
         Assujetti = 0, 

@@ -5,6 +5,7 @@ namespace Veldevo.SageFramework.DataModel
     /// </summary>
     // Names the SageFramework2 code used (issue 10) for the default language: Aucune <- Francaise,
     //     Français, Francais, Défaut, Default, Inconnue, RAS, Undefined.
+    // Also pointed at these members by the OM mappers of 015/017 (issue 11): Aucune <- Francais (the base language); Langue1 <- Anglais; Langue2 <- Espagnol, Italien
     public enum LangueSage
     {
         Aucune = 0,

@@ -10,6 +10,7 @@ namespace Veldevo.SageFramework.DataModel
     // Perdu <- Lost, StatutVente_Perdu, stPerdu
     // Saisie <- Saisi, StatutBasic_Saisie, StatutVente_Saisie
     // 22 other names (56 references) name no defined member (another version) and were left as is.
+    // Also pointed at these members by the OM mappers of 015/017 (issue 11): Saisie <- Brouillard; Confirme <- Valide
     public enum StatutDocument
     {
         Saisie = 0,

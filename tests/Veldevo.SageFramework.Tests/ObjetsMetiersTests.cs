@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
-using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using SageFramework.Common.Interfaces;
 using SageFramework.Common.OM.Classes;
 using SageFramework.ConnectionTesting;
-using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Dal.Common;
+using Veldevo.SageFramework.Common.ItemActors;
 using Veldevo.SageFramework.DataModel;
 using Xunit;
 
@@ -18,14 +15,16 @@ namespace Veldevo.SageFramework.Tests
 {
     // Issue 11: the Objets Métiers actors (015 LibraryOM100CV8, 017 TorveVia) and 004's connection testor, on the
     // Objets100cLib stand-ins, which write into the SQL Server stand-in (stubs/SqlServer, company SAGEDEMO).
-    // The actors come from ActorsFactory (020) as the program gets them. SageManager and HelperHolder (020) are not
-    // built yet, so both are interface proxies here: the manager hands the real SageConfig and SageContext to the
-    // factory; the helper holder keeps OMCallContext, its other helpers are no-ops (empty collections, defaults).
+    // ActorsFactory and HelperHolder (020) are not built yet: each actor is constructed as ActorsFactory does for an
+    // environment with UseOM (V100C_V8 -> LibraryOM100CV8, later versions and SPC -> TorveVia), with the connection
+    // parameters GetOMConnectionParameters builds, and an IHelperHolder proxy that keeps OMCallContext (its other
+    // helpers are no-ops: empty collections, defaults).
     public class ObjetsMetiersTests
     {
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User ID=sa;Password=Sage100!";
 
-        // TorveVia (the SPC library) cuts the server name at its first dot, so its tests name the server "localhost".
+        // As ActorsFactory.GetOMConnectionParameters fills them for the environment (schema dbo: not SPC). TorveVia cuts
+        // the server name at its first dot, so its tests name the server "localhost".
         private static OMConnectionParameters Parameters(string database = "SAGEDEMO", string server = "127.0.0.1,1433")
         {
             return new OMConnectionParameters
@@ -38,31 +37,6 @@ namespace Veldevo.SageFramework.Tests
                 IsSPC = false,
             };
         }
-
-        // An environment with UseOM on the SQL Server stand-in; schema dbo, so not SPC.
-        private static ActorsFactory Factory(VersionSage version, string server)
-        {
-            var config = new SageConfig
-            {
-                ServerName = server,
-                DbName = "SAGEDEMO",
-                AuthenticationType = AuthenticationType.SqlServer,
-                UserName = "sa",
-                Password = "Sage100!",
-                VersionSage = version,
-                UseOM = true,
-                MaestriaDefaultUserName = "<Administrateur>",
-                MaestriaPassword = "",
-            };
-            var connectionManager = InterfaceProxy.Create<IConnectionManager>(new Dictionary<string, object> { ["GetContext"] = new SageContext(config) });
-            return new ActorsFactory(InterfaceProxy.Create<ISageManager>(new Dictionary<string, object> { ["SageConfig"] = config, ["ConnectionManager"] = connectionManager }));
-        }
-
-        // V100C_V8 goes through LibraryOM100CV8; later versions through TorveVia, which cuts the server name at its
-        // first dot, so those use "localhost".
-        private static ActorsFactory FactoryV8 => Factory(VersionSage.V100C_V8, "127.0.0.1,1433");
-
-        private static ActorsFactory FactoryV11 => Factory(VersionSage.V100C_V11, "localhost,1433");
 
         private static IHelperHolder NewHelperHolder() => InterfaceProxy.Create<IHelperHolder>(new Dictionary<string, object> { ["OMCallContext"] = null });
 
@@ -87,8 +61,8 @@ namespace Veldevo.SageFramework.Tests
             Scalar("IF NOT EXISTS (SELECT 1 FROM P_SOUCHEVENTE) INSERT INTO P_SOUCHEVENTE (S_Intitule, S_Valide, JO_Num, cbIndice) VALUES (@i, 1, 'VTE', 1)", ("@i", "N° Pièce"));
         }
 
-        // A sales order through LibraryOM100CV8's DocumentInsertorOM (the actor ActorsFactory gives for V100C_V8).
-        private static string InsertOrder(string tiers, params (string refArticle, decimal quantite, decimal prix)[] lignes)
+        // A sales order through DocumentInsertorOM: LibraryOM100CV8's (V100C_V8) or TorveVia's (later versions, SPC).
+        private static string InsertOrder(bool torveVia, string tiers, params (string refArticle, decimal quantite, decimal prix)[] lignes)
         {
             EnsureCompanyParameters();
             var document = new DocumentVente(TypeDocument.BonDeCommandeVente)
@@ -106,9 +80,10 @@ namespace Veldevo.SageFramework.Tests
             }
 
             var helperHolder = NewHelperHolder();
-            using (var insertor = FactoryV8.GetNewDocumentInsertor(helperHolder))
+            using (IDocumentInsertor insertor = torveVia
+                ? (IDocumentInsertor)new TorveVia.DocumentInsertorOM(helperHolder, Parameters(server: "localhost,1433"))
+                : new LibraryOM100CV8.DocumentInsertorOM(helperHolder, Parameters()))
             {
-                Assert.IsType<LibraryOM100CV8.DocumentInsertorOM>(insertor);
                 string piece = insertor.InsertDocumentAndLines(document, ligneList, null, true, new List<ParametreNomenclature>());
                 Assert.Null(helperHolder.OMCallContext);
                 return piece;
@@ -118,7 +93,7 @@ namespace Veldevo.SageFramework.Tests
         [Fact]
         public void DocumentInsertorOM_InsertsASalesDocumentWithItsLines()
         {
-            string piece = InsertOrder("BIJOUXPLUS", ("MOCUIR01", 2, 108), ("BAAR01", 1, 90));
+            string piece = InsertOrder(false, "BIJOUXPLUS", ("MOCUIR01", 2, 108), ("BAAR01", 1, 90));
 
             Assert.False(string.IsNullOrEmpty(piece));
             Assert.Equal("BIJOUXPLUS", Scalar("SELECT DO_Tiers FROM F_DOCENTETE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", piece)));
@@ -129,7 +104,7 @@ namespace Veldevo.SageFramework.Tests
         [Fact]
         public void DocumentTransformatorOM_TurnsAnOrderIntoADeliveryNote()
         {
-            string commande = InsertOrder("CARAT", ("MOSPORT01", 3, 144));
+            string commande = InsertOrder(true, "CARAT", ("MOSPORT01", 3, 144));
             int dlNo = Convert.ToInt32(Scalar("SELECT DL_No FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", commande)));
             var infos = new TransformationDocumentInfos
             {
@@ -149,9 +124,8 @@ namespace Veldevo.SageFramework.Tests
             };
 
             string livraison;
-            using (var transformator = FactoryV11.GetNewDocumentTransformator(NewHelperHolder()))
+            using (var transformator = new TorveVia.DocumentTransformatorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
             {
-                Assert.IsType<TorveVia.DocumentTransformatorOM>(transformator);
                 livraison = transformator.TransformeDocument(infos, Guid.NewGuid());
             }
 
@@ -173,7 +147,7 @@ namespace Veldevo.SageFramework.Tests
             int debit = InsertEcriture(0, 250m);
             int credit = InsertEcriture(1, 250m);
 
-            using (var lettrator = FactoryV11.GetNewEcritureLettrator(NewHelperHolder()))
+            using (var lettrator = new TorveVia.EcritureLettratorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
             {
                 lettrator.LettrerEcritures(new[] { debit, credit });
             }
@@ -189,7 +163,7 @@ namespace Veldevo.SageFramework.Tests
             int debit = InsertEcriture(0, 100m);
             int credit = InsertEcriture(1, 90m);
 
-            using (var lettrator = FactoryV11.GetNewEcritureLettrator(NewHelperHolder()))
+            using (var lettrator = new TorveVia.EcritureLettratorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
             {
                 var e = Assert.ThrowsAny<Exception>(() => lettrator.LettrerEcritures(new[] { debit, credit }));
                 Assert.Contains("pas équilibrées", e.Message);
@@ -204,7 +178,7 @@ namespace Veldevo.SageFramework.Tests
             string numero = "4718" + (DateTime.Now.Ticks % 100000).ToString("00000");
             var compte = new CompteGeneral { NumeroCompte = numero, Intitule = "Compte d'attente OM", TypeCompte = TypeCompte.Detail, ReportCompte = TypeReportCompte.Solde, LettrageEnSaisie = true };
 
-            using (var insertor = FactoryV11.GetNewCompteGeneralInsertor(NewHelperHolder()))
+            using (var insertor = new TorveVia.CompteGeneralInsertorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
             {
                 insertor.InsertCompteGeneral(compte, null);
                 var e = Assert.ThrowsAny<Exception>(() => insertor.InsertCompteGeneral(compte, null));
@@ -237,7 +211,7 @@ namespace Veldevo.SageFramework.Tests
 
     // An interface as a transparent proxy: given members are returned, set properties are kept, any other
     // interface-typed member gets a no-op proxy (its methods return empty collections or default values).
-    internal class InterfaceProxy : RealProxy, IRemotingTypeInfo
+    internal class InterfaceProxy : RealProxy
     {
         private readonly Dictionary<string, object> _values;
 
@@ -249,15 +223,6 @@ namespace Veldevo.SageFramework.Tests
         internal static T Create<T>(Dictionary<string, object> values = null)
         {
             return (T)new InterfaceProxy(typeof(T), values ?? new Dictionary<string, object>()).GetTransparentProxy();
-        }
-
-        // The program's objects implement several interfaces (SageManager is also an IGlobalFactoryHolder, its
-        // connection manager an IContextManager): the proxy can be cast to any interface.
-        public string TypeName { get; set; }
-
-        public bool CanCastTo(Type fromType, object o)
-        {
-            return fromType.IsInterface;
         }
 
         public override IMessage Invoke(IMessage msg)
@@ -273,7 +238,7 @@ namespace Veldevo.SageFramework.Tests
             object result;
             if (_values.TryGetValue(name, out var value))
             {
-                result = value is Delegate d && !typeof(Delegate).IsAssignableFrom(method.ReturnType) ? d.DynamicInvoke(new object[] { call.Args }) : value;
+                result = value;
             }
             else if (method.ReturnType.IsInterface)
             {

@@ -178,5 +178,10 @@ namespace SageFramework2.BL.I7_70
 			dbObject.cbModification = blObject.DateModification.HasValue ? blObject.DateModification.GetValueOrDefault() : ModificationMinDateValue;
 		}
 		#endregion
+
+        protected override F_ARTENUMREF GetDbObjectWithoutFreeFieldsForUpdate(ArteNumRef blObject)
+        {
+            throw new System.NotImplementedException();
+        }
 	}
 }

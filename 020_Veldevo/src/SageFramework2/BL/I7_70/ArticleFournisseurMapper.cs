@@ -126,5 +126,20 @@ namespace SageFramework2.BL.I7_70
 		}
 
 		#endregion
+
+        protected override F_ARTFOURNISS CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override F_ARTFOURNISS GetDbObjectWithoutFreeFieldsForUpdate(ArticleFournisseur blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(ArticleFournisseur blObject, F_ARTFOURNISS dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
 	}
 }

@@ -178,5 +178,25 @@ namespace SageFramework2.BL.I7_70
 			return dico;
 		}
         #endregion Méthodes Privées
+
+        protected override F_CATALOGUE CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override F_CATALOGUE GetDbObjectWithoutFreeFieldsForUpdate(Catalogue blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void ManageCreationData(F_CATALOGUE dbObject, System.Guid? guidCreateur)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(Catalogue blObject, F_CATALOGUE dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public void Limit(Ecriture ecriture)
         {
-            ecriture.CodeTaxe = Tools.StringTool.LimitTextProcess(ecriture.CodeTaxe, 5, returnNotNull: false);
+            ecriture.CodeTaxe = Tools.StringTool.LimitTextProcess(ecriture.CodeTaxe, 5, returnNullIfEmpty: true);
         }
     }
 }

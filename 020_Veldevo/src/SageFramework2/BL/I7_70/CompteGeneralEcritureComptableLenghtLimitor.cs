@@ -18,8 +18,8 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public void Limit(Ecriture ecriture)
         {
-            ecriture.CompteGeneral = Tools.StringTool.LimitTextProcess(ecriture.CompteGeneral, 13, returnNotNull: true);
-            ecriture.CompteGeneralContrepartie = Tools.StringTool.LimitTextProcess(ecriture.CompteGeneralContrepartie, 13, returnNotNull: true);
+            ecriture.CompteGeneral = Tools.StringTool.LimitTextProcess(ecriture.CompteGeneral, 13, returnNullIfEmpty: false);
+            ecriture.CompteGeneralContrepartie = Tools.StringTool.LimitTextProcess(ecriture.CompteGeneralContrepartie, 13, returnNullIfEmpty: false);
         }
     }
 }

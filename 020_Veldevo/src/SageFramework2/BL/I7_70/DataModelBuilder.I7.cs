@@ -276,5 +276,25 @@ namespace SageFramework2.BL.I7_70
 
             return new CriteriaLogical(LogicalOperator.And, rangeppList);
         }
+
+        protected override P_CONDITIONNEMENT CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override P_CONDITIONNEMENT GetDbObjectWithoutFreeFieldsForUpdate(Conditionnement blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void ManageCreationData(P_CONDITIONNEMENT dbObject, System.Guid? guidCreateur)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(Conditionnement blObject, P_CONDITIONNEMENT dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -84,5 +84,15 @@ namespace SageFramework2.BL.I7_70
                 IdDepot = dbObject.DE_No, Intitule = dbObject.DP_Intitule, TypeEmplacement = (TypeEmplacement) dbObject.DP_Type.GetValueOrDefault(), ZoneEmplacement = (ZoneEmplacement) dbObject.DP_Zone.GetValueOrDefault(), Code = dbObject.DP_Code, Id = dbObject.DP_No.GetValueOrDefault(), Createur = dbObject.cbCreateur, DateModification = dbObject.cbModification ?? this.MinDateValue, DateCreation = this.MinDateValue, UtilisateurCreateur = null
              };
         }
+
+        protected override F_DEPOTEMPL CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(Emplacement blObject, F_DEPOTEMPL dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -72,5 +72,25 @@ namespace SageFramework2.BL.I7_70
 				UtilisateurCreateur = null
 			};
 		}
+
+        protected override F_ENUMCOND CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override F_ENUMCOND GetDbObjectWithoutFreeFieldsForUpdate(EnumereConditionnement blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void ManageCreationData(F_ENUMCOND dbObject, System.Guid? guidCreateur)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(EnumereConditionnement blObject, F_ENUMCOND dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
 	}
 }

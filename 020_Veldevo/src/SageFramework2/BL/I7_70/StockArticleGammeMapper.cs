@@ -170,5 +170,15 @@ namespace SageFramework2.BL.I7_70
             return stockArticleGamme;
         }
         #endregion
+
+        protected override F_GAMSTOCK CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(StockDepot blObject, F_GAMSTOCK dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

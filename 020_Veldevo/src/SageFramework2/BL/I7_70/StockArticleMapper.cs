@@ -126,5 +126,15 @@ namespace SageFramework2.BL.I7_70
             return stockArticle;
         }
         #endregion
+
+        protected override F_ARTSTOCK CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(StockDepot blObject, F_ARTSTOCK dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

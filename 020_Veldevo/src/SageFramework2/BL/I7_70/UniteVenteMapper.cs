@@ -97,5 +97,25 @@ namespace SageFramework2.BL.I7_70
         }
 
         #endregion
+
+        protected override P_UNITE CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override P_UNITE GetDbObjectWithoutFreeFieldsForUpdate(UniteVente blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void ManageCreationData(P_UNITE dbObject, System.Guid? guidCreateur)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(UniteVente blObject, P_UNITE dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -171,5 +171,10 @@ namespace SageFramework2.BL._100C_V5
             dbObject.AE_Sommeil = blObject.Sommeil;
             dbObject.cbCreateur = blObject.CbCreateur;
         }
+
+        protected override F_ARTENUMREF GetDbObjectWithoutFreeFieldsForUpdate(ArteNumRef blObject)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -120,5 +120,20 @@ namespace SageFramework2.BL._100C_V5
             blObject.UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser);
             return blObject;
         }
+
+        protected override F_ARTFOURNISS CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override F_ARTFOURNISS GetDbObjectWithoutFreeFieldsForUpdate(ArticleFournisseur blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(ArticleFournisseur blObject, F_ARTFOURNISS dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -134,5 +134,13 @@ namespace SageFramework2.BL._100C_V5
 
             return GetByCriteria(criteria);
         }
+
+        /// <summary>
+        /// Updating through this path is not supported and always throws.
+        /// </summary>
+        protected override F_ARTGAMME GetDbObjectWithoutFreeFieldsForUpdate(GammeArticle blObject)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -114,5 +114,15 @@ namespace SageFramework2.BL._100C_V5
             }
             return stockEmplacement;
         }
+
+        protected override F_GAMSTOCKEMPL CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(StockEmplacement blObject, F_GAMSTOCKEMPL dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

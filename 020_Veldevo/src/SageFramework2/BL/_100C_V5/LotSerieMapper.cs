@@ -136,5 +136,20 @@ namespace SageFramework2.BL._100C_V5
                 UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser)
             };
         }
+
+        protected override F_LOTSERIE CreateAndInitializeNewDbInstanceForInsert()
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override F_LOTSERIE GetDbObjectWithoutFreeFieldsForUpdate(LotSerie blObject)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        protected override void MapToDbObject(LotSerie blObject, F_LOTSERIE dbObject, bool useSageProcess = true)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -1238,5 +1238,76 @@ namespace SageFramework2.Dal._100C_V7
             this.cbHashOrder = 0;
             this.cbHashVersion = 0;
         }
+
+        /// <summary>
+        /// Column names of F_ECRITUREC, as the repository reads and writes them.
+        /// </summary>
+        internal static class ColumnName
+        {
+            internal const string CG_Num = "CG_Num";
+            internal const string CG_NumCont = "CG_NumCont";
+            internal const string CT_Num = "CT_Num";
+            internal const string CT_NumCont = "CT_NumCont";
+            internal const string EC_ANType = "EC_ANType";
+            internal const string EC_CType = "EC_CType";
+            internal const string EC_Cloture = "EC_Cloture";
+            internal const string EC_Date = "EC_Date";
+            internal const string EC_DateCloture = "EC_DateCloture";
+            internal const string EC_DateOp = "EC_DateOp";
+            internal const string EC_DatePenal = "EC_DatePenal";
+            internal const string EC_DateRappro = "EC_DateRappro";
+            internal const string EC_DateRegle = "EC_DateRegle";
+            internal const string EC_DateRelance = "EC_DateRelance";
+            internal const string EC_Devise = "EC_Devise";
+            internal const string EC_Echeance = "EC_Echeance";
+            internal const string EC_ExportExpert = "EC_ExportExpert";
+            internal const string EC_ExportRappro = "EC_ExportRappro";
+            internal const string EC_FactureFile = "EC_FactureFile";
+            internal const string EC_FactureGUID = "EC_FactureGUID";
+            internal const string EC_Impression = "EC_Impression";
+            internal const string EC_Intitule = "EC_Intitule";
+            internal const string EC_Jour = "EC_Jour";
+            internal const string EC_Lettrage = "EC_Lettrage";
+            internal const string EC_LettrageQ = "EC_LettrageQ";
+            internal const string EC_Lettre = "EC_Lettre";
+            internal const string EC_LettreQ = "EC_LettreQ";
+            internal const string EC_Montant = "EC_Montant";
+            internal const string EC_MontantRegle = "EC_MontantRegle";
+            internal const string EC_No = "EC_No";
+            internal const string EC_NoCloture = "EC_NoCloture";
+            internal const string EC_NoLink = "EC_NoLink";
+            internal const string EC_Norme = "EC_Norme";
+            internal const string EC_Parite = "EC_Parite";
+            internal const string EC_PayNowUrl = "EC_PayNowUrl";
+            internal const string EC_PaymentID = "EC_PaymentID";
+            internal const string EC_PenalType = "EC_PenalType";
+            internal const string EC_Piece = "EC_Piece";
+            internal const string EC_Point = "EC_Point";
+            internal const string EC_Pointage = "EC_Pointage";
+            internal const string EC_Quantite = "EC_Quantite";
+            internal const string EC_RIB = "EC_RIB";
+            internal const string EC_RType = "EC_RType";
+            internal const string EC_Rappel = "EC_Rappel";
+            internal const string EC_RefPiece = "EC_RefPiece";
+            internal const string EC_Reference = "EC_Reference";
+            internal const string EC_Remise = "EC_Remise";
+            internal const string EC_Sens = "EC_Sens";
+            internal const string EC_StatusRegle = "EC_StatusRegle";
+            internal const string EC_TresoPiece = "EC_TresoPiece";
+            internal const string JM_Date = "JM_Date";
+            internal const string JO_Num = "JO_Num";
+            internal const string N_Devise = "N_Devise";
+            internal const string N_Reglement = "N_Reglement";
+            internal const string TA_Code = "TA_Code";
+            internal const string TA_Provenance = "TA_Provenance";
+            internal const string cbCreateur = "cbCreateur";
+            internal const string cbCreation = "cbCreation";
+            internal const string cbCreationUser = "cbCreationUser";
+            internal const string cbHashDate = "cbHashDate";
+            internal const string cbHashOrder = "cbHashOrder";
+            internal const string cbHashVersion = "cbHashVersion";
+            internal const string cbMarq = "cbMarq";
+            internal const string cbModification = "cbModification";
+        }
     }
 }

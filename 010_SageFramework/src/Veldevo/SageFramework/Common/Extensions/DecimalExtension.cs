@@ -11,5 +11,21 @@ namespace Veldevo.SageFramework.Common.Extensions
         {
             return Convert.ToDouble(value);
         }
+
+        /// <summary>
+        /// Same value without the zeros that end its decimal part (1.2500 gives 1.25).
+        /// </summary>
+        public static decimal RemoveTrailingZero(this decimal value)
+        {
+            return value / 1.000000000000000000000000000000000m;
+        }
+
+        /// <summary>
+        /// Number of decimal digits the value is stored with.
+        /// </summary>
+        public static int GetScale(this decimal value)
+        {
+            return (decimal.GetBits(value)[3] >> 16) & 0xFF;
+        }
     }
 }

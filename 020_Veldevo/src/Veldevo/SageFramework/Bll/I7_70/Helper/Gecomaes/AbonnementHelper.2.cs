@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             List<InfoLibre> listInfosLibresDb = this.Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
             // The line is read together with the custom field columns defined for subscription
             // lines, so their values can be set on the returned row.
-            var lignes = repository.GetByCriteria(criteria, infoLibreColumns: listInfosLibresDb);
+            var lignes = repository.GetByCriteria(criteria, freeFields: listInfosLibresDb);
 
             
             F_ABOLIGNE ligneAbonnement = lignes.FirstOrDefault();
@@ -280,7 +280,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             Criteria criteria = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             List<InfoLibre> listInfosLibresDb = this.Manager.InfoLibreManager.GetInfosLibresAbonnement();
             // The header is read together with the custom field columns defined for subscriptions.
-            var entetes = repository.GetByCriteria(criteria, infoLibreColumns: listInfosLibresDb);
+            var entetes = repository.GetByCriteria(criteria, freeFields: listInfosLibresDb);
 
 
             F_ABOENTETE enteteAbonnement = entetes.FirstOrDefault();

@@ -40,12 +40,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var newContact = (short) abonnement.SourceContact;
             // Contract and title are trimmed to 35 characters before comparison, so a longer input
             // matches its stored truncated form and causes no needless write.
-            var shortenedContrat = Common.TextHelper.LimitText(abonnement.Contrat, 35);
+            var shortenedContrat = Veldevo.SageFramework.Bll.Common.TextHelper.LimitText(abonnement.Contrat, 35);
             var newDepot = (short) abonnement.SourceDepot;
             var newEcheance = (short) abonnement.SourceEcheance;
             var newEntete = (short) abonnement.SourceEntete;
             var newEscompte = (short) abonnement.SourceEscompte;
-            var shortenedIntitule = Common.TextHelper.LimitText(abonnement.Intitule, 35);
+            var shortenedIntitule = Veldevo.SageFramework.Bll.Common.TextHelper.LimitText(abonnement.Intitule, 35);
             var newReconduction = (short) abonnement.TypeReconduction;
             var newRemise = (short) abonnement.SourceRemise;
             var newRepresentant = (short) abonnement.SourceRepresentant;

@@ -250,7 +250,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 : new DataModel.CriteriaLogical(DataModel.LogicalOperator.Or, lstCriteria.ToArray());
             // Free information fields are requested with the headers so that mapping can set them
             // as well as the standard columns.
-            return repository.GetByCriteria(crit, infosLibres: infosLibres).ToList();
+            return repository.GetByCriteria(crit, freeFields: infosLibres).ToList();
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             Criteria crtReference = new CriteriaComparison(SqlFieldNameArRef, ComparisonOperator.Equals, reference);
             Criteria crtRestrictionType = GetAllowedTypeRestrictionCriteria(useSqlName: true); 
             Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, crtReference, crtRestrictionType);
-            F_ARTICLE fArticle = repository.GetByCriteria(crtCompleted, infoLibres: infosLibres).FirstOrDefault();
+            F_ARTICLE fArticle = repository.GetByCriteria(crtCompleted, freeFields: infosLibres).FirstOrDefault();
             if (fArticle == null)
                 return null;
 

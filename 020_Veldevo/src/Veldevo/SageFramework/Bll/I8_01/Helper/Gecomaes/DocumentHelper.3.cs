@@ -143,7 +143,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // Obtention du document avec le paramètre loadInfoLibre
-            F_DOCENTETE fDocEnTete = repository.GetByCriteria(criteria, infosLibres: infosLibresDocument).FirstOrDefault();
+            F_DOCENTETE fDocEnTete = repository.GetByCriteria(criteria, freeFields: infosLibresDocument).FirstOrDefault();
 
             // Si le document n'existe pas
             if (fDocEnTete == null)

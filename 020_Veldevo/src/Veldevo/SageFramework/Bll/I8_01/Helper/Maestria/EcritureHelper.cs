@@ -556,7 +556,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 
             // The info-field definitions are passed so the repository loads them with the row. The
             // update itself is checked against the same definitions.
-            var fEcritureC = repository.GetByCriteria(criteria, infosLibres: listInfoLibre).FirstOrDefault();
+            var fEcritureC = repository.GetByCriteria(criteria, freeFields: listInfoLibre).FirstOrDefault();
             if (fEcritureC == null)
             {
                 throw new ArgumentException(string.Format("L'écriture {0} n'existe pas !", id));

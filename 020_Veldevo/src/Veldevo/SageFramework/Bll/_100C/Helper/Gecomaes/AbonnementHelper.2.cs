@@ -153,7 +153,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Récupération de la ligne d'abonnement
             F_ABOLIGNE fAbonnementLigne =
-                repository.GetByCriteria(criteria, infoLibreList: infoLibreAsList).FirstOrDefault();
+                repository.GetByCriteria(criteria, freeFields: infoLibreAsList).FirstOrDefault();
             if (fAbonnementLigne == null)
                 throw new ArgumentException($"La ligne de document id:{idLigne} n'existe pas !");
 
@@ -220,7 +220,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Récupération de l'entête d'abonnement
             F_ABOENTETE fAbonnemententete =
-                repository.GetByCriteria(criteria, infoLibreList: infoLibreAsList).FirstOrDefault();
+                repository.GetByCriteria(criteria, freeFields: infoLibreAsList).FirstOrDefault();
             if (fAbonnemententete == null)
                 throw new ArgumentException($"L'entête de document id:{idAbonnement} n'existe pas !");
 

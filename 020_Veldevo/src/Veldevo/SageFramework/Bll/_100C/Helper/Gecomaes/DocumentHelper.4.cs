@@ -103,7 +103,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var docString = string.Empty;
             if (!string.IsNullOrWhiteSpace(typeDocString))
             {
-                var stringProvenance = Common.TextHelper.GetStringProvenance(document.Provenance);
+                var stringProvenance = Veldevo.SageFramework.Bll.Common.TextHelper.GetStringProvenance(document.Provenance);
                 // The space is added only when a provenance text exists, so a Neutre-like empty
                 // provenance leaves no trailing blank.
                 var separateur = string.IsNullOrWhiteSpace(stringProvenance) ? string.Empty : " ";
@@ -635,7 +635,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             if (value != null)
             {
-                return Common.TextHelper.LimitText(value.ToString(), 25);
+                return Veldevo.SageFramework.Bll.Common.TextHelper.LimitText(value.ToString(), 25);
             }
 
             return string.Empty;
@@ -664,7 +664,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             string doRef = null;
             if (value != null)
             {
-                doRef = Common.TextHelper.LimitText(value.ToString(), 17);
+                doRef = Veldevo.SageFramework.Bll.Common.TextHelper.LimitText(value.ToString(), 17);
             }
             fDocEnTete.DO_Ref = doRef;
         }

@@ -237,7 +237,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                            ? criteriaConditions.First()
                            : new CriteriaLogical(LogicalOperator.Or, criteriaConditions.ToArray());
 
-            return repository.GetByCriteria(criteria, infosLibres: infosLibres).ToList();
+            return repository.GetByCriteria(criteria, freeFields: infosLibres).ToList();
         }
     }
 }

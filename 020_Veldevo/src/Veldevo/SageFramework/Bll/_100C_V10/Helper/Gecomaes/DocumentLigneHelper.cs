@@ -309,7 +309,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Document document = GetDocumentThrowExceptionIfNull(ligneTexte.TypeDocument, ligneTexte.NumeroDocument);
 
             MapChampsObligatoire(f_DOCLIGNE, document);
-            f_DOCLIGNE.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument);
+            f_DOCLIGNE.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
             // A line number of zero means "append". The next number comes from the cache, and any
             // other value is used exactly as it was given.
             if (ligneTexte.NumeroLigne == 0)
@@ -348,7 +348,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Document document = GetDocumentThrowExceptionIfNull(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);
 
             MapChampsObligatoire(f_DOCLIGNE, document);
-            f_DOCLIGNE.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);
+            f_DOCLIGNE.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
             // Same rule as for text lines: zero takes the next line number from the cache.
             if (ligneTotal.NumeroLigne == 0)
             {

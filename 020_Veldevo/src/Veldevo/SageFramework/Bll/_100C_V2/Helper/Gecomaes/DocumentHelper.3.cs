@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 ? criteriaList.First()
                 : new CriteriaLogical(LogicalOperator.Or, criteriaList.ToArray());
 
-            return repository.GetByCriteria(combinedCriteria, infosLibres: infosLibres).ToList();
+            return repository.GetByCriteria(combinedCriteria, freeFields: infosLibres).ToList();
         }
 
         private void CheckDocumentsInUseForUpdateChamps(List<(string numeroDocument, TypeDocument typeDocument)> numeroDocs)

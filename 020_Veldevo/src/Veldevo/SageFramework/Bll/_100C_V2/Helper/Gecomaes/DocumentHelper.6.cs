@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var infolibres = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
 
             var tiers = comptetRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers),
-                infoLibres: infolibres).FirstOrDefault();
+                freeFields: infolibres).FirstOrDefault();
 
             if (tiers == null)
             {
@@ -126,7 +126,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 if (!string.IsNullOrWhiteSpace(ctNumCentral) && ctNumCentral != tiers.CT_Num)
                 {
                     var tiersCentral = comptetRepository.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, ctNumCentral),
-                        infoLibres: infolibres).FirstOrDefault();
+                        freeFields: infolibres).FirstOrDefault();
 
                     if (tiersCentral != null)
                     {

@@ -18,7 +18,7 @@ using System.Reflection;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
 using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
 using F_ABOREGLEMENT = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOREGLEMENT;
-using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOPERIODERepository;
+using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABOPERIODERepository;
 using F_DOCLIGNETEXT = Veldevo.SageFramework.Dal._100C.Dto.F_DOCLIGNETEXT;
 using F_DOCLIGNETEXTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_DOCLIGNETEXTRepository;
 using P_PARAMETRECIALRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.P_PARAMETRECIALRepository;

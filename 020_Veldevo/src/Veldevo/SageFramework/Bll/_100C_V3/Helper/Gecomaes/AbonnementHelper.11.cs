@@ -13,9 +13,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
-using F_ABONNEMENTRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABONNEMENTRepository;
+using F_ABONNEMENTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABONNEMENTRepository;
 using F_ABOPERIODE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOPERIODE;
-using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOPERIODERepository;
+using F_ABOPERIODERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABOPERIODERepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {

@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             var repoTiers = new F_COMPTETRepository(Context);
             var infosLibres = Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
-            var InfosTiers = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), infosLibres: infosLibres).FirstOrDefault();
+            var InfosTiers = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiers), freeFields: infosLibres).FirstOrDefault();
             if (InfosTiers == null)
                 throw new Exception($"Le tiers '{numeroTiers}' n'existe pas !");
 
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 var DO_TxEscompte = InfosTiers.CT_Taux02 ?? 0;
                 if (!string.IsNullOrWhiteSpace(numeroTiersCentrale) && numeroTiersCentrale != InfosTiers.CT_Num)
                 {
-                    var infosTiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiersCentrale), infosLibres: infosLibres).FirstOrDefault();
+                    var infosTiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison("CT_Num", ComparisonOperator.Equals, numeroTiersCentrale), freeFields: infosLibres).FirstOrDefault();
                     if (infosTiersCentrale != null)
                     {
 

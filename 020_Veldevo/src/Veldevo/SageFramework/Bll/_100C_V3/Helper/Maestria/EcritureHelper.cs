@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 
             List<InfoLibre> sageInfoLibres = this.Manager.InfoLibreManager.GetInfosLibresEcriture();
 
-            F_ECRITUREC fEcriture = repository.GetByCriteria(criteria, infoLibreList: sageInfoLibres).FirstOrDefault();
+            F_ECRITUREC fEcriture = repository.GetByCriteria(criteria, freeFields: sageInfoLibres).FirstOrDefault();
             if (fEcriture == null)
             {
                 throw new ArgumentException(string.Format("L'écriture {0} n'existe pas !", id));

@@ -261,7 +261,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             List<InfoLibre> infosLibreAbonnement = this.Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
             // The line is loaded together with its custom-field columns so that SetInfoLibreValue
             // can set them.
-            var f_Doc = repository.GetByCriteria(numCrit, infoLibreList: infosLibreAbonnement).FirstOrDefault();
+            var f_Doc = repository.GetByCriteria(numCrit, freeFields: infosLibreAbonnement).FirstOrDefault();
             if (f_Doc == null)
             {
                 throw new ArgumentException(string.Format("La ligne de document id:{0} n'existe pas !", idLigne));
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // them.
             Criteria numCrit = new CriteriaComparison("AB_No", ComparisonOperator.Equals, idAbonnement);
             List<InfoLibre> infosLibreAbonnement = this.Manager.InfoLibreManager.GetInfosLibresAbonnement();
-            var f_Doc = repository.GetByCriteria(numCrit, infoLibreList: infosLibreAbonnement).FirstOrDefault();
+            var f_Doc = repository.GetByCriteria(numCrit, freeFields: infosLibreAbonnement).FirstOrDefault();
             if (f_Doc == null)
             {
                 throw new ArgumentException(string.Format("L'entête de document id:{0} n'existe pas !", idAbonnement));

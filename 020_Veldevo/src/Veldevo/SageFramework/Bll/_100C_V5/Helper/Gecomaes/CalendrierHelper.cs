@@ -88,12 +88,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var repository = GetNewF_CALENDRIERRepository();
             // The criteria are translated from business field names to the database columns of the
             // calendar entity before the repository sees them.
-            var criterias = Mapper.MapCritereParam(criteria, I7_70.EntityType.Calendrier);
+            var criterias = Mapper.MapCritereParam(criteria, I7_70.Helper.Common.EntityType.Calendrier);
             // Without an explicit order, results are sorted by Id ascending. This keeps pages
             // stable when pageNumber and rowsPerPage are used.
             if (orders == null)
                 orders = new List<Order> { new Order("Id", OrderType.Asc) };
-            var orders100C = Mapper.MapOrderParam(orders, I7_70.EntityType.Calendrier);
+            var orders100C = Mapper.MapOrderParam(orders, I7_70.Helper.Common.EntityType.Calendrier);
             // pageNumber and rowsPerPage default to 0 and are passed through unchanged. How 0 is
             // handled is left to the repository.
             var fCalendriers = repository.GetByCriteria(criterias, orders100C, pageNumber, rowsPerPage);

@@ -238,7 +238,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             Criteria documentsCriteria = listCriteria.Count == 1 ? listCriteria.First() : new CriteriaLogical(LogicalOperator.Or, listCriteria.ToArray());
 
-            return repository.GetByCriteria(documentsCriteria, infosLibres: infosLibres).ToList();
+            return repository.GetByCriteria(documentsCriteria, freeFields: infosLibres).ToList();
         }
     }
 }

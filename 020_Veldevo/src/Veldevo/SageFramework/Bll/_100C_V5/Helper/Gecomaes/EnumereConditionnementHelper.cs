@@ -59,10 +59,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             var data = new List<EnumereConditionnement>();
             var repository = GetNewF_ENUMCONDRepository();
-            var criterias = Mapper.MapCritereParam(criteria, I7_70.EntityType.EnumereConditionnement);
+            var criterias = Mapper.MapCritereParam(criteria, I7_70.Helper.Common.EntityType.EnumereConditionnement);
             // No default order is applied here, so when orders is null the row order and paging
             // depend on the repository.
-            var orders100C = Mapper.MapOrderParam(orders, I7_70.EntityType.EnumereConditionnement);
+            var orders100C = Mapper.MapOrderParam(orders, I7_70.Helper.Common.EntityType.EnumereConditionnement);
             var fUniteConditionnements = repository.GetByCriteria(criterias, orders100C, pageNumber, rowsPerPage);
             // Map returns null for a null row, so the list may contain null entries if the
             // repository yields any.

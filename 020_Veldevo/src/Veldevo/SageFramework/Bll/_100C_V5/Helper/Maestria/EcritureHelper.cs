@@ -604,7 +604,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // the new values are then checked against those definitions.
             Criteria criteriaF_ECRITUREC = new CriteriaComparison("EC_No", ComparisonOperator.Equals, id);
             var infoLibreListFromBdd = Manager.InfoLibreManager.GetInfosLibresEcriture();
-            F_ECRITUREC objet = repository.GetByCriteria(criteriaF_ECRITUREC, infoLibreList: infoLibreListFromBdd).FirstOrDefault();
+            F_ECRITUREC objet = repository.GetByCriteria(criteriaF_ECRITUREC, freeFields: infoLibreListFromBdd).FirstOrDefault();
             if (objet == null)
             {
                 throw new ArgumentException(String.Format("L'écriture {0} n'existe pas !", id));

@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Builds the same Or-of-And criteria as the existence check, so the loaded set matches
             // the checked set.
             var criteriaList = criteriaListPrep.Count == 1 ? criteriaListPrep.First() : new CriteriaLogical(LogicalOperator.Or, criteriaListPrep.ToArray());
-            return repository.GetByCriteria(criteriaList, infoLibres: infosLibres).ToList();
+            return repository.GetByCriteria(criteriaList, freeFields: infosLibres).ToList();
         }
         #endregion
     }

@@ -303,7 +303,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // DL_NoRef is taken per document before anything else is filled, so each new line gets
             // its own reference even when the line number is supplied by the caller.
-            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument);
+            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
             // A line number of 0 asks for the next number from the cache for this document. Any
             // other value is written as given, without a uniqueness check here.
             if (ligneTexte.NumeroLigne == 0)
@@ -349,7 +349,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var document = GetDocumentThrowExceptionIfNull(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);
             MapChampsObligatoire(fDocLigne, document);
 
-            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);
+            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
             if (ligneTotal.NumeroLigne == 0)
             {
                 fDocLigne.DL_Ligne = CacheHelper.GetNextNumeroLigne(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);

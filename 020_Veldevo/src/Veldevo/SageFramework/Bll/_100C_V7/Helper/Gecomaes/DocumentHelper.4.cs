@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
 
             // When more than one row matches, the first row is kept and the rest are ignored.
-            var dbF_DOCENTETE = repository.GetByCriteria(criteria, null, infoLibres: infoLibres).FirstOrDefault();
+            var dbF_DOCENTETE = repository.GetByCriteria(criteria, null, freeFields: infoLibres).FirstOrDefault();
 
             if (dbF_DOCENTETE == null)
             {

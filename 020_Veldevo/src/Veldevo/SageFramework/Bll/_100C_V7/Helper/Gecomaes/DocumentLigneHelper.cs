@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             MapChampsObligatoire(dto, document);
             
-            dto.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument);
+            dto.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
             // A line number of 0 means none was given, so the next number for the document is
             // taken from the cache. Any non-zero value is kept as given.
             dto.DL_Ligne = ligneTexte.NumeroLigne == 0 ? CacheHelper.GetNextNumeroLigne(ligneTexte.TypeDocument, ligneTexte.NumeroDocument) : ligneTexte.NumeroLigne;
@@ -291,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             MapChampsObligatoire(dto, document);
 
-            dto.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument);
+            dto.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
             // Same rule as for text lines: a line number of 0 is replaced by the next one from the
             // cache.
             dto.DL_Ligne = ligneTotal.NumeroLigne == 0 ? CacheHelper.GetNextNumeroLigne(ligneTotal.TypeDocument, ligneTotal.NumeroDocument) : ligneTotal.NumeroLigne;
