@@ -31,7 +31,7 @@ namespace SageFramework2.BL.I7_70
             IEnumerable<IEnumerable<int>> enumerable = ecNoCollection.Chunck(1000);
             foreach (IEnumerable<int> item in enumerable)
             {
-                Criteria criteria = new CriteriaIn("Id", isCaseSensitive: true, item.Cast<object>());
+                Criteria criteria = new CriteriaIn("Id", isIn: true, item.Cast<object>());
                 IEnumerable<Ecriture> byCriteria = ecritureComptableMapper.GetByCriteria(criteria, null, 0, 0);
                 list.AddRange(byCriteria);
             }
@@ -45,7 +45,7 @@ namespace SageFramework2.BL.I7_70
                 {
                     // Analytic lines are filtered on "Id" using the entry numbers; they are then
                     // grouped by IdEcriture.
-                    Criteria criteria2 = new CriteriaIn("Id", isCaseSensitive: true, item2.Cast<object>());
+                    Criteria criteria2 = new CriteriaIn("Id", isIn: true, item2.Cast<object>());
                     IEnumerable<EcritureAnalytique> byCriteria2 = ecritureAnalytiqueMapper.GetByCriteria(criteria2, null, 0, 0);
                     list2.AddRange(byCriteria2);
                 }

@@ -59,7 +59,7 @@ namespace SageFramework2.BL.I7_70
             return this.GetNewRepository().GetByWhere("CT_NUM = @CT_Num", new List<System.Data.SqlClient.SqlParameter>()
             {
                 new System.Data.SqlClient.SqlParameter("@CT_Num", blObject.NumeroTiers),
-            }, orderExpressions: null, startIndex: 0, count: 0, includes: null).FirstOrDefault();
+            }, orderClause: null, pageNumber: 0, rowsPerPage: 0, freeFields: null).FirstOrDefault();
 
         }
 
@@ -158,7 +158,7 @@ namespace SageFramework2.BL.I7_70
             var dbObjectList = this.GetNewRepository().GetByWhere("CT_Num = @CT_Num", new List<System.Data.SqlClient.SqlParameter>()
             {
                 new System.Data.SqlClient.SqlParameter("@CT_Num", numeroTiers),
-            }, orderExpressions: null, startIndex: 0, count: 0, includes: null);
+            }, orderClause: null, pageNumber: 0, rowsPerPage: 0, freeFields: null);
             List<ReglementTiers> data = new List<ReglementTiers>();
             dbObjectList.ForEach((o) =>
             {

@@ -44,6 +44,17 @@ namespace SageFramework2.BL._100C_V5
 
         #endregion private property
 
+        public TrackingHelper(IHelperHolder helperHolder) : base(helperHolder)
+        {
+            TypeDocumentSousTracking = new[]
+            {
+                TypeDocument.BonDeLivraisonVente,
+                TypeDocument.BonDeRetourVente,
+                TypeDocument.BonAvoirVente,
+                TypeDocument.FactureComptabiliseeVente
+            };
+        }
+
         #region public method
 
         /// <summary>

@@ -69,9 +69,9 @@ namespace SageFramework2.BL._100C_V7
                 JO_Num = string.Empty,
                 EC_No = 0,
                 EC_NoLink = new int?(0),
-                JM_Date = SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue,
+                JM_Date = MinDateValue,
                 EC_Jour = new short?((short)0),
-                EC_Date = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                EC_Date = new DateTime?(MinDateValue),
                 EC_Piece = string.Empty,
                 EC_RefPiece = string.Empty,
                 EC_TresoPiece = string.Empty,
@@ -80,7 +80,7 @@ namespace SageFramework2.BL._100C_V7
                 CT_Num = null,
                 EC_Intitule = string.Empty,
                 N_Reglement = new short?((short)0),
-                EC_Echeance = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                EC_Echeance = new DateTime?(MinDateValue),
                 EC_Parite = new Decimal?(0M),
                 EC_Quantite = new Decimal?(0M),
                 N_Devise = new short?((short)0),
@@ -106,20 +106,20 @@ namespace SageFramework2.BL._100C_V7
                 EC_Norme = new short?((short)0),
                 TA_Provenance = new short?((short)0),
                 EC_PenalType = new short?((short)0),
-                EC_DatePenal = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
-                EC_DateRelance = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
-                EC_DateRappro = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                EC_DatePenal = new DateTime?(MinDateValue),
+                EC_DateRelance = new DateTime?(MinDateValue),
+                EC_DateRappro = new DateTime?(MinDateValue),
                 EC_Reference = string.Empty,
                 EC_StatusRegle = new short?((short)0),
                 EC_MontantRegle = new Decimal?(0M),
-                EC_DateRegle = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                EC_DateRegle = new DateTime?(MinDateValue),
                 EC_RIB = new int?(0),
-                EC_DateOp = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                EC_DateOp = new DateTime?(MinDateValue),
                 EC_NoCloture = new int?(0),
                 EC_ExportRappro = new short?((short)0),
                 EC_FactureGUID = new Guid?(),
                 cbCreateur = this.Createur,
-                cbHashDate = new DateTime?(SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue),
+                cbHashDate = new DateTime?(MinDateValue),
                 EC_FactureFile = new Guid?(),
                 cbCreationUser = new Guid?(),
                 cbCreation = new DateTime?(DateTime.Now),
@@ -154,9 +154,9 @@ namespace SageFramework2.BL._100C_V7
             // throws.
             ecriture.DateEcriture = dbObject.JM_Date.AddDays((double)(dbObject.EC_Jour.Value - (short)1));
             DateTime? ecDate = dbObject.EC_Date;
-            ecriture.DateSaisie = ecDate.HasValue ? ecDate.GetValueOrDefault() : SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue;
+            ecriture.DateSaisie = ecDate.HasValue ? ecDate.GetValueOrDefault() : MinDateValue;
             ecDate = dbObject.EC_Echeance;
-            ecriture.DateEcheance = ecDate.HasValue ? ecDate.GetValueOrDefault() : SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue;
+            ecriture.DateEcheance = ecDate.HasValue ? ecDate.GetValueOrDefault() : MinDateValue;
             ecriture.NumeroFacture = dbObject.EC_RefPiece;
             ecriture.Reference = dbObject.EC_Reference;
             ecriture.Intitule = dbObject.EC_Intitule;
@@ -186,7 +186,7 @@ namespace SageFramework2.BL._100C_V7
             // dates.
             ecriture.DateModification = cbModification.HasValue ? cbModification.GetValueOrDefault() : SageFramework2.BL._100C_V7.EcritureComptableMapper.ModificationMinDateValue;
             DateTime? cbCreation = dbObject.cbCreation;
-            ecriture.DateCreation = cbCreation.HasValue ? cbCreation.GetValueOrDefault() : SageFramework2.BL._100C_V7.EcritureComptableMapper.MinDateValue;
+            ecriture.DateCreation = cbCreation.HasValue ? cbCreation.GetValueOrDefault() : MinDateValue;
             // The creator's display name is resolved through the user cache from the stored user
             // identifier, scoped to the accounting application.
             ecriture.UtilisateurCreateur = this.HelperHolder.UserCacheHelper.GetUserNameByCbCreationUser(dbObject.cbCreationUser, this.TypeApplicationSageCollection);
