@@ -184,7 +184,7 @@ namespace SageFramework2.BL._100C_V7
             DateTime? cbModification = dbObject.cbModification;
             // A missing modification date falls back to a separate minimum value from the other
             // dates.
-            ecriture.DateModification = cbModification.HasValue ? cbModification.GetValueOrDefault() : SageFramework2.BL._100C_V7.EcritureComptableMapper.ModificationMinDateValue;
+            ecriture.DateModification = cbModification.HasValue ? cbModification.GetValueOrDefault() : ModificationMinDateValue;
             DateTime? cbCreation = dbObject.cbCreation;
             ecriture.DateCreation = cbCreation.HasValue ? cbCreation.GetValueOrDefault() : MinDateValue;
             // The creator's display name is resolved through the user cache from the stored user

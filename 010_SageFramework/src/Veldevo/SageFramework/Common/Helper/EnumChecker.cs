@@ -38,6 +38,11 @@ namespace Veldevo.SageFramework.Common.Helper
             }
         }
 
+        internal static void CheckIsValidParameterValue<T>(T enumValue, string enumPropertyName) where T : struct, IConvertible
+        {
+            Check(enumValue, enumPropertyName, "du paramètre");
+        }
+
         /// <summary>
         /// Runs every check and collects all failures, so the caller gets one exception listing
         /// every invalid value instead of stopping at the first.

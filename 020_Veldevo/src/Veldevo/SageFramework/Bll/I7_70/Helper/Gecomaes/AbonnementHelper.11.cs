@@ -123,6 +123,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             }));
                     }
                     break;
+                case AbonnementTypeTiers.Internal:
+                    tempPrix = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle)
+                        .PrixUnitaireNet;
+                    break;
             }
 
             // Rounded half away from zero to the configured price decimals. With 2 decimals, 1.005
@@ -300,6 +304,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case AbonnementTypeTiers.Fournisseur:
                     return 0;
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Internal:
                     retour = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
                     break;
             }

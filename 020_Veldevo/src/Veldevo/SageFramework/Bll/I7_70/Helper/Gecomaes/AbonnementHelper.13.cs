@@ -95,8 +95,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // An internal subscription must use AbonnementCalculEcheance.Aucun as its due-date
             // calculation base. Any other value is rejected whatever the other entete values are.
-            if (false
-                && ((true)))
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AbonnementInterne
+                && ((aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.Aucun)))
             {
                 throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.Aucun} sur les abonnements internes !");
             }
@@ -110,9 +110,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // HERITE, MENSUEL and TRIMESTRIEL are refused for this Sage version. Any other
             // PeriodiciteLigne value passes this check.
-            if (false
-               || false
-               || false)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.HERITE
+               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.MENSUEL
+               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.TRIMESTRIEL)
             {
                 throw new ArgumentException($"La valeur de Periodicite n'est pas valide dans la version {VersionSageString} de Sage !");
             }

@@ -335,6 +335,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un fournisseur !"));
                     }
                     break;
+                case AbonnementTypeTiers.Dossier:
+                    if (tiers is Client == false)
+                    {
+                        throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un client !"));
+                    }
+                    break;
                 default:
                     break;
             }
@@ -437,11 +443,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // FinMois ends on the last day of the month before dateDebut + duree months.
                 // Example: start 2024-01-15, duree 2 gives 2024-03-15, truncated to 2024-03-01, so
                 // 2024-02-29.
+                case AbonnementTypeDuree.FinMois:
+                    DateTime mois = dateDebut.AddMonths(duree);
+                    mois = new DateTime(mois.Year, mois.Month, 1);
+                    dateFin = mois.AddDays(-1);
+                    break;
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // FinAnnee ends on 31 December of the year before dateDebut + duree years.
                 // Example: start 2024-06-10, duree 1 gives 2024-12-31.
+                case AbonnementTypeDuree.FinAnnee:
+                    DateTime annee = dateDebut.AddYears(duree);
+                    annee = new DateTime(annee.Year, 1, 1);
+                    dateFin = annee.AddDays(-1);
+                    break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
@@ -451,6 +467,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // it to 31 December of the same year.
             switch (abonnementTypePeriodicite)
             {
+                case AbonnementTypePeriodicite.MensuelFinMois:
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+                case AbonnementTypePeriodicite.AnnuelFinAnnee:
+                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
             }

@@ -50,7 +50,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Contrat)
             {
                 throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
             }
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 throw new ArgumentNullException("abonnement");
             }
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.AbonnementContrat)
             {
                 // These checks run before the equality tests below, so a date before the minimum
                 // is reported as out of range rather than as missing.

@@ -80,6 +80,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (abonnement.TypePeriodicite)
 			{
+				case AbonnementTypePeriodicite.Mensuelle:
+					// Monthly periods are aligned to the first of the start month, and yearly
+					// periods to 1 January. Every other type starts on DateDebut itself.
+					principalDateDebutPeriode = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
+					break;
+
+				case AbonnementTypePeriodicite.Annuelle:
+					principalDateDebutPeriode = new DateTime(abonnement.DateDebut.Year, 01, 01);
+					break;
 			}
 
 			// Zero entries are dropped so that GetDateCalculee can read a zero from FirstOrDefault
@@ -134,6 +143,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (typePeriodicite)
 			{
+				case AbonnementTypePeriodicite.NombreDeJour:
+					ret = dateDebutPeriode.AddDays(periodicite);
+					break;
+				case AbonnementTypePeriodicite.Hebdomadaire:
+					ret = dateDebutPeriode.AddDays(7 * periodicite);
+					break;
+				case AbonnementTypePeriodicite.Trimestrielle:
+				case AbonnementTypePeriodicite.Mensuelle:
+					ret = dateDebutPeriode.AddMonths(periodicite);
+					break;
+				case AbonnementTypePeriodicite.Semestrielle:
+				case AbonnementTypePeriodicite.Annuelle:
+					ret = dateDebutPeriode.AddYears(periodicite);
+					break;
 			}
 
 			return ret;
@@ -147,6 +170,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (typeDateReference)
 			{
+				case AbonnementDateReference.DebutPeriodicite:
+					dateReference = dateDebutPeriode;
+					break;
+				case AbonnementDateReference.FinPeriodicite:
+					dateReference = dateFinPeriode;
+					break;
 			}
 
 			// Shifts the reference back by nbJours. For example, a period end of 31 January with 5
@@ -398,7 +427,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			}
 
 			// Payment subscriptions and supplier subscriptions carry no delivery address.
-			if (false || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+			if (abonnement.AbonnementType == AbonnementType.Paiement || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
 			{
 				abonnementEntete.IdAdresseLivraison = 0;
 				return;
@@ -613,6 +642,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (abonnement.AbonnementTypeTiers)
 			{
 				case AbonnementTypeTiers.Client:
+				case AbonnementTypeTiers.DevisAchat:
 					if (!collaborateur.EstVendeur)
 					{
 						throw new ArgumentException(string.Format(
@@ -645,7 +675,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			{
 				abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
 			}
-			else if (true)
+			else if (abonnement.AbonnementType != AbonnementType.Paiement)
 			{
 				// An empty payer defaults to the subscription's own tiers. A given payer must be a
 				// client for client subscriptions or a supplier for supplier subscriptions.

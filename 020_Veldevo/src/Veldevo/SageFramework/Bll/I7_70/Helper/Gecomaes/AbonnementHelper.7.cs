@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				return;
 			}
 
-			if (true)
+			if (abonnement.AbonnementType != AbonnementType.Contenu)
 			{
 				if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
 				{
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
 			}
 
-			if (true)
+			if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Cession)
 			{
 				// Which index table is searched depends on the third-party type. Other types pass
 				// unchecked.
@@ -244,6 +244,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					break;
 
+				case AbonnementTypeTiers.Cession:
+					return 0;
 			}
 			return 0;
 		}
@@ -316,6 +318,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 					break;
 
+				case AbonnementTypeTiers.Cession:
+					return 0;
 			}
 			return 0;
 		}

@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckIndexGamme(AbonnementLigneArticle abonnementLigneArticle)
         {
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-            if (true)
+            if (article.TypeArticle != TypeArticle.WithDimensions)
                 return;
 
             string errorMessage = "Il n'existe pas de Gamme '{0}' : '{1}' pour l'article '{2}' !";
@@ -317,7 +317,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
             // Cas particulier only pour abonnement client 
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.Client && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.CentraleAchat)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
                 abonnementLigneArticle.RemiseValeur1 = Decimal.Zero;
@@ -360,6 +360,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // translation, or no language, falls back to the article title.
                 switch (abonnementEntete.Langue)
                 {
+                    case LangueSage.Null:
+                        break;
                     case LangueSage.Langue1:
                         designation = article.Langue1;
                         break;
@@ -399,7 +401,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckOrInitializeCodesTaxe(AbonnementLigneArticle abonnementLigneArticle, AbonnementEntete aboEntete, Abonnement abonnement)
         {
             // Cas particulier only pour abonnement client 
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.Client && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.CentraleAchat)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -443,6 +445,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur: // FOURNISSEUR
                     return DomaineDocument.Achat;
+                case AbonnementTypeTiers.CentraleAchat: // CENTRALE D'ACHAT
+                    return DomaineDocument.VenteCentraleAchats;
                 default:
                     // Any tiers type other than client, supplier or purchasing centre stops the
                     // insert here.

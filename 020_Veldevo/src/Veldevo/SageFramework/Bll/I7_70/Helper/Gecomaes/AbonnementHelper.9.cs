@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Explicit billing dates are required only for the every-X-months periodicity. For any
             // other periodicity the dates are cleared, as shown in the else branch below.
-            if (false)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periodicite_TousLesXMois)
             {
                 if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                 {
@@ -116,6 +116,57 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                     break;
 
+                case AbonnementTypeTiers.Tarif:
+                case AbonnementTypeTiers.FournisseurRefCli:
+
+                    // The cast gives null for non-standard articles, which are then treated as not
+                    // packaged.
+                    ArticleStandard articleStandard = article as ArticleStandard;
+                    bool isArticleStandardConditionne = articleStandard != null && articleStandard.IdConditionnement > 0;
+
+                    if (conditionnementIsProvided)
+                    {
+                        if (isArticleStandardConditionne)
+                        {
+                            CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(
+                                abonnementLigneArticle.Conditionnement,
+                                articleStandard,
+                                abonnement.AbonnementTypeTiers
+                                );
+                        }
+                        else if ((article.VenteAuDebit == false))
+                        {
+                            UniteVente uniteVenteArticle = GetUniteVenteById(articleStandard.IdUniteVente);
+                            if (uniteVenteArticle == null)
+                            {
+                                throw new ArgumentException($"L'unité de vente associée à l'article {articleStandard.Reference} n'existe pas !");
+                            }
+
+                            if (uniteVenteArticle.Nom != abonnementLigneArticle.Conditionnement)
+                            {
+                                throw new ArgumentException($"Si vous définissez un conditionnement sur un document du domaine {DomaineDocument.Vente} pour un article ayant la propriété {nameof(Article.VenteAuDebit)} non cochée, vous devez fournir l'unité de vente de l'article '{uniteVenteArticle.Nom}'.");
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (isArticleStandardConditionne)
+                        {
+                            // A packaged article with no supplied packaging takes its principal
+                            // packaging's label. If none is flagged as principal, the sales-unit
+                            // fallback below applies.
+                            if (GetConditionnementArticleListByRefArticle(article.Reference).Any(o => o.EstPrincipal))
+                            {
+                                ConditionnementArticle conditionnementPrincipal = GetConditionnementPrincipal(article.Reference);
+                                if (conditionnementPrincipal != null)
+                                {
+                                    abonnementLigneArticle.Conditionnement = conditionnementPrincipal.Intitule;
+                                }
+                            }
+                        }
+                    }
+
+                    break;
             }
 
             // Final fallback: the line ends up with a non-empty packaging whenever the sales unit
@@ -202,6 +253,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 switch (abonnement.AbonnementTypeTiers)
                 {
+                    case AbonnementTypeTiers.Tarif:
+                        // Tarif and FournisseurRefCli lines both take the reference from the
+                        // principal supplier, for the line's gamme values.
+                        abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
+                        break;
+
                     case AbonnementTypeTiers.Fournisseur:
                         // Without a supplier number on the subscription there is nothing to look
                         // up, so the reference stays empty.
@@ -211,6 +268,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                         break;
 
+                    case AbonnementTypeTiers.FournisseurRefCli:
+                        abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
+                        break;
                 }
             }
         }
@@ -249,7 +309,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Only the sentinel value is replaced; an explicit Oui or Non on the line always wins
             // over the subscription's renewal setting.
-            if (false)
+            if (abonnementLigne.Reconduction == ReconductionLigne.InitialisationDefautDepuisReconductionAbonnement)
             {
                 abonnementLigne.Reconduction = GetReconductionLigne(abonnement.TypeReconduction);
             }
@@ -263,6 +323,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (abonnementReconduction)
             {
+                case AbonnementReconduction.ChoixTaciteResiliation:
+                case AbonnementReconduction.ChoixTaciteReconduction:
+                    return ReconductionLigne.Reconduction_Oui;
+
                 default:
                     return ReconductionLigne.Non;
             }
@@ -281,6 +345,30 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.Tarif:
+                case AbonnementTypeTiers.FournisseurRefCli:
+
+                    if (isArticleStandardConditionne)
+                    {
+                        // The packaging is matched by label, so this step expects Conditionnement
+                        // to be settled already. A label that matches no packaging falls back to
+                        // the one-to-one rule.
+                        ConditionnementArticle conditionnementArticle = GetConditionnementArticleListByRefArticle(abonnementLigneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == abonnementLigneArticle.Conditionnement);
+                        if (conditionnementArticle != null)
+                        {
+                            CheckOrInitializeQuantiteQuantiteConditionnementArticleAConditionnement(abonnementLigneArticle, conditionnementArticle);
+                        }
+                        else
+                        {
+                            CheckOrInitializeQuantiteQuantiteConditionnementBasic(abonnementLigneArticle);
+                        }
+                    }
+                    else
+                    {
+                        CheckOrInitializeQuantiteQuantiteConditionnementBasic(abonnementLigneArticle);
+                    }
+                    break;
+
                 case AbonnementTypeTiers.Fournisseur:
 
                     ArticleFournisseur articleFournisseur = GetArticleFournisseur(abonnementLigneArticle.RefArticle, abonnement.NumeroTiers);
@@ -471,7 +559,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             // Quotes are exempt from the currency check.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Devis)
             {
                 int aboEnteteIdDevise = abonnementEntete.IdDevise;
 
@@ -496,6 +584,36 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             }
                             break;
 
+                        case AbonnementTypeTiers.Tarif:
+                            // The cast gives null when the third party is not a Client, and the
+                            // following line then dereferences it.
+                            Client clientTiers = GetTiersThrowArgumentExceptionIfNull(client) as Client;
+
+                            // The tariff is looked up by article, customer and the customer's
+                            // tariff category. Which of these matched determines the wording of
+                            // the error below.
+                            IF_TarifArtClient tarif = GetNewPrixUnitaireHelper().GetPrixUnitaireReader().GetF_ARTCLIENT(refArticle, client, clientTiers.IdCategorieTarifaire);
+                            if (tarif != null && tarif.AC_Devise != 0)
+                            {
+                                if (tarif.AC_Devise != aboEnteteIdDevise)
+                                {
+                                    string addInfo = string.Empty;
+
+                                    // An empty CT_Num means the tariff came from the tariff
+                                    // category rather than from a customer-specific price.
+                                    if (string.IsNullOrEmpty(tarif.CT_Num))
+                                    {
+                                        addInfo = $" pour la catégorie tarifaire '{tarif.AC_Categorie}'";
+                                    }
+                                    else
+                                    {
+                                        addInfo = $" pour le client '" + tarif.CT_Num + "'";
+                                    }
+
+                                    throw new ArgumentException($"La devise du tarif de l'article '{refArticle}'{addInfo} [{nameof(ArticleStandard.IdDevise)} : {tarif.AC_Devise.GetValueOrDefault()}] n'est pas compatible avec la devise de l'entête d'abonnement [{nameof(AbonnementEntete.IdDevise)} : {aboEnteteIdDevise}] !");
+                                }
+                            }
+                            break;
                     }
                 }
             }

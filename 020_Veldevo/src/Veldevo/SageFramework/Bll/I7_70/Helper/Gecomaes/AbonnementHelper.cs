@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // An internal abonnement is only allowed as a template. An internal one of any other
             // type is rejected here, before any type-specific checks run.
-            if (true && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
+            if (abonnement.AbonnementType != AbonnementType.Modeles && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.Modeles));
             }

@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       // Type suivi stock
       if (article.TypeSuiviStock != 0)
       {
-        if (false || false)
+        if (article.TypeNomenclature == TypeNomenclature.KitMachineToStock || article.TypeNomenclature == TypeNomenclature.AssemblageStockToMachine)
         {
           throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
         }
@@ -193,13 +193,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
       // Saisie variable
       if (article.AutorisationModificationNomenclatureEnSaisie
-          && (true && true))
+          && (article.TypeNomenclature != TypeNomenclature.KitMachineToStock && article.TypeNomenclature != TypeNomenclature.AssemblageStockToMachine))
       {
         throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
       }
 
       // Nomenclature
-      if (false && article.SaisieVariable)
+      if (article.TypeNomenclature == TypeNomenclature.ProduitTermine && article.SaisieVariable)
       {
         throw new Exception(string.Format("La saisie variable n'est utilisable que dans le cas d'un article à nomenclature."));
       }
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
     {
       if (article.VenteAuDebit)
       {
-        if (false || false)
+        if (article.TypeSuiviStock == TypeSuiviStock.VariableILotLocalise || article.TypeSuiviStock == TypeSuiviStock.VariableLocalise)
         {
           throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
         }
@@ -1048,7 +1048,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
       }
 
-      if (false || false)
+      if (articleGamme.TypeSuiviStock == TypeSuiviStock.VariableILotLocalise || articleGamme.TypeSuiviStock == TypeSuiviStock.VariableLocalise)
       {
         throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
       }
@@ -1882,7 +1882,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
     {
       if (idConditionnement != 0)
       {
-        if (false || false)
+        if (typeSuiviStock == TypeSuiviStock.VariableILotLocalise || typeSuiviStock == TypeSuiviStock.VariableLocalise)
         {
           throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.VariableLocalise));
         }

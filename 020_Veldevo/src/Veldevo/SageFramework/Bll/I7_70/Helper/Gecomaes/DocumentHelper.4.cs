@@ -324,6 +324,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 // All four address lines share one rule, so they are always accepted or refused
                 // together.
+                case ChampsDocumentUpdate.Adresse:
+                case ChampsDocumentUpdate.CodePostal:
+                case ChampsDocumentUpdate.Pays:
+                case ChampsDocumentUpdate.Ville:
+                    return this.CanUpdateChampsEntete(typeDocument, provenance);
+
                 case ChampsDocumentUpdate.Expedition:
                     return this.CanUpdateChampsExpedition(typeDocument, provenance);
 
@@ -364,6 +370,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.ChequeorEspece:
                     return false;
 
                 default:
@@ -375,22 +382,62 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
+                case TypeDocument.BalanceEntree:
+                case TypeDocument.BalanceSortie:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.ChequeorEspece:
+                case TypeDocument.PropositionCommerciale:
+                case TypeDocument.Proforma:
+                case TypeDocument.Regul:
                     return false;
 
                 // A FactureSaisie whose provenance is Inegoce keeps its depot. Every other
                 // provenance allows the change.
+                case TypeDocument.FactureAchat:
+                    {
+                        if (provenance == ProvenanceDocument.Inegoce)
+                        { return false; }
+
+                        else
+                        { return true; }
+                    }
+
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.RegulationPasUtilisePreventEcrituresDoublons:
                 case TypeDocument.DemandeAchat:
                     return true;
 
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Externe:
+                case TypeDocument.Interne:
+                case TypeDocument.PrixRevient:
                 // For these types the answer depends on the configured stock movement type of the
                 // internal document. If that configuration is missing, an exception is thrown
                 // rather than a guess being made.
+                case TypeDocument.Inventaire:
+                    {
+                        var infoDocInterne = this.Manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(typeDocument);
+                        if (infoDocInterne == null)
+                        {
+                            throw new ArgumentException($"Impossibilité de déterminer le type de document interne '{typeDocument}' !");
+                        }
+
+                        var typeMvt = infoDocInterne.TypeMouvementStockDocInterne;
+                        // Documents whose movement type is Fabrication or DebutPreparation keep
+                        // their depot.
+                        if (typeMvt == TypeMouvementStockDocInterne.Fabrication || typeMvt == TypeMouvementStockDocInterne.DebutPreparation)
+                        {
+                            return false;
+                        }
+
+                        return true;
+                    }
+
+                // Any type not listed here is allowed.
                 default:
                     return true;
             }
@@ -400,7 +447,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
+                case TypeDocument.Regul:
+                case TypeDocument.ChequeorEspece:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.PropositionCommerciale:
+                case TypeDocument.Proforma:
                     return false;
 
                 default:
@@ -414,6 +465,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.Regul:
+                case TypeDocument.ChequeorEspece:
+                case TypeDocument.PropositionCommerciale:
+                case TypeDocument.Proforma:
+                case TypeDocument.InterneArchive:
                     return false;
 
                 default:
@@ -435,7 +491,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
+                case TypeDocument.Regul:
+                case TypeDocument.ChequeorEspece:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.PropositionCommerciale:
+                case TypeDocument.Proforma:
                     return false;
 
                 default:
@@ -449,6 +509,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.ChequeorEspece:
+                case TypeDocument.PropositionCommerciale:
+                case TypeDocument.Proforma:
+                case TypeDocument.Regul:
                     return false;
 
                 default:
@@ -469,6 +533,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     break;
                 case ChampsDocumentUpdate.DateLivraison:
                     this.CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    break;
+                case ChampsDocumentUpdate.Adresse:
+                    // Address fields accept null and store an empty string. Values longer than the
+                    // column are truncated rather than rejected.
+                    fDocEnTete.DO_Coord01 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.CodePostal:
+                    fDocEnTete.DO_Coord02 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.Ville:
+                    fDocEnTete.DO_Coord03 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.Pays:
+                    fDocEnTete.DO_Coord04 = this.ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
                     // The shipping mode is not stored on the header directly. It is applied

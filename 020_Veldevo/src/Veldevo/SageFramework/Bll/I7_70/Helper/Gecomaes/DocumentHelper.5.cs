@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (false || false)
+            if (statutDocument == StatutDocument.Ouvert || statutDocument == StatutDocument.Livre)
             {
                 throw new ArgumentException($@"Le statut {statutDocument} n'existe pas dans la version {VersionSageString} de Sage !");
             }
@@ -155,8 +155,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
             if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.FactureAcompte
+                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -189,6 +189,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.BonAPreparer:
+                case TypeDocument.BonAccordClient:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
                     entity.DO_Regime = (short)21;
@@ -372,8 +374,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
             if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.FactureAcompte
+                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -411,6 +413,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MarchandiseARecevoir:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
@@ -583,7 +586,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // For an opening inventory, NumeroTiers carries the depot number and IdDepot goes into
             // DO_Tiers as text. Convert.ToInt32 throws on non-numeric text and turns null into 0.
-            if (false)
+            if (document.TypeDocument == TypeDocument.InventaireDebut)
             {
                 entity.DE_No = Convert.ToInt32(document.NumeroTiers);
                 entity.DO_Tiers = document.IdDepot.ToString();
@@ -596,7 +599,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Only transfers, withdrawal slips and entry slips get a delivery date. Other types
             // keep the unset value from GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                false ||
+                document.TypeDocument == TypeDocument.BonRetrait ||
                 document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 entity.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();

@@ -173,6 +173,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.DocVersFacture:
+                                return 8;
+                            case ProvenanceDocument.DocVersFactureROC:
+                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeVente:
@@ -186,6 +190,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     case TypeDocument.PreparationDeCommandeAchat:
                         return 2;
+                    case TypeDocument.Achat_Bonachat:
+                        return 3;
                     case TypeDocument.BonDeLivraisonAchat:
                         return 4;
                     case TypeDocument.BonDeRetourAchat:
@@ -197,6 +203,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.DocVersFacture:
+                                return 8;
+                            case ProvenanceDocument.DocVersFactureROC:
+                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeAchat:
@@ -219,6 +229,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         return 5;
                     case TypeDocument.OrdreDeFabricationStock:
                         return 6;
+                    case TypeDocument.Fabrication_Fabrication:
+                        return 7;
                 }
             }
             else
@@ -239,6 +251,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
+                    case TypeDocument.Interne7:
+                        return 7;
                 }
             }
 

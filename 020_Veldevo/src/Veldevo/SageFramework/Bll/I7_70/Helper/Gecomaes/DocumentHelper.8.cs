@@ -367,6 +367,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         // Pas de contrôle.
                         break;
                     case DomaineDocument.Vente:
+                    case DomaineDocument.VenteActivite:
                         // Both sales domains require the seller role.
                         if ( !collaborateur.EstVendeur )
                             throw new ArgumentException( "Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !" );

@@ -840,6 +840,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // and yields an empty reference.
                 switch (article.TypeArticle)
                 {
+                    case TypeArticle.ARTICLE:
+                        tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        break;
                     case TypeArticle.Gamme:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         // For a ranged article without a tariff for these gammes, the client's

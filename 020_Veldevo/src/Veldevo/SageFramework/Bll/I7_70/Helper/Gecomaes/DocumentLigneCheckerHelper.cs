@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         #region Methodes
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (false || false)
+            if (typeDocument == TypeDocument.VenteComptabilise || typeDocument == TypeDocument.AchatComptabilise)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -242,6 +242,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         break;
                     case DomaineDocument.Vente:
                     case DomaineDocument.Stock:
+                    case DomaineDocument.Caisse:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -255,6 +256,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Caisse:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     bool isConditionnementArticle = articleStandard != null && articleStandard.IdConditionnement > 0;
                     // Sales and till: an article with packagings accepts one of its packaging
@@ -340,6 +342,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.TransSTS:
+                    break;
             }
             // Whatever the domain, an empty packaging falls back to the name of the selected sales
             // unit, or to an empty string if that unit is unknown.
@@ -393,9 +397,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     CheckEmplacement(ligneArticle.IdDepot, ligneArticle.IdEmplacement);
                 }
                 else if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat
-                      || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && false)
+                      || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Sage)
                       || document.TypeDocument == TypeDocument.BonDeRetourVente
-                      || (document.TypeDocument == TypeDocument.BonAvoirAchat && false)
+                      || (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance == ProvenanceDocument.Client)
                       || document.TypeDocument == TypeDocument.BonAvoirAchat)
                 {
                     // Receptions and returns go to the first transit location of the depot when
@@ -417,6 +421,41 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         switch (prioriteDestockage)
                         {
+                            case PrioriteDestockage.PlusGrandeQuantite:
+                                listStockEmplacement = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
+                                if (listStockEmplacement != null && listStockEmplacement.Count > 0)
+                                {
+                                    // The list is sorted by descending stock, so this picks the
+                                    // fullest non-default location that can serve the whole
+                                    // quantity.
+                                    StockEmplacement stockEmplacement = listStockEmplacement.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+                                    if (stockEmplacement == null)
+                                    {
+                                        // If no location other than the default holds the whole
+                                        // quantity, the smallest location that still holds it is
+                                        // taken, which may be the default. If none does, the
+                                        // default is used.
+                                        stockEmplacement = listStockEmplacement.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                                    }
+
+                                    if (stockEmplacement == null)
+                                    {
+                                        ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                    }
+                                    else
+                                    {
+                                        ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
+                                    }
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                }
+                                break;
+                            case PrioriteDestockage.PlusGrandeQuantiteEnStock:
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                break;
+
                             case PrioriteDestockage.ZoneEmplacement:
                                 throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                         }
@@ -640,6 +679,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
+                case TypeSuiviStock.MontantArticle:
+                    CheckStockSuffisantSuppression(f_DOCLIGNE);
+                    break;
             }
         }
 
@@ -653,7 +695,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
+                case DomaineDocument.Caisse:
                     break;
+                case DomaineDocument.TransSTS:
                 default:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
             }
@@ -661,6 +705,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.AchatLigneReassort:
+                case TypeDocument.TrEntreeTemporaire:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -763,6 +809,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Caisse:
                     if (isConditionnementArticle)
                     {
                         ConditionnementArticle conditionnementArticle = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -794,6 +841,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
                     break;
+                case DomaineDocument.TransSTS:
                 default:
                     break;
             }            
@@ -922,7 +970,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (domainDocument)
             {
                 case DomaineDocument.Stock:
-                    if (false)
+                    if (document.TypeDocument == TypeDocument.TrSortie)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                         if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
@@ -1002,7 +1050,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             // otherwise 10 / 1.2 is about 8.33, at the currency's decimals.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (false)
+                                if (devise.Cotation == CotationDevise.Multiplication)
                                 {
                                     ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, (int)devise.NbDecimales);
                                 }
@@ -1018,7 +1066,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             Devise devise = CacheHelper.GetDevise(document.IdDevise);
                             // This is the inverse of the conversion above: the local price comes
                             // from the currency price, rounded to the folder price decimals.
-                            if (false)
+                            if (devise.Cotation == CotationDevise.Multiplication)
                             {
                                 ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
                             }
@@ -1029,6 +1077,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.TransSTS:
+                case DomaineDocument.Caisse:
+                    ligneArticle.PrixUnitaire = 0;
+                    break;
             }
         }
 
@@ -1036,7 +1088,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // Exit stock documents carry no discounts, so all three are cleared. Elsewhere each
             // discount must be 0 or more, and the error message reports its position from 1 to 3.
-            if (false)
+            if (typeDocument == TypeDocument.TrSortie)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1229,7 +1281,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }                    
                 }
 
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.MontantArticle)
                 {
                     string typeArticleText = String.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || false)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.BonsTravail)
                 {
                     var quantiteArticleComposeEffective = ligneArticle.Quantite;
 
@@ -252,7 +252,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // The price is recomputed from the components only for an editable assemblage
                     // whose components differ from the default bill. An unchanged default bill
                     // keeps the price already mapped on the article line.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && false && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.Assemblage && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigneArticle, FDocligneNomenclatureList);
                     }
@@ -450,6 +450,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case (int)TypeDocument.DocumentInterne4:
                 case (int)TypeDocument.DocumentInterne5:
                 case (int)TypeDocument.DocumentInterne6:
+                case (int)TypeDocument.DocumentInterne7:
                     if (!string.IsNullOrEmpty(objet.AR_Ref))
                     {
                         ligne = GetNewLigneArticle(objet);
@@ -1058,6 +1059,29 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Duplication:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        case ProvenanceDocument.Transformation:
+                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
                 case TypeDocument.PreparationDeCommandeAchat:
@@ -1111,6 +1135,51 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Duplication:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = -prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = 0;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Creation:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Transformation:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                            }
+                            break;
                         default:
                             if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
@@ -1155,6 +1224,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // that document type.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Ecart:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
@@ -1188,6 +1260,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                             }
+                            break;
+                        case TypeMouvementStockDocInterne.EntreeReservable:
+                        case TypeMouvementStockDocInterne.SortieReservable:
+                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
                     break;
@@ -1307,6 +1383,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.Transformation:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.Duplication:
+                            cmup = 0;
+                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
@@ -1335,6 +1420,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.Reservable:
                         case TypeSuiviStock.ParLot:
                             // This case and the matching AchatFacture duplication case use the
                             // whole line amount, not a unit cost. They are also rounded with the
@@ -1359,6 +1446,49 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Duplication:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.Reservable:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = montantHT;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Transformation:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // Negated for a transformed purchase invoice. Example: an HT
+                                    // amount of 50 over 5 units gives -10.
+                                    cmup = -montantHT / quantite;
+                                    break;
+                            }
+                            break;
                         default:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -1394,6 +1524,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     switch (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Ecart:
+                            cmup = 0;
+                            break;
                         default:
                             // For internal documents, a cost given on the line replaces the
                             // computed CMUP.
@@ -1428,7 +1561,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondi.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.Duplication)
                     {
                         return arrondi.NombreDecimalesMontant;
                     }
@@ -1539,7 +1672,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Assemblages, BonsTravail lines and stock issues do not store the given unit price
             // here.
-            if (true && true && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (article.TypeNomenclature != TypeNomenclature.Assemblage && ligneArticle.Domaine != DomaineDocument.BonsTravail && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Int16 arrondi = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondi);
@@ -1699,7 +1832,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.BonsTravail)
             {
                 fDocLigne.DL_PUBC = 0;
             }
@@ -1753,14 +1886,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 // Any type other than Kit counts as a composed container.
-                bool articleConteneurTypeCompose = true;
-                bool ligneValorisee = false || false;
+                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Request parameters are used for an editable non-virtual bill or for a virtual
                 // bill.
-                if (true && article.AutorisationModificationNomenclatureEnSaisie || false)
+                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1809,12 +1942,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool articleConteneurTypeCompose = true;
-                bool ligneValorisee = false || false;
+                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                if (true && article.AutorisationModificationNomenclatureEnSaisie || false)
+                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(tupleNomenclatureList);
@@ -1995,6 +2128,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.BonsTravail:
                     //Recherche d'un tarif client approprié
                     {
                         TarifClient tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
@@ -2208,7 +2342,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && true)
+            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && fDocLigneArticle.DO_Domaine != (short)DomaineDocument.BonsTravail)
             {
                 fDocLigneArticle.DL_Valorise = 1;
                 fDocLigneArticle.AR_RefCompose = null;
@@ -2218,8 +2352,35 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (article.TypeNomenclature)
             {
                 case TypeNomenclature.Aucune:
+                case TypeNomenclature.Stocke:
+                case TypeNomenclature.Virtuel:
                     fDocLigneArticle.DL_Valorise = 1;
                     fDocLigneArticle.AR_RefCompose = null;
+                    break;
+                case TypeNomenclature.Kit:
+                    fDocLigneArticle.DL_Valorise = 1;
+                    fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                    if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                    {
+                        foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
+                        {
+                            fDocLigneNomenclature.DL_Valorise = 0;
+                            fDocLigneNomenclature.AR_RefCompose = article.Reference;
+                        }
+                    }
+
+                    break;
+                case TypeNomenclature.Assemblage:
+                    fDocLigneArticle.DL_Valorise = 0;
+                    fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                    // This branch iterates without a null check, which the kit branch has.
+                    foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
+                    {
+                        fDocLigneNomenclature.AR_RefCompose = article.Reference;
+                    }
+
                     break;
             }
         }
@@ -2243,6 +2404,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     fDocLigne.AC_RefClient = "";
 
                     break;
+                case DomaineDocument.ReservationRessources:
+                    fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    fDocLigne.AC_RefClient = "";
+
+                    break;
+                case DomaineDocument.BonsTravail:
+
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
+                    fDocLigne.AC_RefClient = "";
+                    break;
                 case DomaineDocument.DocumentInterne:
                 default:
                     break;
@@ -2254,7 +2428,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
-            if ((false) || (false))
+            if ((ligneArticle.Domaine == DomaineDocument.ReservationRessources) || (ligneArticle.Domaine == DomaineDocument.BonsTravail))
                 return;
 
             string codeTaxe1Db = null, codeTaxe2Db = null, codeTaxe3Db = null;
@@ -2358,6 +2532,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Transformation:
+                            return 1;
+                        case ProvenanceDocument.Duplication:
+                            return 2;
+                        case ProvenanceDocument.Modification:
+                            return 3;
+                        case ProvenanceDocument.Creation:
                         default:
                             return 0;
                     }
@@ -2380,7 +2561,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     break;
                 case DomaineDocument.Vente:
+                case DomaineDocument.BonsTravail:
                 case DomaineDocument.DocumentInterne:
+                case DomaineDocument.ReservationRessources:
                     break;
             }
 
@@ -2546,7 +2729,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // For internal documents, the BL quantity is set unless the movement is Ecart
                     // or Entree.
-                    if (true && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
+                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Ecart && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -2568,6 +2751,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Transformation:
+                        case ProvenanceDocument.Duplication:
+                            fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
+                            break;
                     }
                     break;
             }
@@ -2576,7 +2764,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
             Document document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-            if (false)
+            if (document.Domaine == DomaineDocument.BonsTravail)
             {
                 fDocLigne.DL_Remise01REM_Type = (Int16)0;
                 fDocLigne.DL_Remise02REM_Type = (Int16)0;
@@ -2729,7 +2917,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || false)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.BonsTravail)
             {
                 // Vente, Achat and BonsTravail use the document depot, or 0 for untracked
                 // articles. Every other domain uses depot 1.
@@ -2812,7 +3000,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             DomaineDocument domaineDocument = document.Domaine;
 
-            if (false || false)
+            if (domaineDocument == DomaineDocument.ReservationRessources || domaineDocument == DomaineDocument.BonsTravail)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaineDocument.ToString() + " !");
             }

@@ -16,6 +16,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (typeNomenclature)
 			{
+				case TypeNomenclature.TermineNonValorise:
+				case TypeNomenclature.TermineValoriseParFormule:
+				case TypeNomenclature.TermineValoriseParLaMatierePrincipale:
+					return true;
+
 				default:
 					return false;
 			}
@@ -54,6 +59,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.Ticket:
 					return true;
 
 				case TypeDocument.DocumentInterne1:
@@ -83,6 +89,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeSuiviStock.Aucun:
 					return false;
 
+				case TypeSuiviStock.SuiviStock:
 				case TypeSuiviStock.Serialise:
 				case TypeSuiviStock.FIFO:
 				case TypeSuiviStock.LIFO:
@@ -274,6 +281,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
+						case TypeMouvementStockDocInterne.Interne:
+							return true;
+
 						default:
 							return false;
 					}
@@ -308,6 +318,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.PreparationDeFabricationStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.Ticket:
 					return true;
 				
 				case TypeDocument.DocumentInterne1:
@@ -396,6 +407,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.Ticket:
 					return true;
 				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
@@ -631,6 +643,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.Ticket:
 					// Outgoing documents: a negative quantity turns the exit into an entry.
 					if (!quantiteSaisiePositive)
 						return TypeMouvement.EntreeQuantite;

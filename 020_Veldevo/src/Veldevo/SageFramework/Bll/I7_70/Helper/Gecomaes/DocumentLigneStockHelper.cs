@@ -163,12 +163,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (article.TypeSuiviStock)
 			{
 				case TypeSuiviStock.ParLot:
+				case TypeSuiviStock.LotEtSerie:
 					// A negative line quantity reverses the usual direction. Whether the lot
 					// enters or leaves depends on the document type and its origin, and the
 					// absolute quantity is always used.
 					if (dlQuantite < decimal.Zero)
 					{
-						if (false)
+						if (document.Provenance == ProvenanceDocument.Imei)
 						{
 							if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
 							{
@@ -181,11 +182,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 						}
 						else
 						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && false))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Piece))
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonDeRetourAchat && false))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Piece))
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
@@ -194,7 +195,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					else
 					{
 						// Positive quantities are not accepted for documents from this origin.
-						if (false)
+						if (document.Provenance == ProvenanceDocument.Imei)
 						{
 							throw new ApplicationException();
 						}
@@ -246,6 +247,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (article.TypeSuiviStock)
             {
 				case TypeSuiviStock.ParLot:
+				case TypeSuiviStock.LotEtSerie:
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), repository);
                     break;
             }
@@ -307,17 +309,67 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fartStock.AS_QteSto -= quantite;
+					fartStock.AS_MontSto -= montant;
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fartStock.AS_QteSto += quantite;
+					fartStock.AS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
-					if (false)
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Piece:
+							// This branch recomputes the value without rounding and multiplies by
+							// the sign. For -2 at 10.00 it gives (-20.00) × (-1) = +20.00, so the
+							// value always rises while the quantity follows the sign.
+							montant = (cmup * quantite) * coefficient;
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fartStock.AS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.Imei:
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							break;
+						case ProvenanceDocument.Devis:
+							// A return coming from a quote changes only the stock value, using the
+							// line's net amount; the quantity is left as is.
+							fartStock.AS_MontSto += montantHT;
+							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Piece:
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.Imei:
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fartStock.AS_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -330,6 +382,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					break;
 				case TypeDocument.DemandeAchat:
 					fartStock.AS_QteCom += quantite;
+					break;
+				case TypeDocument.AbonnementIntervention:
+					fartStock.AS_MontSto += (coefficient * montantHT);
+					fartStock.AS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
+					fartStock.AS_MontSto -= (coefficient * montant);
+					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -430,17 +494,66 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStock.GS_QteSto -= quantite;
+					fGamStock.GS_MontSto -= montant;
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStock.GS_QteSto += quantite;
+					fGamStock.GS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
-					if (false)
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Piece:
+							// For variants, a return from a piece derives the unit price from the
+							// net amount, rounded to price precision, and then signs it. For
+							// example, 100.00 / 3 at 2 decimals gives 33.33, then × 3 × 1 gives
+							// 99.99.
+							montant = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * coefficient;
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fGamStock.GS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.Imei:
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							break;
+						case ProvenanceDocument.Devis:
+							fGamStock.GS_MontSto += montantHT;
+							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Piece:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.Imei:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fGamStock.GS_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -451,6 +564,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					break;
 				case TypeDocument.DemandeAchat:
 					fGamStock.GS_QteCom += quantite;
+					break;
+				case TypeDocument.AbonnementIntervention:
+					fGamStock.GS_MontSto += (coefficient * montantHT);
+					fGamStock.GS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
+					// Unlike the item-level overload, which uses the cost-based value here, the
+					// variant value for this document type is moved by the signed net amount.
+					fGamStock.GS_MontSto -= (coefficient * montantHT);
+					fGamStock.GS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -546,18 +673,57 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Piece:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.Imei:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fArtStockEmpl.AE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (false)
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Piece:
+							fArtStockEmpl.AE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fArtStockEmpl.AE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.Imei:
+							fArtStockEmpl.AE_QteSto += quantite;
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.DemandeAchat:
+					break;
+				case TypeDocument.AbonnementIntervention:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
 					break;
 				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QteSto -= quantite;
@@ -642,18 +808,57 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Piece:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.Imei:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fGamStockEmpl.GE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (false)
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Piece:
+							fGamStockEmpl.GE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+							{
+								fGamStockEmpl.GE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.Imei:
+							fGamStockEmpl.GE_QteSto += quantite;
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.DemandeAchat:
+					break;
+				case TypeDocument.AbonnementIntervention:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
 					break;
 				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QteSto -= quantite;
@@ -894,6 +1099,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 				switch (article.TypeArticle)
                 {
+					case TypeArticle.Geree:
+						GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
+						break;
                 }
 
 				GestionLotSerieInsert(fDocLigne, fDocLigneAdditionalData, quantite, guidCreateur);
@@ -919,6 +1127,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 				switch (article.TypeArticle)
 				{
+					case TypeArticle.Geree:
+						GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
+						break;
 				}
 
 				GestionLotSerieSurSuppression(fDocLigne, fDocLigneAdditionalData, guidCreateur);

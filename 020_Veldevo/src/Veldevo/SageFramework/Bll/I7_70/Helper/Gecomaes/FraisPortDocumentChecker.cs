@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 if (document.TypePrixFrancoPort.HasValue)
                 {
-                    if (false)
+                    if (document.TypeFrancoPort == TypeFrancoModeExpedition.PairEnFrancoPort)
                     {
                         if (document.TypePrixFrancoPort.Value == TypePrix.HT)
                         {

@@ -255,6 +255,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // which are MontantFixe with an amount of 0.
             switch (reglement.TypeValeur)
             {
+                case TypeRepartitionReglement.Solde:
+                    fDoDRegl.DR_Equil = (short)DR_Equil.Equilibre;
+                    break;
+                // A percentage line is still stored as MontantFixe. Map tells it apart afterwards
+                // only by a non-zero DR_Pourcent.
                 case TypeRepartitionReglement.Pourcentage:
                     fDoDRegl.DR_Equil = (short)DR_Equil.MontantFixe;
                     fDoDRegl.DR_Pourcent = reglement.Valeur;

@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 throw new ArgumentException($"La famille '{codeFamille}' n'existe pas !");
             }
-            if (true)
+            if (famille.TypeFamille != TypeFamille.Article)
             {
                 throw new ArgumentException($"Le type de la famille '{codeFamille}' n'est pas du type {TypeFamille.Article} !");
             }

@@ -376,6 +376,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// unchanged. Only Quantite and Montant are rounded, and any other value throws.
 			switch (remise.TypeTarif)
 			{
+				case TypeTarificationQuantiteMontant.Net:
+					return remise.PrixNet;
+				case TypeTarificationQuantiteMontant.Aucun:
+					return prixVente;
 				case TypeTarificationQuantiteMontant.Quantite:
 					prixCalcul = prixVente;
 					// A quantity of zero is treated as 1, so a Valeur discount is never divided by
@@ -399,6 +403,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 								break;
 							case RemiseTypeLigne.Pourcentage:
 								prixCalcul -= prixCalcul * couple.Item1 / 100m;
+								break;
+							case RemiseTypeLigne.MontantRemisTotal:
+								prixCalcul -= couple.Item1;
 								break;
 						}
 					}
@@ -428,6 +435,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 								break;
 							case RemiseTypeLigne.Pourcentage:
 								prixCalcul -= prixCalcul * couple.Item1 / 100m;
+								break;
+							case RemiseTypeLigne.MontantRemisTotal:
+								prixCalcul -= couple.Item1;
 								break;
 						}
 					}

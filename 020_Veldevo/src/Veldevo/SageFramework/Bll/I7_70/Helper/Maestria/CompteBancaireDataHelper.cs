@@ -141,6 +141,33 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 
             switch (structure)
             {
+                case StructureCompteBancaire.Libre:
+                    break;
+
+                case StructureCompteBancaire.RIB:
+                case StructureCompteBancaire.SWIFT:
+                    // RIB and SWIFT keep only the account number: bank, branch and key are
+                    // blanked, and auto IBAN is turned off.
+                    compteBancaire.CalculIbanAuto = false;
+                    compteBancaire.Guichet = string.Empty;
+                    compteBancaire.Cle = string.Empty;
+                    compteBancaire.Banque = string.Empty;
+
+                    if (compteBancaire.Structure == StructureCompteBancaire.SWIFT)
+                    {
+                        // For SWIFT an IBAN given with no account number becomes the account
+                        // number, and it must pass the IBAN checksum. The Iban field is cleared
+                        // afterwards.
+                        if (!string.IsNullOrWhiteSpace(compteBancaire.Iban) && string.IsNullOrWhiteSpace(compteBancaire.NumeroCompte))
+                        {
+                            compteBancaire.NumeroCompte = compteBancaire.Iban;
+                        }
+                        CheckIBAN(compteBancaire.NumeroCompte);
+                    }
+
+                    compteBancaire.Iban = string.Empty;
+                    break;
+
                 default:
                     // Every other structure needs an account number; the remaining fields may be
                     // empty and are then zero-filled to their lengths.

@@ -90,6 +90,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             // Any other TypeCompte value leaves CG_Type as it was, which is 0 on a new record.
             switch (compte.TypeCompte)
             {
+                case TypeCompte.GENERAL:
+                    fCompteG.CG_Type = (short)0;
+                    break;
+                case TypeCompte.TVA:
+                    fCompteG.CG_Type = (short)1;
+                    break;
             }
 
             fCompteG.CG_Intitule = compte.Intitule.LimitText(35);

@@ -372,7 +372,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.CMUP || typeSuiviStock == TypeSuiviStock.ParLot))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
 
-            if (typeSuiviStock != TypeSuiviStock.Aucun && (false || false))
+            if (typeSuiviStock != TypeSuiviStock.Aucun && (typeNomenclature == TypeNomenclature.Augmentee || typeNomenclature == TypeNomenclature.Modificative))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
 
 

@@ -290,13 +290,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.Inventaire:
+                case TypeDocument.Ajustement:
                     // FirstOrDefault returns null if the label list has no entry for the type.
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+                case TypeDocument.DevisInterne:
+                case TypeDocument.CommandeInterne:
+                case TypeDocument.BonLivraisonInterne:
+                case TypeDocument.BonRetourInterne:
+                case TypeDocument.AvoirCommercialInterne:
+                case TypeDocument.FactureComptabiliseInterne:
+                case TypeDocument.BonAvoirInterne:
+                    return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+                case TypeDocument.DemandeAchat:
+                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I7 de Sage !");
                 default:
                     return null;
             }
@@ -880,6 +893,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentVente(type);
                     break;
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                     document = new DocumentAchat(type);
                     break;
@@ -887,7 +905,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.Inventaire:
+                case TypeDocument.Ajustement:
                     document = new DocumentStock(type);
+                    break;
+                case TypeDocument.DevisInterne:
+                case TypeDocument.CommandeInterne:
+                case TypeDocument.BonLivraisonInterne:
+                case TypeDocument.BonRetourInterne:
+                case TypeDocument.AvoirCommercialInterne:
+                case TypeDocument.FactureComptabiliseInterne:
+                case TypeDocument.BonAvoirInterne:
+                    document = new DocumentInterne(type);
                     break;
                 default:
                     // Any type not listed in the four domain groups lands here, including
@@ -1075,7 +1104,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 documentLigneHelper.GestionStock(ligneDto, additionalData, ligneDto.DL_Qte.Value, indiceMvt,guidCreateurChecked);
                 // The article's purchase price is updated only for supplier receipt notes and
                 // purchase notes. No other document type touches it.
-                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || false)
+                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.BonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);

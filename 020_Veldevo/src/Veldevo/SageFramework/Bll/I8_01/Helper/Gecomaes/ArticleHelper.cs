@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 // Any stock tracking rules out the Manager and Situ bill-of-materials types.
-                if (false || false)
+                if (article.TypeNomenclature == TypeNomenclature.Manager || article.TypeNomenclature == TypeNomenclature.Situ)
                 {
                     throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
                 }
@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // tracking.
             if (article.AutorisationModificationNomenclatureEnSaisie)
             {
-                if (true && true)
+                if (article.TypeNomenclature != TypeNomenclature.Manager && article.TypeNomenclature != TypeNomenclature.Situ)
                 {
                     throw new ArgumentException(string.Format(
                         "Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !",
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // 2019-01-02 - Initialisation en fonction du type Plan de charge V10 / V100
-            if (false)
+            if (article.TypeNomenclature == TypeNomenclature.PlanCharge)
             {
                 // All four limits are inclusive. For example, 999 passes and 1000 fails for the
                 // manufacturing delay.
@@ -327,8 +327,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (article.VenteAuDebit)
             {
-                if (false
-                    || false)
+                if (article.TypeSuiviStock == TypeSuiviStock.SerieLot
+                    || article.TypeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat)
                 {
                     throw new Exception(string.Format(
                             "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !",
@@ -1205,8 +1205,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (false
-                || false)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.SerieLot
+                || articleGamme.TypeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat)
             {
                 throw new Exception(string.Format(
                         "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !"
@@ -2114,7 +2114,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (false || false)
+                if (typeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat || typeSuiviStock == TypeSuiviStock.SerieLot)
                 {
                     throw new ArgumentException(string.Format(
                         "Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !",

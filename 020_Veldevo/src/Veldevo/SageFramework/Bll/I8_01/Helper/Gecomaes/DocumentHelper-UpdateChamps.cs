@@ -88,8 +88,22 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
+                            case ChampsDocumentUpdate.SectionAnalytique:
+                                CheckSectionAnalytique(data.Value);
+                                break;
+                            case ChampsDocumentUpdate.LivraisonLe:
+                                CheckDateLivraison(data.Value);
+                                break;
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                CheckModeExpedition(data.Value);
+                                break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(data.Value);
+                                break;
+                            case ChampsDocumentUpdate.StatutMotifDevis:
+                                // Called only so an invalid value throws. The converted status is
+                                // not used here.
+                                ConvertToStatutMotifDevis(data.Value);
                                 break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(data.Value);

@@ -325,8 +325,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
+                case ChampsDocumentUpdate.LigneCodePostale:
+                case ChampsDocumentUpdate.LigneNom:
+                case ChampsDocumentUpdate.LigneVille:
+                case ChampsDocumentUpdate.LigneAdresse:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
+                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
+                    return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
+                case ChampsDocumentUpdate.RepresentantLigne:
+                    return CanUpdateChampsRepresentant(typeDocument, provenance);
                 case ChampsDocumentUpdate.Statut:
                     return CanUpdateChampsStatut(typeDocument, provenance);
                 case ChampsDocumentUpdate.Escompte:
@@ -341,7 +350,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -353,10 +362,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (false
                 || typeDocument == TypeDocument.FactureVente
-                || false
-                || false
-                || false
-                || false)
+                || typeDocument == TypeDocument.Commercant
+                || typeDocument == TypeDocument.ArticleLocation
+                || typeDocument == TypeDocument.Consignation
+                || typeDocument == TypeDocument.Chantier)
             {
                 return false;
             }
@@ -375,15 +384,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourAchat
                 || typeDocument == TypeDocument.PreparationDeCommandeAchat
                 || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || false
+                || typeDocument == TypeDocument.Don
                 || typeDocument == TypeDocument.FactureVente
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false)
+                || typeDocument == TypeDocument.Commercant
+                || typeDocument == TypeDocument.ArticleLocation
+                || typeDocument == TypeDocument.Consignation
+                || typeDocument == TypeDocument.ReglementImmediat
+                || typeDocument == TypeDocument.Depot
+                || typeDocument == TypeDocument.Chantier
+                || typeDocument == TypeDocument.ChantierSuivi)
             {
                 return false;
             }
@@ -391,14 +400,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // A BonAvoir keeps its depot only when its origin is SageAlite. From any other
                 // origin the depot can be changed.
-                if (false)
+                if (provenance == ProvenanceDocument.SageAlite)
                 {
                     return false;
                 }
                 return true;
             }
-            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || false ||
-                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || false ||
+            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || typeDocument == TypeDocument.TypeRecette ||
+                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.TypeDepenseGeneral ||
                      typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return true;
@@ -420,8 +429,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterne.TypeMouvementStockDocInterne;
                 // Internal documents whose movement is Nonemployé or Receptionner refuse a depot
                 // change. Every other movement allows it.
-                if (false
-                    || false)
+                if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Nonemployé
+                    || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Receptionner)
                 {
                     return false;
                 }
@@ -436,13 +445,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false)
+            if (typeDocument == TypeDocument.Commercant
+                || typeDocument == TypeDocument.Consignation
+                || typeDocument == TypeDocument.ArticleLocation
+                || typeDocument == TypeDocument.Chantier
+                || typeDocument == TypeDocument.ChantierSuivi
+                || typeDocument == TypeDocument.Depot
+                || typeDocument == TypeDocument.ReglementImmediat)
             {
                 return false;
             }
@@ -454,13 +463,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (false
                 || typeDocument == TypeDocument.FactureVente
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false
+                || typeDocument == TypeDocument.Commercant
+                || typeDocument == TypeDocument.Consignation
+                || typeDocument == TypeDocument.ArticleLocation
+                || typeDocument == TypeDocument.ReglementImmediat
+                || typeDocument == TypeDocument.Depot
+                || typeDocument == TypeDocument.Chantier
+                || typeDocument == TypeDocument.ChantierSuivi
                 || typeDocument == TypeDocument.DemandeAchat)
             {
                 return false;
@@ -471,7 +480,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -481,13 +490,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsRepresentant(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false
-                || false
-                || false
-                || false
-                || false
-                || false
-                || false)
+            if (typeDocument == TypeDocument.Commercant
+                || typeDocument == TypeDocument.Consignation
+                || typeDocument == TypeDocument.ArticleLocation
+                || typeDocument == TypeDocument.Chantier
+                || typeDocument == TypeDocument.ChantierSuivi
+                || typeDocument == TypeDocument.Depot
+                || typeDocument == TypeDocument.ReglementImmediat)
             {
                 return false;
             }
@@ -497,15 +506,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false ||
+            if (typeDocument == TypeDocument.Don ||
                 typeDocument == TypeDocument.FactureVente ||
-                false ||
-                false ||
-                false ||
-                false ||
-                false ||
-                false ||
-                false)
+                typeDocument == TypeDocument.Commercant ||
+                typeDocument == TypeDocument.Consignation ||
+                typeDocument == TypeDocument.ArticleLocation ||
+                typeDocument == TypeDocument.ReglementImmediat ||
+                typeDocument == TypeDocument.Depot ||
+                typeDocument == TypeDocument.Chantier ||
+                typeDocument == TypeDocument.ChantierSuivi)
             {
                 return false;
             }
@@ -523,8 +532,28 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
+                case ChampsDocumentUpdate.LigneCodePostale:
+                    // The four address lines map to DO_Coord01 through DO_Coord04 in this fixed
+                    // order. Each is cut to 25 characters, and null becomes an empty string.
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.LigneNom:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.LigneVille:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.LigneAdresse:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
+                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
+                    break;
                 case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
+                    break;
+                case ChampsDocumentUpdate.RepresentantLigne:
+                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Statut:
                     MapUpdateChampsStatut(fDocEnTete, value);

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             // Only these two statuses are rejected, whatever the document type or loss reason.
             // Every other status is passed on to SetStatutDocument.
-            if (false || false)
+            if (statutDocument == StatutDocument.ENCOURSVALIDATION || statutDocument == StatutDocument.ENCOURSDOCTYPDIF)
             {
                 throw new ArgumentException(String.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
             }
@@ -156,8 +156,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
             if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.GECOMAEBOXE &&
+                document.Provenance != ProvenanceDocument.ZCOMMERCIALE)
             {
                 // The caller's provenance is kept only for direct invoices that are not from the
                 // two excluded origins. Every other sales header is stored with provenance 0.
@@ -210,6 +210,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.LOCAL:
+                            F_DOCENTETE.DO_Regime = (Int16)21;
+                            F_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.ONLINE:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -382,8 +387,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
             if ((TypeDocument)document.TypeDocument == TypeDocument.FactureAchat &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.GECOMAEBOXE &&
+                document.Provenance != ProvenanceDocument.ZCOMMERCIALE)
             {
                 F_DOCENTETE.DO_Provenance = (Int16)document.Provenance;
             }
@@ -435,6 +440,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.LOCAL:
+                            F_DOCENTETE.DO_Regime = (Int16)11;
+                            F_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.ONLINE:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -687,7 +697,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Imprim = document.EstImprime ? (Int16)1 : (Int16)0;
             F_DOCENTETE.DO_Contact = document.Contact;
 
-            if(true)
+            if(document.TypeDocument!=TypeDocument.BonConsigne)
             {
                 // The deposit slip has no third party to map, so customer data is skipped. The
                 // fields it would set are also cleared at the end of this method.
@@ -788,7 +798,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             //Sage Gecomaes n'autorise pas la modification du tiers sur un bon sortie d'ajustement
             //=> Ticket 2017-3681 : Récupérer l'interne et la centrale d'achat sur les documents d'ajustement
-            if (false)
+            if (document.TypeDocument == TypeDocument.BonConsigne)
             {
                 F_DOCENTETE.DO_NbFacture = 0;
                 F_DOCENTETE.CG_Num = null;

@@ -182,6 +182,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
+                     case ProvenanceDocument.AvoirDocOrigine: return 8;
+                     case ProvenanceDocument.AcompteDocOrigine: return 9;
                      default: break;
                   }
                   break;
@@ -217,6 +219,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
+                     case ProvenanceDocument.AvoirDocOrigine: return 8;
+                     case ProvenanceDocument.AcompteDocOrigine: return 9;
                      default: break;
                   }
                   break;
@@ -279,6 +283,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             case TypeDocument.DocumentInterne6:
                return 6;
+
+            case TypeDocument.DocInterne07:
+               return 7;
 
             default: break;
          }

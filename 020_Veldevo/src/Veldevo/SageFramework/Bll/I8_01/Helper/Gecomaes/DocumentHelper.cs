@@ -96,13 +96,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     document = new DocumentAchat(typeDocument);
                     break;
 
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BON_EXPEDITION_DEPOT:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BON_VALORISATION:
+                case TypeDocument.INV:
+                case TypeDocument.CONTRE_MARQUE:
                     document = new DocumentStock(typeDocument);
                     break;
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BON_INVENTAIRE:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.PRODUCTION:
                     document = new DocumentInterne(typeDocument);
                     break;
 

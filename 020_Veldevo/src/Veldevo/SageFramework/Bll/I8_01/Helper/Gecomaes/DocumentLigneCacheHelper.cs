@@ -596,6 +596,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // empty client reference.
                 switch (article.TypeArticle)
                 {
+                    case TypeArticle.TypeArticleSimple:
+                        tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        break;
+
+                    case TypeArticle.TypeArticlePar:
+                        // The gamme-specific price is tried first. Without one, the price for the
+                        // article and client alone is used.
+                        tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
+                        // si le tarif n'a pas de gamme on le recherche sans
+                        if (tc == null)
+                        {
+                            tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        }
+                        break;
                 }
 
                 // An empty string is cached when no price is found, so a missing client reference

@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (false || false)
+            if (typeDocument == TypeDocument.VenteEcommerce || typeDocument == TypeDocument.VenteEcommerceTransformee)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -316,6 +316,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         }
+                    case DomaineDocument.Achat:
+                        {
+                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        }
+                    case DomaineDocument.Planning:
+                        {
+                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        }
                 }
             }
         }
@@ -338,6 +348,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Planning:
                     {
                         #region Domaine vente et autres
                         var articleStandard = article as ArticleStandard;
@@ -534,11 +545,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             List<StockEmplacement> stockEmplacementOrdonnees = null;
             // These document types take stock from a transit location when one holds this article,
             // otherwise the default location.
-            if (false
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && false)
-                || false
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && false)
-                || false)
+            if (document.TypeDocument == TypeDocument.SortieProduit
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Manuelle)
+                || document.TypeDocument == TypeDocument.FabricationEpCompose
+                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Proforma)
+                || document.TypeDocument == TypeDocument.Contremarque)
             {
                 stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                                                                                .Where(o => o.TypeEmplacement == TypeEmplacement.Transit)
@@ -663,7 +674,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                 }
 
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.LotSerie)
                 {
                     // A serial number identifies a single unit, so a line of more than one unit
                     // cannot keep it.
@@ -826,6 +837,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             var stockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
+                case TypeSuiviStock.LotSerie:
+                case TypeSuiviStock.FifoLifo:
+                    {
+                        stockHelper.CheckLotInNonSortie(ligneArticle.Id);
+                        break;
+                    }
+                case TypeSuiviStock.QuantiteArticle:
+                    {
+                        CheckStockSuffisantSuppression(f_DOCLIGNE);
+                        break;
+                    }
             }
         }
 
@@ -840,6 +862,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Achat:
+                case DomaineDocument.Planning:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
                     break;
@@ -849,6 +872,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.TarifClient:
+                case TypeDocument.TarifFournisseur:
+                case TypeDocument.ConditionnementArticle:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
@@ -1004,6 +1030,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Planning:
                     {
                         if (estArticleAConditionnement)
                         {
@@ -1239,13 +1266,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         // For EntreeProduit the price is always overwritten when a source exists,
                         // even if the caller supplied one.
-                        if (true)
+                        if (document.TypeDocument != TypeDocument.EntreeProduit)
                         {
                             break;
                         }
 
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (false || false)
+                        if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.FifoLifo)
                         {
                             if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie)) break;
 
@@ -1323,7 +1350,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             // rate 1.2 gives 12 or 8.33 (2 decimals).
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (false)
+                                if (devise.Cotation == CotationDevise.Multiplie)
                                 {
                                     ligneArticle.PrixUnitaireDevise =
                                         Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
@@ -1356,6 +1383,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
                         break;
                     }
+                case DomaineDocument.Planning:
+                    {
+                        ligneArticle.PrixUnitaire = 0;
+                        break;
+                    }
             }
         }
 
@@ -1366,7 +1398,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (false)
+            if (typeDocument == TypeDocument.EntreeProduit)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1487,6 +1519,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (article.TypeNomenclature)
             {
+                case TypeNomenclature.NomenclatureComposant:
+                    typeArticle = "composant";
+                    break;
+
                 case TypeNomenclature.ArticleLie:
                     typeArticle = "lié";
                     break;
@@ -1603,7 +1639,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // Quantity-tracked articles are checked against depot stock, and also against the
                 // location stock when a location is given.
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.QuantiteArticle)
                 {
                     var typeArticleText = string.IsNullOrWhiteSpace(typeArticle)
                                              ? string.Empty

@@ -222,6 +222,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.DocumentInterne7:
                     break;
 
                 default:
@@ -509,7 +510,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> fDocLigneNomenclatureList = null;
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || false)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Divers)
                 {
                     decimal quantite = ligneArticle.Quantite;
 
@@ -1446,6 +1447,54 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // decides how the cost is found.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.NonGere:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+
+                        case TypeMouvementStockDocInterne.StockLogistique:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.StockLogistiqueEtPrixRevient:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    // Without a lot or serial number, the cost is left at its
+                                    // current value.
+                                    if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                                    {
+                                        fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    }
+
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.PrixRevientSeulement:
+                        case TypeMouvementStockDocInterne.StockReelEtPrixRevient:
+                            fDocLigne.DL_PrixRU = cmup;
+                            break;
                     }
 
                     break;
@@ -1871,7 +1920,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Composite components, miscellaneous documents and issue documents do not take the
             // entered unit price here.
             if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant
-                && true
+                && ligneArticle.Domaine != DomaineDocument.Divers
                 && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Arrondis arrondis = CacheHelper.Arrondis;
@@ -2035,7 +2084,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.Divers)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -2359,6 +2408,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Divers:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
                     {
@@ -2373,6 +2423,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     return 0;
                 case DomaineDocument.Achat:
+                case DomaineDocument.Ticket:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2600,7 +2651,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             // Valuation depends on the nomenclature type only in sales and miscellaneous
             // documents; every other domain values the line and clears the composite reference.
-            if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente || false)
+            if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Divers)
             {
                 switch (article.TypeNomenclature)
                 {
@@ -2671,6 +2722,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     break;
                 case DomaineDocument.Stock:
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
+                case DomaineDocument.Divers:
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
+
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
                 default:
@@ -3009,6 +3068,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // is neither "not managed" nor logistic-only.
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.NonGere:
+                        case TypeMouvementStockDocInterne.StockLogistique:
+                            break;
                         default:
                             fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                             break;
@@ -3098,6 +3160,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.Domaine)
             {
+                case DomaineDocument.Divers:
+                    fDocLigne.DL_Remise01REM_Type = 0;
+                    fDocLigne.DL_Remise02REM_Type = 0;
+                    fDocLigne.DL_Remise03REM_Type = 0;
+                    fDocLigne.DL_Remise01REM_Valeur = default(decimal);
+                    fDocLigne.DL_Remise02REM_Valeur = default(decimal);
+                    fDocLigne.DL_Remise03REM_Valeur = default(decimal);
+                    break;
                 default:
                     fDocLigne.DL_Remise01REM_Type = (short)ligneArticle.RemiseType1;
                     fDocLigne.DL_Remise02REM_Type = (short)ligneArticle.RemiseType2;
@@ -3253,6 +3323,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.StockLogistique:
+                        case TypeMouvementStockDocInterne.StockLogistiqueEtPrixRevient:
+                            fDocLigne.DL_DateBL = document.Date;
+                            break;
                         default:
                             break;
                     }
@@ -3326,7 +3400,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || false)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.Divers)
             {
                 fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.Aucun) ? 0 : document.IdDepot;
             }
@@ -3433,7 +3507,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             var documentDomaine = document.Domaine;
-            if (documentDomaine == DomaineDocument.Stock || false)
+            if (documentDomaine == DomaineDocument.Stock || documentDomaine == DomaineDocument.Divers)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine "
                     + documentDomaine.ToString() + " !");

@@ -11,9 +11,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
-            if (false
-                || false
-                || false)
+            if (typeNomenclature == TypeNomenclature.ServiceNiveau
+                || typeNomenclature == TypeNomenclature.ArticleNiveau
+                || typeNomenclature == TypeNomenclature.CouplageNiveau)
             {
                 return true;
             }
@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // Delivery preparation skips bin locations for lot/serial tracked articles,
                 // whether or not they use bins, and handles them for every other tracking type.
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (false || false)
+                    if (typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement || typeSuiviStock == TypeSuiviStock.LotSerie)
                     {
                         return false;
                     }
@@ -48,11 +48,23 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
+                case TypeDocument.BonRelevé:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.CodageLot:
+                case TypeDocument.InventaireEmplacement:
                     return true;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents use bin locations only when their configured movement is
                     // Entree or Sortie. Inventory, neutral and transfer movements do not.
@@ -77,11 +89,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            if (false
-                || false
-                || false
-                || false
-                || false)
+            if (typeSuiviStock == TypeSuiviStock.Simple
+                || typeSuiviStock == TypeSuiviStock.LotSerie
+                || typeSuiviStock == TypeSuiviStock.FIFOLIFO
+                || typeSuiviStock == TypeSuiviStock.FifoLifoEmplacement
+                || typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement)
             {
                 return true;
             }
@@ -94,7 +106,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return false || false;
+            return article.TypeSuiviStock == TypeSuiviStock.FIFOLIFO || article.TypeSuiviStock == TypeSuiviStock.FifoLifoEmplacement;
         }
 
         /// <summary>
@@ -102,7 +114,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return false || false;
+            return article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement;
         }
 
         /// <summary>
@@ -124,8 +136,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.BCAReapproStock:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
                     return false;
 
                 case TypeDocument.FactureAchat:
@@ -139,6 +155,51 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
+                case TypeDocument.FactureAchat:
+                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.CodageLot:
+                case TypeDocument.InventaireEmplacement:
+                    return true;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                        case ProvenanceDocument.eCommerce300:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                            return !isQuantiteNegative && isGestionStockNegatifInterdite;
+                        default:
+                            return false;
+                    }
+
+                // For this type the sign condition depends on the origin. Internet checks
+                // regardless of sign, Sage checks only negative quantities, and eCommerce300 never
+                // checks.
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.Sage:
+                            return isQuantiteNegative && isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.eCommerce300:
+                            return false;
+                        default:
+                            return false;
+                    }
+
+                // Here only negative quantities are checked, the opposite of BonLivraison.
+                case TypeDocument.BonRelevé:
+                    return isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     // Among internal documents, only the Sortie movement is checked, and it is
                     // checked whatever the preference and sign.
@@ -146,8 +207,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
+                        case TypeMouvementStockDocInterne.Inventaire:
+                            return false;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
+                        case TypeMouvementStockDocInterne.Neutre:
+                            return false;
+                        case TypeMouvementStockDocInterne.Transfert:
                         default:
                             return false;
                     }
@@ -165,29 +231,67 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.Inventaire:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.InventaireEmplacement:
                     return false;
 
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonRelevé:
                 case TypeDocument.BonDeRetourVente:
                     return true;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.eCommerce300:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            return false;
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.eCommerce300:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.CodageLot:
+                case TypeDocument.BCAReapproStock:
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.EvenementFidelite:
                     return false;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     // Among internal documents, only the inventory movement accepts negative
                     // quantities.
                     TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (false)
+                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Inventaire)
                     {
                         return true;
                     }
                     else
                     {
-                        if (false)
+                        if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Neutre)
                         {
                             return false;
                         }
@@ -209,13 +313,27 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.InventaireEmplacement:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.BCAReapproStock:
+                case TypeDocument.CodageLot:
+                case TypeDocument.BonTransporteur:
                     return true;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -239,11 +357,30 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonRelevé:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.BonTransporteur:
+                case TypeDocument.InventaireEmplacement:
                     return true;
 
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -267,12 +404,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.InventaireEmplacement:
                     return true;
 
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonTransporteur:
                     return true;
 
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -296,12 +452,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.InventaireEmplacement:
                     return true;
 
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonRelevé:
+                case TypeDocument.BonTransporteur:
                     return true;
 
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                        case ProvenanceDocument.Internet:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -327,12 +502,24 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonRelevé:
+                    return quantite > decimal.Zero;
+
+                // On a delivery note, a negative quantity is a return into stock.
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite < decimal.Zero;
+
+                case TypeDocument.Inventaire:
+                    return quantite > decimal.Zero;
 
                 case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                     {
@@ -344,10 +531,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                 case TypeDocument.FactureAchat:
-                    return false && quantite > decimal.Zero;
+                    return document.Provenance == ProvenanceDocument.Sage && quantite > decimal.Zero;
 
                 // The sign that counts as an entry is reversed between the Sage and Internet
                 // origins.
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Sage:
+                            return quantite < decimal.Zero;
+                        case ProvenanceDocument.Internet:
+                            return quantite > decimal.Zero;
+                        default:
+                            return false;
+                    }
+
                 default:
                     return false;
             }
@@ -362,9 +560,24 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.AchatDivers:
+                case TypeDocument.BCFReapproStock:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.EvenementFidelite:
+                case TypeDocument.BonMainOeuvre:
+                case TypeDocument.CodageLot:
                     return true;
 
+                case TypeDocument.FactureAchat:
+                    // For subcontractor invoices, only the eCommerce300 origin forbids lot/serial
+                    // numbers.
+                    return document.Provenance == ProvenanceDocument.eCommerce300;
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents forbid lot/serial numbers unless their movement is Entree
                     // or Sortie, the mirror of EstTypeDocumentNecessitantNumLotSerie.
@@ -395,7 +608,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // changes the sign of all of its quantities.
             if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
             {
-                if (false || false)
+                if (document.Provenance == ProvenanceDocument.eCommerce300 || document.Provenance == ProvenanceDocument.Internet)
                 {
                     quantiteEffective = -quantiteEffective;
                 }
@@ -423,6 +636,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // On these documents a positive quantity is an entry and a negative one is an
                 // exit, both forced.
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonRelevé:
                 case TypeDocument.OrdreDeFabricationStock:
                     if (!quantiteSaisiePositive)
                     {
@@ -445,6 +660,87 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // Internet and Sage origins move stock in opposite directions for the same sign.
                 // Any other origin produces no movement.
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+
+                        case ProvenanceDocument.Sage:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Internet:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+
+                        // This origin yields the plain Entree and Sortie movements rather than the
+                        // forced ones, as does FactureAchatTTC below.
+                        case ProvenanceDocument.eCommerce300:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeQuantite;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieQuantite;
+                            }
+
+                        case ProvenanceDocument.Sage:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieForcee;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeForcee;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchat:
+                    if (!quantiteSaisiePositive)
+                    {
+                        return TypeMouvement.EntreeQuantite;
+                    }
+                    else
+                    {
+                        return TypeMouvement.SortieQuantite;
+                    }
+
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneEntree:
+                case TypeDocument.DocumentInterneEntreeCout:
+                case TypeDocument.DocumentInterneSortie:
+                case TypeDocument.DocumentInterneSortieCout:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents take their direction from the movement set up for the
                     // document type. Only Entree and Sortie move stock; every other setting gives
@@ -493,8 +789,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // for every origin. The two are only combined in the return.
             int multi = 1;
 
-            if (false
-                || false)
+            if (provenance == ProvenanceDocument.eCommerce300
+                || provenance == ProvenanceDocument.Internet)
             {
                 multi = -1;
             }
@@ -574,15 +870,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.BCAReapproStock:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                     return true;
 
+                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeRetourVente:
                     return false;
 
                 case TypeDocument.FactureAchat:
-                    if (true)
+                    if (provenanceDocument != ProvenanceDocument.Sage)
                     {
                         return false;
                     }

@@ -190,13 +190,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Only these two tracking types create lot or serial movements. Any other lot tracking
             // value returns without writing anything.
-            if (false || false)
+            if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieMvtPM)
             {
                 // A negative line quantity reverses the usual direction. Its absolute value is
                 // then booked as an entry or an exit, depending on document type and origin.
                 if (dlQuantite < 0)
                 {
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.GecomXrp)
                     { //provenance XRP est toujours en sortie
                         if (document.TypeDocument == TypeDocument.FactureVente)
                         {
@@ -219,8 +219,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
                         // The same precedence applies: a purchase receipt always takes stock out
                         // here, while a supplier invoice does so only when its origin is Gecom.
-                        if (false || document.TypeDocument == TypeDocument.FactureVente &&
-                                  false)
+                        if (document.TypeDocument == TypeDocument.F_DocBonAchat || document.TypeDocument == TypeDocument.FactureVente &&
+                                  document.Provenance == ProvenanceDocument.Gecom)
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
@@ -228,7 +228,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 }
                 else
                 {
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.GecomXrp)
                     { //provenance XRP est toujours en sortie
                         // With a zero or positive quantity, a document of XRP origin is refused
                         // with an exception that carries no message.
@@ -282,7 +282,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             F_LOTSERIERepository f_LOTSERIERepository = GetNewF_LOTSERIERepository();
 
-            if (false || false)
+            if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieMvtPM)
             {
                 // Deletion undoes the line by its number and movement type, using the absolute
                 // stored quantity.
@@ -357,9 +357,55 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Gecom:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montant;
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montant;
+                            // Only customer invoices of XRP origin release quarantine counts on
+                            // the way out. A Gecom customer invoice never touches
+                            // AS_QteAControler.
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fartStock.AS_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
 
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Gecom:
+                            // A Gecom supplier invoice recomputes the value without rounding and
+                            // multiplied by sens, so a negative quantite still adds a positive
+                            // value. For example -2 at 10 gives 10 * -2 * -1 = 20 while the
+                            // quantity drops by 2. The rounding is applied later in
+                            // CreateOrUpdate.
+                            montant = cmup * quantite * sens;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            // Receipts into a quarantine location also count as quantity waiting
+                            // for control. Issues from quarantine must subtract it the same way,
+                            // so the two sides stay balanced.
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fartStock.AS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.Generation:
+                            // A generated supplier invoice changes only the stock value, by the
+                            // raw line total; the quantity is left as it is.
+                            fartStock.AS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
                 case TypeDocument.BonDeCommandeVente:
                     // Orders and preparations only move the reserved, prepared or ordered
                     // counters. Physical quantity and value are left unchanged.
@@ -378,12 +424,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montant;
                     break;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.F_DocBonAchat:
+                    fartStock.AS_QteSto += quantite;
+                    fartStock.AS_MontSto += montant;
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeCommandeVente:
+                    fartStock.AS_QteCom += quantite;
+                    break;
                 case TypeDocument.MouvementEntreeStock:
                     // A stock entry slip values the stock with the line total times sens, not with
                     // quantity times average cost.
                     fartStock.AS_MontSto += sens * montantHT;
                     fartStock.AS_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fartStock.AS_QteAControler += quantite;
                     }
@@ -520,9 +579,58 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montant;
                     break;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.F_DocBonAchat:
+                    fGamStock.GS_QteSto += quantite;
+                    fGamStock.GS_MontSto += montant;
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Gecom:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fGamStock.GS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Gecom:
+                            // For variants the supplier invoice value is rebuilt from the line
+                            // total. The unit price is rounded to the price precision, then
+                            // multiplied by quantite and sens. For example 100 / 3 = 33.3333 at 4
+                            // decimals, times 3, gives 99.9999. A zero quantite would already have
+                            // thrown at the sens computation.
+                            montant = (decimal.Round((montantHT / quantite), (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite) * sens;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fGamStock.GS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.Generation:
+                            // A generated supplier invoice changes only the variant stock value,
+                            // by the raw line total; the quantity is left as it is.
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
                     }
                     break;
                 case TypeDocument.BonAvoirVente:
@@ -534,7 +642,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // The variant stock entry slip is also valued with the line total times sens.
                     fGamStock.GS_MontSto += sens * montantHT;
                     fGamStock.GS_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fGamStock.GS_QteAControler += quantite;
                     }
@@ -660,13 +768,40 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Gecom:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fArtStockEmpl.AE_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
+                case TypeDocument.F_DocBonAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Gecom:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fArtStockEmpl.AE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:
@@ -777,13 +912,40 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Gecom:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fGamStockEmpl.GE_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
+                case TypeDocument.F_DocBonAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Quarantaine)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Gecom:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Quarantaine)
+                            {
+                                fGamStockEmpl.GE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.GecomXrp:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:

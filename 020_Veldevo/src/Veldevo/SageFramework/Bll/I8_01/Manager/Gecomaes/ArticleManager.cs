@@ -414,7 +414,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // PasLot tracking.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Serialise || false)
+                if (suiviStock == TypeSuiviStock.Serialise || suiviStock == TypeSuiviStock.PasLot)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -429,7 +429,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // above.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (typeNomenclature == TypeNomenclature.Aucune || false)
+                if (typeNomenclature == TypeNomenclature.Aucune || typeNomenclature == TypeNomenclature.NomenclatureVariables)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
                 }

@@ -232,8 +232,24 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.BonMontage:
+                case TypeDocument.BonDemontage:
+                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonValorisation:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.InterneMinimum:
+                case TypeDocument.InterneComptabilise:
+                case TypeDocument.InterneInitial:
+                case TypeDocument.InterneComplet:
+                case TypeDocument.InterneFifo:
+                case TypeDocument.InterneLifo:
+                case TypeDocument.InterneCmup:
+                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.DemandeAchat:
+                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I8 de Sage !");
 
                 default:
                     return null;
@@ -262,6 +278,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         {
             var checkTypeDocumentInterne = new List<TypeDocument>() 
             { 
+                TypeDocument.InterneMinimum,
+                TypeDocument.InterneComptabilise,
+                TypeDocument.InterneInitial,
+                TypeDocument.InterneComplet,
+                TypeDocument.InterneFifo,
+                TypeDocument.InterneLifo,
+                TypeDocument.InterneCmup
             };
             // Only the seven internal types are accepted. Any other type throws before the helper
             // is queried.
@@ -771,8 +794,23 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                     break;
 
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.BonMontage:
+                case TypeDocument.BonDemontage:
+                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonValorisation:
                     document = new DocumentStock(type);
+                    break;
+
+                case TypeDocument.InterneMinimum:
+                case TypeDocument.InterneComptabilise:
+                case TypeDocument.InterneInitial:
+                case TypeDocument.InterneComplet:
+                case TypeDocument.InterneFifo:
+                case TypeDocument.InterneLifo:
+                case TypeDocument.InterneCmup:
+                    document = new DocumentInterne(type);
                     break;
 
                 default:

@@ -364,7 +364,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // Internal subscriptions must compute payment due dates on the amount excluding tax;
             // any other base is refused.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && true)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.CalculSurHT)
                 throw new ArgumentException(
                     $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.CalculSurHT} sur les abonnements internes !");
         }
@@ -373,9 +373,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // These three periodicity values are refused for the Sage version in use, with the
             // version shown in the message.
-            if (false ||
-                false ||
-                false)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Perpétuelle ||
+                abonnementLigneArticle.Periodicite == PeriodiciteLigne.PrixPerpetuellementIdentique ||
+                abonnementLigneArticle.Periodicite == PeriodiciteLigne.PrixAnnuel)
             {
                 throw new ArgumentException($"La valeur de Periodicite n'est pas valide dans la version {VersionSageString} de Sage !");
             }

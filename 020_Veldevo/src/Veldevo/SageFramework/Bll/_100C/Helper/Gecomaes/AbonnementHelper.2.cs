@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // F_ABOENTETE
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Libre)
                 InsertPeriodicite(abonnement.Id, guidCreateur);
         }
 

@@ -604,6 +604,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Correction de date si besoin
             switch (abonnementTypePeriodicite)
             {
+                case AbonnementTypePeriodicite.MoisCalendaire:
+                    // C'est le 1er jour du mois suivant, moins 1 jour
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
+
+                case AbonnementTypePeriodicite.AnneeCalendaire:
+                    // C'est le 1er jour de l'année suivant, moins 1 jour
+                    return new DateTime(dateFin.Year, 12, 31);
+
                 default:
                     // Other periodicities keep the computed end date but drop any time part, so
                     // the stored end is always midnight.

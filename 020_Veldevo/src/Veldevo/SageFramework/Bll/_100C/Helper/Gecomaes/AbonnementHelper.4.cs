@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Meta)
             {
                 throw new ArgumentException($"Seuls les abonnements de type {AbonnementType.Meta} sont pris en charge dans cette version du framework !");
             }
@@ -190,7 +190,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
             if (abonnement.AbonnementType == AbonnementType.Modele)
             {
-                if (false)
+                if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Contact)
                 {
                     abonnement.SourceCategorieComptable = AbonnementSourceGeneration.Tiers;
                     abonnement.SourceEcheance = AbonnementSourceGeneration.Abonnement;
@@ -234,6 +234,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             }
                             break;
                             }
+                    case AbonnementTypeTiers.Contact:
+                        {
+                            var souche = Manager.Gecomaes.SoucheManager.GetSoucheInterneByIndice(abonnement.IdSouche);
+                            if (souche == null)
+                            {
+                                throw new ArgumentException($"La souche interne {abonnement.IdSouche} n'existe pas !");
+                            }
+                            break;
+                        }
                 }
             }
             else

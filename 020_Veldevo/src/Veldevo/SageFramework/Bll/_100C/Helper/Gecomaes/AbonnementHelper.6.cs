@@ -83,6 +83,20 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (abonnement.TypePeriodicite)
             {
+                case AbonnementTypePeriodicite.Mensuelle:
+                    // Monthly subscriptions start their first period on the 1st of the start
+                    // month. Example: DateDebut 15 January gives 1 January, so the first period
+                    // can begin before the subscription itself.
+                    dateDebut = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
+
+                    break;
+
+                case AbonnementTypePeriodicite.Annuelle:
+                    // Yearly subscriptions start their first period on 1 January of the start
+                    // year. Other periodicity types keep DateDebut unchanged.
+                    dateDebut = new DateTime(abonnement.DateDebut.Year, 1, 1);
+
+                    break;
             }
 
             // On définie les collections de jour de tombée
@@ -132,6 +146,27 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
+                case AbonnementTypePeriodicite.Journaliere:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
+                    break;
+
+                case AbonnementTypePeriodicite.Hebdomadaire:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
+                    break;
+
+                // Bimonthly and monthly both advance by periodicite months. AddMonths clamps to
+                // the last day of a shorter month, so a start on the 31st can move to the 30th or
+                // the 28th.
+                case AbonnementTypePeriodicite.Bimensuelle:
+                case AbonnementTypePeriodicite.Mensuelle:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
+                    break;
+
+                // Biannual and yearly both advance by periodicite years.
+                case AbonnementTypePeriodicite.Bianuelle:
+                case AbonnementTypePeriodicite.Annuelle:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
+                    break;
             }
 
             return dateDebutPeriodeSuivante;
@@ -397,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Si abonnement diffuseur OU abonnement fournisseur on met IdAdresseLivraison = 0
             // 16/11/16 : On met aussi l'adresse de l'abonnement à 0 s'il est de type diffuseur
-            if (false || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.Diffuseur || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
             }
@@ -598,6 +633,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Customer and Diffuseur subscriptions need a seller profile; supplier
                 // subscriptions need a buyer profile. Other types are not checked.
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Diffuseur:
                     if (!collaborateur.EstVendeur)
                     {
                         throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers,
@@ -626,7 +662,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (true)
+            else if (abonnement.AbonnementType != AbonnementType.Diffuseur)
             {
                 if (string.IsNullOrWhiteSpace(abonnementEntete.NumeroTiersPayeur))
                 {

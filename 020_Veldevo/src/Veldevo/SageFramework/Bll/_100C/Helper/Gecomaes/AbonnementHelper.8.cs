@@ -330,7 +330,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // A blank cash-sale subscription carries no line discounts. All three are reset to
             // zero-value amount discounts, and any supplied values are discarded without
             // validation.
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.Blanc && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -426,8 +426,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             #region Checks
             // A blank cash-sale subscription carries no tax codes, so all three are cleared, even
             // if the caller supplied them.
-            if (false &&
-                false)
+            if (abonnement.AbonnementType == AbonnementType.Blanc &&
+                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -478,6 +478,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (aboTypeTiers)
             {
+                case AbonnementTypeTiers.Achat:
+                    return DomaineDocument.Achat;
+                case AbonnementTypeTiers.Vente:
+                    return DomaineDocument.Vente;
+                case AbonnementTypeTiers.VenteCaisse:
+                    return DomaineDocument.PreparationCommande;
                 default:
                     throw new Exception(String.Format("Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {0} !", aboTypeTiers));
             }
@@ -583,7 +589,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Cash-sale subscriptions carry no billing period. Dates, prorata, periodicity and
             // yearly handling are forced to their neutral values, whatever the caller sent.
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -597,7 +603,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // value is rejected before any date is looked at.
                 ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
 
-                if (false)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Intervalle)
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
@@ -650,6 +656,98 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Purchase rule: if the article has a tariff for this subscription's supplier, a
                 // supplied packaging must equal the tariff's unit name. With no tariff, a supplied
                 // packaging must equal the article's sales unit, unless VenteAuDebit is set.
+                case AbonnementTypeTiers.Achat:
+                    var tarif = GetArticleFournisseur(article.Reference, abonnement.NumeroTiers);
+                    if (conditionnementFourni)
+                    {
+                        if (tarif != null)
+                        {
+                            var unite = GetUniteVenteById(tarif.IdUnite);
+
+                            if (unite.Nom != abonnementLigneArticle.Conditionnement)
+                            {
+                                throw new ArgumentException(String.Format("Si vous précisez un conditionnement sur un abonnement de type {0} pour un article ayant un tarif fournisseur associé au fournisseur de l'abonnement, vous devez utiliser l'unité de vente définie sur le tarif fournisseur [article : {1} - Fournisseur : {2} - Conditionnement : {3}]", abonnement.AbonnementTypeTiers, article.Reference, tarif.IdFournisseur, unite.Nom));
+                            }
+                        }
+                        else
+                        {
+                            // On vérifie la correspondance du conditionnement fourni avec l'unité de vente si la propriété VenteAuDebit n'est pas cochée
+                            if (!article.VenteAuDebit)
+                            {
+                                var uniteVente = GetUniteVenteById(article.IdUniteVente);
+
+                                if (abonnementLigneArticle.Conditionnement != uniteVente.Nom)
+                                {
+                                    throw new ArgumentException(String.Format("Si vous précisez un conditionnement sur un abonnement du type {0} pour un article n'ayant pas de tarif fournisseur pour le fournisseur de l'abonnement et dont la propriété {1} n'est pas cochée, le conditionnement doit être égal à l'unité de vente de l'article !", abonnement.AbonnementTypeTiers, nameof(Article.VenteAuDebit)));
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // When no packaging is given, the supplier tariff's unit replaces the
+                        // article's sales unit as the default used at the end of the method.
+                        if (tarif != null)
+                        {
+                            newIdUnite = tarif.IdUnite;
+                        }
+                    }
+                    break;
+                case AbonnementTypeTiers.Vente:
+                case AbonnementTypeTiers.VenteCaisse:
+                    var articleStandard = article as ArticleStandard;
+                    // Only a standard article with a positive packaging id uses the packaging
+                    // list. Any other article is checked against its plain sales unit.
+                    var hasIdConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
+
+                    if (conditionnementFourni)
+                    {
+                        if (hasIdConditionnement)
+                        {
+                            CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(
+                                abonnementLigneArticle.Conditionnement, articleStandard, abonnement.AbonnementTypeTiers);
+                        }
+                        else
+                        {
+                            // On vérifie la correspondance du conditionnement fourni avec l'unité de vente si la propriété VenteAuDebit n'est pas cochée
+                            if (!article.VenteAuDebit)
+                            {
+                                var uniteVente = GetUniteVenteById(article.IdUniteVente);
+                                if (uniteVente == null)
+                                {
+                                    throw new ArgumentException("L'unité de vente associée à l'article " + article.Reference);
+                                }
+
+                                if (uniteVente.Nom != abonnementLigneArticle.Conditionnement)
+                                {
+                                    var conditionnementsArticle = GetConditionnementArticleListByRefArticle(article.Reference).Select(o => o.Intitule);
+
+                                    throw new ArgumentException(String.Format("Si vous définissez un conditionnement sur un document du domaine {0} pour un article ayant la propriété {1} non cochée, vous devez fournir l'unité de vente de l'article '{2}'.", DomaineDocument.Vente, nameof(Article.VenteAuDebit), uniteVente.Nom));
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // When no packaging is given, the main packaging is used only if the
+                        // article's packaging list flags one as principal. Otherwise the
+                        // sales-unit fallback below applies.
+                        if (hasIdConditionnement)
+                        {
+                            var hasConditionnementArticlePrincipal = GetConditionnementArticleListByRefArticle(article.Reference).Any(o => o.EstPrincipal);
+
+                            if (hasConditionnementArticlePrincipal)
+                            {
+                                var newC = GetConditionnementPrincipal(article.Reference);
+
+                                if (newC != null)
+                                {
+                                    abonnementLigneArticle.Conditionnement = newC.Intitule;
+                                }
+                            }
+                        }
+                    }
+                    break;
             }
             #endregion Checks
 

@@ -89,6 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 switch (abonnement.AbonnementTypeTiers)
                 {
                     case AbonnementTypeTiers.Client:
+                    case AbonnementTypeTiers.Comptable:
                         // Customer and accounting subscriptions take the main supplier's reference
                         // for the article and its two range values.
                         abonnementligneArticle.RefFournisseur = refArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
@@ -133,7 +134,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             ThrowArgumentNullExceptionIfNull(abonnement, nameof(abonnement));
             // Only a line whose renewal mode is Aucun takes the mode derived from the
             // subscription. A mode that is already set is kept.
-            if (false)
+            if (abonnementLigne.Reconduction == ReconductionLigne.Aucun)
             {
                 abonnementLigne.Reconduction = GetReconductionLigne(abonnement.TypeReconduction);
             }
@@ -145,6 +146,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // type, including ones added later, takes the article price.
             switch (abonnementReconduction)
             {
+                case AbonnementReconduction.ArtcilesValrises:
+                case AbonnementReconduction.ArticlesNonValorises:
+                    return ReconductionLigne.TarifAbonnement;
                 default:
                     return ReconductionLigne.TarifArticle;
             }
@@ -166,6 +170,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Comptable:
                     if (hasConditionnement)
                     {
                         // The packaging unit named on the line is looked up. If it is not found,
@@ -387,7 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
             // Direct subscriptions skip the currency check. An IdDevise of 0 on the header also
             // skips it, so only a header with a currency is compared with price currencies.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.AbonnementDirect)
             {
                 int idDevise = abonnementEntete.IdDevise;
                 if (idDevise != 0)

@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // An internal-type subscription is only allowed as a template. The check runs after
             // enum validation so the values compared are valid.
-            if (true && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
+            if (abonnement.AbonnementType != AbonnementType.ModeleAbonnement && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 throw new ArgumentException(
                     string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.ModeleAbonnement));

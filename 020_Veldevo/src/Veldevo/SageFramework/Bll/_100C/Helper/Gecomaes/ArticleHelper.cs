@@ -198,11 +198,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			CheckCompatibiliteVenteAuDebit(article, useSageProcess);
 			// Stock tracking must be 0 (none) for commercial-component and kit bills of materials.
 			// Editing the composition during entry is allowed only for those two types.
-			if (article.TypeSuiviStock != 0 && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || false))
+			if (article.TypeSuiviStock != 0 && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.KitOuSacADos))
 			{
 				throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
 			}
-			if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature != TypeNomenclature.CommercialeComposant && true)
+			if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.KitOuSacADos)
 			{
 				throw new ArgumentException($"Le type de nomenclature {article.TypeNomenclature} ne permet pas la modification de la composition de la nomenclature en saisie !");
 			}
@@ -214,7 +214,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// Manufacturing fields are range-checked only for manufactured articles. For every
 			// other type they are reset, and QuantiteCompose is forced back to 1, so any values
 			// the caller sent are discarded.
-			if (false)
+			if (article.TypeNomenclature == TypeNomenclature.FabriquePar)
 			{
 				if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
 				{
@@ -254,7 +254,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			// This check comes before the range and packaging checks, so an article that breaks
 			// several rules reports this message first.
-			if (article.VenteAuDebit && (false || article.TypeSuiviStock == TypeSuiviStock.ParLot))
+			if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Conditionnement || article.TypeSuiviStock == TypeSuiviStock.ParLot))
 			{
 				throw new Exception($"Le type de suivi de stock '{article.TypeSuiviStock}' de l'article '{article.Reference}' est incompatible avec la vente au débit !");
 			}
@@ -1852,7 +1852,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			if (idConditionnement != 0)
 			{
-				if (false || typeSuiviStock == TypeSuiviStock.ParLot)
+				if (typeSuiviStock == TypeSuiviStock.Conditionnement || typeSuiviStock == TypeSuiviStock.ParLot)
 				{
 					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Conditionnement} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
 				}

@@ -106,14 +106,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     {
                         switch (updateEnteteData.Champ)
                         {
+                            case ChampsDocumentUpdate.SectionAnalytique:
+                                CheckSectionAnalytique(updateEnteteData.Value);
+                                break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(updateEnteteData.Value);
+                                break;
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                CheckModeExpedition(updateEnteteData.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(updateEnteteData.Value);
                                 break;
                             // For this field the conversion itself is the check; its result is
                             // discarded here.
+                            case ChampsDocumentUpdate.StatutMotifDevis:
+                                ConvertToStatutMotifDevis(updateEnteteData.Value);
+                                break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(updateEnteteData.Value);
                                 break;

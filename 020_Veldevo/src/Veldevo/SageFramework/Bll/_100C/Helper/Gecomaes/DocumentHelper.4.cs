@@ -355,6 +355,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case ChampsDocumentUpdate.Depot:
                     return this.CanUpdateChampsDepot(typeDocument, provenance);
 
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress1:
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress2:
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress3:
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress4:
+                    return this.CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return this.CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
@@ -433,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // A purchase invoice is locked only when it comes from the web. Other provenances
                 // allow the change.
                 case TypeDocument.FactureAchat:
-                    if (false)
+                    if (provenance == ProvenanceDocument.Web)
                     {
                         return false;
                     }
@@ -457,6 +462,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     {
                         // Documents with no stock movement, or with an entry movement, keep their
                         // depot. Any other movement type allows the change.
+                        case TypeMouvementStockDocInterne.AucunMouvementStock:
                         case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
                     }
@@ -508,6 +514,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocInterne7:
                     return false;
             }
 
@@ -585,6 +592,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     break;
                 case ChampsDocumentUpdate.DateLivraison:
                     this.CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    break;
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress1:
+                    fDocEnTete.DO_Coord01 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress2:
+                    fDocEnTete.DO_Coord02 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress3:
+                    fDocEnTete.DO_Coord03 = this.ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.InterlocuteurLignesAdress4:
+                    fDocEnTete.DO_Coord04 = this.ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
                     this.MapUpdateChampsExpedition(fDocEnTete, value);

@@ -113,8 +113,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Only a delivery note keeps its own provenance, and only when it is neither Evolution
             // nor Automatique; every other case is forced to Neutre.
             if (document.TypeDocument == TypeDocument.BonDeLivraisonVente
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.Evolution
+                && document.Provenance != ProvenanceDocument.Automatique)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -145,6 +145,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // keep whatever defaults GetNewF_DOCENTETE supplied.
                 switch(document.TypeDocument)
                 {
+                    case TypeDocument.Cotisation:
                     case TypeDocument.DevisVente:
                     case TypeDocument.BonDeCommandeVente:
                     case TypeDocument.DemandeAchat:
@@ -156,6 +157,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         // provenance leaves the codes untouched.
                         switch(document.Provenance)
                         {
+                            case ProvenanceDocument.Neutre:
+                                _fDocEntete.DO_Regime = (short)21;
+                                _fDocEntete.DO_Transaction = (short)11;
+                                break;
+                            case ProvenanceDocument.Acquisition:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
+                                break;
                             case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
                                 _fDocEntete.DO_Transaction = (short)21;
@@ -266,8 +275,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // is not reset, so the switch below sees the original value, and an Evolution or
             // Automatique provenance gets no regime or transaction codes.
             if (document.TypeDocument == TypeDocument.FactureVente
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.Evolution
+                && document.Provenance != ProvenanceDocument.Automatique)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -306,6 +315,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeDocument.BonDeRetourVente:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
+                        break;
+                    case TypeDocument.FactureVente:
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Neutre:
+                                _fDocEntete.DO_Regime = (short)11;
+                                _fDocEntete.DO_Transaction = (short)11;
+                                break;
+                            case ProvenanceDocument.Acquisition:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
+                                break;
+                            case ProvenanceDocument.FactureAvoir:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
+                                break;
+                        }
                         break;
                 }
                 _fDocEntete.DO_Date = document.Date.GetStartOfDay();

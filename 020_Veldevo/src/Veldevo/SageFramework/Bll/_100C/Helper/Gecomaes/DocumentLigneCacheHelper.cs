@@ -615,6 +615,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // tariff.
                 switch (article.TypeArticle)
                 {
+                    case TypeArticle.AR_Article:
+                        tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        break;
                     case TypeArticle.Gamme:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         if (tarif == null)

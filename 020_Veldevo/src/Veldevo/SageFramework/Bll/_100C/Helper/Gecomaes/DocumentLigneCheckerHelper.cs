@@ -223,6 +223,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
                                 ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
+                    case DomaineDocument.Immobilisation:
+                        ligneArticle.RefFournisseur =
+                            CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
+                                ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                        break;
                 }
             }
         }
@@ -240,6 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Immobilisation:
                     var currArticleStandard = article as ArticleStandard;
                     var articleAConditionnement = currArticleStandard != null && currArticleStandard.IdConditionnement > 0;
 
@@ -386,10 +392,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // the article, and fall back to the default location if there is none. Those
                 // documents are Bon, purchase BR that comes from a delivery, purchase invoice,
                 // sales invoice that comes from posting, and credit note on a sales invoice.
-                if (false ||
-                    false && false ||
+                if (document.TypeDocument == TypeDocument.Bon ||
+                    document.TypeDocument == TypeDocument.BRAchat && document.Provenance == ProvenanceDocument.Livraison ||
                     document.TypeDocument == TypeDocument.FactureAchat ||
-                    document.TypeDocument == TypeDocument.FactureVente && false ||
+                    document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Comptabilisation ||
                     document.TypeDocument == TypeDocument.BonAvoirVente)
                 {
                     lstStockEmpl =
@@ -632,6 +638,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     helperDocLigneStock.CheckLotInNonSortie(ligneArticle.Id);
                     break;
+                case TypeSuiviStock.Geree:
+                    CheckStockSuffisantSuppression(ligne);
+                    break;
                 default:
                     break;
             }
@@ -648,6 +657,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
+                case DomaineDocument.Immobilisation:
                     break;
                 default:
                     throw new Exception(string.Format(
@@ -792,6 +802,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Immobilisation:
                     if (articleAConditionnement == true)
                     {
                         var currConditionnement = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -1064,12 +1075,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.Immobilisation:
+                    ligneArticle.PrixUnitaire = 0;
+                    break;
             }
         }
 
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (false)
+            if (typeDocument == TypeDocument.Immo)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1153,6 +1167,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var type = String.Empty;
             switch (article.TypeNomenclature)
             {
+                case TypeNomenclature.AutomatiqueComposant:
+                    type = "composant";
+                    break;
+                case TypeNomenclature.AutomatiqueLie:
+                    type = "lié";
+                    break;
             }
 
             var compositions = CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1255,7 +1275,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 // The depot quantity check applies only to articles of type Geree. The location is
                 // checked as well only when one is set.
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.Geree)
                 {
                     var messageComplementaire = string.IsNullOrWhiteSpace(typeArticle)
                         ? string.Empty
@@ -1280,7 +1300,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var descriptionArticleSupplementaire = string.Empty;
             StockDepot stockDepot = null;
 
-            if (false)
+            if (article.TypeArticle == TypeArticle.EnUnite)
             {
                 stockDepot = Manager.Gecomaes.StockManager
                     .GetStockByRefArticle(article.Reference, idDepot);
@@ -1416,7 +1436,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(refArticle);
 
-            if (false)
+            if (article.TypeArticle == TypeArticle.EnUnite)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

@@ -408,6 +408,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.DocumentInterne4:
 				case TypeDocument.DocumentInterne5:
 				case TypeDocument.DocumentInterne6:
+				case TypeDocument.DocumentInterne7:
                     if (string.IsNullOrEmpty(objet.AR_Ref) && (objet.DL_Qte.GetValueOrDefault() != 0 || objet.DL_PUTTC.GetValueOrDefault() != 0))
 					{
 						ligne = GetNewLigneTotal(objet);
@@ -1272,6 +1273,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 									break;
 							}
+							break;
+						case TypeMouvementStockDocInterne.EntreeSortie:
+						case TypeMouvementStockDocInterne.SortieEntree:
+							fDocLigne.DL_PrixRU = cmupDocument;
 							break;
 					}
 					break;
@@ -2559,6 +2564,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							return 1;
 						case ProvenanceDocument.FactureAvoir:
 							return 2;
+						case ProvenanceDocument.Refacturation:
+							return 3;
 						case ProvenanceDocument.Normale:
 						default:
 							return 0;

@@ -14,6 +14,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.HierarchiqueRepresntationComplete:
+                case TypeNomenclature.GammeSansContrôleStockComposant:
+                case TypeNomenclature.HierarchiqueSansGamme:
+                    return true;
+
             }
 
             return false;
@@ -49,6 +54,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock: return true;
                 case TypeDocument.OrdreDeFabricationStock: return true;
                 case TypeDocument.BonDeFabricationStock: return true;
+                case TypeDocument.DocumentInterne7: return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -227,7 +233,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne matchDocInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return false;
+                    return matchDocInterneInfo == TypeMouvementStockDocInterne.Inventaire;
             }
 
             return false;
@@ -257,6 +263,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -329,6 +336,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
@@ -517,6 +525,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DocumentInterne7:
                     if (!quantiteSaisiePositive)
                         return TypeMouvement.EntreeQuantite;
                     return TypeMouvement.SortieQuantite;

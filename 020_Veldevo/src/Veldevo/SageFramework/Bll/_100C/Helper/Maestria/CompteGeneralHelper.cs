@@ -96,6 +96,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
             // the stored value on an existing one.
             switch (compte.TypeCompte)
             {
+                case TypeCompte.Collectif:
+                    fCompteG.CG_Type = (short)TypeCompteG.Collectif;
+                    break;
+                case TypeCompte.General:
+                    fCompteG.CG_Type = (short)TypeCompteG.General;
+                    break;
             }
 
             // The title is truncated to 35 characters. A null title is not rejected here, so

@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // non-inventoried serial tracking, the insert is refused, not corrected.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Aucun || false)
+                if (suiviStock == TypeSuiviStock.Aucun || suiviStock == TypeSuiviStock.SerieNonInventorie)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -621,7 +621,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // bill-of-materials types.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (false || false)
+                if (nomencl == TypeNomenclature.Achat || nomencl == TypeNomenclature.Phantome)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{nomencl}' !");
                 }

@@ -199,8 +199,22 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.Mouvements_Stock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.Sortie_depot:
+                case TypeDocument.Entree_depot:
+                case TypeDocument.Entree_libre:
+                case TypeDocument.Sortie_libre:
+                case TypeDocument.Prevision_sortie_du_Depot:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.BonTravailPrevisionnel:
+                case TypeDocument.BonTravailRealise:
+                case TypeDocument.BonTravailResultat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FicheInstallation:
+                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -224,9 +238,13 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // than returning null.
             var typeDocInterneList = new List<TypeDocument>
             {
+                TypeDocument.BonTravailRealise,
+                TypeDocument.BonTravailResultat,
+                TypeDocument.BonTravailPrevisionnel,
                 TypeDocument.BonDeRetourVente,
                 TypeDocument.DemandeAchat,
                 TypeDocument.DemandeAchat,
+                TypeDocument.FicheInstallation
             };
 
             if (!typeDocInterneList.Any(o => o == typeDocument))
@@ -635,8 +653,22 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
+                case TypeDocument.Mouvements_Stock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.Sortie_depot:
+                case TypeDocument.Entree_depot:
+                case TypeDocument.Entree_libre:
+                case TypeDocument.Sortie_libre:
+                case TypeDocument.Prevision_sortie_du_Depot:
                     document = new DocumentStock(type);
+                    break;
+                case TypeDocument.BonTravailRealise:
+                case TypeDocument.BonTravailResultat:
+                case TypeDocument.BonTravailPrevisionnel:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FicheInstallation:
+                    document = new DocumentInterne(type);
                     break;
                 default:
                     // The message includes the configured version string for context.

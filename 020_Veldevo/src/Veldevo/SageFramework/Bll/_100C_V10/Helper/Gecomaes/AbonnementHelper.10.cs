@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Abonnement aboLigne = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             // TIERS subscriptions carry no billing period on the line, so every period field is
             // reset whatever the caller sent.
-            if (false)
+            if (aboLigne.AbonnementTypeTiers == AbonnementTypeTiers.TIERS)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Runs before the periodicity branches, so a periodicity that this Sage version
                 // does not accept is rejected before dates are checked or cleared.
                 ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
-                if (false)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periodique)
                 {
                     // Dates at or before MinDateValue count as unset, so a Periodique line
                     // requires both dates to be supplied.
@@ -65,9 +65,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     abonnementLigneArticle.DateFinFacturation = MinDateValue;
                     abonnementLigneArticle.GestionAnnee = false;
 
-                    if (false
-                        || false
-                        || false)
+                    if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.TerminePar
+                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CommencePar
+                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.PeriodiqueSurTotalPeriode)
                     {
                         // The 0..99 range is enforced only for these three periodicities; other
                         // values keep NbPeriodes unchecked.
@@ -139,6 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         }
                     }
                     break;
+                case AbonnementTypeTiers.TIERS:
                 case AbonnementTypeTiers.Client:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // A standard item counts as having packagings only when IdConditionnement is
@@ -308,6 +309,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             }
                         }
                         break;
+                    case AbonnementTypeTiers.TIERS:
+                        {
+                            abonnementligneArticle.RefFournisseur = refArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
+                        }
+                        break;
                 }
                 // Lookups may yield null; storing an empty string keeps the field non-null for
                 // later use.
@@ -369,6 +375,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case AbonnementReconduction.Aucune:
                     return ReconductionLigne.Aucun;
 
+                case AbonnementReconduction.ChangementImmediat:
+                case AbonnementReconduction.ChangementAutoFin:
+                    return ReconductionLigne.Reconduit;
+
+                // Any renewal mode not listed here maps to no renewal.
                 default:
                     return ReconductionLigne.Aucun;
             }
@@ -391,6 +402,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var abo = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             switch (abo.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.TIERS:
                 case AbonnementTypeTiers.Client:
                     if (isArticleStandardAvecConditionnement)
                     {
@@ -615,7 +627,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Currency is checked only for subscriptions whose type is not Articles, and only when
             // the header has a non-zero currency.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Articles)
             {
                 var idDeviseDoc = abonnementEntete.IdDevise;
                 if (idDeviseDoc != 0)

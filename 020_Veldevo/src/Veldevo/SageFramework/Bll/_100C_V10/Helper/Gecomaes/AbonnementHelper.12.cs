@@ -151,6 +151,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
 
+                case AbonnementTypeTiers.Mixte:
+                    prt = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
+                    break;
+
                 default:
                     break;
             }
@@ -325,6 +329,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         aboLigneArticle.IdGamme2);
                     break;
 
+                case AbonnementTypeTiers.Mixte:
+                    cmup = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1,
+                        aboLigneArticle.IdGamme2);
+                    break;
             }
 
             var nbDecimales = GetNbDecimalArrondis();

@@ -591,6 +591,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case (short)TypeTiers.Fournisseur:
                     typeTiersName = "Fournisseur " + f_Abonnement.CT_Num;
                     break;
+                case (short)TypeTiers.Interne:
+                    typeTiersName = "Interne " + f_Abonnement.CT_Num;
+                    break;
+                // An unknown third-party type leaves a null entry. string.Join writes it as an
+                // empty segment, for example " - Intitulé - …".
                 default:
                     typeTiersName = null;
                     break;

@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             this.InsertAbonnement(abonnement, guidCreateur);
             // Periodicity is inserted for every subscription type except PeriodiqueNonSallarie.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.PeriodiqueNonSallarie)
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
         }
         #endregion

@@ -326,6 +326,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				{
 				// TiersAbonnementProcess and TiersAbonnementFicheInverse need a client,
 				// TiersAbonnement needs a supplier. Other values pass once the tiers exists.
+				case AbonnementTypeTiers.TiersAbonnementProcess:
+					{
+					if (!(tiers is Client))
+						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
+
+					break;
+					}
+				case AbonnementTypeTiers.TiersAbonnement:
+					{
+					if (!(tiers is Fournisseur))
+						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
+					break;
+					}
+				case AbonnementTypeTiers.TiersAbonnementFicheInverse:
+					{
+					if (!(tiers is Client))
+						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
+					break;
+					}
 				}
 			}
 

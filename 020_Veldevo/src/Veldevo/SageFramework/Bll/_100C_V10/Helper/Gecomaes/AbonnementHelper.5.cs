@@ -49,7 +49,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.ModeleFacturation)
             {
                 throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.ModeleFacturation));
             }
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
 
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.AbonnementFacturation)
             {
                 // Dates earlier than the minimum value are rejected first, so the equality tests
                 // below only need to catch the unset value.

@@ -148,6 +148,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
+                case AbonnementTypePeriodicite.Jour:
+                    retval = dateDebutPeriode.AddDays(periodicite);
+                    break;
                 case AbonnementTypePeriodicite.Semaine:
                     retval = dateDebutPeriode.AddDays(7 * periodicite);
                     break;
@@ -174,6 +177,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typeDateReference)
             {
+                case AbonnementDateReference.Debut:
+                    dateReference = dateDebutPeriode;
+                    break;
+                case AbonnementDateReference.Fin:
+                    dateReference = dateFinPeriode;
+                    break;
             }
 
             // Move the reference back by the configured number of days before applying fall days.
@@ -397,7 +406,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Consumption and supplier subscriptions carry no delivery address, so any value given
             // is cleared.
-            if (false || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.Consommation || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -576,6 +585,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Prospect:
                     {
                         if (!collaborateur.EstVendeur)
                             throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers, collaborateur.Nom, collaborateur.Prenom));
@@ -605,7 +615,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
             else
             {
-                if (false)
+                if (abonnement.AbonnementType == AbonnementType.Consommation)
                 {
                     // Consumption subscriptions have no payer, so any value given is dropped.
                     abonnementEntete.NumeroTiersPayeur = null;

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Only sales subscriptions keep a purchasing group. Purchase and other types always
             // end with null, whatever the caller sent.
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Vente)
             {
                 // On vérifie si il existe
                 if (!String.IsNullOrWhiteSpace(abonnementEntete.IdCentraleAchat))
@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (oldEnteteAbonnement != null && oldEnteteAbonnement.CompteGeneral == abonnementEntete.CompteGeneral)
                 return;
 
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Rien_A_Facture)
             {
                 if (!String.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                     GetCompteGeneralThrowArgumentExceptionIfNull(abonnementEntete.CompteGeneral); 
@@ -106,12 +106,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (abonnementEntete.IdCategorieComptable < 0)
                 throw new ArgumentException(string.Format("La valeur {0} est invalide !", abonnementEntete.IdCategorieComptable));
 
-            if (true)
+            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Autres)
             {
                 if (abonnementEntete.IdCategorieComptable > 1)
                 {
                     switch (abonnement.AbonnementTypeTiers)
                     {
+                        case AbonnementTypeTiers.Vente:
+                            if (Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(abonnementEntete.IdCategorieComptable) == null)
+                                throw new ArgumentException(string.Format("La catégorie comptable de vente {0} n'existe pas !", abonnementEntete.IdCategorieComptable));
+                            break;
+                        case AbonnementTypeTiers.Achat:
+                            if (Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(abonnementEntete.IdCategorieComptable) == null)
+                                throw new ArgumentException(string.Format("La catégorie comptable d'achat {0} n'existe pas !", abonnementEntete.IdCategorieComptable));
+                            break;
                     }
                 }
             }
@@ -157,6 +165,38 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.Vente:
+                    switch (abonnement.TypePieceGeneree)
+                    {
+                        case 0: // Facture
+                        case 1: // Bon de livraison
+                        case 2: // Prépa Livraison
+                        case 3: // Bon de Retour
+                        case 6: // Préparation retour
+                            return 21;
+                        case 4: // Avoir
+                        case 5: // Bon d'avoir
+                            return 25;
+                    }
+                    break;
+                case AbonnementTypeTiers.Achat:
+                    switch (abonnement.TypePieceGeneree)
+                    {
+                        case 0: // Facture
+                        case 1: // Bon de livraison
+                        case 2: // Prépa Livraison
+                        case 5: // Bon de Retour
+                            return 21;
+                        case 3: // Avoir
+                        case 4: // Bon d'Avoir
+                            return 25;
+                        // Purchase orders are the only case that defaults to 11.
+                        case 6: // Commande
+                            return 11;
+                    }
+                    break;
+                case AbonnementTypeTiers.Autres:
+                    return 0;
             }
 
             return 0;
@@ -195,6 +235,36 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.Vente:
+                    switch (abonnement.TypePieceGeneree)
+                    {
+                        case 0: // Facture
+                        case 1: // Bon de livraison
+                        case 2: // Prépa Livraison
+                        case 3: // Bon de Retour
+                        case 6: // Préparation retour
+                            return 11;
+                        case 4: // Avoir
+                        case 5: // Bon d'avoir
+                            return 21;
+                    }
+                    break;
+                case AbonnementTypeTiers.Achat:
+                    switch (abonnement.TypePieceGeneree)
+                    {
+                        case 0: // Facture
+                        case 1: // Bon de livraison
+                        case 2: // Prépa Livraison
+                        case 5: // Bon de Retour
+                        case 6: // Commande
+                            return 11;
+                        case 3: // Avoir
+                        case 4: // Bon d'Avoir
+                            return 21;
+                    }
+                    break;
+                case AbonnementTypeTiers.Autres:
+                    return 0;
             }
 
             return 0;
@@ -275,7 +345,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (oldEnteteAbonnement != null && oldEnteteAbonnement.IdCategorieTarifaire == abonnementEntete.IdCategorieTarifaire)
                 return;
 
-            if (true)
+            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Achat)
             {
                 if (abonnementEntete.IdCategorieTarifaire < 0)
                     throw new ArgumentException(string.Format("La valeur {0} de catégorie tarifaire est invalide !", abonnementEntete.IdCategorieTarifaire));

@@ -481,6 +481,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 AbonnementTypeTiers.Fournisseur => DomaineDocument.VenteAchat,
                 AbonnementTypeTiers.Client => DomaineDocument.Vente,
+                AbonnementTypeTiers.CentraleAchat => DomaineDocument.Achat,
                 _ => throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !"),
             };
         }

@@ -428,6 +428,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return CanUpdateChampsDepot(typeDocument, provenance);
                 // The four coordinate fields share one rule, so their permission cannot differ by
                 // field.
+                case ChampsDocumentUpdate.DoCoord01:
+                case ChampsDocumentUpdate.DoCoord02:
+                case ChampsDocumentUpdate.DoCoord03:
+                case ChampsDocumentUpdate.DoCoord04:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
@@ -499,6 +504,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
 
+                case TypeDocument.DispatchAchat:
+                case TypeDocument.DispatchVente:
+                case TypeDocument.ReservationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
 
                     return false;
@@ -506,14 +514,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // A transformed order keeps its depot only when it was generated; any other
                 // provenance may change it.
                 case TypeDocument.BonDeCommandeVente:
-                    if (false)
+                    if (provenance == ProvenanceDocument.Generee)
                     {
                         return false;
                     }
 
                     return true;
 
+                case TypeDocument.EntreeDivers:
                 case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.SortieDivers:
                 case TypeDocument.MouvementDeSortieStock:
                     // For internal stock entries and exits, the depot rule depends on the movement
                     // type. An unknown internal type throws instead of defaulting to allowed.
@@ -526,7 +536,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     var typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
                     // Refabrication and VenteAchat movements refuse a depot change; every other
                     // movement type allows it.
-                    if (false || false)
+                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Refabrication || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.VenteAchat)
                     {
                         return false;
                     }
@@ -574,6 +584,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 // Tickets are excluded only for the shipping field, not for the other header
                 // fields.
+                case TypeDocument.Tickets:
+
+                    return false;
             }
 
             return true;
@@ -653,6 +666,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     break;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    break;
+                case ChampsDocumentUpdate.DoCoord01:
+                    // Each coordinate goes through ConvertToDoCoord, so a raw value is never
+                    // assigned directly.
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DoCoord02:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DoCoord03:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DoCoord04:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);

@@ -417,8 +417,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // A provenance is kept only on a posted delivery note and only when it is not Logiciel
             // or Autre; every other case stores 0.
             if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.Logiciel &&
+                document.Provenance != ProvenanceDocument.Autre)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
@@ -471,6 +471,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // provenance leaves both at the values GetNewF_DOCENTETE gave them.
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Manuelle:
+                            dto.DO_Regime = 21;
+                            dto.DO_Transaction = 11;
+                            break;
                         case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
                             dto.DO_Regime = 25;
@@ -638,8 +642,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // rewritten. A purchase received note with Logiciel or Autre provenance therefore
             // matches no inner case and keeps the default regime and transaction.
             if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.Logiciel &&
+                document.Provenance != ProvenanceDocument.Autre)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
@@ -681,6 +685,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
+                    break;
+                case TypeDocument.BonDeLivraisonAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Manuelle:
+                            dto.DO_Regime = 11;
+                            dto.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            dto.DO_Regime = 25;
+                            dto.DO_Transaction = 21;
+                            break;
+                    }
                     break;
             }
 
@@ -833,7 +851,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Only entry, exit and consumption documents get a delivery date; other stock types
             // keep the default.
-            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || false)
+            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.ConsommationStock)
             {
                 dto.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

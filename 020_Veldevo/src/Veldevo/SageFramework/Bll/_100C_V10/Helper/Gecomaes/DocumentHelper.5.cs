@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			// Planning documents have no third party, so the account lookup is skipped. It would
 			// throw when the number is empty or unknown.
-			if (true)
+			if (document.TypeDocument != TypeDocument.DocumentPlanning)
 				MapInfoFromF_COMPTET(entete, document.NumeroTiers);
 
 			if (document.IdCategorieTarifaire > 0)
@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			entete.DO_Piece = document.NumeroDocument;
 			// Planning documents have all third-party, address and pricing fields cleared,
 			// whatever was set above.
-			if (false)
+			if (document.TypeDocument == TypeDocument.DocumentPlanning)
 			{
 				entete.DO_NbFacture = 0;
 				entete.CG_Num = null;
@@ -204,7 +204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Sale, purchase and internal documents other than planning must print at least one
 			// invoice copy, so a count of 0 becomes 1.
 			if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) &&
-				(entete.DO_NbFacture == 0 && true))
+				(entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.DocumentPlanning))
 				entete.DO_NbFacture = 1;
 			// DO_DocType always mirrors DO_Type.
 			entete.DO_DocType = entete.DO_Type;

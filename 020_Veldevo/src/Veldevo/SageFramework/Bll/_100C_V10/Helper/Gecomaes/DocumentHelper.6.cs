@@ -335,6 +335,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
               case ProvenanceDocument.Normale:
                 return 7;
 
+              case ProvenanceDocument.Comptabilise:
+                return 8;
+
+              case ProvenanceDocument.ComptabiliseExterne:
+                return 9;
             }
 
             // An invoice with any other provenance falls through to 0.
@@ -372,6 +377,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
               case ProvenanceDocument.Normale:
                 return 7;
 
+              case ProvenanceDocument.Comptabilise:
+                return 8;
+
+              case ProvenanceDocument.ComptabiliseExterne:
+                return 9;
             }
 
             break;
@@ -410,6 +420,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
+          case TypeDocument.Pr_Heures:
+            return 1;
+
+          case TypeDocument.Pr_Km:
+            return 2;
+
+          case TypeDocument.Pr_Kg:
+            return 3;
+
+          case TypeDocument.Pr_Colis:
+            return 4;
+
+          case TypeDocument.Pr_Autres:
+            return 5;
+
+          case TypeDocument.Pr_Poids:
+            return 6;
+
+          case TypeDocument.Pr_Volume:
+            return 7;
         }
       }
 

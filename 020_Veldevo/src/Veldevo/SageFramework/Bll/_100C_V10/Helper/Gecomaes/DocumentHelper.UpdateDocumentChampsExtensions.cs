@@ -105,8 +105,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         switch (champData.Champ)
                         {
+                            case ChampsDocumentUpdate.Analytique:
+                                CheckSectionAnalytique(champData.Value);
+                                break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(champData.Value);
+                                break;
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                CheckModeExpedition(champData.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(champData.Value);
@@ -114,6 +120,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             case ChampsDocumentUpdate.Statut:
                                 ConvertToStatutMotifDevis(champData.Value);
                                 break;
+                            case ChampsDocumentUpdate.DO_DEPOT:
+                                CheckDepot(champData.Value);
+                                break;
+                            case ChampsDocumentUpdate.DO_Escompte:
+                                CheckEscompte(champData.Value);
+                                break;
+                            // These fields have no value check here and are accepted as sent.
+                            case ChampsDocumentUpdate.DO_Reliquat:
+                            case ChampsDocumentUpdate.DO_EcheanceReg:
+                            case ChampsDocumentUpdate.Intitule:
+                            case ChampsDocumentUpdate.InfosLibre:
+                            case ChampsDocumentUpdate.TrackingInfos:
+                                break;
+                            // Reached by a defined enum member with no case above, so new members
+                            // must be added to this switch.
                             default:
                                 throw new ArgumentException($"La mise à jour du champs de document '{champData.Champ}' n'est pas implémentée !");
                         }

@@ -239,6 +239,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				switch (document.Domaine)
 				{
+				case DomaineDocument.VenteADesignation:
+					return;
 				default:
 					return;
 				case DomaineDocument.Vente:
@@ -250,6 +252,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				case DomaineDocument.Stock:
 					ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 					return;
+				case DomaineDocument.ADesignation:
+					break;
 				}
 				ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 			}
@@ -266,6 +270,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
+			case DomaineDocument.ADesignation:
 			{
 				ArticleStandard articleStandard = article as ArticleStandard;
 				// An article counts as packaged only when it is a standard article with
@@ -418,7 +423,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Transfers, production orders, purchase orders and stock entries or exits of the
 			// given origins take the first transit location when one exists, or the default
 			// location otherwise.
-			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && false) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && false) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && document.Provenance == ProvenanceDocument.Gecomaee) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Gecomaes) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
 			{
 				list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
 				where o.TypeEmplacement == TypeEmplacement.Transit
@@ -442,6 +447,52 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				switch (prioriteDestockage)
 				{
+				case PrioriteDestockage.QuantiteMaximum:
+				{
+					list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
+					where o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Standard
+					orderby o.QteStock descending
+					select o).ToList<StockEmplacement>();
+					if (list != null && list.Count > 0)
+					{
+						// QuantiteMaximum first picks the fullest standard location, other than
+						// the default, that covers the quantity; the list is already sorted by
+						// stock in descending order.
+						StockEmplacement stockEmplacement2 = (
+							from o in list
+							where o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite
+							select o).FirstOrDefault<StockEmplacement>();
+						if (stockEmplacement2 == null)
+						{
+							// Failing that, it takes the smallest location that covers the
+							// quantity, which may be the default one; e.g. stocks 10 (default) and
+							// 4 with quantity 6 give the default location.
+							stockEmplacement2 = (
+								from o in list
+								orderby o.QteStock
+								select o).FirstOrDefault((StockEmplacement o) => o.QteStock >= ligneArticle.Quantite);
+						}
+						if (stockEmplacement2 == null)
+						{
+							ligneArticle.IdEmplacement = idEmplacementDefaut;
+							return;
+						}
+						ligneArticle.IdEmplacement = stockEmplacement2.IdEmplacement;
+						return;
+					}
+					else
+					{
+						ligneArticle.IdEmplacement = idEmplacementDefaut;
+						return;
+					}
+				}
+				case PrioriteDestockage.NaturelPreference:
+					ligneArticle.IdEmplacement = idEmplacementDefaut;
+					return;
+				case PrioriteDestockage.NaturelSeulement:
+					// NaturelSeulement is refused outright; other unhandled priorities leave the
+					// location at 0.
+					throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
 				default:
 					return;
 				}
@@ -643,6 +694,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				// standard stock check below never runs for them.
 				documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
 				return;
+			case TypeSuiviStock.SuiviStockStandard:
+				this.CheckStockSuffisantSuppression(f_DOCLIGNE);
+				break;
 			default:
 				break;
 			}
@@ -654,7 +708,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			DomaineDocument domaine = document.Domaine;
 			// Domains after Stock in the enum are rejected, except ADesignation, which is
 			// accepted.
-			if (domaine > DomaineDocument.Stock && true)
+			if (domaine > DomaineDocument.Stock && domaine != DomaineDocument.ADesignation)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
 			}
@@ -766,6 +820,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
+			case DomaineDocument.ADesignation:
 				if (flag)
 				{
 					IList<ConditionnementArticle> conditionnementArticleListByRefArticle = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle);
@@ -931,7 +986,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			case DomaineDocument.Stock:
 			{
 				// In the stock domain, the price is only derived for inventory entries.
-				if (true)
+				if (document.TypeDocument != TypeDocument.EntreeInventaire)
 				{
 					return;
 				}
@@ -1005,7 +1060,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					// PrixUnitaire; on a TTC line PrixUnitaire is not set by this branch.
 					if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0m)
 					{
-						if (false)
+						if (devise.Cotation == CotationDevise.CoursMultiplicateur)
 						{
 							ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, (int)devise.NbDecimales);
 							return;
@@ -1022,7 +1077,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					Devise devise2 = this.CacheHelper.GetDevise(document.IdDevise);
 					// This is the inverse of the conversion above: a multiplier quote divides,
 					// e.g. a currency price of 11 at a rate of 1.1 gives 10.
-					if (false)
+					if (devise2.Cotation == CotationDevise.CoursMultiplicateur)
 					{
 						ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
 						return;
@@ -1032,6 +1087,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				return;
 			}
+			case DomaineDocument.ADesignation:
+				ligneArticle.PrixUnitaire = 0m;
+				return;
 			default:
 				return;
 			}
@@ -1040,7 +1098,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
 		{
 			// Discounts are reset to 0% only on inventory entries; useSageProcess is not read.
-			if (true)
+			if (typeDocument != TypeDocument.EntreeInventaire)
 			{
 				return;
 			}
@@ -1228,7 +1286,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			}
 			// Quantity checks at depot and storage-location level only apply to standard-tracked
 			// articles.
-			if (false)
+			if (article.TypeSuiviStock == TypeSuiviStock.SuiviStockStandard)
 			{
 				string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
 				this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -156,6 +156,23 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 {
                     switch (typeFranco)
                     {
+                        case TypeFrancoModeExpedition.Montant:
+                            var montant = montantHT;
+
+                            if (teFranco == TypePrix.TTC)
+                            {
+                                montant = montantTTC;
+                            }
+
+                            // The threshold is inclusive: a total equal to DO_ValFranco already
+                            // ships free.
+                            if (montant >= valeurFranco)
+                            {
+                                applyFranco = true;
+                            }
+
+                            break;
+
                         case TypeFrancoModeExpedition.Quantite:
                             if (totalQte >= valeurFranco)
                             {
@@ -174,15 +191,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     var totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet.GetValueOrDefault());
                     var colisage = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                     var isCalculDone = false;
-                    if (false)
+                    if (typeFrais == TypeFraisModeExpedition.PasDeFrais)
                     {
                         fraisPort = valeurFrais;
                     }
-                    else if (valeurFrais == 0m && modeExpedition != null && true)
+                    else if (valeurFrais == 0m && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.AucunCalcul)
                     {
                         var valeurReference = 0m;
                         switch (typeFrais)
                         {
+                            case TypeFraisModeExpedition.Commande:
+                                valeurReference = totalQte;
+                                break;
+                            case TypeFraisModeExpedition.Poids:
+                                valeurReference = totalPoidsNet;
+                                break;
+                            case TypeFraisModeExpedition.Volume:
+                                // The Volume case takes the gross weight total, and the fallback
+                                // below does the same.
+                                valeurReference = totalPoidsBrut;
+                                break;
                             case TypeFraisModeExpedition.Colisage:
                                 valeurReference = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                                 break;
@@ -193,14 +221,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                         if (fraisExpedition != null)
                         {
-                            if (false)
+                            if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Coefficient)
                             {
                                 var coefficient = 0m;
 
                                 switch (typeFrais)
                                 {
+                                    case TypeFraisModeExpedition.Commande:
                                     case TypeFraisModeExpedition.Colisage:
                                         coefficient = 1m;
+                                        break;
+                                    case TypeFraisModeExpedition.Poids:
+                                    case TypeFraisModeExpedition.Volume:
+                                        // Weight and volume are scaled by one thousandth, so the
+                                        // grid value applies per thousand units of the weight
+                                        // total.
+                                        coefficient = 0.001m;
                                         break;
                                 }
 
@@ -221,6 +257,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         switch (typeFrais)
                         {
+                            case TypeFraisModeExpedition.PasDeFrais:
+                                fraisPort = valeurFrais;
+                                break;
+                            case TypeFraisModeExpedition.Poids:
+                                // Worked number: DO_ValFrais 8 with net weight 1500 gives 8 * 1500
+                                // / 1000 = 12.
+                                fraisPort = valeurFrais * totalPoidsNet / 1000;
+                                break;
+                            case TypeFraisModeExpedition.Volume:
+                                fraisPort = valeurFrais * totalPoidsBrut / 1000;
+                                break;
+                            case TypeFraisModeExpedition.Commande:
+                                fraisPort = valeurFrais * totalQte;
+                                break;
                             case TypeFraisModeExpedition.Colisage:
                                 fraisPort = valeurFrais * colisage;
                                 break;

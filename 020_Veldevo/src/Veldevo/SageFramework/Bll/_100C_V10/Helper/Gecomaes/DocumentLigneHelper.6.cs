@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 var ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 // Only the two commercial kit types count as a composed container, which later
                 // decides whether the supplier reference is copied onto sales lines.
-                var articleConteneurTypeCompose = false ||
+                var articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialGere ||
                                                   article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Since && binds tighter than ||, this reads as (not CompoToSoustraitNomenclature
@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // CompoToSoustraitNomenclature article always takes its components from the
                 // request; any other kit type does so only when its article allows editing the kit
                 // during entry. Otherwise the list stays null and no component line is produced.
-                if (true &&
+                if (article.TypeNomenclature != TypeNomenclature.CompoToSoustraitNomenclature &&
                     article.AutorisationModificationNomenclatureEnSaisie ||
                     false)
                 {
@@ -535,6 +535,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 switch (article.TypeNomenclature)
                 {
                     case TypeNomenclature.Aucune:
+                    case TypeNomenclature.Nomenclature:
                         fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
                             .OUI_L1424;
                         fDocLigneArticle.AR_RefCompose = null;
@@ -558,6 +559,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // The reverse of the composed case: the CommercialGere kit line is not valued,
                     // and its components keep the flag they already carry while receiving the kit
                     // reference.
+                    case TypeNomenclature.CommercialGere:
+                        fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
+                            .NON_L1424;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        foreach (var fd in fDocligneNomenclatureList)
+                        {
+                            fd.AR_RefCompose = article.Reference;
+                        }
+
+                        break;
+                    case TypeNomenclature.CompoToSoustraitNomenclature:
+                        fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
+                            .OUI_L1424;
+                        fDocLigneArticle.AR_RefCompose = null;
+                        break;
                     default:
                         break;
                 }

@@ -100,6 +100,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
+                    case ProvenanceDocument.Refacturation:
+                        return 3;
                     default:
                         return 0;
                 }

@@ -11,9 +11,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
-            return false
-                || false
-                || false;
+            return typeNomenclature == TypeNomenclature.Nomenclature
+                || typeNomenclature == TypeNomenclature.Montage
+                || typeNomenclature == TypeNomenclature.OF;
         }
 
         /// <summary>
@@ -32,12 +32,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
                     return true;
 
+                case TypeDocument.PreparationDeCommandeAchat:
+                    // Preparation lines for lot/serial or assembly articles need no location at
+                    // this stage. Every other tracking type on a preparation needs one.
+                    if (typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie || typeSuiviStock == TypeSuiviStock.MontageDemontage)
+                        return false;
+                    else 
+                        return true;
+
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         // Internal document types get their stock behaviour from cached settings
                         // and not from a fixed rule.
@@ -66,9 +82,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             return typeSuiviStock != TypeSuiviStock.Aucun
                 && (false
                         || typeSuiviStock == TypeSuiviStock.CMUP
-                        || false
-                        || false
-                        || false);
+                        || typeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO
+                        || typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie
+                        || typeSuiviStock == TypeSuiviStock.MontageDemontage);
         }
 
         /// <summary>
@@ -76,7 +92,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return false || false;
+            return article.TypeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO || article.TypeSuiviStock == TypeSuiviStock.Suivi_PRM;
         }
 
         /// <summary>
@@ -85,7 +101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return false || false;
+            return article.TypeSuiviStock == TypeSuiviStock.MontageDemontage || article.TypeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie;
         }
         /// <summary>
         /// Tells whether a line must be checked for enough available stock. A zero quantity never
@@ -116,6 +132,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return quantitePositive && stockNegatifInterdit;
 
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
                     // Transfers, reservations and manufacturing documents always need the check,
                     // even when negative stock is allowed.
                     return true;
@@ -123,14 +142,43 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Fournisseur:
+                            return false;
+
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifInterdit;
 
+                        case ProvenanceDocument.supprime_OutilTransformation:
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            // On a purchase document with Client provenance the check ignores the
+                            // sign of the quantity and depends only on the negative-stock
+                            // preference.
+                            return stockNegatifInterdit;
+
+                        case ProvenanceDocument.Normale:
+                            // On Normal purchase documents and on receptions, only a negative
+                            // quantity takes stock out, so only that case is checked.
+                            return !quantitePositive && stockNegatifInterdit;
+
+                        case ProvenanceDocument.Fournisseur:
                         default:
                             return false;
                     }
 
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -139,7 +187,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
+                        case TypeMouvementStockDocInterne.IGNORE:
                         case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.REF:
+                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
                         default:
                             return false;
                     }
@@ -172,12 +223,51 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
+                            return false;
+
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Fournisseur:
                             return true;
 
                         default:
                             return false;
                     }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            return false;
+
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Fournisseur:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+
+                //Analyser les TypeMouvementStockDocInterne
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
+                    DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
+                        default:
+                            return false;
+                    }//Analyser les TypeMouvementStockDocInterne
 
                 default:
                     return false;
@@ -198,12 +288,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeProduction:
                     return true;
                 //////////////Types internes////////////////
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -211,6 +310,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -233,14 +334,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
+                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
+                        case ProvenanceDocument.Fournisseur:
+                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
@@ -248,6 +354,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 //Documents internes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -255,6 +365,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -276,20 +388,29 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
+                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
+                        case ProvenanceDocument.Fournisseur:
+                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -318,6 +439,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeProduction:
                     return true;
 
                 case TypeDocument.FactureAchat:
@@ -326,6 +448,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -362,8 +488,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
+
+                case TypeDocument.DocumentAchat:
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
 
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
@@ -373,6 +506,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // and a Client invoice only when it is positive, which mirrors the
                             // directions in GetTypeMouvementStock.
                             return quantite < 0;
+
+                        case ProvenanceDocument.Client:
+                            return quantite > 0;
 
                         default:
                             return false;
@@ -396,13 +532,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.BonDeReservation:
+                case TypeDocument.FicheDeFabrication:
                     return true;
 
                 case TypeDocument.FactureAchat:
+                case TypeDocument.DocumentAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
                     // Fournisseur provenance. Client and Normal provenance require them instead.
-                    return false;
+                    return document.Provenance == ProvenanceDocument.Fournisseur;
                 ///Types internes////////////////////////////////////////////////
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
                 case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
@@ -411,6 +556,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
 
+                        case TypeMouvementStockDocInterne.Transfert:
+                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return true;
                     }
@@ -431,8 +578,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.FactureAchat:
+                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
+                        case ProvenanceDocument.Fournisseur:
+                            quantiteEffective = -quantiteEffective;
+                            break;
                     }
                     break;
             }
@@ -468,9 +620,35 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Client:
+                            // An invoice with Client provenance moves stock in the opposite
+                            // direction to a Normal invoice.
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
+                        case ProvenanceDocument.supprime_OutilTransformation:
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.DocumentAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Client:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.Fournisseur:
+                            // Purchase documents with Fournisseur provenance, and value credit
+                            // notes, move only value (SORTIE_VALEUR/ENTREE_VALEUR) and not
+                            // quantity.
+                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
+
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+
+                        case ProvenanceDocument.supprime_OutilTransformation:
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -480,6 +658,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeSaisieTemps:
+                case TypeDocument.BonDIntervention:
+                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.BonDeRetourAchat:
                     // For internal documents the direction comes from the configured movement type
                     // of that document type. Any type other than Entree or Sortie gives INDEFINI.
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
@@ -509,7 +691,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if(false || false)
+            if(provenance == ProvenanceDocument.Client || provenance == ProvenanceDocument.Fournisseur)
             {
                 signe = -1;
             }

@@ -329,6 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.DocumentInterne7:
                     // Internal types are read from their own list, separate from the base labels.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
                 // Types not listed in either group return null rather than throwing.
@@ -1024,6 +1025,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.DocumentInterne7:
                     tmpResult = new DocumentInterne(type);
                     break;
                 // Any type outside the four groups throws. This includes values added to the enum

@@ -104,9 +104,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         // continue skips to the next field without leaving the try.
                         switch (data.Champ)
                         {
+                            case ChampsDocumentUpdate.StatutMotifDevis:
+                                {
+                                    ConvertToStatutMotifDevis(data.Value);
+                                    continue;
+                                }
+                            case ChampsDocumentUpdate.DateLivraisonDocument:
+                                {
+                                    CheckDateLivraison(data.Value);
+                                    continue;
+                                }
                             case ChampsDocumentUpdate.Representant:
                                 {
                                     CheckRepresentant(data.Value);
+                                    continue;
+                                }
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                {
+                                    CheckModeExpedition(data.Value);
+                                    continue;
+                                }
+                            case ChampsDocumentUpdate.SectionAnalytique:
+                                {
+                                    CheckSectionAnalytique(data.Value);
                                     continue;
                                 }
                             case ChampsDocumentUpdate.Depot:
@@ -114,6 +134,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     CheckDepot(data.Value);
                                     continue;
                                 }
+                            case ChampsDocumentUpdate.NetAPayer:
+                                {
+                                    CheckEscompte(data.Value);
+                                    continue;
+                                }
+                            // These free-text fields take any value, so no check is run.
                             case ChampsDocumentUpdate.Reference:
                             case ChampsDocumentUpdate.Entete1:
                             case ChampsDocumentUpdate.Entete2:

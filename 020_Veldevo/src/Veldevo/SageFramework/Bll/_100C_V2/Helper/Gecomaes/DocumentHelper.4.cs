@@ -314,12 +314,18 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case ChampsDocumentUpdate.Affaire: return CanUpdateChampsAffaire(typeDocument, provenance);
                 case ChampsDocumentUpdate.DateLivraison: return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot: return CanUpdateChampsDepot(typeDocument, provenance);
+                case ChampsDocumentUpdate.EnteteCompl1:
+                case ChampsDocumentUpdate.EnteteCompl2:
+                case ChampsDocumentUpdate.EnteteCompl3:
+                // The four complementary header fields share one rule.
+                case ChampsDocumentUpdate.EnteteCompl4: return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition: return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference: return CanUpdateChampsReference(typeDocument, provenance);
                 case ChampsDocumentUpdate.Representant: return CanUpdateChampsRepresentant(typeDocument, provenance);
                 case ChampsDocumentUpdate.Statut: return CanUpdateChampsStatut(typeDocument, provenance);
                 // Only the escompte rule uses the validated flag and the piece number; the other
                 // rules ignore them, and most also ignore provenance.
+                case ChampsDocumentUpdate.EscompteGlobal: return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
             }
 
             throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée dans cette version du framework !");
@@ -386,7 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // Interchange.
                 case TypeDocument.FactureAchat:
                 {
-                    if (false)
+                    if (provenance == ProvenanceDocument.Interchange)
                     {
                         return false;
                     }
@@ -427,6 +433,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 // Internal documents that act as stock or inventory movements keep their depot,
                 // the same as the stock documents above.
+                case TypeMouvementStockDocInterne.MouvementDeStock:
+                case TypeMouvementStockDocInterne.MouvementDInventaire:
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -465,6 +476,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                 // Interne7 is the only internal type for which Expedition is refused.
+                case TypeDocument.Interne7:
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -535,11 +550,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case ChampsDocumentUpdate.Affaire: CheckAndMapUpdateChampsAffaire(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.DateLivraison: CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value); break;
+                case ChampsDocumentUpdate.EnteteCompl1: fDocEnTete.DO_Coord01 = ConvertToDoCoord(value); break;
+                case ChampsDocumentUpdate.EnteteCompl2: fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);break;
+                case ChampsDocumentUpdate.EnteteCompl3: fDocEnTete.DO_Coord03 = ConvertToDoCoord(value); break;
+                case ChampsDocumentUpdate.EnteteCompl4: fDocEnTete.DO_Coord04 = ConvertToDoCoord(value); break;
                 case ChampsDocumentUpdate.Expedition: CheckAndMapUpdateChampsExpedition(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Reference: MapUpdateChampsReference(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Representant: CheckAndMapUpdateChampsRepresentant(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Statut: MapUpdateChampsStatut(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Depot: MapChampsDepot(fDocEnTete, value); break;
+                case ChampsDocumentUpdate.EscompteGlobal: CheckAndMapChampEscompte(fDocEnTete, value); break;
                 default: throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée !");
             }
         }

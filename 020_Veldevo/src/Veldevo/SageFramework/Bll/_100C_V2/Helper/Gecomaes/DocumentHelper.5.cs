@@ -197,8 +197,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (false && true
-                                                          && true)
+            if (document.TypeDocument == TypeDocument.Fac && document.Provenance != ProvenanceDocument.TeleVente
+                                                          && document.Provenance != ProvenanceDocument.Internet)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
             {
@@ -229,10 +229,37 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // whatever GetNewF_DOCENTETE set.
             switch (document.TypeDocument)
             {
+                case TypeDocument.Dev:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.Pl:
                 case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FacBl:
                     f_DOCENTETE.DO_Regime = 21;
                     f_DOCENTETE.DO_Transaction = 11;
+                    break;
+                case TypeDocument.AvoComptable:
+                case TypeDocument.AvoFinancier:
+                    f_DOCENTETE.DO_Regime = 25;
+                    f_DOCENTETE.DO_Transaction = 21;
+                    break;
+                // À part, car elles peuvent-être issues de BL ou de factures...
+                case TypeDocument.Fac:
+
+                    // For invoices the code follows the provenance. A provenance not listed here
+                    // leaves the regime and transaction unset.
+                    switch (document.Provenance)
+                    {
+                            // On s'inspire de gercomaes
+                            case ProvenanceDocument.Cial:
+                                f_DOCENTETE.DO_Regime = 21;
+                                f_DOCENTETE.DO_Transaction = 11;
+                                break;
+                            case ProvenanceDocument.Teleprospect:
+                            case ProvenanceDocument.Gpao:
+                                f_DOCENTETE.DO_Regime = 25;
+                                f_DOCENTETE.DO_Transaction = 21;
+                                break;
+                    }
                     break;
             }
             // Dates are truncated to midnight, so the time of day is kept only in DO_Heure.
@@ -297,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 f_DOCENTETE.DO_Souche = (short?)(document.IdSouche - 1);
 
             // Onglet : Livraison
-            if (false)
+            if (document.TypeDocument == TypeDocument.Fac)
                 f_DOCENTETE.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
 
 
@@ -376,8 +403,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (false && true
-                                                             && true)
+            if (document.TypeDocument == TypeDocument.AchFac && document.Provenance != ProvenanceDocument.TeleVente
+                                                             && document.Provenance != ProvenanceDocument.Internet)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
                 f_DOCENTETE.DO_Provenance = 0;
@@ -406,12 +433,35 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.AchBl:
+                case TypeDocument.AchDev:
+                case TypeDocument.AchBc:
+                case TypeDocument.AchFacBl:
+                case TypeDocument.AchAffaire:
+                    f_DOCENTETE.DO_Regime = 11;
+                    f_DOCENTETE.DO_Transaction = 11;
+                    break;
+
                 case TypeDocument.BonAvoirVente:
                     f_DOCENTETE.DO_Regime = 25;
                     f_DOCENTETE.DO_Transaction = 21;
                     break;
 
                 // À part, car elles peuvent-être issues de BL ou de factures...
+                case TypeDocument.AchFac:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Cial:
+                            f_DOCENTETE.DO_Regime = 11;
+                            f_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.Teleprospect:
+                        case ProvenanceDocument.Gpao:
+                            f_DOCENTETE.DO_Regime = 25;
+                            f_DOCENTETE.DO_Transaction = 21;
+                            break;
+                    }
+                    break;
             }
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();
@@ -570,8 +620,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Only these stock types carry a delivery date. Others keep the value from
             // GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente
-                || false
-                || false)
+                || document.TypeDocument == TypeDocument.EntreeDivers
+                || document.TypeDocument == TypeDocument.SortieDivers)
                 f_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();
@@ -636,7 +686,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             f_DOCENTETE.DO_Contact = document.Contact;
 
             // Onglet : Tiers
-            if (true)
+            if (document.TypeDocument != TypeDocument.TransformationStocks)
                 MapInfoFromF_COMPTET(f_DOCENTETE, document.NumeroTiers);
 
             if (document.IdCategorieTarifaire > 0)
@@ -719,7 +769,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // This block comes last so that it overrides every third-party, delivery, payer and
             // billing value set above for stock transformations.
-            if (false)
+            if (document.TypeDocument == TypeDocument.TransformationStocks)
             {
                 f_DOCENTETE.DO_NbFacture = 0;
                 f_DOCENTETE.CG_Num = null;

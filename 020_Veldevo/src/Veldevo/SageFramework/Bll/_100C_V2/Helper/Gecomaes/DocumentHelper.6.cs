@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var isSaisir = false;
             var isConfirmer = false;
 
-            if (false)
+            if (domaine == DomaineDocument.Commercial)
             {
                 var repository = new P_ORGAVENRepository(Context);
 

@@ -170,6 +170,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
+							case ProvenanceDocument.Sage50C: return 8;
+							case ProvenanceDocument.Externe: return 9;
 						}
 						// An invoice origin outside the three listed values leaves the switch and
 						// returns 0.
@@ -190,6 +192,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
+							case ProvenanceDocument.Sage50C: return 8;
+							case ProvenanceDocument.Externe: return 9;
 						}
 						break;
 				}
@@ -201,6 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.MouvementEntreeStock: return 1;
 					case TypeDocument.MouvementDeSortieStock: return 2;
 					case TypeDocument.DepreciationDeStock: return 3;
+					case TypeDocument.MouvementDepotVersDepot: return 4;
 					case TypeDocument.PreparationDeFabricationStock: return 5;
 					case TypeDocument.OrdreDeFabricationStock: return 6;
 					case TypeDocument.BonDeFabricationStock: return 7;
@@ -216,6 +221,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.DocumentInterne4: return 4;
 					case TypeDocument.DocumentInterne5: return 5;
 					case TypeDocument.DocumentInterne6: return 6;
+					case TypeDocument.Interne_7: return 7;
 				}
 			}
 			return 0;

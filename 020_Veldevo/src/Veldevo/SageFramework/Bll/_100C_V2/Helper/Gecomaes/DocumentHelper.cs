@@ -75,16 +75,37 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeLivraisonAchat:  
                 case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PrixRevientAchat:
                     document = new DocumentAchat((TypeDocument)typeDocument); 
                     break;
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.Apre:
+                case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.PrixRevientVente:
                 case (short)TypeDocument.BonDeCommandeAchat:
                     document = new DocumentVente((TypeDocument)typeDocument); 
                     break;
+                case (short)TypeDocument.Ainv:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.BonEchange:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.Bct:
+                case (short)TypeDocument.PrixRevientStock:
                     document = new DocumentStock((TypeDocument)typeDocument);
+                    break;
+                case (short)TypeDocument.Transaction:
+                    document = new DocumentDepotDepot();
+                    break;
+                case (short)TypeDocument.DocInterneEntree:
+                case (short)TypeDocument.DocInterneSortie:
+                case (short)TypeDocument.DocInterneConsomProd:
+                case (short)TypeDocument.DocInterneCommande:
+                case (short)TypeDocument.DocInterneRemisePanier:
+                case (short)TypeDocument.DocInternePresentationVendeur:
+                case (short)TypeDocument.DocInterneVenteComptoir:
+                    document = new DocumentInterne((TypeDocument)typeDocument); 
                     break;
                 default:
                     // Any type not listed in the cases above stops the whole mapping, so GetList

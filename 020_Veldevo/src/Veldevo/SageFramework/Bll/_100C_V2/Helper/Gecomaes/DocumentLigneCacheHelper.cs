@@ -674,6 +674,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         break;
                     // The variant-specific price is tried first; when none exists, the price
                     // defined for the article without variants is used.
+                    case TypeArticle.CategorieGamme:
+                        tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
+                        if (tarif == null)
+                        {
+                            tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        }
+                        break;
                 }
                 result = tarif != null ? tarif.RefArticleClient : string.Empty;
                 this.DicoRefArticleClient.Add(clef, result);

@@ -272,10 +272,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
+                    case DomaineDocument.None:
+                        ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                        break;
                     case DomaineDocument.Achat:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DomaineDocument.Stock:
+                        ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                        break;
+                    case DomaineDocument.SaisieCaisse:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -296,6 +302,55 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
+                case DomaineDocument.None:
+                case DomaineDocument.SaisieCaisse:
+
+                    var articleStandard = article as ArticleStandard;
+                    var isConditionnementManagedArticle = articleStandard != null && articleStandard.IdConditionnement > 0;
+
+                    if (conditionnementNonRenseigne == false)
+                    {
+                        if (isConditionnementManagedArticle)
+                        {
+                            this.CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(ligneArticle.Conditionnement, articleStandard, document.Domaine);
+                        }
+                        else
+                        {
+                            if (article.VenteAuDebit == false && articleStandard != null)
+                            {
+                                var uniteVente = GetUniteVenteById(articleStandard.IdUniteVente);
+                                if (uniteVente is null)
+                                {
+                                    throw new ArgumentException("L'unité de vente associée à l'article " + articleStandard.Reference);
+                                }
+
+                                if (uniteVente.Nom != ligneArticle.Conditionnement)
+                                {
+                                    var conditionnements = GetConditionnementArticleListByRefArticle(articleStandard.Reference);
+                                    var value = conditionnements.Select(o => o.Intitule);
+                                    throw new ArgumentException(
+                                        $"Si vous définissez un conditionnement sur un document du domaine {document.Domaine} pour un article ayant la propriété {nameof(article.VenteAuDebit)} non cochée, vous devez fournir l'unité de vente de l'article '{uniteVente.Nom}'.");
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (isConditionnementManagedArticle)
+                        {
+                            var conditionnementArticles = GetConditionnementArticleListByRefArticle(article.Reference);
+                            if (conditionnementArticles.Any(o => o.EstPrincipal))
+                            {
+                                var conditionnementPrincipal = GetConditionnementPrincipal(article.Reference);
+                                if (conditionnementPrincipal != null)
+                                {
+                                    ligneArticle.Conditionnement = conditionnementPrincipal.Intitule;
+                                }
+                            }
+                        }
+                    }
+
+                    break;
                 case DomaineDocument.Achat:
                     var articleFournisseur = GetArticleFournisseur(article.Reference, document.NumeroTiers);
                     if (conditionnementNonRenseigne == false)
@@ -434,7 +489,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return;
                 }
 
-                if(false ||
+                if(document.Domaine == DomaineDocument.None ||
                     document.Domaine == DomaineDocument.Stock)
                 {
                     switch (prioriteDestockage)
@@ -701,6 +756,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
+                case TypeSuiviStock.articlesComposés:
+
+                    this.CheckStockSuffisantSuppression(fDocLigne);
+
+                    break;
                 default:
                     break;
             }
@@ -717,8 +777,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
+                case DomaineDocument.None:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
+                case DomaineDocument.SaisieCaisse:
                     break;
                 default:
                     throw new Exception($"Le traitement de lignes dans les documents du domaine '{document.Domaine}' n'est pas prise en charge dans cette version du framework !");
@@ -731,6 +793,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
             }
         }
@@ -889,6 +952,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var document = this.CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             switch (document.Domaine)
             {
+                case DomaineDocument.None:
+                case DomaineDocument.SaisieCaisse:
+                    if (articleAConditionnement)
+                    {
+                        var articleConditionnementDeDocument = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
+
+                        if (articleConditionnementDeDocument != null)
+                        {
+                            CheckOrInitializeQuantiteQuantiteConditionnementArticleAConditionnement(ligneArticle, articleConditionnementDeDocument);
+                        }
+                        else
+                        {
+                            CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
+                        }
+                    }
+                    else
+                    {
+                        CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
+                    }
+                    break;
                 case DomaineDocument.Achat:
                     var articleFournisseur = GetArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers);
                     if (articleFournisseur != null)
@@ -1049,7 +1132,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (domaine)
             {
                 case DomaineDocument.Stock:
-                    if (false)
+                    if (document.TypeDocument == TypeDocument.DocumentStockOperationDiverses)
                     {
                         var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
 
@@ -1087,6 +1170,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.None:
                 case DomaineDocument.Achat:
 
                     if (ligneArticle.PrixUnitaire == UNDEFINED_PRICE)
@@ -1129,7 +1213,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             // rate; for example 10 × 1.1 = 11.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == UNDEFINED_PRICE)
                             {
-                                if (false)
+                                if (devise.Cotation == CotationDevise.Division)
                                 {
                                     ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
                                 }
@@ -1160,6 +1244,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.SaisieCaisse:
+                    ligneArticle.PrixUnitaire = UNDEFINED_PRICE;
+                    break;
             }
         }
 
@@ -1171,7 +1258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         LigneArticle ligneArticle,
         TypeDocument typeDocument, bool useSageProcess)
         {
-            if (false)
+            if (typeDocument == TypeDocument.DocumentStockOperationDiverses)
             {
                 ligneArticle.RemiseValeur1 = decimal.Zero;
                 ligneArticle.RemiseValeur2 = decimal.Zero;
@@ -1406,7 +1493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                 }
 
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.articlesComposés)
                 {
                     string descriptionArticle = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, descriptionArticle);
@@ -1594,6 +1681,32 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
+                case DomaineDocument.None:
+
+                    // This assumes the client exists; a missing client throws when its category is
+                    // read.
+                    Client client = this.CacheHelper.GetClient(numTiers);
+
+                    IF_TarifArtClient artClient = this.GetNewPrixUnitaireHelper().GetPrixUnitaireReader().GetF_ARTCLIENT(refArticle, numTiers, client.IdCategorieTarifaire);
+
+                    if (artClient != null)
+                    {
+                        if (artClient.AC_Devise != 0 && artClient.AC_Devise != idDevise)
+                        {
+                            string foundProperty = string.Empty;
+                            if (string.IsNullOrEmpty(artClient.CT_Num))
+                            {
+                                foundProperty = $" pour la catégorie tarifaire '{artClient.AC_Categorie}'";
+                            }
+                            else
+                            {
+                                foundProperty = " pour le client '" + artClient.CT_Num + "'";
+                            }
+
+                            throw new ArgumentException(string.Format("La devise du tarif de l'article '{0}'{1} [{2} : {3}] n'est pas compatible avec la devise du document [{4} : {5}] !", ligneArticle.RefArticle, foundProperty, "IdDevise", artClient.AC_Devise.GetValueOrDefault(), "IdDevise", idDevise));
+                        }
+                    }
+                    break;
                 case DomaineDocument.Achat:
 
                     Veldevo.SageFramework.DataModel.ArticleFournisseur articleFournisseur = GetArticleFournisseur(refArticle, numTiers);
@@ -1605,6 +1718,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             throw new ArgumentException($"La devise du tarif de l'article '{ligneArticle.RefArticle}' pour le fournisseur '{numTiers}' [{nameof(articleFournisseur.IdDevise)} : {articleFournisseur.IdDevise}] n'est pas compatible avec la devise du document [{nameof(Document.IdDevise)} : {idDevise}] !");
                         }
                     }
+                    break;
+                case DomaineDocument.SaisieCaisse:
                     break;
             }
         }

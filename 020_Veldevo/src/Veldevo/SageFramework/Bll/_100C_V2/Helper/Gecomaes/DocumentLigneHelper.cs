@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || false)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Fabrication)
                 {
                     decimal quantiteArticleCompose = ligneArticle.Quantite;
 
@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     // For editable non-cumulative bills of materials whose components differ from
                     // the stored default, the compound's amounts are rebuilt from its components.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && false && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.NonCumulative && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigne, fDocLignesNomenclature);
                     }
@@ -998,10 +998,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.DocumentTypeVenteProForma:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP.GetValueOrDefault(), ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
@@ -1009,7 +1016,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                         default:
                             fDocLigne.DL_PrixRU = montantUnitaire;
@@ -1026,26 +1038,60 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = montantUnitaire;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Importee:
+                            fDocLigne.DL_PrixRU = 0m;
+                            break;
+                        case ProvenanceDocument.Gere:
+                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentTypeAchatProForma:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = montantUnitaire;
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            fDocLigne.DL_PrixRU = prixUnitaireAvecFraisArticle;
                             break;
                     }
                     break;
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Standard:
+                            fDocLigne.DL_PrixRU = montantUnitaire;
+                            break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1053,7 +1099,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Standard:
+                            fDocLigne.DL_PrixRU = montantUnitaire;
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            fDocLigne.DL_PrixRU = prixUnitaireCalcule;
+                            break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0m;
                             break;
                         default:
@@ -1064,8 +1117,53 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Importee:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Standard:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
+                                    fDocLigne.DL_PrixRU = decimal.Zero;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Saisi:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.LotSerie:
+                                    DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Gere:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Standard:
+                                    fDocLigne.DL_PrixRU = montantUnitaire;
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    fDocLigne.DL_PrixRU = prixUnitaireCalcule;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                            }
+                            break;
                         default:
-                            if (false)
+                            if (article.TypeSuiviStock == TypeSuiviStock.Standard)
                             {
                                 fDocLigne.DL_PrixRU = montantUnitaire;
                             }
@@ -1073,6 +1171,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             {
                                 fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             }
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.DocumentTypeInterneBonEntree:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
+                            fDocLigne.DL_PrixRU = montantUnitaire;
+                            break;
+                    }
+                    break;
+                case TypeDocument.DocumentTypeInterneBonSortie:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Standard:
+                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
+                            break;
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
+                            fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
                     break;
@@ -1092,7 +1213,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
+                                case TypeSuiviStock.Inconnu:
                                 case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
                                     break;
                                 default:
@@ -1103,7 +1227,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
+                                case TypeSuiviStock.Inconnu:
+                                case TypeSuiviStock.Standard:
+                                    fDocLigne.DL_PrixRU = montantUnitaire;
+                                    break;
                                 case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
                                     // Without a lot number there is no entry line to look up, so
                                     // DL_PrixRU keeps its current value.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -1116,6 +1245,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
+                        case TypeMouvementStockDocInterne.EntreeOrdreFabrication:
+                        case TypeMouvementStockDocInterne.SortieOrdreFabrication:
+                            fDocLigne.DL_PrixRU = montantUnitaire;
+                            break;
                     }
                     break;
 
@@ -1126,7 +1259,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     {
                         fDocLigne.DL_PrixRU = ligneArticle.PrixRevientUnitaire;
                     }
-                    else if (false)
+                    else if (article.TypeSuiviStock == TypeSuiviStock.Standard)
                     {
                         fDocLigne.DL_PrixRU = montantUnitaire;
                     }
@@ -1220,6 +1353,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
@@ -1233,24 +1367,42 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.Gere:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.Importee:
+                            cmup = decimal.Zero;
+                            break;
                     }
                     break;
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentTypeAchatProForma:
                     cmup = decimal.Zero;
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            cmup = decimal.Zero;
                             break;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Inconnu:
+                            cmup = decimal.Zero;
+                            break;
                         default:
                             cmup = montantArticleHT;
                             break;
@@ -1260,14 +1412,79 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case TypeSuiviStock.Inconnu:
+                            cmup = montantArticleHT / quantite;
                             break;
                     }
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.LotSerie:
+                                    cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    cmup = decimal.Zero;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Importee:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Inconnu:
+                                    cmup = decimal.Zero;
+                                    break;
+                                default:
+                                    cmup = montantArticleHT;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Gere:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.LotSerie:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Inconnu:
+                                    cmup = -montantArticleHT / quantite;
+                                    break;
+                            }
+                            break;
                         default:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.DocumentTypeInterneBonEntree:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.LotSerie:
+                            cmup = montantArticleHT / quantite;
+                            break;
+                    }
+                    break;
+                case TypeDocument.DocumentTypeInterneBonSortie:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Standard:
+                            cmup = montantArticleHT / quantite;
+                            break;
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -1322,7 +1539,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     nbArrondis = arrondis.NombreDecimalesMontant;
                     break;
                 case TypeDocument.FactureAchat:
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.Importee)
                     {
                         nbArrondis = arrondis.NombreDecimalesMontant;
                     }
@@ -1366,7 +1583,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (false || false)
+            if (document.TypeDocument == TypeDocument.DocumentTypeInterneOrdreFabrication || document.TypeDocument == TypeDocument.DocumentTypeInterneFabrication)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1419,7 +1636,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             Article article = GetArticle(ligneArticle.RefArticle);
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
-            if (false)
+            if (article.TypeArticle == TypeArticle.Piece)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -1430,7 +1647,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // non-cumulative bills of materials, outside the manufacturing domain, and outside
             // internal exit slips. Otherwise DL_PrixUnitaire keeps the zero from GetNewF_DOCLIGNE
             // until MapMontants sets it.
-            if (true && true && true)
+            if (article.TypeNomenclature != TypeNomenclature.NonCumulative && ligneArticle.Domaine != DomaineDocument.Fabrication && ligneArticle.TypeDocument != TypeDocument.DocumentTypeInterneBonSortie)
             {
                 short arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondiPrix);
@@ -1534,7 +1751,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 ligneArticle.IdDepot = document.IdDepot;
             }
-            if (true)
+            if (article.TypeSuiviStock != TypeSuiviStock.Inconnu)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -1592,13 +1809,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
             {
                 fDocLigne.DL_PUBC = 0m;
                 return;
             }
             switch (ligneArticle.TypeDocument)
             {
+                case TypeDocument.DocumentTypeInterneBonEntree:
+                case TypeDocument.DocumentTypeInterneBonSortie:
+                    fDocLigne.DL_PUBC = 0m;
+                    break;
                 default:
                     fDocLigne.DL_PUBC = ligneArticle.PrixUnitaireBC;
                     break;
@@ -1638,8 +1859,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 // Component lines are valued except for Multiple bills of materials.
                 // MapValoriseAndRefCompose later adjusts DL_Valorise per type.
-                bool ligneValorisee = true;
-                bool articleConteneurTypeCompose = false || false;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
@@ -1696,8 +1917,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = true;
-                bool articleConteneurTypeCompose = false || false;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
 
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
@@ -1899,6 +2120,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Fabrication:
                 {
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
@@ -2115,16 +2337,45 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || false)
+            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Fabrication)
             {
                 switch (article.TypeNomenclature)
                 {
+                    case TypeNomenclature.AMontage:
+                    case TypeNomenclature.Cumulative:
                     case TypeNomenclature.CommercialeCompose:
 
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
 
+                    case TypeNomenclature.Multiple:
+
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var fDocLigne in FDocligneNomenclatureList)
+                            {
+                                fDocLigne.DL_Valorise = 0;
+                                fDocLigne.AR_RefCompose = article.Reference;
+                            }
+                        }
+
+                        break;
+
+                    case TypeNomenclature.NonCumulative:
+
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        // The list is enumerated without a null check. In MapInsert it is built
+                        // from a non-null result whenever this domain applies.
+                        foreach (var fDocLigne in FDocligneNomenclatureList)
+                        {
+                            fDocLigne.AR_RefCompose = article.Reference;
+                        }
+
+                        break;
                 }
             }
             else
@@ -2160,6 +2411,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
 
+                case DomaineDocument.Fabrication:
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
             }
         }
 
@@ -2167,7 +2425,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             // Internal and manufacturing lines carry no taxes. The tax columns keep the defaults
             // from GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || false)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.Fabrication)
             {
                 return;
             }
@@ -2258,6 +2516,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
+                    case ProvenanceDocument.Gere:
+                        return 1;
+                    case ProvenanceDocument.Importee:
+                        return 2;
+                    case ProvenanceDocument.Abonnement:
+                        return 3;
                 }
             }
             return 0;
@@ -2408,6 +2672,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2415,6 +2680,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2433,11 +2699,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2470,6 +2738,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2479,6 +2748,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Gere:
+                        case ProvenanceDocument.Importee:
+                            fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
+                            break;
                     }
                     break;
             }
@@ -2502,6 +2776,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2510,6 +2785,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Gere:
+                        case ProvenanceDocument.Importee:
+                            calcul = true;
+                            break;
                     }
                     break;
             }
@@ -2617,10 +2897,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2642,6 +2924,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.DocumentTypeInterneBonEntree:
+                case TypeDocument.DocumentTypeInterneBonSortie:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -2665,6 +2949,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.DocumentTypeVenteProForma:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2687,6 +2972,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentTypeAchatProForma:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2695,6 +2981,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Gere:
+                        case ProvenanceDocument.Importee:
+                            calcul = true;
+                            break;
                     }
                     break;
 
@@ -2807,7 +3098,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.DocumentInterne || false)
+            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.Fabrication)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }

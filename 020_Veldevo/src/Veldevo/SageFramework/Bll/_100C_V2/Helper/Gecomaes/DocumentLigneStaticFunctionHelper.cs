@@ -13,6 +13,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.PrestationDeFabrication:
+                case TypeNomenclature.GammeDeFabrication:
+                case TypeNomenclature.KitConfiguration:
+                    return true;
                 default:
                     return false;
             }
@@ -34,13 +38,41 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (typeDocument)
             {
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    // For internal documents, bins apply only to a purely positive or purely
+                    // negative movement, not to mixed types or AucunMouvement.
+                    TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(typeDocument)
+                            .TypeMouvementStockDocInterne;
+                    return typeMouvement == TypeMouvementStockDocInterne.Negatif
+                           || typeMouvement == TypeMouvementStockDocInterne.Positif;
+                // OrdreDePrise manages bins except for lot- or serial-tracked articles.
+                case TypeDocument.OrdreDePrise:
+                    if (typeSuiviStock == TypeSuiviStock.ParLot
+                        || typeSuiviStock == TypeSuiviStock.Serialise)
+                    {
+                        return false;
+                    }
+                    else
+                    {
+                        return true;
+                    }
+
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.SousTraitanceExterne:
+                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAppro:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.ArriveeSurPlateforme:
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
 
@@ -61,9 +93,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.FIFO:
                 case TypeSuiviStock.LIFO:
+                case TypeSuiviStock.NumeroDeCarton:
                     return true;
 
                 case TypeSuiviStock.Aucun:
+                case TypeSuiviStock.RepriseStockParPrixAchat:
                 default:
                     return false;
             }
@@ -105,9 +139,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
+                case TypeDocument.OrdreDePrise:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.InventairePhysique:
+                case TypeDocument.SousTraitanceExterne:
+                case TypeDocument.ReleveProduction:
                     return false;
+                case TypeDocument.TransformationEnVente:
+                    return false;
+
                 case TypeDocument.BonDeLivraisonAchat:
                     // Reception, Commande and TransfertAVenir are checked only for a positive
                     // quantity, because a negative quantity on these types brings stock back in
@@ -120,6 +161,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.DepartDePlateforme:
+                case TypeDocument.ArriveeSurPlateforme:
                 case TypeDocument.PreparationDeCommandeAchat:
                     // These platform and transfer documents are always checked, even when negative
                     // stock is allowed.
@@ -128,6 +172,29 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Achat:
+                        case ProvenanceDocument.Import:
+                            return false;
+                        case ProvenanceDocument.Vente:
+                            return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
+                    }
+
+                    break;
+
+                case TypeDocument.BonAppro:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Achat:
+                            // A purchase BonAppro is checked whatever the sign of the quantity.
+                            return gestionStockNegatifDesactivee;
+
+                        case ProvenanceDocument.Vente:
+                            // A sales BonAppro and a CommandeAchatARecevoir remove stock only when
+                            // the quantity is negative, so only a negative quantity is checked.
+                            return quantiteSaisieNegative && gestionStockNegatifDesactivee;
+
+                        case ProvenanceDocument.Import:
+                            return false;
                     }
 
                     break;
@@ -135,6 +202,23 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                     return quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    // Only a purely negative internal movement needs the check. Mixed movement
+                    // types are not checked.
+                    TypeMouvementStockDocInterne typeMouvement =
+                        helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return true;
+                        default:
+                            return false;
+                    }
             }
 
             return false;
@@ -148,7 +232,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
+                case TypeDocument.OrdreDePrise:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.InventairePhysique:
+                case TypeDocument.SousTraitanceExterne:
+                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
@@ -156,10 +244,47 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.TransformationEnVente:
                     return true;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Achat:
+                            return false;
+                        case ProvenanceDocument.Vente:
+                        case ProvenanceDocument.Import:
+                            return true;
+                    }
+
+                    break;
+                case TypeDocument.BonAppro:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Achat:
+                            return false;
+                        case ProvenanceDocument.Vente:
+                        case ProvenanceDocument.Import:
+                            return true;
+                    }
+
+                    break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                            return false;
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                            return true;
                     }
 
                     break;
@@ -177,15 +302,41 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
+                case TypeDocument.OrdreDePrise:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.SousTraitanceExterne:
+                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.TransformationEnVente:
+                case TypeDocument.BonAppro:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.DepartDePlateforme:
+                case TypeDocument.ArriveeSurPlateforme:
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return true;
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        default:
+                            return false;
+                    }
             }
 
             return false;
@@ -200,11 +351,38 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonAppro:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Vente:
+                        case ProvenanceDocument.Achat:
+                            return true;
+                        case ProvenanceDocument.Import:
+                            return false;
                     }
 
                     break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        default:
+                            return false;
+                    }
+
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeCommandeAchat:
@@ -237,12 +415,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return true;
 
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonAppro:
                     ProvenanceDocument provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
+                        case ProvenanceDocument.Vente:
+                        case ProvenanceDocument.Achat:
+                            return true;
+
+                        case ProvenanceDocument.Import:
+                            return false;
                     }
 
                     break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        default:
+                            return false;
+                    }
+
                 default:
                     return false;
             }
@@ -267,12 +473,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonAppro:
                     ProvenanceDocument provenance = document.Provenance;
                     switch (provenance)
                     {
+                        case ProvenanceDocument.Vente:
+                        case ProvenanceDocument.Achat:
+                            return true;
+
+                        case ProvenanceDocument.Import:
+                            return false;
                     }
 
                     break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return true;
+
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        default:
+                            return false;
+                    }
+
                 default:
                     return false;
             }
@@ -304,9 +538,36 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                     return true;
 
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.BonAppro:
+                    // A BonAppro counts only on the sales side, so a purchase or import BonAppro
+                    // is never an entry here.
+                    return document.Provenance == ProvenanceDocument.Vente && quantite > decimal.Zero;
+
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Vente:
+                            return quantite < decimal.Zero;
+
+                        case ProvenanceDocument.Achat:
+                            return quantite > decimal.Zero;
                     }
 
                     break;
@@ -326,14 +587,42 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.SousTraitanceExterne:
+                case TypeDocument.ReleveProduction:
+                case TypeDocument.TransformationEnVente:
+                case TypeDocument.ProductionAutomatique:
+                case TypeDocument.DepartDePlateforme:
+                case TypeDocument.ArriveeSurPlateforme:
                     return true;
                 case TypeDocument.FactureVente:
-                    if (false)
+                case TypeDocument.BonAppro:
+                    if (document.Provenance == ProvenanceDocument.Import)
                     {
                         return true;
                     }
 
                     break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    TypeMouvementStockDocInterne typeMouvement =
+                        cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvement)
+                    {
+                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return false;
+
+                        case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.NegatifEtPositif:
+                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        default:
+                            return true;
+                    }
+
                 default:
                     return false;
             }
@@ -350,10 +639,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
             decimal qteEffective = quantite;
-            if (document.TypeDocument == TypeDocument.FactureVente || false)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.BonAppro)
             {
-                if (false
-                    || false)
+                if (document.Provenance == ProvenanceDocument.Achat
+                    || document.Provenance == ProvenanceDocument.Import)
                 {
                     qteEffective = -qteEffective;
                 }
@@ -396,11 +685,52 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Vente:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.Achat:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
 
                 // TransformationEnVente gives return movements and never Entree or Sortie.
+                case TypeDocument.TransformationEnVente:
+                    return quantiteSaisiePositive ? TypeMouvement.RetourVenteAchat : TypeMouvement.Retour;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.EcritureDocInterne:
+                case TypeDocument.FicheFabrication:
+                case TypeDocument.FicheSAV:
+                case TypeDocument.MouvementIcone:
+                case TypeDocument.BonInterne:
+                    // Internal documents take their direction from the configured movement type.
+                    // Mixed types (PositifEtNegatif, NegatifEtPositif) and AucunMouvement fall
+                    // through to AucunMouvement.
+                    switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.Negatif:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+                        case TypeMouvementStockDocInterne.Positif:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                    }
+
+                    break;
+                // For BonAppro the direction runs opposite to Facture: a sale is an entry and a
+                // purchase is a removal. Import gives return movements.
+                case TypeDocument.BonAppro:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Vente:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+
+                        case ProvenanceDocument.Achat:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.Import:
+                            return quantiteSaisiePositive ? TypeMouvement.RetourVenteAchat : TypeMouvement.Retour;
+                    }
+
+                    break;
             }
 
             return TypeMouvement.Aucun;
@@ -419,7 +749,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Purchase and import documents get a negative factor, so the weight follows the same
             // sign as the quantity.
             var facteur = 1;
-            if (false || false)
+            if (provenance == ProvenanceDocument.Achat || provenance == ProvenanceDocument.Import)
             {
                 facteur = -1;
             }
@@ -461,13 +791,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.DevisVente:
+                case TypeDocument.OrdreDePrise:
                 case TypeDocument.BonDeCommandeVente:
                     return true;
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                     return false;
                 case TypeDocument.FactureVente:
-                    if (true)
+                    if (provenanceDocument != ProvenanceDocument.Vente)
                     {
                         return false;
                     }

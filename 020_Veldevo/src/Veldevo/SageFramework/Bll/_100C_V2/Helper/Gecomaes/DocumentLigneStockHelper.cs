@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Only serial-number and lot tracking create lot records. Other tracking types stop
             // here, after the repository has been created.
-            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && true)
+            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.LotSerie)
             {
                 return;
             }
@@ -205,26 +205,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // decide whether the lot comes in or goes out, always with the absolute quantity.
             if (fDocLigne.DL_Qte.GetValueOrDefault() < 0)
             {
-                if (false)
+                if (doc.Provenance == ProvenanceDocument.InitStock)
                 {
-                    if (false)
+                    if (doc.TypeDocument == TypeDocument.StockMouvement)
                     {
                         SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
 
-                    if (false)
+                    if (doc.TypeDocument == TypeDocument.Prelevement)
                     {
                         EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
                 }
                 else
                 {
-                    if (doc.TypeDocument == TypeDocument.BonAvoirVente || (false && false))
+                    if (doc.TypeDocument == TypeDocument.BonAvoirVente || (doc.TypeDocument == TypeDocument.Prelevement && doc.Provenance == ProvenanceDocument.Undefined))
                     {
                         EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
 
-                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente || (false && false))
+                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente || (doc.TypeDocument == TypeDocument.StockMouvement && doc.Provenance == ProvenanceDocument.Undefined))
                     {
                         SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
@@ -233,7 +233,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
             else
             {
-                if (false)
+                if (doc.Provenance == ProvenanceDocument.InitStock)
                 {
                     // Stock initialisation documents are only handled for negative quantities. A
                     // positive line from such a document is rejected with an exception that
@@ -298,6 +298,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (article.TypeSuiviStock)
             {
                 case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.LotSerie:
                     // The absolute quantity is used, because DeleteLotSerie adds it back or
                     // subtracts it according to the movement type.
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), fLotSerieRepository);
@@ -359,9 +360,58 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Dechet)
                     {
                         fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.StockMouvement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            // This overwrites the rounded value with an unrounded one, and the
+                            // quantity is multiplied by its own sign. For example, quantity -2 at
+                            // CMUP 5 gives 5 * -2 * -1 = +10, so the value still rises when the
+                            // quantity falls. CreateOrUpdate rounds the total afterwards.
+                            montantStock = cmup * quantite * signe;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fartStock.AS_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            break;
+
+                        // Before inventory, only the value excluding tax is added. The quantity is
+                        // left to the inventory itself.
+                        case ProvenanceDocument.InventAvant:
+                            fartStock.AS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.Prelevement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fartStock.AS_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
 
@@ -375,6 +425,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fartStock.AS_QteSto -= quantite;
                     break;
 
+                case TypeDocument.BonAchat:
+                    fartStock.AS_QteSto += quantite;
+                    fartStock.AS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+
+                // Order preparation only changes the reserved quantity, and a quote only changes
+                // the prepared quantity. The stock on hand and its value stay untouched.
                 case TypeDocument.PreparationDeCommandeAchat:
                     fartStock.AS_QteRes += quantite;
                     break;
@@ -394,12 +455,50 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fartStock.AS_QteCom += quantite;
                     break;
 
+                case TypeDocument.BonDeCommandeAchat:
+                    fartStock.AS_QteCom += quantite;
+                    break;
+
+                case TypeDocument.Inventaire:
+                    fartStock.AS_MontSto += signe * montantHT;
+                    fartStock.AS_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonDeCommandeVente:
                     break;
 
+                case TypeDocument.Fabrication:
+                case TypeDocument.DemontageMontage:
+                case TypeDocument.Invendus:
+                case TypeDocument.Perte:
+                case TypeDocument.Cession:
+                case TypeDocument.PartieInventaire:
+                    // For internal documents, the direction (entry or exit) is read from the
+                    // configuration of each document type. Any other direction changes nothing.
+                    var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+
+                    switch (typeMovementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            fartStock.AS_MontSto += montantStock;
+                            fartStock.AS_QteSto += quantite;
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            fartStock.AS_MontSto -= montantStock;
+                            fartStock.AS_QteSto -= quantite;
+                            break;
+                    }
+                    break;
+
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
                     break;
             }
@@ -496,12 +595,69 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStock.GS_MontSto -= montantStock;
                     break;
 
+                case TypeDocument.BonAchat:
+                    fGamStock.GS_QteSto += quantite;
+                    fGamStock.GS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+
                 case TypeDocument.BonDeRetourVente:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Dechet)
                     {
                         fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.Prelevement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fGamStock.GS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.StockMouvement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            // The variant value comes from the unit price rounded to the price
+                            // decimals, then multiplied back by the quantity and the sign. For
+                            // example, an amount of 10.00 for 3 units with 2 price decimals gives
+                            // 3.33 * 3 * 1 = 9.99, not 10.00. A zero quantity has already thrown
+                            // at the sign computation.
+                            montantStock = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * signe;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fGamStock.GS_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            break;
+
+                        case ProvenanceDocument.InventAvant:
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
                     }
                     break;
 
@@ -509,12 +665,52 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStock.GS_QteCom += quantite;
                     break;
 
+                case TypeDocument.BonDeCommandeAchat:
+                    fGamStock.GS_QteCom += quantite;
+                    break;
+
+                case TypeDocument.PreparationDeCommandeAchat:
+                    fGamStock.GS_MontSto -= signe * montantHT;
+                    break;
+
+                case TypeDocument.Inventaire:
+                    fGamStock.GS_MontSto += signe * montantHT;
+                    fGamStock.GS_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+
                 case TypeDocument.BonAvoirAchat:
                     fGamStock.GS_MontSto -= signe * montantHT;
                     fGamStock.GS_QteSto -= quantite;
                     break;
 
+                case TypeDocument.Fabrication:
+                case TypeDocument.DemontageMontage:
+                case TypeDocument.Invendus:
+                case TypeDocument.Perte:
+                case TypeDocument.Cession:
+                case TypeDocument.PartieInventaire:
+                    var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+
+                    switch (typeMovementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            fGamStock.GS_MontSto += montantStock;
+                            fGamStock.GS_QteSto += quantite;
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            fGamStock.GS_MontSto -= montantStock;
+                            fGamStock.GS_QteSto -= quantite;
+                            break;
+                    }
+                    break;
+
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
@@ -595,9 +791,39 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
+                case TypeDocument.Prelevement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fArtStockEmpl.AE_QteAControler -= quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InventAvant:
+                        case ProvenanceDocument.Un:
+                        case ProvenanceDocument.WorkFlow:
+                            break;
+                    }
+                    break;
+
                 case TypeDocument.BonDeRetourVente:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.BonAchat:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
@@ -607,6 +833,34 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
+                case TypeDocument.StockMouvement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fArtStockEmpl.AE_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
+
+                        case ProvenanceDocument.InventAvant:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.Inventaire:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+
                 case TypeDocument.BonAvoirAchat:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
@@ -614,8 +868,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.EtatChiffrage:
                     break;
 
+                case TypeDocument.Fabrication:
+                case TypeDocument.DemontageMontage:
+                case TypeDocument.Invendus:
+                case TypeDocument.Perte:
+                case TypeDocument.Cession:
+                case TypeDocument.PartieInventaire:
+                    var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+
+                    switch (typeMovementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+                    }
+                    break;
             }
         }
 
@@ -681,9 +955,39 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
+                case TypeDocument.Prelevement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fGamStockEmpl.GE_QteAControler -= quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InventAvant:
+                        case ProvenanceDocument.Un:
+                        case ProvenanceDocument.WorkFlow:
+                            break;
+                    }
+                    break;
+
                 case TypeDocument.BonDeRetourVente:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (false)
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.BonAchat:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
@@ -693,6 +997,34 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
+                case TypeDocument.StockMouvement:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Undefined:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Dechet)
+                            {
+                                fGamStockEmpl.GE_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.InitStock:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
+
+                        case ProvenanceDocument.InventAvant:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.Inventaire:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+
                 case TypeDocument.BonAvoirAchat:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
@@ -700,8 +1032,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.EtatChiffrage:
                     break;
 
+                case TypeDocument.Fabrication:
+                case TypeDocument.DemontageMontage:
+                case TypeDocument.Invendus:
+                case TypeDocument.Perte:
+                case TypeDocument.Cession:
+                case TypeDocument.PartieInventaire:
+                    var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+
+                    switch (typeMovementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+                    }
+                    break;
             }
         }
 

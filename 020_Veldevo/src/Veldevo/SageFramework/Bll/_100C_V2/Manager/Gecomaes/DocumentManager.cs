@@ -242,6 +242,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                     // neither returns null rather than throwing.
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
+                case TypeDocument.DocInterneF:
+                case TypeDocument.DocInterneO:
+                case TypeDocument.DocInterneP:
+                case TypeDocument.DocInterneI:                
+                case TypeDocument.DocInterneN:
+                case TypeDocument.DocInterneQ:
+                case TypeDocument.DocInterneR:
+
+                    return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
                 default:
                     return null;
             }
@@ -263,6 +273,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             // Only the seven internal document types are accepted; any other type throws and names
             // the type it received.
             if (new List<TypeDocument> {
+                TypeDocument.DocInterneF,
+                TypeDocument.DocInterneO,
+                TypeDocument.DocInterneP,
+                TypeDocument.DocInterneI,
+                TypeDocument.DocInterneN,
+                TypeDocument.DocInterneQ,
+                TypeDocument.DocInterneR,
                 }.Any(o=>o == typeDocument) == false)
             {
                 string typeString =  typeDocument.ToString();
@@ -976,6 +993,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     documentTmp = new DocumentStock(type);
+                    break;
+                case TypeDocument.DocInterneF:
+                case TypeDocument.DocInterneO:
+                case TypeDocument.DocInterneP:
+                case TypeDocument.DocInterneI:
+                case TypeDocument.DocInterneN:
+                case TypeDocument.DocInterneQ:
+                case TypeDocument.DocInterneR:
+                    documentTmp = new DocumentInterne(type);
                     break;
                 default:
                     throw new Exception(

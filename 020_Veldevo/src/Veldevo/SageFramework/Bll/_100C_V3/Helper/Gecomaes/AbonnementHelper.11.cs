@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckBaseCalculEcheances(AbonnementEntete aboEntete, Abonnement abonnement, AbonnementEntete oldEnteteAbonnement)
         {
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && true)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.FinPeriodePAp)
             {
                 throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.FinPeriodePAp} sur les abonnements internes !");
             }
@@ -379,7 +379,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
         {
-            if (false || false || false)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendairePublication || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendaireDate || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendaireDureeProrata)
             {
                 throw new ArgumentException("La valeur de Periodicite n'est pas valide dans la version " + VersionSageString + " de Sage !");
             }

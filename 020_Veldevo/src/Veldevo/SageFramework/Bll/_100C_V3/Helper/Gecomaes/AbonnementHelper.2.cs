@@ -526,8 +526,24 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
 
+                case AbonnementTypeDuree.DureeMois:
+                    // DureeMois ends at the end of the month before the one reached. For example,
+                    // a start of 15/03/2024 with 2 months reaches May and ends 30/04/2024.
+                    DateTime temp = dateDebut.AddMonths(duree);
+                    temp = new DateTime(temp.Year, temp.Month, 1);
+                    dateFin = temp.AddDays(-1);
+                    break;
+
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
+                    break;
+
+                case AbonnementTypeDuree.DureeAnnee:
+                    // DureeAnnee ends on 31 December of the year before the one reached. For
+                    // example, a start of 15/03/2024 with 1 year ends 31/12/2024.
+                    DateTime temp2 = dateDebut.AddYears(duree);
+                    temp2 = new DateTime(temp2.Year, 1, 1);
+                    dateFin = temp2.AddDays(-1);
                     break;
 
                 default:
@@ -536,6 +552,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (abonnementTypePeriodicite)
             {
+                case AbonnementTypePeriodicite.FinMois:
+                    // FinMois moves the end to the last day of the previous month. For example,
+                    // 14/04/2024 becomes 31/03/2024.
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+
+                case AbonnementTypePeriodicite.FinAnnee:
+                    // FinAnnee moves the end to 31 December of the end date's year.
+                    return new DateTime(dateFin.Year, 12, 31);
+
                 default:
                     // The time part is dropped, so the end date is a whole day.
                     return dateFin.Date;

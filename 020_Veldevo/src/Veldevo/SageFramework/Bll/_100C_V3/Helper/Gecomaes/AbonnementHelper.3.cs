@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.VENTE)
             {
                 throw new ArgumentException(
                     String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
 
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.REGULARISATION)
             {
                 CheckDateGreaterThanMinDate(abonnement.DateResiliation, "DateResiliation");
                 CheckDateGreaterThanMinDate(abonnement.DateFinAbonnement, "DateFinAbonnement");
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
-            var estUnModele = false;
+            var estUnModele = abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT;
             var modeleEstVide = String.IsNullOrWhiteSpace(abonnement.Modele);
 
             if (!modeleEstVide)
@@ -211,7 +211,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 abonnement.SourceTarif = AbonnementSourceGeneration.TIERS;
             }
 
-            if (false &&
+            if (abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT &&
                 abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnement.SourceCategorieComptable = AbonnementSourceGeneration.GENERATEUR;

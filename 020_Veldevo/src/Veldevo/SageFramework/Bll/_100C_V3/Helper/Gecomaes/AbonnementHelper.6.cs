@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Headers of the Diver type never carry a general account; any value sent is
             // discarded.
-            if(true)
+            if(abonnement.AbonnementType != AbonnementType.AbonnementType_Diver)
             {
                 if(!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
             }
 
-            if(true)
+            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.AbonnementTypeTiers_Aucun)
             {
                 if(abonnementEntete.IdCategorieComptable > 1)
                 {
@@ -81,6 +81,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     // GetByIndiceVente(3) and throws if it returns null.
                     switch(abonnement.AbonnementTypeTiers)
                     {
+                        case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                            {
+                                if(Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(abonnementEntete.IdCategorieComptable) == null)
+                                {
+                                    throw new ArgumentException($"La catégorie comptable de vente {abonnementEntete.IdCategorieComptable} n'existe pas !");
+                                }
+                            }
+                            break;
+
+                        case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                            {
+                                if(Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(abonnementEntete.IdCategorieComptable) == null)
+                                {
+                                    throw new ArgumentException($"La catégorie comptable d'achat {abonnementEntete.IdCategorieComptable} n'existe pas !");
+                                }
+                            }
+                            break;
                     }
                 }
             }
@@ -130,6 +147,46 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch(abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                    {
+                        switch(abonnement.TypePieceGeneree)
+                        {
+                            case 0:
+                            case 1:
+                            case 2:
+                            case 3:
+                            case 6:
+                                return 21;
+
+                            case 4:
+                            case 5:
+                                return 25;
+                        }
+                    }
+                    break;
+
+                case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                    {
+                        switch(abonnement.TypePieceGeneree)
+                        {
+                            case 0:
+                            case 1:
+                            case 2:
+                            case 5:
+                                return 21;
+
+                            case 3:
+                            case 4:
+                                return 25;
+
+                            case 6:
+                                return 11;
+                        }
+                    }
+                    break;
+
+                case AbonnementTypeTiers.AbonnementTypeTiers_Aucun:
+                    return 0;
             }
 
             return 0;
@@ -164,6 +221,44 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch(abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                    {
+                        switch(abonnement.TypePieceGeneree)
+                        {
+                            case 0:
+                            case 1:
+                            case 2:
+                            case 3:
+                            case 6:
+                                return 11;
+
+                            case 4:
+                            case 5:
+                                return 21;
+                        }
+                    }
+                    break;
+
+                case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                    {
+                        switch(abonnement.TypePieceGeneree)
+                        {
+                            case 0:
+                            case 1:
+                            case 2:
+                            case 5:
+                            case 6:
+                                return 11;
+
+                            case 3:
+                            case 4:
+                                return 21;
+                        }
+                    }
+                    break;
+
+                case AbonnementTypeTiers.AbonnementTypeTiers_Aucun:
+                    return 0;
             }
 
             return 0;
@@ -247,7 +342,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Suppliers always get price category 1. For others, 0 becomes 1 even on update,
             // unlike the other fields where 0 restores the stored value.
-            if(true)
+            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur)
             {
                 if(abonnementEntete.IdCategorieTarifaire < 0)
                 {

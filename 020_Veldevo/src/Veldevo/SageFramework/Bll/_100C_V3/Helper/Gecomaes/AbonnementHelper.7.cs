@@ -490,7 +490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             // "Other tiers" subscriptions get no billing period: dates reset to MinDateValue,
             // daily prorata, yearly periodicity, whatever was sent.
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AutreTiers)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -505,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Only a custom periodicity keeps its dates, and both must be set with end not
                 // before start; equal dates are accepted. Other periodicities clear the dates and
                 // GestionAnnee.
-                if (false)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Personnalisee)
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
@@ -591,6 +591,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.AutreTiers:
                     var articleStandard = article as ArticleStandard;
                     bool articleStandardHasIdConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 

@@ -130,6 +130,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         break;
 
+                    case AbonnementTypeTiers.Prospect:
+                        {
+                            abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
+                        }
+                        break;
                 }
             }
         }
@@ -178,6 +183,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // including any value added later, maps to Non.
             switch (abonnementReconduction)
             {
+                case AbonnementReconduction.Ligne:
+                case AbonnementReconduction.Date:
+                    return ReconductionLigne.Oui;
+
                 default:
                     return ReconductionLigne.Non;
             }
@@ -203,6 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Prospect:
                     {
                         if (possedeConditionnement)
                         {
@@ -417,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // On fait les vérifications sur les montants, uniquement si l'on a besoin du PU
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.ProformaAchat)
             {
                 var idDeviseDocument = abonnementEntete.IdDevise;
 

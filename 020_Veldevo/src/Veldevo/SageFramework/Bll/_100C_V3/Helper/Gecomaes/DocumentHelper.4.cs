@@ -306,17 +306,32 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
+                case ChampsDocumentUpdate.AffaireCodeAnalytique:
+                    return CanUpdateChampsAffaire(typeDocument, provenance);
+
                 case ChampsDocumentUpdate.DateLivraison:
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
 
+                case ChampsDocumentUpdate.AdresseLigne01:
+                case ChampsDocumentUpdate.AdresseLigne02:
+                case ChampsDocumentUpdate.AdresseLigne03:
+                case ChampsDocumentUpdate.AdresseLigne04:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
+
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
+
+                case ChampsDocumentUpdate.RepresentantCode:
+                    return CanUpdateChampsRepresentant(typeDocument, provenance);
+
+                case ChampsDocumentUpdate.StatutDocument:
+                    return CanUpdateChampsStatut(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Escompte:
                     return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
@@ -361,13 +376,31 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:                  // code 3
                 case TypeDocument.BonDeLivraisonAchat:                         // code 6
                 case TypeDocument.BonDeRetourAchat:               // code 14
+                case TypeDocument.BonDeRetourAchat:                 // code 17
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
+                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 // BonReception is the one type where provenance matters. The depot is refused only
                 // when the document came from Windev and is allowed for any other provenance.
+                case TypeDocument.BonDeLivraisonAchat:          // Cas spécifique pour BonReception (code 16)
+                    return provenance != ProvenanceDocument.Windev;  // Retourne false si Provenance = Windev
+
                 case TypeDocument.PreparationDeCommandeAchat:                // code 4
+                case TypeDocument.Export:                               // code 5
                 case TypeDocument.BonDeRetourVente:                         // code 8
+                case TypeDocument.BonDeRetourVente:                      // code 9
+                case TypeDocument.ConsignationClient:                   // code 10
+                case TypeDocument.DeconsignationClient:                 // code 11
+                case TypeDocument.PreparationDeCommandeAchat:                     // code 12
+                case TypeDocument.VirementDeDepotDepotStock:                    // code 15
+                case TypeDocument.VirementDeDepotDepotStock:                    // code 18
+                case TypeDocument.BonTransfertInterne:                  // code 19
                     return true;
 
                 // Any type not listed above lands here. Only values 40 to 45 fall through to the
@@ -411,7 +444,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
+                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -435,7 +472,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 typeDocument == TypeDocument.BonDeRetourAchat ||
                 typeDocument == TypeDocument.BonDeLivraisonAchat ||
                 typeDocument == TypeDocument.BonDeRetourAchat ||
-                false ||
+                typeDocument == TypeDocument.SoucheVenteGlobale ||
                 typeDocument == TypeDocument.VirementDeDepotDepotStock ||
                 false)
             {
@@ -443,7 +480,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // Exclusion du document de type Écart d'inventaire
-            if (false)
+            if (typeDocument == TypeDocument.EcartInventaire)
             {
                 return false;
             }
@@ -469,7 +506,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
+                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -486,7 +527,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:              // code 7
                 case TypeDocument.BonDeRetourAchat:                 // code 17
+                case TypeDocument.BonDeLivraisonAchat:           // code 20
+                case TypeDocument.BonDeRetourAchat:              // code 21
+                case TypeDocument.BonDeLivraisonAchat:        // code 22
+                case TypeDocument.BonDeRetourAchat:           // code 23
+                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -502,8 +549,28 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
+                case ChampsDocumentUpdate.AffaireCodeAnalytique:
+                    CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
+                    break;
+
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    break;
+
+                case ChampsDocumentUpdate.AdresseLigne01:
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    break;
+
+                case ChampsDocumentUpdate.AdresseLigne02:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    break;
+
+                case ChampsDocumentUpdate.AdresseLigne03:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    break;
+
+                case ChampsDocumentUpdate.AdresseLigne04:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
 
                 case ChampsDocumentUpdate.Expedition:
@@ -512,6 +579,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                 case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
+                    break;
+
+                case ChampsDocumentUpdate.RepresentantCode:
+                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
+                    break;
+
+                case ChampsDocumentUpdate.StatutDocument:
+                    MapUpdateChampsStatut(fDocEnTete, value);
                     break;
 
                 case ChampsDocumentUpdate.Depot:

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(DataModel.TypeDocument typeDocument, DataModel.StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (false || false)
+            if (statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduPartiellement || statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduTotalement)
             {
                 throw new ArgumentException(string.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
             }
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // prestation provenances. Every other case stores 0 and also rewrites
             // document.Provenance to ManuelDocument. The nested switch below, and any caller that
             // reads the document afterwards, see that rewritten value.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && true && true)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -358,7 +358,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Unlike the sales builder, the other cases store the ManuelDocument value and leave
             // document.Provenance untouched. The nested switch below therefore sees the caller's
             // provenance.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && true && true)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }

@@ -59,10 +59,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Every other type is checked against itself only.
             switch (typeDocument)
             {
+                case TypeDocument.BonComptoir:
                 case TypeDocument.FactureVente:
                     listType.Add(TypeDocument.FactureVente);
                     listType.Add(TypeDocument.BonComptoir);
                     break;
+                case TypeDocument.AchatBonComptable:
                 case TypeDocument.FactureAchat:
                     listType.Add(TypeDocument.FactureAchat);
                     listType.Add(TypeDocument.AchatBonComptable);
@@ -176,10 +178,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.Reapprovisionnement:
+                                return 8;
+                            case ProvenanceDocument.CBAlimentation:
+                                return 9;
                             default:
                                 break;
                         }
                         break;
+                    case TypeDocument.BonComptoir:
+                        return 10;
                     default:
                         break;
                 }
@@ -205,10 +213,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.Reapprovisionnement:
+                                return 8;
+                            case ProvenanceDocument.CBAlimentation:
+                                return 9;
                             default:
                                 break;
                         }
                         break;
+                    case TypeDocument.AchatBonComptable:
+                        return 10;
                     default:
                         break;
                 }
@@ -221,10 +235,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         return 1;
                     case TypeDocument.MouvementDeSortieStock:
                         return 2;
+                    case TypeDocument.DeprecationStock:
+                        return 3;
+                    case TypeDocument.DepotToDepot:
+                        return 4;
                     case TypeDocument.PreparationDeFabricationStock:
                         return 5;
                     case TypeDocument.OrdreDeFabricationStock:
                         return 6;
+                    case TypeDocument.BonFabriation:
+                        return 7;
                     default:
                         break;
                 }
@@ -247,6 +267,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
+                    case TypeDocument.DocumentInterne7:
+                        return 7;
                     default:
                         break;
                 }

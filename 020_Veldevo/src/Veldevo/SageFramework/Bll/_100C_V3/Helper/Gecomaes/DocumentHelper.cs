@@ -438,6 +438,20 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         docRegl.DR_Pourcent = reglementTier.ValeurRepartition;
                         break;
 
+                    case TypeRepartitionReglement.Reste:
+                        // A Reste line carries a fixed amount. When the document currency differs
+                        // from the file currency, the foreign amount is that value times
+                        // CoursDevise, for example 100 at a rate of 1.2 gives 120.
+                        docRegl.DR_Montant = reglementTier.ValeurRepartition;
+                        if (document.IdDevise > 0)
+                        {
+                            Devise deviseDossier = Manager.CommonManager.DossierManager.GetDeviseDossier();
+                            if (deviseDossier != null && deviseDossier.Id != document.IdDevise)
+                            {
+                                docRegl.DR_MontantDev = reglementTier.ValeurRepartition * document.CoursDevise;
+                            }
+                        }
+                        break;
                 }
 
                 listFDocRegl.Add(docRegl);

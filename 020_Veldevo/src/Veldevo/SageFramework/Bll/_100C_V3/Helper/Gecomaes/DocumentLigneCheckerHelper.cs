@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(DataModel.TypeDocument typeDocument)
         {
-            if ((false) || (false))
+            if ((typeDocument == DataModel.TypeDocument.ProFormaVente) || (typeDocument == DataModel.TypeDocument.ProFormaAchat))
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -557,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private void CheckOrInitializeGammes(DataModel.LigneArticle ligneArticle)
         {
             var typeArticle = this.CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle;
-            if (false)
+            if (typeArticle == DataModel.TypeArticle.MATRICIEL)
             {
                 this.CheckIndexGamme(ligneArticle);
             }
@@ -725,7 +725,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             var typeArticle = article.TypeArticle;
 
-            if (true)
+            if (typeArticle != DataModel.TypeArticle.MATRICIEL)
             {
                 return;
             }
@@ -800,19 +800,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaine = document.Domaine;
             if ((domaine != DataModel.DomaineDocument.Achat)
                 && (domaine != DataModel.DomaineDocument.Stock)
-                && (true)
+                && (domaine != DataModel.DomaineDocument.Transformation)
                 && (domaine != DataModel.DomaineDocument.Vente))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
             }
 
             DataModel.TypeDocument typeDocumentDatadocBase = document.TypeDocument;
-            if ((false)
-                || (false)
+            if ((typeDocumentDatadocBase == DataModel.TypeDocument.TicketCaisse)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.EncaissementCaisse)
                 || (typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat)
-                || (false)
-                || (false)
-                || (false))
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.VenteEnDepotCaisse)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.ConsigneCaisse)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.ProFormaReservation))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
@@ -1208,7 +1208,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             // The direction depends on the quotation mode. Example: rate 1.1 and a
                             // base price of 100 give 110 as a multiplier, or 90.91 as a divisor,
                             // rounded to the currency's decimals.
-                            if (false)
+                            if (devisePrixUnitaire.Cotation == DataModel.CotationDevise.Multiplicateur)
                             {
                                 ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * coursDevise, devisePrixUnitaire.NbDecimales);
                             }
@@ -1251,7 +1251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(DataModel.LigneArticle ligneArticle, DataModel.TypeDocument typeDocument, bool useSageProcess)
         {
-            if (false)
+            if (typeDocument == DataModel.TypeDocument.DocInterformationEntree)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1517,7 +1517,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             decimal quantitePreparee = 0;
             string descriptionArticleSupplementaire = string.Empty;
             DataModel.StockDepot stockDepot = null;
-            if (false)
+            if (article.TypeArticle == DataModel.TypeArticle.STANDARDISE)
             {
                 stockDepot = this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 descriptionArticleSupplementaire = typeArticleText;
@@ -1554,7 +1554,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 var descriptionEmplacement = string.Format(" emplacement '{0}'", idEmplacement);
                 string descriptionArticleSupplementaire = string.Empty;
 
-                if (false)
+                if (article.TypeArticle == DataModel.TypeArticle.MATRICIEL)
                 {
                     descriptionArticleSupplementaire = string.Format(" Gamme1='{0}' et Gamme2='{1}' '{2}'", idGamme1, idGamme2, typeArticleText);
                 }
@@ -1639,7 +1639,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private Veldevo.SageFramework.DataModel.StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             var article = this.CacheHelper.GetArticle(refArticle);
-            if (false)
+            if (article.TypeArticle == Veldevo.SageFramework.DataModel.TypeArticle.STANDARDISE)
             {
                 return this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

@@ -453,6 +453,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.DocumentInterne4:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.DocumentInterne7:
                     break;
                 default:
                     throw new Exception(string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !", objet.DO_Type, Version));
@@ -1100,6 +1101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.LotSerie:
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = 0;
@@ -1115,6 +1117,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.LotSerie:
                         case TypeSuiviStock.Serialise:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1141,6 +1144,31 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisie:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.Serialise:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle,
+                                                                               ligneArticle.NumLotSerie);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.Comptanalyse:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        case ProvenanceDocument.GestionAvancee:
+                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
 
@@ -1158,6 +1186,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1175,6 +1204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1191,6 +1221,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -1203,6 +1234,54 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Comptanalyse:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = -prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
+                                    fDocLigne.DL_PrixRU = 0;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.Saisie:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.LotSerie:
+                                    DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.GestionAvancee:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.LotSerie:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                            }
+
+                            break;
                         default:
                             if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
@@ -1223,6 +1302,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
@@ -1236,6 +1316,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1262,6 +1343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.LotSerie:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 default:
@@ -1278,6 +1360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
+                                case TypeSuiviStock.LotSerie:
                                 case TypeSuiviStock.Serialise:
                                     if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                                     {
@@ -1291,6 +1374,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                     break;
                             }
 
+                            break;
+                        case TypeMouvementStockDocInterne.ChargementChantier:
+                        case TypeMouvementStockDocInterne.Consommation:
+                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
@@ -1410,6 +1497,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisie:
+                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.GestionAvancee:
+                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.Comptanalyse:
                         default:
                             result = 0;
                             break;
@@ -1427,6 +1521,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
                             result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                             break;
                         default:
@@ -1442,6 +1537,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.LotSerie:
                             result = montantHT;
                             break;
                         default:
@@ -1455,6 +1551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1471,6 +1568,53 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisie:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.LotSerie:
+                                    result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
+                                    break;
+                                default:
+                                    result = 0;
+                                    break;
+                            }
+                            break;
+
+                        case ProvenanceDocument.Comptanalyse:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.LotSerie:
+                                    result = montantHT;
+                                    break;
+                                default:
+                                    result = 0;
+                                    break;
+                            }
+                            break;
+
+                        case ProvenanceDocument.GestionAvancee:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.LotSerie:
+                                    result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    result = -montantHT / quantite;
+                                    break;
+                                default:
+                                    result = 0;
+                                    break;
+                            }
+                            break;
+
                         default:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -1482,6 +1626,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.LotSerie:
                             result = montantHT / quantite;
                             break;
                         default:
@@ -1497,6 +1642,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             result = montantHT / quantite;
                             break;
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.LotSerie:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         default:
@@ -1551,7 +1697,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.Comptanalyse)
                     {
                         return arrondis.NombreDecimalesMontant;
                     }
@@ -1644,6 +1790,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (article.TypeArticle)
             {
+                case TypeArticle.Article:
+                    fDocLigne.AG_No1 = ligneArticle.IdGamme1;
+                    fDocLigne.AG_No2 = ligneArticle.IdGamme2;
+                    break;
             }
 
             fDocLigne.DL_Escompte = false ? (Int16)0 : (Int16)1;
@@ -1848,9 +1998,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Components of a commercial bill of materials are not valued; the commercial
                 // parent line carries the value instead (see MapValoriseAndRefCompose). Every
                 // other nomenclature type values its components.
-                bool ligneValorisee = true;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || false;
+                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -1918,9 +2068,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = true;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || false;
+                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -2147,6 +2297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
 
                 case DomaineDocument.Achat:
+                case DomaineDocument.Prospect:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2381,6 +2532,20 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
+                    case TypeNomenclature.Commerciale:
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        // On passe tous nos composants à dl_valorise = 0 puisque l'article commercial est passé à valorisé
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var composant in FDocligneNomenclatureList)
+                            {
+                                composant.DL_Valorise = 0;
+                                composant.AR_RefCompose = article.Reference;
+                            }
+                        }
+                        break;
                     case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = 0;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
@@ -2426,6 +2591,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
+                case DomaineDocument.Prospect:
+                    fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
                 case DomaineDocument.Stock:
                     // On ne traite pas le cas de la multireference, car la réference fournisseur à déjà été renseignée.
                     if (!articleConteneurTypeCompose)
@@ -2445,6 +2614,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (ligneArticle.Domaine)
             {
+                case DomaineDocument.Prospect:
                 case DomaineDocument.Stock:
                     break;
                 default:
@@ -2551,6 +2721,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.GestionAvancee:
+                            return 1;
+
+                        case ProvenanceDocument.Comptanalyse:
+                            return 2;
+
+                        case ProvenanceDocument.Connecteur:
+                            return 3;
+
                         default:
                             return 0;
                     }
@@ -2787,6 +2966,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.GestionAvancee:
+                        case ProvenanceDocument.Comptanalyse:
+                            fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
+                            break;
                     }
                     break;
             }
@@ -2820,6 +3004,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenenceDocument = document.Provenance;
                     switch (provenenceDocument)
                     {
+                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.GestionAvancee:
+                        case ProvenanceDocument.Comptanalyse:
+                            mapQuantite = true;
+                            break;
                     }
                     break;
             }
@@ -3045,6 +3234,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
+                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.GestionAvancee:
+                        case ProvenanceDocument.Comptanalyse:
+                            mapQuantite = true;
+                            break;
                     }
                     break;
             }
@@ -3164,7 +3358,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             DomaineDocument domaine = document.Domaine;
 
-            if (false || domaine == DomaineDocument.Stock)
+            if (domaine == DomaineDocument.Prospect || domaine == DomaineDocument.Stock)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }

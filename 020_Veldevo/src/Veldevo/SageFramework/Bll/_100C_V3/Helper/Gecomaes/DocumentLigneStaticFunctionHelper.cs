@@ -13,7 +13,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		/// </summary>
 		internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
 		{
-			return false || false || false;
+			return typeNomenclature == TypeNomenclature.PhaseDeServiceBase || typeNomenclature == TypeNomenclature.Nomenclature || typeNomenclature == TypeNomenclature.PhaseDeServiceSpecifique;
 		}
 
 		internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
@@ -25,6 +25,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 			switch (typeDocument)
 			{
+				case TypeDocument.BonAPreparer:
+					// For order preparation, bin locations are handled only for articles without
+					// serial or lot tracking.
+					return typeSuiviStock != TypeSuiviStock.Serialise && typeSuiviStock != TypeSuiviStock.ParLot;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					// For internal documents the answer depends on the stock movement configured
+					// for each document type. Only single-direction Entree or Sortie documents
+					// count.
+					var info = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
+
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.FactureVente:
@@ -38,6 +55,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
 				case TypeDocument.BonAvoirVente:
@@ -86,6 +104,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.BonAPreparer:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.BonAvoirVente:
 				case TypeDocument.DemandeAchat:
@@ -144,6 +163,26 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonAchat:
 					return signeNeg && autorisationStockNeg;
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						// Among internal documents, only those that issue stock are checked, and
+						// they are checked unconditionally.
+						case TypeMouvementStockDocInterne.SortieStock:
+							return true;
+						case TypeMouvementStockDocInterne.Aucun:
+						case TypeMouvementStockDocInterne.InventaireVirtuel:
+						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.EntreeSortie:
+						default:
+							return false;
+					}
+
 				default:
 					return false;
 			}
@@ -159,6 +198,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.BonAPreparer:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.PreparationDeCommandeAchat:
 				case TypeDocument.BonDeCommandeAchat:
@@ -199,6 +239,25 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 							return false;
 					}
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.SortieStock:
+						case TypeMouvementStockDocInterne.InventaireVirtuel:
+							return false;
+						case TypeMouvementStockDocInterne.EntreeSortie:
+							return true;
+						case TypeMouvementStockDocInterne.Aucun:
+						default:
+							return false;
+					}
+
 				default:
 					return false;
 			}
@@ -214,6 +273,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.BonAPreparer:
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.FactureVente:
@@ -229,8 +289,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.PreparationDeFabricationStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 				default:
 					return false;
 			}
@@ -258,6 +327,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					return document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour;
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
+
 				default:
 					return false;
 			}
@@ -275,12 +353,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.DocInterneMouvementStock:
 					return true;
 
 				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
 					return document.Provenance == ProvenanceDocument.Normale
 						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.SortieStock
+						|| info == TypeMouvementStockDocInterne.EntreeStock;
 
 				default:
 					return false;
@@ -311,6 +400,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					return document.Provenance == ProvenanceDocument.Normale
 						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					var info = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					return info == TypeMouvementStockDocInterne.SortieStock
+						|| info == TypeMouvementStockDocInterne.EntreeStock;
+
 				default:
 					return false;
 			}
@@ -336,6 +435,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 				case TypeDocument.MouvementEntreeStock:
 					return true;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
+						return true;
+					return false;
 
 				case TypeDocument.FactureAchat:
 					// Only normal purchase invoices with a positive quantity bring lots in.
@@ -378,6 +487,21 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					// fall through to false here, so they are not forbidden.
 					return document.Provenance == ProvenanceDocument.FactureAvoir;
 
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.SortieStock:
+							return false;
+						default:
+							return true;
+					}
+
 				default:
 					return false;
 			}
@@ -417,6 +541,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.DocInterneMouvementStock:
 					return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
 				case TypeDocument.FactureVente:
@@ -446,6 +571,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 				case TypeDocument.BonAvoirAchat:
 					return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
+
+				case TypeDocument.DocumentInterne:
+				case TypeDocument.DocumentInterneInformation1:
+				case TypeDocument.DocumentInterneInformation2:
+				case TypeDocument.DocumentInterneInformation3:
+				case TypeDocument.DocumentInterneInformation4:
+				case TypeDocument.DocumentInterneInformation5:
+					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+							return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+						case TypeMouvementStockDocInterne.SortieStock:
+							return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+						default:
+							return TypeMouvement.Aucun;
+					}
 
 				default:
 					return TypeMouvement.Aucun;
@@ -521,6 +662,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.BonAPreparer:
 				case TypeDocument.BonDeLivraisonVente:
 					return true;
 				case TypeDocument.BonDeRetourVente:

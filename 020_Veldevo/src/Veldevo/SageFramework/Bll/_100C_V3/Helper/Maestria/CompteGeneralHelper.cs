@@ -112,6 +112,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             // Le type du compte comptable
             switch (compte.TypeCompte)
             {
+                case TypeCompte.Collectif:
+                    fCompteG.CG_Type = 0;
+                    break;
+                case TypeCompte.Général:
+                    fCompteG.CG_Type = 1;
+                    break;
             }
 
             fCompteG.CG_Intitule = TextHelper.LimitText(compte.Intitule, 35);

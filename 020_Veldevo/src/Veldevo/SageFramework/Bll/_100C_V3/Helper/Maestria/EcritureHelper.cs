@@ -1776,6 +1776,8 @@ ORDER BY
 
             switch (journal.TypeNumerotationPiece)
             {
+                case TypeNumerotationPieceJournal.SansNumerotationPiece:
+                    return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return this.GetLastPieceContinueJournal(codeJournal, date);
                 case TypeNumerotationPieceJournal.ContinueFichier:

@@ -198,10 +198,24 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BCFSoldeFournisseur:
+                case TypeDocument.BAPBAF:
+                case TypeDocument.AchatComptabilise:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDesactivationSousTraitance:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.BonDeCession:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.IntFichePoste:
+                case TypeDocument.IntFicheTravail:
+                case TypeDocument.IntExecution:
+                case TypeDocument.IntDeclaration:
+                case TypeDocument.IntRenvoice:
+                case TypeDocument.IntDocumentTechnique:
+                case TypeDocument.IntCableEtContTemp:
+                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -237,6 +251,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         {
             List<TypeDocument> dicoListTypesDisponible = new List<TypeDocument>()
             {
+                TypeDocument.IntFichePoste,
+                TypeDocument.IntFicheTravail,
+                TypeDocument.IntExecution,
+                TypeDocument.IntDeclaration,
+                TypeDocument.IntRenvoice,
+                TypeDocument.IntDocumentTechnique,
+                TypeDocument.IntCableEtContTemp
             };
 
             // Contrôle du type de document.
@@ -801,13 +822,33 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                     doc = new DocumentVente(type);
                     break;
 
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BCFSoldeFournisseur:
+                case TypeDocument.BAPBAF:
+                case TypeDocument.AchatComptabilise:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
                     doc = new DocumentAchat(type);
                     break;
 
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDesactivationSousTraitance:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.BonDeCession:
                     doc = new DocumentStock(type);
+                    break;
+
+                case TypeDocument.IntFichePoste:
+                case TypeDocument.IntFicheTravail:
+                case TypeDocument.IntExecution:
+                case TypeDocument.IntDeclaration:
+                case TypeDocument.IntRenvoice:
+                case TypeDocument.IntDocumentTechnique:
+                case TypeDocument.IntCableEtContTemp:
+                    doc = new DocumentInterne(type);
                     break;
 
                 default:
@@ -997,7 +1038,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, additionalData, fDocLigne.DL_Qte.Value, nbDecimalQ, guidCreateurChecked);
 
                 // $180208.1$ S'il y a lieu, mise à jour du prix standard.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || false)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BAPBAF)
                 {
                     PrixAchatHelper helper = new PrixAchatHelper(this.Manager);
                     Article article = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);

@@ -102,6 +102,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, (IEnumerable<TypeApplicationSage>)new TypeApplicationSage[2]
         {
       TypeApplicationSage.Comptabilite,
+      TypeApplicationSage.I7_70
         });
 
         private CompteGeneralHelper GetNewCompteGeneralHelper() => new CompteGeneralHelper(Manager);

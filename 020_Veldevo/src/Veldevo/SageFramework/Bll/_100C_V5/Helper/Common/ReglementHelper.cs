@@ -75,6 +75,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                     NextEcheance = NextEcheance.AddMonths(month).GetEndOfMonth().Date;
                     break;
 
+                case TypeConditionReglement.JoursFinDeMois:
+                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
+                    break;
             }
 
             // A zero first due day means no fixed due days, and the computed date is returned as

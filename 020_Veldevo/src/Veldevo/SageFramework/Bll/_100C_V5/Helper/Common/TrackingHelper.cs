@@ -63,6 +63,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.BonAvoirVente:
                     switch (document.Provenance) {
+                        case ProvenanceDocument.Regroupement:
+                            return $"Facture {document.NumeroDocument}";
+
                         case ProvenanceDocument.FactureDeRetour:
                             return $"Facture de retour {document.NumeroDocument}";
 

@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			// Only internal subscriptions are constrained: their due dates must be computed from
 			// the invoicing date. Other tiers types accept any BaseCalculEcheances. The previous
 			// header passed in is not consulted here.
-			if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && true)
+			if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateFacturation)
 			{
 				throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateFacturation} sur les abonnements internes !");
 			}
@@ -68,8 +68,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
 		{
 			if (
-					false ||
-					false ||
+					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jours ||
+					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Annee ||
 					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois
 				)
 			{

@@ -191,6 +191,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 case TypeTauxTaxe.Taux:
                     return "%";
+                case TypeTauxTaxe.Franco:
+                    return "F";
                 case TypeTauxTaxe.Quantite:
                     return "U";
                 default:
@@ -232,6 +234,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (remiseRemType)
             {
+                case (short)TypeRemise.Franco:
+                    return "F";
+                case (short)TypeRemise.PourCent:
+                    return "%";
+                case (short)TypeRemise.Unite:
+                    return "U";
                 default:
                     return string.Empty;
             }
@@ -437,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Echeancier)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }

@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             Abonnement vAbonnement = CheckAbonnementThrowExceptionIfInUse(idAbonnement);
 
-            if (false)
+            if (vAbonnement.AbonnementType == AbonnementType.Model)
             {
                 throw new Exception("Il n'est pas possible de définir un historique sur un abonnement modèle !");
             }
@@ -236,7 +236,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // The in-memory dictionary is searched first. The database query only runs when the
             // code is not found there, and it is limited to models of the same tiers type.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && false) == null)
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Model) == null)
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckTiers(Abonnement abonnement, bool nullAllowed)
         {
             bool tiersVide = string.IsNullOrWhiteSpace(abonnement.NumeroTiers);
-            bool modele = false;
+            bool modele = abonnement.AbonnementType == AbonnementType.Model;
 
             if (modele && tiersVide) return;
             if (!modele && tiersVide) throw new ArgumentException(string.Format("Un abonnement de type {0} doit avoir un compte tiers !", abonnement.AbonnementTypeTiers));
@@ -268,6 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     if (!(vTiers is Fournisseur)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un fournisseur !");
                     break;
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.DossierContact:
                     if (!(vTiers is Client)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un client !");
                     break;
             }
@@ -275,7 +276,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckDateAbo(Abonnement abonnement)
         {
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.Model)
             {
                 // Models carry no dates, so any dates passed in are cleared.
                 abonnement.DateDebut = MinDateValue;
@@ -303,7 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Dates are recomputed only when the end date is unset and the duration, duration type
             // or start date differs from the stored row. Otherwise the stored values are left
             // untouched.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Model)
             {
                 if (abonnement.DateFin == DateTime.MinValue)
                 {
@@ -354,6 +355,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // For example, 2024-03-10 with a duration of 1 gives 2025-01-01, then 2024-12-31.
+                case AbonnementTypeDuree.EndOfYear:
+                    vCurrentDate = dateDebut.AddYears(duree);
+                    vCurrentDate = new DateTime(vCurrentDate.Year, 1, 1);
+                    dateFin = vCurrentDate.AddDays(-1);
+                    break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
@@ -363,6 +369,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // December of the end date's year.
             switch (abonnementTypePeriodicite)
             {
+                case AbonnementTypePeriodicite.Monthly:
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+                case AbonnementTypePeriodicite.Yearly:
+                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
             }
@@ -412,7 +422,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
             // Unknown is treated as unset and replaced by None.
-            if (false)
+            if (abonnement.TypeReconduction == AbonnementReconduction.Unknown)
             {
                 abonnement.TypeReconduction = AbonnementReconduction.None;
             }

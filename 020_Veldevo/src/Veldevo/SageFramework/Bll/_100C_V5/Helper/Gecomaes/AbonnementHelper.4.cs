@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // Only the Contrat type is accepted here. Model and cancelled subscriptions are
             // rejected by this check.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Contrat)
                 throw new ArgumentException(String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
         }
 
@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // the end date. For example, cancellation on the 10th and end on the 31st is accepted,
             // but the other way round is rejected. The reason is then checked through
             // IdModifResiliation.
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.Resilie)
             {
                 // The minimum-date checks run before the equality tests against MinDateValue, so
                 // an out-of-range date fails with its own message before the "required" messages.

@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Subscriptions of Type4 never carry a general account. For every other type, a
             // supplied account must exist, and a missing one is taken from the paying third
             // party's collective account.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Type4)
             {
                 if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -158,7 +158,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // A subscription with no third-party type always gets category 1, whatever value was
             // supplied.
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.None)
             {
                 abonnementEntete.IdCategorieComptable = 1;
                 return;
@@ -260,6 +260,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             return 11;
                     }
                     break;
+                case AbonnementTypeTiers.None:
+                    return 0;
             }
 
             // Any piece type outside the listed cases, or an unlisted third-party type, falls
@@ -336,6 +338,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             return 21;
                     }
                     break;
+                case AbonnementTypeTiers.None:
+                    return 0;
             }
 
             // Unlisted piece types and third-party types fall through to 0, so the header keeps 0.

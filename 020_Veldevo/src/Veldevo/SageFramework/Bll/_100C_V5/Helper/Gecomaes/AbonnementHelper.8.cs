@@ -407,7 +407,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // A prospect on a TiersAvecPrixStock subscription carries no discounts. All three
             // discount types and values are reset to none/0 whatever was sent, and the
             // negative-value check is skipped.
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.TiersAvecPrixStock && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Prospect)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -516,7 +516,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // The same prospect case empties all three tax codes, so values supplied on the line
             // are discarded. No code is computed from the article.
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.TiersAvecPrixStock && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Prospect)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -593,6 +593,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
+                case AbonnementTypeTiers.Prospect:
+                    return DomaineDocument.DocumentInterne;
             }
 
             throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !");

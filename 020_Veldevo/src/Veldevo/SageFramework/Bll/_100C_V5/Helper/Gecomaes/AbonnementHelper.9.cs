@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // periodicity forced to Jour, whatever the caller sent.
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
 
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.SansTiers)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Only QuantiemeAnnee uses explicit billing dates; both must be set and may be equal,
             // while every other periodicity has its dates and GestionAnnee cleared.
-            if (false)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.QuantiemeAnnee)
             {
                 if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                 {
@@ -149,6 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     break;
 
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.SansTiers:
                     var articleStandard = article as ArticleStandard;
                     bool estArticleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 
@@ -324,6 +325,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                         break;
 
+                    case AbonnementTypeTiers.SansTiers:
+                        abonnementligneArticle.RefFournisseur = refArticleHelper
+                            .GetReferenceArticleFournisseurPrincipal(
+                                    abonnementligneArticle.RefArticle,
+                                    abonnementligneArticle.IdGamme1,
+                                    abonnementligneArticle.IdGamme2);
+                        break;
                 }
             }
         }
@@ -395,6 +403,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // header mode, including values added to the enum later, falls through to no renewal.
             switch (abonnementReconduction)
             {
+                case AbonnementReconduction.AvecPreavis:
+                case AbonnementReconduction.Manuelle:
+                    return ReconductionLigne.Tacite;
             }
 
             return ReconductionLigne.Non;
@@ -416,6 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.SansTiers:
                     if (estArticleAConditionnement)
                     {
                         // The packaging is matched by its label against the line's
@@ -639,7 +651,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Si l'abonnement est du type "Référentiel", on ne fait pas de contrôle de devise.
             // Il n'y a pas de devise pour les articles dans un contexte d'abonnement référentiel.
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.Referentiel)
             {
                 return;
             }

@@ -354,6 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>
         {
+            TypeApplicationSage._100COffice, //Compatibilité avec 100C et Office
         };
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;
@@ -427,7 +428,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             CheckEnumsValueValidity(abonnement);
 
             // Check Consistency of Abonnement Type: ModeleInterne cohérent seulement si Type Abonnement ModeleOuSerie
-            if (true && false)
+            if (abonnement.AbonnementType != AbonnementType.ModeleOuSerie && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ModeleInterne)
             {
                 // An internal template (ModeleInterne) is only allowed on a subscription whose
                 // type is ModeleOuSerie; any other combination is rejected before the
@@ -437,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             // Internal templates and ordinary subscriptions follow separate validation paths.
-            if (false)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ModeleInterne)
             {
                 CheckInsertAbonnementInterne(abonnement);
             }

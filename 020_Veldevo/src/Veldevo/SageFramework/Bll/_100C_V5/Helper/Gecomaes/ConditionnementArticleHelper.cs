@@ -37,6 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes {
             : base(sageManager) {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
                                                  {
+                                                     TypeApplicationSage.GPAO
                                                  };
         }
 

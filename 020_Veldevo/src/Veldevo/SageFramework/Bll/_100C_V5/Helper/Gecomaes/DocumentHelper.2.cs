@@ -113,12 +113,29 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             // value at this stage.
                             case ChampsDocumentUpdate.Reference:
                                 break;
+                            case ChampsDocumentUpdate.SectionAnalytique:
+                                CheckSectionAnalytique(oneChampsValues.Value);
+                                break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(oneChampsValues.Value);
+                                break;
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                CheckModeExpedition(oneChampsValues.Value);
+                                break;
+                            case ChampsDocumentUpdate.reliquat:
+                            case ChampsDocumentUpdate.NbColis:
+                            case ChampsDocumentUpdate.Poids:
+                            case ChampsDocumentUpdate.NumeroContact:
                                 break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(oneChampsValues.Value);
                                 break;
+                            case ChampsDocumentUpdate.EscompteLigne:
+                                CheckEscompte(oneChampsValues.Value);
+                                break;
+
+                            // A field that is defined in the enum but has no case here is reported
+                            // as not implemented, rather than being ignored.
                             default:
                                 throw new ArgumentException($"La mise à jour du champs de document '{oneChampsValues.Champ}' n'est pas implémentée !");
                         }

@@ -346,6 +346,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
+                case ChampsDocumentUpdate.RubriqueEntete1:
+                case ChampsDocumentUpdate.RubriqueEntete2:
+                case ChampsDocumentUpdate.RubriqueEntete3:
+                case ChampsDocumentUpdate.RubriqueEntete4:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
@@ -369,7 +374,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
 
         {
-            if (typeDocument == TypeDocument.BonDeCommandeAchat || false)
+            if (typeDocument == TypeDocument.BonDeCommandeAchat || typeDocument == TypeDocument.BonReservation)
             {
                 return false;
             }
@@ -380,7 +385,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.BonDeCommandeAchat || 
-                false ||
+                typeDocument == TypeDocument.BonReservation ||
                 typeDocument == TypeDocument.BonDeCommandeVente ||
                 typeDocument == TypeDocument.BonDeCommandeVente ||
                 typeDocument == TypeDocument.BonDeCommandeAchat ||
@@ -401,23 +406,31 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
+                case TypeDocument.BRexcep:
+                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.DecompteFraisGeneraux:
+                case TypeDocument.ArretageCaisse:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.IncorporationComposant:
                     return false;
 
                 case TypeDocument.BonDeRetourAchat:
                     // For RetourLogistique, the depot is locked only when the document comes from
                     // an immediate order.
-                    if (false)
+                    if (provenance == ProvenanceDocument.CommandeImmediate)
                     {
                         return false;
                     }
                     return true;
 
                 case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonExpeditionClient:
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureAchat:
@@ -438,7 +451,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // Internal documents whose movement is inventory or production incorporation
                     // keep their depot, as the explicit Inventaire and IncorporationComposant
                     // cases do.
-                    if (false || false)
+                    if (domaineDocInterne == TypeMouvementStockDocInterne.Inventaire || domaineDocInterne == TypeMouvementStockDocInterne.IncorporationProduction)
                     {
                         return false;
                     }
@@ -457,6 +470,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -469,10 +484,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // FactureCirconstancielle nécessaire pour les interfaces (recherche de numéro facture circonstancielle)
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 // Unlike the other field rules, expedition also refuses CommandeRetourFournisseur.
                 case TypeDocument.BonDeRetourAchat: 
+                case TypeDocument.Inventaire:
+                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -484,6 +502,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonReservation:
                     return false;
                 default:
                     return true;
@@ -497,6 +516,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -508,8 +529,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.Inventaire:
+                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -532,6 +556,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.RubriqueEntete1:
+                    // The four header item fields pass through ConvertToDoCoord and need no
+                    // further check here.
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.RubriqueEntete2:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.RubriqueEntete3:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.RubriqueEntete4:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     return;
                 case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);

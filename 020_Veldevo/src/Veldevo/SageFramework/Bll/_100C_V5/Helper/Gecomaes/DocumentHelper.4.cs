@@ -284,8 +284,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Only an invoice created directly keeps its own provenance. Chained or copied
             // invoices, and every other sales type, are stored with provenance 0.
             if (document.TypeDocument == TypeDocument.FactureVente
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.Chainage
+                && document.Provenance != ProvenanceDocument.Copie)
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -333,6 +333,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // keep whatever GetNewF_DOCENTETE set.
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                            fDocEnTete.DO_Regime = 21;
+                            fDocEnTete.DO_Transaction = 11;
+                            break;
                         case ProvenanceDocument.FactureDeRetour:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;
@@ -517,8 +521,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
             if (document.TypeDocument == TypeDocument.FactureAchat
-                && true
-                && true)
+                && document.Provenance != ProvenanceDocument.Chainage
+                && document.Provenance != ProvenanceDocument.Copie)
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             else
                 fDocEnTete.DO_Provenance = 0;
@@ -563,6 +567,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // defaults from GetNewF_DOCENTETE.
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Creation:
+                            fDocEnTete.DO_Regime = 11;
+                            fDocEnTete.DO_Transaction = 11;
+                            break;
                         case ProvenanceDocument.FactureDeRetour:
                             fDocEnTete.DO_Regime = 25;
                             fDocEnTete.DO_Transaction = 21;

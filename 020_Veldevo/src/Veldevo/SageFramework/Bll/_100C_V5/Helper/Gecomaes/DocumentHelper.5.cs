@@ -473,7 +473,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
             // POUR INTERNE ET PRODUCTION ON NE SAU PAS LES GERER.
-            if (document.Domaine == DomaineDocument.DocumentInterne || false)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Production)
             {
                 return;
             }

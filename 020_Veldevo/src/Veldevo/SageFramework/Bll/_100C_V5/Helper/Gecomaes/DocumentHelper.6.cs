@@ -458,6 +458,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
+                    case TypeDocument.Interne7:
+                        return 7;
                 }
             }
 

@@ -46,6 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		{
             _typeApplicationSageCollection = new List<TypeApplicationSage>
 			{
+				TypeApplicationSage.Gcm
 			};
 		}
 
@@ -151,11 +152,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case (short) TypeDocument.BonDeCommandeAchat:
+                case (short) TypeDocument.BonAchat:
                 case (short) TypeDocument.BonDeRetourAchat:
                 case (short) TypeDocument.BonDeLivraisonAchat:
                 case (short) TypeDocument.DemandeAchat:
                 case (short) TypeDocument.FactureAchat:
                 case (short) TypeDocument.BonAvoirAchat:
+                case (short) TypeDocument.ContratAchat:
                     document = new DocumentAchat((TypeDocument) typeDocument);
                     break;
                 case (short) TypeDocument.DevisVente:
@@ -165,11 +168,29 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case (short) TypeDocument.PreparationDeLivraisonVente:
                 case (short) TypeDocument.FactureVente:
                 case (short) TypeDocument.BonAvoirVente:
+                case (short) TypeDocument.BonAvoirVente:
+                case (short) TypeDocument.ContratVente:
                     document = new DocumentVente((TypeDocument)typeDocument);
                     break;
                 case (short) TypeDocument.VirementDeDepotDepotStock:
+                case (short) TypeDocument.BonEntre:
                 case (short) TypeDocument.MouvementDeSortieStock:
+                case (short) TypeDocument.Inventaire:
+                case (short) TypeDocument.PrixRevientFabrication:
+                case (short) TypeDocument.BonDeLivraisonVente:
                     document = new DocumentStock((TypeDocument) typeDocument);
+                    break;
+                case (short) TypeDocument.DepotDepot:
+                    document = new DocumentDepotDepot();
+                    break;
+                case (short) TypeDocument.InterneInformatif:
+                case (short) TypeDocument.InterneNonValorise:
+                case (short) TypeDocument.InterneValorise:
+                case (short) TypeDocument.InterneBonCommande:
+                case (short) TypeDocument.InterneDemandeIntervention:
+                case (short) TypeDocument.InterneDemandeTransport:
+                case (short) TypeDocument.InternePendulaire:
+                    document = new DocumentInterne((TypeDocument) typeDocument);
                     break;
                 default :
                     // An unknown DO_Type stops the whole mapping, so one unsupported header makes

@@ -708,6 +708,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // an empty string.
                 switch (article.TypeArticle)
                 {
+                    case TypeArticle.ProduitBase:
+
+                        tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        break;
+
+                    case TypeArticle.ProduitDecline:
+
+                        // A declined product first tries the tariff for its exact gamme pair, then
+                        // falls back to the tariff for the article as a whole.
+                        tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
+
+                        if (tarifClient == null)
+                        {
+                            tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
+                        }
+                        break;
                 }
 
                 // No tariff gives an empty string rather than null, and that empty answer is

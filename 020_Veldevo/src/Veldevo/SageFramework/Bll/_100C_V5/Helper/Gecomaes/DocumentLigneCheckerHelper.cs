@@ -233,6 +233,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
+                    case DomaineDocument.Immobilisation:
+                        break;
                     case DomaineDocument.Vente:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
@@ -242,6 +244,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DomaineDocument.Stock:
+                        ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
+                            ligneArticle.IdGamme2);
+                        break;
+                    case DomaineDocument.Tresorerie:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
                         break;
@@ -257,6 +263,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Tresorerie:
                     var articleStandard = article as ArticleStandard;
                     var articleStandartHasConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 
@@ -396,9 +403,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Receipt-type documents go to the first location of the status type, or to the
                 // default location when there is none.
                 if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
-                    (document.TypeDocument == TypeDocument.FactureVente && false) ||
+                    (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Bdc) ||
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
-                    (document.TypeDocument == TypeDocument.FactureAchat && false) ||
+                    (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Cial) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
@@ -640,6 +647,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     docLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
+                case TypeSuiviStock.TypeStock:
+                    CheckStockSuffisantSuppression(fDocLigne);
+                    break;
                 default:
                     break;
             }
@@ -656,6 +666,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
+                case DomaineDocument.Tresorerie:
                     break;
                 default:
                     throw new Exception($"Le traitement de lignes dans les documents du domaine '{document.Domaine}' n'est pas prise en charge dans cette version du framework !");
@@ -663,9 +674,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.Contrat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.AchatMatiereGrappe:
                 case TypeDocument.BonDeFabricationStock:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
                 default:
@@ -781,6 +794,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Tresorerie:
                     if (articleStandartHasConditionnement)
                     {
                         var conditionnementArticle = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -941,7 +955,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (false)
+                    if (document.TypeDocument == TypeDocument.InventairePhysique)
                     {
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                         if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
@@ -1015,7 +1029,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == decimal.Zero)
                             {
-                                if (false)
+                                if (devise.Cotation == CotationDevise.Multiplicateur)
                                 {
                                     // The currency price is derived from the base price only when
                                     // the tariff returned none. A multiplier quotation multiplies
@@ -1033,7 +1047,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             var arrondis = CacheHelper.Arrondis;
                             var devise = CacheHelper.GetDevise(document.IdDevise);
-                            if (false)
+                            if (devise.Cotation == CotationDevise.Multiplicateur)
                             {
                                 // This is the inverse of the derivation above: the base price
                                 // comes from the currency price. With a multiplier rate of 1.1, a
@@ -1047,6 +1061,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                     }
                     break;
+                case DomaineDocument.Tresorerie:
+                    // Treasury lines never carry a unit price.
+                    ligneArticle.PrixUnitaire = decimal.Zero;
+                    break;
                 default:
                     break;
             }
@@ -1055,7 +1073,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
             // Physical inventory lines carry no discounts, so all three are reset to zero amounts.
-            if (false)
+            if (typeDocument == TypeDocument.InventairePhysique)
             {
                 ligneArticle.RemiseValeur1 = decimal.Zero;
                 ligneArticle.RemiseValeur2 = decimal.Zero;
@@ -1135,6 +1153,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var descriptionTypeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
+                case TypeNomenclature.PF:
+                    descriptionTypeArticle = "composant";
+                    break;
+                case TypeNomenclature.Lien:
+                    descriptionTypeArticle = "lié";
+                    break;
             }
 
             var nomenclatureArticles = CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -1227,7 +1251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                 }
 
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.TypeStock)
                 {
                     var typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : $" '{typeArticle}' de l'article '{refArticleCompose}'";
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -165,6 +165,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (typeFranco)
                     {
+                        case TypeFrancoModeExpedition.Montant:
+                            decimal valeur = montantHT;
+
+                            // The threshold is checked against the amount including tax only when
+                            // the threshold line type is TTC; otherwise it uses the amount
+                            // excluding tax.
+                            if (typeLigneFranco == TypePrix.TTC)
+                            {
+                                valeur = montantTTC;
+                            }
+                            if (valeur >= valeurFrancoPort)
+                            {
+                                estFrancoPorte = true;
+                            }
+                            break;
+
                         case TypeFrancoModeExpedition.Quantite:
                             if (totalQuantite >= valeurFrancoPort)
                             {
@@ -185,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     var totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet ?? decimal.Zero);
                     var totalColisage = (decimal)(docentete.DO_Colisage ?? decimal.Zero);
 
-                    if (false)
+                    if (typeFrais == TypeFraisModeExpedition.AuDocument)
                     {
                         //Montant fixe
                         montantCalculDesFraix = fraisExpedition;
@@ -193,12 +209,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     else
                     {
                         //Si frais expédition = 0 => on retrouve le frais via le grille d'expédition
-                        if (fraisExpedition == decimal.Zero && modeExpedition != null && true)
+                        if (fraisExpedition == decimal.Zero && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.AucunCalcul)
                         {
                             decimal valeurReference = decimal.Zero;
 
                             switch (typeFrais)
                             {
+                                case TypeFraisModeExpedition.AuVolume:
+                                    // AuVolume is measured on gross weight and AuPoids on net
+                                    // weight, both in the grid lookup and in the fallback below.
+                                    valeurReference = totalPoidsBrut;
+                                    break;
+
+                                case TypeFraisModeExpedition.AuPoids:
+                                    valeurReference = totalPoidsNet;
+                                    break;
+
                                 case TypeFraisModeExpedition.Quantite:
                                     valeurReference = totalQuantite;
                                     break;
@@ -215,7 +241,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                             if (fraisExpeditionFromGrille != null)
                             {
-                                if (false)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.ValeurParGrille)
                                 {
                                     decimal multiplicateur = 0;
 
@@ -226,6 +252,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                             multiplicateur = 1;
                                             break;
 
+                                        case TypeFraisModeExpedition.AuPoids:
+                                        case TypeFraisModeExpedition.AuVolume:
+                                            multiplicateur = 0.001m;
+                                            break;
                                     }
 
                                     // Grid value scaled by the reference amount; weight and volume
@@ -254,6 +284,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             switch (typeFrais)
                             {
+                                case TypeFraisModeExpedition.AuDocument:
+                                    montantCalculDesFraix = fraisExpedition;
+                                    break;
+
+                                case TypeFraisModeExpedition.AuPoids:
+                                    montantCalculDesFraix = fraisExpedition * totalPoidsNet / 1000.0m;
+                                    break;
+
+                                case TypeFraisModeExpedition.AuVolume:
+                                    montantCalculDesFraix = fraisExpedition * totalPoidsBrut / 1000.0m;
+                                    break;
+
                                 case TypeFraisModeExpedition.Quantite:
                                     montantCalculDesFraix = fraisExpedition * totalQuantite;
                                     break;

@@ -68,6 +68,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Aucune:
+                        {
+                            cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
+                                ligneArticle.IdGamme2);
+                            break;
+                        }
                         case ProvenanceDocument.FactureDeRetour:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
@@ -103,8 +109,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
+                            break;
+                        }
+                        case TypeSuiviStock.Standard:
+                        {
+                            cmupCalcule = decimal.Zero;
                             break;
                         }
                         default:
@@ -117,6 +129,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Standard:
+                        {
+                            cmupCalcule = decimal.Zero;
+                            break;
+                        }
                         default:
                             // For a non-standard article the full HT amount is kept as the cost
                             // rather than a unit price; GetNbDecimalArrondis rounds it with amount
@@ -132,11 +149,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
                             break;
                         }
+                        case TypeSuiviStock.Standard:
+                            // Standard tracking on a purchase return takes the line's own unit
+                            // price, e.g. 90 HT over 3 units gives 30.
+                            cmupCalcule = montantHt / quantite;
+                            break;
                         default:
                             cmupCalcule = decimal.Zero;
                             break;
@@ -147,10 +170,38 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Aucune:
+                        {
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.CoutLotFabrication:
+                                {
+                                    cmupCalcule =
+                                        GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
+                                    break;
+                                }
+                                case TypeSuiviStock.Standard:
+                                {
+                                    cmupCalcule = decimal.Zero;
+                                    break;
+                                }
+                                default:
+                                    cmupCalcule = decimal.Zero;
+                                    break;
+                            }
+                            break;
+                        }
                         case ProvenanceDocument.FactureAvoir:
                         {
                             switch (article.TypeSuiviStock)
                             {
+                                case TypeSuiviStock.Standard:
+                                {
+                                    cmupCalcule = decimal.Zero;
+                                    break;
+                                }
                                 default:
                                     cmupCalcule = montantHt;
                                     break;
@@ -163,9 +214,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             {
                                 case TypeSuiviStock.FIFO:
                                 case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.CoutLotFabrication:
                                 {
                                     cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                         ligneArticle.IdGamme2);
+                                    break;
+                                }
+                                case TypeSuiviStock.Standard:
+                                {
+                                    // Returns on a purchase invoice negate the amount, so a line
+                                    // of -120 HT for 4 units yields a unit cost of 30.
+                                    cmupCalcule = -montantHt / quantite;
                                     break;
                                 }
                                 default:
@@ -192,6 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = montantHt / quantite;
                             break;
@@ -214,6 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                         }
                         case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -327,6 +388,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.Production:
+                case TypeDocument.PropositionFabrication:
+                {
+                    throw new Exception(
+                        "La gestion de fabrication n'est pas implémenté dans cette version du framework !");
+                }
                 default:
                     return 0;
             }
@@ -395,8 +462,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var dlControle = Convert.ToInt16(ligneArticle.EstValorise ? 1 : 0);
             // Unit prices are set only for articles that are not nomenclatures and for lines
             // outside manufacturing and stock exits; those lines keep the record's default price.
-            if (true &&
-                true &&
+            if (article.TypeNomenclature != TypeNomenclature.Nomenclature &&
+                ligneArticle.Domaine != DomaineDocument.Fabrication &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -510,7 +577,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             // The depot number is stored only for articles whose tracking mode is not standard.
-            if (true)
+            if (article.TypeSuiviStock != TypeSuiviStock.Standard)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -558,7 +625,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -613,16 +680,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // Prices outside the nomenclature are kept only for variants; component costs are
                 // ignored for nomenclatures and variants.
-                var ignorePrixHorsNomenclature = true;
+                var ignorePrixHorsNomenclature = article.TypeNomenclature != TypeNomenclature.Variante;
 
                 var ignoreFraisArticleComposant =
-                    false ||
-                    false;
+                    article.TypeNomenclature == TypeNomenclature.Nomenclature ||
+                    article.TypeNomenclature == TypeNomenclature.Variante;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> lstNomenclature = null;
                 // Kits always take caller-supplied components; other types take them only when the
                 // article allows editing the nomenclature during entry.
-                if (true &&
+                if (article.TypeNomenclature != TypeNomenclature.Kit &&
                     article.AutorisationModificationNomenclatureEnSaisie ||
                     false)
                 {

@@ -130,6 +130,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
+                    case ProvenanceDocument.Refacturation:
+                        return 3;
                 }
             }
 
@@ -286,7 +288,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var article_refArticle = "Article " + refArticle;
 
             // Neutral articles have no gamme, so their label is the bare reference.
-            if (false)
+            if (article.TypeArticle == TypeArticle.Neutre)
             {
                 return article_refArticle;
             }

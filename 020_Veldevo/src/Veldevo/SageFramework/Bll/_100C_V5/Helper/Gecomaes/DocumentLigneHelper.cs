@@ -36,6 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // This helper only handles the purchase/sale application type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>()
             {
+                TypeApplicationSage.AchatVente
             };
         }
 
@@ -245,7 +246,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // of materials that may be edited during entry and whose components differ
                     // from the default one. Otherwise the price set on the main line is kept.
                     if (article.AutorisationModificationNomenclatureEnSaisie
-                        && false
+                        && article.TypeNomenclature == TypeNomenclature.NomenclatureOuverte
                         && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureCollection, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureCollectionWithoutTuple);

@@ -13,6 +13,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.NomenclatureAssemblageDynamique:
+                case TypeNomenclature.NomenclatureAssemblageStatique:
+                case TypeNomenclature.NomenclaturePaquet:
+                    return true;
                 default:
                     return false;
             }
@@ -72,6 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 default:
                     return false;
@@ -208,7 +213,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
+                        case TypeMouvementStockDocInterne.NonDefinie:
                         case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.Aucun:
                         default:
                             return false;
@@ -317,6 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -403,6 +411,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
 
                 case TypeDocument.FactureVente:
@@ -644,6 +653,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DocumentInterne7:
                     // On exit-type documents the sign works the other way: a positive quantity
                     // takes stock out.
                     if (quantiteSaisiePositive)

@@ -45,6 +45,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
+                TypeApplicationSage.Core
             };
         }
 
@@ -378,9 +379,38 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // For a remaining-balance line no amount or percentage is stored; the amount is
                 // worked out from the rest of the schedule.
+                case TypeRepartitionReglement.MontantRestant:
+                    result.DR_Equil = 1;
+                    break;
                 case TypeRepartitionReglement.Pourcentage:
                     result.DR_Equil = 0;
                     result.DR_Pourcent = reglement.Valeur;
+                    break;
+                case TypeRepartitionReglement.MontantFixe:
+                    result.DR_Equil = 0;
+                    result.DR_Montant = reglement.Valeur;
+                    // A document in foreign currency also gets DR_MontantDev. The document's own
+                    // rate is used first, then the currency's current rate, then 1. Example:
+                    // amount 100 at rate 1.1 gives 110.
+                    if (document.IdDevise != default(int))
+                    {
+                        decimal cours = 1;
+                        if (document.CoursDevise != 0)
+                        {
+                            cours = document.CoursDevise;
+                        }
+                        else
+                        {
+                            Devise devise = Manager.CommonManager.DeviseManager.GetByIndice(document.IdDevise);
+                            if (devise != null)
+                            {
+                                cours = devise.Cours;
+                            }
+                        }
+
+                        result.DR_MontantDev = result.DR_Montant * cours;
+                    }
+
                     break;
             }
 

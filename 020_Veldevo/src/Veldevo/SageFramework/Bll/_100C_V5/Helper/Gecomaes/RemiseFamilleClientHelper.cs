@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 throw new ArgumentException("La famille '" + codeFamille + "' n'existe pas !");
             }
-            else if (true)
+            else if (famille.TypeFamille != TypeFamille.ProduitFini)
             {
                 throw new ArgumentException("Le type de la famille '" + codeFamille + "' n'est pas du type " + TypeFamille.ProduitFini.ToString() + " !");
             }

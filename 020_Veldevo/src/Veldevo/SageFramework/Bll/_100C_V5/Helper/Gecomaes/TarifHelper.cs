@@ -451,7 +451,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			{
 				case TypeTarificationQuantiteMontant.Montant:
 					return remise.PrixNet;
+				case TypeTarificationQuantiteMontant.Aucune:
+					return prixVente;
+
 				case TypeTarificationQuantiteMontant.Quantite:
+				case TypeTarificationQuantiteMontant.QuantiteMontant:
 
 					decimal prixClient = prixVente;
 					// Only Quantite spreads a unit-type discount over the quantity;
@@ -483,6 +487,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 									break;
 								case RemiseTypeLigne.Pourcentage:
 									prixClient -= (prixClient * ligneRemise.Item1) / 100;
+									break;
+								case RemiseTypeLigne.LigneENeuf:
+									// The full value is subtracted without dividing by the
+									// quantity.
+									prixClient -= ligneRemise.Item1;
 									break;
 							}
 						}

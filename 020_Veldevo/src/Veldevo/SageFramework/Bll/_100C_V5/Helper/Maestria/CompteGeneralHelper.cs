@@ -105,6 +105,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // is 0 for a new record.
             switch (compte.TypeCompte)
             {
+                case TypeCompte.Charge:
+                    fCompteG.CG_Type = (short)TypeCompte.Charge;
+                    break;
+                case TypeCompte.Produit:
+                    fCompteG.CG_Type = (short)TypeCompte.Produit;
+                    break;
             }
             fCompteG.CG_Intitule = compte.Intitule.LimitText(35);
             // Nature defaults must be applied after CG_Num is set, since the lookup uses the final

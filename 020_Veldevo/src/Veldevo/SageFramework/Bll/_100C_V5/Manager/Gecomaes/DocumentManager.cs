@@ -287,6 +287,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 //documents internes
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonLivraisonInterne:                  // Bon de Livraison
+                case TypeDocument.BonDeLivraisonAchat:                      // Accusé de réception
+                case TypeDocument.RetourLivraisonInterne:               // Retour de Livraison
+                case TypeDocument.AvoirFinancierInterne:                // Avoir financier
+                case TypeDocument.FactureInterne:                       // Facture 
+                case TypeDocument.PreparationLivraisonInterne:          // Préparation de livraison
+                    return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
             }
             return null;
         }
@@ -317,7 +325,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var listTypeTypeDocumentInterne = new List<TypeDocument>()
             {
                 TypeDocument.BonDeCommandeAchat,
+                TypeDocument.BonLivraisonInterne,
                 TypeDocument.BonDeLivraisonAchat,
+                TypeDocument.RetourLivraisonInterne,
+                TypeDocument.AvoirFinancierInterne,
+                TypeDocument.FactureInterne,
+                TypeDocument.PreparationLivraisonInterne
             };
 
             // A type that is not internal is rejected with an exception, not answered with null.
@@ -939,6 +952,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
 
                 //documents internes
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonLivraisonInterne:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.RetourLivraisonInterne:
+                case TypeDocument.AvoirFinancierInterne:
+                case TypeDocument.FactureInterne:
+                case TypeDocument.PreparationLivraisonInterne:
+                    result = new DocumentInterne(type);
+                    break;
+
                 default:
                     throw new Exception(
                         string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !",

@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			else
 			{
 				ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
-				if (false)
+				if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periode)
 				{
 					// An explicit period needs both bounds, and the end must be strictly after the
 					// start. The period count is not used in this mode and is zeroed.
@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 					abonnementLigneArticle.DateFinFacturation = MinDateValue;
 					abonnementLigneArticle.GestionAnnee = false;
 					// Accepted range is 0 to 99 inclusive.
-					if ((false || false || false) && (abonnementLigneArticle.NbPeriodes < 0 || abonnementLigneArticle.NbPeriodes > 99))
+					if ((abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mensuel || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Trimestriel || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semestriel) && (abonnementLigneArticle.NbPeriodes < 0 || abonnementLigneArticle.NbPeriodes > 99))
 					{
 						throw new ArgumentException("Le nombre de périodes d'une ligne d'abonnement doit être comprise entre 0 et 99");
 					}
@@ -114,6 +114,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 				break;
 			}
 			case AbonnementTypeTiers.Client:
+			case AbonnementTypeTiers.Transaction:
 			{
 				ArticleStandard articleStandard = articleThrowArgumentExceptionIfNull as ArticleStandard;
 				bool flag2 = articleStandard != null && articleStandard.IdConditionnement > 0;
@@ -222,6 +223,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 				ReferenceArticleHelper referenceArticleHelper = new ReferenceArticleHelper(Manager);
 				switch (abonnement.AbonnementTypeTiers)
 				{
+				case AbonnementTypeTiers.Transaction:
+					abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
+					break;
 				case AbonnementTypeTiers.Fournisseur:
 					if (!string.IsNullOrWhiteSpace(abonnement.NumeroTiers))
 					{
@@ -279,6 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			switch (abonnementReconduction)
 			{
 			case AbonnementReconduction.Tacite:
+			case AbonnementReconduction.Expresse:
 				return ReconductionLigne.Oui;
 			default:
 				return ReconductionLigne.Non;
@@ -299,6 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			switch (aboThrowArgumentExceptionIfNull.AbonnementTypeTiers)
 			{
 			case AbonnementTypeTiers.Client:
+			case AbonnementTypeTiers.Transaction:
 				if (flag)
 				{
 					// A Conditionnement that names no article packaging, such as the sales unit,
@@ -461,7 +467,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			}
 			// Currency is checked only for non-contract subscriptions whose header has a currency.
 			// IdDevise 0 skips the check.
-			if (true && abonnementEntete.IdDevise != 0)
+			if (abonnement.AbonnementType != AbonnementType.Contrat && abonnementEntete.IdDevise != 0)
 			{
 				string numeroTiers = abonnement.NumeroTiers;
 				string refArticle = abonnementLigneArticle.RefArticle;

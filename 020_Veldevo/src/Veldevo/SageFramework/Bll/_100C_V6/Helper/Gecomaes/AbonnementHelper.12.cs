@@ -130,6 +130,37 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // Internal users always get the article net unit price, ignoring any cost price
                 // given on the line.
+                case AbonnementTypeTiers.UtilisateurInterne:
+                    {
+                        prix = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
+                    }
+                    break;
+
+                case AbonnementTypeTiers.Collaborateur:
+                    {
+                        // A non-zero cost price given on the line takes precedence; otherwise it
+                        // is computed from the line amount, quantity and the three fixed article
+                        // charges.
+                        if (abonnementLigneArticle.PrixRevientUnitaire != decimal.Zero)
+                        {
+                            prix = abonnementLigneArticle.PrixRevientUnitaire;
+                        }
+                        else
+                        {
+                            var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
+
+                            var frais = new List<FraisFixe>
+                            {
+                                article.FraisFixe1,
+                                article.FraisFixe2,
+                                article.FraisFixe3
+                            };
+
+                            prix = MontantHelper.CalculPrixUnitaireAvecFraisArticle(fAboLigne.AL_MontantHT.GetValueOrDefault(), abonnementLigneArticle.Quantite, frais);
+                        }
+                    }
+                    break;
+
                 case AbonnementTypeTiers.Client:
                     {
                         // Clients keep zero unless a cost price is supplied on the line.
@@ -320,7 +351,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 // Collaborator lines always return zero weighted average cost, unrounded.
+                case AbonnementTypeTiers.Collaborateur:
+                    return cmup;
+
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.UtilisateurInterne:
                     {
                         cmup = GetCMUPCalcule(article, idDepot, idGamme1, idGamme2);
                     }

@@ -69,7 +69,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // Patch sur la Base de calcul des échéances, lorsque l'abonnement est interne, le pilote deconne
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne
-                && true)
+                && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.TableauAmortissement)
             {
                 throw new ArgumentException(
                     $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.TableauAmortissement} " +

@@ -403,7 +403,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             this.InsertAbonnement(abonnement, guidCreateur);
 
             // A definitive subscription has no periodicity to insert.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Definitif)
             {
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
             }

@@ -308,6 +308,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // values accept any account.
             switch (abonnement.AbonnementTypeTiers)
             {
+                case AbonnementTypeTiers.TiersClient:
+                case AbonnementTypeTiers.TiersClientProspect:
+                    if (!(tiers is Client))
+                    {
+                        throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
+                    }
+                    break;
+                case AbonnementTypeTiers.TiersFournisseur:
+                    if (!(tiers is Fournisseur))
+                    {
+                        throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
+                    }
+                    break;
                 default:
                     break;
             }
@@ -414,12 +427,28 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
+                case AbonnementTypeDuree.TypeAnneePleineMilieu:
+                    var fin2 = dateDebut.AddYears(duree);
+                    // For whole years, the end is 31 December of the year before the target year.
+                    // For example, 15 June 2020 plus 1 year gives 31 December 2020.
+                    fin2 = new DateTime(fin2.Year, 1, 1);
+                    dateFin = fin2.AddDays(-1);
+                    break;
                 default:
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
 
             switch (abonnementTypePeriodicite)
             {
+                case AbonnementTypePeriodicite.TypeMoisPlein:
+                    // With whole-month periodicity, the end is moved back to the last day of the
+                    // previous month. This happens even when dateFin is already the last day of
+                    // its month, so 31 March becomes 28 or 29 February.
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1); // on test fin de mois en fct du BO
+                case AbonnementTypePeriodicite.TypeAnneePleine:
+                    // With whole-year periodicity, the end is moved forward to 31 December of the
+                    // same year.
+                    return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date; // on retire les Time
             }

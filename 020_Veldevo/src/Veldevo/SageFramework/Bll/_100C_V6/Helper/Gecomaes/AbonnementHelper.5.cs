@@ -57,7 +57,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Periodique)
             {
                 throw new ArgumentException(String.Format(
                     "Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
             // Si abonnement résilié, on contrôle les données de résiliation
-            if (false)
+            if (abonnement.AbonnementType == AbonnementType.Resilie)
             {
                 CheckDateGreaterThanMinDate(abonnement.DateResiliation, "DateResiliation");
                 CheckDateGreaterThanMinDate(abonnement.DateFinAbonnement, "DateFinAbonnement");

@@ -82,6 +82,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             DateTime dateDebutPeriode = abonnement.DateDebut;
             switch (abonnement.TypePeriodicite)
             {
+                case AbonnementTypePeriodicite.MENSUELLE:
+                    // Monthly subscriptions are aligned on the first of the month, so a start on
+                    // 17 March gives a first period beginning 1 March.
+                    dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
+                    break;
+                case AbonnementTypePeriodicite.ANNUELLE:
+                    // Yearly subscriptions are aligned on 1 January of the start year.
+                    dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, 1, 1);
+                    break;
             }
 
             // Zero entries mean an unused falling day and are dropped so they never match a day of
@@ -138,14 +147,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             //Périodicité jour
             switch (typePeriodicite)
             {
+                case AbonnementTypePeriodicite.JOUR:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
+                    break;
+                //Périodicité semaine
                 case AbonnementTypePeriodicite.Semaine:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
                     break;
                 //Périodicité mois
                 case AbonnementTypePeriodicite.Mois:
+                case AbonnementTypePeriodicite.MENSUELLE:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
                     break;
                 case AbonnementTypePeriodicite.Annee:
+                case AbonnementTypePeriodicite.ANNUELLE:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
                     break;
             }
@@ -162,6 +177,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (typeDateReference)
             {
                 //Date de début de période
+                case AbonnementDateReference.DATE_DEBUT_PERIODE:
+                    dateReference = dateDebutPeriode;
+                    break;
+                //Date de fin de période
+                case AbonnementDateReference.DATE_FIN_PERIODE:
+                    dateReference = dateFinPeriode;
+                    break;
             }
 
             // Generation or delivery is placed nbJours days before the reference date, e.g. period
@@ -410,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Transfer and supplier subscriptions never carry a delivery address, whatever value
             // was supplied.
-            if (false || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.TRANSFERT || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -616,6 +638,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.TRANSFERT:
                     {
                         if (!collaborateur.EstVendeur)
                         {
@@ -648,7 +671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (false)
+            else if (abonnement.AbonnementType == AbonnementType.TRANSFERT)
             {
                 abonnementEntete.NumeroTiersPayeur = null;
             }

@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Accounted subscriptions store no general account, and any value sent is cleared.
             // Otherwise a given account must exist.
-            if (true)
+            if (abonnement.AbonnementType != AbonnementType.Comptabilise)
             {
                 if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
             }
-            else if (true)
+            else if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.TiersLibre)
             {
                 // Only indices above 1 are checked against the sales or purchase category tables.
                 // Values 0 and 1 skip the lookup.
@@ -214,6 +214,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             return 11;
                     }
                     break;
+                case AbonnementTypeTiers.TiersLibre:
+                    return 0;
+
             }
             // Reached for piece types outside 0 to 6, or for a third-party type not handled above.
             // The result is then 0, which CheckOrInitializeRegime stores without further checking.
@@ -281,6 +284,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             return 21;
                     }
                     break;
+                case AbonnementTypeTiers.TiersLibre:
+                    return 0;
+
             }
             return 0;
 

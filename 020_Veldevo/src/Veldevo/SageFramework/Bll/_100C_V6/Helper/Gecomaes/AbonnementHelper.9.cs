@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Point-of-sale subscriptions for cash customers always have their three discounts
             // forced to a zero amount in the Euro type. For every other subscription the values
             // are only checked to be non-negative, and their types are left untouched.
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.AbonnementPDV && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ClientComptant)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -386,6 +386,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 var designation = string.Empty;
                 switch (abonnementEntete.Langue)
                 {
+                    case LangueSage.Anglais:
+                        designation = article.Langue1;
+                        break;
+                    case LangueSage.Espagnol:
+                        designation = article.Langue2;
+                        break;
                 }
                 // If the label for the header's language is empty, the article title is used
                 // instead.
@@ -425,7 +431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Lines of a point-of-sale subscription for a cash customer carry no tax codes at all.
             // All three are cleared, even when the caller supplied them, and the article lookup is
             // skipped.
-            if (false && false)
+            if (abonnement.AbonnementType == AbonnementType.AbonnementPDV && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ClientComptant)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -471,6 +477,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
+                case AbonnementTypeTiers.ClientComptant:
+                    // A cash customer maps to the ApporteurAffaire domain. Any type tiers not
+                    // listed here throws, so adding a new one requires a case.
+                    return DomaineDocument.ApporteurAffaire;
             }
             throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !");
         }

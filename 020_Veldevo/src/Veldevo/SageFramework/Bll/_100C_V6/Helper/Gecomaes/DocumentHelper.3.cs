@@ -124,12 +124,39 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         switch (champsDocument.Champ)
                         {
+                            case ChampsDocumentUpdate.SectionAnalytique:
+                                CheckSectionAnalytique(champsDocument.Value);
+                                break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(champsDocument.Value);
+                                break;
+                            case ChampsDocumentUpdate.ModeExpedition:
+                                CheckModeExpedition(champsDocument.Value);
+                                break;
+                            case ChampsDocumentUpdate.RepresentantAffaire:
+                                CheckRepresentant(champsDocument.Value);
+                                break;
+                            // The conversion result is discarded; the call only runs to see
+                            // whether the value converts.
+                            case ChampsDocumentUpdate.StatutDevis:
+                                ConvertToStatutMotifDevis(champsDocument.Value);
                                 break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(champsDocument.Value);
                                 break;
+                            case ChampsDocumentUpdate.EscompteStr:
+                                CheckEscompte(champsDocument.Value);
+                                break;
+                            // These fields need no value check here; they are still listed so the
+                            // default case does not reject them.
+                            case ChampsDocumentUpdate.ManualExpeditionStatus:
+                            case ChampsDocumentUpdate.SupprimerProRataTemporis:
+                            case ChampsDocumentUpdate.ModeExterne:
+                            case ChampsDocumentUpdate.Libelle:
+                            case ChampsDocumentUpdate.StatutImportOL:
+                                break;
+                            // Any enum value added later without a case here is rejected as not
+                            // implemented.
                             default:
                                 throw new ArgumentException($"La mise à jour du champs de document '{champsDocument.Champ}' n'est pas implémentée !");
                         }

@@ -111,7 +111,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Internal stock documents take their label from the internal document settings. All
             // other domains use the base label table.
-            if (true)
+            if (document.Domaine != DomaineDocument.StockInterne)
             {
                 DocumentTypeLibelle documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
                 if (documentTypeLibelle != null)
@@ -368,6 +368,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return CanUpdateChampsDepot(typeDocument, provenance);
                 // The four coordinate fields share one rule. Any change to that rule applies to
                 // all four.
+                case ChampsDocumentUpdate.DocCoord01:
+                case ChampsDocumentUpdate.DocCoord02:
+                case ChampsDocumentUpdate.DocCoord03:
+                case ChampsDocumentUpdate.DocCoord04:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
+                case ChampsDocumentUpdate.DocExpedit:
+                    return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
                 case ChampsDocumentUpdate.Representant:
@@ -451,7 +458,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // For a purchase invoice, the depot is blocked only when the invoice comes
                     // from the touch screen source. Any other provenance allows it.
-                    if (false)
+                    if (provenance == ProvenanceDocument.Tactile)
                     {
                         return false;
                     }
@@ -479,7 +486,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
                     // Transfer and assembly internal documents tie the depot to their lines, so
                     // the depot cannot be changed on them.
-                    if (false || false)
+                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Transfert || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Assemblage)
                     {
                         return false;
                     }
@@ -534,6 +541,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 // Interne_7 blocks the shipping method, although the depot rule lets every
                 // internal type after 6 through.
+                case TypeDocument.Interne_7:
+                    return false;
                 default:
                     return true;
             }
@@ -612,6 +621,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     break;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
+                    break;
+                case ChampsDocumentUpdate.DocCoord01:
+                    // Coordinate values are only converted, with no other check.
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DocCoord02:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DocCoord03:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DocCoord04:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.DocExpedit:
+                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Reference:
                     // Reference and status are written without a check step.

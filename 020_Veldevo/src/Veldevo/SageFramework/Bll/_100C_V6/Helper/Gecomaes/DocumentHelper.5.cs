@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Contact = document.Contact;
 
             // Information à copier du tiers
-            if (true)
+            if (document.TypeDocument != TypeDocument.Stock)
             {
                 // SAGE_MANAGEMENT-2041 . le N° de tiers n'est pas obligatoire pour les documents de stock
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
@@ -211,7 +211,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Piece = document.NumeroDocument;
 
             // Document de stock donc on supprime
-            if (false)
+            if (document.TypeDocument == TypeDocument.Stock)
             {
                 // SAGE_MANAGEMENT-2041 . début 
                 entete.DO_NbFacture = 0;
@@ -317,7 +317,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     || (entete.DO_Domaine == (short)DomaineDocument.DocumentInterne)
                 )
                 && (entete.DO_NbFacture == 0)
-                && (true))
+                && (entete.DO_Type != (short)TypeDocument.Stock))
             {
                 // Sale, purchase and internal documents other than stock need at least one invoice
                 // copy. A count of 0 from the partner is therefore raised to 1.
@@ -608,7 +608,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     entete.DO_Statut = (short)StatutDocument.Attente;
                 }
             }
-            else if (false)
+            else if (statut == (int)StatutDocument.Valide)
             {
                 if (statutConfirme)
                 {
@@ -650,7 +650,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     entete.DO_Statut = (short)StatutDocument.Attente;
                 }
             }
-            else if (false)
+            else if (statut == (int)StatutDocument.Valide)
             {
                 if (statutConfirme)
                 {

@@ -306,12 +306,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             int retour = 0;
 
-            if (false)
+            if (domaine == DomaineDocument.ClientFournisseur)
             {
                 switch (type)
                 {
                     case TypeDocument.DevisVente:
                         retour = 1;
+                        break;
+                    case TypeDocument.Bon:
+                        retour = 2;
                         break;
                     case TypeDocument.BonDeCommandeVente:
                         retour = 3;
@@ -322,17 +325,29 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureVente:
                         retour = 6;
                         break;
+                    case TypeDocument.FactureVente:
+                        // Hidden invoices get a separate series per provenance, numbered 7 to 9.
+                        switch (provenance)
+                        {
+                            case ProvenanceDocument.Manuelle: retour = 7; break;
+                            case ProvenanceDocument.Immo: retour = 8; break;
+                            case ProvenanceDocument.Contrat: retour = 9; break;
+                        }
+                        break;
                     case TypeDocument.BonDeRetourVente:
                         retour = 10;
                         break;
                 }
             }
-            else if (false)
+            else if (domaine == DomaineDocument.Commercial)
             {
                 switch (type)
                 {
                     case TypeDocument.DemandeAchat:
                         retour = 1;
+                        break;
+                    case TypeDocument.BonAchat:
+                        retour = 2;
                         break;
                     case TypeDocument.BonDeCommandeAchat:
                         retour = 3;
@@ -343,17 +358,43 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                         retour = 6;
                         break;
+                    case TypeDocument.FactureAchat:
+                        switch (provenance)
+                        {
+                            case ProvenanceDocument.Manuelle: retour = 7; break;
+                            case ProvenanceDocument.Immo: retour = 8; break;
+                            case ProvenanceDocument.Contrat: retour = 9; break;
+                        }
+                        break;
                     case TypeDocument.BonDeRetourAchat:
                         retour = 10;
                         break;
                 }
             }
-            else if (false)
+            else if (domaine == DomaineDocument.Piece)
             {
                 switch (type)
                 {
+                    case TypeDocument.Accompte:
+                        retour = 1;
+                        break;
+                    case TypeDocument.Borderau:
+                        retour = 2;
+                        break;
+                    case TypeDocument.Regularisation:
+                        retour = 3;
+                        break;
+                    case TypeDocument.Indemnite:
+                        retour = 4;
+                        break;
+                    case TypeDocument.PieceDeCaisse:
+                        retour = 5;
+                        break;
                     case TypeDocument.BonAvoirVente:
                         retour = 6;
+                        break;
+                    case TypeDocument.Remboursement:
+                        retour = 7;
                         break;
                 }
             }
@@ -361,8 +402,23 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 switch (type)
                 {
+                    case TypeDocument.Remise:
+                        retour = 1;
+                        break;
+                    case TypeDocument.Maintenance:
+                        retour = 2;
+                        break;
+                    case TypeDocument.Interne:
+                        retour = 3;
+                        break;
+                    case TypeDocument.Fabrication:
+                        retour = 4;
+                        break;
                     case TypeDocument.VirementDeDepotDepotStock:
                         retour = 5;
+                        break;
+                    case TypeDocument.Inventaire:
+                        retour = 6;
                         break;
                     case TypeDocument.MouvementDeSortieStock:
                         retour = 7;

@@ -414,7 +414,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // The "Saisie du réalisé" internal type skips the checks on tiers, series, price
             // category, shipping, delivery condition, address and currency. It only rejects a
             // buying group, then falls through to the common checks below.
-            if (true)
+            if (document.TypeDocument != TypeDocument.InterneSaisieRealise)
             {
                 // Only the internal types that have a non-empty label in P_INTERNE are considered
                 // in use. See GetDocumentTypeInterneLibelle. This reloads P_INTERNE on every call.

@@ -437,6 +437,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 switch (reglementTiers.TypeRepartition)
                 {
+                    case TypeRepartitionReglement.Pourcent:
+                        docregl.DR_Pourcent = reglementTiers.ValeurRepartition;
+                        break;
+
+                    //If reglementTiers is expressed in currency then write montant
                     case TypeRepartitionReglement.Montant:
                         docregl.DR_Montant = reglementTiers.ValeurRepartition;
 

@@ -193,6 +193,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     switch (typeFrancoModeExpedition)
                     {
+                        case TypeFrancoModeExpedition.Montant:
+                        {
+                            // The franco line type chooses which total is compared: HT by default,
+                            // TTC only when DO_TypeLigneFranco is TTC. Reaching the threshold
+                            // exactly already makes shipping free.
+                            var montantReference = montantHT;
+
+                            if (typeFrancoExpedition == TypePrix.TTC)
+                            {
+                                montantReference = montantTTC;
+                            }
+
+                            if (montantReference >= valeurFranco)
+                            {
+                                isFran = true;
+                            }
+
+                            break;
+                        }
                         case TypeFrancoModeExpedition.Quantite:
                         {
                             if (quantite >= valeurFranco)
@@ -228,7 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         // The grid is only consulted when no explicit fee value is set and the
                         // mode's calculation is not Fixe. A non-zero stored value always takes
                         // precedence over the grid.
-                        if (valeurFraisExpedition == 0 && modeExpedition != null && true)
+                        if (valeurFraisExpedition == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Fixe)
                         {
                             decimal valeurReference = 0;
 
@@ -237,6 +256,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                 // Volume is measured with the total gross weight and Poids with
                                 // the total net weight; the same pairing is used in the fallback
                                 // below.
+                                case TypeFraisModeExpedition.Volume:
+                                {
+                                    valeurReference = poidsBrutTotal;
+
+                                    break;
+                                }
+                                case TypeFraisModeExpedition.Poids:
+                                {
+                                    valeurReference = poidsNetTotal;
+
+                                    break;
+                                }
                                 case TypeFraisModeExpedition.Quantite:
                                 {
                                     valeurReference = quantite;
@@ -261,7 +292,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                             if (grilleExpedition != null)
                             {
-                                if (false)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Variable)
                                 {
                                     // Weights are scaled by 0.001 and counts by 1. Example: grid
                                     // value 5, net weight 2500, Poids: 5 * 2500 * 0.001 = 12.5.
@@ -274,6 +305,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                         case TypeFraisModeExpedition.Colisage:
                                         {
                                             factMultiplication = 1;
+
+                                            break;
+                                        }
+                                        case TypeFraisModeExpedition.Poids:
+                                        case TypeFraisModeExpedition.Volume:
+                                        {
+                                            factMultiplication = 0.001M;
 
                                             break;
                                         }
@@ -303,6 +341,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             case TypeFraisModeExpedition.MontantForfaitaire:
                             {
                                 fraisPort = valeurFraisExpedition;
+
+                                break;
+                            }
+                            case TypeFraisModeExpedition.Poids:
+                            {
+                                fraisPort = valeurFraisExpedition * poidsNetTotal / 1000;
+
+                                break;
+                            }
+                            case TypeFraisModeExpedition.Volume:
+                            {
+                                fraisPort = valeurFraisExpedition * poidsBrutTotal / 1000;
 
                                 break;
                             }

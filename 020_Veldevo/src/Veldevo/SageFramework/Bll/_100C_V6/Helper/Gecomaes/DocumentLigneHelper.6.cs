@@ -34,18 +34,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // Every nomenclature type except Commerciale counts as fabrication here, and the
                 // component lines are then passed as not valued (ligneValorisee is the negation).
-                var documentTypeFabrication = true;
+                var documentTypeFabrication = articleParent.TypeNomenclature != TypeNomenclature.Commerciale;
 
                 // Only Assemblage and Commerciale parents are treated as composed containers,
                 // which later stops the supplier reference from being copied onto sale and
                 // fabrication lines.
-                var articleConteneurTypeCompose = false ||
-                                                  false;
+                var articleConteneurTypeCompose = articleParent.TypeNomenclature == TypeNomenclature.Assemblage ||
+                                                  articleParent.TypeNomenclature == TypeNomenclature.Commerciale;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Si la nomenclature est fictive ou que les articles composants de cette nomenclature sont modifiables alors on rappelle la nomenclature pour les avoir.
-                if ((true &&
+                if ((articleParent.TypeNomenclature != TypeNomenclature.Fictive &&
                      articleParent.AutorisationModificationNomenclatureEnSaisie) ||
                     false)
                 {
@@ -256,6 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Fabrication:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
                     {
@@ -488,8 +489,32 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 switch (article.TypeNomenclature)
                 {
                     case TypeNomenclature.Aucune:
+                    case TypeNomenclature.Methode:
+                    case TypeNomenclature.Fictive:
                         fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Oui;
                         fDocLigneArticle.AR_RefCompose = null;
+                        break;
+                    case TypeNomenclature.Commerciale:
+                        fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Oui;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var item in FDocligneNomenclatureList)
+                            {
+                                item.DL_Valorise = (short)SageOuiNon.Non;
+                                item.AR_RefCompose = article.Reference;
+                            }
+                        }
+                        break;
+                    case TypeNomenclature.Assemblage:
+                        fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Non;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        // Unlike the Commerciale branch, this loop has no null check, so the
+                        // component list must not be null for Assemblage articles.
+                        foreach (var item in FDocligneNomenclatureList)
+                        {
+                            item.AR_RefCompose = article.Reference;
+                        }
                         break;
                     default:
                         break;
@@ -524,6 +549,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
+                case DomaineDocument.Fabrication:
+                    if (!articleConteneurTypeCompose)
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
             }
         }
 
@@ -531,7 +561,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // Tax codes are not applied to stock or fabrication lines, and the line keeps the null
             // defaults set in GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.Stock || false)
+            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.Fabrication)
             {
                 return;
             }

@@ -109,6 +109,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                         {
+                        case ProvenanceDocument.ParReceptionMarchandise:
+                            return (short)TypePL.ParReceptionMarchandise;
+                        case ProvenanceDocument.ParPreparationAchatVente:
+                            return (short)TypePL.ParPreparationAchatVente;
+                        case ProvenanceDocument.ParPreparationPiece:
+                            return (short)TypePL.ParPreparationPiece;
                         default:
                             return (short)TypePL.Standard;
                     }
@@ -459,8 +465,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 case TypeDocument.FactureAchat:
                     if (document.Provenance == ProvenanceDocument.Normale ||
-                        false ||
-                        false)
+                        document.Provenance == ProvenanceDocument.ParReceptionMarchandise ||
+                        document.Provenance == ProvenanceDocument.ParPreparationAchatVente)
                     {
                         fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     }
@@ -496,6 +502,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     isDEMapped = true;
                     break;
 
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance != ProvenanceDocument.Normale &&
+                        document.Provenance != ProvenanceDocument.ParReceptionMarchandise &&
+                        document.Provenance != ProvenanceDocument.ParPreparationAchatVente)
+                    {
+                        // This break only leaves the invoice case. isDEMapped keeps the value set
+                        // by the domain switch above.
+                        break;
+                    }
+                    else
+                    {
+                        isDEMapped = true;
+                    }
+                    break;
             }
 
             if (isDEMapped)

@@ -49,6 +49,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAchatHorsDouane:
+                case TypeDocument.AchatLogistique:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.FactureVente:
@@ -58,8 +60,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         break;
                     }
                 case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.TransformationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.TransformationStockLogistique:
                     {
                         // Internal stock documents get the delivery date only when the cached
                         // settings for their type say the stock moves in or out. For any other
@@ -81,6 +85,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.Proforma:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
@@ -126,6 +131,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
+                            case ProvenanceDocument.PrepaCommande:
+                            case ProvenanceDocument.ConvertAchats:
                                 {
                                     isApplicable = true;
                                     break;
@@ -266,6 +273,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.DocumentInterne:
+                case DomaineDocument.Logistique:
                     {
                         throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + document.Domaine.ToString() + " !");
                     }

@@ -39,6 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // This helper is registered for the commercial application only.
             _typeApplicationSageCollection = new List<TypeApplicationSage>()
             {
+                TypeApplicationSage.COM
             };
         }
 
@@ -236,7 +237,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // come from the components, and the components actually sent differ from the
                     // article's default bill of materials.
                     if (article.AutorisationModificationNomenclatureEnSaisie
-                        && false
+                        && article.TypeNomenclature == TypeNomenclature.TarifComposantSurComposeOuDetail
                         && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureCollection);

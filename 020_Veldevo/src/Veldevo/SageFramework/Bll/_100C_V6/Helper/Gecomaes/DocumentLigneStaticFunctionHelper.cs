@@ -12,6 +12,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.ModeleDeFabrication:
+                case TypeNomenclature.ModeleDassemblage:
+                case TypeNomenclature.ModeleDeCout: return true;
                 default: return false;
             }
         }
@@ -30,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     // A delivery preparation handles locations except for articles tracked AuPrix1
                     // or by lot or serial number.
-                    return true && true;
+                    return typeSuiviStock != TypeSuiviStock.AuPrix1 && typeSuiviStock != TypeSuiviStock.NumeroDeLotOuNumeroDeSerie;
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureVente:
@@ -44,6 +47,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
@@ -76,9 +80,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // The first test is redundant with the list that follows. An article is tracked only
             // when its type is one of the five listed, so any other value gives false.
             return typeSuiviStock != TypeSuiviStock.Aucun &&
-                (false || typeSuiviStock == TypeSuiviStock.CMUP
+                (typeSuiviStock == TypeSuiviStock.AuPrix1 || typeSuiviStock == TypeSuiviStock.CMUP
                 || typeSuiviStock == TypeSuiviStock.FIFO ||
-                typeSuiviStock == TypeSuiviStock.LIFO || false);
+                typeSuiviStock == TypeSuiviStock.LIFO || typeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie);
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -90,7 +94,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // AuPrix1 is grouped with lot or serial tracking here, in the same way it is excluded
             // alongside lot or serial in DoitGererStockEmplacement.
-            return false || false;
+            return article.TypeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie || article.TypeSuiviStock == TypeSuiviStock.AuPrix1;
         }
 
         internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
@@ -134,7 +138,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.Casse:
                             return false;
+                        case ProvenanceDocument.Undefined:
+                            // A plain sales invoice is checked only for positive quantities when
+                            // negative stock is forbidden. Credit notes and breakage are never
+                            // checked.
+                            return quantitePositive && gestionDeStockNegatifAutorisee;
                         default: return false;
                     }
                 case TypeDocument.FactureAchat:
@@ -144,6 +154,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // Purchase credit notes take goods out whatever the sign, so only the
                             // preference decides.
                             return gestionDeStockNegatifAutorisee;
+                        case ProvenanceDocument.Undefined:
+                            // On a purchase invoice only a negative quantity removes stock, so
+                            // only that case is checked.
+                            return !quantitePositive && gestionDeStockNegatifAutorisee;
+                        case ProvenanceDocument.Casse:
                         default:
                             return false;
                     }
@@ -198,6 +213,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return false;
+                        case ProvenanceDocument.Undefined:
+                        // A plain invoice and a breakage invoice accept negative quantities, but
+                        // an invoice from a credit note does not.
+                        case ProvenanceDocument.Casse:
+                            return true;
                         default:
                             return false;
                     }
@@ -206,6 +226,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return false;
+                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Casse:
+                            return true;
                         default:
                             return false;
                     }
@@ -218,6 +241,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
+                        case TypeMouvementStockDocInterne.ValorisationInventaire: return true;
                         default:
                             return false;
                         
@@ -251,6 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -284,6 +309,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         // Invoices from a credit note also move goods, so they follow FIFO/LIFO.
                         // Breakage does not.
+                        case ProvenanceDocument.Undefined:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
@@ -316,11 +342,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Undefined:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:return false;
@@ -359,6 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Undefined:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
@@ -394,6 +423,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Undefined:
+                            return quantite < decimal.Zero;
                         case ProvenanceDocument.FactureAvoir:
                             return quantite > decimal.Zero;
                         default: return false;
@@ -411,7 +442,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // Only a plain purchase invoice with a positive quantity brings stock in.
                     // Credit notes and breakage never do.
-                    return (false && quantite > decimal.Zero);
+                    return (document.Provenance == ProvenanceDocument.Undefined && quantite > decimal.Zero);
                 default:
                     return false;
             }
@@ -437,7 +468,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     // Only breakage forbids numbers on invoices.
-                    return (false);
+                    return (document.Provenance == ProvenanceDocument.Casse);
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -465,6 +496,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.Casse:
                             //si facture sous forme d'avoir ou casse la quantité se lit en négatif
                             quantiteEffective = -quantiteEffective;
                             break;
@@ -492,6 +524,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DocumentInterne7:
                     return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
@@ -500,6 +533,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // A sales credit note brings goods back, so a positive entry is an
                             // Entree.
                             return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+                        case ProvenanceDocument.Undefined:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -508,6 +543,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                        case ProvenanceDocument.Casse:
+                            // Breakage on a purchase invoice gives a stock debit or credit instead
+                            // of an in or out movement.
+                            return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
+                        case ProvenanceDocument.Undefined:
+                            return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -543,7 +584,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if (false || provenance == ProvenanceDocument.FactureAvoir)
+            if (provenance == ProvenanceDocument.Casse || provenance == ProvenanceDocument.FactureAvoir)
                 signe = -1;
             decimal valeur = decimal.One;
             // An unlisted unit keeps the factor 1, so its weight is taken as already in grams.
@@ -600,7 +641,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     // Invoices from a credit note or breakage never take shipping costs from the
                     // delivery mode.
-                    if (true) return false;
+                    if (provenanceDocument != ProvenanceDocument.Undefined) return false;
                     return true;
                 default: return false;
             }

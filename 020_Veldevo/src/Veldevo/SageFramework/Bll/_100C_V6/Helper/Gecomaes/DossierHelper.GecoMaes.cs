@@ -271,8 +271,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
             if (document.TypeDocument == TypeDocument.BonDeLivraisonVente &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.SousTraitance &&
+                document.Provenance != ProvenanceDocument.VenteALaCommande)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
@@ -312,6 +312,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonRemboursement:
                     result.DO_Regime = (Int16)21;
                     result.DO_Transaction = (Int16)11;
                     break;
@@ -498,8 +499,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
             if (document.TypeDocument == TypeDocument.BonDeRetourAchat &&
-                true &&
-                true)
+                document.Provenance != ProvenanceDocument.SousTraitance &&
+                document.Provenance != ProvenanceDocument.VenteALaCommande)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
@@ -536,6 +537,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonRemboursementFourn:
                     result.DO_Regime = (Int16)11;
                     result.DO_Transaction = (Int16)11;
                     break;

@@ -223,6 +223,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // GetNewF_DOCREGL.
                     fDocregl.DR_Equil = (short?)1;
                     break;
+                case TypeRepartitionReglement.Pourcent:
+                    fDocregl.DR_Equil = (short?)0;
+                    fDocregl.DR_Pourcent = (decimal?)reglement.Valeur;
+                    break;
                 case TypeRepartitionReglement.Montant:
                     fDocregl.DR_Equil = (short?)0;
                     fDocregl.DR_Montant = (decimal?)reglement.Valeur;

@@ -217,6 +217,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                         return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+                case TypeDocument.InternePrixRevient:
+                case TypeDocument.InterneCommande:
+                case TypeDocument.InternePreparation:
+                case TypeDocument.InterneMouvementAchat:
+                case TypeDocument.InterneMouvementVente:
+                case TypeDocument.InterneFabrication:
+                case TypeDocument.InterneNomenclature:
+                        return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
             }
 
             return null;
@@ -240,6 +248,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             var typeList = new List<TypeDocument>()
             {
+                 TypeDocument.InternePrixRevient,
+                 TypeDocument.InterneCommande,
+                 TypeDocument.InternePreparation,
+                 TypeDocument.InterneMouvementAchat,
+                 TypeDocument.InterneMouvementVente,
+                 TypeDocument.InterneFabrication,
+                 TypeDocument.InterneNomenclature
             };
 
             // Only the seven internal types are accepted; any other type throws instead of
@@ -730,6 +745,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
+                    break;
+                case TypeDocument.InternePrixRevient:
+                case TypeDocument.InterneCommande:
+                case TypeDocument.InternePreparation:
+                case TypeDocument.InterneMouvementAchat:
+                case TypeDocument.InterneMouvementVente:
+                case TypeDocument.InterneFabrication:
+                case TypeDocument.InterneNomenclature:
+                    document = new DocumentInterne(type);
                     break;
                 default:
                     throw new Exception(string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !", type, VersionSageString));

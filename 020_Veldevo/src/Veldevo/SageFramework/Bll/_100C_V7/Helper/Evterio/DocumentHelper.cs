@@ -419,7 +419,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
             fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only direct purchase notes keep their origin; unlike the sales path,
             // document.Provenance itself is not reset.
-            if (false &&
+            if (document.TypeDocument == DataModel.TypeDocument.BonAchatDirect &&
                 document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
                 true)
             {
@@ -585,9 +585,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
                 fDocEntete.DO_Tiers = document.NumeroTiers;
             }
             // Only loading and reloading documents keep a delivery date.
-            if (false ||
-                false ||
-                false)
+            if (document.TypeDocument == DataModel.TypeDocument.ChargementStock ||
+                document.TypeDocument == DataModel.TypeDocument.RechargementStock ||
+                document.TypeDocument == DataModel.TypeDocument.ChargementSTockProgrammed)
             {
                 fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

@@ -114,9 +114,36 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (champsDocumentUpdate.Champ)
                         {
+                            case ChampsDocumentUpdate.CA_Num:
+                                CheckSectionAnalytique(champsDocumentUpdate.Value);
+                                break;
+
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(champsDocumentUpdate.Value);
                                 break;
+
+                            case ChampsDocumentUpdate.CodeModeExpedition:
+                                CheckModeExpedition(champsDocumentUpdate.Value);
+                                break;
+
+                            // These fields take their value as sent, with no check here.
+                            case ChampsDocumentUpdate.PrixBaseHt: break;
+
+                            case ChampsDocumentUpdate.CodeRepresentant:
+                                CheckRepresentant(champsDocumentUpdate.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.ModaliteLivraison: break;
+
+                            case ChampsDocumentUpdate.StatutMotifDevis:
+                                // The result of the conversion is not kept; the call is made only
+                                // for the exception it raises on a value it cannot convert.
+                                ConvertToStatutMotifDevis(champsDocumentUpdate.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.CodeModePaiement: break;
+
+                            case ChampsDocumentUpdate.ConditionReg: break;
 
                             case ChampsDocumentUpdate.Reference: break;
 

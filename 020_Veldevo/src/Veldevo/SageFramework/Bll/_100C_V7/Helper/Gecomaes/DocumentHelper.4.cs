@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             string stringValue = string.Empty;
 
-            if (true)
+            if (document.Domaine != DomaineDocument.ArticleServiceTransfertInterne)
             {
                 var matchingDocument = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
 
@@ -330,8 +330,32 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
+                case ChampsDocumentUpdate.AffaireNumero:
+                    // Only the invoices in the two comptabilisé states lock the affaire; for every
+                    // other type it may be changed.
+                    return CanUpdateChampsAffaire(typeDocument, provenance);
                 case ChampsDocumentUpdate.DateLivraison:
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
+                case ChampsDocumentUpdate.DepotCode:
+                    return CanUpdateChampsDepot(typeDocument, provenance);
+                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
+                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
+                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
+                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
+                    return CanUpdateChampsEntete(typeDocument, provenance);
+                case ChampsDocumentUpdate.ExpeditionNom:
+                    return CanUpdateChampsExpedition(typeDocument, provenance);
+                case ChampsDocumentUpdate.ReferenceDocument:
+                    return CanUpdateChampsReference(typeDocument, provenance);
+                case ChampsDocumentUpdate.RepresentantCode:
+                    return CanUpdateChampsRepresentant(typeDocument, provenance);
+                case ChampsDocumentUpdate.StatutDocument:
+                    return CanUpdateChampsStatut(typeDocument, provenance);
+                case ChampsDocumentUpdate.RemiseTaux:
+                    return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
+                // A field this switch does not list throws instead of returning false, so
+                // CheckChampsModifiablesForUpdateChamps stops on it and does not report it as a
+                // refused field.
                 default:
                     throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée dans cette version du framework !");
             }
@@ -385,6 +409,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return false;
                 // A BL/facture comptabilisé keeps an editable depot unless its provenance is
                 // ECommerce.
+                case TypeDocument.FactureComptabiliseeVente:
+                    if (provenance == ProvenanceDocument.ECommerce)
+                    {
+                        return false;
+                    }
+
+                    return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -401,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var typeMouvement = documentInterne.TypeMouvementStockDocInterne;
                     // Internal documents that move stock out or transfer it keep their depot
                     // fixed; an entry or any other movement type may change it.
-                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || false)
+                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || typeMouvement == TypeMouvementStockDocInterne.Transfert)
                     {
                         return false;
                     }
@@ -441,7 +472,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourVente
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock
-                || false)
+                || typeDocument == TypeDocument.AchatComptabilise)
             {
                 return false;
             }
@@ -502,11 +533,46 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
+                case ChampsDocumentUpdate.AffaireNumero:
+                    CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
+                    return;
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     return;
                 // The order is libellé to Coord01, ville to Coord02, code postal to Coord03 and
                 // pays to Coord04; a new coordinate case must keep this mapping.
+                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
+                    return;
+                case ChampsDocumentUpdate.ExpeditionNom:
+                    CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.ReferenceDocument:
+                    MapUpdateChampsReference(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.RepresentantCode:
+                    CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.StatutDocument:
+                    MapUpdateChampsStatut(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.DepotCode:
+                    CheckAndMapChampsDepot(fDocEnTete, value);
+                    return;
+                case ChampsDocumentUpdate.RemiseTaux:
+                    CheckAndMapChampEscompte(fDocEnTete, value);
+                    return;
+                // This is a separate list from the one in CanUpdateChamps, so a new field has to
+                // be added to both switches.
                 default:
                     throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée !");
             }

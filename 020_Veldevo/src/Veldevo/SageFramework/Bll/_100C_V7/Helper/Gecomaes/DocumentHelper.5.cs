@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents have no third party, so its settings are not loaded. Without this
             // check the lookup would throw for an unknown account.
-            if (true)
+            if (document.TypeDocument != TypeDocument.Stock)
             {
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
             }
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents are cleared of every third-party, sales-rep, address, analytic and
             // shipping value that earlier steps may have set.
-            if (false)
+            if (document.TypeDocument == TypeDocument.Stock)
             {
                 entete.DO_NbFacture = (short)0;
                 entete.CG_Num = null;
@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Non-stock documents always get at least one invoice copy. Stock documents keep
                 // 0.
-                if (entete.DO_NbFacture == 0 && true)
+                if (entete.DO_NbFacture == 0 && entete.DO_Type != (short)TypeDocument.Stock)
                 {
                     entete.DO_NbFacture = 1;
                 }

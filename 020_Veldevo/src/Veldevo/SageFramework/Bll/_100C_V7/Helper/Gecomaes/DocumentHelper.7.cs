@@ -324,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // The Affaire type skips all third-party, numbering-series and price checks. Only the
             // purchasing-group ban below and the shared warehouse, section, staff and language
             // checks apply to it.
-            if (true)
+            if (document.TypeDocument != TypeDocument.Affaire)
             {
                 // An internal type is accepted only if its internal settings row has a non-empty
                 // title, because GetDocumentTypeInterneLibelle leaves out rows with no title.

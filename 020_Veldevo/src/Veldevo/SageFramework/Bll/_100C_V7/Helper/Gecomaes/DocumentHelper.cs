@@ -154,19 +154,38 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.BonAvoirAchat:
+                case (short)TypeDocument.PrelevementAchat:
                     result = new DocumentAchat((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.Cotation:
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.PrelevementClient:
                     result = new DocumentVente((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.DepotDepot:
+                case (short)TypeDocument.Fabrication:
+                case (short)TypeDocument.Demontage:
                     result = new DocumentStock((TypeDocument)objet.DO_Type);
+                    break;
+                case (short)TypeDocument.DE_Depot:
+                    result = new DocumentDepotDepot();
+                    break;
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.DepenseInterne:
+                case (short)TypeDocument.GainInterne:
+                case (short)TypeDocument.GenerationAchatInterne:
+                case (short)TypeDocument.GenerationVenteInterne:
+                case (short)TypeDocument.PrixRevientInterne:
+                case (short)TypeDocument.ReliquatAchatInterne:
+                    result = new DocumentInterne((TypeDocument)objet.DO_Type);
                     break;
                 default:
                     // Any DO_Type not listed above is rejected here, so result is never null past

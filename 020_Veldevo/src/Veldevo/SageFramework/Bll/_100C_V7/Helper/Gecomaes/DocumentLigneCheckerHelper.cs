@@ -390,7 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<StockEmplacement> list = null;
             // These document types put goods in, so an entry location is preferred over a stock
             // location.
-            if (false || (false && false) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (false && false) || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+            if (document.TypeDocument == TypeDocument.DocumentChoixFabricant || (document.TypeDocument == TypeDocument.DocumentAchat && document.Provenance == ProvenanceDocument.DocumentStock) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.DocumentStockPrepatation && document.Provenance == ProvenanceDocument.DocumentCommande) || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => false).ToList();
                 if (list != null && list.Count > 0)
@@ -409,6 +409,45 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             switch (prioriteDestockage)
             {
+                case PrioriteDestockage.NePasGererStockEmplacement:
+                    {
+                        ligneArticle.IdEmplacement = idEmplacementDefaut;
+                        break;
+                    }
+                case PrioriteDestockage.QuantiteEmplacementMaximaleSuffisante:
+                    {
+                        // Non-empty stock locations are sorted by largest quantity first. The
+                        // first one other than the default that covers the line's quantity is
+                        // chosen.
+                        list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Stock).OrderByDescending((StockEmplacement o) => o.QteStock).ToList();
+                        if (list != null && list.Count > 0)
+                        {
+                            StockEmplacement stockEmplacement3 = list.FirstOrDefault((StockEmplacement o) => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+                            if (stockEmplacement3 == null)
+                            {
+                                // Fallback: take the smallest location that still covers the
+                                // quantity. The default location may be chosen here. If none
+                                // covers it, the default is used.
+                                stockEmplacement3 = (from o in list
+                                                     orderby o.QteStock
+                                                     select o).FirstOrDefault((StockEmplacement o) => o.QteStock >= ligneArticle.Quantite);
+                            }
+                            if (stockEmplacement3 == null)
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                return;
+                            }
+                            ligneArticle.IdEmplacement = stockEmplacement3.IdEmplacement;
+                            return;
+                        }
+                        ligneArticle.IdEmplacement = idEmplacementDefaut;
+                        break;
+                    }
+                case PrioriteDestockage.QuantiteEmplacementMaximale:
+                    {
+                        throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
+                    }
+                // Any other priority value leaves IdEmplacement at 0.
                 default:
                     {
                         return;
@@ -631,6 +670,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         break;
                     }
+                case TypeSuiviStock.QuantiteSimple:
+                    {
+                        CheckStockSuffisantSuppression(f_DOCLIGNE);
+                        break;
+                    }
             }
         }
 
@@ -663,6 +707,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         return;
                     }
                     break;
+                case TypeDocument.ValorisationStockGlobale:
+                case TypeDocument.CompteARebours:
+                case TypeDocument.ValorisationConsommation:
+                case TypeDocument.ChargementTransporteur:
                 case TypeDocument.BonDeFabricationStock:
                     break;
             }
@@ -1029,7 +1077,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         // On a stock compensation the price is reset to the average cost, stock
                         // amount divided by stock quantity. For example, 1000 / 40 gives 25. Lots
                         // copy the price of their entry line.
-                        if (false)
+                        if (document.TypeDocument == TypeDocument.CompensationStock)
                         {
                             Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                             if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.ParLot)
@@ -1061,7 +1109,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (false)
+            if (typeDocument == TypeDocument.CompensationStock)
             {
                 ligneArticle.RemiseValeur1 = 0m;
                 ligneArticle.RemiseValeur2 = 0m;
@@ -1246,7 +1294,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                     }
                 }
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.QuantiteSimple)
                 {
                     string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -178,6 +178,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 var francoEstOk = false;
                 if (findFranco) {
                     switch (typeFranco) {
+                        case TypeFrancoModeExpedition.Montant: {
+                                var valMontantHT = montantHT;
+                                // The threshold is compared against the total of the same price
+                                // kind it was entered in, excl. or incl. tax.
+                                if (typePrixFrancoPort == TypePrix.TTC) {
+                                    valMontantHT = montantTTC;
+                                }
+
+                                if (valMontantHT >= valFrancoPort) {
+                                    francoEstOk = true;
+                                }
+                            }
+                            break;
+                        case TypeFrancoModeExpedition.NbCoches: {
+                                // Only Montant and NbCoches thresholds are checked; any other type
+                                // leaves the fee payable.
+                                if (nombreCoches >= valFrancoPort) {
+                                    francoEstOk = true;
+                                }
+                            }
+                            break;
                     }
                 }
 
@@ -190,14 +211,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     // With no-fee type the document value is taken as a flat amount, and the grid
                     // is never consulted.
-                    if (false) {
+                    if (typeFraisDePort == TypeFraisModeExpedition.PasDeFrais) {
                         montantHTFraisPort = valFraisPort;
                     } else if (valFraisPort == 0) {
                         // A mode whose calculation type is Montant, or a missing mode, skips the
                         // grid and falls through to the per-unit fallback.
-                        if (modeExpedition != null && true) {
+                        if (modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Montant) {
                             decimal valeurReference = 0;
                             switch (typeFraisDePort) {
+                                case TypeFraisModeExpedition.Coche:
+                                    valeurReference = nombreCoches;
+                                    break;
                                 case TypeFraisModeExpedition.PoidsNet:
                                     valeurReference = poidNets;
                                     break;
@@ -216,9 +240,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // below is skipped and the fee stays 0.
                             fraisPortGeneresParGrille = true;
                             if (fraisExpedition != null) {
-                                if (false) {
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Unitaire) {
                                     decimal coef = 0;
                                     switch (typeFraisDePort) {
+                                        case TypeFraisModeExpedition.Coche:
                                         case TypeFraisModeExpedition.Colisage: {
                                                 coef = 1;
                                                 break;
@@ -243,6 +268,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // unit of the chosen basis.
                     if (montantHTFraisPort == 0 && !fraisPortGeneresParGrille) {
                         switch (typeFraisDePort) {
+                            case TypeFraisModeExpedition.PasDeFrais: {
+                                    montantHTFraisPort = valFraisPort;
+                                    break;
+                                }
                             case TypeFraisModeExpedition.PoidsNet: {
                                     //Le mode d'expedition defini le poid en Kg => division par 1000
                                     montantHTFraisPort = valFraisPort * poidNets / 1000;
@@ -251,6 +280,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             case TypeFraisModeExpedition.PoidsBrut: {
                                     //Le mode d'expedition defini le poid en Kg => division par 1000
                                     montantHTFraisPort = valFraisPort * poidBruts / 1000;
+                                    break;
+                                }
+                            case TypeFraisModeExpedition.Coche: {
+                                    montantHTFraisPort = valFraisPort * nombreCoches;
                                     break;
                                 }
                             case TypeFraisModeExpedition.Colisage: {
@@ -265,6 +298,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 // stored value, financial and periodic credit notes take it negated, any other
                 // origin gets 0.
                 switch (provDocument) {
+                    case ProvenanceDocument.ManuelWithInventory:
+                        montantHTFraisPort = valFraisPort;
+                        break;
                     case ProvenanceDocument.FactureAvoir:
                     {
                             montantHTFraisPort = -valFraisPort;

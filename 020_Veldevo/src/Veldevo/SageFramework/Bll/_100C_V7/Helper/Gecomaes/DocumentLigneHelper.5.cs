@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || false)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.Fabrication)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -358,8 +358,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Composite bill-of-materials parents, Tirage-domain lines and stock exits keep their
             // prices unset here. The prices still come from the mapping further down.
             if (
-                true &&
-                true &&
+                article.TypeNomenclature != TypeNomenclature.NomenclatureATypeCompose &&
+                ligneArticle.Domaine != DomaineDocument.Tirage &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock
                 )
             {
@@ -565,7 +565,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.Tirage)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -626,14 +626,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Stratified parents are still treated as composite, but their container line may
                 // not be modified.
-                var modificationArticleConteneurPossible = true;
-                var ArticleConteneurTypeCompose = false || false;
+                var modificationArticleConteneurPossible = article.TypeNomenclature != TypeNomenclature.NomenclatureATypeStratifie;
+                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NomenclatureATypeCompose || article.TypeNomenclature ==TypeNomenclature.NomenclatureATypeStratifie;
                 
                 IList< Tuple < NomenclatureArticle, DetailParametreNomenclature>> listeNomenclatureArticle = null;
 
                 // Kits always use the components supplied by the caller. Other types use them only
                 // when editing during entry is allowed.
-                if ((true && article.AutorisationModificationNomenclatureEnSaisie) || false)
+                if ((article.TypeNomenclature != TypeNomenclature.Kit && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.Kit)
                 {
                     var cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
 

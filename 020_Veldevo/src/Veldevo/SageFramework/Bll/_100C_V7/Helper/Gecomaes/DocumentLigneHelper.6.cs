@@ -41,15 +41,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 // Both container kinds are flagged, so MapReferencesArticle leaves AF_RefFourniss
                 // untouched on their component lines in sales and transfer documents.
                 var articleConteneurTypeCompose =
-                    false || false;
+                    article.TypeNomenclature == TypeNomenclature.ConteneurEclate || article.TypeNomenclature == TypeNomenclature.Conteneur;
 
                 // récupération de la liste des composants
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
                 // Components come from the line's own nomenclature only for Standard articles, or
                 // for other kit types that allow the nomenclature to be changed during entry. In
                 // every other case the list stays null and no component line is built.
-                if ((true && article.AutorisationModificationNomenclatureEnSaisie)
-                    || false)
+                if ((article.TypeNomenclature != TypeNomenclature.Standard && article.AutorisationModificationNomenclatureEnSaisie)
+                    || article.TypeNomenclature == TypeNomenclature.Standard)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     // Every component is checked before any line is mapped, so a nested kit makes
@@ -272,6 +272,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Transfert:
                     // The customer's own tariff wins. Next comes the tariff of the customer's
                     // price category. With neither, the price is 0.
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
@@ -522,13 +523,45 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     // These kinds are sold as plain articles, so the line is valued and carries no
                     // kit reference.
+                    case TypeNomenclature.Standard:
                     case TypeNomenclature.CommercialeComposant:
+                    case TypeNomenclature.Conteneurisable:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
 
                     // A Conteneur carries the price on the parent line. Its components are marked
                     // not valued and are linked to the parent through AR_RefCompose.
+                    case TypeNomenclature.Conteneur:
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        // The component list can be empty when the nomenclature could not be
+                        // changed during entry.
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var item in FDocligneNomenclatureList)
+                            {
+                                item.DL_Valorise = 0;
+                                item.AR_RefCompose = article.Reference;
+                            }
+                        }
+
+                        break;
+
+                    // A ConteneurEclate does the reverse. The parent is not valued and the
+                    // components keep their own valued flag, while all of them get the kit
+                    // reference.
+                    case TypeNomenclature.ConteneurEclate:
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        foreach (var item in FDocligneNomenclatureList)
+                        {
+                            item.AR_RefCompose = article.Reference;
+                        }
+
+                        break;
                 }
             }
             else
@@ -562,6 +595,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
+                case DomaineDocument.Transfert:
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
             }
         }
 
@@ -570,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var domaine = ligneArticle.Domaine;
 
             // Pas de gestion des taxes pour les documents de stock et de transfert
-            if (domaine == DomaineDocument.Stock || false)
+            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.Transfert)
                 return;
 
             string codeTaxe1 = null;

@@ -146,6 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
+                case DomaineDocument.Ticket:
                 case DomaineDocument.DocumentInterne:
                     //rien à faire ici
                     break;

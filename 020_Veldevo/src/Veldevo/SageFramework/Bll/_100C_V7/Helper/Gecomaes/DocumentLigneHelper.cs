@@ -32,6 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>()
         {
+            TypeApplicationSage.SageComptaComptabilite
         };
 
         private ICacheHelper _cacheHelper;
@@ -148,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
 
                 var document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-                if (document.Domaine == DomaineDocument.Vente || false)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Garantie)
                 {
                     var quantite = ligneArticle.Quantite;
 

@@ -16,6 +16,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.PrecedentLong:
+                case TypeNomenclature.FormuleLong:
+                case TypeNomenclature.QuantitatifLong:
+                    return true;
                 default:
                     return false;
             }
@@ -35,17 +39,40 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (typeSuiviStock == TypeSuiviStock.ParLot || false)
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
                     {
                         return false;
                     }
 
                     return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    // Each internal document type has its own configured movement. Only a type set
+                    // to raise or lower stock takes part; any other setting returns false.
+                    var docInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return true;
+                        default:
+                            return false;
+                    }
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
                     return true;
                 default:
                     return false;
@@ -60,15 +87,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             return typeSuiviStock == TypeSuiviStock.ParLot ||
                           typeSuiviStock == TypeSuiviStock.Serialise ||
-                          false ||
-                          false ||
-                          false;
+                          typeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
+                          typeSuiviStock == TypeSuiviStock.EmplacementLIFO ||
+                          typeSuiviStock == TypeSuiviStock.LotSerieEmplacement;
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return false ||
-                   false;
+            return article.TypeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
+                   article.TypeSuiviStock == TypeSuiviStock.EmplacementLIFO;
         }
 
         /// <summary>
@@ -76,7 +103,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return false ||
+            return article.TypeSuiviStock == TypeSuiviStock.LotSerieEmplacement ||
                          article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
@@ -105,19 +132,61 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonAchat:
                     return false;
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.SortieExterieur:
+                    return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.IntermagMouvement:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.Fabrication:
                     // Transfers and manufacturing documents always need a stock check, regardless
                     // of sign or preferences.
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Externe:
+                        case ProvenanceDocument.Interne:
+                            return false;
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.Magasinier:
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            // Externe supplier invoices are checked whatever the sign of the
+                            // quantity.
+                            return stockNegatifAutorise;
+                        case ProvenanceDocument.Normale:
+                            // On purchase-side documents the negative quantity is the one that
+                            // removes stock. That is why this sign test is the reverse of the one
+                            // on sales documents.
+                            return !quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.Interne:
+                            return false;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.BonDeLivraisonAchat:
+                    return !quantitePositive && stockNegatifAutorise;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return true;
                         default:
                             return false;
                     }
@@ -139,6 +208,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
                     return false;
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -146,7 +218,38 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Externe:
+                            return false;
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Interne:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Interne:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return false;
+                        case TypeMouvementStockDocInterne.ConsultationStock:
                             return true;
                         default:
                             return false;
@@ -170,10 +273,31 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
                     return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return true;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -189,12 +313,32 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
                     return true;
                 case TypeDocument.FactureAchat:
                     var provenance = document.Provenance;
                     switch (provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Externe:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -216,13 +360,34 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
+                case TypeDocument.ProductionSuivi:
                     return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return true;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -234,11 +399,31 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.ApportExterieur:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.IntermagMouvement:
+                case TypeDocument.Fabrication:
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.Externe:
+                            return true;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -262,10 +447,39 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return quantite > 0;
                 case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
+                case TypeDocument.ApportExterieur:
+                    return true;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            return true;
+                        default:
+                            return false;
+                    }
                 case TypeDocument.FactureAchat:
                     // Only Standard supplier invoices with a positive quantity count as entries;
                     // Externe and Interne ones never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
+                case TypeDocument.FactureAchat:
+                    // Standard customer invoices bring stock in only with a negative quantity, and
+                    // Externe ones only with a positive one. This matches the directions in
+                    // GetTypeMouvementStock.
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return quantite > 0;
+                        case ProvenanceDocument.Normale:
+                            return quantite < 0;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -283,6 +497,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
@@ -290,12 +505,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // Only Interne invoices forbid numbers; Standard, Externe and other
                     // provenances do not.
-                    if (false)
+                    if (document.Provenance == ProvenanceDocument.Interne)
                     {
                         return true;
                     }
 
                     return false;
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return false;
+                        default:
+                            return true;
+                    }
                 default:
                     return false;
             }
@@ -315,6 +545,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
+                    case ProvenanceDocument.Externe:
+                    case ProvenanceDocument.Interne:
+                        quantiteEffective = -quantiteEffective;
+                        break;
                 }
             }
             return quantiteEffective;
@@ -336,10 +570,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.ApportExterieur:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.SortieExterieur:
+                case TypeDocument.ProductionSuivi:
+                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Externe:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
                         default:
@@ -347,9 +589,39 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // moves no tracked stock.
                             return TypeMouvement.Standard;
                     }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Externe:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                        case ProvenanceDocument.Interne:
+                            // Interne supplier invoices give virtual movements instead of real
+                            // ones, and so do AvoirFournisseur lines below.
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                        default:
+                            return TypeMouvement.Standard;
+                    }
                 case TypeDocument.BonAvoirAchat:
                     return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
 
+                case TypeDocument.EntreeMagasinJour:
+                case TypeDocument.SortieMagasinJour:
+                case TypeDocument.EntreeProduction:
+                case TypeDocument.SortieProduction:
+                case TypeDocument.LiberationProduction:
+                case TypeDocument.ProductionCorrective:
+                    var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                        default:
+                            return TypeMouvement.Standard;
+                    }
                 default:
                     return TypeMouvement.Standard;
             }
@@ -363,8 +635,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             var signe = 1;
-            if (false ||
-                false)
+            if (provenance == ProvenanceDocument.Externe ||
+                provenance == ProvenanceDocument.Interne)
             {
                 signe = -1;
             }

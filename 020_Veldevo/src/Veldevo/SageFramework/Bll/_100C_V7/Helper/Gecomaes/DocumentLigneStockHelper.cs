@@ -219,6 +219,74 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // types fall through without any movement.
             switch (article.TypeSuiviStock)
             {
+                case TypeSuiviStock.LotSerie:
+                case TypeSuiviStock.SerieNonSto:
+                    #region Gestion les appelles spécifiques appellés par le Manager
+                    // A negative quantity here comes from an automatic call made when a document
+                    // is transformed, so the movement direction depends on the document type and
+                    // origin instead of on DL_MvtStock.
+                    if (quantite < 0) // Appel généré par le DoitEmplacement
+                    {
+                        // For accessory documents, a transfer request takes the batch out and a
+                        // purchase return puts it back.
+                        if (document.Provenance == ProvenanceDocument.Accessoire)
+                        {
+                            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+                            {
+                                // Quantities are passed as absolute values because the direction
+                                // is chosen by which method is called.
+                                SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                            if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
+                            {
+                                EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                        }
+                        else
+                        {
+                            // A delivery note or an automatic purchase return line with a negative
+                            // quantity puts the batch back into stock.
+                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Auto))
+                            {
+                                EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                            // A credit note or an automatic transfer request with a negative
+                            // quantity takes the batch out of stock.
+                            if (document.TypeDocument == TypeDocument.BonAvoirVente || (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock && document.Provenance == ProvenanceDocument.Auto))
+                            {
+                                SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                        }
+                    }
+                    else // L'appel viens forcement de l'utilisateur
+                    {
+                        // A positive quantity on an accessory document is not accepted and stops
+                        // the line with an exception.
+                        if (document.Provenance == ProvenanceDocument.Accessoire)
+                        {
+                            throw new System.ApplicationException();
+                        }
+
+                        // For user lines the stock movement type of the line chooses the
+                        // direction: 1 is an entry, 0 and 3 are exits. Other values record no
+                        // batch movement.
+                        switch (fDocLigne.DL_MvtStock)
+                        {
+                            case 1:
+                                // The entry uses the absolute value of dlQte, the quantity passed
+                                // in by the caller, not DL_Qte from the line.
+                                EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.Value, fDocLigne.DL_No.Value, Math.Abs(dlQte), repository, guidCreateur);
+                                break;
+                            case 0:
+                            case 3:
+                                // The exit passes dlQte as it is, so a negative value here is not
+                                // turned positive.
+                                SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.Value, fDocLigne.DL_MvtStock.Value, fDocLigne.DL_No.Value, dlQte, repository, guidCreateur);
+                                break;
+                        }
+                    }
+                    #endregion
+                    break;
             }
         }
 
@@ -253,6 +321,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
+                case TypeSuiviStock.LotSerie:
+                case TypeSuiviStock.SerieNonSto:
+                    // DL_Qte, DL_MvtStock and DL_No must all be set on the line, since .Value
+                    // throws on a null nullable.
+                    DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), repository);
+                    break;
             }
         }
         #endregion
@@ -324,6 +398,22 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Auto:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
+
+                                // Quantities awaiting control follow the stock only when the bin
+                                // is a control bin.
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
@@ -336,6 +426,31 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         {
                             // A pre-order transfer request only adds value; its quantity is not
                             // posted to stock at this level.
+                            case ProvenanceDocument.Precommande:
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montantHT;
+
+                                break;
+                            case ProvenanceDocument.Auto:
+                                // The unit cost is the net amount divided by the quantity, rounded
+                                // to the price precision; a zero quantity would already have
+                                // thrown when signe was computed.
+                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
+                                montant = cmup * quantite * signe;
+
+                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+
+                                break;
                         }
 
                         break;
@@ -343,6 +458,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 // A purchase order only adds to the reserved quantity; stock and value are
                 // unchanged.
+                case TypeDocument.BonAchat:
+                    {
+                        fartStock.AS_QteRes = fartStock.AS_QteRes + quantite;
+
+                        break;
+                    }
+
                 case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fartStock.AS_QtePrepa = fartStock.AS_QtePrepa + quantite;
@@ -351,6 +473,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Moins de stock value
+                case TypeDocument.Inventaire:
+                    {
+                        // Inventory only revalues the stock: the quantity is left untouched and
+                        // the value moves against the sign of the line, so a positive line lowers
+                        // the value by the net amount and a negative line raises it.
+                        fartStock.AS_MontSto = fartStock.AS_MontSto - (signe * montantHT);
+
+                        break;
+                    }
+
+                // Sortir du stock
                 case TypeDocument.BonDeRetourVente:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
@@ -419,6 +552,32 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Mouvement de stock en fonction du Type de document
+                case TypeDocument.DocumentInterneSansTva:
+                case TypeDocument.DocumentInterneTtc:
+                case TypeDocument.DocumentInterneHt:
+                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
+                case TypeDocument.DocumentInterneHtAvecCaseATicker:
+                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                    {
+                        // Internal documents take their direction from the cached settings of the
+                        // internal document type; a direction that is neither entry nor exit
+                        // changes nothing.
+                        DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+
+                        switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                        {
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                                break;
+                            case TypeMouvementStockDocInterne.SortieStock:
+                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
+                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
+                                break;
+                        }
+
+                        break;
+                    }
             }
         }
 
@@ -510,6 +669,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonAchat:
+                    {
+                        fGamStock.GS_QteRes = fGamStock.GS_QteRes + quantite;
+
+                        break;
+                    }
+
                 case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fGamStock.GS_QtePrepa = fGamStock.GS_QtePrepa + quantite;
@@ -538,6 +704,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Auto:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
@@ -547,7 +727,43 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Auto:
+                                // The unit cost is taken from the line's net amount divided by the
+                                // quantity and rounded to the price precision; for example 100.00
+                                // / 3 with 4 decimals gives 33.3333. A zero quantity makes this
+                                // division throw.
+                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
+                                // The amount is rebuilt from the rounded unit cost, so it can
+                                // differ slightly from the net amount; with the example above,
+                                // 33.3333 × 3 gives 99.9999.
+                                montant = cmupUnitaire * quantite * signe;
+
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+
+                                break;
+                            case ProvenanceDocument.Precommande:
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montantHT;
+
+                                break;
                         }
+
+                        break;
+                    }
+
+                case TypeDocument.Inventaire:
+                    {
+                        fGamStock.GS_MontSto = fGamStock.GS_MontSto - (signe * montantHT);
 
                         break;
                     }
@@ -597,6 +813,29 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
+                case TypeDocument.DocumentInterneSansTva:
+                case TypeDocument.DocumentInterneTtc:
+                case TypeDocument.DocumentInterneHt:
+                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
+                case TypeDocument.DocumentInterneHtAvecCaseATicker:
+                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                    {
+                        DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+
+                        switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                        {
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                                break;
+                            case TypeMouvementStockDocInterne.SortieStock:
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
+                                break;
+                        }
+
+                        break;
+                    }
             }
         }
 
@@ -689,6 +928,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Auto:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
@@ -723,6 +975,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
+                case TypeDocument.VirementDeDepotDepotStock:
+                    {
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Auto:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+
+                                break;
+                        }
+
+                        break;
+                    }
+
                 case TypeDocument.BonDeLivraisonAchat:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
@@ -738,6 +1012,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
+                case TypeDocument.DocumentInterneSansTva:
+                case TypeDocument.DocumentInterneTtc:
+                case TypeDocument.DocumentInterneHt:
+                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
+                case TypeDocument.DocumentInterneHtAvecCaseATicker:
+                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                    {
+                        DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+
+                        switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                        {
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+                                break;
+                            case TypeMouvementStockDocInterne.SortieStock:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
+                                break;
+                        }
+
+                        break;
+                    }
             }
         }
 
@@ -821,6 +1116,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Auto:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
@@ -855,6 +1163,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
+                case TypeDocument.VirementDeDepotDepotStock:
+                    {
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Auto:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.Accessoire:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+
+                                break;
+                        }
+
+                        break;
+                    }
+
                 case TypeDocument.BonDeLivraisonAchat:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
@@ -870,6 +1200,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
+                case TypeDocument.DocumentInterneSansTva:
+                case TypeDocument.DocumentInterneTtc:
+                case TypeDocument.DocumentInterneHt:
+                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
+                case TypeDocument.DocumentInterneHtAvecCaseATicker:
+                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                    {
+                        DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+
+                        switch (documentInterneInfo.TypeMouvementStockDocInterne)
+                        {
+                            case TypeMouvementStockDocInterne.EntreeStock:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+                                break;
+                            case TypeMouvementStockDocInterne.SortieStock:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
+                                break;
+                        }
+
+                        break;
+                    }
             }
         }
 

@@ -188,15 +188,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.TicketDeCaisse:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     return
                         helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.Affaire:
+                case TypeDocument.AtelierPrevisionnel:
+                case TypeDocument.AvisDInterventionTechnique:
+                case TypeDocument.BonDAtelier:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeLivraisonAchat:
+                    return
+                        helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -223,7 +236,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         {
             var typesDocumentInterne = new List<TypeDocument>
             {
+                TypeDocument.Affaire,
+                TypeDocument.AtelierPrevisionnel,
+                TypeDocument.AvisDInterventionTechnique,
+                TypeDocument.BonDAtelier,
                 TypeDocument.DemandeAchat,
+                TypeDocument.FicheDeFabrication,
                 TypeDocument.BonDeLivraisonAchat
             };
 
@@ -696,6 +714,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.TicketDeCaisse:
                     result = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
@@ -704,10 +723,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                     result = new DocumentAchat(type);
                     break;
+                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     result = new DocumentStock(type);
+                    break;
+                case TypeDocument.Affaire:
+                case TypeDocument.AtelierPrevisionnel:
+                case TypeDocument.AvisDInterventionTechnique:
+                case TypeDocument.BonDAtelier:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.BonDeLivraisonAchat:
+                    result = new DocumentInterne(type);
                     break;
                 default:
                     throw new Exception($"Le {nameof(type)} de document [{type}] n'est pas supporté dans la version {VersionSageString} de Sage !");

@@ -118,12 +118,34 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
+                            case ChampsDocumentUpdate.Area: CheckSectionAnalytique(data.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.DeliveryDate: CheckDateLivraison(data.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.TransportMode: CheckModeExpedition(data.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.Representative: CheckRepresentant(data.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.QuoteStatut: ConvertToStatutMotifDevis(data.Value);
+                                break;
+
+                            case ChampsDocumentUpdate.Deposit: CheckDepot(data.Value);
+                                break;
+
                             case ChampsDocumentUpdate.Escompte: CheckEscompte(data.Value);
                                 break;
 
                             // Free-text fields have no validation; they are listed so they skip
                             // the default that rejects unimplemented fields.
                             case ChampsDocumentUpdate.Reference:
+                            case ChampsDocumentUpdate.Header1:
+                            case ChampsDocumentUpdate.Header2:
+                            case ChampsDocumentUpdate.Header3:
+                            case ChampsDocumentUpdate.Header4:
                                 break;
 
                             // A field that passed the enum check but has no validator here is

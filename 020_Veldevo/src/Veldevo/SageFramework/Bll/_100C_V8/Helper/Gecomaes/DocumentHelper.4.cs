@@ -360,6 +360,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     canUpdate = CanUpdateChampsExpedition(typeDocument, provenance);
                     break;
                 // All four free header text fields follow the same rule.
+                case ChampsDocumentUpdate.ChampsEntete_1:
+                case ChampsDocumentUpdate.ChampsEntete_2:
+                case ChampsDocumentUpdate.ChampsEntete_3:
+                case ChampsDocumentUpdate.ChampsEntete_4:
+                    canUpdate = CanUpdateChampsEntete(typeDocument, provenance);
+                    break;
                 case ChampsDocumentUpdate.Reference:
                     canUpdate = CanUpdateChampsReference(typeDocument, provenance);
                     break;
@@ -471,7 +477,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // Ecart and Sortie internal documents lock the depot. Every other movement
                     // type keeps it editable.
-                    if(false || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
+                    if(typeMvtStock == TypeMouvementStockDocInterne.Ecart || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
                     {
                         canUpdate = false;
                     }
@@ -524,6 +530,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     canUpdate = false;
                     break;
                 default:
@@ -610,6 +617,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 // The four free header fields share ConvertToDoCoord and differ only in the target
                 // column.
+                case ChampsDocumentUpdate.ChampsEntete_1:
+                    fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.ChampsEntete_2:
+                    fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.ChampsEntete_3:
+                    fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
+                    break;
+                case ChampsDocumentUpdate.ChampsEntete_4:
+                    fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
+                    break;
                 case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;

@@ -336,7 +336,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// A provenance is kept only on a FactureDivers and never as QteSan or Expedition;
 			// every other case stores 0.
-			if (document.TypeDocument == TypeDocument.FactureAchat && true && true)
+			if (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 			{
@@ -372,11 +372,25 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 					fDocentete.DO_Regime = 21;
 					fDocentete.DO_Transaction = 11;
 					break;
+				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.BonDecaissement:
+					fDocentete.DO_Regime = 25;
+					fDocentete.DO_Transaction = 21;
+					break;
 				case TypeDocument.FactureAchat:
 					// Provenances not listed here leave DO_Regime and DO_Transaction at the values
 					// GetNewF_DOCENTETE sets.
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Aucune:
+							fDocentete.DO_Regime = 21;
+							fDocentete.DO_Transaction = 11;
+							break;
+						case ProvenanceDocument.NonSaisie:
+						case ProvenanceDocument.QteEn:
+							fDocentete.DO_Regime = 25;
+							fDocentete.DO_Transaction = 21;
+							break;
 						default:
 							break;
 					}
@@ -498,7 +512,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// Unlike the sales builder, the document's Provenance is not reset here, so the
 			// AvoirFournisseur switch below still reads QteSan or Expedition and falls to default.
-			if (document.TypeDocument == TypeDocument.BonAvoirAchat && true && true)
+			if (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 				fDocentete.DO_Provenance = 0;
@@ -530,9 +544,23 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 					fDocentete.DO_Regime = 11;
 					fDocentete.DO_Transaction = 11;
 					break;
+				case TypeDocument.CommandeInterne:
+				case TypeDocument.BonEncaissement:
+					fDocentete.DO_Regime = 25;
+					fDocentete.DO_Transaction = 21;
+					break;
 				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Aucune:
+							fDocentete.DO_Regime = 11;
+							fDocentete.DO_Transaction = 11;
+							break;
+						case ProvenanceDocument.NonSaisie:
+						case ProvenanceDocument.QteEn:
+							fDocentete.DO_Regime = 25;
+							fDocentete.DO_Transaction = 21;
+							break;
 						default:
 							break;
 					}

@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             newEntete.DO_Imprim = (short)(document.EstImprime ? 1 : 0);
             newEntete.DO_Contact = document.Contact;
             
-            if (true)
+            if (document.TypeDocument != TypeDocument.AZEC)
             {
                 // Copies the third party's defaults into the header, and throws if the account
                 // does not exist. Every explicit value from the document is assigned after this
@@ -166,7 +166,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // For AZEC the tiers mapping was skipped, but the earlier steps may still have set
             // payer, address, collaborator, tariff and shipping fields. They are all reset here so
             // that no third-party data is left on the header.
-            if (false)
+            if (document.TypeDocument == TypeDocument.AZEC)
             {
                 newEntete.DO_NbFacture = (short)0;
                 newEntete.CG_Num = null;

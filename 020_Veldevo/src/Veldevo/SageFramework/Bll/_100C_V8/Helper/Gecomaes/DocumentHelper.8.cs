@@ -336,7 +336,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void CheckInfoDocumentInterne(Document document)
         {
             //Client n'est pas obligatoire pour saisi du réalisé
-            if (true)
+            if (document.TypeDocument != TypeDocument.SaisieDeTemps)
             {
                 // An internal type is only accepted when its label is filled in the internal
                 // settings. This re-reads those settings on every call.
@@ -641,6 +641,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.DocumentInterne:
                         break;
                     case DomaineDocument.Vente:
+                    case DomaineDocument.SaisieTemps:
                         if (!collaborateur.EstVendeur)
                         {
                             throw new ArgumentException(

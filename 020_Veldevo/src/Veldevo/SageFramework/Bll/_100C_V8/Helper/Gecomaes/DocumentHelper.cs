@@ -50,6 +50,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
+                TypeApplicationSage.Documents
             };
         }
 

@@ -262,6 +262,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.Stock:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
+                    case DomaineDocument.Tiers:
+                        ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                        break;
                 }
             }
         }
@@ -280,6 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Tiers:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // IdConditionnement > 0 marks an article sold in packagings. Only
                     // ArticleStandard carries this, so other article kinds never take this path.
@@ -379,6 +383,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             throw new ArgumentException(string.Format("Si vous définissez un conditionnement sur un document du domaine {0}, vous devez utiliser l'unité de vente de l'article [Article : '{1}'; Unité de vente :'{2}'] !", document.Domaine, article.Reference, uniteVente.Nom));
                         }
                     }
+                    break;
+                case DomaineDocument.Commercial:
                     break;
             }
             if (string.IsNullOrWhiteSpace(ligneArticle.Conditionnement))
@@ -553,7 +559,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 // A serial number identifies one unit, so a quantity such as 2 or -3 cannot carry
                 // one.
-                if (false && Math.Abs(ligneArticle.Quantite) > 1)
+                if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper))
                     {
@@ -692,10 +698,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
+                case TypeSuiviStock.NumeroSerieTypeArticle:
                 case TypeSuiviStock.ParLot:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.Aucun:
+                    break;
+                case TypeSuiviStock.Emplacement:
+                    CheckStockSuffisantSuppression(fDocLigne);
                     break;
             }
         }
@@ -712,6 +722,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
+                case DomaineDocument.Tiers:
                     break;
                 default:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
@@ -723,6 +734,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne7:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -842,6 +854,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.Tiers:
                     if (articleAConditionnementAchatOuTiers)
                     {
                         // A packaging that is not in the list, for example the sales unit itself,
@@ -874,6 +887,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 case DomaineDocument.Stock:
                     CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
+                    break;
+                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1007,7 +1022,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (false || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                        if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1107,6 +1122,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             }
                         }
                     }
+                    break;
+                case DomaineDocument.Tiers:
+                    ligneArticle.PrixUnitaire = 0;
+                    break;
+                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1301,7 +1321,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                 }
 
-                if (false)
+                if (article.TypeSuiviStock == TypeSuiviStock.Emplacement)
                 {
                     string composeText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, composeText);

@@ -164,6 +164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         break;
 
                     case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.RetourDevisFactorise:
                         fraisExpedition = -valFrais;
                         break;
 
@@ -187,7 +188,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 decimal totalQty = ligneArticleValoriseeCollection.Sum(o => o.DL_Qte.GetValueOrDefault());
                 bool isFraisInclus = false;
                 fraisExpedition = 0;
-                if (existeFranco == true && true)
+                if (existeFranco == true && typeFranco != TypeFrancoModeExpedition.PasDeFranco)
                 {
                     // The threshold compares against the excluded-tax total unless the header says
                     // the franco line is tax-included. For a threshold of 500 and a total of 500,
@@ -199,6 +200,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                     switch (typeFranco)
                     {
+                        case TypeFrancoModeExpedition.Montant:
+                            if (montantFranco >= valfranco)
+                            {
+                                isFraisInclus = true;
+                                break;
+                            }
+                            break;
+
                         case TypeFrancoModeExpedition.Quantite:
                             if (totalQty >= valfranco)
                             {
@@ -217,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     decimal totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet.GetValueOrDefault());
                     decimal colisage = docentete.DO_Colisage.GetValueOrDefault();
                     // With no charge type the stored amount is used as a flat charge.
-                    if (false)
+                    if (typeFrais == TypeFraisModeExpedition.PasDeFrais)
                     {
                         fraisExpedition = valFrais;
                     }
@@ -226,11 +235,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         // The grid is only consulted when no fixed amount is stored on the header
                         // and the mode is not of fixed calculation. A non-zero DO_ValFrais always
                         // wins over the grid.
-                        if (valFrais == 0 && modeExpedition != null && true)
+                        if (valFrais == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Fixe)
                         {
                             decimal qteRefPourGrille = 0;
                             switch (typeFrais)
                             {
+                                case TypeFraisModeExpedition.Poids:
+                                    qteRefPourGrille = totalPoidsBrut;
+                                    break;
+
                                 case TypeFraisModeExpedition.PoidsNet:
                                     qteRefPourGrille = totalPoidsNet;
                                     break;
@@ -255,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 // by 0.001, so a rate of 8 on 2500 of gross weight gives 8 × 2500
                                 // × 0.001 = 20. Quantity and parcels are multiplied as they are,
                                 // so 3 parcels at 5 give 15.
-                                if (false)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Sur1000)
                                 {
                                     decimal div = 0;
                                     // If typeFrais is none of the four handled kinds, div stays 0
@@ -268,6 +281,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                             break;
 
                                         case TypeFraisModeExpedition.PoidsNet:
+                                        case TypeFraisModeExpedition.Poids:
                                             div = (decimal)0.001;
                                             break;
                                     }
@@ -287,8 +301,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         {
                             switch (typeFrais)
                             {
+                                case TypeFraisModeExpedition.PasDeFrais:
+                                    fraisExpedition = valFrais;
+                                    break;
+
                                 case TypeFraisModeExpedition.PoidsNet:
                                     fraisExpedition = valFrais * totalPoidsNet / 1000;
+                                    break;
+
+                                case TypeFraisModeExpedition.Poids:
+                                    fraisExpedition = valFrais * totalPoidsBrut / 1000;
                                     break;
 
                                 case TypeFraisModeExpedition.Quantite:

@@ -276,6 +276,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = 0;
                             break;
 
+                        case TypeMouvementStockDocInterne.EntreStock:
+                            // This condition covers every tracking mode handled elsewhere; the
+                            // else only runs for other modes.
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                            {
+                                fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
+                            }
+                            else
+                            {
+                                fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            }
+
+                            break;
                         case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
@@ -298,6 +311,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     break;
                             }
 
+                            break;
+                        case TypeMouvementStockDocInterne.StockReserve:
+                        case TypeMouvementStockDocInterne.StockCommande:
+                            fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             break;
                     }
 

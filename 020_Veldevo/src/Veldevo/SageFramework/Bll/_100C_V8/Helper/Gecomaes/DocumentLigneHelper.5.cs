@@ -57,8 +57,177 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.BonAvoirVente:
                     cmupCalcule = 0;
                     break;
+                case TypeDocument.Reliquat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2,
+                                ignoreGamme: true);
+                            break;
+                        case ProvenanceDocument.ReliquatSysteme:
+                            cmupCalcule = 0;
+                            break;
+                    }
+
+                    break;
                 case TypeDocument.BonDeRetourVente:
                     cmupCalcule = 0;
+                    break;
+                case TypeDocument.BonAvoirVente:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.SuiviParEmalcle:
+                        case TypeSuiviStock.Ld:
+                        case TypeSuiviStock.SuiviStockInterdit:
+                            cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
+                                article: article,
+                                montantHT: montantHT,
+                                quantite: quantitePivot);
+                            break;
+                        case TypeSuiviStock.SuiviParEmplacementFrn:
+                            cmupCalcule = 0;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.SuiviParEmalcle:
+                        case TypeSuiviStock.Ld:
+                        case TypeSuiviStock.SuiviStockInterdit:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2
+                            );
+                            break;
+                        case TypeSuiviStock.SuiviParEmplacementFrn:
+                            // Per-unit value from the line amount, e.g. 120 over a quantity of 4
+                            // gives 30.
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.BonAvoirVente:
+                    // Only this branch and the ReliquatSysteme one store the whole line amount
+                    // rather than a unit value, which is why GetNbDecimalArrondis rounds them with
+                    // the amount decimals.
+                    if (article.TypeSuiviStock == TypeSuiviStock.SuiviParEmplacementFrn)
+                    {
+                        cmupCalcule = 0;
+                    }
+                    else if (article.TypeSuiviStock >= TypeSuiviStock.SuiviParEmalcle &&
+                             article.TypeSuiviStock <= TypeSuiviStock.SuiviStockInterdit)
+                    {
+                        cmupCalcule = montantHT;
+                    }
+
+                    break;
+                case TypeDocument.BonAvoirVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.SuiviParEmalcle:
+                                case TypeSuiviStock.Ld:
+                                case TypeSuiviStock.SuiviStockInterdit:
+                                    cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
+                                        article: article,
+                                        montantHT: montantHT,
+                                        quantite: quantitePivot);
+                                    break;
+                                case TypeSuiviStock.SuiviParEmplacementFrn:
+                                    cmupCalcule = 0;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.ReliquatSysteme:
+                            if (article.TypeSuiviStock == TypeSuiviStock.SuiviParEmplacementFrn)
+                            {
+                                cmupCalcule = 0;
+                            }
+                            else if (article.TypeSuiviStock >= TypeSuiviStock.SuiviParEmalcle &&
+                                     article.TypeSuiviStock <= TypeSuiviStock.SuiviStockInterdit)
+                            {
+                                cmupCalcule = montantHT;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.SuiviParEmalcle:
+                                case TypeSuiviStock.Ld:
+                                case TypeSuiviStock.SuiviStockInterdit:
+                                    cmupCalcule = GetCMUPCalcule(
+                                        article: article,
+                                        idDepot: ligneArticle.IdDepot,
+                                        idGamme1: ligneArticle.IdGamme1,
+                                        idGamme2: ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.SuiviParEmplacementFrn:
+                                    // The amount is negated here, e.g. MontantHT 100 and quantity
+                                    // 4 give -25.
+                                    cmupCalcule = -montantHT / quantitePivot;
+                                    break;
+                            }
+
+                            break;
+                        default:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.BeStandard:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.SuiviParEmalcle:
+                        case TypeSuiviStock.SuiviStockInterdit:
+                        case TypeSuiviStock.Ld:
+                            // Stock entries value each unit at the amount divided by the quantity,
+                            // e.g. 90 over 3 gives 30.
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.BsStandard:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Ld:
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
+                        case TypeSuiviStock.SuiviParEmalcle:
+                        case TypeSuiviStock.SuiviStockInterdit:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
+                    }
+
                     break;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -119,6 +288,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // MontantHT as-is.
                 case TypeDocument.BonAvoirVente:
                     return arrondis.NombreDecimalesMontant;
+                case TypeDocument.BonAvoirVente:
+                    return document.Provenance == ProvenanceDocument.ReliquatSysteme
+                        ? arrondis.NombreDecimalesMontant
+                        : arrondis.NombreDecimalesPrix;
             }
 
             // Every other type, the default included, rounds with the price decimals.
@@ -175,8 +348,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             // Manufacturing documents are rejected outright; every other type gets a nomenclature
             // type of 0.
-            if ((false) ||
-                (false))
+            if ((document.TypeDocument == TypeDocument.BesFabricationFabrication) ||
+                (document.TypeDocument == TypeDocument.BesSortieDocumentsFabrication))
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -250,7 +423,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // Gestion des rubriques taille et couleur
             // Rubrique de base
             //*****
-            if (false)
+            if (article.TypeArticle == TypeArticle.TypeTailleCouleur)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -277,9 +450,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //*****
             // Calcul du prix unitaire 
             //*****
-            if (true &&
-                true &&
-                true)
+            if (article.TypeNomenclature != TypeNomenclature.Assemblage &&
+                ligneArticle.Domaine != DomaineDocument.Litige &&
+                ligneArticle.TypeDocument != TypeDocument.BsStandard)
             {
                 short decimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, decimalesPrix);
@@ -448,7 +621,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
 
             // Articles tracked by SuiviParEmplacementFrn get no warehouse number on the line.
-            if (true)
+            if (article.TypeSuiviStock != TypeSuiviStock.SuiviParEmplacementFrn)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -542,7 +715,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
             //Dans le cadre d'un litige le prix unitaire de BC n'est jamais rempli
-            if (false)
+            if (ligneArticle.Domaine == DomaineDocument.Litige)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -551,6 +724,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //Dans le cas des mouvements d'entrée et de sortie le prix unitaire de BC n'est pas rempli
             switch (ligneArticle.TypeDocument)
             {
+                case TypeDocument.BeStandard:
+                case TypeDocument.BsStandard:
+                    fDocLigne.DL_PUBC = 0;
+                    return;
             }
 
             fDocLigne.DL_PUBC = ligneArticle.PrixUnitaireBC;
@@ -619,18 +796,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 //*****
                 // On vérifie si l'article contenant la nomenclature doit être inséré
                 //*****
-                bool isArticleConteneurTypeCompose = (true);
+                bool isArticleConteneurTypeCompose = (article.TypeNomenclature != TypeNomenclature.Composition);
 
-                bool nomenclatureComposantEstAssemblage = (false ||
-                                                           false);
+                bool nomenclatureComposantEstAssemblage = (article.TypeNomenclature == TypeNomenclature.Assemblage ||
+                                                           article.TypeNomenclature == TypeNomenclature.Composition);
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclature = null;
 
                 // This test reduces to: implicit nomenclatures, or others that allow editing
                 // during entry; only they read the parameter dictionary.
-                if ((true &&
+                if ((article.TypeNomenclature != TypeNomenclature.Implicite &&
                      article.AutorisationModificationNomenclatureEnSaisie)
-                    || false)
+                    || article.TypeNomenclature == TypeNomenclature.Implicite)
                 {
                     //*****
                     // On regarde dans le dictionnaire s'il y a des informations complémentaires

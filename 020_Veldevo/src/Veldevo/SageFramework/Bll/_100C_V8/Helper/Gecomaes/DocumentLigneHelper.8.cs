@@ -63,8 +63,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         var qTypeMouvStkDocI = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (false ||
-                            false)
+                        if (qTypeMouvStkDocI == TypeMouvementStockDocInterne.EntreeSortie ||
+                            qTypeMouvStkDocI == TypeMouvementStockDocInterne.SortieEntree)
                         {
                             fDocLigne.DL_DateBL = document.Date;
                         }
@@ -122,6 +122,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
+                            case ProvenanceDocument.Gecobi:
+                            case ProvenanceDocument.Service:
                                 {
                                     domainePiece = true;
                                     break;

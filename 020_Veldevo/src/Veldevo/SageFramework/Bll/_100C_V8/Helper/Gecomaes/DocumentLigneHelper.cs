@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // Les composants ont été insérés avec des valeurs correspondant à Référence 'Composant'. De ce fait il faut re-caclculer le prix de l'article composé.
                     if ((article.AutorisationModificationNomenclatureEnSaisie) &&
-                        (false) &&
+                        (article.TypeNomenclature == TypeNomenclature.RegroupementDePrix) &&
                         (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2)))
                     {
                         this.CalculPrixArticleCompose(fDocligne, fDocLigneComposantCollection);

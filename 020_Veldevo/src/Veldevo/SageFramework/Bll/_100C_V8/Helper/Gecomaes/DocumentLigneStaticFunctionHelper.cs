@@ -13,6 +13,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Montee:
+                case TypeNomenclature.ProductionArticleAuMeilleurCout:
+                case TypeNomenclature.ProductionComposantsAuMeilleurCout:
+                    return true;
                 default:
                     return false;
             }
@@ -55,6 +59,21 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 #endregion
 
                 #region document interne
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    {
+                        // Internal documents need a location only when configured as Entree or
+                        // Sortie.
+                        var typeMouvementStock = helper.GetDocumentInterneInfo(typeDocument).TypeMouvementStockDocInterne;
+                        if (typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock)
+                            return true;
+                        return false;
+                    }
                 default:
                     return false;
                 #endregion
@@ -172,6 +191,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                 case TypeDocument.BonDeLivraisonAchat:
                     return isQuantiteNegative && isTestDePlageActif;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    // Only internal documents set up as Sortie are checked, and they are checked
+                    // regardless of the sign or of the negative-stock preference.
+                    var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvementStock)
+                    {
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            return true;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -237,6 +272,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     return false;
                 case TypeDocument.MouvementDeSortieStock:
                     return false;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    // For internal documents, only depot-to-depot transfers accept negative
+                    // quantities; entry and exit kinds do not.
+                    var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvementStock)
+                    {
+                        case TypeMouvementStockDocInterne.TransfertDepotVersDepot:
+                            return true;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -270,6 +321,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -298,6 +358,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -328,6 +397,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -356,6 +434,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
+                           typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -382,6 +469,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                     // Entry movements always create stock, whatever the sign.
                     return true;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock;
                 case TypeDocument.FactureAchat:
                     // Only normal purchase invoices with positive quantity qualify; from a return
                     // or a credit note, they never do.
@@ -424,6 +519,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.FactureAvoir;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    // Internal documents that are neither Entree nor Sortie, such as transfers,
+                    // forbid numbers, mirroring the rule that requires them.
+                    return typeMouvementStock != TypeMouvementStockDocInterne.EntreeStock &&
+                           typeMouvementStock != TypeMouvementStockDocInterne.SortieStock;
                 default:
                     return false;
             }
@@ -528,6 +634,28 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 case TypeDocument.BonAvoirAchat:
                     typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.Debit : Veldevo.SageFramework.DataModel.TypeMouvement.Credit;
+                    break;
+                case TypeDocument.DocumentInterne:
+                case TypeDocument.DocumentInterneValorise:
+                case TypeDocument.DocumentInterneValoriseAuPrix:
+                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
+                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
+                case TypeDocument.DocumentInterneNonValorise:
+                    // Only internal documents configured as Entree or Sortie move stock; a
+                    // depot-to-depot transfer or any other setting is Neutre here.
+                    var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    switch (typeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
+                            break;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
+                            break;
+                        default:
+                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                            break;
+                    }
                     break;
                 default:
                     typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;

@@ -249,6 +249,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeRepartitionReglement.Equilibre:
                     fDocumentRegl.DR_Equil = (short)1;
                     break;
+                case TypeRepartitionReglement.Pourcent:
+                    fDocumentRegl.DR_Equil = (short)0;
+                    fDocumentRegl.DR_Pourcent = reglement.Valeur;
+                    break;
                 case TypeRepartitionReglement.Montant:
                     fDocumentRegl.DR_Equil = (short)0;
                     fDocumentRegl.DR_Montant = reglement.Valeur;

@@ -321,6 +321,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.DocumentInterne7:
                     // The seven internal types are looked up in the internal label list. Any other
                     // value returns null.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
@@ -366,6 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 TypeDocument.DocumentInterne4,
                 TypeDocument.DocumentInterne5,
                 TypeDocument.DocumentInterne6,
+                TypeDocument.DocumentInterne7,
             };
 
             // Only the seven internal types are accepted. Any other type throws before any query
@@ -1061,6 +1063,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.DocumentInterne7:
                     document = new DocumentInterne(type);
                     break;
                 default:

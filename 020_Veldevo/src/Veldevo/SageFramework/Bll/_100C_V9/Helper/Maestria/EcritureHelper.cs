@@ -48,6 +48,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             // type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
+                TypeApplicationSage.SV
             };
         }
 
@@ -1508,7 +1509,7 @@ ORDER BY
                     {
                         invalidCatalogList.Add(string.Format("['{0}' - '{1}']", planAna.Intitule, ecritureAnalytique.Section));
                     }
-                    else if (false)
+                    else if (compteAna.TypeCompte == TypeCompte.cdeTotalCatalogue)
                     {
                         throw new ArgumentException($"Il n'est pas possible de ventiler sur la section analytique '{compteAna.Section}' du plan '{planAna.Intitule}' qui est de type total.");
                     }
@@ -1781,6 +1782,8 @@ ORDER BY
             // month.
             switch (journal.TypeNumerotationPiece)
             {
+                case TypeNumerotationPieceJournal.AucuneNumerotationPieceJournal:
+                    return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return GetLastPieceContinueJournal(codeJournal, date);
                 case TypeNumerotationPieceJournal.ContinueFichier:

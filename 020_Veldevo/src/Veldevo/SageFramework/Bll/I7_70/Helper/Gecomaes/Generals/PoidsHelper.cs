@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
             int signe = 1;
 
             // Delivery notes and invoices get a negative sign so the weight is subtracted.
-            if (false || false)
+            if (provenance == ProvenanceDocument.BordereauLivraison || provenance == ProvenanceDocument.Facture)
             {
                 signe = -1;
             }
