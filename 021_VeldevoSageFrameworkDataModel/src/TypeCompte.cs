@@ -9,6 +9,7 @@ namespace Veldevo.SageFramework.DataModel
     // Total <- Synthetique
     // 14 other names (25 references) name no defined member (another version) and were left as is.
     // Also pointed at these members by the OM mappers of 015/017 (issue 11): Detail <- TC_Libre; Total <- TC_Dimension
+    // Issue 10 (SageFramework2): Detail <- Section
     public enum TypeCompte
     {
         Detail = 0,

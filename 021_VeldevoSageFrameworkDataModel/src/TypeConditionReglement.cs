@@ -6,6 +6,7 @@ namespace Veldevo.SageFramework.DataModel
     // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
     // FinMois <- FinDeMois, Fin_de_mois
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
+    // Issue 10 (SageFramework2): JourNet <- Jours; FinMois <- MoisFinDeMois
     public enum TypeConditionReglement
     {
         JourNet = 0,

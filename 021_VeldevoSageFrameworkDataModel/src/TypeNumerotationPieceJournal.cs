@@ -9,6 +9,7 @@ namespace Veldevo.SageFramework.DataModel
     // ContinueFichier <- ContinueParFichier, PieceContinueFichier, ContinuSurFichier, NumeroteContinuFichier
     // Mensuelle <- MensuelleParJournal, MensuelleJournal, PieceMensuelle, NumeroteMensuel
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
+    // Issue 10 (SageFramework2): Manuelle <- Aucune
     public enum TypeNumerotationPieceJournal
     {
         Manuelle = 0,

@@ -8,6 +8,7 @@ namespace Veldevo.SageFramework.DataModel
     // Montant <- MONTANT
     // Pourcentage <- POURCENTAGE
     // 32 other names (72 references) name no defined member (another version) and were left as is.
+    // Issue 10 (SageFramework2): Montant <- Forfaitaire
     public enum TypeRepartitionReglement
     {
         Pourcentage = 0,

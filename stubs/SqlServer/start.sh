@@ -34,6 +34,14 @@ for d in "$db" KeygenData master; do
   aspg "psql -q -d '$d'" <<'SQL'
 CREATE EXTENSION IF NOT EXISTS citext;
 UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'integer'::regtype AND casttarget = 'boolean'::regtype;
+-- a string parameter (nvarchar, a NULL one too) converts on assignment to the column's type, as in SQL Server
+CREATE CAST (citext AS timestamp) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS smallint) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS integer) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS bigint) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS numeric) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS double precision) WITH INOUT AS ASSIGNMENT;
+CREATE CAST (citext AS uuid) WITH INOUT AS ASSIGNMENT;
 SQL
   psql -h 127.0.0.1 -U sage -d "$d" -q -v ON_ERROR_STOP=1 -f "$here/tsql.sql"
 done

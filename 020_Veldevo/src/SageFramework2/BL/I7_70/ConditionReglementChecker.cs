@@ -41,7 +41,7 @@ namespace SageFramework2.BL.I7_70
                 // An empty list gives a total of 0, so a balance line is then still required.
                 List<ConditionReglement> autresLignes = listConditionReglement.Where(o => o.TypeRepartition != TypeRepartitionReglement.Equilibre).ToList();
 
-                if (autresLignes.Any(x => x.TypeRepartition != TypeRepartitionReglement.Forfaitaire) == false)
+                if (autresLignes.Any(x => x.TypeRepartition != TypeRepartitionReglement.Montant) == false)
                 {
                     // S'il n"y a que des lignes forfaitaires, il faut vérifier qu'elles totalisent bien 100%
 

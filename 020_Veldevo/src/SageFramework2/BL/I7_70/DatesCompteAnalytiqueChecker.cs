@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public void CheckOrInitialize(CompteAnalytique compteAnalytique, CompteAnalytique compteAnalytiqueDb)
         {
-            if (compteAnalytique.TypeCompte == TypeCompte.Section)
+            if (compteAnalytique.TypeCompte == TypeCompte.Detail)
             {
                 SetMinDates(compteAnalytique);
                 return;

@@ -14,7 +14,7 @@ namespace SageFramework2.BL.I7_70
         }
         public void CheckOrInitialize(CompteAnalytique compteAnalytique)
         {
-            if (compteAnalytique.TypeCompte == TypeCompte.Section)
+            if (compteAnalytique.TypeCompte == TypeCompte.Detail)
             {
                 compteAnalytique.GenererReportANouveau = false;
             }

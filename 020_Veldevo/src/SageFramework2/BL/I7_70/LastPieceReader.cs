@@ -50,7 +50,7 @@ namespace SageFramework2.BL.I7_70
             // gives an empty string.
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.Aucune:
+                case TypeNumerotationPieceJournal.Manuelle:
                     return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return GetLastPieceContinueJournal(codeJournal, date);

@@ -28,12 +28,12 @@ namespace SageFramework2.BL.I7_70
 
             var numerotationTiers = HelperHolder.ParametreTiersMapper.GetNumerotationTiers(tiers.TypeTiers);
             // Missing parameters are treated like manual entry.
-            if (numerotationTiers == null || numerotationTiers.TypeNumerotationTiers == TypeNumerotationTiers.Saisie)
+            if (numerotationTiers == null || numerotationTiers.TypeNumerotationTiers == TypeNumerotationTiers.Manuelle)
             {
                 if (string.IsNullOrWhiteSpace(tiers.NumeroTiers))
                 {
                     // The parameter hint is added only when parameters exist.
-                    var additionalMessage = numerotationTiers == null ? string.Empty : string.Format(" [La numérotation des tiers de type {0} est paramétrée en {1}]", tiers.TypeTiers, TypeNumerotationTiers.Saisie);
+                    var additionalMessage = numerotationTiers == null ? string.Empty : string.Format(" [La numérotation des tiers de type {0} est paramétrée en {1}]", tiers.TypeTiers, TypeNumerotationTiers.Manuelle);
                     throw new Exception("Le champ 'NumeroTiers' est obligatoire !" + additionalMessage);
                 }
             }
@@ -41,7 +41,7 @@ namespace SageFramework2.BL.I7_70
             {
                 tiers.NumeroTiers = CalculNumeroTiersAutomatique(numerotationTiers);
             }
-            else if (numerotationTiers.TypeNumerotationTiers == TypeNumerotationTiers.Auto)
+            else if (numerotationTiers.TypeNumerotationTiers == TypeNumerotationTiers.Automatique)
             {
                 if (string.IsNullOrWhiteSpace(tiers.NumeroTiers))
                 {

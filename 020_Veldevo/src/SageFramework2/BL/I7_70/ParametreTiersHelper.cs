@@ -43,7 +43,7 @@ namespace SageFramework2.BL.I7_70
             // Any other setting leaves the account null, and the lookup then fails.
             switch (typeParametrage.Value)
             {
-                case TypeParametrageComptePrincipal.CompteChoisi:
+                case TypeParametrageComptePrincipal.Compte:
                     numCompteCollectif = compteCollectifPrincipal;
                     err = $@"Le compte collectif principal '{numCompteCollectif}', défini dans les {libelleMenuParametrageCompte}, ne correspond à aucun compte général !";
                     break;

@@ -69,7 +69,7 @@ namespace SageFramework2.BL.I7_70
 					var jmouvKey = new JMouvKey(kvp.Key, date);
 					// A period with no row, or whose closure is not definitive, is accepted.
 					if (dicoPeriodeJournal.TryGetValue(jmouvKey, out var periodeJournal)
-						&& periodeJournal.TypeCloture == TypeClotureJournal.Definitive)
+						&& periodeJournal.TypeCloture == TypeClotureJournal.Totalement)
 					{
 						codeJournalClotureList.Add($"('{periodeJournal.CodeJournal}' - {periodeJournal.MoisAnnee})");
 					}

@@ -134,13 +134,13 @@ namespace SageFramework2.BL.I7_70
             switch (dbObject.JM_Cloture)
             {
                 case 0:
-                    newPeriodeJournal.TypeCloture = TypeClotureJournal.Aucune;
+                    newPeriodeJournal.TypeCloture = TypeClotureJournal.NonCloture;
                     break;
                 case 1:
-                    newPeriodeJournal.TypeCloture = TypeClotureJournal.Partielle;
+                    newPeriodeJournal.TypeCloture = TypeClotureJournal.Partiellement;
                     break;
                 case 2:
-                    newPeriodeJournal.TypeCloture = TypeClotureJournal.Totale;
+                    newPeriodeJournal.TypeCloture = TypeClotureJournal.Totalement;
                     break;
             }
             return newPeriodeJournal;

@@ -1037,7 +1037,7 @@ namespace SageFramework2.BL._100C_V5
 
 		private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
 		{
-			return new Tuple<TypeFrais, decimal>(TypeFrais.EnValeur, decimal.Zero);
+			return new Tuple<TypeFrais, decimal>(TypeFrais.Montant, decimal.Zero);
 		}
 
 		private void MapUpdateFraisFixe(F_ARTICLE fArticle, Article article)

@@ -68,7 +68,7 @@ namespace SageFramework2.BL._100C_V5
 			F_JMOUV objetASauver = new F_JMOUV
 			{
 				cbCreateur = Createur,
-				JM_Cloture = (short)TypeClotureJournal.Ouvert,
+				JM_Cloture = (short)TypeClotureJournal.NonCloture,
 				JM_Date = MinDateValue.GetStartOfMonth(),
 				JM_Impression = 0,
 				JO_Num = null
@@ -131,8 +131,8 @@ namespace SageFramework2.BL._100C_V5
 				// PeriodeJournal default.
 				switch (dbObject.JM_Cloture.GetValueOrDefault())
 				{
-					case (short)0 : { journal.TypeCloture = TypeClotureJournal.Ouvert; break; }
-					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Cloturee; break; }
+					case (short)0 : { journal.TypeCloture = TypeClotureJournal.NonCloture; break; }
+					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
 					case (short)2 : { journal.TypeCloture = TypeClotureJournal.Liquidee; break; }
 				}
 			}
@@ -149,8 +149,8 @@ namespace SageFramework2.BL._100C_V5
 			// conversion enum manuelle
 			switch (blObject.TypeCloture)
 			{
-				case TypeClotureJournal.Ouvert		: { dbObject.JM_Cloture = (short)0; break; }
-				case TypeClotureJournal.Cloturee	: { dbObject.JM_Cloture = (short)1; break; }
+				case TypeClotureJournal.NonCloture		: { dbObject.JM_Cloture = (short)0; break; }
+				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = (short)1; break; }
 				case TypeClotureJournal.Liquidee	: { dbObject.JM_Cloture = (short)2; break; }
 			}
 		}

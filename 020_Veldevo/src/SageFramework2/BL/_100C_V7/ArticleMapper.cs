@@ -1160,7 +1160,7 @@ namespace SageFramework2.BL._100C_V7
         /// <returns></returns>
         private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
         {
-            return new Tuple<TypeFrais, decimal>(TypeFrais.TauxArticle, Constants.MappingValue_0);
+            return new Tuple<TypeFrais, decimal>(TypeFrais.Pourcentage, Constants.MappingValue_0);
         }
 
         /// <summary>

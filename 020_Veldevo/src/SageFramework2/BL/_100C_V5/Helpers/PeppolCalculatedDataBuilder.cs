@@ -609,7 +609,7 @@ WHERE
             if (montantFrancoDePort == 0)
                 return false;
 
-            if (_document.TypeFrancoPort.GetValueOrDefault() == TypeFrancoModeExpedition.QuantitéArticle)
+            if (_document.TypeFrancoPort.GetValueOrDefault() == TypeFrancoModeExpedition.Quantite)
                 return _ligneArticleValoriseCollection.Sum(o => o.Quantite) >= montantFrancoDePort;
 
             var typePrixFrancoPort = _document.TypePrixFrancoPort.GetValueOrDefault();

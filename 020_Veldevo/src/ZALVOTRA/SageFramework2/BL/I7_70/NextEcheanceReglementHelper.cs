@@ -23,11 +23,11 @@ namespace SageFramework2.BL.I7_70
             var echeance = date.Date;
             switch (reglement.TypeConditionReglement)
             {
-                case TypeConditionReglement.Jours:
+                case TypeConditionReglement.JourNet:
                     echeance = echeance.AddDays(reglement.NbJour).Date;
                     break;
 
-                case TypeConditionReglement.MoisFinDeMois:
+                case TypeConditionReglement.FinMois:
                     echeance = echeance.GetEndOfMonth().Date;
                     // Day counts round up to whole months: 45 days gives 2 months, 60 gives 2, 0
                     // gives 0.

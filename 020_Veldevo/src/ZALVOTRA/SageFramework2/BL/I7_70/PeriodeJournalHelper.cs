@@ -46,7 +46,7 @@ namespace SageFramework2.BL.I7_70
                     var entityToAdd = new PeriodeJournal();
                     entityToAdd.CodeJournal = lineToCreate.CodeJournal;
                     entityToAdd.MoisAnnee = lineToCreate.JmDate;
-                    entityToAdd.TypeCloture = TypeClotureJournal.Ouvert;
+                    entityToAdd.TypeCloture = TypeClotureJournal.NonCloture;
                     // New periods are open with the minimum date as closing date.
                     entityToAdd.DateCloture = MinDateValue;
                     entityToAdd.Id = periodeJournalMapper.InsertAndGetCbMarq(entityToAdd, guidCreateurChecked);
