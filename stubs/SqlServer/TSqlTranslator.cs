@@ -126,7 +126,8 @@ static class TSqlTranslator
             {
                 string two = sql.Substring(i, 2);
                 if (two is "<=" or ">=" or "<>" or "!=" or "!<" or "!>" or "::")
-                { list.Add(new Tok(TokKind.Op, two)); i += 2; continue; }
+                {   // T-SQL's "not less than" / "not greater than" are PostgreSQL's >= / <=
+                    list.Add(new Tok(TokKind.Op, two == "!<" ? ">=" : two == "!>" ? "<=" : two)); i += 2; continue; }
             }
             list.Add(new Tok(TokKind.Op, c.ToString()));
             i++;
