@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Veldevo.SageFramework.DataModel
 {
@@ -21,5 +22,10 @@ namespace Veldevo.SageFramework.DataModel
                 result.AddRange(infosLibres);
             return result;
         }
+
+        /// <summary>
+        /// The free field with this name, or null when the record has none.
+        /// </summary>
+        public InfoLibre this[string name] => this.FirstOrDefault(i => i.Name == name);
     }
 }

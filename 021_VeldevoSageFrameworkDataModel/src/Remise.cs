@@ -18,5 +18,6 @@ namespace Veldevo.SageFramework.DataModel
         public RemiseTypeLigne TypeRemise1 { get; set; }
         public RemiseTypeLigne TypeRemise2 { get; set; }
         public RemiseTypeLigne TypeRemise3 { get; set; }
+        public string IntituleCategorieTarifaire { get; set; }
     }
 }

@@ -11,6 +11,12 @@ namespace Veldevo.SageFramework.DataModel
     // Saisie <- Saisi, StatutBasic_Saisie, StatutVente_Saisie
     // 22 other names (56 references) name no defined member (another version) and were left as is.
     // Also pointed at these members by the OM mappers of 015/017 (issue 11): Saisie <- Brouillard; Confirme <- Valide
+    // Issue 9, the status rules of the 020 Bll _100C_V7 (EnumSage.StatutDocument) and _100C_V10 (DocEtat) document
+    // helpers, read from their grant logic (entry flag, confirmation flag, otherwise the fallback status):
+    // Saisie <- Preparation (V7), Valide (V10); Confirme <- PreparationTerminee (V10); Accepte <- Edite (V7),
+    // BonAValider, BonAValiderLimiterVente (V10); Perdu <- Transfere (V10); Archive <- Extrait (V10)
+    // The missing DocumentStatut of Bll/_100C_V8 (issue 10), by its DO_Statut values 0-4: Saisie <- OnInput; Confirme <- Cleared; Accepte <- Validated; Perdu <- Lost; Archive <- Archived
+    // The missing DocumentStatutSage100c of Bll/_100C_V2 (issue 9), by its grant logic (entry flag, confirmation flag, otherwise the fallback): Saisie <- Suivi; Confirme <- Saisie; Accepte <- Préparation
     public enum StatutDocument
     {
         Saisie = 0,

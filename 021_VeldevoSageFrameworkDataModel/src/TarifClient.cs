@@ -20,5 +20,6 @@ namespace Veldevo.SageFramework.DataModel
         public string UtilisateurCreateur { get; set; }
         public short IdDevise { get; set; }
         public decimal PrixDevise { get; set; }
+        public short IdCategorieTarifaire { get; set; }
     }
 }

@@ -21,6 +21,7 @@ namespace Veldevo.SageFramework.DataModel
     //     GestionCommercial, Gestionnaire, Gestit, I7_70, Metasofia, Production, Psg, SAGE_100C, Sage100C (a
     //     Gecomaes abonnement manager; the SageFramework2 use above reads Comptabilite), Sage100cProduction,
     //     SageGestionDossier, TypeApplicationSageGecoV8, W100, _I8_01__Gecomaes.
+    // Also GestionCommerciale <- GescomVeldevo (020 Bll _100C_V7 Gecomaes UserGescomHelper).
     public enum TypeApplicationSage
     {
         Comptabilite = 1,

@@ -266,42 +266,17 @@ namespace SageFramework2.Managers
 
          switch (type)
          {
-            case TypeDocument.Vente:
             case TypeDocument.DevisVente:
             case TypeDocument.BonDeCommandeVente:
             case TypeDocument.BonDeLivraisonVente:
             case TypeDocument.FactureVente:
-            case TypeDocument.Fact_Echus:
                doc = new DocumentVente(type);
                break;
-            case TypeDocument.Achat:
-            case TypeDocument.BonResto:
             case TypeDocument.DemandeAchat:
-            case TypeDocument.Cdea:
-            case TypeDocument.Ba:
-            case TypeDocument.Fafa:
-            case TypeDocument.Fafa_Echu:
                doc = new DocumentAchat(type);
                break;
-            case TypeDocument.Depot_Souhait:
-            case TypeDocument.Depot_Sortie:
             case TypeDocument.VirementDeDepotDepotStock:
-            case TypeDocument.Depot_Entree:
                doc = new DocumentDepotDepot();
-               break;
-            case TypeDocument.InventaireNegatif:
-            case TypeDocument.InventairePositif:
-            case TypeDocument.BonTransformation:
-               doc = new DocumentStock(type);
-               break;
-            case TypeDocument.ProformaDepense:
-            case TypeDocument.ProformaRecette:
-            case TypeDocument.Budget_Fournisseur:
-            case TypeDocument.Depense:
-            case TypeDocument.Recette:
-            case TypeDocument.Budget_Client:
-            case TypeDocument.Budget_SynthC:
-               doc = new DocumentInterne(type);
                break;
             // Any type not listed throws, and the message includes the Sage version.
             default:
@@ -506,10 +481,6 @@ namespace SageFramework2.Managers
       /// <param name="guidCreateur">Guid de l'utilisateur ayant cr?? le document.</param>
       public string InsertEntete(TypeDocument typeDocument, DateTime date, string numeroDocument, string numeroTiers, Guid? guidCreateur)
       {
-         // Depot_Entree headers cannot be created by this type, date and number overload; they
-         // must be inserted through the Document overloads.
-         if (typeDocument == TypeDocument.Depot_Entree)
-         { throw new Exception(string.Format("Il n'est pas possible d'ins?rer un document de type '{0}' avec cet endpoint !", TypeDocument.Depot_Entree)); }
 
          return this.documentManagerV1.InsertEntete(typeDocument, date, numeroDocument, numeroTiers, guidCreateur);
       }
@@ -791,7 +762,6 @@ namespace SageFramework2.Managers
       private static bool EstInserableViaOM(Document document)
       {
          return document is DocumentDepotDepot || 
-                document.TypeDocument == TypeDocument.BonResto || 
                 document.Domaine == DomaineDocument.Vente;
       }
       
@@ -802,8 +772,7 @@ namespace SageFramework2.Managers
       /// </summary>
       private static bool EstInserableViaOM(LigneDocument ligneDocument)
       {
-         return ligneDocument is LigneDepotDepot     || 
-                ligneDocument.TypeDocument == TypeDocument.BonResto   || 
+         return ligneDocument is LigneDepotDepot   || 
                 ligneDocument.Domaine     == DomaineDocument.Vente;
       }
 

@@ -481,7 +481,7 @@ namespace SageFramework2.Managers
 
                         // Façonnier terms are left out of the split. The line left at the end
                         // takes whatever amount the other terms did not consume.
-                        var listeReglementNonFaconnier = reglementsTiers.Where(r => r.TypeRepartition != TypeRepartitionReglement.Faconnier).ToList();
+                        var listeReglementNonFaconnier = reglementsTiers.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre).ToList();
 
                         foreach (var reglement in listeReglementNonFaconnier)
                         {
@@ -514,7 +514,7 @@ namespace SageFramework2.Managers
                         // Only the first Façonnier term is used, which is the one with the fewest
                         // days given the NbJour ascending sort; it sets the remainder line's due
                         // date and payment mode.
-                        var reglementFaconnier = reglementsTiers.FirstOrDefault(r => r.TypeRepartition == TypeRepartitionReglement.Faconnier);
+                        var reglementFaconnier = reglementsTiers.FirstOrDefault(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre);
                         if (reglementFaconnier != null)
                         {
                             ecr.DateEcheance = nextEcheanceReglementHelper.GetNextEcheance(reglementFaconnier, ecr.DateEcriture);

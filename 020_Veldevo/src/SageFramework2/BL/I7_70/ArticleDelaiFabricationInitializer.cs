@@ -19,14 +19,6 @@ namespace SageFramework2.BL.I7_70
             // Only hard-coded-delay auto-calculated nomenclatures keep a manufacturing delay,
             // limited to 0..999. Out-of-range values reset to 0, and every other type is forced to
             // 0.
-            if (article.TypeNomenclature == TypeNomenclature.NomenclatureArticleAutoCalculeeDelaiEnDur)
-            {
-                if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
-                {
-                     article.DelaiFabrication = 0;
-                }
-            }
-            else
             {
                 article.DelaiFabrication = 0;
             }

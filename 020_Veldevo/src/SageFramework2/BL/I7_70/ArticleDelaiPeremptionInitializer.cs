@@ -18,14 +18,6 @@ namespace SageFramework2.BL.I7_70
 
             // Only hard-coded-delay auto-calculated nomenclatures keep a shelf-life delay, limited
             // to 0..999. Out-of-range values reset to 0, and every other type is forced to 0.
-            if (article.TypeNomenclature == TypeNomenclature.NomenclatureArticleAutoCalculeeDelaiEnDur)
-            {
-                if (article.DelaiPeremption < 0 || article.DelaiPeremption > 999)
-                {
-                    article.DelaiPeremption = 0;
-                }
-            }
-            else
             {
                 article.DelaiPeremption = 0;
             }

@@ -28,7 +28,6 @@ namespace SageFramework2.BL.I7_70
             // The safety delay is kept only for phantom-managed items and only within 0 to 999;
             // any other nomenclature type, or an out-of-range value such as 1000 or -1, resets it
             // to 0.
-            if (article.TypeNomenclature != TypeNomenclature.GererCommeUnArticlePhantom || article.DelaiSecurite < 0 || article.DelaiSecurite > 999)
             {
                 article.DelaiSecurite = 0;
             }

@@ -993,7 +993,7 @@ namespace SageFramework2.BL.I7_70
 
         private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
         {
-            return new Tuple<TypeFrais, decimal>(TypeFrais.TFR_Aucun, (decimal)0.0);
+            return new Tuple<TypeFrais, decimal>(TypeFrais.Montant, (decimal)0.0);
         }
 
         private void MapUpdateFraisFixe(F_ARTICLE fArticle, Article article)

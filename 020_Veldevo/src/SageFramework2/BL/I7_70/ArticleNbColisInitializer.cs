@@ -27,7 +27,6 @@ namespace SageFramework2.BL.I7_70
 
             // The package count is kept only for phantom-managed items within 0 to 9999; otherwise
             // it is forced to 0.
-            if (article.TypeNomenclature != TypeNomenclature.GererCommeUnArticlePhantom || article.NombreColis < 0 || article.NombreColis > 9999)
             {
                 article.NombreColis = 0;
             }

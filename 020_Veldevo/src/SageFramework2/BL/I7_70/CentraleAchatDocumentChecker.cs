@@ -28,7 +28,7 @@ namespace SageFramework2.BL.I7_70
             switch (domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Maintenance:
+                case DomaineDocument.DocumentInterne:
                     SageFramework.Common.Interfaces.ICentraleAchatTiersChecker centraleAchatTiersChecker = this.HelperHolder.CentraleAchatTiersChecker;
                     
                     Tiers tiers = centraleAchatTiersChecker.GetTiersThrowExceptionIfNotExists(numeroCentraleAchat);
@@ -47,7 +47,6 @@ namespace SageFramework2.BL.I7_70
                 case DomaineDocument.Stock:
                     throw new Exception("Il est impossible de définir une centrale d'achat sur un document de stock !");
 
-                case DomaineDocument.Defaut:
                 default:
                     break;
             }

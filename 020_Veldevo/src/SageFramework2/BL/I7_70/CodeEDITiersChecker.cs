@@ -21,7 +21,7 @@ namespace SageFramework2.BL.I7_70
             switch (tiers)
             {
                 case Salarie salarie:
-                    salarie.TypeCodeEDI = TypeCodeEDI.None;
+                    salarie.TypeCodeEDI = TypeCodeEDI.GLN;
                     salarie.CodeEdi = string.Empty;
                     break;
                 default:
@@ -44,9 +44,9 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeCodeEDI)
             {
-                case TypeCodeEDI.None:
-                case TypeCodeEDI.Invoice:
-                case TypeCodeEDI.Ppf:
+                case TypeCodeEDI.GLN:
+                case TypeCodeEDI.DUNS:
+                case TypeCodeEDI.Autre:
                     break;
                 default:
                     // Only None, Invoice and Ppf are accepted for this version.
@@ -91,11 +91,11 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeCodeEDI)
             {
-                case TypeCodeEDI.None:
+                case TypeCodeEDI.GLN:
                     return 13;
-                case TypeCodeEDI.Invoice:
+                case TypeCodeEDI.DUNS:
                     return 9;
-                case TypeCodeEDI.Ppf:
+                case TypeCodeEDI.Autre:
                     return 23;
                 default:
                     throw new ApplicationException("Problème dans GetMaxLengthCodeEdi");
@@ -106,12 +106,12 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeCodeEDI)
             {
-                case TypeCodeEDI.None:
+                case TypeCodeEDI.GLN:
                     // None allows up to 13 digits and nothing else. For example, "12345" passes
                     // and "12A45" fails.
                     return "^[0-9]{0,13}$";
-                case TypeCodeEDI.Invoice:
-                case TypeCodeEDI.Ppf:
+                case TypeCodeEDI.DUNS:
+                case TypeCodeEDI.Autre:
                     return null;
             }
 

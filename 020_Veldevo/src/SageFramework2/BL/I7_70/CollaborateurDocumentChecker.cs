@@ -36,7 +36,7 @@ namespace SageFramework2.BL.I7_70
                     throw new ArgumentException(string.Format("Le profil du collaborateur {0} {1} ({2}) n'est pas de type Acheteur ou Contrôleur !", collaborateur.Nom, collaborateur.Prenom, idCollaborateur));
 
                 case DomaineDocument.Vente:
-                case DomaineDocument.Maintenance:
+                case DomaineDocument.DocumentInterne:
                     if (collaborateur.EstVendeur)
                     {
                         return;
@@ -44,7 +44,6 @@ namespace SageFramework2.BL.I7_70
                     throw new ArgumentException(string.Format("Le profil du collaborateur {0} {1} ({2}) n'est pas du type Vendeur !", collaborateur.Nom, collaborateur.Prenom, idCollaborateur));
                 
                 case DomaineDocument.Stock:
-                case DomaineDocument.Defaut:
                 default:
                     return;
             }

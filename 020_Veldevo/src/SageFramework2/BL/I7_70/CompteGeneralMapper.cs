@@ -110,10 +110,10 @@ namespace SageFramework2.BL.I7_70
             // unchanged, which is 0 for a new row.
             switch (blObject.TypeCompte)
             {
-                case TypeCompte.Bilan:
+                case TypeCompte.Detail:
                     dbObject.CG_Type = 0;
                     break;
-                case TypeCompte.Gestion:
+                case TypeCompte.Total:
                     dbObject.CG_Type = 1;
                     break;
                 default:

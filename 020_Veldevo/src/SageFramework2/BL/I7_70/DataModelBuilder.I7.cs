@@ -60,7 +60,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Section-axis accounts carry no shortcut, so any supplied value is cleared without a
             // uniqueness check.
-            if (compteAnalytique.TypeCompte == TypeCompte.AxeSection)
+            if (compteAnalytique.TypeCompte == TypeCompte.Total)
             {
                 compteAnalytique.Raccourci = string.Empty;
                 return;

@@ -35,14 +35,11 @@ namespace SageFramework2.BL.I7_70
         {
             this._dicoTypeDocumentCbIndice = new Dictionary<TypeDocument, int>
             {
-                { TypeDocument.DocumentAchatBC, 2 },
-                { TypeDocument.DocumentAchatBL, 3 },
-                { TypeDocument.DocumentAchatBCl, 4 },
-                { TypeDocument.DocumentAchatFC, 5 },
-                { TypeDocument.DocumentAchatFa, 6 },
-                { TypeDocument.DocumentAchatAC, 7 },
-                { TypeDocument.DocumentAchatTR, 10 }
-            };
+                { TypeDocument.BonDeCommandeAchat, 2 },
+                { TypeDocument.BonDeLivraisonAchat, 3 },
+                { TypeDocument.FactureComptabiliseeAchat, 5 },
+                { TypeDocument.FactureAchat, 6 },
+                { TypeDocument.BonAvoirAchat, 7 }            };
         }
         
         /// <summary>
@@ -81,15 +78,9 @@ namespace SageFramework2.BL.I7_70
                     cbValeur = Convert.ToBoolean(row.D_Confirme);
                     break;
 
-                case StatutDocument.Validation:
+                case StatutDocument.Accepte:
                     cbValeur = Convert.ToBoolean(row.D_Valide);
                     break;
-
-                // Statuses not listed in the switch leave the flag false, so they are rejected
-                // below as not allowed.
-                case StatutDocument.Facturation:   
-                case StatutDocument.Encaissement:
-                    throw new Exception(string.Format("Le statut '{0}' n'est pas géré dans cette version de Sage !", statutDocument));
             }
 
             if (!cbValeur)

@@ -138,7 +138,7 @@ namespace SageFramework2.BL.I7_70
                         Emplacement emplacementOrigine = existenceChecker.GetEmplacementThrowExceptionIfNotExists(depotOrigineId, emplacementOrigineId, null);
 
                         // Si l'emplacement est de type contrôle, on renvoie un message d'erreur.
-                        if (emplacementOrigine.TypeEmplacement == TypeEmplacement.SAGE_EMPLACEMENT_CONTRAINTE)
+                        if (emplacementOrigine.TypeEmplacement == TypeEmplacement.Contrôle)
                         {
                             // A control location on the origin side is refused, since the message
                             // limits such locations to stock entries.
@@ -285,7 +285,7 @@ namespace SageFramework2.BL.I7_70
 
             // Récupération du stock articles.
             StockDepot stockDepot = isArticleAGamme
-                ? HelperHolder.StockArticleGammeMapper.Get(refArticle: refArticle, idDepot: depotId, idGamme1: idGamme1, idGamme2: idGamme2)
+                ? HelperHolder.StockArticleGammeMapper.Get(arRef: refArticle, idDepot: depotId, idGamme1: idGamme1, idGamme2: idGamme2)
                 : HelperHolder.StockArticleMapper.GetByRefArticleAndIdDepot(refArticle: refArticle, idDepot: depotId);
 
             // Vérification de l'existence du stock.
@@ -347,7 +347,7 @@ namespace SageFramework2.BL.I7_70
                 // Récupérer l'emplacement principal du stock dépot de l'article, à défaut l'identifiant du dépot.
 
                 StockDepot stockDepot = isArticleAGamme
-                    ? HelperHolder.StockArticleGammeMapper.Get(refArticle: refArticle, idDepot: depotOrigineId, idGamme1: idGamme1, idGamme2: idGamme2)
+                    ? HelperHolder.StockArticleGammeMapper.Get(arRef: refArticle, idDepot: depotOrigineId, idGamme1: idGamme1, idGamme2: idGamme2)
                     : HelperHolder.StockArticleMapper.GetByRefArticleAndIdDepot(refArticle: refArticle, idDepot: depotOrigineId);
                 if (stockDepot == null)
                     throw new Exception(isArticleAGamme
@@ -363,8 +363,8 @@ namespace SageFramework2.BL.I7_70
 
             // Récupération du stock de l'emplacement.
             StockEmplacement stockEmplacement = isArticleAGamme
-                ? HelperHolder.StockArticleGammeEmplacementMapper.Get(refArticle: refArticle, depotId: depotOrigineId, idEmplacement: emplacementOrigineId, idGamme1: idGamme1, idGamme2: idGamme2)
-                : HelperHolder.StockArticleEmplacementMapper.Get(refArticle: refArticle, depotId: depotOrigineId, idEmplacement: emplacementOrigineId);
+                ? HelperHolder.StockArticleGammeEmplacementMapper.Get(refArticle: refArticle, idDepot: depotOrigineId, idEmplacement: emplacementOrigineId, idGamme1: idGamme1, idGamme2: idGamme2)
+                : HelperHolder.StockArticleEmplacementMapper.Get(refArticle: refArticle, idDepot: depotOrigineId, idEmplacement: emplacementOrigineId);
             // Vérification de l'existence du stock.
             if (stockEmplacement == null)
                 throw new Exception(isArticleAGamme

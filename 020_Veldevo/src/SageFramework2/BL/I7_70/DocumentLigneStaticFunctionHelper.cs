@@ -19,10 +19,6 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.NomenclatureSimple:
-                case TypeNomenclature.NomenclatureFantome:
-                case TypeNomenclature.NomenclatureKit:
-                    return true;
                 default:
                     return false;
             }
@@ -59,7 +55,7 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
@@ -81,9 +77,6 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.ComplementEmplacement:
-                            return false;
                     }
                     //// Pour le cas où aucun switch case ne correspond.
                     return false;
@@ -169,12 +162,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
-                        case ProvenanceDocument.Client:
-                            return !quantiteEstNegative && stockEstNegatif;
-                        case ProvenanceDocument.Transport:
                         default:
                             return false;
                     }
@@ -185,12 +172,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                            return stockEstNegatif;
-                        case ProvenanceDocument.Client:
-                            return quantiteEstNegative && stockEstNegatif;
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
                         default:
                             return false;
                     }
@@ -214,9 +195,6 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.Ouverture:
-                        case TypeMouvementStockDocInterne.ComplementEmplacement:
                             return false;
                         default:
                             return false;
@@ -274,12 +252,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
-                        case ProvenanceDocument.Client:
-                            return !quantiteEstNegative && stockNegatifInterdit;
-                        case ProvenanceDocument.Transport:
                         default:
                             return false;
                     }
@@ -287,15 +259,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                            return stockNegatifInterdit;
-                        case ProvenanceDocument.Client:
-                            // Reversed sign rule for purchase invoices. An example: a
-                            // client-provenance line with quantity -3 is checked when
-                            // stockNegatifInterdit is true, and a line with quantity +3 is not.
-                            return quantiteEstNegative && stockNegatifInterdit;
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
                         default:
                             return false;
                     }
@@ -315,9 +278,6 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.Ouverture:
-                        case TypeMouvementStockDocInterne.ComplementEmplacement:
                             return false;
                         default:
                             return false;
@@ -358,11 +318,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                            return false;
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            return true;
                     }
 
                     // Reached for any provenance not listed above, such as transport.
@@ -371,11 +326,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                            return false;
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            return true;
                     }
 
                     return false;
@@ -389,8 +339,6 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Transfert:
-                            return true;
                         default:
                             return false;
                     }
@@ -428,7 +376,7 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -474,9 +422,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                        case ProvenanceDocument.Client:
-                            return true;
                     }
 
                     break;
@@ -517,16 +462,13 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                        case ProvenanceDocument.Client:
-                            return true;
                     }
 
                     break;
@@ -573,9 +515,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                        case ProvenanceDocument.Client:
-                            return true;
                     }
 
                     break;
@@ -636,11 +575,6 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                            return quantite < decimal.Zero;
-
-                        case ProvenanceDocument.Interne:
-                            return quantite > decimal.Zero;
                     }
 
                     break;
@@ -703,10 +637,6 @@ namespace SageFramework2.BL.I7_70
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Interne:
-                    case ProvenanceDocument.Fournisseur:
-                        quantiteEffective = -quantiteEffective;
-                        break;
                 }
             }
 
@@ -734,19 +664,12 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return TypeMouvement.SortieQuantite;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        // A sales invoice of internal provenance is an entry, while a purchase
-                        // invoice of internal provenance is an exit. These are mirrored on
-                        // purpose, so do not merge the two switches.
-                        case ProvenanceDocument.Interne:
-                            return TypeMouvement.EntreeQuantite;
-                        case ProvenanceDocument.Client:
-                            return TypeMouvement.SortieQuantite;
                     }
 
                     break;
@@ -754,18 +677,12 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Interne:
-                            return TypeMouvement.SortieQuantite;
-                        case ProvenanceDocument.Fournisseur:
-                            return TypeMouvement.Avoir;
-                        case ProvenanceDocument.Client:
-                            return TypeMouvement.EntreeQuantite;
                     }
 
                     break;
 
                 case TypeDocument.BonAvoirAchat:
-                    return TypeMouvement.Avoir;
+                    return TypeMouvement.SortieFrancs;
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -797,10 +714,6 @@ namespace SageFramework2.BL.I7_70
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int multiplicatorSigne = 1;
-            if (provenance == ProvenanceDocument.Interne || provenance == ProvenanceDocument.Fournisseur)
-            {
-                multiplicatorSigne = -1;
-            }
 
             decimal unitePoidsDossier = decimal.One;
             switch (unitePoids)
@@ -885,10 +798,6 @@ namespace SageFramework2.BL.I7_70
                     return false;
 
                 case TypeDocument.FactureVente:
-                    if (provenanceDocument == ProvenanceDocument.Client)
-                    {
-                        return true;
-                    }
 
                     return false;
 

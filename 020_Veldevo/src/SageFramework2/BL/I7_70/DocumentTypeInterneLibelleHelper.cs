@@ -17,12 +17,12 @@ namespace SageFramework2.BL.I7_70
         readonly Dictionary<short, TypeDocument> _mappingCdIndiceTypeDocInterne =
             new Dictionary<short, TypeDocument>
             {
-                { 1, TypeDocument.INT_ESPECE },
+                { 1, TypeDocument.DocumentInterne1 },
                 { 2, TypeDocument.DemandeAchat },
-                { 3, TypeDocument.INT_OBSERVATION },
-                { 4, TypeDocument.INT_PRET },
-                { 5, TypeDocument.INT_SAISIE_INVENTAIRE },
-                { 6, TypeDocument.INT_INFORMATION },
+                { 3, TypeDocument.DocumentInterne3 },
+                { 4, TypeDocument.DocumentInterne4 },
+                { 5, TypeDocument.DocumentInterne5 },
+                { 6, TypeDocument.DocumentInterne6 },
                 { 7, TypeDocument.SaisieDuRealise }
             };
 

@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I7_70
         {
             if (compteAnalytique.TypeCompte == TypeCompte.Detail)
             {
-                compteAnalytique.DomaineAffaire = DomaineAffaire.Affaire;
+                compteAnalytique.DomaineAffaire = DomaineAffaire.LesDeux;
             }
         }
     }

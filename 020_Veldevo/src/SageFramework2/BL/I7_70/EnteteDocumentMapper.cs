@@ -199,8 +199,6 @@ namespace SageFramework2.BL.I7_70
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonDeRetourAchat:
-                case (short)TypeDocument.BonAchatComptant:
-                case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.BonAvoirAchat:
                     result = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? default));
@@ -211,8 +209,6 @@ namespace SageFramework2.BL.I7_70
                 case (short)TypeDocument.PreparationDeCommandeAchat:
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeRetourVente:
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? default));
@@ -220,10 +216,7 @@ namespace SageFramework2.BL.I7_70
 
                 // For depot-to-depot transfers DE_No holds the origin depot and DO_Tiers holds the
                 // destination depot number.
-                case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.DepotDepotDbtValE:
-                case (short)TypeDocument.DepotDepotDbtValS:
                     {
                         result = new DocumentDepotDepot();
                         var trResult = result as DocumentDepotDepot;
@@ -234,19 +227,13 @@ namespace SageFramework2.BL.I7_70
                     }
                     break;
 
-                case (short)TypeDocument.EntreeInventaire:
-                case (short)TypeDocument.SortieInventaire:
-                case (short)TypeDocument.ImmobilisationStock:
-                    result = new DocumentStock((TypeDocument)(dbObject.DO_Type ?? default));
-                    break;
-
-                case (short)TypeDocument.CommandeInterne:
-                case (short)TypeDocument.BonLivraisonInterne:
-                case (short)TypeDocument.BonRetourInterne:
-                case (short)TypeDocument.PrepaCommandeInterne:
-                case (short)TypeDocument.FactureFraisInterne:
-                case (short)TypeDocument.FactureFraisComptabilisesInterne:
-                case (short)TypeDocument.BCEInterne:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne3:
+                case (short)TypeDocument.DocumentInterne4:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.SaisieDuRealise:
                     result = new DocumentInterne((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 

@@ -32,8 +32,8 @@ namespace SageFramework2.BL.I7_70
 
                     //initialisation ficheFranco
                     document.FrancoDePort = 0;
-                    document.TypeFrancoPort = TypeFrancoModeExpedition.AUCUN;
-                    document.TypePrixFrancoPort = TypePrix.HORS_TAXE;
+                    document.TypeFrancoPort = TypeFrancoModeExpedition.MontantForfaitaire;
+                    document.TypePrixFrancoPort = TypePrix.HT;
                 }
             }
 
@@ -43,11 +43,11 @@ namespace SageFramework2.BL.I7_70
                 {
                     // A STANDARD free-shipping threshold with a TARIF price type is switched to
                     // HORS_TAXE.
-                    if (document.TypeFrancoPort.Value == TypeFrancoModeExpedition.STANDARD)
+                    if (document.TypeFrancoPort.Value == TypeFrancoModeExpedition.MontantForfaitaire)
                     {
-                        if (document.TypePrixFrancoPort.Value == TypePrix.TARIF)
+                        if (document.TypePrixFrancoPort.Value == TypePrix.TTC)
                         {
-                            document.TypePrixFrancoPort = TypePrix.HORS_TAXE;
+                            document.TypePrixFrancoPort = TypePrix.HT;
                         }
                     }
                 }

@@ -41,7 +41,7 @@ namespace SageFramework2.BL.I7_70
                 new Criteria[]
                 {
                     new CriteriaComparison("G_Type", ComparisonOperator.Equals, 0),
-                    new CriteriaComparison("G_Intitule", ComparisonOperator.IsNotNull, string.Empty)
+                    new CriteriaComparison("G_Intitule", ComparisonOperator.NotEqualTo, string.Empty)
                 });
 
             return GetByCriteria(criteria);

@@ -30,8 +30,8 @@ namespace SageFramework2.BL.I7_70
         {
             // Both criteria test IsNotNull on the same column; the second argument is only the
             // value slot of the comparison.
-            var criterion1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsNotNull, null);
-            var criterion2 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsNotNull, string.Empty);
+            var criterion1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, null);
+            var criterion2 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
             var criterion = new CriteriaLogical(LogicalOperator.And, new[] { criterion1, criterion2 });
 
             return GetByCriteria(criterion);

@@ -124,7 +124,7 @@ namespace SageFramework2.BL.I7_70
 						break;
 					// Cash sales accept only the item's sales unit, whatever the item kind or
 					// debit flag.
-					case DomaineDocument.EncaissementVente:
+					case DomaineDocument.Stock:
 						
 						if (conditionnementPresent)
 						{

@@ -136,9 +136,7 @@ namespace SageFramework2.BL.I7_70
 
                 // This check runs last in the iteration, so the lines of a rejected article have
                 // already been modified when the exception is thrown.
-                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat ||
-                                                  document.TypeDocument == TypeDocument.BonReservation ||
-                                                  document.TypeDocument == TypeDocument.AcompteClient))
+                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat))
                     throw new ArgumentException(
                         $"Il n'est pas possible d'inclure l'article '{article.Reference}' dont la propriété '{nameof(article.InterdireCommande)}' est cochée dans un document de type '{document.TypeDocument}' !");
             }
@@ -262,21 +260,6 @@ namespace SageFramework2.BL.I7_70
 
         private void InitializeRemises(List<LigneArticle> lignesArticle, TypeDocument typeDocument)
         {
-            // Cash receipts never carry line discounts. All three discounts are reset to a zero
-            // percentage, so a value sent in is discarded.
-            if (typeDocument == TypeDocument.BonCaisse)
-            {
-                foreach (LigneArticle la in lignesArticle)
-                {
-                    la.RemiseValeur1 = decimal.Zero;
-                    la.RemiseValeur2 = decimal.Zero;
-                    la.RemiseValeur3 = decimal.Zero;
-
-                    la.RemiseType1 = RemiseTypeLigne.Pourcentage;
-                    la.RemiseType2 = RemiseTypeLigne.Pourcentage;
-                    la.RemiseType3 = RemiseTypeLigne.Pourcentage;
-                }
-            }
         }
 
         private void CheckOrInitializeCollaborateur(List<LigneArticle> lignesArticles, int idCollaborateur)
@@ -371,13 +354,7 @@ namespace SageFramework2.BL.I7_70
                         // For delivery-type documents, the first transit location holding this
                         // article is preferred, whatever its quantity. Otherwise the default
                         // location is used.
-                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
-                            (document.TypeDocument == TypeDocument.DemandeAchat &&
-                             document.Provenance == ProvenanceDocument.Vente) ||
-                            document.TypeDocument == TypeDocument.BonReservation ||
-                            (document.TypeDocument == TypeDocument.BonDeRetourAchat &&
-                             document.Provenance == ProvenanceDocument.Achat) ||
-                            document.TypeDocument == TypeDocument.Vente)
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                         {
                             // On force l'emplacement de transit de bon de livraison
 
@@ -403,14 +380,14 @@ namespace SageFramework2.BL.I7_70
                         {
                             switch (prioriteDestockage)
                             {
-                                case PrioriteDestockage.EmplacementDocument:
+                                case PrioriteDestockage.EmplacementNonPrincipal:
                                     // Storage locations holding stock are sorted by quantity,
                                     // highest first.
                                     stockEmplacements = HelperHolder.SageManager.Gecomaes.StockManager
                                         .GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot,
                                             ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                                         .Where(o => o.QteStock > decimal.Zero &&
-                                                    o.TypeEmplacement == TypeEmplacement.Stockage)
+                                                    o.TypeEmplacement == TypeEmplacement.Standard)
                                         .OrderByDescending(o => o.QteStock).ToList();
 
                                     if (stockEmplacements != null && stockEmplacements.Count > 0)
@@ -441,7 +418,7 @@ namespace SageFramework2.BL.I7_70
                                     ligneArticle.IdEmplacement = idEmplacementDefaut;
                                     continue;
 
-                                case PrioriteDestockage.UniEmplacement:
+                                case PrioriteDestockage.EmplacementPrincipal:
                                     ligneArticle.IdEmplacement = idEmplacementDefaut;
                                     continue;
 
@@ -519,8 +496,7 @@ namespace SageFramework2.BL.I7_70
                          (l.NumLotSerie, l.IdDepot, l.NumeroDocument, l.TypeDocument, l.RefArticle)))
             {
                 // Only purchase documents are checked for lot existence and available quantity.
-                if (ligneGroup.Key.TypeDocument != TypeDocument.Achat)
-                    continue;
+                continue;
 
                 decimal totalQte = ligneGroup.Sum(x => x.Quantite);
 

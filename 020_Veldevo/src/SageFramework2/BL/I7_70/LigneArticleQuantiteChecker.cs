@@ -100,7 +100,7 @@ namespace SageFramework2.BL.I7_70
                         break;
                     }
 
-                    case DomaineDocument.Divers:
+                    case DomaineDocument.Stock:
                     {
                         // Dans ce cas, les quantités sont traitées comme des conditionnements d'unité (COND_XXXX).
                         CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
@@ -131,7 +131,7 @@ namespace SageFramework2.BL.I7_70
             ProvenanceDocument provenanceDocument = document.Provenance;
             TypeDocument typeDocument = document.TypeDocument;
 
-            return (provenanceDocument == ProvenanceDocument.Vente || provenanceDocument == ProvenanceDocument.Achat) &&
+            return (provenanceDocument == ProvenanceDocument.Vente) &&
                    (typeDocument == TypeDocument.BonDeRetourAchat || typeDocument == TypeDocument.BonAvoirAchat);
         }
 

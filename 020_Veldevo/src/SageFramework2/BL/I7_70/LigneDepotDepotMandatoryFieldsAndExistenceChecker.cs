@@ -32,7 +32,7 @@ namespace SageFramework2.BL.I7_70
 
                 if (!StockTypeHelperStatic.EstArticleASuiviStock(article.TypeSuiviStock))
                 {
-                    throw new Exception(string.Format("L'article '{0}' n'est pas suivi en stock. Il ne peut pas être inséré dans un document de type '{1}'", refArticle, TypeDocument.DocumentDepotDepot));
+                    throw new Exception(string.Format("L'article '{0}' n'est pas suivi en stock. Il ne peut pas être inséré dans un document de type '{1}'", refArticle, TypeDocument.VirementDeDepotDepotStock));
                 }
 
                 if (StockTypeHelperStatic.EstArticleEnSuiviFIFOLIFO(article.TypeSuiviStock))
@@ -45,7 +45,7 @@ namespace SageFramework2.BL.I7_70
                 // Zero passes this check; only strictly negative quantities are rejected.
                 if (quantiteLigne < 0)
                 {
-                    throw new Exception(string.Format("La quantité ne peut pas être négative pour les documents de type {0} !", TypeDocument.DocumentDepotDepot));
+                    throw new Exception(string.Format("La quantité ne peut pas être négative pour les documents de type {0} !", TypeDocument.VirementDeDepotDepotStock));
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace SageFramework2.BL.I7_70
                     // negatives never reach here because the branch above has already thrown.
                     if (article.TypeSuiviStock == TypeSuiviStock.Serialise && quantiteLigne > 1)
                     {
-                        throw new Exception(string.Format("La quantité de l'article sérialisé '{0}' sur un document de type '{1}' doit être définie à 1 ou -1 !", refArticle, TypeDocument.DocumentDepotDepot));
+                        throw new Exception(string.Format("La quantité de l'article sérialisé '{0}' sur un document de type '{1}' doit être définie à 1 ou -1 !", refArticle, TypeDocument.VirementDeDepotDepotStock));
                     }
                 }
 

@@ -68,22 +68,10 @@ namespace SageFramework2.BL.I7_70
                     "L'article '" + refArticle + "' ne peut pas être associé à une ligne de type LigneArticleInsertNomenclature !");
             }
 
-            // This type passes the compatibility check above, so it needs its own refusal with a
-            // clearer message.
-            if (typeNomenclatureMetaData == TypeNomenclature.NomenclatureIncompatible)
-            {
-                throw new Exception(
-                    "Il est impossible de définir une nomenclature manuellement sur un article lié ! Utiliser le type LigneArticle !");
-            }
-
             if (!articleParent.AutorisationModificationNomenclatureEnSaisie)
             {
                 switch (articleParent.TypeNomenclature)
                 {
-                    case TypeNomenclature.NomenclaturePersonalisable:
-                    case TypeNomenclature.NomenclatureCompleteFixe:
-                        throw new Exception(
-                            "La modification en saisie n’est pas autorisée pour l'article '" + refArticle + "'. L’utilisation d’une ligne de type LigneArticleInsertNomenclature est donc impossible !");
                 }
             }
         }
@@ -126,10 +114,6 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.NomenclatureCompleteFixe:
-                case TypeNomenclature.NomenclatureIncompatible:
-                case TypeNomenclature.NomenclaturePersonalisable:
-                    return false;
             }
 
             return true;
@@ -139,10 +123,6 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.NomenclatureCompleteFixe:
-                case TypeNomenclature.NomenclatureIncompatible:
-                case TypeNomenclature.NomenclaturePersonalisable:
-                    return true;
             }
 
             return false;

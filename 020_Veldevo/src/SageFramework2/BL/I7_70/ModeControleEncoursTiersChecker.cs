@@ -16,7 +16,7 @@ namespace SageFramework2.BL.I7_70
             // Only clients keep an outstanding-balance control mode; others get PasDeControle.
             if (!(tiers is Client))
             {
-                tiers.ModeControleEnCours = ModeControleEnCours.PasDeControle;
+                tiers.ModeControleEnCours = ModeControleEnCours.Automatique;
             }
         }
     }

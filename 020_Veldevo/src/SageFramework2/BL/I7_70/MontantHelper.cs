@@ -105,7 +105,6 @@ namespace SageFramework2.BL.I7_70
             // rate 1.1 and price 100 this gives 110, or about 90.91.
             var cotationDevise = devise != null && devise.Cotation == CotationDevise.Certain ? 1 : -1;
 
-            if (!(domaine == DomaineDocument.Affaire))
             {
                 #region Calcul des montants
 
@@ -163,7 +162,7 @@ namespace SageFramework2.BL.I7_70
                         }
                         else
                         {
-                            if (domaine != DomaineDocument.Stands && devise != null)
+                            if (devise != null)
                             {
                                 // The currency unit price is only computed here, for lines without
                                 // net weight billing, outside Stands and with a currency.
@@ -321,9 +320,9 @@ namespace SageFramework2.BL.I7_70
             var sign = 1;
 
             #region Taxes Article
-            var retenueCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.Retenue);
-            var taxeCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.Taxe);
-            var tTTCAjouteAuPrix = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TtcAjouteAuPrix);
+            var retenueCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscalePoids);
+            var taxeCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscaleHT);
+            var tTTCAjouteAuPrix = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscaleTTC);
             // Every type outside the three named ones lands here. Except also drops duplicate
             // entries.
             var taxeAjoutesPourMontantHT = taxeDataCollection.Except(retenueCollection.Union(taxeCollection).Union(tTTCAjouteAuPrix));
@@ -415,9 +414,9 @@ namespace SageFramework2.BL.I7_70
             var absolutePrixTTC = Math.Abs(prixTTC);
 
             #region Taxes Article
-            var retenueCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.Retenue);
-            var taxeCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.Taxe);
-            var tTTCAjouteAuPrix = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TtcAjouteAuPrix);
+            var retenueCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscalePoids);
+            var taxeCollection = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscaleHT);
+            var tTTCAjouteAuPrix = taxeDataCollection.Where(o => o.TypeTaxe == TypeTaxe.TaxeParafiscaleTTC);
             var taxeAjoutesPourMontantHT = taxeDataCollection.Except(retenueCollection.Union(taxeCollection).Union(tTTCAjouteAuPrix));
             decimal montantTaxesRetenues = 0;
             foreach (var taxeData in retenueCollection)

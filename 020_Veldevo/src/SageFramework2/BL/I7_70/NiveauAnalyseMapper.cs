@@ -19,10 +19,8 @@ namespace SageFramework2.BL.I7_70
 
         protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
         {
-            // Keys are taken with nameof on Article members, so the criteria field names only
-            // match while Article and NiveauAnalyse both name these members Id and Intitule.
-            dicoToComplete.Add(nameof(Veldevo.SageFramework.DataModel.Article.Id), nameof(P_ANALYSE.cbIndice));
-            dicoToComplete.Add(nameof(Veldevo.SageFramework.DataModel.Article.Intitule), nameof(P_ANALYSE.A_Intitule));
+            dicoToComplete.Add(nameof(Veldevo.SageFramework.DataModel.NiveauAnalyse.Id), nameof(P_ANALYSE.cbIndice));
+            dicoToComplete.Add(nameof(Veldevo.SageFramework.DataModel.NiveauAnalyse.Intitule), nameof(P_ANALYSE.A_Intitule));
         }
 
         protected override P_ANALYSE GetDbObjectWithoutFreeFieldsForUpdate(Veldevo.SageFramework.DataModel.NiveauAnalyse blObject)
@@ -80,7 +78,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public Veldevo.SageFramework.DataModel.NiveauAnalyse GetById(short idNiveauAnalyse)
         {
-            Veldevo.SageFramework.DataModel.Criteria criteriaIdNiveau = new Veldevo.SageFramework.DataModel.CriteriaComparison(nameof(Veldevo.SageFramework.DataModel.Article.Id), Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idNiveauAnalyse);
+            Veldevo.SageFramework.DataModel.Criteria criteriaIdNiveau = new Veldevo.SageFramework.DataModel.CriteriaComparison(nameof(Veldevo.SageFramework.DataModel.NiveauAnalyse.Id), Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, idNiveauAnalyse);
             return this.GetByCriteria(criteriaIdNiveau).FirstOrDefault();
         }
     }

@@ -68,12 +68,8 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Direct:
-                        case ProvenanceDocument.De_liaison:
+                        case ProvenanceDocument.Normale:
                             return new Tuple<bool, string>(true, string.Empty);
-
-                        case ProvenanceDocument.De_Preparation:
-                            return new Tuple<bool, string>(false, string.Format("les documents de type {0} de provenance {1}", document.TypeDocument, document.Provenance));
 
                         default:
                             throw new ApplicationException(
@@ -104,17 +100,10 @@ namespace SageFramework2.BL.I7_70
 
             switch (docInterneInfo.TypeMouvementStockDocInterne)
             {
-                case TypeMouvementStockDocInterne.Neutre:
                 case TypeMouvementStockDocInterne.Aucun:
                 case TypeMouvementStockDocInterne.EntreeStock:
                 case TypeMouvementStockDocInterne.SortieStock:
-                case TypeMouvementStockDocInterne.Inventaire:
                     return new Tuple<bool, string>(false, string.Format("les documents interne de type {0}", docInterneInfo.TypeMouvementStockDocInterne));
-
-                // A draft inventory is the only internal movement that accepts negative
-                // quantities.
-                case TypeMouvementStockDocInterne.InventaireBrouillard:
-                    return new Tuple<bool, string>(true, string.Empty);
 
                 default:
                     throw new ApplicationException(

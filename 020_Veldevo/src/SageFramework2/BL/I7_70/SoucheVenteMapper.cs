@@ -97,7 +97,7 @@ namespace SageFramework2.BL.I7_70
         {
             // Filtering on the label keeps out the rows that MapToBusinessObject would turn into
             // null.
-            Criteria criteria = new CriteriaComparison("Intitule", ComparisonOperator.IsNotNull, "");
+            Criteria criteria = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, "");
 
             return GetByCriteria(criteria);
         }
@@ -124,7 +124,7 @@ namespace SageFramework2.BL.I7_70
             }
 
             // Requiring a label means an index that matches only an unlabelled row yields null.
-            Criteria critereExistenceIntitule = new CriteriaComparison("Intitule", ComparisonOperator.IsNotNull, string.Empty);
+            Criteria critereExistenceIntitule = new CriteriaComparison("Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             Criteria critereSoucheParIndice = new CriteriaComparison("Id", ComparisonOperator.Equals, indice);
             Criteria critere = new CriteriaLogical(LogicalOperator.And, critereSoucheParIndice, critereExistenceIntitule);
 

@@ -97,8 +97,8 @@ namespace SageFramework2.BL.I7_70
         {
             // These two conditions use the column name S_Intitule directly, not the "Intitule"
             // key.
-            Criteria critereIntituleNonVide = new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, string.Empty);
-            Criteria critereIntituleNonNull = new CriteriaComparison("S_Intitule", ComparisonOperator.IsNotNull, null);
+            Criteria critereIntituleNonVide = new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
+            Criteria critereIntituleNonNull = new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, null);
 
             List<Criteria> listeCriteres = new List<Criteria>
                                                {

@@ -1,5 +1,6 @@
 using Veldevo.SageFramework.DataModel;
 using SageFramework.Common.Interfaces;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using SageFramework2.BL.Commons.Mappers;
@@ -41,6 +42,74 @@ namespace SageFramework2.BL.I7_70
             return listDepot;
         }
 
+        /// <summary>
+        /// Stock, lot and location reads go through the gescom stock manager of the same Sage manager.
+        /// </summary>
+        public IList<StockDepot> GetListStock(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListStock(criteria, orders, pageNumber, rowsPerPage);
+        }
+
+        public IList<StockDepot> GetListStockGamme(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListStockGamme(criteria, orders, pageNumber, rowsPerPage);
+        }
+
+        public StockDepot GetStockByRefArticle(string refArticle, int idDepot)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetStockByRefArticle(refArticle, idDepot);
+        }
+
+        public StockDepot GetStockByRefArticleGamme(string refArticle, int idDepot, int idGamme1, int idGamme2)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetStockByRefArticleGamme(refArticle, idDepot, idGamme1, idGamme2);
+        }
+
+        public StockEmplacement GetStockEmplacement(string refArticle, int idDepot, int idEmplacement, int idGamme1 = 0, int idGamme2 = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetStockEmplacement(refArticle, idDepot, idEmplacement, idGamme1, idGamme2);
+        }
+
+        public IList<StockEmplacement> GetListStockEmplacement(string refArticle, int idDepot, int idGamme1 = 0, int idGamme2 = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListStockEmplacement(refArticle, idDepot, idGamme1, idGamme2);
+        }
+
+        public IList<LotSerie> GetListLotSerie(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListLotSerie(criteria, orders, pageNumber, rowsPerPage);
+        }
+
+        public IList<LotSerie> GetListLotSerieDisponible(string refArticle, int idDepot = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListLotSerieDisponible(refArticle, idDepot);
+        }
+
+        public IList<LotSerie> GetCombinaisonLotSerie(string refArticle, int idDepot, decimal quantite)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetCombinaisonLotSerie(refArticle, idDepot, quantite);
+        }
+
+        public IList<Emplacement> GetListEmplacement(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListEmplacement(criteria, orders, pageNumber, rowsPerPage);
+        }
+
+        public IList<Emplacement> GetListEmplacementByDepot(int idDepot)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetListEmplacementByDepot(idDepot);
+        }
+
+        public Emplacement GetEmplacement(int idDepot, int idEmplacement)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetEmplacement(idDepot, idEmplacement);
+        }
+
+        public Emplacement GetEmplacementParDefaut(string refArticle, int idDepot, int idGamme1 = 0, int idGamme2 = 0)
+        {
+            return HelperHolder.SageManager.Gecomaes.StockManager.GetEmplacementParDefaut(refArticle, idDepot, idGamme1, idGamme2);
+        }
+
 		#endregion Méthodes
 
 		#region Méthodes non implémentées
@@ -48,6 +117,58 @@ namespace SageFramework2.BL.I7_70
         protected override F_DEPOTRepository GetNewRepository()
         {
             return new F_DEPOTRepository(Context);
+        }
+
+        /// <summary>
+        /// F_DEPOT shares only the warehouse number and the cb stamps with StockDepot.
+        /// </summary>
+        protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
+        {
+            dicoToComplete.Add(nameof(StockDepot.IdDepot), nameof(F_DEPOT.DE_No));
+            dicoToComplete.Add(nameof(StockDepot.Createur), nameof(F_DEPOT.cbCreateur));
+            dicoToComplete.Add(nameof(StockDepot.DateModification), nameof(F_DEPOT.cbModification));
+        }
+
+        protected override List<InfoLibre> GetInfoLibreList()
+        {
+            // No free fields are mapped for warehouses.
+            return null;
+        }
+
+        protected override StockDepot MapToBusinessObject(F_DEPOT dbObject)
+        {
+            return new StockDepot
+            {
+                IdDepot = dbObject.DE_No.GetValueOrDefault(),
+                Createur = dbObject.cbCreateur,
+                DateModification = dbObject.cbModification ?? ModificationMinDateValue,
+                DateCreation = MinDateValue,
+                UtilisateurCreateur = null
+            };
+        }
+
+        protected override F_DEPOT CreateAndInitializeNewDbInstanceForInsert()
+        {
+            // Impossible de créer des dépôts par cette interface
+            throw new NotSupportedException();
+        }
+
+        protected override F_DEPOT GetDbObjectWithoutFreeFieldsForUpdate(StockDepot blObject)
+        {
+            // Impossible de modifier des dépôts par cette interface
+            throw new NotSupportedException();
+        }
+
+        protected override void MapToDbObject(StockDepot blObject, F_DEPOT dbObject, bool useSageProcess = true)
+        {
+            // Impossible de créer des dépôts par cette interface
+            throw new NotSupportedException();
+        }
+
+        protected override void ManageCreationData(F_DEPOT dbObject, Guid? guidCreateur)
+        {
+            // The table has no creation date or creating user: only the creator stamp is set.
+            dbObject.cbCreateur = Createur;
         }
 
         private F_DEPOTEMPLRepository GetNewDepotEmplRepository()

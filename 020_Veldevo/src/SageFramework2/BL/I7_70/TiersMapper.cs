@@ -173,7 +173,7 @@ namespace SageFramework2.BL.I7_70
             tiers.AutorisationLivraisonPartielle = dbObject.CT_LivrPartielle.GetValueOrDefault() == 1;
             // A null CT_ControlEnc falls back to EnEcheance, not to the enum's zero value. Every
             // other nullable numeric in this method falls back to 0.
-            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault((short)ModeControleEnCours.EnEcheance);
+            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault((short)ModeControleEnCours.Automatique);
             tiers.PrioriteLivraison = dbObject.CT_PrioriteLivr.GetValueOrDefault();
             tiers.DelaiApprovisionnement = dbObject.CT_DelaiAppro.GetValueOrDefault();
             tiers.DelaiTransport = dbObject.CT_DelaiTransport.GetValueOrDefault();

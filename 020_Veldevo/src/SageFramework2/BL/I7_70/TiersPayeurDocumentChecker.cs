@@ -57,7 +57,7 @@ namespace SageFramework2.BL.I7_70
                         }
                     // An outgoing finance document needs a Client as payer, the same rule as
                     // sales.
-                    case DomaineDocument.FinanceSortant:
+                    case DomaineDocument.DocumentInterne:
                         {
                             if (!(tiersThrowExceptionIfNotExists is Client))
                             {

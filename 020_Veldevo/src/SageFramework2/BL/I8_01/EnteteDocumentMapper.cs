@@ -191,14 +191,10 @@ namespace SageFramework2.BL.I8_01
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
-                case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
                     // Unlike the other branches, the transfer class gets no type argument, so the
                     // four transfer kinds lose their exact DO_Type in the business object.
@@ -206,17 +202,16 @@ namespace SageFramework2.BL.I8_01
                     break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
-                case (short)TypeDocument.InventaireStock:
                     result = new DocumentStock((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
-                case (short)TypeDocument.OperationInterne:
-                case (short)TypeDocument.NonValorise:
-                case (short)TypeDocument.BesoinInterne:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne3:
                 case (short)TypeDocument.OrdreDeFabricationStock:
-                case (short)TypeDocument.ProjetEnCours:
-                case (short)TypeDocument.ClientEnAttente:
-                case (short)TypeDocument.ListeQuantitative:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.SaisieDuRealise:
                     result = new DocumentInterne((TypeDocument)dbObject.DO_Type
                                                                        .GetValueOrDefault());
                     break;

@@ -18,9 +18,9 @@ namespace SageFramework2.BL._100C_V10
 		{
 			if(tiers is Salarie salarie)
 			{
-				if(salarie.FactureElectoniqueAssujettissementTVA != FactureElectroniqueAssujettissement.Inconnu)
+				if(salarie.FactureElectoniqueAssujettissementTVA != FactureElectroniqueAssujettissement.ParticulierOuNonAssujettiTVA)
 				{
-					salarie.FactureElectoniqueAssujettissementTVA = FactureElectroniqueAssujettissement.Inconnu;
+					salarie.FactureElectoniqueAssujettissementTVA = FactureElectroniqueAssujettissement.ParticulierOuNonAssujettiTVA;
 				}
 			}
 		}

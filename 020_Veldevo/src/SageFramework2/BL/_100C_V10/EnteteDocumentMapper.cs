@@ -28,8 +28,8 @@ namespace SageFramework2.BL._100C_V10
 		/// </summary>
 		public Document GetByBusinessKey(TypeDocument typeDocument, string numeroDocument)
 		{
-			var criteriaTypeDoc = new CriteriaComparison(Document.FIELD_TypeDocument, ComparisonOperator.Equals, typeDocument);
-			var criteriaNumDoc = new CriteriaComparison(Document.FIELD_NumeroDocument, ComparisonOperator.Equals, numeroDocument);
+			var criteriaTypeDoc = new CriteriaComparison(nameof(Document.TypeDocument), ComparisonOperator.Equals, typeDocument);
+			var criteriaNumDoc = new CriteriaComparison(nameof(Document.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
 			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTypeDoc, criteriaNumDoc });
 			// Both criteria must hold, so a number shared by two document types still resolves to
 			// a single type.
@@ -51,7 +51,7 @@ namespace SageFramework2.BL._100C_V10
 			var repository = GetNewRepository();
 			// Values go through SQL parameters instead of being pasted into the text; only the
 			// column names are interpolated.
-			var where = $"{F_DOCENTETE.COLUMN_NAME_DO_PIECE} = @DoPiece AND {F_DOCENTETE.COLUMN_NAME_DO_TYPE} = @DoType";
+			var where = $"{nameof(F_DOCENTETE.DO_Piece)} = @DoPiece AND {nameof(F_DOCENTETE.DO_Type)} = @DoType";
 			var parameters = new List<SqlParameter>
 			{
 				new SqlParameter("@DoPiece", numeroDocument),
@@ -69,62 +69,62 @@ namespace SageFramework2.BL._100C_V10
 		/// </summary>
 		protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
 		{
-			dicoToComplete.Add(Document.FIELD_Contact, F_DOCENTETE.COLUMN_NAME_DO_CONTACT);
-			dicoToComplete.Add(Document.FIELD_CoursDevise, F_DOCENTETE.COLUMN_NAME_DO_COURS);
-			dicoToComplete.Add(Document.FIELD_Createur, F_DOCENTETE.COLUMN_NAME_CB_CREATEUR);
-			dicoToComplete.Add(Document.FIELD_Date, F_DOCENTETE.COLUMN_NAME_DO_DATE);
-			dicoToComplete.Add(Document.FIELD_DateExpedition, F_DOCENTETE.COLUMN_NAME_DO_DATE_EXPEDITION);
-			dicoToComplete.Add(Document.FIELD_DateLivraison, F_DOCENTETE.COLUMN_NAME_DO_DATE_LIVR);
-			dicoToComplete.Add(Document.FIELD_DateLivraisonRealisee, F_DOCENTETE.COLUMN_NAME_DO_DATE_LIVR_REALISEE);
-			dicoToComplete.Add(Document.FIELD_DateModification, F_DOCENTETE.COLUMN_NAME_CB_MODIFICATION);
-			dicoToComplete.Add(Document.FIELD_Domaine, F_DOCENTETE.COLUMN_NAME_DO_DOMAINE);
-			dicoToComplete.Add(Document.FIELD_Donnee1, F_DOCENTETE.COLUMN_NAME_DO_COORD01);
-			dicoToComplete.Add(Document.FIELD_Donnee2, F_DOCENTETE.COLUMN_NAME_DO_COORD02);
-			dicoToComplete.Add(Document.FIELD_Donnee3, F_DOCENTETE.COLUMN_NAME_DO_COORD03);
-			dicoToComplete.Add(Document.FIELD_Donnee4, F_DOCENTETE.COLUMN_NAME_DO_COORD04);
-			dicoToComplete.Add(Document.FIELD_EstCloture, F_DOCENTETE.COLUMN_NAME_DO_CLOTURE);
-			dicoToComplete.Add(Document.FIELD_EstImprime, F_DOCENTETE.COLUMN_NAME_DO_IMPRIM);
-			dicoToComplete.Add(Document.FIELD_EstReliquat, F_DOCENTETE.COLUMN_NAME_DO_RELIQUAT);
-			dicoToComplete.Add(Document.FIELD_EstTransfere, F_DOCENTETE.COLUMN_NAME_DO_TRANSFERE);
-			dicoToComplete.Add(Document.FIELD_EstValide, F_DOCENTETE.COLUMN_NAME_DO_VALIDE);
-			dicoToComplete.Add(Document.FIELD_ExpeditionCodeTaxe1, F_DOCENTETE.COLUMN_NAME_DO_CODE_TAXE1);
-			dicoToComplete.Add(Document.FIELD_ExpeditionCodeTaxe2, F_DOCENTETE.COLUMN_NAME_DO_CODE_TAXE2);
-			dicoToComplete.Add(Document.FIELD_ExpeditionCodeTaxe3, F_DOCENTETE.COLUMN_NAME_DO_CODE_TAXE3);
-			dicoToComplete.Add(Document.FIELD_ExpeditionTaux1, F_DOCENTETE.COLUMN_NAME_DO_TAXE1);
-			dicoToComplete.Add(Document.FIELD_ExpeditionTaux2, F_DOCENTETE.COLUMN_NAME_DO_TAXE2);
-			dicoToComplete.Add(Document.FIELD_ExpeditionTaux3, F_DOCENTETE.COLUMN_NAME_DO_TAXE3);
-			dicoToComplete.Add(Document.FIELD_FraisExpedition, F_DOCENTETE.COLUMN_NAME_DO_VAL_FRAIS);
-			dicoToComplete.Add(Document.FIELD_FrancoDePort, F_DOCENTETE.COLUMN_NAME_DO_VAL_FRANCO);
-			dicoToComplete.Add(Document.FIELD_IdAdresseLivraison, F_DOCENTETE.COLUMN_NAME_LI_NO);
-			dicoToComplete.Add(Document.FIELD_IdCategorieComptable, F_DOCENTETE.COLUMN_NAME_N_CAT_COMPTA);
-			dicoToComplete.Add(Document.FIELD_IdCategorieTarifaire, F_DOCENTETE.COLUMN_NAME_DO_TARIF);
-			dicoToComplete.Add(Document.FIELD_IdCollaborateur, F_DOCENTETE.COLUMN_NAME_CO_NO);
-			dicoToComplete.Add(Document.FIELD_IdConditionLivraison, F_DOCENTETE.COLUMN_NAME_DO_CONDITION);
-			dicoToComplete.Add(Document.FIELD_IdDepot, F_DOCENTETE.COLUMN_NAME_DE_NO);
-			dicoToComplete.Add(Document.FIELD_IdDevise, F_DOCENTETE.COLUMN_NAME_DO_DEVISE);
-			dicoToComplete.Add(Document.FIELD_IdModeExpedition, F_DOCENTETE.COLUMN_NAME_DO_EXPEDIT);
-			dicoToComplete.Add(Document.FIELD_IdModeleReglement, F_DOCENTETE.COLUMN_NAME_MR_NO);
-			dicoToComplete.Add(Document.FIELD_IdSouche, F_DOCENTETE.COLUMN_NAME_DO_SOUCHE);
-			dicoToComplete.Add(Document.FIELD_Langue, F_DOCENTETE.COLUMN_NAME_DO_LANGUE);
-			dicoToComplete.Add(Document.FIELD_MontantHT, F_DOCENTETE.COLUMN_NAME_DO_TOTAL_HT);
-			dicoToComplete.Add(Document.FIELD_NbColis, F_DOCENTETE.COLUMN_NAME_DO_COLISAGE);
-			dicoToComplete.Add(Document.FIELD_NbFactures, F_DOCENTETE.COLUMN_NAME_DO_NB_FACTURE);
-			dicoToComplete.Add(Document.FIELD_NumeroCentraleAchat, F_DOCENTETE.COLUMN_NAME_CT_NUM_CENTRALE);
-			dicoToComplete.Add(Document.FIELD_NumeroDocument, F_DOCENTETE.COLUMN_NAME_DO_PIECE);
-			dicoToComplete.Add(Document.FIELD_NumeroTiers, F_DOCENTETE.COLUMN_NAME_DO_TIERS);
-			dicoToComplete.Add(Document.FIELD_NumeroTiersPayeur, F_DOCENTETE.COLUMN_NAME_CT_NUM_PAYEUR);
-			dicoToComplete.Add(Document.FIELD_Provenance, F_DOCENTETE.COLUMN_NAME_DO_PROVENANCE);
-			dicoToComplete.Add(Document.FIELD_SectionAnalytique, F_DOCENTETE.COLUMN_NAME_CA_NUM);
-			dicoToComplete.Add(Document.FIELD_Statut, F_DOCENTETE.COLUMN_NAME_DO_STATUT);
-			dicoToComplete.Add(Document.FIELD_TauxEscompte, F_DOCENTETE.COLUMN_NAME_DO_TX_ESCOMPTE);
-			dicoToComplete.Add(Document.FIELD_TypeDocument, F_DOCENTETE.COLUMN_NAME_DO_TYPE);
-			dicoToComplete.Add(Document.FIELD_TypeFraisExpedition, F_DOCENTETE.COLUMN_NAME_DO_TYPE_FRAIS);
-			dicoToComplete.Add(Document.FIELD_TypeFrancoPort, F_DOCENTETE.COLUMN_NAME_DO_TYPE_FRANCO);
-			dicoToComplete.Add(Document.FIELD_TypePrixFraisExpedition, F_DOCENTETE.COLUMN_NAME_DO_TYPE_LIGNE_FRAIS);
-			dicoToComplete.Add(Document.FIELD_TypePrixFrancoPort, F_DOCENTETE.COLUMN_NAME_DO_TYPE_LIGNE_FRANCO);
+			dicoToComplete.Add(nameof(Document.Contact), nameof(F_DOCENTETE.DO_Contact));
+			dicoToComplete.Add(nameof(Document.CoursDevise), nameof(F_DOCENTETE.DO_Cours));
+			dicoToComplete.Add(nameof(Document.Createur), nameof(F_DOCENTETE.cbCreateur));
+			dicoToComplete.Add(nameof(Document.Date), nameof(F_DOCENTETE.DO_Date));
+			dicoToComplete.Add(nameof(Document.DateExpedition), nameof(F_DOCENTETE.DO_DateExpedition));
+			dicoToComplete.Add(nameof(Document.DateLivraison), nameof(F_DOCENTETE.DO_DateLivr));
+			dicoToComplete.Add(nameof(Document.DateLivraisonRealisee), nameof(F_DOCENTETE.DO_DateLivrRealisee));
+			dicoToComplete.Add(nameof(Document.DateModification), nameof(F_DOCENTETE.cbModification));
+			dicoToComplete.Add(nameof(Document.Domaine), nameof(F_DOCENTETE.DO_Domaine));
+			dicoToComplete.Add(nameof(Document.Donnee1), nameof(F_DOCENTETE.DO_Coord01));
+			dicoToComplete.Add(nameof(Document.Donnee2), nameof(F_DOCENTETE.DO_Coord02));
+			dicoToComplete.Add(nameof(Document.Donnee3), nameof(F_DOCENTETE.DO_Coord03));
+			dicoToComplete.Add(nameof(Document.Donnee4), nameof(F_DOCENTETE.DO_Coord04));
+			dicoToComplete.Add(nameof(Document.EstCloture), nameof(F_DOCENTETE.DO_Cloture));
+			dicoToComplete.Add(nameof(Document.EstImprime), nameof(F_DOCENTETE.DO_Imprim));
+			dicoToComplete.Add(nameof(Document.EstReliquat), nameof(F_DOCENTETE.DO_Reliquat));
+			dicoToComplete.Add(nameof(Document.EstTransfere), nameof(F_DOCENTETE.DO_Transfere));
+			dicoToComplete.Add(nameof(Document.EstValide), nameof(F_DOCENTETE.DO_Valide));
+			dicoToComplete.Add(nameof(Document.ExpeditionCodeTaxe1), nameof(F_DOCENTETE.DO_CodeTaxe1));
+			dicoToComplete.Add(nameof(Document.ExpeditionCodeTaxe2), nameof(F_DOCENTETE.DO_CodeTaxe2));
+			dicoToComplete.Add(nameof(Document.ExpeditionCodeTaxe3), nameof(F_DOCENTETE.DO_CodeTaxe3));
+			dicoToComplete.Add(nameof(Document.ExpeditionTaux1), nameof(F_DOCENTETE.DO_Taxe1));
+			dicoToComplete.Add(nameof(Document.ExpeditionTaux2), nameof(F_DOCENTETE.DO_Taxe2));
+			dicoToComplete.Add(nameof(Document.ExpeditionTaux3), nameof(F_DOCENTETE.DO_Taxe3));
+			dicoToComplete.Add(nameof(Document.FraisExpedition), nameof(F_DOCENTETE.DO_ValFrais));
+			dicoToComplete.Add(nameof(Document.FrancoDePort), nameof(F_DOCENTETE.DO_ValFranco));
+			dicoToComplete.Add(nameof(Document.IdAdresseLivraison), nameof(F_DOCENTETE.LI_No));
+			dicoToComplete.Add(nameof(Document.IdCategorieComptable), nameof(F_DOCENTETE.N_CatCompta));
+			dicoToComplete.Add(nameof(Document.IdCategorieTarifaire), nameof(F_DOCENTETE.DO_Tarif));
+			dicoToComplete.Add(nameof(Document.IdCollaborateur), nameof(F_DOCENTETE.CO_No));
+			dicoToComplete.Add(nameof(Document.IdConditionLivraison), nameof(F_DOCENTETE.DO_Condition));
+			dicoToComplete.Add(nameof(Document.IdDepot), nameof(F_DOCENTETE.DE_No));
+			dicoToComplete.Add(nameof(Document.IdDevise), nameof(F_DOCENTETE.DO_Devise));
+			dicoToComplete.Add(nameof(Document.IdModeExpedition), nameof(F_DOCENTETE.DO_Expedit));
+			dicoToComplete.Add(nameof(Document.IdModeleReglement), nameof(F_DOCENTETE.MR_No));
+			dicoToComplete.Add(nameof(Document.IdSouche), nameof(F_DOCENTETE.DO_Souche));
+			dicoToComplete.Add(nameof(Document.Langue), nameof(F_DOCENTETE.DO_Langue));
+			dicoToComplete.Add(nameof(Document.MontantHT), nameof(F_DOCENTETE.DO_TotalHT));
+			dicoToComplete.Add(nameof(Document.NbColis), nameof(F_DOCENTETE.DO_Colisage));
+			dicoToComplete.Add(nameof(Document.NbFactures), nameof(F_DOCENTETE.DO_NbFacture));
+			dicoToComplete.Add(nameof(Document.NumeroCentraleAchat), nameof(F_DOCENTETE.CT_NumCentrale));
+			dicoToComplete.Add(nameof(Document.NumeroDocument), nameof(F_DOCENTETE.DO_Piece));
+			dicoToComplete.Add(nameof(Document.NumeroTiers), nameof(F_DOCENTETE.DO_Tiers));
+			dicoToComplete.Add(nameof(Document.NumeroTiersPayeur), nameof(F_DOCENTETE.CT_NumPayeur));
+			dicoToComplete.Add(nameof(Document.Provenance), nameof(F_DOCENTETE.DO_Provenance));
+			dicoToComplete.Add(nameof(Document.SectionAnalytique), nameof(F_DOCENTETE.CA_Num));
+			dicoToComplete.Add(nameof(Document.Statut), nameof(F_DOCENTETE.DO_Statut));
+			dicoToComplete.Add(nameof(Document.TauxEscompte), nameof(F_DOCENTETE.DO_TxEscompte));
+			dicoToComplete.Add(nameof(Document.TypeDocument), nameof(F_DOCENTETE.DO_Type));
+			dicoToComplete.Add(nameof(Document.TypeFraisExpedition), nameof(F_DOCENTETE.DO_TypeFrais));
+			dicoToComplete.Add(nameof(Document.TypeFrancoPort), nameof(F_DOCENTETE.DO_TypeFranco));
+			dicoToComplete.Add(nameof(Document.TypePrixFraisExpedition), nameof(F_DOCENTETE.DO_TypeLigneFrais));
+			dicoToComplete.Add(nameof(Document.TypePrixFrancoPort), nameof(F_DOCENTETE.DO_TypeLigneFranco));
 			// DateCreation and UtilisateurCreateur have no entry here, so criteria on those fields
 			// have no column to map to.
-			dicoToComplete.Add(Document.FIELD_IdAbonnement, F_DOCENTETE.COLUMN_NAME_AB_NO);
+			dicoToComplete.Add(nameof(Document.IdAbonnement), nameof(F_DOCENTETE.AB_No));
 		}
 
 		protected override F_DOCENTETE CreateAndInitializeNewDbInstanceForInsert()
@@ -138,7 +138,7 @@ namespace SageFramework2.BL._100C_V10
 		/// </summary>
 		protected override F_DOCENTETE GetDbObjectWithoutFreeFieldsForUpdate(Document blObject)
 		{
-			var where = $"{F_DOCENTETE.COLUMN_NAME_DO_TYPE} = @DOType AND {F_DOCENTETE.COLUMN_NAME_DO_PIECE} = @DOPiece";
+			var where = $"{nameof(F_DOCENTETE.DO_Type)} = @DOType AND {nameof(F_DOCENTETE.DO_Piece)} = @DOPiece";
 			var parameters = new List<SqlParameter>
 			{
 				new SqlParameter("@DOType", blObject.TypeDocument),

@@ -20,11 +20,11 @@ namespace SageFramework2.BL._100C_V10
 		{
 			if (tiers is Salarie)
 			{
-				tiers.FactureElectroniqueAutreIdentifiantType = FactureElectroniqueAutreIdentifiantType.Inconnu;
+				tiers.FactureElectroniqueAutreIdentifiantType = FactureElectroniqueAutreIdentifiantType.Aucun;
 			}
 
 			// A value with no type has no meaning, so it is emptied.
-			if (tiers.FactureElectroniqueAutreIdentifiantType == FactureElectroniqueAutreIdentifiantType.Inconnu)
+			if (tiers.FactureElectroniqueAutreIdentifiantType == FactureElectroniqueAutreIdentifiantType.Aucun)
 			{
 				tiers.FactureElectroniqueAutreIdentifiantValeur = string.Empty;
 			}
@@ -42,7 +42,7 @@ namespace SageFramework2.BL._100C_V10
 		{
 			// Range test: Inconnu to MatriculeFiscal must be contiguous. Inconnu passes here, but
 			// GetMaxLengthOfValeur then throws for it.
-			if (factureElectroniqueAutreIdentifiantType < FactureElectroniqueAutreIdentifiantType.Inconnu || factureElectroniqueAutreIdentifiantType > FactureElectroniqueAutreIdentifiantType.MatriculeFiscal)
+			if (factureElectroniqueAutreIdentifiantType < FactureElectroniqueAutreIdentifiantType.Aucun || factureElectroniqueAutreIdentifiantType > FactureElectroniqueAutreIdentifiantType.Autre)
 			{
 				throw new ArgumentOutOfRangeException(@"Tiers.FactureElectroniqueAutreIdentifiantType", factureElectroniqueAutreIdentifiantType, $@"La valeur de {factureElectroniqueAutreIdentifiantType} n'est pas référencée dans la version {VersionSage} de Sage !");
 			}
@@ -70,18 +70,18 @@ namespace SageFramework2.BL._100C_V10
 		{
 			switch (factureElectroniqueAutreIdentifiantType)
 			{
-				case FactureElectroniqueAutreIdentifiantType.IdentificationIntracomunautaireTVA:
-				case FactureElectroniqueAutreIdentifiantType.GLN:
-				case FactureElectroniqueAutreIdentifiantType.MatriculeFiscal:
+				case FactureElectroniqueAutreIdentifiantType.UnionEuropeenneHorsFrance:
+				case FactureElectroniqueAutreIdentifiantType.HorsUnionEuropeenne:
+				case FactureElectroniqueAutreIdentifiantType.Autre:
 					return 18;
 
-				case FactureElectroniqueAutreIdentifiantType.BCE:
+				case FactureElectroniqueAutreIdentifiantType.RIDET:
 					return 10;
 
-				case FactureElectroniqueAutreIdentifiantType.SIREN:
+				case FactureElectroniqueAutreIdentifiantType.TAHITI:
 					return 9;
 
-				case FactureElectroniqueAutreIdentifiantType.IdentifiantNationalEntreprise:
+				case FactureElectroniqueAutreIdentifiantType.Particulier:
 					return 80;
 
 				default:

@@ -18,19 +18,19 @@ namespace SageFramework2.BL._100C_V10
 		{
 			if (tiers is Salarie salarie)
 			{
-				salarie.FactureElectroniqueTypeEntite = FactureElectroniqueTypeEntite.Inconnu;
+				salarie.FactureElectroniqueTypeEntite = FactureElectroniqueTypeEntite.NonReferenceAnnuaire;
 			}
 
 			if (tiers is Client client)
 			{
-				if (client.FactureElectroniqueTypeEntite != FactureElectroniqueTypeEntite.PublicNonField)
+				if (client.FactureElectroniqueTypeEntite != FactureElectroniqueTypeEntite.Publique)
 				{
-					client.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Inconnu;
+					client.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Aucun;
 				}
 			}
 			else
 			{
-				tiers.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Inconnu;
+				tiers.FactureElectroniqueControleEmission = FactureElectroniqueControleEmission.Aucun;
 			}
 		}
 	}

@@ -22,16 +22,16 @@ namespace SageFramework2.BL._100C_V10
 
 		protected override void CompleteStandardFieldDico(Dictionary<string, string> dicoToComplete)
 		{
-			dicoToComplete.Add(Pays.FIELD_Code, F_PAYS.COLUMN_NAME_PA_CODE);
-			dicoToComplete.Add(Pays.FIELD_CodeEdi, F_PAYS.COLUMN_NAME_PA_CODE_EDI);
-			dicoToComplete.Add(Pays.FIELD_CodeIso, F_PAYS.COLUMN_NAME_PA_CODE_ISO2);
-			dicoToComplete.Add(Pays.FIELD_Createur, F_PAYS.COLUMN_NAME_CB_CREATEUR);
-			dicoToComplete.Add(Pays.FIELD_DateCreation, F_PAYS.COLUMN_NAME_CB_CREATION);
-			dicoToComplete.Add(Pays.FIELD_DateModification, F_PAYS.COLUMN_NAME_CB_MODIFICATION);
-			dicoToComplete.Add(Pays.FIELD_EstSepa, F_PAYS.COLUMN_NAME_PA_SEPA);
-			dicoToComplete.Add(Pays.FIELD_Intitule, F_PAYS.COLUMN_NAME_PA_INTITULE);
-			dicoToComplete.Add(Pays.FIELD_UtilisateurCreateur, F_PAYS.COLUMN_NAME_CB_CREATION_USER);
-			dicoToComplete.Add(Pays.FIELD_Localisation, F_PAYS.COLUMN_NAME_PA_LOCALISATION);
+			dicoToComplete.Add(nameof(Pays.Code), nameof(F_PAYS.PA_Code));
+			dicoToComplete.Add(nameof(Pays.CodeEdi), nameof(F_PAYS.PA_CodeEdi));
+			dicoToComplete.Add(nameof(Pays.CodeIso), nameof(F_PAYS.PA_CodeISO2));
+			dicoToComplete.Add(nameof(Pays.Createur), nameof(F_PAYS.cbCreateur));
+			dicoToComplete.Add(nameof(Pays.DateCreation), nameof(F_PAYS.cbCreation));
+			dicoToComplete.Add(nameof(Pays.DateModification), nameof(F_PAYS.cbModification));
+			dicoToComplete.Add(nameof(Pays.EstSepa), nameof(F_PAYS.PA_SEPA));
+			dicoToComplete.Add(nameof(Pays.Intitule), nameof(F_PAYS.PA_Intitule));
+			dicoToComplete.Add(nameof(Pays.UtilisateurCreateur), nameof(F_PAYS.cbCreationUser));
+			dicoToComplete.Add(nameof(Pays.Localisation), nameof(F_PAYS.PA_Localisation));
 		}
 
 		protected override F_PAYS CreateAndInitializeNewDbInstanceForInsert()
@@ -92,7 +92,7 @@ namespace SageFramework2.BL._100C_V10
 		{
 			// Filters on a label that differs from the empty string, matching the rule above; rows
 			// with a null label are excluded too, since SQL comparisons with NULL are not true.
-			var criteria = new CriteriaComparison(Pays.FIELD_Intitule, ComparisonOperator.NotEqualTo, "");
+			var criteria = new CriteriaComparison(nameof(Pays.Intitule), ComparisonOperator.NotEqualTo, "");
 			return GetByCriteria(criteria);
 		}
 	}

@@ -19,7 +19,7 @@ namespace SageFramework2.BL._100C_V10
 
 			// Only values from Interne_SE to EmailEntreprise are accepted; the test relies on that
 			// range being contiguous in the enum.
-			if (valeurCourante < TypeCodeRoutage.Interne_SE || valeurCourante > TypeCodeRoutage.EmailEntreprise)
+			if (valeurCourante < TypeCodeRoutage.CodeService || valeurCourante > TypeCodeRoutage.Autre)
 				throw new Exception(@"La valeur '" + routageReceptionFactureElectronique.Type + @"' de la propriété " + nameof(RoutageReceptionFactureElectronique.Type) + @" n'est pas une valeur autorisée dans la version " + VersionSage + @" de Sage !");
 		}
 	}

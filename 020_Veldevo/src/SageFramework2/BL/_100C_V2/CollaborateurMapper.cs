@@ -224,7 +224,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     public IEnumerable<Collaborateur> GetAll()
     {
-      return this.GetByCriteria((Criteria)null, (SortCriteria)null, 0, 0);
+      return this.GetByCriteria((Criteria)null, (List<Order>)null, 0, 0);
     }
 
     /// <summary>
@@ -233,7 +233,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     public Collaborateur GetById(int idCollaborateur)
     {
-      return this.GetByCriteria((Criteria)new CriteriaComparison("Id", ComparisonOperator.Equals, (object)idCollaborateur), (SortCriteria)null, 0, 0).FirstOrDefault<Collaborateur>();
+      return this.GetByCriteria((Criteria)new CriteriaComparison("Id", ComparisonOperator.Equals, (object)idCollaborateur), (List<Order>)null, 0, 0).FirstOrDefault<Collaborateur>();
     }
   }
 }

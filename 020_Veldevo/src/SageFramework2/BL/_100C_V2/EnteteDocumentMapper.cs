@@ -182,43 +182,22 @@ namespace SageFramework2.BL._100C_V2
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureVente:
                     blObject = new DocumentVente((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
-                case (short)TypeDocument.DevisVente:
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeRetourVente:
-                case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.FactureVente:
-                    blObject = new DocumentAchat((TypeDocument)dbObject.DO_Type.Value);
-                    break;
-
-                case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.BonDeRetourVente:
-                    // Depot-to-depot slips keep no type in the constructor, unlike the other
-                    // families.
-                    blObject = new DocumentDepotDepot();
-                    break;
-
-                case (short)TypeDocument.BONENTREE:
-                case (short)TypeDocument.BONSORTIE:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
                     blObject = new DocumentStock((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
-                case (short)TypeDocument.BORDEREAUFABRICATIONCOMMANDE:
-                case (short)TypeDocument.BORDEREAUFABRICATIONDISPONIBILITE:
-                case (short)TypeDocument.BORDEREAUFABRICATIONDESTOCKAGE:
-                case (short)TypeDocument.BORDEREAUFABRICATIONDESTRUCTION:
-                case (short)TypeDocument.BORDEREAUFABRICATIONFABRICATION:
-                case (short)TypeDocument.BORDEREAUFABRICATIONTRANSFERT:
-                case (short)TypeDocument.BORDEREAUFABRICATIONEPARGNE:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne3:
+                case (short)TypeDocument.DocumentInterne4:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.SaisieDuRealise:
                     blObject = new DocumentInterne((TypeDocument)dbObject.DO_Type.Value);
                     break;
                 default:

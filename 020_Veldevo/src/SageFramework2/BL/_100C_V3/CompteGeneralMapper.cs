@@ -120,12 +120,12 @@ namespace SageFramework2.BL._100C_V3
             // which is Debiteur on a new row.
             switch (blObject.TypeCompte)
             {
-                case TypeCompte.Debiteur:
-                    dbObject.CG_Type = (short)TypeCompte.Debiteur;
+                case TypeCompte.Detail:
+                    dbObject.CG_Type = (short)TypeCompte.Detail;
                     break;
 
-                case TypeCompte.Crediteur:
-                    dbObject.CG_Type = (short)TypeCompte.Crediteur;
+                case TypeCompte.Total:
+                    dbObject.CG_Type = (short)TypeCompte.Total;
                     break;
             }
             // Titles are cut to 35 characters, and the sort key to the first 17 of the title
@@ -171,11 +171,11 @@ namespace SageFramework2.BL._100C_V3
             return new F_COMPTEG
             {
                 CG_Num = string.Empty,
-                CG_Type = (short)TypeCompte.Debiteur,
+                CG_Type = (short)TypeCompte.Detail,
                 CG_Intitule = string.Empty,
                 CG_Classement = string.Empty,
-                N_Nature = (short)TypeNatureCompte.General,
-                CG_Report = (short)TypeReportCompte.PaReport,
+                N_Nature = (short)TypeNatureCompte.Aucune,
+                CG_Report = (short)TypeReportCompte.Solde,
                 CR_Num = null, // RefCentr no nullable di db
                 CG_Raccourci = string.Empty, //Interdit dans la base
                 CG_Saut = 1,

@@ -30,8 +30,7 @@ namespace SageFramework2.BL._100C_V3
             }
 
             // A non-prospect client passes for any document type.
-            if (tiers.EstProspect &&
-                typeDocument != TypeDocument.DocumentVente)
+            if (tiers.EstProspect)
             {
                 throw new ArgumentException($"Le client '{tiers.NumeroTiers}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{typeDocument}' !");
             }

@@ -57,9 +57,7 @@ namespace SageFramework2.BL._100C_V5
                 {TypeDocument.BonDeLivraisonAchat, 4},
                 {TypeDocument.FactureAchat, 5},
                 {TypeDocument.BonDeRetourAchat, 6},
-                {TypeDocument.BonAvoirAchat, 7},
-                {TypeDocument.Atrage, 10 }
-            };
+                {TypeDocument.BonAvoirAchat, 7}            };
         }
 
         #endregion
@@ -85,7 +83,7 @@ namespace SageFramework2.BL._100C_V5
             // is rejected.
             switch (statutDocument)
             {
-                case StatutDocument.DocumentNonAbouti:
+                case StatutDocument.Saisie:
                     isOk = Convert.ToBoolean(orgaAch.D_Saisie);
                     break;
                 case StatutDocument.Archive:
@@ -94,7 +92,7 @@ namespace SageFramework2.BL._100C_V5
                 case StatutDocument.Confirme:
                     isOk = Convert.ToBoolean(orgaAch.D_Confirme);
                     break;
-                case StatutDocument.Valide:
+                case StatutDocument.Accepte:
                     isOk = Convert.ToBoolean(orgaAch.D_Valide);
                     break;
                 case StatutDocument.Perdu:

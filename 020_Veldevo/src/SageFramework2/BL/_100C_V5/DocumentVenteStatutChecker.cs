@@ -78,7 +78,7 @@ namespace SageFramework2.BL._100C_V5
             // A status not listed in this switch leaves toCheck false, so it is always refused.
             switch (statutDocument)
             {
-                case StatutDocument.EnCours:
+                case StatutDocument.Saisie:
                     // Each D_ flag is read as a boolean, so any non-zero value allows the status.
                     toCheck = Convert.ToBoolean(orgaven0.D_Saisie);
                     break;
@@ -88,7 +88,7 @@ namespace SageFramework2.BL._100C_V5
                 case StatutDocument.Confirme:
                     toCheck = Convert.ToBoolean(orgaven0.D_Confirme);
                     break;
-                case StatutDocument.Valide:
+                case StatutDocument.Accepte:
                     toCheck = Convert.ToBoolean(orgaven0.D_Valide);
                     break;
                 case StatutDocument.Perdu:

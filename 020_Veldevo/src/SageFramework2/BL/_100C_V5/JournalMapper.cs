@@ -22,7 +22,7 @@ namespace SageFramework2.BL._100C_V5
         {
             // Matches JO_Num with EndsWith, not equality. For example, code "VT" would match both
             // "VT" and "AVT", and the first match is returned.
-            return GetByCriteria(new Veldevo.SageFramework.DataModel.CriteriaComparison("CodeJournal", Veldevo.SageFramework.DataModel.ComparisonOperator.EndsWith, code)).FirstOrDefault();
+            return GetByCriteria(new Veldevo.SageFramework.DataModel.CriteriaComparison("CodeJournal", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, code)).FirstOrDefault();
         }
 
         protected override void CompleteStandardFieldDico(Dictionary<string, string> mapProperties)

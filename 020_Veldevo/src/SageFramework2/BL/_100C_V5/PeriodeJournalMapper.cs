@@ -133,7 +133,7 @@ namespace SageFramework2.BL._100C_V5
 				{
 					case (short)0 : { journal.TypeCloture = TypeClotureJournal.NonCloture; break; }
 					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
-					case (short)2 : { journal.TypeCloture = TypeClotureJournal.Liquidee; break; }
+					case (short)2 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
 				}
 			}
 
@@ -151,7 +151,6 @@ namespace SageFramework2.BL._100C_V5
 			{
 				case TypeClotureJournal.NonCloture		: { dbObject.JM_Cloture = (short)0; break; }
 				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = (short)1; break; }
-				case TypeClotureJournal.Liquidee	: { dbObject.JM_Cloture = (short)2; break; }
 			}
 		}
 	}

@@ -90,11 +90,10 @@ namespace SageFramework2.BL._100C_V5
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeCommandeVente:
                     return $"Bon de livraison {document.NumeroDocument}";
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.FactClient:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.AvoirDisponible:
+                        case ProvenanceDocument.FactureAvoir:
                             return $"Facture d'avoir {document.NumeroDocument}";
                         case ProvenanceDocument.FactureDeRetour:
                             return $"Facture de retour {document.NumeroDocument}";

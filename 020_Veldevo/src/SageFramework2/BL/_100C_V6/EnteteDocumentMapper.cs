@@ -179,9 +179,6 @@ namespace SageFramework2.BL._100C_V6
                 case (short)TypeDocument.DemandeAchat:
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.FactureAchat:
-                case (short)TypeDocument.BonDeLivraisonAchat:
-                case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonAvoirAchat:
                     document = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? 0));
@@ -190,8 +187,6 @@ namespace SageFramework2.BL._100C_V6
                 case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
                     document = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? 0));
@@ -199,23 +194,16 @@ namespace SageFramework2.BL._100C_V6
                 // Depot-to-depot types build a DocumentDepotDepot without passing the type, unlike
                 // the other branches.
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonDeRetourVente:
                     document = new DocumentDepotDepot();
                     break;
-                case (short)TypeDocument.Inventaire:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.MouvementEntreeStock:
                     document = new DocumentStock((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
-                case (short)TypeDocument.CommandeInterne:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.DemandeAchat:
-                case (short)TypeDocument.DemandeAchat:
-                case (short)TypeDocument.Consignation:
-                case (short)TypeDocument.Deconsignation:
-                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne6:
                     document = new DocumentInterne((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 default:

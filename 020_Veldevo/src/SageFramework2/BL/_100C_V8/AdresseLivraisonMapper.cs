@@ -35,8 +35,8 @@ namespace SageFramework2.BL._100C_V8
             dicoToComplete.Add(nameof(AdresseLivraison.CodePostal), nameof(F_LIVRAISON.LI_CodePostal));
             dicoToComplete.Add(nameof(AdresseLivraison.Complement), nameof(F_LIVRAISON.LI_Complement));
             dicoToComplete.Add(nameof(AdresseLivraison.Contact), nameof(F_LIVRAISON.LI_Contact));
-            dicoToComplete.Add(nameof(AdresseLivraison.Createur), nameof(IDbObjectWithTimeBase.cbCreateur));
-            dicoToComplete.Add(nameof(AdresseLivraison.DateModification), nameof(IDbObjectWithTimeBase.cbModification));
+            dicoToComplete.Add(nameof(AdresseLivraison.Createur), nameof(F_LIVRAISON.cbCreateur));
+            dicoToComplete.Add(nameof(AdresseLivraison.DateModification), nameof(F_LIVRAISON.cbModification));
             dicoToComplete.Add(nameof(AdresseLivraison.Email), nameof(F_LIVRAISON.LI_EMail));
             dicoToComplete.Add(nameof(AdresseLivraison.EstPrincipale), nameof(F_LIVRAISON.LI_Principal));
             dicoToComplete.Add(nameof(AdresseLivraison.Fax), nameof(F_LIVRAISON.LI_Telecopie));
@@ -49,8 +49,8 @@ namespace SageFramework2.BL._100C_V8
             dicoToComplete.Add(nameof(AdresseLivraison.Region), nameof(F_LIVRAISON.LI_CodeRegion));
             dicoToComplete.Add(nameof(AdresseLivraison.Telephone), nameof(F_LIVRAISON.LI_Telephone));
             dicoToComplete.Add(nameof(AdresseLivraison.Ville), nameof(F_LIVRAISON.LI_Ville));
-            dicoToComplete.Add(nameof(AdresseLivraison.CbMarq), nameof(IDbObjectWithoutFreeField.cbMarq));
-            dicoToComplete.Add(nameof(AdresseLivraison.DateCreation), nameof(IDbObjectWithTimeBase.cbCreation));
+            dicoToComplete.Add(nameof(AdresseLivraison.CbMarq), nameof(F_LIVRAISON.cbMarq));
+            dicoToComplete.Add(nameof(AdresseLivraison.DateCreation), nameof(F_LIVRAISON.cbCreation));
             dicoToComplete.Add(nameof(AdresseLivraison.Commentaire), nameof(F_LIVRAISON.LI_Commentaire));
             dicoToComplete.Add(nameof(AdresseLivraison.DelaiTransport), nameof(F_LIVRAISON.LI_DelaiTransport));
             dicoToComplete.Add(nameof(AdresseLivraison.EstAdresseFacturation), nameof(F_LIVRAISON.LI_AdresseFact));

@@ -173,6 +173,22 @@ namespace SageFramework2.Dal.I7_70
                 }
             }
         }
+        private System.Int16? e_typecalcul;
+        /// <summary>
+        /// Type de calcul des frais d'expédition (colonne des versions 100C_V3 et suivantes)
+        /// </summary>
+        public System.Int16? E_TypeCalcul
+        {
+            get { return this.e_typecalcul; }
+            set
+            {
+                if (this.e_typecalcul != value || IsInitializing)
+                {
+                    this.e_typecalcul = value;
+                    this.OnPropertyChanged("E_TypeCalcul");
+                }
+            }
+        }
         /// <summary>
         /// This counter must be carried back exactly as it was read, because the record is updated
         /// on the basis of it.

@@ -51,6 +51,7 @@ namespace SageFramework2.Dal._100C_V3
             // The smallint cast must match the column type exactly, because unboxing does not
             // convert between numeric types.
             result.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            result.E_TypeCalcul = dataRow["E_TypeCalcul"] != DBNull.Value ? (short?)dataRow["E_TypeCalcul"] : null;
 
             result.IsInitializing = false;
 

@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Common.Helper
         /// Runs every check and collects all failures, so the caller gets one exception listing
         /// every invalid value instead of stopping at the first.
         /// </summary>
-        internal static void ExecuteCheckIsValidValueActions(IEnumerable<Action> actionCollection)
+        internal static void ExecuteCheckIsValidValueActions(this IEnumerable<Action> actionCollection)
         {
             if (actionCollection == null)
             {

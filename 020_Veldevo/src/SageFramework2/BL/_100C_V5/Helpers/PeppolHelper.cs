@@ -420,7 +420,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
         /// <returns>The Iso Pays code and throws an exception if not found</returns>
         private string GetCodeIsoPays(string intitulePays, string sourceInfo = null)
         {
-            string source = sourceInfo.IsNullOrWhiteSpace() ? string.Empty : $" [{sourceInfo}]";
+            string source = string.IsNullOrWhiteSpace(sourceInfo) ? string.Empty : $" [{sourceInfo}]";
 
             if (string.IsNullOrWhiteSpace(intitulePays))
             {
@@ -435,7 +435,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
             {
                 throw new Exception($"Il n'existe pas de pays '{intitulePays}' !{source}");
             }
-            if (pays.CodeIso.IsNullOrWhiteSpace())
+            if (string.IsNullOrWhiteSpace(pays.CodeIso))
             {
                 throw new Exception($"Le pays '{pays.Intitule}' n'a pas de code ISO !{source}");
             }
@@ -723,19 +723,19 @@ WHERE
             };
 
             var montants = MontantHelper.GetMontantsCalcules(
-                prix: prixUnitaire,
+                prixUnitaireEffectif: prixUnitaire,
                 quantite: ligne.Quantite,
-                poidsNet: poidsNet ?? 0,
-                arrondis: arrondis,
-                prixTTC: ligne.LigneTTC == TypePrix.TTC,
+                poidsNetDansUniteDossier: poidsNet ?? 0,
+                arrondiDecimal: arrondis,
+                estLigneTTC: ligne.LigneTTC == TypePrix.TTC,
                 domaine: ligne.Domaine,
-                taxeDatas: GetTaxeDatas(ligne),
-                remises: remises,
-                facturationAuPoids: ligne.FacturationPoids,
-                tauxConversionFrancs: Decimal.One,
-                nombreConditionnement: null,
-                prixNet: ligne.PrixUnitaireDevise,
-                calculPrixNetDevise: ligne.PrixUnitaireDeviseCalculeAutomatiquement);
+                taxeDataCollection: GetTaxeDatas(ligne),
+                tupleRemiseCollection: remises,
+                facturationPoidsNet: ligne.FacturationPoids,
+                coursDevise: Decimal.One,
+                devise: null,
+                prixDeviseFromLigneArticle: ligne.PrixUnitaireDevise,
+                prixUnitaireDeviseCalculeAutomatiquement: ligne.PrixUnitaireDeviseCalculeAutomatiquement);
 
             return montants;
 

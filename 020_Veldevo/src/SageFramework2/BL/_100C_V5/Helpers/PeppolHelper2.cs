@@ -281,7 +281,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
         {
             // sourceInfo is only added to the error messages to show whether the customer or the
             // delivery address was at fault.
-            string info = sourceInfo.IsNullOrWhiteSpace() ? string.Empty : " [" + sourceInfo + "]";
+            string info = string.IsNullOrWhiteSpace(sourceInfo) ? string.Empty : " [" + sourceInfo + "]";
             if (string.IsNullOrWhiteSpace(intitulePays))
             {
                 throw new ArgumentException("L'intitulé de pays est vide !" + info);
@@ -293,7 +293,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
             {
                 throw new Exception("Il n'existe pas de pays '" + intitulePays + "' !" + info);
             }
-            if (pays.CodeIso.IsNullOrWhiteSpace())
+            if (string.IsNullOrWhiteSpace(pays.CodeIso))
             {
                 throw new Exception("Le pays '" + pays.Intitule + "' n'a pas de code ISO !" + info);
             }
@@ -779,7 +779,7 @@ WHERE
 
 
             return SageFramework2.BL.I7_70.MontantHelper.GetMontantsCalcules(montantPrix, ligne.Quantite, poidsNetArticle.GetValueOrDefault(),
-                arrondis, ligne.LigneTTC == TypePrix.TTC, ligne.Domaine, this.GetTaxeDatas(ligne), remises, ligne.FacturationPoids, decimal.One, null, ligne.PrixUnitaireDevise);
+                arrondis, ligne.LigneTTC == TypePrix.TTC, ligne.Domaine, this.GetTaxeDatas(ligne), remises, ligne.FacturationPoids, decimal.One, null, ligne.PrixUnitaireDevise, ligne.PrixUnitaireDeviseCalculeAutomatiquement);
         }
 
         private IEnumerable<TaxeData>? GetTaxeDatas(LigneArticle ligne)
@@ -1160,7 +1160,7 @@ WHERE
 
             var montantsCalcules = SageFramework2.BL.I7_70.MontantHelper.GetMontantsCalcules(ligneArticle.PrixUnitaire, decimal.One,
                 decimal.Zero, arrondis, ligneArticle.LigneTTC == TypePrix.TTC, ligneArticle.Domaine, this.GetTaxeDatas(ligneArticle), 
-                remises, ligneArticle.FacturationPoids, decimal.One, null, ligneArticle.PrixUnitaireDevise);
+                remises, ligneArticle.FacturationPoids, decimal.One, null, ligneArticle.PrixUnitaireDevise, ligneArticle.PrixUnitaireDeviseCalculeAutomatiquement);
 
             // This is the discount for a single unit: the unit price minus the net amount for a
             // quantity of one after the line discounts. Example: a unit price of 100 with a 10 %
@@ -1255,7 +1255,7 @@ WHERE
             // Credit notes and SPC documents get -1 so that their amounts and quantities go out
             // negative. Every other provenance keeps 1. Header totals and line amounts both use
             // this factor.
-            return (provenance == ProvenanceDocument.FactureAvoir || provenance == ProvenanceDocument.DossierSPC) ? -1 : 1;
+            return (provenance == ProvenanceDocument.FactureAvoir) ? -1 : 1;
         }
     }
 }

@@ -944,9 +944,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     // The electronic invoicing checkers all split at _100C_V10. Versions below it
-                    // use the I7_70 classes.
+                    // use the I7_90 classes.
                     case var version when version < VersionSage.V100C_V10:
-                        return new SageFramework2.BL.I7_70.FactureElectroniqueAutreIdentifiantTiersChecker(h);
+                        return new SageFramework2.BL.I7_90.FactureElectroniqueAutreIdentifiantTiersChecker(h);
                     case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.FactureElectroniqueAutreIdentifiantTiersChecker(h);
                 }
@@ -963,7 +963,7 @@ namespace Veldevo.SageFramework.Bll.Common
                 switch (h.VersionSage)
                 {
                     case var version when version < VersionSage.V100C_V10:
-                        return new SageFramework2.BL.I7_70.FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(h);
+                        return new SageFramework2.BL.I7_90.FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(h);
                     case var version when version >= VersionSage.V100C_V10 && version <= VersionSage.V100C_V12_10:
                         return new SageFramework2.BL._100C_V10.FactureElectroniqueEntrepriseSoumiseObligationFactureElectroniqueTiersChecker(h);
                 }

@@ -16,7 +16,7 @@ using System.Text;
 namespace Veldevo.SageFramework.Dal.Common
 {
     [Serializable]
-    class GenericRepository : IGenericRepositoryV1
+    class GenericRepository : IGenericRepositoryV1, IGenericRepository
     {
         #region Constructor
 

@@ -40,10 +40,6 @@ namespace SageFramework2.BL.I7_70
                     // 30th of April lands on the 30th of May, not the 31st.
                     echeance = echeance.AddMonths(moisCount).GetEndOfMonth().Date;
                     break;
-
-                case TypeConditionReglement.DateFacture:
-                    echeance = echeance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
-                    break;
             }
             // Allowed due days are read only when the first one is set; later slots are ignored if
             // the first is zero.

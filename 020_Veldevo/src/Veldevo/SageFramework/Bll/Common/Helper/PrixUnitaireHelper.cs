@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             var coef = GetCoef(f_ArtClient, article);
             if ((SageEnums.CalculTAC?) f_ArtClient.AC_Calcul == SageEnums.CalculTAC.PrixCalcule)
                 DeterminerPrixIfCalculPVPR(article, parameters, result, coefCours, coef);
-            else if ((SageEnums.QteMontAC?) f_ArtClient.AC_QteMont == SageEnums.QteMontAC.TarifParQte)
+            else if ((TypeTarificationQuantiteMontant?) f_ArtClient.AC_QteMont == TypeTarificationQuantiteMontant.PrixNet)
             {
                 // Quantity tariffs are always treated as excluding tax, whatever AC_PrixTTC says.
                 result.EstPrixTTC = false;
@@ -681,7 +681,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 prix.Cotation = parameters.Devise.Cotation;
             }
 
-            if ((SageEnums.QteMontAF?)f_Artfourniss.AF_QteMont == SageEnums.QteMontAF.TarifParQte)
+            if ((TypeTarificationFournisseur?)f_Artfourniss.AF_QteMont == TypeTarificationFournisseur.PrixNet)
                 GetPrixUnitaireHTAchatTarifQte(f_Artfourniss, article, prix, parameters, coefDevise);
             else
                 GetPrixForArticleGammeOrStandard(f_Artfourniss, prix, article, parameters, coefDevise);

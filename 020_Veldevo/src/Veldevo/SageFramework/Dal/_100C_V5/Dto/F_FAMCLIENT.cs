@@ -4,7 +4,7 @@ using Veldevo.SageFramework.Dal.Common;
 namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 {
     /// <summary>Generated entity class for table F_FAMCLIENT.</summary>
-    internal class F_FAMCLIENT : Common.SageObjectV1
+    internal class F_FAMCLIENT : Common.SageObjectV1, Veldevo.SageFramework.Bll.InternalDtos.Interface.IF_FamClient
     {
         #region Constructors
         #region Properties

@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             {
                 AB_No = 0,
                 N_Reglement = 1,
-                RA_Condition = (short)TypeConditionReglement.Comptant,
+                RA_Condition = (short)TypeConditionReglement.FinMoisCivil,
                 RA_NbJour = 0,
                 RA_JourTb01 = 0,
                 RA_JourTb02 = 0,
@@ -93,7 +93,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
                 RA_JourTb04 = 0,
                 RA_JourTb05 = 0,
                 RA_JourTb06 = 0,
-                RA_TRepart = (short)TypeRepartitionReglement.Euros,
+                RA_TRepart = (short)TypeRepartitionReglement.Equilibre,
                 RA_VRepart = defaultRaVRepart,
                 cbCreateur = defaultCbCreateur
             };

@@ -373,7 +373,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var abonnement = this.GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var domaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
 
-            IEnumerable<TaxeData> taxeDatas = this.GetTaxeDatas(fAboLigne);
+            IEnumerable<TaxeData> taxeDatas = GetTaxeDatas(fAboLigne);
 
             var remises = new Tuple<Decimal?, Int16?>[]
             {
@@ -410,7 +410,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var abonnement = this.GetAbonnementThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
             var domaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
 
-            var taxeDatas = this.GetTaxeDatas(fAboLigneDest);
+            var taxeDatas = GetTaxeDatas(fAboLigneDest);
 
             var remises = new Tuple<Decimal?, Int16?>[]
             {

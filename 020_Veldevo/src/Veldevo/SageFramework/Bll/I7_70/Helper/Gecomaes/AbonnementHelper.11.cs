@@ -123,7 +123,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             }));
                     }
                     break;
-                case AbonnementTypeTiers.Internal:
+                case AbonnementTypeTiers.Interne:
                     tempPrix = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle)
                         .PrixUnitaireNet;
                     break;
@@ -304,7 +304,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case AbonnementTypeTiers.Fournisseur:
                     return 0;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Internal:
+                case AbonnementTypeTiers.Interne:
                     retour = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
                     break;
             }

@@ -95,10 +95,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // An internal subscription must use AbonnementCalculEcheance.Aucun as its due-date
             // calculation base. Any other value is rejected whatever the other entete values are.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AbonnementInterne
-                && ((aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.Aucun)))
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne
+                && ((aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateDocument)))
             {
-                throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.Aucun} sur les abonnements internes !");
+                throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateDocument} sur les abonnements internes !");
             }
         }
 
@@ -110,9 +110,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // HERITE, MENSUEL and TRIMESTRIEL are refused for this Sage version. Any other
             // PeriodiciteLigne value passes this check.
-            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.HERITE
-               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.MENSUEL
-               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.TRIMESTRIEL)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour
+               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois
+               || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine)
             {
                 throw new ArgumentException($"La valeur de Periodicite n'est pas valide dans la version {VersionSageString} de Sage !");
             }

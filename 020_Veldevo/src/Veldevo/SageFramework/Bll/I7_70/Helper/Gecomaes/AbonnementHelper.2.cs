@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // GARANTIE subscriptions are inserted without a periodicity. Every other type gets
             // one, built from the id assigned by InsertAbonnement.
-            if (abonnement.AbonnementType != AbonnementType.GARANTIE)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }

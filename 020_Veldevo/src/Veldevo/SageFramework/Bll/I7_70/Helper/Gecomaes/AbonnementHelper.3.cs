@@ -248,9 +248,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
             abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
             abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
-            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Journalier;
+            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
             CheckTypePieceGenere(abonnement);
-            abonnement.TypeReconduction = AbonnementReconduction.DoubleTacite;
+            abonnement.TypeReconduction = AbonnementReconduction.Aucune;
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un fournisseur !"));
                     }
                     break;
-                case AbonnementTypeTiers.Dossier:
+                case AbonnementTypeTiers.Interne:
                     if (tiers is Client == false)
                     {
                         throw new ArgumentException(String.Concat("Le tiers '", tiers.NumeroTiers, "' n'est pas un client !"));
@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // FinMois ends on the last day of the month before dateDebut + duree months.
                 // Example: start 2024-01-15, duree 2 gives 2024-03-15, truncated to 2024-03-01, so
                 // 2024-02-29.
-                case AbonnementTypeDuree.FinMois:
+                case AbonnementTypeDuree.MoisCivil:
                     DateTime mois = dateDebut.AddMonths(duree);
                     mois = new DateTime(mois.Year, mois.Month, 1);
                     dateFin = mois.AddDays(-1);
@@ -453,7 +453,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     break;
                 // FinAnnee ends on 31 December of the year before dateDebut + duree years.
                 // Example: start 2024-06-10, duree 1 gives 2024-12-31.
-                case AbonnementTypeDuree.FinAnnee:
+                case AbonnementTypeDuree.AnneeCivile:
                     DateTime annee = dateDebut.AddYears(duree);
                     annee = new DateTime(annee.Year, 1, 1);
                     dateFin = annee.AddDays(-1);
@@ -467,9 +467,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // it to 31 December of the same year.
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.MensuelFinMois:
+                case AbonnementTypePeriodicite.MoisCivil:
                     return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
-                case AbonnementTypePeriodicite.AnnuelFinAnnee:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
@@ -536,7 +536,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (abonnement.TypeReconduction == AbonnementReconduction.NonDefini)
             {
-                abonnement.TypeReconduction = AbonnementReconduction.DoubleTacite;
+                abonnement.TypeReconduction = AbonnementReconduction.Aucune;
             }
         }
     }

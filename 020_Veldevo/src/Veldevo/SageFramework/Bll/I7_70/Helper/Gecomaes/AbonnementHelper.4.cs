@@ -50,9 +50,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.Contrat)
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
             {
-                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
+                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Abonnement));
             }
         }
 
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 throw new ArgumentNullException("abonnement");
             }
-            if (abonnement.AbonnementType == AbonnementType.AbonnementContrat)
+            if (abonnement.AbonnementType == AbonnementType.Resiliation)
             {
                 // These checks run before the equality tests below, so a date before the minimum
                 // is reported as out of range rather than as missing.
@@ -210,14 +210,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
-                abonnement.SourceTarif = AbonnementSourceGeneration.Aucune;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
             }
             if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.Contact;
-                abonnement.SourceEcheance = AbonnementSourceGeneration.Aucune;
-                abonnement.SourceEscompte = AbonnementSourceGeneration.Contact;
-                abonnement.SourceRemise = AbonnementSourceGeneration.Aucune;
+                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
             }
         }
 

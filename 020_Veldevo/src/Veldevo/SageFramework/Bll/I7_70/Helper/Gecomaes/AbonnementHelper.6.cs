@@ -80,13 +80,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (abonnement.TypePeriodicite)
 			{
-				case AbonnementTypePeriodicite.Mensuelle:
+				case AbonnementTypePeriodicite.MoisCivil:
 					// Monthly periods are aligned to the first of the start month, and yearly
 					// periods to 1 January. Every other type starts on DateDebut itself.
 					principalDateDebutPeriode = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
 					break;
 
-				case AbonnementTypePeriodicite.Annuelle:
+				case AbonnementTypePeriodicite.AnneeCivile:
 					principalDateDebutPeriode = new DateTime(abonnement.DateDebut.Year, 01, 01);
 					break;
 			}
@@ -143,18 +143,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (typePeriodicite)
 			{
-				case AbonnementTypePeriodicite.NombreDeJour:
+				case AbonnementTypePeriodicite.Jours:
 					ret = dateDebutPeriode.AddDays(periodicite);
 					break;
-				case AbonnementTypePeriodicite.Hebdomadaire:
+				case AbonnementTypePeriodicite.Semaine:
 					ret = dateDebutPeriode.AddDays(7 * periodicite);
 					break;
-				case AbonnementTypePeriodicite.Trimestrielle:
-				case AbonnementTypePeriodicite.Mensuelle:
+				case AbonnementTypePeriodicite.Mois:
+				case AbonnementTypePeriodicite.MoisCivil:
 					ret = dateDebutPeriode.AddMonths(periodicite);
 					break;
-				case AbonnementTypePeriodicite.Semestrielle:
-				case AbonnementTypePeriodicite.Annuelle:
+				case AbonnementTypePeriodicite.Annee:
+				case AbonnementTypePeriodicite.AnneeCivile:
 					ret = dateDebutPeriode.AddYears(periodicite);
 					break;
 			}
@@ -170,10 +170,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (typeDateReference)
 			{
-				case AbonnementDateReference.DebutPeriodicite:
+				case AbonnementDateReference.DateDebut:
 					dateReference = dateDebutPeriode;
 					break;
-				case AbonnementDateReference.FinPeriodicite:
+				case AbonnementDateReference.DateFin:
 					dateReference = dateFinPeriode;
 					break;
 			}
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// Runs before the other steps so that the payer is settled before they run.
 			this.CheckOrInitializeTiersPayeur(abonnementEntete, abonnement);
 
-			this.CheckOrInitializeCompteGeneral(abonnementEntete, abonnement);
+			this.CheckOrInitializeCompteGeneral(abonnementEntete, abonnement, null);
 			this.CheckOrInitializeDeviseEtCours(abonnementEntete);
 			this.CheckOrInitializeCollaborateur(abonnementEntete);
 			this.CheckOrInitializePeriodicite(abonnementEntete, abonnement);
@@ -259,16 +259,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			this.CheckOrInitializeAdresseLivraison(abonnementEntete, abonnement);
 			this.CheckOrInitializeModeExpedition(abonnementEntete);
 			this.CheckOrInitializeNbFactures(abonnementEntete, abonnement);
-			this.CheckOrInitializeSectionAnalytique(abonnementEntete);
-			this.CheckOrInitializeCategorieTarifaire(abonnementEntete, abonnement);
-			this.CheckOrInitializeConditionLivraison(abonnementEntete);
-			this.CheckOrInitializeColisage(abonnementEntete);
-			this.CheckOrInitializeTypeColis(abonnementEntete);
-			this.CheckOrInitializeNatureTransaction(abonnementEntete, abonnement);
-			this.CheckOrInitializeRegime(abonnementEntete, abonnement);
-			this.CheckOrInitializeCategorieComptable(abonnementEntete, abonnement);
-			this.CheckOrInitializeCentraleAchat(abonnementEntete, abonnement);
-			this.CheckBaseCalculEcheances(abonnementEntete, abonnement);
+			this.CheckOrInitializeSectionAnalytique(abonnementEntete, null);
+			this.CheckOrInitializeCategorieTarifaire(abonnementEntete, abonnement, null);
+			this.CheckOrInitializeConditionLivraison(abonnementEntete, null);
+			this.CheckOrInitializeColisage(abonnementEntete, null);
+			this.CheckOrInitializeTypeColis(abonnementEntete, null);
+			this.CheckOrInitializeNatureTransaction(abonnementEntete, abonnement, null);
+			this.CheckOrInitializeRegime(abonnementEntete, abonnement, null);
+			this.CheckOrInitializeCategorieComptable(abonnementEntete, abonnement, null);
+			this.CheckOrInitializeCentraleAchat(abonnementEntete, abonnement, null);
+			this.CheckBaseCalculEcheances(abonnementEntete, abonnement, null);
 			this.CheckOrInitializeInfoLibres(abonnementEntete);
 		}
 
@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			}
 
 			// Payment subscriptions and supplier subscriptions carry no delivery address.
-			if (abonnement.AbonnementType == AbonnementType.Paiement || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+			if (abonnement.AbonnementType == AbonnementType.Modele || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
 			{
 				abonnementEntete.IdAdresseLivraison = 0;
 				return;
@@ -642,7 +642,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (abonnement.AbonnementTypeTiers)
 			{
 				case AbonnementTypeTiers.Client:
-				case AbonnementTypeTiers.DevisAchat:
+				case AbonnementTypeTiers.Interne:
 					if (!collaborateur.EstVendeur)
 					{
 						throw new ArgumentException(string.Format(
@@ -675,7 +675,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			{
 				abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
 			}
-			else if (abonnement.AbonnementType != AbonnementType.Paiement)
+			else if (abonnement.AbonnementType != AbonnementType.Modele)
 			{
 				// An empty payer defaults to the subscription's own tiers. A given payer must be a
 				// client for client subscriptions or a supplier for supplier subscriptions.

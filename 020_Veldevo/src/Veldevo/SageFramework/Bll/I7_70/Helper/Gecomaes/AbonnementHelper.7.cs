@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				return;
 			}
 
-			if (abonnement.AbonnementType != AbonnementType.Contenu)
+			if (abonnement.AbonnementType != AbonnementType.Modele)
 			{
 				if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
 				{
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
 			}
 
-			if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Cession)
+			if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne)
 			{
 				// Which index table is searched depends on the third-party type. Other types pass
 				// unchecked.
@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					break;
 
-				case AbonnementTypeTiers.Cession:
+				case AbonnementTypeTiers.Interne:
 					return 0;
 			}
 			return 0;
@@ -318,7 +318,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 					break;
 
-				case AbonnementTypeTiers.Cession:
+				case AbonnementTypeTiers.Interne:
 					return 0;
 			}
 			return 0;
@@ -470,7 +470,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		private F_ABOENTETE MapInsert(AbonnementEntete abonnementEntete, Guid? guidCreateur)
 		{
 			// The parent subscription must exist; it also seeds the new record's defaults.
-			var abonnement = GetAbonnementThrowArgumentExceptionIfNull(id: abonnementEntete.IdAbonnement);
+			var abonnement = GetAbonnementThrowArgumentExceptionIfNull(idAbonnement: abonnementEntete.IdAbonnement);
 			var fAboEntete = GetNewF_ABOENTETE(abonnement);
 
 			fAboEntete.AB_No = abonnementEntete.IdAbonnement;
@@ -526,7 +526,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			, F_ABOENTETE oldFAboEntete
 			, Guid? guidCreateur)
 		{
-			GetAbonnementThrowArgumentExceptionIfNull(id: newAbonnementEntete.IdAbonnement);
+			GetAbonnementThrowArgumentExceptionIfNull(idAbonnement: newAbonnementEntete.IdAbonnement);
 			// Comparison is done on the mapped header, so truncated text compares by its
 			// untruncated new value.
 			var aboOldEntete = Map(oldFAboEntete);

@@ -261,7 +261,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // Only articles with dimensions keep their range ids; for others both are reset to
             // zero so no stale id is stored.
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.WithDimensions)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(abonnementLigneArticle);
             }
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckIndexGamme(AbonnementLigneArticle abonnementLigneArticle)
         {
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-            if (article.TypeArticle != TypeArticle.WithDimensions)
+            if (article.TypeArticle != TypeArticle.Gamme)
                 return;
 
             string errorMessage = "Il n'existe pas de Gamme '{0}' : '{1}' pour l'article '{2}' !";
@@ -317,13 +317,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
             // Cas particulier only pour abonnement client 
-            if (abonnement.AbonnementType == AbonnementType.Client && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.CentraleAchat)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = Decimal.Zero;
-                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur2 = Decimal.Zero;
-                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur3 = Decimal.Zero;
                 return;
             }
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // translation, or no language, falls back to the article title.
                 switch (abonnementEntete.Langue)
                 {
-                    case LangueSage.Null:
+                    case LangueSage.Aucune:
                         break;
                     case LangueSage.Langue1:
                         designation = article.Langue1;
@@ -401,7 +401,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckOrInitializeCodesTaxe(AbonnementLigneArticle abonnementLigneArticle, AbonnementEntete aboEntete, Abonnement abonnement)
         {
             // Cas particulier only pour abonnement client 
-            if (abonnement.AbonnementType == AbonnementType.Client && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.CentraleAchat)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -445,8 +445,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur: // FOURNISSEUR
                     return DomaineDocument.Achat;
-                case AbonnementTypeTiers.CentraleAchat: // CENTRALE D'ACHAT
-                    return DomaineDocument.VenteCentraleAchats;
+                case AbonnementTypeTiers.Interne: // CENTRALE D'ACHAT
+                    return DomaineDocument.Achat;
                 default:
                     // Any tiers type other than client, supplier or purchasing centre stops the
                     // insert here.
@@ -483,7 +483,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                decimal multiplicational = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Interne, article.UnitePoids);
+                decimal multiplicational = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 // Line weight = unit multiplier × article weight per unit × quantity, e.g. 1 × 2.5
                 // × 4 = 10. A zero quantity gives zero, so a zero weight is accepted.
                 abonnementLigneArticle.PoidsBrut = multiplicational * article.PoidsBrut * abonnementLigneArticle.Quantite;
@@ -502,7 +502,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                decimal multiplicational = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Interne, article.UnitePoids);
+                decimal multiplicational = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 // Same rule as gross weight, using the article's net weight.
                 abonnementLigneArticle.PoidsNet = multiplicational * article.PoidsNet * abonnementLigneArticle.Quantite;
             }

@@ -19,12 +19,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Lines whose subscription is of type FournisseurRefCli carry no billing period.
             // Dates, prorata, periodicity and year management are forced to neutral values,
             // whatever the caller supplied.
-            if (GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement).AbonnementTypeTiers == AbonnementTypeTiers.FournisseurRefCli)
+            if (GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement).AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
                 abonnementLigneArticle.Prorata = AbonnementProrataLigne.Aucun;
-                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Periodicite_Aucune;
+                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Toutes;
                 abonnementLigneArticle.GestionAnnee = false;
                 return;
             }
@@ -35,16 +35,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Explicit billing dates are required only for the every-X-months periodicity. For any
             // other periodicity the dates are cleared, as shown in the else branch below.
-            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periodicite_TousLesXMois)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
             {
                 if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                 {
-                    throw new ArgumentException($"La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {nameof(AbonnementLigneArticle.Periodicite)} est définie sur {PeriodiciteLigne.Periodicite_TousLesXMois} !");
+                    throw new ArgumentException($"La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {nameof(AbonnementLigneArticle.Periodicite)} est définie sur {PeriodiciteLigne.Date} !");
                 }
 
                 if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                 {
-                    throw new ArgumentException($"La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {nameof(AbonnementLigneArticle.Periodicite)} est définie sur {PeriodiciteLigne.Periodicite_TousLesXMois} !");
+                    throw new ArgumentException($"La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {nameof(AbonnementLigneArticle.Periodicite)} est définie sur {PeriodiciteLigne.Date} !");
                 }
 
                 if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)
@@ -116,8 +116,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                     break;
 
-                case AbonnementTypeTiers.Tarif:
-                case AbonnementTypeTiers.FournisseurRefCli:
+                case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Interne:
 
                     // The cast gives null for non-standard articles, which are then treated as not
                     // packaged.
@@ -253,7 +253,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 switch (abonnement.AbonnementTypeTiers)
                 {
-                    case AbonnementTypeTiers.Tarif:
+                    case AbonnementTypeTiers.Client:
                         // Tarif and FournisseurRefCli lines both take the reference from the
                         // principal supplier, for the line's gamme values.
                         abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
@@ -268,7 +268,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.FournisseurRefCli:
+                    case AbonnementTypeTiers.Interne:
                         abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
                         break;
                 }
@@ -309,7 +309,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Only the sentinel value is replaced; an explicit Oui or Non on the line always wins
             // over the subscription's renewal setting.
-            if (abonnementLigne.Reconduction == ReconductionLigne.InitialisationDefautDepuisReconductionAbonnement)
+            if (abonnementLigne.Reconduction == ReconductionLigne.NonDefini)
             {
                 abonnementLigne.Reconduction = GetReconductionLigne(abonnement.TypeReconduction);
             }
@@ -323,9 +323,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (abonnementReconduction)
             {
-                case AbonnementReconduction.ChoixTaciteResiliation:
-                case AbonnementReconduction.ChoixTaciteReconduction:
-                    return ReconductionLigne.Reconduction_Oui;
+                case AbonnementReconduction.Tacite:
+                case AbonnementReconduction.AConfirmer:
+                    return ReconductionLigne.Oui;
 
                 default:
                     return ReconductionLigne.Non;
@@ -345,8 +345,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.Tarif:
-                case AbonnementTypeTiers.FournisseurRefCli:
+                case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Interne:
 
                     if (isArticleStandardConditionne)
                     {
@@ -559,7 +559,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             // Quotes are exempt from the currency check.
-            if (abonnement.AbonnementType != AbonnementType.Devis)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 int aboEnteteIdDevise = abonnementEntete.IdDevise;
 
@@ -579,12 +579,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             {
                                 if (articleFournisseur.IdDevise != aboEnteteIdDevise)
                                 {
-                                    throw new ArgumentException($"La devise de l'article '{refArticle}' pour le fournisseur '{abonnement.NumeroTiers}' [{nameof(ArticleStandard.IdDevise)} : {articleFournisseur.IdDevise}] n'est pas compatible avec la devise de l'entête d'abonnement [{nameof(AbonnementEntete.IdDevise)} : {abonnementEntete.IdDevise}] !");
+                                    throw new ArgumentException($"La devise de l'article '{refArticle}' pour le fournisseur '{abonnement.NumeroTiers}' [{nameof(ArticleFournisseur.IdDevise)} : {articleFournisseur.IdDevise}] n'est pas compatible avec la devise de l'entête d'abonnement [{nameof(AbonnementEntete.IdDevise)} : {abonnementEntete.IdDevise}] !");
                                 }
                             }
                             break;
 
-                        case AbonnementTypeTiers.Tarif:
+                        case AbonnementTypeTiers.Client:
                             // The cast gives null when the third party is not a Client, and the
                             // following line then dereferences it.
                             Client clientTiers = GetTiersThrowArgumentExceptionIfNull(client) as Client;
@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                         addInfo = $" pour le client '" + tarif.CT_Num + "'";
                                     }
 
-                                    throw new ArgumentException($"La devise du tarif de l'article '{refArticle}'{addInfo} [{nameof(ArticleStandard.IdDevise)} : {tarif.AC_Devise.GetValueOrDefault()}] n'est pas compatible avec la devise de l'entête d'abonnement [{nameof(AbonnementEntete.IdDevise)} : {aboEnteteIdDevise}] !");
+                                    throw new ArgumentException($"La devise du tarif de l'article '{refArticle}'{addInfo} [{nameof(TarifClient.IdDevise)} : {tarif.AC_Devise.GetValueOrDefault()}] n'est pas compatible avec la devise de l'entête d'abonnement [{nameof(AbonnementEntete.IdDevise)} : {aboEnteteIdDevise}] !");
                                 }
                             }
                             break;

@@ -293,9 +293,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // An internal abonnement is only allowed as a template. An internal one of any other
             // type is rejected here, before any type-specific checks run.
-            if (abonnement.AbonnementType != AbonnementType.Modeles && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
+            if (abonnement.AbonnementType != AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.Modeles));
+                throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.Modele));
             }
 
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
@@ -365,7 +365,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         .ToList()
                         .ForEach(p => aboPeriodeRepository.Insert(p));
                 }
-                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Write);
+                Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.MiseAJour);
             });
         }
 
@@ -441,7 +441,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     // The display is refreshed once per line, so an abonnement with several
                     // updated lines is refreshed several times.
-                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(updatedLigne.IdAbonnement, OperationType.Write);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(updatedLigne.IdAbonnement, OperationType.MiseAJour);
                 }
             });
         }

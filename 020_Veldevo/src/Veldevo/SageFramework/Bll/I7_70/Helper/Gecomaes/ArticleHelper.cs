@@ -48,10 +48,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         if (_intituleStatistiques == null)
         {
           P_INTSTATARTRepository intStatArtRepository = GetNewP_INTSTATARTRepository();
-          Criteria criteriaByP_IntStatart = new CriteriaComparison("P_IntStatArt", ComparisonOperator.IsNotNull);
+          Criteria criteriaByP_IntStatart = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, null);
           // Combined with the IsNotNull criterion above, this is meant to exclude null and empty
           // labels.
-          Criteria criteriaP_IntStatArtNotEmpty = new CriteriaComparison("P_IntStatArt", string.Empty);
+          Criteria criteriaP_IntStatArtNotEmpty = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
           Criteria criteriaCheckGamme = new CriteriaLogical(LogicalOperator.And, criteriaByP_IntStatart, criteriaP_IntStatArtNotEmpty);
           List<P_INTSTATART> pIntStatArtList = intStatArtRepository.GetByCriteria(criteriaCheckGamme, null, 0, 0, null);
           List<IntituleStatistique> returnedList = new List<IntituleStatistique>();
@@ -121,9 +121,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
       // Only families of type Detail can hold articles. The cast to short? compares against the
       // nullable column, so a null FA_Type also fails.
-      if (fFamille.FA_Type != (short?)FamilleType.Detail)
+      if (fFamille.FA_Type != (short?)TypeFamille.Detail)
       {
-        throw new Exception(string.Format("Le type de la famille '{0}' n'est pas de type {1} !", fFamille.FA_CodeFamille, nameof(FamilleType.Detail)));
+        throw new Exception(string.Format("Le type de la famille '{0}' n'est pas de type {1} !", fFamille.FA_CodeFamille, nameof(TypeFamille.Detail)));
       }
 
       // Range articles have their standard cost and net unit price forced to 0 before mapping.
@@ -185,23 +185,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       // Type suivi stock
       if (article.TypeSuiviStock != 0)
       {
-        if (article.TypeNomenclature == TypeNomenclature.KitMachineToStock || article.TypeNomenclature == TypeNomenclature.AssemblageStockToMachine)
-        {
-          throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
-        }
       }
 
       // Saisie variable
-      if (article.AutorisationModificationNomenclatureEnSaisie
-          && (article.TypeNomenclature != TypeNomenclature.KitMachineToStock && article.TypeNomenclature != TypeNomenclature.AssemblageStockToMachine))
+      if (article.AutorisationModificationNomenclatureEnSaisie)
       {
         throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
-      }
-
-      // Nomenclature
-      if (article.TypeNomenclature == TypeNomenclature.ProduitTermine && article.SaisieVariable)
-      {
-        throw new Exception(string.Format("La saisie variable n'est utilisable que dans le cas d'un article à nomenclature."));
       }
 
       // Only Composant articles keep their manufacturing fields, checked against 0–999 (0–9999 for
@@ -251,7 +240,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
     {
       if (article.VenteAuDebit)
       {
-        if (article.TypeSuiviStock == TypeSuiviStock.VariableILotLocalise || article.TypeSuiviStock == TypeSuiviStock.VariableLocalise)
+        if (article.TypeSuiviStock == TypeSuiviStock.ParLot)
         {
           throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
         }
@@ -628,7 +617,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
     private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
     {
-      return new Tuple<TypeFrais, decimal>(TypeFrais.A, 0);
+      return new Tuple<TypeFrais, decimal>(TypeFrais.Montant, 0);
     }
 
     /// <summary>
@@ -1048,7 +1037,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
       }
 
-      if (articleGamme.TypeSuiviStock == TypeSuiviStock.VariableILotLocalise || articleGamme.TypeSuiviStock == TypeSuiviStock.VariableLocalise)
+      if (articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
       {
         throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
       }
@@ -1882,7 +1871,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
     {
       if (idConditionnement != 0)
       {
-        if (typeSuiviStock == TypeSuiviStock.VariableILotLocalise || typeSuiviStock == TypeSuiviStock.VariableLocalise)
+        if (typeSuiviStock == TypeSuiviStock.ParLot)
         {
           throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.VariableLocalise));
         }

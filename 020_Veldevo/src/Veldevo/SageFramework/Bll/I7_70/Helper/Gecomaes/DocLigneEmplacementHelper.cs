@@ -68,7 +68,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Only controlled locations copy the quantity to check; otherwise DL_QteAControler
             // keeps its previous value, or 0 on a new record.
-            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Asservissement)
+            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Contrôle)
                 existant.DL_QteAControler = existant.DL_Qte;
 
 

@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var fDocTrouves = this.GetExistingDocumentsForUpdateChamps(repository, numAndTypeDocs, in infoLibreListDb);
             // Keyed on (number, type), so the documents found must be unique per pair. Grouping
             // duplicates earlier guarantees this on the request side.
-            var documentsDict = fDocTrouves.ToDictionary(doc => (doc.NumeroDocument, doc.TypeDocument), doc => doc);
+            var documentsDict = fDocTrouves.ToDictionary(doc => (doc.DO_Piece, (TypeDocument)doc.DO_Type), doc => doc);
 
             this.CheckChampsModifiablesForUpdateChamps(listUpdateEnteteDoc, documentsDict, erreurs);
 
@@ -97,7 +97,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             this.MapChamps(listUpdateEnteteDoc, fDocTrouves);
 
             this.ExecuteInTransaction(
-                () => { repository.Update(fDocTrouves); }
+                () => { fDocTrouves.ForEach(repository.Update); }
             );
         }
 

@@ -181,17 +181,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var critereActivite = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.PreparationDeCommandeAchat);
             criterias.Add(critereActivite);
 
-            var critereAutre = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.RegulationPasUtilisePreventEcrituresDoublons);
-            criterias.Add(critereAutre);
-
             var critereSql = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.BonDeLivraisonAchat);
             criterias.Add(critereSql);
-
-            var critereBalanceEntree = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.SaisieTemps);
-            criterias.Add(critereBalanceEntree);
-
-            var critereException = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.FeuilleTemps);
-            criterias.Add(critereException);
 
             var result = new CriteriaLogical(LogicalOperator.And, criterias);
 
@@ -324,10 +315,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 // All four address lines share one rule, so they are always accepted or refused
                 // together.
-                case ChampsDocumentUpdate.Adresse:
-                case ChampsDocumentUpdate.CodePostal:
-                case ChampsDocumentUpdate.Pays:
-                case ChampsDocumentUpdate.Ville:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete4:
+                case ChampsDocumentUpdate.Entete3:
                     return this.CanUpdateChampsEntete(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Expedition:
@@ -370,7 +361,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.ChequeorEspece:
                     return false;
 
                 default:
@@ -382,43 +372,24 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BalanceEntree:
-                case TypeDocument.BalanceSortie:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.ChequeorEspece:
-                case TypeDocument.PropositionCommerciale:
-                case TypeDocument.Proforma:
-                case TypeDocument.Regul:
                     return false;
 
-                // A FactureSaisie whose provenance is Inegoce keeps its depot. Every other
-                // provenance allows the change.
-                case TypeDocument.FactureAchat:
-                    {
-                        if (provenance == ProvenanceDocument.Inegoce)
-                        { return false; }
-
-                        else
-                        { return true; }
-                    }
-
-                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.RegulationPasUtilisePreventEcrituresDoublons:
                 case TypeDocument.DemandeAchat:
                     return true;
 
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Externe:
-                case TypeDocument.Interne:
-                case TypeDocument.PrixRevient:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                 // For these types the answer depends on the configured stock movement type of the
                 // internal document. If that configuration is missing, an exception is thrown
                 // rather than a guess being made.
-                case TypeDocument.Inventaire:
+                case TypeDocument.DocumentInterne6:
                     {
                         var infoDocInterne = this.Manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(typeDocument);
                         if (infoDocInterne == null)
@@ -427,12 +398,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
 
                         var typeMvt = infoDocInterne.TypeMouvementStockDocInterne;
-                        // Documents whose movement type is Fabrication or DebutPreparation keep
-                        // their depot.
-                        if (typeMvt == TypeMouvementStockDocInterne.Fabrication || typeMvt == TypeMouvementStockDocInterne.DebutPreparation)
-                        {
-                            return false;
-                        }
 
                         return true;
                     }
@@ -447,11 +412,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Regul:
-                case TypeDocument.ChequeorEspece:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.PropositionCommerciale:
-                case TypeDocument.Proforma:
                     return false;
 
                 default:
@@ -465,11 +426,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.Regul:
-                case TypeDocument.ChequeorEspece:
-                case TypeDocument.PropositionCommerciale:
-                case TypeDocument.Proforma:
-                case TypeDocument.InterneArchive:
                     return false;
 
                 default:
@@ -491,11 +447,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.Regul:
-                case TypeDocument.ChequeorEspece:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.PropositionCommerciale:
-                case TypeDocument.Proforma:
                     return false;
 
                 default:
@@ -509,10 +461,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.ChequeorEspece:
-                case TypeDocument.PropositionCommerciale:
-                case TypeDocument.Proforma:
-                case TypeDocument.Regul:
                     return false;
 
                 default:
@@ -534,18 +482,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     this.CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.Adresse:
+                case ChampsDocumentUpdate.Entete1:
                     // Address fields accept null and store an empty string. Values longer than the
                     // column are truncated rather than rejected.
                     fDocEnTete.DO_Coord01 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.CodePostal:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.Ville:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.Pays:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = this.ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
@@ -701,5 +649,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             fDocEnTete.DO_Ref = reference;
         }
         #endregion // Update/Maj des entêtes de document
+
+        /// <summary>
+        /// Le taux d'escompte change le net à payer du document : il ne peut plus être modifié sur un
+        /// document validé, ni dès qu'une échéance du document est réglée.
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+        }
     }
 }

@@ -39,10 +39,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (statutDocument == StatutDocument.Ouvert || statutDocument == StatutDocument.Livre)
-            {
-                throw new ArgumentException($@"Le statut {statutDocument} n'existe pas dans la version {VersionSageString} de Sage !");
-            }
         }
 
         /// <summary>
@@ -154,9 +150,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && document.Provenance != ProvenanceDocument.FactureAcompte
-                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -166,7 +160,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // The model is also rewritten to VenteClassique, so the provenance switch below
                 // takes case 0 and later readers of the document see the same value as
                 // DO_Provenance.
-                document.Provenance = ProvenanceDocument.VenteClassique;
+                document.Provenance = ProvenanceDocument.Normale;
             }
             entity.DO_Cloture = (short)0;
             entity.DO_Colisage = (short)1;
@@ -189,8 +183,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonAPreparer:
-                case TypeDocument.BonAccordClient:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
                     entity.DO_Regime = (short)21;
@@ -373,9 +366,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
-                && document.Provenance != ProvenanceDocument.FactureAcompte
-                && document.Provenance != ProvenanceDocument.FactureNonVentilable)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -413,7 +404,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.MarchandiseARecevoir:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
@@ -586,7 +576,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // For an opening inventory, NumeroTiers carries the depot number and IdDepot goes into
             // DO_Tiers as text. Convert.ToInt32 throws on non-numeric text and turns null into 0.
-            if (document.TypeDocument == TypeDocument.InventaireDebut)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 entity.DE_No = Convert.ToInt32(document.NumeroTiers);
                 entity.DO_Tiers = document.IdDepot.ToString();
@@ -599,7 +589,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Only transfers, withdrawal slips and entry slips get a delivery date. Other types
             // keep the unset value from GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                document.TypeDocument == TypeDocument.BonRetrait ||
+                document.TypeDocument == TypeDocument.MouvementDeSortieStock ||
                 document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 entity.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();

@@ -49,7 +49,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var repoTiers = new F_COMPTETRepository(Context);
             var infoslibres = this.Manager.InfoLibreManager.GetInfosLibresTiers().ToList();
 
-            var tiers = repoTiers.GetByCriteria(new CriteriaComparison(F_COMPTET._.CT_Num, ComparisonOperator.Equals, numeroTiers), infoslibres: infoslibres).FirstOrDefault();
+            var tiers = repoTiers.GetByCriteria(new CriteriaComparison(nameof(F_COMPTET.CT_Num), ComparisonOperator.Equals, numeroTiers), freeFields: infoslibres).FirstOrDefault();
             // An unknown account number throws here, so none of the fields below are written.
             if (tiers == null)
                 throw new Exception(string.Format("Le tiers '{0}' n'existe pas !", numeroTiers));
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // account's own rate is kept.
                 if (!string.IsNullOrWhiteSpace(numCentrale) && numCentrale != tiers.CT_Num)
                 {
-                    var tiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison(F_COMPTET._.CT_Num, ComparisonOperator.Equals, numCentrale), infoslibres: infoslibres).FirstOrDefault();
+                    var tiersCentrale = repoTiers.GetByCriteria(new CriteriaComparison(nameof(F_COMPTET.CT_Num), ComparisonOperator.Equals, numCentrale), freeFields: infoslibres).FirstOrDefault();
                     if (tiersCentrale != null) remise = tiersCentrale.CT_Taux02.GetValueOrDefault();
                 }
                 document.DO_TxEscompte = remise;
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var documentDomaine = (DomaineDocument)entete.DO_Domaine.GetValueOrDefault();
 
             var indice = GetIndiceOrga(documentType, documentDomaine, documentProvenance);
-            var criteria = new CriteriaComparison(P_ORGAVEN._.cbIndice, ComparisonOperator.Equals, indice);
+            var criteria = new CriteriaComparison(nameof(P_ORGAVEN.cbIndice), ComparisonOperator.Equals, indice);
             var peutSaisir = false;
             var peutImprimer = false;
 

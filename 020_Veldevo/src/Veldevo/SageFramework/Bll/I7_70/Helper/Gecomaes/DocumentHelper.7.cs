@@ -173,10 +173,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.DocVersFacture:
-                                return 8;
-                            case ProvenanceDocument.DocVersFactureROC:
-                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeVente:
@@ -190,7 +186,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     case TypeDocument.PreparationDeCommandeAchat:
                         return 2;
-                    case TypeDocument.Achat_Bonachat:
+                    case TypeDocument.BonDeCommandeAchat:
                         return 3;
                     case TypeDocument.BonDeLivraisonAchat:
                         return 4;
@@ -203,10 +199,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.DocVersFacture:
-                                return 8;
-                            case ProvenanceDocument.DocVersFactureROC:
-                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeAchat:
@@ -229,7 +221,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         return 5;
                     case TypeDocument.OrdreDeFabricationStock:
                         return 6;
-                    case TypeDocument.Fabrication_Fabrication:
+                    case TypeDocument.BonDeFabricationStock:
                         return 7;
                 }
             }
@@ -251,7 +243,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
-                    case TypeDocument.Interne7:
+                    case TypeDocument.SaisieDuRealise:
                         return 7;
                 }
             }
@@ -454,7 +446,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 new DocumentTypeLibelle {Libelle = "Facture", TypeDocument = TypeDocument.FactureVente},
                 new DocumentTypeLibelle {Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeVente},
                 new DocumentTypeLibelle {Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationDeCommandeAchat},
-                new DocumentTypeLibelle {Libelle = "Bon de Commande", TypeDocument = TypeDocument.Achat_Bonachat},
+                new DocumentTypeLibelle {Libelle = "Bon de Commande", TypeDocument = TypeDocument.BonDeCommandeAchat},
                 new DocumentTypeLibelle {Libelle = "Bon de livraison", TypeDocument = TypeDocument.BonDeLivraisonAchat},
                 new DocumentTypeLibelle {Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourAchat},
                 new DocumentTypeLibelle {Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirAchat},
@@ -466,7 +458,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 new DocumentTypeLibelle {Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotDepotStock},
                 new DocumentTypeLibelle {Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabricationStock},
                 new DocumentTypeLibelle {Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock},
-                new DocumentTypeLibelle {Libelle = "Bon de fabrication", TypeDocument = TypeDocument.Fabrication_Fabrication}
+                new DocumentTypeLibelle {Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabricationStock}
             };
         }
 
@@ -503,7 +495,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
-                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.Interne7 });
+                        result.Add(new DocumentTypeLibelle() { Libelle = interne.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
                         break;
                 }
                 

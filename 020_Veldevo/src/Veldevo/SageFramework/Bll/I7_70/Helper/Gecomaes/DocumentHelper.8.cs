@@ -367,7 +367,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         // Pas de contrôle.
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.VenteActivite:
                         // Both sales domains require the seller role.
                         if ( !collaborateur.EstVendeur )
                             throw new ArgumentException( "Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !" );
@@ -595,7 +594,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             NumeroDocument = document.NumeroDocument, // Père.
                     DatePaiement = document.Date,
                     Equilibre = true,
-                    IdReglement = (short)ModeReglement.Comptant
+                    IdReglement = (short)1
                 };
                 // The list is modified in place, so the caller's list gains this line.
                 conditionsReglementDocument.Add( crdEquilibre );

@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // This runs once per matched header and always uses the requested type and
                     // number. If several rows share them, the same document is refreshed more than
                     // once.
-                    Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(EnteteDocument.TypeDocument, EnteteDocument.NumeroDocument, OperationType.UpdateEnteteDoc);
+                    Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(EnteteDocument.TypeDocument, EnteteDocument.NumeroDocument, OperationType.MiseAJour);
                 }
             }
         }

@@ -390,7 +390,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             typeDocument = TypeDocument.DocumentInterne6;
                             break;
                         case 7:
-                            typeDocument = TypeDocument._DocInterne_7;
+                            typeDocument = TypeDocument.SaisieDuRealise;
                             break;
                     }
 

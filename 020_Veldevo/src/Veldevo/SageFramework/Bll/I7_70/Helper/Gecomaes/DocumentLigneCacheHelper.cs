@@ -840,7 +840,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // and yields an empty reference.
                 switch (article.TypeArticle)
                 {
-                    case TypeArticle.ARTICLE:
+                    case TypeArticle.Standard:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
                     case TypeArticle.Gamme:

@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         #region Methodes
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.VenteComptabilise || typeDocument == TypeDocument.AchatComptabilise)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -242,7 +242,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         break;
                     case DomaineDocument.Vente:
                     case DomaineDocument.Stock:
-                    case DomaineDocument.Caisse:
+                    case DomaineDocument.DocumentInterne:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Caisse:
+                case DomaineDocument.DocumentInterne:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     bool isConditionnementArticle = articleStandard != null && articleStandard.IdConditionnement > 0;
                     // Sales and till: an article with packagings accepts one of its packaging
@@ -342,8 +342,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.TransSTS:
-                    break;
             }
             // Whatever the domain, an empty packaging falls back to the name of the selected sales
             // unit, or to an empty string if that unit is unknown.
@@ -397,9 +395,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     CheckEmplacement(ligneArticle.IdDepot, ligneArticle.IdEmplacement);
                 }
                 else if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat
-                      || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Sage)
                       || document.TypeDocument == TypeDocument.BonDeRetourVente
-                      || (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance == ProvenanceDocument.Client)
                       || document.TypeDocument == TypeDocument.BonAvoirAchat)
                 {
                     // Receptions and returns go to the first transit location of the depot when
@@ -421,7 +417,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         switch (prioriteDestockage)
                         {
-                            case PrioriteDestockage.PlusGrandeQuantite:
+                            case PrioriteDestockage.EmplacementNonPrincipal:
                                 listStockEmplacement = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
                                 if (listStockEmplacement != null && listStockEmplacement.Count > 0)
                                 {
@@ -452,7 +448,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     ligneArticle.IdEmplacement = idEmplacementDefaut;
                                 }
                                 break;
-                            case PrioriteDestockage.PlusGrandeQuantiteEnStock:
+                            case PrioriteDestockage.EmplacementPrincipal:
                                 ligneArticle.IdEmplacement = idEmplacementDefaut;
                                 break;
 
@@ -635,7 +631,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             if (CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle == TypeArticle.Gamme)
             {
-                List<GammeArticle> gammeArticles = CacheHelper.GetGammeArticle1(ligneArticle.RefArticle);
+                IList<GammeArticle> gammeArticles = CacheHelper.GetGammeArticle1(ligneArticle.RefArticle);
                 string messageErreur = "Il n'existe pas de Gamme '{0}' : '{1}' pour l'article '{2}' !";
                 // The first gamme must exist. The second is checked only when it is set to a value
                 // above 0.
@@ -679,9 +675,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.MontantArticle:
-                    CheckStockSuffisantSuppression(f_DOCLIGNE);
-                    break;
             }
         }
 
@@ -695,9 +688,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Caisse:
+                case DomaineDocument.DocumentInterne:
                     break;
-                case DomaineDocument.TransSTS:
                 default:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
             }
@@ -705,8 +697,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.AchatLigneReassort:
-                case TypeDocument.TrEntreeTemporaire:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -809,7 +799,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Caisse:
+                case DomaineDocument.DocumentInterne:
                     if (isConditionnementArticle)
                     {
                         ConditionnementArticle conditionnementArticle = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -841,7 +831,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.Stock:
                     CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
                     break;
-                case DomaineDocument.TransSTS:
                 default:
                     break;
             }            
@@ -970,7 +959,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (domainDocument)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.TrSortie)
+                    if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                         if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
@@ -1050,7 +1039,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             // otherwise 10 / 1.2 is about 8.33, at the currency's decimals.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (devise.Cotation == CotationDevise.Multiplication)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, (int)devise.NbDecimales);
                                 }
@@ -1066,7 +1055,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             Devise devise = CacheHelper.GetDevise(document.IdDevise);
                             // This is the inverse of the conversion above: the local price comes
                             // from the currency price, rounded to the folder price decimals.
-                            if (devise.Cotation == CotationDevise.Multiplication)
+                            if (devise.Cotation == CotationDevise.Certain)
                             {
                                 ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
                             }
@@ -1077,8 +1066,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.TransSTS:
-                case DomaineDocument.Caisse:
+                case DomaineDocument.DocumentInterne:
                     ligneArticle.PrixUnitaire = 0;
                     break;
             }
@@ -1088,14 +1076,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // Exit stock documents carry no discounts, so all three are cleared. Elsewhere each
             // discount must be 0 or more, and the error message reports its position from 1 to 3.
-            if (typeDocument == TypeDocument.TrSortie)
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
                 ligneArticle.RemiseValeur3 = 0;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.Aucune;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.Aucune;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
             }
             else
             {
@@ -1280,16 +1268,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                     }                    
                 }
-
-                if (article.TypeSuiviStock == TypeSuiviStock.MontantArticle)
-                {
-                    string typeArticleText = String.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
-                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);
-                    if (idEmplacement != 0)
-                    {
-                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
-                    }
-                }
             }
         }
 
@@ -1324,7 +1302,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 decimal quantiteEnStock = 0;
                 decimal quantitePreparee = 0;
 
-                List<StockEmplacement> stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(article.Reference, idDepot, idGamme1, idGamme2);
+                IList<StockEmplacement> stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(article.Reference, idDepot, idGamme1, idGamme2);
                 StockEmplacement stockEmplacement = stockEmplacements.FirstOrDefault(o => o.IdEmplacement == idEmplacement);
                 if (stockEmplacement == null)
                 {

@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.BonsTravail)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.DocumentInterne)
                 {
                     var quantiteArticleComposeEffective = ligneArticle.Quantite;
 
@@ -248,14 +248,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // Must run after the components are built, because it also sets DL_Valorise
                     // and AR_RefCompose on the component rows.
                     MapValoriseAndRefCompose(article, fDocLigneArticle, FDocligneNomenclatureList);
-
-                    // The price is recomputed from the components only for an editable assemblage
-                    // whose components differ from the default bill. An unchanged default bill
-                    // keeps the price already mapped on the article line.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.Assemblage && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
-                    {
-                        CalculPrixArticleCompose(fDocLigneArticle, FDocligneNomenclatureList);
-                    }
                 }
             }
 
@@ -450,7 +442,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case (int)TypeDocument.DocumentInterne4:
                 case (int)TypeDocument.DocumentInterne5:
                 case (int)TypeDocument.DocumentInterne6:
-                case (int)TypeDocument.DocumentInterne7:
+                case (int)TypeDocument.SaisieDuRealise:
                     if (!string.IsNullOrEmpty(objet.AR_Ref))
                     {
                         ligne = GetNewLigneArticle(objet);
@@ -1059,7 +1051,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Aucun:
@@ -1074,13 +1066,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                             }
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
@@ -1135,22 +1120,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Duplication:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = -prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = 0;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
@@ -1162,21 +1132,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
                             break;
@@ -1224,9 +1179,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // that document type.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Ecart:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
@@ -1260,10 +1212,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                             }
-                            break;
-                        case TypeMouvementStockDocInterne.EntreeReservable:
-                        case TypeMouvementStockDocInterne.SortieReservable:
-                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
                     break;
@@ -1383,14 +1331,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            cmup = 0;
                             break;
                     }
                     break;
@@ -1420,8 +1362,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
-                        case TypeSuiviStock.Reservable:
                         case TypeSuiviStock.ParLot:
                             // This case and the matching AchatFacture duplication case use the
                             // whole line amount, not a unit cost. They are also rounded with the
@@ -1446,7 +1386,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
@@ -1456,36 +1396,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Duplication:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                    cmup = 0;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                case TypeSuiviStock.Reservable:
-                                case TypeSuiviStock.ParLot:
-                                    cmup = montantHT;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Transformation:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.ParLot:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    // Negated for a transformed purchase invoice. Example: an HT
-                                    // amount of 50 over 5 units gives -10.
-                                    cmup = -montantHT / quantite;
                                     break;
                             }
                             break;
@@ -1524,9 +1434,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     switch (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Ecart:
-                            cmup = 0;
-                            break;
                         default:
                             // For internal documents, a cost given on the line replaces the
                             // computed CMUP.
@@ -1561,10 +1468,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondi.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Duplication)
-                    {
-                        return arrondi.NombreDecimalesMontant;
-                    }
                     return arrondi.NombreDecimalesPrix;
             }
 
@@ -1672,7 +1575,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Assemblages, BonsTravail lines and stock issues do not store the given unit price
             // here.
-            if (article.TypeNomenclature != TypeNomenclature.Assemblage && ligneArticle.Domaine != DomaineDocument.BonsTravail && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Int16 arrondi = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondi);
@@ -1832,7 +1735,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.BonsTravail)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
             }
@@ -1886,14 +1789,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 // Any type other than Kit counts as a composed container.
-                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
+                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Request parameters are used for an editable non-virtual bill or for a virtual
                 // bill.
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
+                if (article.AutorisationModificationNomenclatureEnSaisie)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1942,12 +1845,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.Kit;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.Assemblage || article.TypeNomenclature == TypeNomenclature.Kit;
+                bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                if (article.TypeNomenclature != TypeNomenclature.Virtuel && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.Virtuel)
+                if (article.AutorisationModificationNomenclatureEnSaisie)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(tupleNomenclatureList);
@@ -2128,7 +2031,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonsTravail:
+                case DomaineDocument.DocumentInterne:
                     //Recherche d'un tarif client approprié
                     {
                         TarifClient tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
@@ -2150,7 +2053,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                     return Decimal.Zero;
                 case DomaineDocument.Achat:
-                case DomaineDocument.DocumentInterne:
                 default:
                     throw new NotImplementedException($"L'obtention du prix unitaire pour le domaine '{document.Domaine}' n'est pas gérée dans cette version du framework !");
             }
@@ -2342,7 +2244,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && fDocLigneArticle.DO_Domaine != (short)DomaineDocument.BonsTravail)
+            if (fDocLigneArticle.DO_Domaine != (short)DomaineDocument.Vente && fDocLigneArticle.DO_Domaine != (short)DomaineDocument.DocumentInterne)
             {
                 fDocLigneArticle.DL_Valorise = 1;
                 fDocLigneArticle.AR_RefCompose = null;
@@ -2352,35 +2254,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (article.TypeNomenclature)
             {
                 case TypeNomenclature.Aucune:
-                case TypeNomenclature.Stocke:
-                case TypeNomenclature.Virtuel:
                     fDocLigneArticle.DL_Valorise = 1;
                     fDocLigneArticle.AR_RefCompose = null;
-                    break;
-                case TypeNomenclature.Kit:
-                    fDocLigneArticle.DL_Valorise = 1;
-                    fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                    if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                    {
-                        foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
-                        {
-                            fDocLigneNomenclature.DL_Valorise = 0;
-                            fDocLigneNomenclature.AR_RefCompose = article.Reference;
-                        }
-                    }
-
-                    break;
-                case TypeNomenclature.Assemblage:
-                    fDocLigneArticle.DL_Valorise = 0;
-                    fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                    // This branch iterates without a null check, which the kit branch has.
-                    foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
-                    {
-                        fDocLigneNomenclature.AR_RefCompose = article.Reference;
-                    }
-
                     break;
             }
         }
@@ -2404,12 +2279,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     fDocLigne.AC_RefClient = "";
 
                     break;
-                case DomaineDocument.ReservationRessources:
+                case DomaineDocument.Stock:
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = "";
 
                     break;
-                case DomaineDocument.BonsTravail:
+                case DomaineDocument.DocumentInterne:
 
                     if (!articleConteneurTypeCompose)
                     {
@@ -2417,7 +2292,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     fDocLigne.AC_RefClient = "";
                     break;
-                case DomaineDocument.DocumentInterne:
                 default:
                     break;
             }
@@ -2428,7 +2302,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// </summary>
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
-            if ((ligneArticle.Domaine == DomaineDocument.ReservationRessources) || (ligneArticle.Domaine == DomaineDocument.BonsTravail))
+            if ((ligneArticle.Domaine == DomaineDocument.Stock) || (ligneArticle.Domaine == DomaineDocument.DocumentInterne))
                 return;
 
             string codeTaxe1Db = null, codeTaxe2Db = null, codeTaxe3Db = null;
@@ -2532,13 +2406,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Transformation:
-                            return 1;
-                        case ProvenanceDocument.Duplication:
-                            return 2;
-                        case ProvenanceDocument.Modification:
-                            return 3;
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                         default:
                             return 0;
                     }
@@ -2561,9 +2429,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     }
                     break;
                 case DomaineDocument.Vente:
-                case DomaineDocument.BonsTravail:
                 case DomaineDocument.DocumentInterne:
-                case DomaineDocument.ReservationRessources:
+                case DomaineDocument.Stock:
                     break;
             }
 
@@ -2729,7 +2596,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // For internal documents, the BL quantity is set unless the movement is Ecart
                     // or Entree.
-                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Ecart && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
+                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -2751,9 +2618,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
-                        case ProvenanceDocument.Transformation:
-                        case ProvenanceDocument.Duplication:
+                        case ProvenanceDocument.Normale:
                             fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
                             break;
                     }
@@ -2764,7 +2629,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
             Document document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-            if (document.Domaine == DomaineDocument.BonsTravail)
+            if (document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = (Int16)0;
                 fDocLigne.DL_Remise02REM_Type = (Int16)0;
@@ -2917,7 +2782,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.BonsTravail)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.DocumentInterne)
             {
                 // Vente, Achat and BonsTravail use the document depot, or 0 for untracked
                 // articles. Every other domain uses depot 1.
@@ -3000,7 +2865,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             DomaineDocument domaineDocument = document.Domaine;
 
-            if (domaineDocument == DomaineDocument.ReservationRessources || domaineDocument == DomaineDocument.BonsTravail)
+            if (domaineDocument == DomaineDocument.Stock || domaineDocument == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaineDocument.ToString() + " !");
             }

@@ -16,10 +16,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (typeNomenclature)
 			{
-				case TypeNomenclature.TermineNonValorise:
-				case TypeNomenclature.TermineValoriseParFormule:
-				case TypeNomenclature.TermineValoriseParLaMatierePrincipale:
-					return true;
 
 				default:
 					return false;
@@ -59,7 +55,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.Ticket:
 					return true;
 
 				case TypeDocument.DocumentInterne1:
@@ -89,7 +84,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeSuiviStock.Aucun:
 					return false;
 
-				case TypeSuiviStock.SuiviStock:
+				case TypeSuiviStock.CMUP:
 				case TypeSuiviStock.Serialise:
 				case TypeSuiviStock.FIFO:
 				case TypeSuiviStock.LIFO:
@@ -281,8 +276,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
-						case TypeMouvementStockDocInterne.Interne:
-							return true;
 
 						default:
 							return false;
@@ -318,7 +311,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.PreparationDeFabricationStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.Ticket:
 					return true;
 				
 				case TypeDocument.DocumentInterne1:
@@ -407,7 +399,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.Ticket:
 					return true;
 				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
@@ -643,7 +634,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.Ticket:
 					// Outgoing documents: a negative quantity turns the exit into an entry.
 					if (!quantiteSaisiePositive)
 						return TypeMouvement.EntreeQuantite;

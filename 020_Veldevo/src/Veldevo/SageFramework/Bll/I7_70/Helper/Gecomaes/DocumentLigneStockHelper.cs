@@ -163,30 +163,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (article.TypeSuiviStock)
 			{
 				case TypeSuiviStock.ParLot:
-				case TypeSuiviStock.LotEtSerie:
+				case TypeSuiviStock.Serialise:
 					// A negative line quantity reverses the usual direction. Whether the lot
 					// enters or leaves depends on the document type and its origin, and the
 					// absolute quantity is always used.
 					if (dlQuantite < decimal.Zero)
 					{
-						if (document.Provenance == ProvenanceDocument.Imei)
 						{
-							if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
-							{
-								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
-							}
-							if (document.TypeDocument == TypeDocument.FactureAchat)
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
-						}
-						else
-						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Piece))
-							{
-								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
-							}
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Piece))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
@@ -194,21 +182,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					else
 					{
-						// Positive quantities are not accepted for documents from this origin.
-						if (document.Provenance == ProvenanceDocument.Imei)
-						{
-							throw new ApplicationException();
-						}
 
 						// The movement kind on the line decides the direction: an entry creates a
 						// lot record, while the other two kinds consume from an existing lot.
 						switch (fDocLigne.DL_MvtStock)
 						{
-							case DocumentStockStatut.Entree:
+							case (short)TypeMouvement.EntreeQuantite:
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.Value, fDocLigne.DL_No.Value, Math.Abs(dlQte), repository, guidCreateur);
 								break;
-							case DocumentStockStatut.Aucun:
-							case DocumentStockStatut.ModifInterdite:
+							case (short)TypeMouvement.Aucun:
+							case (short)TypeMouvement.SortieQuantite:
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.Value, fDocLigne.DL_MvtStock.Value, fDocLigne.DL_No.Value, dlQte, repository, guidCreateur);
 								break;
 						}
@@ -247,7 +230,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			switch (article.TypeSuiviStock)
             {
 				case TypeSuiviStock.ParLot:
-				case TypeSuiviStock.LotEtSerie:
+				case TypeSuiviStock.Serialise:
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), repository);
                     break;
             }
@@ -309,67 +292,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fartStock.AS_QteSto -= quantite;
-					fartStock.AS_MontSto -= montant;
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fartStock.AS_QteSto += quantite;
-					fartStock.AS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fartStock.AS_QteAControler += quantite;
-					}
-					break;
 				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fartStock.AS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeRetourAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Piece:
-							// This branch recomputes the value without rounding and multiplies by
-							// the sign. For -2 at 10.00 it gives (-20.00) × (-1) = +20.00, so the
-							// value always rises while the quantity follows the sign.
-							montant = (cmup * quantite) * coefficient;
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fartStock.AS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Imei:
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += montant;
-							break;
-						case ProvenanceDocument.Devis:
-							// A return coming from a quote changes only the stock value, using the
-							// line's net amount; the quantity is left as is.
-							fartStock.AS_MontSto += montantHT;
-							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Piece:
-							fartStock.AS_QteSto -= quantite;
-							fartStock.AS_MontSto -= montant;
-							break;
-						case ProvenanceDocument.Imei:
-							fartStock.AS_QteSto -= quantite;
-							fartStock.AS_MontSto -= montant;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fartStock.AS_QteAControler -= quantite;
-							}
-							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -382,18 +315,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					break;
 				case TypeDocument.DemandeAchat:
 					fartStock.AS_QteCom += quantite;
-					break;
-				case TypeDocument.AbonnementIntervention:
-					fartStock.AS_MontSto += (coefficient * montantHT);
-					fartStock.AS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fartStock.AS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.PreparationDeCommandeAchat:
-					fartStock.AS_MontSto -= (coefficient * montant);
-					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -494,66 +415,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fGamStock.GS_QteSto -= quantite;
-					fGamStock.GS_MontSto -= montant;
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fGamStock.GS_QteSto += quantite;
-					fGamStock.GS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fGamStock.GS_QteAControler += quantite;
-					}
-					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStock.GS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeRetourAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Piece:
-							// For variants, a return from a piece derives the unit price from the
-							// net amount, rounded to price precision, and then signs it. For
-							// example, 100.00 / 3 at 2 decimals gives 33.33, then × 3 × 1 gives
-							// 99.99.
-							montant = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * coefficient;
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fGamStock.GS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Imei:
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += montant;
-							break;
-						case ProvenanceDocument.Devis:
-							fGamStock.GS_MontSto += montantHT;
-							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Piece:
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= montant;
-							break;
-						case ProvenanceDocument.Imei:
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= montant;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fGamStock.GS_QteAControler -= quantite;
-							}
-							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -564,20 +436,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					break;
 				case TypeDocument.DemandeAchat:
 					fGamStock.GS_QteCom += quantite;
-					break;
-				case TypeDocument.AbonnementIntervention:
-					fGamStock.GS_MontSto += (coefficient * montantHT);
-					fGamStock.GS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fGamStock.GS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.PreparationDeCommandeAchat:
-					// Unlike the item-level overload, which uses the cost-based value here, the
-					// variant value for this document type is moved by the signed net amount.
-					fGamStock.GS_MontSto -= (coefficient * montantHT);
-					fGamStock.GS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -673,57 +531,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Piece:
-							fArtStockEmpl.AE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.Imei:
-							fArtStockEmpl.AE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fArtStockEmpl.AE_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeRetourAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Piece:
-							fArtStockEmpl.AE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fArtStockEmpl.AE_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Imei:
-							fArtStockEmpl.AE_QteSto += quantite;
-							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.DemandeAchat:
-					break;
-				case TypeDocument.AbonnementIntervention:
-					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fArtStockEmpl.AE_QteAControler += quantite;
-					}
 					break;
 				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QteSto -= quantite;
@@ -808,57 +627,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Piece:
-							fGamStockEmpl.GE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.Imei:
-							fGamStockEmpl.GE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fGamStockEmpl.GE_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
+					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeRetourAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Piece:
-							fGamStockEmpl.GE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-							{
-								fGamStockEmpl.GE_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Imei:
-							fGamStockEmpl.GE_QteSto += quantite;
-							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.DemandeAchat:
-					break;
-				case TypeDocument.AbonnementIntervention:
-					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.ControleOuAttente)
-					{
-						fGamStockEmpl.GE_QteAControler += quantite;
-					}
 					break;
 				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QteSto -= quantite;
@@ -911,21 +691,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (dlMvtStock)
 			{
-				case DocumentStockStatut.Entree:
+				case (short)TypeMouvement.EntreeQuantite:
 					fLotSerieToDelete = GetF_LOTSERIE_ByDlNoIn(dlNo, fLotSerieRepository);
 					fLotSerieRepository.Delete(fLotSerieToDelete);
 					break;
-				case DocumentStockStatut.Aucun:
-				case DocumentStockStatut.ModifInterdite:
+				case (short)TypeMouvement.Aucun:
+				case (short)TypeMouvement.SortieQuantite:
 					fLotSerieToDeleteTmp = GetF_LOTSERIE_ByDlNoOut(dlNo, fLotSerieRepository);
 					fLotSerieToDelete = GetF_LOTSERIE_ByDlNoIn(fLotSerieToDeleteTmp.DL_NoIn.Value, fLotSerieRepository);
 					// The reserved quantity is released for a reservation. For a real exit, the
 					// remaining quantity is restored.
-					if (fLotSerieToDeleteTmp.LS_MvtStock == (short)DocumentStockStatut.Aucun)
+					if (fLotSerieToDeleteTmp.LS_MvtStock == (short)TypeMouvement.Aucun)
                     {
 						fLotSerieToDelete.LS_QteRes = fLotSerieToDelete.LS_QteRes - quantite;
                     }
-					if (fLotSerieToDeleteTmp.LS_MvtStock == (short)DocumentStockStatut.ModifInterdite)
+					if (fLotSerieToDeleteTmp.LS_MvtStock == (short)TypeMouvement.SortieQuantite)
                     {
 						fLotSerieToDelete.LS_QteRestant = fLotSerieToDelete.LS_QteRestant + quantite;
 					}
@@ -955,7 +735,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 			fLotSerie.LS_Fabrication = fDocLigneAdditionalData.DateFabrication;
 			fLotSerie.LS_LotEpuise = 0;
-			fLotSerie.LS_MvtStock = (short)DocumentStockStatut.Entree;
+			fLotSerie.LS_MvtStock = (short)TypeMouvement.EntreeQuantite;
 			fLotSerie.LS_NoSerie = fDocLigneAdditionalData.NumLotSerie;
 			fLotSerie.LS_Peremption = fDocLigneAdditionalData.DatePeremption;
 			fLotSerie.LS_Qte = quantite;
@@ -1005,11 +785,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			fLotSerieToCreate.LS_QteRestant = decimal.Zero;
 			// A firm exit lowers the remaining quantity, while the other kind only reserves it.
 			// The exhausted flag below is derived from the remaining quantity alone.
-			if (typeMouvementStock == DocumentStockStatut.ModifInterdite)
+			if (typeMouvementStock == (short)TypeMouvement.SortieQuantite)
 			{
 				fLotSerieToUpdate.LS_QteRestant -= quantite;
 			}
-			if (typeMouvementStock == DocumentStockStatut.Aucun)
+			if (typeMouvementStock == (short)TypeMouvement.Aucun)
 			{
 				fLotSerieToUpdate.LS_QteRes += quantite;
 			}
@@ -1069,7 +849,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				LS_Complement = string.Empty,
 				LS_Fabrication = defaultDate,
 				LS_LotEpuise = (short)LotEpuiseType.Non,
-				LS_MvtStock = (short)DocumentStockStatut.Aucun,
+				LS_MvtStock = (short)TypeMouvement.Aucun,
 				LS_NoSerie = string.Empty,
 				LS_Peremption = defaultDate,
 				LS_Qte = decimal.Zero,
@@ -1099,7 +879,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 				switch (article.TypeArticle)
                 {
-					case TypeArticle.Geree:
+					case TypeArticle.Gamme:
 						GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
 						break;
                 }
@@ -1127,7 +907,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 				switch (article.TypeArticle)
 				{
-					case TypeArticle.Geree:
+					case TypeArticle.Gamme:
 						GestionStockArticleGamme(fDocLigne, document, quantite, idEmplacement, guidCreateur);
 						break;
 				}

@@ -17,10 +17,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 if (document.FraisExpedition.Value != 0)
                 {
-                    document.TypeFraisExpedition = TypeFraisModeExpedition.None;
+                    document.TypeFraisExpedition = TypeFraisModeExpedition.MontantForfaitaire;
                     document.FrancoDePort = 0M;
-                    document.TypeFrancoPort = TypeFrancoModeExpedition.None;
-                    document.TypePrixFrancoPort = TypePrix.None;
+                    document.TypeFrancoPort = TypeFrancoModeExpedition.MontantForfaitaire;
+                    document.TypePrixFrancoPort = TypePrix.HT;
                 }
             }
 
@@ -30,13 +30,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 if (document.TypePrixFrancoPort.HasValue)
                 {
-                    if (document.TypeFrancoPort == TypeFrancoModeExpedition.PairEnFrancoPort)
-                    {
-                        if (document.TypePrixFrancoPort.Value == TypePrix.HT)
-                        {
-                            document.TypePrixFrancoPort = TypePrix.None;
-                        }
-                    }
                 }
             }
         }

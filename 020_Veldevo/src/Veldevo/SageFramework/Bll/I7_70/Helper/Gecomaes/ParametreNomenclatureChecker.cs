@@ -98,10 +98,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.Variable:
-                case TypeNomenclature.VariableGammeUnique:
-                case TypeNomenclature.VariableGammeDouble:
-                    return false;
                 default:
                     return true;
             }

@@ -255,7 +255,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // which are MontantFixe with an amount of 0.
             switch (reglement.TypeValeur)
             {
-                case TypeRepartitionReglement.Solde:
+                case TypeRepartitionReglement.Equilibre:
                     fDoDRegl.DR_Equil = (short)DR_Equil.Equilibre;
                     break;
                 // A percentage line is still stored as MontantFixe. Map tells it apart afterwards
@@ -412,7 +412,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             };
             if ((fDodRegl.DR_Equil != null) && (fDodRegl.DR_Equil.Value == (short)DR_Equil.Equilibre))
             {
-                reglement.TypeValeur = TypeRepartitionReglement.Solde;
+                reglement.TypeValeur = TypeRepartitionReglement.Equilibre;
 
             }
             else if ((fDodRegl.DR_Pourcent != null) && (fDodRegl.DR_Pourcent.Value != 0))

@@ -226,8 +226,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (tarifArtClient.AC_QteMont)
             {
-                case (short)QteMontant.Quantite:
-                case (short)QteMontant.Montant:
+                case (short)TypeTarificationQuantiteMontant.Quantite:
+                case (short)TypeTarificationQuantiteMontant.Montant:
                     remiseArticle = GetRemiseArticle(document, ligne, fArtClientByCtNum,
                                                      tarifArtClient.AC_QteMont.GetValueOrDefault());
                     break;
@@ -263,7 +263,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (fArtClientByCtNum)
             {
                 tarifQte = remiseReader.GetFirstTarifQteByCtNum_ArRef(document.NumeroTiers, ligne.RefArticle,
-                                                                 acQteMont == (short) QteMontant.Quantite
+                                                                 acQteMont == (short) TypeTarificationQuantiteMontant.Quantite
                                                                      ? ligne.Quantite
                                                                      : ligne.MontantHT);
             }
@@ -272,7 +272,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 // This branch passes the accounting category, while the calling lookup used the
                 // tariff category.
                 tarifQte = remiseReader.GetFirstTarifQteByCatTarif_ArRef(document.IdCategorieComptable, ligne.RefArticle,
-                                                               acQteMont == (short)QteMontant.Quantite
+                                                               acQteMont == (short)TypeTarificationQuantiteMontant.Quantite
                                                                    ? ligne.Quantite
                                                                    : ligne.MontantHT);
             }
@@ -344,8 +344,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Any other FT_QteMont value returns an empty RemiseArticle rather than null.
             switch (familleTarif.FT_QteMont)
             {
-                case (short)QteMontant.Quantite:
-                case (short)QteMontant.Montant:
+                case (short)TypeTarificationQuantiteMontant.Quantite:
+                case (short)TypeTarificationQuantiteMontant.Montant:
                     remiseArticle = GetRemiseFamTarifByQteMont(categorieTarifaire, article.CodeFamille,
                                                                    familleTarif.FT_QteMont.GetValueOrDefault(), quantite,
                                                                    montantLigneHT);
@@ -374,12 +374,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             RemiseArticle remiseArticle = null;
 
             IF_FamTarifQte familleTarifQte = null;
-            if (acQteMont == (short)QteMontant.Quantite)
+            if (acQteMont == (short)TypeTarificationQuantiteMontant.Quantite)
             {
                 familleTarifQte = GetRemiseReader().GetFamTarifQteCatTarif(categorieTarifaire, codeFamille,
                                                                            quantite);
             }
-            else if (acQteMont == (short)QteMontant.Montant)
+            else if (acQteMont == (short)TypeTarificationQuantiteMontant.Montant)
             {
                 familleTarifQte = GetRemiseReader().GetFamTarifQteCatTarif(categorieTarifaire, codeFamille,
                                                                            montantLigneHT);
@@ -587,8 +587,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     else
                         return null;
                     break;
-                case (int)QteMontant.Quantite:
-                case (int)QteMontant.Montant:
+                case (int)TypeTarificationQuantiteMontant.Quantite:
+                case (int)TypeTarificationQuantiteMontant.Montant:
                     // May return null when no tier matches or the first tier discount is 0. The
                     // caller then skips the source.
                     remiseArticle = GetTarifQteByCtNum_ArRef(numeroTiers, referenceArticle,
@@ -598,7 +598,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                                              quantite,
                                                              montantHT);
                     break;
-                case (int)QteMontant.PrixNet:
+                case (int)TypeTarificationQuantiteMontant.PrixNet:
                     remiseArticle.EstPrixNet = true;
                     break;
             }
@@ -612,7 +612,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private RemiseArticle GetTarifQteByCtNum_ArRef(string numeroTiers, string referenceArticle, int acQteMont, decimal quantite, decimal montantHT)
         {
             IF_TarifQte tarifQte = GetRemiseReader().GetFirstTarifQteByCtNum_ArRef(numeroTiers, referenceArticle,
-                                                               acQteMont == (int)QteMontant.Quantite
+                                                               acQteMont == (int)TypeTarificationQuantiteMontant.Quantite
                                                                    ? quantite
                                                                    : montantHT);
 
@@ -677,8 +677,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                                   ValeurRemise = famFourniss.FF_Remise.GetValueOrDefault()
                                               });
                     break;
-                case (int)QteMontant.Quantite:
-                case (int)QteMontant.Montant:
+                case (int)TypeTarificationQuantiteMontant.Quantite:
+                case (int)TypeTarificationQuantiteMontant.Montant:
                     remiseArticle = GetTarifQteByCtNum_ArRef(numeroTiers, referenceArticle,
                                                              famFourniss.
                                                                  FF_QteMont.
@@ -686,7 +686,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                                              quantite,
                                                              montantHT);
                     break;
-                case (int)QteMontant.PrixNet:
+                case (int)TypeTarificationQuantiteMontant.PrixNet:
                     remiseArticle.EstPrixNet = true;
                     break;
             }
@@ -808,7 +808,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         remiseReader = new Bll.I8_01.Helper.Gecomaes.RemiseReader(Manager);
                         break;
                     case VersionSage.V100C:
-                    case VersionSage.Sage_100C_V1:
                     case VersionSage.V100C_V2:
                     case VersionSage.V100C_V3:
                         remiseReader = new Bll._100C.Helper.Gecomaes.RemiseReader(Manager);
@@ -823,7 +822,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     case VersionSage.V100C_V11:
                     case VersionSage.V100C_V12:
                     case VersionSage.V100C_V12_10:
-                    case VersionSage.Sage_100C_V14:
                         remiseReader = new Bll._100C_V5.Helper.Gecomaes.RemiseReader(Manager);
                         break;
                     default:

@@ -135,9 +135,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 throw new ArgumentException($"La famille '{codeFamille}' n'existe pas !");
             }
-            if (famille.TypeFamille != TypeFamille.Article)
+            if (famille.TypeFamille != TypeFamille.Detail)
             {
-                throw new ArgumentException($"Le type de la famille '{codeFamille}' n'est pas du type {TypeFamille.Article} !");
+                throw new ArgumentException($"Le type de la famille '{codeFamille}' n'est pas du type {TypeFamille.Detail} !");
             }
             // A family reported as in use by IsFamilleInUse is refused for both insert and update.
             if (Manager.CommonManager.UtilitiesManager.IsFamilleInUse(famille))

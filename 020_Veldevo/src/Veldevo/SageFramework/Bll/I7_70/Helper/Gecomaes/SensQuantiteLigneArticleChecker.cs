@@ -56,32 +56,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.Inventaire:
-                case TypeDocument.Regularisation:
-                case TypeDocument.Consommation:
-                case TypeDocument.Valorisation:
-                case TypeDocument.Transert:
-                case TypeDocument.Reserve:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return new Tuple<bool, string>(false, string.Format(@"les documents de type {0}", document.TypeDocument));
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.TicketDeCaisse:
                     return new Tuple<bool, string>(true, string.Empty);
-                // For these two types the answer depends on where the document came from: a stock
-                // origin forbids negatives, and an origin not listed throws.
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.BonDeLivraisonVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.BonSortie:
-                            return new Tuple<bool, string>(true, string.Empty);
-                        case ProvenanceDocument.Stock:
-                            return new Tuple<bool, string>(false, string.Format(@"les documents de type {0} de provenance {1}", document.TypeDocument, document.Provenance));
-                        default:
-                            throw new ApplicationException(string.Format(@"La détermination de la possibilite de quantité négative n'est pas implémentée pour les {0} de provenance {1} !", document.TypeDocument, document.Provenance));
-                    }
                 // Internal documents fall through to a rule based on their stock movement type,
                 // read from the cache.
                 case TypeDocument.DocumentInterne1:
@@ -102,13 +82,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (documentInterneInfo.TypeMouvementStockDocInterne)
             {
                 case TypeMouvementStockDocInterne.Aucun:
-                case TypeMouvementStockDocInterne.EntreeEnStock:
-                case TypeMouvementStockDocInterne.SortieDeStock:
-                case TypeMouvementStockDocInterne.Reservation:
-                case TypeMouvementStockDocInterne.Virement:
+                case TypeMouvementStockDocInterne.EntreeStock:
+                case TypeMouvementStockDocInterne.SortieStock:
                     return new Tuple<bool, string>(false, string.Format(@"les documents interne de type {0}", documentInterneInfo.TypeMouvementStockDocInterne));
-                case TypeMouvementStockDocInterne.CreationFabrication:
-                    return new Tuple<bool, string>(true, string.Empty);
                 default:
                     throw new ApplicationException(string.Format(@"La détermination de la possibilité de quantité négative n'est pas implémentée pour le type de document interne '{0}' !", documentInterneInfo.TypeMouvementStockDocInterne));
             }

@@ -296,7 +296,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				NumeroTiers = tarifClient.NumeroTiers,
 				PrixVenteRemise = tarifClient.PrixVente,
 				RefArticle = tarifClient.RefArticle,
-				TypeTarification = TypeTarificationQuantiteMontant.Aucun
+				TypeTarification = TypeTarificationQuantiteMontant.SimpleHorsRemise
 			};
 		}
 
@@ -316,7 +316,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				IdGamme2 = tarifArticle.IdGamme2,
 				NumeroTiers = string.Empty,
 				RefArticle = tarifArticle.RefArticle,
-				TypeTarification = TypeTarificationQuantiteMontant.Aucun,
+				TypeTarification = TypeTarificationQuantiteMontant.SimpleHorsRemise,
 				PrixVenteRemise = tarifArticle.PrixVente
 			};
 		}
@@ -376,9 +376,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// unchanged. Only Quantite and Montant are rounded, and any other value throws.
 			switch (remise.TypeTarif)
 			{
-				case TypeTarificationQuantiteMontant.Net:
+				case TypeTarificationQuantiteMontant.PrixNet:
 					return remise.PrixNet;
-				case TypeTarificationQuantiteMontant.Aucun:
+				case TypeTarificationQuantiteMontant.SimpleHorsRemise:
 					return prixVente;
 				case TypeTarificationQuantiteMontant.Quantite:
 					prixCalcul = prixVente;
@@ -404,7 +404,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							case RemiseTypeLigne.Pourcentage:
 								prixCalcul -= prixCalcul * couple.Item1 / 100m;
 								break;
-							case RemiseTypeLigne.MontantRemisTotal:
+							case RemiseTypeLigne.Quantite:
 								prixCalcul -= couple.Item1;
 								break;
 						}
@@ -436,7 +436,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							case RemiseTypeLigne.Pourcentage:
 								prixCalcul -= prixCalcul * couple.Item1 / 100m;
 								break;
-							case RemiseTypeLigne.MontantRemisTotal:
+							case RemiseTypeLigne.Quantite:
 								prixCalcul -= couple.Item1;
 								break;
 						}

@@ -141,11 +141,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 
             switch (structure)
             {
-                case StructureCompteBancaire.Libre:
+                case StructureCompteBancaire.Autre:
                     break;
 
-                case StructureCompteBancaire.RIB:
-                case StructureCompteBancaire.SWIFT:
+                case StructureCompteBancaire.BBAN:
+                case StructureCompteBancaire.IBAN:
                     // RIB and SWIFT keep only the account number: bank, branch and key are
                     // blanked, and auto IBAN is turned off.
                     compteBancaire.CalculIbanAuto = false;
@@ -153,7 +153,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
                     compteBancaire.Cle = string.Empty;
                     compteBancaire.Banque = string.Empty;
 
-                    if (compteBancaire.Structure == StructureCompteBancaire.SWIFT)
+                    if (compteBancaire.Structure == StructureCompteBancaire.IBAN)
                     {
                         // For SWIFT an IBAN given with no account number becomes the account
                         // number, and it must pass the IBAN checksum. The Iban field is cleared

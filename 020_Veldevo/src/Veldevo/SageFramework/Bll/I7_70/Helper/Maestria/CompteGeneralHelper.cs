@@ -90,10 +90,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             // Any other TypeCompte value leaves CG_Type as it was, which is 0 on a new record.
             switch (compte.TypeCompte)
             {
-                case TypeCompte.GENERAL:
+                case TypeCompte.Detail:
                     fCompteG.CG_Type = (short)0;
                     break;
-                case TypeCompte.TVA:
+                case TypeCompte.Total:
                     fCompteG.CG_Type = (short)1;
                     break;
             }

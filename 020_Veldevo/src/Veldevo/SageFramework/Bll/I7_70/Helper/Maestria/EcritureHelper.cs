@@ -624,7 +624,7 @@ ORDER BY
             if (string.IsNullOrEmpty(sLettre))
                 return "A";
 
-            return sLettre.IncreaseLettre();
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(sLettre);
         }
 
         internal bool LockJMouv(string codeJournal, DateTime jmDate) {

@@ -56,9 +56,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
             F_MODELERRepository repository = GetNewF_MODELERRepository();
             ModeReglementHelper helper = GetNewModeReglementHelper();
-            // The name is matched with a SoundsClose comparison rather than equality, so several
+            // The name is matched with a Like comparison rather than equality, so several
             // models can match and only the first one returned is used.
-            var model = repository.GetByCriteria(new CriteriaComparison("MR_Intitule", name));
+            var model = repository.GetByCriteria(new CriteriaComparison("MR_Intitule", ComparisonOperator.Like, name));
 
             return helper.Map(model.FirstOrDefault());
         }

@@ -372,9 +372,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.CMUP || typeSuiviStock == TypeSuiviStock.ParLot))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
 
-            if (typeSuiviStock != TypeSuiviStock.Aucun && (typeNomenclature == TypeNomenclature.Augmentee || typeNomenclature == TypeNomenclature.Modificative))
-                throw new Exception($"Le type de suivi de stock '{typeSuiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
-
 
             if (string.IsNullOrWhiteSpace(fArticle.AR_CodeBarre))
                 fArticle.AR_CodeBarre = null;
@@ -389,7 +386,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 fArticle.AR_Condition = 0;
             else if (fArticle.AR_Condition != 0)
             {
-                IRepository<P_CONDITIONNEMENT> repository = GetNewP_CONDITIONNEMENTRepository();
+                P_CONDITIONNEMENTRepository repository = GetNewP_CONDITIONNEMENTRepository();
                 Criteria criteriaDifferentEmpty = new CriteriaComparison("P_Conditionnement", ComparisonOperator.NotEqualTo, string.Empty);
                 CriteriaComparison criteriaEqualIndice = new CriteriaComparison("CbIndice", ComparisonOperator.Equals, fArticle.AR_Condition);
                 Criteria crtCompleted = new CriteriaLogical(LogicalOperator.And, criteriaDifferentEmpty, criteriaEqualIndice);

@@ -37,10 +37,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             if (String.IsNullOrEmpty(nom))
                 throw new ArgumentNullException(nameof(nom));
 
-            var critereNom = new CriteriaComparison(nameof(F_COLLABORATEUR.Nom), ComparisonOperator.Equals, nom);
+            var critereNom = new CriteriaComparison(nameof(F_COLLABORATEUR.CO_Nom), ComparisonOperator.Equals, nom);
             // A null first name is matched as an empty string, so a staff member with a non-empty
             // first name is never found when only the name is given.
-            var critereprenom = new CriteriaComparison(nameof(F_COLLABORATEUR.Prenom), ComparisonOperator.Equals, prenom ?? string.Empty);
+            var critereprenom = new CriteriaComparison(nameof(F_COLLABORATEUR.CO_Prenom), ComparisonOperator.Equals, prenom ?? string.Empty);
             Criteria critere = new CriteriaLogical(LogicalOperator.And, critereprenom, critereNom);
 
             // Goes through GetList so the criteria pass through Mapper.MapCritereParam; with

@@ -290,26 +290,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.BonAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.Inventaire:
-                case TypeDocument.Ajustement:
                     // FirstOrDefault returns null if the label list has no entry for the type.
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-                case TypeDocument.DevisInterne:
-                case TypeDocument.CommandeInterne:
-                case TypeDocument.BonLivraisonInterne:
-                case TypeDocument.BonRetourInterne:
-                case TypeDocument.AvoirCommercialInterne:
-                case TypeDocument.FactureComptabiliseInterne:
-                case TypeDocument.BonAvoirInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-                case TypeDocument.DemandeAchat:
-                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I7 de Sage !");
                 default:
                     return null;
             }
@@ -346,7 +341,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             // before the lookup.
             if (!new List<TypeDocument>()
                 {
-                  TypeDocument.BonAvoirInterne }.Any(o => o == typeDocument))
+                  TypeDocument.SaisieDuRealise }.Any(o => o == typeDocument))
             {
                 var libelleDocumentType = typeDocument.ToString();
                 throw new ArgumentException(string.Format("Le type de document '{0}' n'est pas un type de document interne !", libelleDocumentType));
@@ -893,11 +888,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentVente(type);
                     break;
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                     document = new DocumentAchat(type);
                     break;
@@ -905,17 +895,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.Inventaire:
-                case TypeDocument.Ajustement:
                     document = new DocumentStock(type);
                     break;
-                case TypeDocument.DevisInterne:
-                case TypeDocument.CommandeInterne:
-                case TypeDocument.BonLivraisonInterne:
-                case TypeDocument.BonRetourInterne:
-                case TypeDocument.AvoirCommercialInterne:
-                case TypeDocument.FactureComptabiliseInterne:
-                case TypeDocument.BonAvoirInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne(type);
                     break;
                 default:
@@ -1104,9 +1092,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 documentLigneHelper.GestionStock(ligneDto, additionalData, ligneDto.DL_Qte.Value, indiceMvt,guidCreateurChecked);
                 // The article's purchase price is updated only for supplier receipt notes and
                 // purchase notes. No other document type touches it.
-                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.BonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
-                    var prixAchatHelper = new PrixAchatHelper(Manager);
+                    var prixAchatHelper = new Veldevo.SageFramework.Bll.I7_70.Helper.PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
                     var articleGamme = article as ArticleGamme;
                     // A gamme article updates the price for its own IdGamme1/IdGamme2 pair. Any

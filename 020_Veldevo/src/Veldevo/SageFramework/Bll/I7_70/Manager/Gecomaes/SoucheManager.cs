@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             // The IsNotNull filter drops unnamed rows, and sorting on CbIndice keeps the list in
             // index order.
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var repository = new P_SOUCHEACHATRepository(Context);
-            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", string.Empty);
+            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             // The value is named criteriaBanque, but it filters on the series index, not on a
             // bank.
             var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var repository = new P_SOUCHEVENTERepository(Context);
             var souchehelper = new SoucheHelper(Manager);
 
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -120,7 +120,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var repository = new P_SOUCHEVENTERepository(Context);
-            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", string.Empty);
+            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             var criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanque, criteriaIsNotNull });
 
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var repository = new P_SOUCHEINTERNERepository(Context);
             var souchehelper = new SoucheHelper(Manager);
 
-            repository.GetByCriteria(new CriteriaComparison("S_Intitule", string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
+            repository.GetByCriteria(new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty), new List<Order> { new Order("CbIndice", OrderType.Asc) }).ForEach(o =>
             {
                 returnValue.Add(souchehelper.Map(o));
             });
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
 
             var repository = new P_SOUCHEINTERNERepository(Context);
-            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", string.Empty);
+            var criteriaIsNotNull = new CriteriaComparison("S_Intitule", ComparisonOperator.NotEqualTo, string.Empty);
             var criteriaBanque = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, indice);
             var criteriaAnd = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaBanque, criteriaIsNotNull });
 

@@ -246,11 +246,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // 2016-07-27 - Correction bug 10677.788
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
-                // Any stock tracking rules out the Manager and Situ bill-of-materials types.
-                if (article.TypeNomenclature == TypeNomenclature.Manager || article.TypeNomenclature == TypeNomenclature.Situ)
-                {
-                    throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
-                }
             }
 
             // Allowing composition changes during entry requires a Manager or Situ bill of
@@ -258,7 +253,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // tracking.
             if (article.AutorisationModificationNomenclatureEnSaisie)
             {
-                if (article.TypeNomenclature != TypeNomenclature.Manager && article.TypeNomenclature != TypeNomenclature.Situ)
                 {
                     throw new ArgumentException(string.Format(
                         "Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !",
@@ -275,31 +269,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // 2019-01-02 - Initialisation en fonction du type Plan de charge V10 / V100
-            if (article.TypeNomenclature == TypeNomenclature.PlanCharge)
-            {
-                // All four limits are inclusive. For example, 999 passes and 1000 fails for the
-                // manufacturing delay.
-                if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
-                {
-                    throw new Exception("La valeur de DelaiFabrication doit être comprise entre 0 et 999.");
-                }
-
-                if (article.NombreColis < 0 || article.NombreColis > 9999)
-                {
-                    throw new Exception("La valeur de NombreColis doit être comprise entre 0 et 9999.");
-                }
-
-                if (article.DelaiPeremption < 0 || article.DelaiPeremption > 999)
-                {
-                    throw new Exception("La valeur de DelaiPeremption doit être comprise entre 0 et 999.");
-                }
-
-                if (article.DelaiSecurite < 0 || article.DelaiSecurite > 999)
-                {
-                    throw new Exception("La valeur de DelaiSecurite doit être comprise entre 0 et 999.");
-                }
-            }
-            else
             {
                 // Any other bill-of-materials type discards the caller's load-plan values.
                 // Composed quantity is forced to 1 and operating quantity to 0.
@@ -327,8 +296,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (article.VenteAuDebit)
             {
-                if (article.TypeSuiviStock == TypeSuiviStock.SerieLot
-                    || article.TypeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat)
+                if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
                 {
                     throw new Exception(string.Format(
                             "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !",
@@ -705,7 +673,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             else
             {
                 setterFraisFixeValeur(default(decimal));
-                setterFraisFixeType((short)TypeFrais.Valeur);
+                setterFraisFixeType((short)TypeFrais.Montant);
             }
         }
 
@@ -773,7 +741,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
         {
-            return new Tuple<TypeFrais, decimal>(TypeFrais.Valeur, 0);
+            return new Tuple<TypeFrais, decimal>(TypeFrais.Montant, 0);
         }
 
         /// <summary>
@@ -1205,8 +1173,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.SerieLot
-                || articleGamme.TypeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat)
+            if ((articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot))
             {
                 throw new Exception(string.Format(
                         "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !"
@@ -2114,7 +2081,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat || typeSuiviStock == TypeSuiviStock.SerieLot)
+                if ((typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
                 {
                     throw new ArgumentException(string.Format(
                         "Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !",

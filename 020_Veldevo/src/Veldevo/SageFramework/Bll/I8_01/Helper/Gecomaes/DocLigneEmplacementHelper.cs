@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Only reception locations set the quantity to inspect; on other locations an existing
             // DL_QteAControler is kept as read, and a new record keeps 0.
-            if (empLigne != null && empLigne.TypeEmplacement == TypeEmplacement.EmplacementReception)
+            if (empLigne != null && empLigne.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 fDocligneempl.DL_QteAControler = fDocligneempl.DL_Qte;
             }

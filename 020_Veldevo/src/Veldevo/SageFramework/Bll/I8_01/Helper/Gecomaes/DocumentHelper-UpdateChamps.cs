@@ -88,19 +88,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
-                            case ChampsDocumentUpdate.SectionAnalytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(data.Value);
                                 break;
-                            case ChampsDocumentUpdate.LivraisonLe:
+                            case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(data.Value);
                                 break;
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(data.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(data.Value);
                                 break;
-                            case ChampsDocumentUpdate.StatutMotifDevis:
+                            case ChampsDocumentUpdate.Statut:
                                 // Called only so an invalid value throws. The converted status is
                                 // not used here.
                                 ConvertToStatutMotifDevis(data.Value);

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             ExecuteInTransaction(() =>
             {
                 repository.Update(fDocEnTete);
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.u);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             });
         }
 
@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             ExecuteInTransaction(() =>
             {
-                repository.UpdateListRange(fDocTrouves);
+                fDocTrouves.ForEach(repository.Update);
             });
         }
 

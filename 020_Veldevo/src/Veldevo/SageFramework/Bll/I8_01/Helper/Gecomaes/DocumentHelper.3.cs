@@ -325,16 +325,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.LigneCodePostale:
-                case ChampsDocumentUpdate.LigneNom:
-                case ChampsDocumentUpdate.LigneVille:
-                case ChampsDocumentUpdate.LigneAdresse:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
+                case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
-                case ChampsDocumentUpdate.RepresentantLigne:
+                case ChampsDocumentUpdate.Representant:
                     return CanUpdateChampsRepresentant(typeDocument, provenance);
                 case ChampsDocumentUpdate.Statut:
                     return CanUpdateChampsStatut(typeDocument, provenance);
@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -361,11 +361,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (false
-                || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.Chantier)
+                || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -384,30 +380,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourAchat
                 || typeDocument == TypeDocument.PreparationDeCommandeAchat
                 || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.Don
-                || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ReglementImmediat
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi)
+                || typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
             else if (typeDocument == TypeDocument.BonAvoirVente)
             {
-                // A BonAvoir keeps its depot only when its origin is SageAlite. From any other
-                // origin the depot can be changed.
-                if (provenance == ProvenanceDocument.SageAlite)
-                {
-                    return false;
-                }
                 return true;
             }
-            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock || typeDocument == TypeDocument.TypeRecette ||
-                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.TypeDepenseGeneral ||
+            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock ||
+                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente ||
                      typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonDeRetourAchat)
             {
                 return true;
@@ -427,13 +409,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     throw new ArgumentException($"Impossibilité de déterminer le type de document interne '{typeDocument}' !");
                 }
                 TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterne.TypeMouvementStockDocInterne;
-                // Internal documents whose movement is Nonemployé or Receptionner refuse a depot
-                // change. Every other movement allows it.
-                if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Nonemployé
-                    || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Receptionner)
-                {
-                    return false;
-                }
 
                 return true;
             }
@@ -445,16 +420,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.ReglementImmediat)
-            {
-                return false;
-            }
 
             return true;
         }
@@ -463,13 +428,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             if (false
                 || typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.ReglementImmediat
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
                 || typeDocument == TypeDocument.DemandeAchat)
             {
                 return false;
@@ -480,7 +438,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -490,31 +448,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsRepresentant(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Commercant
-                || typeDocument == TypeDocument.Consignation
-                || typeDocument == TypeDocument.ArticleLocation
-                || typeDocument == TypeDocument.Chantier
-                || typeDocument == TypeDocument.ChantierSuivi
-                || typeDocument == TypeDocument.Depot
-                || typeDocument == TypeDocument.ReglementImmediat)
-            {
-                return false;
-            }
 
             return true;
         }
 
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.Don ||
-                typeDocument == TypeDocument.FactureVente ||
-                typeDocument == TypeDocument.Commercant ||
-                typeDocument == TypeDocument.Consignation ||
-                typeDocument == TypeDocument.ArticleLocation ||
-                typeDocument == TypeDocument.ReglementImmediat ||
-                typeDocument == TypeDocument.Depot ||
-                typeDocument == TypeDocument.Chantier ||
-                typeDocument == TypeDocument.ChantierSuivi)
+            if (typeDocument == TypeDocument.FactureVente)
             {
                 return false;
             }
@@ -532,27 +472,27 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.LigneCodePostale:
+                case ChampsDocumentUpdate.Entete1:
                     // The four address lines map to DO_Coord01 through DO_Coord04 in this fixed
                     // order. Each is cut to 25 characters, and null becomes an empty string.
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.LigneNom:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.LigneVille:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.LigneAdresse:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.ModeLivraisonEstimeeDuClient:
+                case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.RepresentantLigne:
+                case ChampsDocumentUpdate.Representant:
                     CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Statut:
@@ -668,5 +608,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             fDocEnTete.DE_No = idDepot;
         }
         #endregion
+
+        /// <summary>
+        /// Le taux d'escompte change le net à payer du document : il ne peut plus être modifié sur un
+        /// document validé, ni dès qu'une échéance du document est réglée.
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+        }
     }
 }

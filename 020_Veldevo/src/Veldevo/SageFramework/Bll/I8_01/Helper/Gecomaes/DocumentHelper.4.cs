@@ -44,12 +44,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, Int32 idMotifPerteDevis)
         {
-            // Only these two statuses are rejected, whatever the document type or loss reason.
-            // Every other status is passed on to SetStatutDocument.
-            if (statutDocument == StatutDocument.ENCOURSVALIDATION || statutDocument == StatutDocument.ENCOURSDOCTYPDIF)
-            {
-                throw new ArgumentException(String.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
-            }
         }
 
         //Ticket 2017-3663: API - Impossible de basculer un document en statut "Traité"
@@ -155,9 +149,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Type = (Int16)document.TypeDocument;
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
-            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente &&
-                document.Provenance != ProvenanceDocument.GECOMAEBOXE &&
-                document.Provenance != ProvenanceDocument.ZCOMMERCIALE)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
                 // The caller's provenance is kept only for direct invoices that are not from the
                 // two excluded origins. Every other sales header is stored with provenance 0.
@@ -210,11 +202,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.LOCAL:
-                            F_DOCENTETE.DO_Regime = (Int16)21;
-                            F_DOCENTETE.DO_Transaction = 11;
-                            break;
-                        case ProvenanceDocument.ONLINE:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -386,9 +373,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Type = (Int16)document.TypeDocument;
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
-            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureAchat &&
-                document.Provenance != ProvenanceDocument.GECOMAEBOXE &&
-                document.Provenance != ProvenanceDocument.ZCOMMERCIALE)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureAchat)
             {
                 F_DOCENTETE.DO_Provenance = (Int16)document.Provenance;
             }
@@ -440,11 +425,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.LOCAL:
-                            F_DOCENTETE.DO_Regime = (Int16)11;
-                            F_DOCENTETE.DO_Transaction = 11;
-                            break;
-                        case ProvenanceDocument.ONLINE:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -697,7 +677,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Imprim = document.EstImprime ? (Int16)1 : (Int16)0;
             F_DOCENTETE.DO_Contact = document.Contact;
 
-            if(document.TypeDocument!=TypeDocument.BonConsigne)
+            if(document.TypeDocument!=TypeDocument.SaisieDuRealise)
             {
                 // The deposit slip has no third party to map, so customer data is skipped. The
                 // fields it would set are also cleared at the end of this method.
@@ -798,7 +778,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             //Sage Gecomaes n'autorise pas la modification du tiers sur un bon sortie d'ajustement
             //=> Ticket 2017-3681 : Récupérer l'interne et la centrale d'achat sur les documents d'ajustement
-            if (document.TypeDocument == TypeDocument.BonConsigne)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 F_DOCENTETE.DO_NbFacture = 0;
                 F_DOCENTETE.CG_Num = null;

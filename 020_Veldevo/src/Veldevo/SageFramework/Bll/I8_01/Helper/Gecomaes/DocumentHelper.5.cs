@@ -501,7 +501,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             objet.DO_Piece = document.NumeroDocument;
             objet.DO_Domaine = (short)document.Domaine;
             objet.DO_Type = (short)document.TypeDocument;
-            objet.DR_TypeRegl = (short)TypeReglement.ECHEANCE;
+            objet.DR_TypeRegl = (short)TypeReglement.Especes;
             // An unset payment date (DateTime.MinValue) falls back to the document date.
             objet.DR_Date = reglement.DatePaiement == DateTime.MinValue ? document.Date : reglement.DatePaiement;
             // The label is cut to 35 characters.

@@ -182,8 +182,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
-                     case ProvenanceDocument.AvoirDocOrigine: return 8;
-                     case ProvenanceDocument.AcompteDocOrigine: return 9;
+                     case ProvenanceDocument.FactureAvoir: return 8;
                      default: break;
                   }
                   break;
@@ -219,8 +218,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
-                     case ProvenanceDocument.AvoirDocOrigine: return 8;
-                     case ProvenanceDocument.AcompteDocOrigine: return 9;
+                     case ProvenanceDocument.FactureAvoir: return 8;
                      default: break;
                   }
                   break;
@@ -284,7 +282,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             case TypeDocument.DocumentInterne6:
                return 6;
 
-            case TypeDocument.DocInterne07:
+            case TypeDocument.SaisieDuRealise:
                return 7;
 
             default: break;
@@ -703,7 +701,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                      new DocumentTypeLibelle()
                      {
                         Libelle = dbPInterne.D_Intitule,
-                        TypeDocument = TypeDocument.DocInterne07
+                        TypeDocument = TypeDocument.SaisieDuRealise
                      });
                   break;
             }

@@ -96,21 +96,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     document = new DocumentAchat(typeDocument);
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BON_EXPEDITION_DEPOT:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BON_VALORISATION:
-                case TypeDocument.INV:
-                case TypeDocument.CONTRE_MARQUE:
                     document = new DocumentStock(typeDocument);
                     break;
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BON_INVENTAIRE:
+                case TypeDocument.DocumentInterne4:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.PRODUCTION:
+                case TypeDocument.DocumentInterne6:
                     document = new DocumentInterne(typeDocument);
                     break;
 
@@ -356,13 +350,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         typeDocument = TypeDocument.VirementDeDepotDepotStock;
                         break;
                     case 4:
-                        typeDocument = TypeDocument.BON_INVENTAIRE;
+                        typeDocument = TypeDocument.DocumentInterne4;
                         break;
                     case 5:
                         typeDocument = TypeDocument.PreparationDeLivraisonVente;
                         break;
                     case 6:
-                        typeDocument = TypeDocument.PRODUCTION;
+                        typeDocument = TypeDocument.DocumentInterne6;
                         break;
                     case 7:
                         typeDocument = TypeDocument.VirementDeDepotDepotStock;

@@ -596,11 +596,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // empty client reference.
                 switch (article.TypeArticle)
                 {
-                    case TypeArticle.TypeArticleSimple:
+                    case TypeArticle.Standard:
                         tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
 
-                    case TypeArticle.TypeArticlePar:
+                    case TypeArticle.Gamme:
                         // The gamme-specific price is tried first. Without one, the price for the
                         // article and client alone is used.
                         tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
@@ -756,7 +756,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private IParametreCialReader GetNewParametreCialReader()
         {
-            return new ParametreCialReader(Manager);
+            return new Veldevo.SageFramework.Bll.I7_70.Helper.ParametreCialReader(Manager);
         }
 
 

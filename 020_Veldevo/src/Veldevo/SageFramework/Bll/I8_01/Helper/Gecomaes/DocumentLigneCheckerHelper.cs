@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.VenteEcommerce || typeDocument == TypeDocument.VenteEcommerceTransformee)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -316,12 +316,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         }
-                    case DomaineDocument.Achat:
-                        {
-                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        }
-                    case DomaineDocument.Planning:
+                    case DomaineDocument.DocumentInterne:
                         {
                             ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
@@ -348,7 +343,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Planning:
+                case DomaineDocument.DocumentInterne:
                     {
                         #region Domaine vente et autres
                         var articleStandard = article as ArticleStandard;
@@ -455,7 +450,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         else if (articleFournisseur != null)
                         {
                             // Par défaut, si un conditionnement fournis, on le prend sur le tarif fournisseur.. 
-                            idUniteVente = articleFournisseur.IdUnite;
+                            idUniteVente = (short)articleFournisseur.IdUnite;
                         }
 
                         #endregion
@@ -545,11 +540,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             List<StockEmplacement> stockEmplacementOrdonnees = null;
             // These document types take stock from a transit location when one holds this article,
             // otherwise the default location.
-            if (document.TypeDocument == TypeDocument.SortieProduit
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Manuelle)
-                || document.TypeDocument == TypeDocument.FabricationEpCompose
-                || (document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Proforma)
-                || document.TypeDocument == TypeDocument.Contremarque)
+            if ((document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Normale))
             {
                 stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                                                                                .Where(o => o.TypeEmplacement == TypeEmplacement.Transit)
@@ -674,7 +665,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                 }
 
-                if (article.TypeSuiviStock == TypeSuiviStock.LotSerie)
+                if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
                 {
                     // A serial number identifies a single unit, so a line of more than one unit
                     // cannot keep it.
@@ -837,15 +828,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             var stockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.LotSerie:
-                case TypeSuiviStock.FifoLifo:
+                case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.ParLot:
+                case TypeSuiviStock.FIFO:
+                case TypeSuiviStock.LIFO:
                     {
                         stockHelper.CheckLotInNonSortie(ligneArticle.Id);
-                        break;
-                    }
-                case TypeSuiviStock.QuantiteArticle:
-                    {
-                        CheckStockSuffisantSuppression(f_DOCLIGNE);
                         break;
                     }
             }
@@ -862,7 +850,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Achat:
-                case DomaineDocument.Planning:
+                case DomaineDocument.DocumentInterne:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
                     break;
@@ -872,9 +860,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.TarifClient:
-                case TypeDocument.TarifFournisseur:
-                case TypeDocument.ConditionnementArticle:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
@@ -1030,7 +1015,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Planning:
+                case DomaineDocument.DocumentInterne:
                     {
                         if (estArticleAConditionnement)
                         {
@@ -1266,13 +1251,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         // For EntreeProduit the price is always overwritten when a source exists,
                         // even if the caller supplied one.
-                        if (document.TypeDocument != TypeDocument.EntreeProduit)
+                        if (document.TypeDocument != TypeDocument.MouvementDeSortieStock)
                         {
                             break;
                         }
 
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.FifoLifo)
+                        if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) || (article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO))
                         {
                             if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie)) break;
 
@@ -1350,7 +1335,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             // rate 1.2 gives 12 or 8.33 (2 decimals).
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0)
                             {
-                                if (devise.Cotation == CotationDevise.Multiplie)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaireDevise =
                                         Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
@@ -1367,7 +1352,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         {
                             var arrondis = CacheHelper.Arrondis;
 
-                            if (CacheHelper.GetDevise(document.IdDevise).Cotation == CotationDevise.Multiplie)
+                            if (CacheHelper.GetDevise(document.IdDevise).Cotation == CotationDevise.Certain)
                                 // Multiplié
                             {
                                 ligneArticle.PrixUnitaire =
@@ -1383,7 +1368,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
                         break;
                     }
-                case DomaineDocument.Planning:
+                case DomaineDocument.DocumentInterne:
                     {
                         ligneArticle.PrixUnitaire = 0;
                         break;
@@ -1398,14 +1383,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.EntreeProduit)
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
                 ligneArticle.RemiseValeur3 = 0;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.None;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.None;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.None;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
 
                 return;
             }
@@ -1519,7 +1504,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.NomenclatureComposant:
+                case TypeNomenclature.CommercialeComposant:
                     typeArticle = "composant";
                     break;
 
@@ -1606,7 +1591,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                         // Quantities are not split across lots. Lots of 3 and 4 do not satisfy a
                         // quantity of 5.
-                        lotsSeries = lotsSeries.Where(o => o.QuantiteRestante >= quantite);
+                        lotsSeries = lotsSeries.Where(o => o.QuantiteRestante >= quantite).ToList();
                         if (lotsSeries.Count() == 0)
                         {
                             var depot = CacheHelper.GetDepot(idDepot);
@@ -1634,27 +1619,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                                         numeroLotSerie + "' de l'article '" + article.Reference +
                                                         "' sur le dépot " + depot.Intitule + " !");
                         }
-                    }
-                }
-
-                // Quantity-tracked articles are checked against depot stock, and also against the
-                // location stock when a location is given.
-                if (article.TypeSuiviStock == TypeSuiviStock.QuantiteArticle)
-                {
-                    var typeArticleText = string.IsNullOrWhiteSpace(typeArticle)
-                                             ? string.Empty
-                                             : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
-
-                    CheckStockArticle(quantite,
-                                       article,
-                                       idGamme1,
-                                       idGamme2,
-                                       idDepot,
-                                       typeArticleText);
-
-                    if (idEmplacement != 0)
-                    {
-                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
                     }
                 }
                 #endregion

@@ -222,7 +222,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     break;
 
                 default:
@@ -510,7 +510,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> fDocLigneNomenclatureList = null;
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Divers)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.DocumentInterne)
                 {
                     decimal quantite = ligneArticle.Quantite;
 
@@ -1447,53 +1447,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // decides how the cost is found.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.NonGere:
+                        case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = 0;
-                            break;
-
-                        case TypeMouvementStockDocInterne.StockLogistique:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                            }
-
-                            break;
-
-                        case TypeMouvementStockDocInterne.StockLogistiqueEtPrixRevient:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    // Without a lot or serial number, the cost is left at its
-                                    // current value.
-                                    if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
-                                    {
-                                        fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    }
-
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                            }
-
-                            break;
-
-                        case TypeMouvementStockDocInterne.PrixRevientSeulement:
-                        case TypeMouvementStockDocInterne.StockReelEtPrixRevient:
-                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
@@ -1765,7 +1720,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     // Internal documents with no stock movement keep a CMUP of 0, whatever cost
                     // was entered.
-                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.NonGere)
+                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
                     {
                         CMUP = 0;
                     }
@@ -1920,7 +1875,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Composite components, miscellaneous documents and issue documents do not take the
             // entered unit price here.
             if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant
-                && ligneArticle.Domaine != DomaineDocument.Divers
+                && ligneArticle.Domaine != DomaineDocument.DocumentInterne
                 && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Arrondis arrondis = CacheHelper.Arrondis;
@@ -2084,7 +2039,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Divers)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -2408,7 +2363,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Divers:
+                case DomaineDocument.DocumentInterne:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
                     {
@@ -2423,7 +2378,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     return 0;
                 case DomaineDocument.Achat:
-                case DomaineDocument.Ticket:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2651,7 +2605,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             // Valuation depends on the nomenclature type only in sales and miscellaneous
             // documents; every other domain values the line and clears the composite reference.
-            if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Divers)
+            if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (int)DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
@@ -2724,7 +2678,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.Divers:
+                case DomaineDocument.DocumentInterne:
                     if (!articleConteneurTypeCompose)
                     {
                         fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
@@ -3068,8 +3022,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // is neither "not managed" nor logistic-only.
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.NonGere:
-                        case TypeMouvementStockDocInterne.StockLogistique:
+                        case TypeMouvementStockDocInterne.Aucun:
                             break;
                         default:
                             fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
@@ -3160,7 +3113,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.Divers:
+                case DomaineDocument.DocumentInterne:
                     fDocLigne.DL_Remise01REM_Type = 0;
                     fDocLigne.DL_Remise02REM_Type = 0;
                     fDocLigne.DL_Remise03REM_Type = 0;
@@ -3323,10 +3276,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.StockLogistique:
-                        case TypeMouvementStockDocInterne.StockLogistiqueEtPrixRevient:
-                            fDocLigne.DL_DateBL = document.Date;
-                            break;
                         default:
                             break;
                     }
@@ -3400,7 +3349,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void MapDepot(F_DOCLIGNE fDocLigne, Article article, Document document)
         {
-            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.Divers)
+            if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Achat || document.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.Aucun) ? 0 : document.IdDepot;
             }
@@ -3507,7 +3456,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             var documentDomaine = document.Domaine;
-            if (documentDomaine == DomaineDocument.Stock || documentDomaine == DomaineDocument.Divers)
+            if (documentDomaine == DomaineDocument.Stock || documentDomaine == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine "
                     + documentDomaine.ToString() + " !");

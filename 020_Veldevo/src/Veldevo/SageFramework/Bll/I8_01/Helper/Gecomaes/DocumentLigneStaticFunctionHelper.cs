@@ -11,12 +11,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
-            if (typeNomenclature == TypeNomenclature.ServiceNiveau
-                || typeNomenclature == TypeNomenclature.ArticleNiveau
-                || typeNomenclature == TypeNomenclature.CouplageNiveau)
-            {
-                return true;
-            }
 
             return false;
         }
@@ -38,7 +32,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // Delivery preparation skips bin locations for lot/serial tracked articles,
                 // whether or not they use bins, and handles them for every other tracking type.
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement || typeSuiviStock == TypeSuiviStock.LotSerie)
+                    if ((typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot) || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
                     {
                         return false;
                     }
@@ -48,23 +42,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.AchatDivers:
-                case TypeDocument.BCFReapproStock:
-                case TypeDocument.BonRelevé:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.BonTransporteur:
-                case TypeDocument.CodageLot:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents use bin locations only when their configured movement is
                     // Entree or Sortie. Inventory, neutral and transfer movements do not.
@@ -89,11 +80,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
-            if (typeSuiviStock == TypeSuiviStock.Simple
-                || typeSuiviStock == TypeSuiviStock.LotSerie
-                || typeSuiviStock == TypeSuiviStock.FIFOLIFO
-                || typeSuiviStock == TypeSuiviStock.FifoLifoEmplacement
-                || typeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement)
+            if (typeSuiviStock == TypeSuiviStock.CMUP
+                || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
+                || (typeSuiviStock == TypeSuiviStock.FIFO || typeSuiviStock == TypeSuiviStock.LIFO)
+                || (typeSuiviStock == TypeSuiviStock.FIFO || typeSuiviStock == TypeSuiviStock.LIFO)
+                || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
             {
                 return true;
             }
@@ -106,7 +97,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.FIFOLIFO || article.TypeSuiviStock == TypeSuiviStock.FifoLifoEmplacement;
+            return (article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO) || (article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO);
         }
 
         /// <summary>
@@ -114,7 +105,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieAvecEmplacement;
+            return (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) || (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot);
         }
 
         /// <summary>
@@ -136,12 +127,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BCAReapproStock:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeRetourVente:
-                case TypeDocument.AchatDivers:
-                case TypeDocument.BCFReapproStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
 
                 case TypeDocument.FactureAchat:
@@ -155,51 +145,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
-                case TypeDocument.FactureAchat:
-                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
-
-                case TypeDocument.BonTransporteur:
-                case TypeDocument.BonMainOeuvre:
-                case TypeDocument.CodageLot:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                        case ProvenanceDocument.eCommerce300:
-                            return false;
-                        case ProvenanceDocument.Sage:
-                            return !isQuantiteNegative && isGestionStockNegatifInterdite;
-                        default:
-                            return false;
-                    }
 
-                // For this type the sign condition depends on the origin. Internet checks
-                // regardless of sign, Sage checks only negative quantities, and eCommerce300 never
-                // checks.
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                            return isGestionStockNegatifInterdite;
-                        case ProvenanceDocument.Sage:
-                            return isQuantiteNegative && isGestionStockNegatifInterdite;
-                        case ProvenanceDocument.eCommerce300:
-                            return false;
-                        default:
-                            return false;
-                    }
-
-                // Here only negative quantities are checked, the opposite of BonLivraison.
-                case TypeDocument.BonRelevé:
-                    return isQuantiteNegative && isGestionStockNegatifInterdite;
-
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     // Among internal documents, only the Sortie movement is checked, and it is
                     // checked whatever the preference and sign.
@@ -207,13 +162,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
-                        case TypeMouvementStockDocInterne.Inventaire:
-                            return false;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
-                        case TypeMouvementStockDocInterne.Neutre:
-                            return false;
-                        case TypeMouvementStockDocInterne.Transfert:
                         default:
                             return false;
                     }
@@ -231,71 +181,35 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatDivers:
-                case TypeDocument.BCFReapproStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.Inventaire:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonMainOeuvre:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonRelevé:
                 case TypeDocument.BonDeRetourVente:
                     return true;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                            return false;
-                        case ProvenanceDocument.Sage:
-                        case ProvenanceDocument.eCommerce300:
-                            return true;
-                        default:
-                            return false;
-                    }
 
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                            return false;
-                        case ProvenanceDocument.Sage:
-                        case ProvenanceDocument.eCommerce300:
-                            return true;
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.CodageLot:
-                case TypeDocument.BCAReapproStock:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.EvenementFidelite:
+                case TypeDocument.DepreciationDeStock:
                     return false;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     // Among internal documents, only the inventory movement accepts negative
                     // quantities.
                     TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Inventaire)
                     {
-                        return true;
-                    }
-                    else
-                    {
-                        if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Neutre)
-                        {
-                            return false;
-                        }
-                        else
                         {
                             return false;
                         }
@@ -313,27 +227,24 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchatDivers:
-                case TypeDocument.BCFReapproStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.BonRelevé:
-                case TypeDocument.BonMainOeuvre:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BCAReapproStock:
-                case TypeDocument.CodageLot:
-                case TypeDocument.BonTransporteur:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return true;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -357,30 +268,18 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.BonRelevé:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonTransporteur:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Sage:
-                        case ProvenanceDocument.Internet:
-                            return true;
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -404,31 +303,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonRelevé:
-                case TypeDocument.BonTransporteur:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return true;
 
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Sage:
-                        case ProvenanceDocument.Internet:
-                            return true;
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -452,31 +339,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Inventaire:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.InventaireEmplacement:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonRelevé:
-                case TypeDocument.BonTransporteur:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return true;
 
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Sage:
-                        case ProvenanceDocument.Internet:
-                            return true;
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     TypeMouvementStockDocInterne mouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     if (mouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || mouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
@@ -502,24 +377,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonRelevé:
-                    return quantite > decimal.Zero;
 
                 // On a delivery note, a negative quantity is a return into stock.
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.Inventaire:
-                    return quantite > decimal.Zero;
-
                 case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                     {
@@ -532,19 +402,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Sage && quantite > decimal.Zero;
-
-                // The sign that counts as an entry is reversed between the Sage and Internet
-                // origins.
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Sage:
-                            return quantite < decimal.Zero;
-                        case ProvenanceDocument.Internet:
-                            return quantite > decimal.Zero;
-                        default:
-                            return false;
-                    }
 
                 default:
                     return false;
@@ -560,24 +417,18 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeRetourVente:
-                case TypeDocument.AchatDivers:
-                case TypeDocument.BCFReapproStock:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.EvenementFidelite:
-                case TypeDocument.BonMainOeuvre:
-                case TypeDocument.CodageLot:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
                     return true;
 
-                case TypeDocument.FactureAchat:
-                    // For subcontractor invoices, only the eCommerce300 origin forbids lot/serial
-                    // numbers.
-                    return document.Provenance == ProvenanceDocument.eCommerce300;
-
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents forbid lot/serial numbers unless their movement is Entree
                     // or Sortie, the mirror of EstTypeDocumentNecessitantNumLotSerie.
@@ -608,10 +459,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // changes the sign of all of its quantities.
             if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
             {
-                if (document.Provenance == ProvenanceDocument.eCommerce300 || document.Provenance == ProvenanceDocument.Internet)
-                {
-                    quantiteEffective = -quantiteEffective;
-                }
             }
 
             return quantiteEffective;
@@ -636,15 +483,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // On these documents a positive quantity is an entry and a negative one is an
                 // exit, both forced.
-                case TypeDocument.Inventaire:
-                case TypeDocument.BonRelevé:
                 case TypeDocument.OrdreDeFabricationStock:
                     if (!quantiteSaisiePositive)
                     {
-                        return TypeMouvement.SortieForcee;
+                        return TypeMouvement.SortieQuantite;
                     }
 
-                    return TypeMouvement.EntreeForcee;
+                    return TypeMouvement.EntreeQuantite;
 
                 // On these documents a positive quantity is an exit and a negative one an entry,
                 // the reverse of the group above.
@@ -653,94 +498,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     if (!quantiteSaisiePositive)
                     {
-                        return TypeMouvement.EntreeForcee;
-                    }
-
-                    return TypeMouvement.SortieForcee;
-
-                // Internet and Sage origins move stock in opposite directions for the same sign.
-                // Any other origin produces no movement.
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                            if (!quantiteSaisiePositive)
-                            {
-                                return TypeMouvement.SortieForcee;
-                            }
-                            else
-                            {
-                                return TypeMouvement.EntreeForcee;
-                            }
-
-                        case ProvenanceDocument.Sage:
-                            if (!quantiteSaisiePositive)
-                            {
-                                return TypeMouvement.EntreeForcee;
-                            }
-                            else
-                            {
-                                return TypeMouvement.SortieForcee;
-                            }
-
-                        default:
-                            return TypeMouvement.Aucun;
-                    }
-
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Internet:
-                            if (!quantiteSaisiePositive)
-                            {
-                                return TypeMouvement.EntreeForcee;
-                            }
-                            else
-                            {
-                                return TypeMouvement.SortieForcee;
-                            }
-
-                        // This origin yields the plain Entree and Sortie movements rather than the
-                        // forced ones, as does FactureAchatTTC below.
-                        case ProvenanceDocument.eCommerce300:
-                            if (!quantiteSaisiePositive)
-                            {
-                                return TypeMouvement.EntreeQuantite;
-                            }
-                            else
-                            {
-                                return TypeMouvement.SortieQuantite;
-                            }
-
-                        case ProvenanceDocument.Sage:
-                            if (!quantiteSaisiePositive)
-                            {
-                                return TypeMouvement.SortieForcee;
-                            }
-                            else
-                            {
-                                return TypeMouvement.EntreeForcee;
-                            }
-
-                        default:
-                            return TypeMouvement.Aucun;
-                    }
-
-                case TypeDocument.FactureAchat:
-                    if (!quantiteSaisiePositive)
-                    {
                         return TypeMouvement.EntreeQuantite;
                     }
-                    else
-                    {
-                        return TypeMouvement.SortieQuantite;
-                    }
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneEntree:
-                case TypeDocument.DocumentInterneEntreeCout:
-                case TypeDocument.DocumentInterneSortie:
-                case TypeDocument.DocumentInterneSortieCout:
+                    return TypeMouvement.SortieQuantite;
+
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
                     // Internal documents take their direction from the movement set up for the
                     // document type. Only Entree and Sortie move stock; every other setting gives
@@ -751,21 +518,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                             if (!quantiteSaisiePositive)
                             {
-                                return TypeMouvement.SortieForcee;
+                                return TypeMouvement.SortieQuantite;
                             }
                             else
                             {
-                                return TypeMouvement.EntreeForcee;
+                                return TypeMouvement.EntreeQuantite;
                             }
 
                         case TypeMouvementStockDocInterne.SortieStock:
                             if (!quantiteSaisiePositive)
                             {
-                                return TypeMouvement.EntreeForcee;
+                                return TypeMouvement.EntreeQuantite;
                             }
                             else
                             {
-                                return TypeMouvement.SortieForcee;
+                                return TypeMouvement.SortieQuantite;
                             }
 
                         default:
@@ -788,12 +555,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // The sign is held apart from the magnitude so the unit switch below stays the same
             // for every origin. The two are only combined in the return.
             int multi = 1;
-
-            if (provenance == ProvenanceDocument.eCommerce300
-                || provenance == ProvenanceDocument.Internet)
-            {
-                multi = -1;
-            }
 
             // An unknown unit keeps this factor of 1, so it is treated as grams rather than
             // rejected. With a negative origin the result is then -1.
@@ -870,17 +631,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BCAReapproStock:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                     return true;
 
-                case TypeDocument.Inventaire:
                 case TypeDocument.BonDeRetourVente:
                     return false;
 
                 case TypeDocument.FactureAchat:
-                    if (provenanceDocument != ProvenanceDocument.Sage)
                     {
                         return false;
                     }

@@ -190,24 +190,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Only these two tracking types create lot or serial movements. Any other lot tracking
             // value returns without writing anything.
-            if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieMvtPM)
+            if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) || (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
             {
                 // A negative line quantity reverses the usual direction. Its absolute value is
                 // then booked as an entry or an exit, depending on document type and origin.
                 if (dlQuantite < 0)
                 {
-                    if (document.Provenance == ProvenanceDocument.GecomXrp)
-                    { //provenance XRP est toujours en sortie
-                        if (document.TypeDocument == TypeDocument.FactureVente)
-                        {
-                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
-                        }
-                        if (document.TypeDocument == TypeDocument.FactureVente)
-                        {
-                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
-                        }
-                    }
-                    else
                     {
                         // && binds tighter than ||. A delivery note always re-enters stock here,
                         // whatever its origin, while a customer invoice does so only when its
@@ -217,34 +205,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
-                        // The same precedence applies: a purchase receipt always takes stock out
-                        // here, while a supplier invoice does so only when its origin is Gecom.
-                        if (document.TypeDocument == TypeDocument.F_DocBonAchat || document.TypeDocument == TypeDocument.FactureVente &&
-                                  document.Provenance == ProvenanceDocument.Gecom)
-                        {
-                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
-                        }
                     }
                 }
                 else
                 {
-                    if (document.Provenance == ProvenanceDocument.GecomXrp)
-                    { //provenance XRP est toujours en sortie
-                        // With a zero or positive quantity, a document of XRP origin is refused
-                        // with an exception that carries no message.
-                        throw new ApplicationException();
-                    }
                     // An exit takes dlQte as it is, with its sign, while an entry takes its
                     // absolute value. A DL_MvtStock value not listed here records no lot movement.
                     switch (fDocLigne.DL_MvtStock)
                     {
                         // Aucun and Sortie both write an exit row. Aucun only reserves quantity on
                         // the entry lot, while Sortie consumes it.
-                        case (short)MvtStock.Aucun:
-                        case (short)MvtStock.Sortie:
+                        case (short)TypeMouvement.Aucun:
+                        case (short)TypeMouvement.SortieQuantite:
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.Value, fDocLigne.DL_MvtStock.Value, fDocLigne.DL_No.Value, dlQte, f_LOTSERIERepository, guidCreateur);
                             break;
-                        case (short)MvtStock.Entree:
+                        case (short)TypeMouvement.EntreeQuantite:
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.Value, fDocLigne.DL_No.Value, Math.Abs(dlQte), f_LOTSERIERepository, guidCreateur);
                             break;
                     }
@@ -282,7 +257,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             F_LOTSERIERepository f_LOTSERIERepository = GetNewF_LOTSERIERepository();
 
-            if (article.TypeSuiviStock == TypeSuiviStock.LotSerie || article.TypeSuiviStock == TypeSuiviStock.LotSerieMvtPM)
+            if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) || (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
             {
                 // Deletion undoes the line by its number and movement type, using the absolute
                 // stored quantity.
@@ -357,53 +332,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Gecom:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montant;
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montant;
-                            // Only customer invoices of XRP origin release quarantine counts on
-                            // the way out. A Gecom customer invoice never touches
-                            // AS_QteAControler.
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fartStock.AS_QteAControler -= quantite;
-                            }
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.FactureVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Gecom:
-                            // A Gecom supplier invoice recomputes the value without rounding and
-                            // multiplied by sens, so a negative quantite still adds a positive
-                            // value. For example -2 at 10 gives 10 * -2 * -1 = 20 while the
-                            // quantity drops by 2. The rounding is applied later in
-                            // CreateOrUpdate.
-                            montant = cmup * quantite * sens;
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montant;
-                            // Receipts into a quarantine location also count as quantity waiting
-                            // for control. Issues from quarantine must subtract it the same way,
-                            // so the two sides stay balanced.
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fartStock.AS_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montant;
-                            break;
-                        case ProvenanceDocument.Generation:
-                            // A generated supplier invoice changes only the stock value, by the
-                            // raw line total; the quantity is left as it is.
-                            fartStock.AS_MontSto += montantHT;
-                            break;
                     }
                     break;
                 case TypeDocument.BonDeCommandeVente:
@@ -424,25 +352,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montant;
                     break;
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.F_DocBonAchat:
-                    fartStock.AS_QteSto += quantite;
-                    fartStock.AS_MontSto += montant;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
-                    {
-                        fartStock.AS_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeVente:
-                    fartStock.AS_QteCom += quantite;
-                    break;
                 case TypeDocument.MouvementEntreeStock:
                     // A stock entry slip values the stock with the line total times sens, not with
                     // quantity times average cost.
                     fartStock.AS_MontSto += sens * montantHT;
                     fartStock.AS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fartStock.AS_QteAControler += quantite;
                     }
@@ -461,7 +376,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         return;
                     }
-                    DocumentInterne docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    DocumentInterneInfo docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     // The direction of an internal document comes from its cached settings. Any
                     // value other than Entree or Sortie moves nothing.
                     switch (docInterne.TypeMouvementStockDocInterne)
@@ -579,58 +494,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montant;
                     break;
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.F_DocBonAchat:
-                    fGamStock.GS_QteSto += quantite;
-                    fGamStock.GS_MontSto += montant;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
-                    {
-                        fGamStock.GS_QteAControler += quantite;
-                    }
-                    break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Gecom:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montant;
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montant;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fGamStock.GS_QteAControler -= quantite;
-                            }
-                            break;
-                    }
-                    break;
-                case TypeDocument.FactureVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Gecom:
-                            // For variants the supplier invoice value is rebuilt from the line
-                            // total. The unit price is rounded to the price precision, then
-                            // multiplied by quantite and sens. For example 100 / 3 = 33.3333 at 4
-                            // decimals, times 3, gives 99.9999. A zero quantite would already have
-                            // thrown at the sens computation.
-                            montant = (decimal.Round((montantHT / quantite), (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite) * sens;
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montant;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fGamStock.GS_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montant;
-                            break;
-                        case ProvenanceDocument.Generation:
-                            // A generated supplier invoice changes only the variant stock value,
-                            // by the raw line total; the quantity is left as it is.
-                            fGamStock.GS_MontSto += montantHT;
-                            break;
                     }
                     break;
                 case TypeDocument.BonAvoirVente:
@@ -642,7 +508,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     // The variant stock entry slip is also valued with the line total times sens.
                     fGamStock.GS_MontSto += sens * montantHT;
                     fGamStock.GS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStock.GS_QteAControler += quantite;
                     }
@@ -660,7 +526,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         return;
                     }
-                    DocumentInterne docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    DocumentInterneInfo docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterne.TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.EntreeStock:
@@ -768,40 +634,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Gecom:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fArtStockEmpl.AE_QteAControler -= quantite;
-                            }
-                            break;
                     }
                     break;
-                case TypeDocument.F_DocBonAchat:
-                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.FactureVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Gecom:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fArtStockEmpl.AE_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            break;
                     }
                     break;
                 default:
@@ -811,7 +650,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         return;
                     }
-                    DocumentInterne docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
+                    DocumentInterneInfo docInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterne.TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.EntreeStock:
@@ -912,40 +751,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Gecom:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fGamStockEmpl.GE_QteAControler -= quantite;
-                            }
-                            break;
                     }
                     break;
-                case TypeDocument.F_DocBonAchat:
-                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Quarantaine)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.FactureVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Gecom:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.Quarantaine)
-                            {
-                                fGamStockEmpl.GE_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.GecomXrp:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            break;
                     }
                     break;
                 default:
@@ -1003,26 +815,26 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (dlMvtStock)
             {
-                case (int)MvtStock.Entree:
+                case (int)TypeMouvement.EntreeQuantite:
                     // Removing an entry deletes the entry row found for the line.
                     // CheckLotInNonSortie is what refuses this when exits are still attached to
                     // it.
                     fLotSerieEntree = GetF_LOTSERIE_ByDlNoIn(dlNo, fLotSerieRepository);
                     fLotSerieRepository.Delete(fLotSerieEntree);
                     break;
-                case (int)MvtStock.Aucun:
-                case (int)MvtStock.Sortie:
+                case (int)TypeMouvement.Aucun:
+                case (int)TypeMouvement.SortieQuantite:
                     // Removing an exit finds the matching entry lot through DL_NoIn. Throws
                     // NullReferenceException if no exit row exists for the line.
                     fLotSerieSortie = GetF_LOTSERIE_ByDlNoOut(dlNo, fLotSerieRepository);
                     fLotSerieEntree = GetF_LOTSERIE_ByDlNoIn(fLotSerieSortie.DL_NoIn.Value, fLotSerieRepository);
                     // This gives back what SortirLotSerieStock took: a reservation for Aucun, or
                     // the remaining quantity for Sortie.
-                    if (fLotSerieSortie.LS_MvtStock == (short)MvtStock.Aucun)
+                    if (fLotSerieSortie.LS_MvtStock == (short)TypeMouvement.Aucun)
                     {
                         fLotSerieEntree.LS_QteRes -= quantite;
                     }
-                    if (fLotSerieSortie.LS_MvtStock.GetValueOrDefault() == (int)MvtStock.Sortie)
+                    if (fLotSerieSortie.LS_MvtStock.GetValueOrDefault() == (int)TypeMouvement.SortieQuantite)
                     {
                         fLotSerieEntree.LS_QteRestant += quantite;
                     }
@@ -1058,7 +870,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
             fLotSerieInsert.LS_Fabrication = fDocLigneAdditionalData.DateFabrication;
             fLotSerieInsert.LS_LotEpuise = 0;
-            fLotSerieInsert.LS_MvtStock = (short)MvtStock.Entree;
+            fLotSerieInsert.LS_MvtStock = (short)TypeMouvement.EntreeQuantite;
             fLotSerieInsert.LS_NoSerie = fDocLigneAdditionalData.NumLotSerie;
             fLotSerieInsert.LS_Peremption = fDocLigneAdditionalData.DatePeremption;
             fLotSerieInsert.LS_Qte = quantite;
@@ -1120,12 +932,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // A real exit lowers the lot's remaining quantity, while Aucun only reserves it. Any
             // other movement value leaves the lot unchanged.
-            if (typeMouvementStock == (short)MvtStock.Sortie)
+            if (typeMouvementStock == (short)TypeMouvement.SortieQuantite)
             {
                 fLotsSerieSort.LS_QteRestant -= quantite;
             }
 
-            if (typeMouvementStock == (short)MvtStock.Aucun)
+            if (typeMouvementStock == (short)TypeMouvement.Aucun)
             {
                 fLotsSerieSort.LS_QteRes += quantite;
             }

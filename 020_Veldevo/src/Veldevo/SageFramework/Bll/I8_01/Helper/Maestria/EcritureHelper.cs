@@ -697,7 +697,7 @@ ORDER BY
             {
                 return "A";
             }
-            return strResult.IncreaseLettre();
+            return Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreaseLettre(strResult);
         }
 
         /// <summary>

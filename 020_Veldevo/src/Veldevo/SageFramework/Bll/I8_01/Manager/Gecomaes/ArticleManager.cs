@@ -414,7 +414,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // PasLot tracking.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Serialise || suiviStock == TypeSuiviStock.PasLot)
+                if (suiviStock == TypeSuiviStock.Serialise)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -429,7 +429,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // above.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (typeNomenclature == TypeNomenclature.Aucune || typeNomenclature == TypeNomenclature.NomenclatureVariables)
+                if (typeNomenclature == TypeNomenclature.Aucune)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
                 }
@@ -1091,17 +1091,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             List<ArticleStatistique> articleStatistiqueList = new List<ArticleStatistique>();
 
-            Dal.I7_70.Repository.F_ENUMSTATARTRepository fEnumstatartRepository = GetNewF_ENUMSTATARTRepository();
-            Dal.I7_70.Repository.P_INTSTATARTRepository pIntstatartRepository = GetNewP_INTSTATARTRepository();
+            Dal.I8_01.Repository.F_ENUMSTATARTRepository fEnumstatartRepository = GetNewF_ENUMSTATARTRepository();
+            Dal.I8_01.Repository.P_INTSTATARTRepository pIntstatartRepository = GetNewP_INTSTATARTRepository();
 
             foreach (string saChamp in saChamps)
             {
                 if (!string.IsNullOrEmpty(saChamp))
                 {
                     Criteria searchCriteria = new CriteriaComparison("SA_Enumere", ComparisonOperator.Equals, saChamp);
-                    Dal.I7_70.Dto.F_ENUMSTATART fEnumstatart = fEnumstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
+                    Dal.I8_01.Dto.F_ENUMSTATART fEnumstatart = fEnumstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
                     searchCriteria = new CriteriaComparison("cbIndice", ComparisonOperator.Equals, fEnumstatart.SA_Champ);
-                    Dal.I7_70.Dto.P_INTSTATART pIntstatart = pIntstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
+                    Dal.I8_01.Dto.P_INTSTATART pIntstatart = pIntstatartRepository.GetByCriteria(searchCriteria, null, 0, 0, null).FirstOrDefault();
                     articleStatistiqueList.Add(helper.Map(pIntstatart, fEnumstatart));
                 }
             }
@@ -1256,8 +1256,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         #region Repositories
         private IGenericRepositoryV1 GetNewGenericRepository() => new Dal.Common.GenericRepository(Context);
         private F_ARTICLERepository GetNewF_ARTICLERepository() => new F_ARTICLERepository(Context);
-        private Dal.I7_70.Repository.F_ENUMSTATARTRepository GetNewF_ENUMSTATARTRepository() => new Dal.I7_70.Repository.F_ENUMSTATARTRepository(Context);
-        private Dal.I7_70.Repository.P_INTSTATARTRepository GetNewP_INTSTATARTRepository() => new Dal.I7_70.Repository.P_INTSTATARTRepository(Context);
+        private Dal.I8_01.Repository.F_ENUMSTATARTRepository GetNewF_ENUMSTATARTRepository() => new Dal.I8_01.Repository.F_ENUMSTATARTRepository(Context);
+        private Dal.I8_01.Repository.P_INTSTATARTRepository GetNewP_INTSTATARTRepository() => new Dal.I8_01.Repository.P_INTSTATARTRepository(Context);
         private F_CONDITIONRepository GetNewF_CONDITIONRepository() => new F_CONDITIONRepository(Context);
         private F_ARTFOURNISSRepository GetNewF_ARTFOURNISSRepository() => new F_ARTFOURNISSRepository(Context);
         private F_CATALOGUERepository GetNewF_CATALOGUERepository() => new F_CATALOGUERepository(Context);

@@ -170,7 +170,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         public IList<LigneDocument> GetListLigneDocumentByCriteria(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             // Pagination may rewrite both values before the query runs.
-            CommonHelper.Pagination(ref rowsPerPage, ref pageNumber);
+            Veldevo.SageFramework.Common.Helper.PaginationHelper.ManagePagination(ref rowsPerPage, ref pageNumber);
 
             return GetNewDocumentLigneHelper().GetList(criteria, orders, pageNumber, rowsPerPage);
         }
@@ -232,24 +232,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.BonMontage:
-                case TypeDocument.BonDemontage:
-                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonValorisation:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
-                case TypeDocument.InterneMinimum:
-                case TypeDocument.InterneComptabilise:
-                case TypeDocument.InterneInitial:
-                case TypeDocument.InterneComplet:
-                case TypeDocument.InterneFifo:
-                case TypeDocument.InterneLifo:
-                case TypeDocument.InterneCmup:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-
-                case TypeDocument.DemandeAchat:
-                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I8 de Sage !");
 
                 default:
                     return null;
@@ -278,13 +271,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         {
             var checkTypeDocumentInterne = new List<TypeDocument>() 
             { 
-                TypeDocument.InterneMinimum,
-                TypeDocument.InterneComptabilise,
-                TypeDocument.InterneInitial,
-                TypeDocument.InterneComplet,
-                TypeDocument.InterneFifo,
-                TypeDocument.InterneLifo,
-                TypeDocument.InterneCmup
+                TypeDocument.DocumentInterne1,
+                TypeDocument.DocumentInterne2,
+                TypeDocument.DocumentInterne3,
+                TypeDocument.DocumentInterne4,
+                TypeDocument.DocumentInterne5,
+                TypeDocument.DocumentInterne6,
+                TypeDocument.SaisieDuRealise
             };
             // Only the seven internal types are accepted. Any other type throws before the helper
             // is queried.
@@ -794,22 +787,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                     break;
 
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.BonMontage:
-                case TypeDocument.BonDemontage:
-                case TypeDocument.BonCasse:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonValorisation:
                     document = new DocumentStock(type);
                     break;
 
-                case TypeDocument.InterneMinimum:
-                case TypeDocument.InterneComptabilise:
-                case TypeDocument.InterneInitial:
-                case TypeDocument.InterneComplet:
-                case TypeDocument.InterneFifo:
-                case TypeDocument.InterneLifo:
-                case TypeDocument.InterneCmup:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne(type);
                     break;
 
@@ -1016,7 +1004,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 //wCout=WArLigne.PrixRevientUnitaire
                 if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
-                    var prixAchatHelper = new PrixAchatHelper(Manager);
+                    var prixAchatHelper = new Veldevo.SageFramework.Bll.I7_70.Helper.PrixAchatHelper(Manager);
 
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
                     ArticleGamme articleGamme = article as ArticleGamme;
@@ -1080,7 +1068,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            GuidUserChecker guidUserChecker = GlobalFactory.Checkers.GetNewGuidUserChecker();
+            Veldevo.SageFramework.Interface.Helpers.IGuidUserChecker guidUserChecker = GlobalFactory.Checkers.GetNewGuidUserChecker();
 
             // The guid is checked against the Gecomaes application; the method returns the guid
             // that the rest of the class uses.

@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 		public FichierLieArticle GetFichierLieArticleById(int id)
 		{
-			Criteria crit = new CriteriaComparison(FichierLieArticle.PropertyName.Id, ComparisonOperator.Equals, id);
+			Criteria crit = new CriteriaComparison(nameof(FichierLieArticle.Id), ComparisonOperator.Equals, id);
 			Criteria daoCrit = Mapper.MapCritereParam(crit, EntityType.FichierLieArticle);
 
 			F_ARTICLEMEDIARepository repo = GetNewF_ARTICLEMEDIARepository();
@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			List<Order> daoOrders;
 			// With no orders given, the newest rows come first, sorted by CbMarq descending.
 			if (null == orders)
-				daoOrders = new List<Order>() { new Order(F_ARTICLEMEDIA.PropertyNames.CbMarq, OrderType.Desc) };
+				daoOrders = new List<Order>() { new Order(nameof(F_ARTICLEMEDIA.cbMarq), OrderType.Desc) };
 			else
 				daoOrders = Mapper.MapOrderParam(orders, EntityType.FichierLieArticle);
 
@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			F_ARTICLEMEDIARepository repo = GetNewF_ARTICLEMEDIARepository();
 			FichierLieHelper helper = GetNewFichierLieHelper();
 
-			Criteria critRefArticle = new CriteriaComparison(FichierLieArticle.PropertyName.Reference, ComparisonOperator.Equals, refArticle);
+			Criteria critRefArticle = new CriteriaComparison(nameof(FichierLieArticle.Reference), ComparisonOperator.Equals, refArticle);
 			Criteria daoCrit = Mapper.MapCritereParam(critRefArticle, EntityType.FichierLieArticle);
 
 			repo.GetByCriteria(daoCrit).ForEach(o => { listResult.Add(helper.Map(o)); });
@@ -128,7 +128,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			// insert.
 			ThrowExceptionIfArticleIsInUseOrNotExists(fichierLieArticle.Reference);
 			F_ARTICLEMEDIARepository repo = GetNewF_ARTICLEMEDIARepository();
-			F_ARTICLEMEDIA daoInfo = GetNewFichierLieHelper().Map(fichierLieArticle);
+			F_ARTICLEMEDIA daoInfo = GetNewFichierLieHelper().Map(fichierLieArticle, null);
 			repo.Delete(daoInfo);
 		}
 
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 		public FichierLieDocument GetFichierLieDocumentById(int id)
 		{
-			Criteria crit = new CriteriaComparison(FichierLieDocument.PropertyName.Id, ComparisonOperator.Equals, id);
+			Criteria crit = new CriteriaComparison(nameof(FichierLieDocument.Id), ComparisonOperator.Equals, id);
 			Criteria daoCrit = Mapper.MapCritereParam(crit, EntityType.FichierLieDocument);
 
 			F_DOCENTETEMEDIARepository repo = GetNewF_DOCENTETEMEDIARepository();
@@ -165,8 +165,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
 			FichierLieHelper helper = GetNewFichierLieHelper();
 
-			Criteria critNumeroDocument = new CriteriaComparison(FichierLieDocument.PropertyName.NumeroDocument, ComparisonOperator.Equals, numeroDocument);
-			Criteria critTypeDocument = new CriteriaComparison(FichierLieDocument.PropertyName.TypeDocument, ComparisonOperator.Equals, typeDocument);
+			Criteria critNumeroDocument = new CriteriaComparison(nameof(FichierLieDocument.NumeroDocument), ComparisonOperator.Equals, numeroDocument);
+			Criteria critTypeDocument = new CriteriaComparison(nameof(FichierLieDocument.TypeDocument), ComparisonOperator.Equals, typeDocument);
 
 			// Both the number and the type must match, since the same number can exist under
 			// several document types.
@@ -228,7 +228,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 			// The parent document must not be in use when the attachment is removed, as on insert.
 			ThrowExceptionIfDocumentIsInUseOrNotExists(fichierLieDocument.TypeDocument, fichierLieDocument.NumeroDocument);
 			F_DOCENTETEMEDIARepository repo = GetNewF_DOCENTETEMEDIARepository();
-			F_DOCENTETEMEDIA daoInfo = GetNewFichierLieHelper().Map(fichierLieDocument);
+			F_DOCENTETEMEDIA daoInfo = GetNewFichierLieHelper().Map(fichierLieDocument, null);
 			repo.Delete(daoInfo);
 		}
 

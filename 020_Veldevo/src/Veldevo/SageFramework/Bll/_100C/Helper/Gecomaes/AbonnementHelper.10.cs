@@ -327,7 +327,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 (prixUnitaireDevis)=>{
                     fAboLigne.AL_PUDevise=prixUnitaireDevis;
                 },
-                fAboLigne.AL_FactPoids==1);
+                fAboLigne.AL_FactPoids==1, false);
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     fAboLigneDest.AL_PUDevise = prixUnitaireDevis;
                 },
-                fAboLigneOld.AL_FactPoids==1);
+                fAboLigneOld.AL_FactPoids==1, false);
         }
 
         /// <summary>

@@ -191,12 +191,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.Prospect:
+                case AbonnementTypeTiers.Fournisseur:
                     // Prospects return zero straight away, without going through the rounding
                     // below.
                     return decimal.Zero;
 
-                case AbonnementTypeTiers.MarcheOuvert:
+                case AbonnementTypeTiers.Interne:
                 case AbonnementTypeTiers.Client:
                     {
                         cmup = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);

@@ -364,18 +364,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // Internal subscriptions must compute payment due dates on the amount excluding tax;
             // any other base is refused.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.CalculSurHT)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateDocument)
                 throw new ArgumentException(
-                    $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.CalculSurHT} sur les abonnements internes !");
+                    $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateDocument} sur les abonnements internes !");
         }
 
         private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
         {
             // These three periodicity values are refused for the Sage version in use, with the
             // version shown in the message.
-            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Perpétuelle ||
-                abonnementLigneArticle.Periodicite == PeriodiciteLigne.PrixPerpetuellementIdentique ||
-                abonnementLigneArticle.Periodicite == PeriodiciteLigne.PrixAnnuel)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour ||
+                abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine ||
+                abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois)
             {
                 throw new ArgumentException($"La valeur de Periodicite n'est pas valide dans la version {VersionSageString} de Sage !");
             }

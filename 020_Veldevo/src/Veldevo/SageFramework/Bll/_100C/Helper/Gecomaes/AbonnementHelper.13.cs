@@ -27,19 +27,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // A null day means "not given" and keeps the value already stored, so it never clears
             // a column. The cast to short truncates values outside -32768..32767 in an unchecked
             // context rather than failing, e.g. 70000 becomes 4464.
-            if (abonnement.JourTbGen01 != null) oldAbonnement.AB_JourTbGen01 = (short)abonnement.JourTbGen01;
-            if (abonnement.JourTbGen02 != null) oldAbonnement.AB_JourTbGen02 = (short)abonnement.JourTbGen02;
-            if (abonnement.JourTbGen03 != null) oldAbonnement.AB_JourTbGen03 = (short)abonnement.JourTbGen03;
-            if (abonnement.JourTbGen04 != null) oldAbonnement.AB_JourTbGen04 = (short)abonnement.JourTbGen04;
-            if (abonnement.JourTbGen05 != null) oldAbonnement.AB_JourTbGen05 = (short)abonnement.JourTbGen05;
-            if (abonnement.JourTbGen06 != null) oldAbonnement.AB_JourTbGen06 = (short)abonnement.JourTbGen06;
+            if (abonnement.JourTombeeGeneration1 != null) oldAbonnement.AB_JourTbGen01 = (short)abonnement.JourTombeeGeneration1;
+            if (abonnement.JourTombeeGeneration2 != null) oldAbonnement.AB_JourTbGen02 = (short)abonnement.JourTombeeGeneration2;
+            if (abonnement.JourTombeeGeneration3 != null) oldAbonnement.AB_JourTbGen03 = (short)abonnement.JourTombeeGeneration3;
+            if (abonnement.JourTombeeGeneration4 != null) oldAbonnement.AB_JourTbGen04 = (short)abonnement.JourTombeeGeneration4;
+            if (abonnement.JourTombeeGeneration5 != null) oldAbonnement.AB_JourTbGen05 = (short)abonnement.JourTombeeGeneration5;
+            if (abonnement.JourTombeeGeneration6 != null) oldAbonnement.AB_JourTbGen06 = (short)abonnement.JourTombeeGeneration6;
             // Delivery days follow the same rule as generation days: copied only when non-null.
-            if (abonnement.JourTbLivr01 != null) oldAbonnement.AB_JourTbLivr01 = (short)abonnement.JourTbLivr01;
-            if (abonnement.JourTbLivr02 != null) oldAbonnement.AB_JourTbLivr02 = (short)abonnement.JourTbLivr02;
-            if (abonnement.JourTbLivr03 != null) oldAbonnement.AB_JourTbLivr03 = (short)abonnement.JourTbLivr03;
-            if (abonnement.JourTbLivr04 != null) oldAbonnement.AB_JourTbLivr04 = (short)abonnement.JourTbLivr04;
-            if (abonnement.JourTbLivr05 != null) oldAbonnement.AB_JourTbLivr05 = (short)abonnement.JourTbLivr05;
-            if (abonnement.JourTbLivr06 != null) oldAbonnement.AB_JourTbLivr06 = (short)abonnement.JourTbLivr06;
+            if (abonnement.JourTombeeLivraison1 != null) oldAbonnement.AB_JourTbLivr01 = (short)abonnement.JourTombeeLivraison1;
+            if (abonnement.JourTombeeLivraison2 != null) oldAbonnement.AB_JourTbLivr02 = (short)abonnement.JourTombeeLivraison2;
+            if (abonnement.JourTombeeLivraison3 != null) oldAbonnement.AB_JourTbLivr03 = (short)abonnement.JourTombeeLivraison3;
+            if (abonnement.JourTombeeLivraison4 != null) oldAbonnement.AB_JourTbLivr04 = (short)abonnement.JourTombeeLivraison4;
+            if (abonnement.JourTombeeLivraison5 != null) oldAbonnement.AB_JourTbLivr05 = (short)abonnement.JourTombeeLivraison5;
+            if (abonnement.JourTombeeLivraison6 != null) oldAbonnement.AB_JourTbLivr06 = (short)abonnement.JourTombeeLivraison6;
         }
 
         #endregion

@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // F_ABOENTETE
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (abonnement.AbonnementType != AbonnementType.Libre)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
                 InsertPeriodicite(abonnement.Id, guidCreateur);
         }
 

@@ -318,19 +318,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             CheckOrInitializeResiliationData(abonnement);
 
             // TypeDelaiPreavis = Jour
-            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jour;
+            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
 
             // TypeDureeAbonnement = Jour
             abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
 
             // TypeGeneration = Debut periodicité
-            abonnement.TypeGeneration = AbonnementDateReference.DebutPeriodicite;
+            abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
 
             // TypeLivraison = Debut periodicite
-            abonnement.TypeLivraison = AbonnementDateReference.DebutPeriodicite;
+            abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
 
             // TypePeriodicite = Jour
-            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jour;
+            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
 
             // TypePieceGéneré
             CheckTypePieceGenere(abonnement);
@@ -604,11 +604,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Correction de date si besoin
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.MoisCalendaire:
+                case AbonnementTypePeriodicite.MoisCivil:
                     // C'est le 1er jour du mois suivant, moins 1 jour
                     return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
 
-                case AbonnementTypePeriodicite.AnneeCalendaire:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     // C'est le 1er jour de l'année suivant, moins 1 jour
                     return new DateTime(dateFin.Year, 12, 31);
 

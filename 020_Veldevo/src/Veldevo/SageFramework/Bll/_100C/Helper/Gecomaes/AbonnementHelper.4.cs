@@ -15,9 +15,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.Meta)
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
             {
-                throw new ArgumentException($"Seuls les abonnements de type {AbonnementType.Meta} sont pris en charge dans cette version du framework !");
+                throw new ArgumentException($"Seuls les abonnements de type {AbonnementType.Abonnement} sont pris en charge dans cette version du framework !");
             }
         }
 
@@ -186,16 +186,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
-                abonnement.SourceTarif = AbonnementSourceGeneration.Abonnement;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
             }
             if (abonnement.AbonnementType == AbonnementType.Modele)
             {
-                if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Contact)
+                if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
                 {
-                    abonnement.SourceCategorieComptable = AbonnementSourceGeneration.Tiers;
-                    abonnement.SourceEcheance = AbonnementSourceGeneration.Abonnement;
-                    abonnement.SourceEscompte = AbonnementSourceGeneration.Tiers;
-                    abonnement.SourceRemise = AbonnementSourceGeneration.Abonnement;
+                    abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                    abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                    abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                    abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
                 }
             }
         }
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             }
                             break;
                             }
-                    case AbonnementTypeTiers.Contact:
+                    case AbonnementTypeTiers.Interne:
                         {
                             var souche = Manager.Gecomaes.SoucheManager.GetSoucheInterneByIndice(abonnement.IdSouche);
                             if (souche == null)
@@ -383,6 +383,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             retVal.AB_Delai = abonnement.DelaiPreavis;
             retVal.AB_FinAbo = abonnement.DateFinAbonnement;
             return retVal;
+        }
+
+        /// <summary>
+        /// The series id of the model is the one-based series number of the table row (AB_Souche + 1),
+        /// which Map(Abonnement) turns back by taking the 1 off again.
+        /// </summary>
+        private short GetIdSoucheOmWithSoucheRelationalMapping(short idSoucheOm)
+        {
+            return idSoucheOm;
         }
     }
 }

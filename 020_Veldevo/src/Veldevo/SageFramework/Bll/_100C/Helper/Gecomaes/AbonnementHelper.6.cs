@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (abonnement.TypePeriodicite)
             {
-                case AbonnementTypePeriodicite.Mensuelle:
+                case AbonnementTypePeriodicite.MoisCivil:
                     // Monthly subscriptions start their first period on the 1st of the start
                     // month. Example: DateDebut 15 January gives 1 January, so the first period
                     // can begin before the subscription itself.
@@ -91,7 +91,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                     break;
 
-                case AbonnementTypePeriodicite.Annuelle:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     // Yearly subscriptions start their first period on 1 January of the start
                     // year. Other periodicity types keep DateDebut unchanged.
                     dateDebut = new DateTime(abonnement.DateDebut.Year, 1, 1);
@@ -146,25 +146,25 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
-                case AbonnementTypePeriodicite.Journaliere:
+                case AbonnementTypePeriodicite.Jours:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
                     break;
 
-                case AbonnementTypePeriodicite.Hebdomadaire:
+                case AbonnementTypePeriodicite.Semaine:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
                     break;
 
                 // Bimonthly and monthly both advance by periodicite months. AddMonths clamps to
                 // the last day of a shorter month, so a start on the 31st can move to the 30th or
                 // the 28th.
-                case AbonnementTypePeriodicite.Bimensuelle:
-                case AbonnementTypePeriodicite.Mensuelle:
+                case AbonnementTypePeriodicite.Mois:
+                case AbonnementTypePeriodicite.MoisCivil:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
                     break;
 
                 // Biannual and yearly both advance by periodicite years.
-                case AbonnementTypePeriodicite.Bianuelle:
-                case AbonnementTypePeriodicite.Annuelle:
+                case AbonnementTypePeriodicite.Annee:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
                     break;
             }
@@ -432,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Si abonnement diffuseur OU abonnement fournisseur on met IdAdresseLivraison = 0
             // 16/11/16 : On met aussi l'adresse de l'abonnement à 0 s'il est de type diffuseur
-            if (abonnement.AbonnementType == AbonnementType.Diffuseur || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.Modele || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
             }
@@ -633,7 +633,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Customer and Diffuseur subscriptions need a seller profile; supplier
                 // subscriptions need a buyer profile. Other types are not checked.
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Diffuseur:
+                case AbonnementTypeTiers.Interne:
                     if (!collaborateur.EstVendeur)
                     {
                         throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers,
@@ -662,7 +662,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (abonnement.AbonnementType != AbonnementType.Diffuseur)
+            else if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if (string.IsNullOrWhiteSpace(abonnementEntete.NumeroTiersPayeur))
                 {

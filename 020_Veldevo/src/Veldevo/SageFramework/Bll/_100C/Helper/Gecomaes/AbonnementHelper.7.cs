@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // This subscription type stores no general ledger account, whatever the caller
             // supplied.
-            if (abonnement.AbonnementType == AbonnementType.SpotHorsFacturation)
+            if (abonnement.AbonnementType == AbonnementType.Modele)
             {
                 abonnementEntete.CompteGeneral = null;
                 return;
@@ -88,7 +88,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     if (abonnementEntete.IdCategorieComptable > 1 && Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(abonnementEntete.IdCategorieComptable) == null)
                         throw new ArgumentException($"La catégorie comptable d'achat {abonnementEntete.IdCategorieComptable} n'existe pas !");
                     break;
-                case AbonnementTypeTiers.Absent:
+                case AbonnementTypeTiers.Interne:
                     // With no third-party type, any value given, including 0, is replaced by 1
                     // before the zero test below.
                     abonnementEntete.IdCategorieComptable = 1;

@@ -265,7 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             // Only made-to-measure articles keep range ids, and those ids are validated. For any
             // other article both ids are forced to zero.
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.SurMesure)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle == TypeArticle.Gamme)
             {
                 CheckIndexGamme(abonnementLigneArticle);
             }
@@ -278,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         private void CheckIndexGamme(AbonnementLigneArticle abonnementLigneArticle)
         {
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.SurMesure)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -330,7 +330,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // A blank cash-sale subscription carries no line discounts. All three are reset to
             // zero-value amount discounts, and any supplied values are discarded without
             // validation.
-            if (abonnement.AbonnementType == AbonnementType.Blanc && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -426,8 +426,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             #region Checks
             // A blank cash-sale subscription carries no tax codes, so all three are cleared, even
             // if the caller supplied them.
-            if (abonnement.AbonnementType == AbonnementType.Blanc &&
-                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
+            if (abonnement.AbonnementType == AbonnementType.Modele &&
+                abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -478,12 +478,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (aboTypeTiers)
             {
-                case AbonnementTypeTiers.Achat:
+                case AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
-                case AbonnementTypeTiers.Vente:
+                case AbonnementTypeTiers.Client:
                     return DomaineDocument.Vente;
-                case AbonnementTypeTiers.VenteCaisse:
-                    return DomaineDocument.PreparationCommande;
+                case AbonnementTypeTiers.Interne:
+                    return DomaineDocument.DocumentInterne;
                 default:
                     throw new Exception(String.Format("Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {0} !", aboTypeTiers));
             }
@@ -525,7 +525,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-            var multipoidToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Gecoma,
+            var multipoidToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale,
                 article.UnitePoids);
 
             // The default is the article's unit weight converted to Sage's unit, times the line
@@ -552,7 +552,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-            var multipoidToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Gecoma,
+            var multipoidToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale,
                 article.UnitePoids);
 
             // Same formula as the gross weight: factor times article net weight times line
@@ -589,12 +589,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Cash-sale subscriptions carry no billing period. Dates, prorata, periodicity and
             // yearly handling are forced to their neutral values, whatever the caller sent.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.VenteCaisse)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
-                abonnementLigneArticle.Prorata = AbonnementProrataLigne.Inchange;
-                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Defaut;
+                abonnementLigneArticle.Prorata = AbonnementProrataLigne.Aucun;
+                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Toutes;
                 abonnementLigneArticle.GestionAnnee = false;
             }
             else
@@ -603,16 +603,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // value is rejected before any date is looked at.
                 ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
 
-                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Intervalle)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
-                        throw new ArgumentException(String.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Intervalle));
+                        throw new ArgumentException(String.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Date));
                     }
 
                     if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                     {
-                        throw new ArgumentException(String.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Intervalle));
+                        throw new ArgumentException(String.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Date));
                     }
 
                     // Under Intervalle periodicity, both billing dates must be set before they are
@@ -656,7 +656,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Purchase rule: if the article has a tariff for this subscription's supplier, a
                 // supplied packaging must equal the tariff's unit name. With no tariff, a supplied
                 // packaging must equal the article's sales unit, unless VenteAuDebit is set.
-                case AbonnementTypeTiers.Achat:
+                case AbonnementTypeTiers.Fournisseur:
                     var tarif = GetArticleFournisseur(article.Reference, abonnement.NumeroTiers);
                     if (conditionnementFourni)
                     {
@@ -689,12 +689,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         // article's sales unit as the default used at the end of the method.
                         if (tarif != null)
                         {
-                            newIdUnite = tarif.IdUnite;
+                            newIdUnite = (short)tarif.IdUnite;
                         }
                     }
                     break;
-                case AbonnementTypeTiers.Vente:
-                case AbonnementTypeTiers.VenteCaisse:
+                case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Interne:
                     var articleStandard = article as ArticleStandard;
                     // Only a standard article with a positive packaging id uses the packaging
                     // list. Any other article is checked against its plain sales unit.

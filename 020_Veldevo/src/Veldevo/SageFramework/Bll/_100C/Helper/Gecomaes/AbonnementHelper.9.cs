@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 switch (abonnement.AbonnementTypeTiers)
                 {
                     case AbonnementTypeTiers.Client:
-                    case AbonnementTypeTiers.Comptable:
+                    case AbonnementTypeTiers.Interne:
                         // Customer and accounting subscriptions take the main supplier's reference
                         // for the article and its two range values.
                         abonnementligneArticle.RefFournisseur = refArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             ThrowArgumentNullExceptionIfNull(abonnement, nameof(abonnement));
             // Only a line whose renewal mode is Aucun takes the mode derived from the
             // subscription. A mode that is already set is kept.
-            if (abonnementLigne.Reconduction == ReconductionLigne.Aucun)
+            if (abonnementLigne.Reconduction == ReconductionLigne.NonDefini)
             {
                 abonnementLigne.Reconduction = GetReconductionLigne(abonnement.TypeReconduction);
             }
@@ -146,11 +146,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // type, including ones added later, takes the article price.
             switch (abonnementReconduction)
             {
-                case AbonnementReconduction.ArtcilesValrises:
-                case AbonnementReconduction.ArticlesNonValorises:
-                    return ReconductionLigne.TarifAbonnement;
+                case AbonnementReconduction.Tacite:
+                case AbonnementReconduction.AConfirmer:
+                    return ReconductionLigne.Oui;
                 default:
-                    return ReconductionLigne.TarifArticle;
+                    return ReconductionLigne.Non;
             }
         }
 
@@ -170,7 +170,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Comptable:
+                case AbonnementTypeTiers.Interne:
                     if (hasConditionnement)
                     {
                         // The packaging unit named on the line is looked up. If it is not found,
@@ -392,7 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
             // Direct subscriptions skip the currency check. An IdDevise of 0 on the header also
             // skips it, so only a header with a currency is compared with price currencies.
-            if (abonnement.AbonnementType != AbonnementType.AbonnementDirect)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 int idDevise = abonnementEntete.IdDevise;
                 if (idDevise != 0)

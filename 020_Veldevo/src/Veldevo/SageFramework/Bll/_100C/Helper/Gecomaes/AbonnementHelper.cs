@@ -230,10 +230,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // An internal-type subscription is only allowed as a template. The check runs after
             // enum validation so the values compared are valid.
-            if (abonnement.AbonnementType != AbonnementType.ModeleAbonnement && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
+            if (abonnement.AbonnementType != AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 throw new ArgumentException(
-                    string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.ModeleAbonnement));
+                    string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.Modele));
             }
             // Internal templates and customer subscriptions follow different insert rules.
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)

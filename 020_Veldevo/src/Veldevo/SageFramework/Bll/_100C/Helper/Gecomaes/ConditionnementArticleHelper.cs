@@ -45,8 +45,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Criteria and orders are remapped to F_CONDITION columns before the query reaches the
             // repository.
-            Criteria criteriaParam = criteria.MapCritereParam(EntityType.ConditionnementArticle);
-            List<Order> orderParam = orders.MapOrderParam(EntityType.ConditionnementArticle);
+            Criteria criteriaParam = Mapper.MapCritereParam(criteria, EntityType.ConditionnementArticle);
+            List<Order> orderParam = Mapper.MapOrderParam(orders, EntityType.ConditionnementArticle);
 
             repository.GetByCriteria(criteriaParam, orderParam, pageNumber, rowsPerPage, null)
                 .ForEach(o => collection.Add(Map(o)));

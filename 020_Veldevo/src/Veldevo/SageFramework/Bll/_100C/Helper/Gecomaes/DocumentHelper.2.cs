@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var documentsDict =
                 fDocTrouves
                 .ToDictionary(
-                    x => (x.DO_Piece.TrimOrEmpty(), x.DO_Domaine.ToTypeDocumentEnum()),
+                    x => (x.DO_Piece.Trim(), (TypeDocument)x.DO_Type),
                     x => x);
 
             // Vérifie que les propriétés de champs modifiés soient éligibles à la modification

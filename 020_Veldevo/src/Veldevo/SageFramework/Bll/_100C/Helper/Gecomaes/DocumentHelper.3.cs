@@ -106,13 +106,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     {
                         switch (updateEnteteData.Champ)
                         {
-                            case ChampsDocumentUpdate.SectionAnalytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(updateEnteteData.Value);
                                 break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(updateEnteteData.Value);
                                 break;
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(updateEnteteData.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
@@ -120,7 +120,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                 break;
                             // For this field the conversion itself is the check; its result is
                             // discarded here.
-                            case ChampsDocumentUpdate.StatutMotifDevis:
+                            case ChampsDocumentUpdate.Statut:
                                 ConvertToStatutMotifDevis(updateEnteteData.Value);
                                 break;
                             case ChampsDocumentUpdate.Depot:
@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             List<CriteriaLogical> list1 = numeroDocs.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, (object)doc.Item1) }))).ToList<CriteriaLogical>();
             CriteriaLogical criteria = list1.Count == 1 ? list1.First<CriteriaLogical>() : new CriteriaLogical(LogicalOperator.Or, list1.ToArray());
-            return repository.GetByCriteria(criteria, (IEnumerable<SortCriteria>)null, 0, 0, infosLibres).ToList<F_DOCENTETE>();
+            return repository.GetByCriteria(criteria, (List<Order>)null, 0, 0, infosLibres).ToList<F_DOCENTETE>();
         }
 
         /// <summary>

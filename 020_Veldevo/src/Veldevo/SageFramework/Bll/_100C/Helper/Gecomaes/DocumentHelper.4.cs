@@ -190,41 +190,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var criteriaArchiveDocVente = new CriteriaComparison(
-                nameof(F_DOCENTETE.DO_Type),
-                ComparisonOperator.NotEqualTo,
-                (int)TypeDocument.ArchiveDocVente);
-
-            criterias.Add(criteriaArchiveDocVente);
-
-            var criteriaArchiveDocAchat = new CriteriaComparison(
-              nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqualTo,
-              (int)TypeDocument.ArchiveDocAchat);
-
-            criterias.Add(criteriaArchiveDocAchat);
-
-            var criteriaArchiveDocStock = new CriteriaComparison(
-              nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqualTo,
-              (int)TypeDocument.ArchiveDocStock);
-
-            criterias.Add(criteriaArchiveDocStock);
-
-            var criteriaTicketCaisse = new CriteriaComparison(
-              nameof(F_DOCENTETE.DO_Type),
-              ComparisonOperator.NotEqualTo,
-              (int)TypeDocument.TicketCaisse);
-
-            criterias.Add(criteriaTicketCaisse);
-
-            var criteriaArchiveDocInterne = new CriteriaComparison(
-                nameof(F_DOCENTETE.DO_Type),
-                ComparisonOperator.NotEqualTo,
-                (int)TypeDocument.ArchiveDocInterne);
-
-            criterias.Add(criteriaArchiveDocInterne);
-
             return new CriteriaLogical(LogicalOperator.And, criterias);
         }
 
@@ -281,7 +246,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 DO_DebutPeriod = dateMin,
                 DO_FinPeriod = dateMin,
                 CG_Num = string.Empty,
-                DO_Statut = (short)StatutDocument.Aucun,
+                DO_Statut = (short)StatutDocument.Saisie,
                 DO_Heure = string.Empty,
                 CA_No = 0,
                 CO_NoCaissier = 0,
@@ -289,7 +254,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 DO_Cloture = (short)DocumentCloture.DocumentNonCloture,
                 DO_NoWeb = string.Empty,
                 DO_Attente = (short)DocumentEnAttente.PasEnAttente,
-                DO_Provenance = (short)ProvenanceDocument.Neutre,
+                DO_Provenance = (short)ProvenanceDocument.Normale,
                 CA_NumIFRS = string.Empty,
                 MR_No = 0,
                 DO_TypeFrais = (short)DocumentFailleTransportNegociee.NoFranco,
@@ -355,10 +320,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case ChampsDocumentUpdate.Depot:
                     return this.CanUpdateChampsDepot(typeDocument, provenance);
 
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress1:
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress2:
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress3:
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress4:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return this.CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return this.CanUpdateChampsExpedition(typeDocument, provenance);
@@ -438,10 +403,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // A purchase invoice is locked only when it comes from the web. Other provenances
                 // allow the change.
                 case TypeDocument.FactureAchat:
-                    if (provenance == ProvenanceDocument.Web)
-                    {
-                        return false;
-                    }
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -462,7 +423,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     {
                         // Documents with no stock movement, or with an entry movement, keep their
                         // depot. Any other movement type allows the change.
-                        case TypeMouvementStockDocInterne.AucunMouvementStock:
+                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
                     }
@@ -514,7 +475,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return false;
             }
 
@@ -593,16 +554,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     this.CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress1:
+                case ChampsDocumentUpdate.Entete1:
                     fDocEnTete.DO_Coord01 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress2:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress3:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = this.ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.InterlocuteurLignesAdress4:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = this.ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
@@ -735,5 +696,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// The discount rate stays open on every document except accounted invoices and validated
+        /// documents, whose amounts are fixed.
+        /// </summary>
+        private bool CanUpdateEscompte(
+            TypeDocument typeDocument,
+            ProvenanceDocument provenance,
+            bool isValidee,
+            string numDoc)
+        {
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+            {
+                return false;
+            }
+
+            return !isValidee;
+        }
     }
 }

@@ -112,16 +112,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             _fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only a delivery note keeps its own provenance, and only when it is neither Evolution
             // nor Automatique; every other case is forced to Neutre.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente
-                && document.Provenance != ProvenanceDocument.Evolution
-                && document.Provenance != ProvenanceDocument.Automatique)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
-                _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Neutre;
+                _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
                 // Writing Neutre back to the document matters because the delivery-note switch
                 // below branches on document.Provenance, and it also changes the caller's object.
-                document.Provenance = ProvenanceDocument.Neutre;
+                document.Provenance = ProvenanceDocument.Normale;
             }
 
             _fDocEntete.DO_Cloture = (short)0;
@@ -145,7 +143,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // keep whatever defaults GetNewF_DOCENTETE supplied.
                 switch(document.TypeDocument)
                 {
-                    case TypeDocument.Cotisation:
                     case TypeDocument.DevisVente:
                     case TypeDocument.BonDeCommandeVente:
                     case TypeDocument.DemandeAchat:
@@ -157,13 +154,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         // provenance leaves the codes untouched.
                         switch(document.Provenance)
                         {
-                            case ProvenanceDocument.Neutre:
+                            case ProvenanceDocument.Normale:
                                 _fDocEntete.DO_Regime = (short)21;
                                 _fDocEntete.DO_Transaction = (short)11;
-                                break;
-                            case ProvenanceDocument.Acquisition:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                             case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
@@ -274,13 +267,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Only a reservation invoice keeps its own provenance here. The document's Provenance
             // is not reset, so the switch below sees the original value, and an Evolution or
             // Automatique provenance gets no regime or transaction codes.
-            if (document.TypeDocument == TypeDocument.FactureVente
-                && document.Provenance != ProvenanceDocument.Evolution
-                && document.Provenance != ProvenanceDocument.Automatique)
+            if (document.TypeDocument == TypeDocument.FactureVente)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
-                _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Neutre;
+                _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
             }
 
             _fDocEntete.DO_Cloture = 0;
@@ -315,23 +306,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeDocument.BonDeRetourVente:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
-                        break;
-                    case TypeDocument.FactureVente:
-                        switch (document.Provenance)
-                        {
-                            case ProvenanceDocument.Neutre:
-                                _fDocEntete.DO_Regime = (short)11;
-                                _fDocEntete.DO_Transaction = (short)11;
-                                break;
-                            case ProvenanceDocument.Acquisition:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
-                                break;
-                            case ProvenanceDocument.FactureAvoir:
-                                _fDocEntete.DO_Regime = (short)25;
-                                _fDocEntete.DO_Transaction = (short)21;
-                                break;
-                        }
                         break;
                 }
                 _fDocEntete.DO_Date = document.Date.GetStartOfDay();
@@ -404,7 +378,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
-            _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Neutre;
+            _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
             _fDocEntete.DO_Cloture = (short)0;
             _fDocEntete.DO_Colisage = (short)1;
             _fDocEntete.DO_BLFact = 0;
@@ -475,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
-            _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Neutre;
+            _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
             _fDocEntete.DO_Cloture = (short)0;
             _fDocEntete.DO_Colisage = (short)1;
             _fDocEntete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");

@@ -160,10 +160,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
-                                case ProvenanceDocument.echeance:
-                                    return 8;
-                                case ProvenanceDocument.prelevement:
-                                    return 9;
                             }
                             break;
                         case TypeDocument.FactureComptabiliseeVente:
@@ -190,10 +186,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
-                                case ProvenanceDocument.echeance:
-                                    return 8;
-                                case ProvenanceDocument.prelevement:
-                                    return 9;
                             }
                             break;
                         case TypeDocument.FactureComptabiliseeAchat:
@@ -231,10 +223,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             return 2;
                         case TypeDocument.VirementDeDepotDepotStock:
                             return 3;
-                        case TypeDocument.pieceStandardBonAchat:
-                            return 4;
-                        case TypeDocument.pieceStandardBonVente:
-                            return 5;
                         case TypeDocument.BonDeFabricationStock:
                             return 6;
                         case TypeDocument.BonDeRetourVente:

@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         private void CheckInfoDocumentInterne(Document document)
         {
             // Ne pas autoriser un NumeroCentraleAchat pour un document interne de type 46 (Saisie du réalisé)
-            if (document.TypeDocument != TypeDocument.DocumentInterneSaisieRealise)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // controle valeur document interne
                 if (GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == document.TypeDocument).FirstOrDefault() == null)
@@ -523,7 +523,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 switch (domaineDocument)
                 {
                     case DomaineDocument.Stock:
-                    case DomaineDocument.Ticket:
                         break;
 
                     case DomaineDocument.Achat:

@@ -344,18 +344,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Index 0 is skipped, and an index above 7 keeps the default Consommation type.
                 if (iIndice != 0)
                 {
-                    var typeDocument = TypeDocument.Consommation;
+                    var typeDocument = TypeDocument.DocumentInterne1;
 
                     switch (iIndice)
                     {
                         case 1:
-                            typeDocument = TypeDocument.Consommation;
+                            typeDocument = TypeDocument.DocumentInterne1;
                             break;
                         case 2:
-                            typeDocument = TypeDocument.BonDecaissement;
+                            typeDocument = TypeDocument.DocumentInterne2;
                             break;
                         case 3:
-                            typeDocument = TypeDocument.BonEncaissement;
+                            typeDocument = TypeDocument.DocumentInterne3;
                             break;
                         case 4:
                             typeDocument = TypeDocument.PreparationDeLivraisonVente;
@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             typeDocument = TypeDocument.PreparationDeLivraisonVente;
                             break;
                         case 7:
-                            typeDocument = TypeDocument.BonReapprovisionnement;
+                            typeDocument = TypeDocument.SaisieDuRealise;
                             break;
                     }
                     returnList.Add(

@@ -615,7 +615,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // tariff.
                 switch (article.TypeArticle)
                 {
-                    case TypeArticle.AR_Article:
+                    case TypeArticle.Standard:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
                     case TypeArticle.Gamme:

@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
                                 ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.Immobilisation:
+                    case DomaineDocument.DocumentInterne:
                         ligneArticle.RefFournisseur =
                             CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle,
                                 ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -245,7 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Immobilisation:
+                case DomaineDocument.DocumentInterne:
                     var currArticleStandard = article as ArticleStandard;
                     var articleAConditionnement = currArticleStandard != null && currArticleStandard.IdConditionnement > 0;
 
@@ -392,10 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // the article, and fall back to the default location if there is none. Those
                 // documents are Bon, purchase BR that comes from a delivery, purchase invoice,
                 // sales invoice that comes from posting, and credit note on a sales invoice.
-                if (document.TypeDocument == TypeDocument.Bon ||
-                    document.TypeDocument == TypeDocument.BRAchat && document.Provenance == ProvenanceDocument.Livraison ||
-                    document.TypeDocument == TypeDocument.FactureAchat ||
-                    document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Comptabilisation ||
+                if (document.TypeDocument == TypeDocument.FactureAchat ||
                     document.TypeDocument == TypeDocument.BonAvoirVente)
                 {
                     lstStockEmpl =
@@ -638,7 +635,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     helperDocLigneStock.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.Geree:
+                case TypeSuiviStock.CMUP:
                     CheckStockSuffisantSuppression(ligne);
                     break;
                 default:
@@ -657,7 +654,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Immobilisation:
+                case DomaineDocument.DocumentInterne:
                     break;
                 default:
                     throw new Exception(string.Format(
@@ -802,7 +799,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Immobilisation:
+                case DomaineDocument.DocumentInterne:
                     if (articleAConditionnement == true)
                     {
                         var currConditionnement = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -1075,7 +1072,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Immobilisation:
+                case DomaineDocument.DocumentInterne:
                     ligneArticle.PrixUnitaire = 0;
                     break;
             }
@@ -1083,14 +1080,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.Immo)
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
                 ligneArticle.RemiseValeur3 = 0;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.Aucune;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.Aucune;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
             }
         }
 
@@ -1167,10 +1164,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var type = String.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.AutomatiqueComposant:
+                case TypeNomenclature.CommercialeComposant:
                     type = "composant";
                     break;
-                case TypeNomenclature.AutomatiqueLie:
+                case TypeNomenclature.ArticleLie:
                     type = "lié";
                     break;
             }
@@ -1242,7 +1239,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         }
                         // This is a second filter on the sequence. The first throw reports that no
                         // lot exists at all, and this one reports that no lot is large enough.
-                        lotsSeriesDisponible = lotsSeriesDisponible.Where(o => o.QuantiteRestante >= quantite);
+                        lotsSeriesDisponible = lotsSeriesDisponible.Where(o => o.QuantiteRestante >= quantite).ToList();
                         if (lotsSeriesDisponible.Count() == 0)
                         {
                             var depot = CacheHelper.GetDepot(idDepot);
@@ -1275,7 +1272,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 // The depot quantity check applies only to articles of type Geree. The location is
                 // checked as well only when one is set.
-                if (article.TypeSuiviStock == TypeSuiviStock.Geree)
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                 {
                     var messageComplementaire = string.IsNullOrWhiteSpace(typeArticle)
                         ? string.Empty
@@ -1300,7 +1297,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var descriptionArticleSupplementaire = string.Empty;
             StockDepot stockDepot = null;
 
-            if (article.TypeArticle == TypeArticle.EnUnite)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 stockDepot = Manager.Gecomaes.StockManager
                     .GetStockByRefArticle(article.Reference, idDepot);
@@ -1436,7 +1433,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var article = CacheHelper.GetArticle(refArticle);
 
-            if (article.TypeArticle == TypeArticle.EnUnite)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

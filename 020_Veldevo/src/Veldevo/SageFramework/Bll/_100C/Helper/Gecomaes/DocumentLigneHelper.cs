@@ -408,7 +408,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.DocumentInterne4:
 				case TypeDocument.DocumentInterne5:
 				case TypeDocument.DocumentInterne6:
-				case TypeDocument.DocumentInterne7:
+				case TypeDocument.SaisieDuRealise:
                     if (string.IsNullOrEmpty(objet.AR_Ref) && (objet.DL_Qte.GetValueOrDefault() != 0 || objet.DL_PUTTC.GetValueOrDefault() != 0))
 					{
 						ligne = GetNewLigneTotal(objet);
@@ -1274,10 +1274,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
-						case TypeMouvementStockDocInterne.EntreeSortie:
-						case TypeMouvementStockDocInterne.SortieEntree:
-							fDocLigne.DL_PrixRU = cmupDocument;
-							break;
 					}
 					break;
 				default:
@@ -1650,7 +1646,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				fDocLigne.AG_No2 = ligneArticle.IdGamme2;
 			}
 
-			fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompteArticle.Aucun ? 0 : 1);
+			fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Soumis ? 0 : 1);
 
 			#region Si ce n'est pas une ligne article type compose / dans ce cas, ces infos seront recalculées...
 
@@ -2079,7 +2075,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     DO_TYPE=@DoType AND DO_PIECE=@DoPiece
             ";
 
-            object refArticleParam = refArticle ?? DBNull.Value;
+            object refArticleParam = (object)refArticle ?? DBNull.Value;
 
 		    var queryParams = new List<SqlParameter>
 		    {
@@ -2564,8 +2560,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							return 1;
 						case ProvenanceDocument.FactureAvoir:
 							return 2;
-						case ProvenanceDocument.Refacturation:
-							return 3;
 						case ProvenanceDocument.Normale:
 						default:
 							return 0;
@@ -2587,7 +2581,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							document.NumeroTiers);
 						if (articleFournisseur != null)
 						{
-							idUniteVente = articleFournisseur.IdUnite;
+							idUniteVente = (short)articleFournisseur.IdUnite;
 						}
 					}
 					break;

@@ -14,10 +14,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.HierarchiqueRepresntationComplete:
-                case TypeNomenclature.GammeSansContrôleStockComposant:
-                case TypeNomenclature.HierarchiqueSansGamme:
-                    return true;
 
             }
 
@@ -54,7 +50,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock: return true;
                 case TypeDocument.OrdreDeFabricationStock: return true;
                 case TypeDocument.BonDeFabricationStock: return true;
-                case TypeDocument.DocumentInterne7: return true;
+                case TypeDocument.SaisieDuRealise: return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -263,7 +259,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -336,7 +332,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
@@ -525,7 +521,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     if (!quantiteSaisiePositive)
                         return TypeMouvement.EntreeQuantite;
                     return TypeMouvement.SortieQuantite;

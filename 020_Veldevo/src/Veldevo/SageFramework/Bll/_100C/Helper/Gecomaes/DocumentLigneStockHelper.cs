@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			// The row is always marked as having movements, even when it already existed.
 			fartStock.AS_Mouvemente = 1;
-			TypeEmplacement typeEmplacement = TypeEmplacement.Stock;
+			TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
 			if (emplacement != null)
 				typeEmplacement = emplacement.TypeEmplacement;
 
@@ -116,7 +116,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			Emplacement emplacement = CacheHelper.GetEmplacement(fgamStock.DE_No, idEmplacement);
 
-			TypeEmplacement typeEmplacement = TypeEmplacement.Stock;
+			TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
 			if (emplacement != null)
 				typeEmplacement = emplacement.TypeEmplacement;
 
@@ -194,22 +194,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						// documents, a negative reception takes lots out and a negative delivery
 						// puts them back. For other sources, the mapping below is used instead.
 						// Math.Abs is applied because lot rows always hold positive quantities.
-						if (document.Provenance == ProvenanceDocument.CblPeriode)
-						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
-							{
-								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, mvtStock, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
-							}
-
-							// A negative-quantity delivery from a CblPeriode source brings the lot
-							// back into stock as a new entry row, mirroring the reception case
-							// just above.
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
-							{
-								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
-							}
-						}
-						else
 						{
 							if (document.TypeDocument == TypeDocument.FactureAchat
 								|| (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Normale))
@@ -226,12 +210,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					}
 					else
 					{
-						// With a zero or positive quantity, a CblPeriode document is not accepted
-						// here and always throws.
-						if (document.Provenance == ProvenanceDocument.CblPeriode)
-						{
-							throw new ApplicationException();
-						}
 
 						// DL_MvtStock decides the direction: 1 enters a new lot row, and 0 or 3
 						// take stock from an existing lot. Any other value changes no lot row.
@@ -346,43 +324,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             fartStock.AS_QteSto -= quantite;
                             fartStock.AS_MontSto -= totalmontantHT;
                             break;
-                        case ProvenanceDocument.CblPeriode:
-							fartStock.AS_QteSto -= quantite;
-							fartStock.AS_MontSto -= totalmontantHT;
-							// For a CblPeriode delivery, the to-control quantity is decreased only
-							// when the location is a control zone.
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fartStock.AS_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					switch (document.Provenance)
-					{
-						// A supplier-origin reception changes only the stock value, by the line's
-						// HT amount. The quantity is left unchanged.
-						case ProvenanceDocument.ReceptionFournisseur:
-							fartStock.AS_MontSto += montantHT;
-							break;
-						case ProvenanceDocument.Normale:
-							// Here the value uses cmup × quantite × sign, so it is always added as
-							// a positive amount. For example, qte -2 at cmup 5 gives 5 × -2 × -1 =
-							// 10, which is added to the stock value even as the quantity drops by
-							// 2.
-							totalmontantHT = cmup * quantite * QteSign;
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fartStock.AS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.CblPeriode:
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += totalmontantHT;
-							break;
 					}
 					break;
 				case TypeDocument.DemandeAchat:
@@ -390,15 +331,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					break;
 				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QtePrepa += quantite;
-					break;
-				case TypeDocument.Dossier:
-					// Dossier and Document move the value by the line's HT amount multiplied by
-					// the sign of the quantity, not by the average cost.
-					fartStock.AS_MontSto -= QteSign * montantHT;
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					fartStock.AS_QteSto -= quantite;
-					fartStock.AS_MontSto -= totalmontantHT;
 					break;
 				case TypeDocument.FactureAchat:
 					fartStock.AS_QteSto -= quantite;
@@ -415,45 +347,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.BonDeCommandeAchat:
-					fartStock.AS_QteCom += quantite;
-					break;
-				case TypeDocument.Document:
-					fartStock.AS_MontSto += QteSign * montantHT;
-					fartStock.AS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fartStock.AS_QteAControler += quantite;
-					}
-					break;
 				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_MontSto -= QteSign * totalmontantHT;
 					fartStock.AS_QteSto -= quantite;
-					break;
-				case TypeDocument.ProFormaAchat:
-				case TypeDocument.FactureAchat:
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.ReconditionnementEntree:
-				case TypeDocument.ReconditionnementSortie:
-				case TypeDocument.MontageDemontage:
-					// Internal document types take their direction from the cached
-					// internal-document settings. A Depot movement adds, a Sortie removes, and any
-					// other type changes nothing.
-					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					switch (typeMouvementStockDocInterne)
-					{
-						case TypeMouvementStockDocInterne.Depot:
-							fartStock.AS_MontSto += totalmontantHT;
-							fartStock.AS_QteSto += quantite;
-							break;
-						case TypeMouvementStockDocInterne.SortieStock:
-							fartStock.AS_MontSto -= totalmontantHT;
-							fartStock.AS_QteSto -= quantite;
-							break;
-						default:
-							break;
-					}
-
 					break;
 			}
 		}
@@ -556,99 +452,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.FactureAchat:
-					fGamStock.GS_QteSto += quantite;
-					fGamStock.GS_MontSto += totalmontantHT;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStock.GS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Normale:
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= totalmontantHT;
-							break;
-						case ProvenanceDocument.CblPeriode:
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStock.GS_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.ReceptionFournisseur:
-							fGamStock.GS_MontSto += montantHT;
-							break;
-						case ProvenanceDocument.Normale:
-							// The variant reception first works out a unit price rounded to the
-							// price decimals, then multiplies it back. For example, 100 / 3 with 2
-							// decimals gives 33.33, and × 3 gives 99.99 rather than 100. The sign
-							// factor again makes the added value positive for negative quantities,
-							// and a zero quantity throws here.
-							decimal unformatedMontantHT = decimal.Round((montantHT / quantite), CacheHelper.Arrondis.NombreDecimalesPrix);
-							totalmontantHT = unformatedMontantHT * quantite * QteSign;
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += totalmontantHT;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStock.GS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.CblPeriode:
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += totalmontantHT;
-							break;
-					}
-					break;
 				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QteCom += quantite;
-					break;
-				case TypeDocument.BonDeCommandeAchat:
-					fGamStock.GS_QteCom += quantite;
-					break;
-				case TypeDocument.Dossier:
-					fGamStock.GS_MontSto -= QteSign * montantHT;
-					break;
-				case TypeDocument.Document:
-					fGamStock.GS_MontSto += QteSign * montantHT;
-					fGamStock.GS_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStock.GS_QteAControler += quantite;
-					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_MontSto -= QteSign * montantHT;
 					fGamStock.GS_QteSto -= quantite;
-					break;
-				case TypeDocument.ProFormaAchat:
-				case TypeDocument.FactureAchat:
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.ReconditionnementEntree:
-				case TypeDocument.ReconditionnementSortie:
-				case TypeDocument.MontageDemontage:
-					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					switch (typeMouvementStockDocInterne)
-					{
-						case TypeMouvementStockDocInterne.Depot:
-							fGamStock.GS_MontSto += totalmontantHT;
-							fGamStock.GS_QteSto += quantite;
-							break;
-						case TypeMouvementStockDocInterne.SortieStock:
-							fGamStock.GS_MontSto -= totalmontantHT;
-							fGamStock.GS_QteSto -= quantite;
-							break;
-						default:
-							break;
-					}
 					break;
 			}
 		}
@@ -729,9 +538,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 								fArtStockEmpl.AE_QteAControler += quantite;
 							}
 							break;
-						case ProvenanceDocument.CblPeriode:
-							fArtStockEmpl.AE_QteSto += quantite;
-							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
@@ -742,59 +548,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.FactureAchat:
-					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fArtStockEmpl.AE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Normale:
-							fArtStockEmpl.AE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.CblPeriode:
-							fArtStockEmpl.AE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fArtStockEmpl.AE_QteAControler -= quantite;
-							}
-							break;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
-					break;
-				case TypeDocument.Document:
-					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fArtStockEmpl.AE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.ProFormaAchat:
-				case TypeDocument.FactureAchat:
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.ReconditionnementEntree:
-				case TypeDocument.ReconditionnementSortie:
-				case TypeDocument.MontageDemontage:
-					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					switch (typeMouvementStockDocInterne)
-					{
-						case TypeMouvementStockDocInterne.Depot:
-							fArtStockEmpl.AE_QteSto += quantite;
-							break;
-						case TypeMouvementStockDocInterne.SortieStock:
-							fArtStockEmpl.AE_QteSto -= quantite;
-							break;
-						default:
-							break;
-					}
-
 					break;
 			}
 		}
@@ -867,9 +624,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 								fGamStockEmpl.GE_QteAControler += quantite;
 							}
 							break;
-						case ProvenanceDocument.CblPeriode:
-							fGamStockEmpl.GE_QteSto += quantite;
-							break;
 					}
 					break;
 				case TypeDocument.FactureAchat:
@@ -880,58 +634,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.FactureAchat:
-					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStockEmpl.GE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.BonDeLivraisonAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Normale:
-							fGamStockEmpl.GE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.CblPeriode:
-							fGamStockEmpl.GE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStockEmpl.GE_QteAControler -= quantite;
-							}
-							break;
 					}
 					break;
 				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
-					break;
-				case TypeDocument.Document:
-					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStockEmpl.GE_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.ProFormaAchat:
-				case TypeDocument.FactureAchat:
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.ReconditionnementEntree:
-				case TypeDocument.ReconditionnementSortie:
-				case TypeDocument.MontageDemontage:
-					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-					switch (typeMouvementStockDocInterne)
-					{
-						case TypeMouvementStockDocInterne.Depot:
-							fGamStockEmpl.GE_QteSto += quantite;
-							break;
-						case TypeMouvementStockDocInterne.SortieStock:
-							fGamStockEmpl.GE_QteSto -= quantite;
-							break;
-						default:
-							break;
-					}
 					break;
             }
 		}
@@ -1019,7 +725,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 			lotSerie.LS_Fabrication = fDocLigneAdditionalData.DateFabrication;
 			lotSerie.LS_LotEpuise = 0;
-			lotSerie.LS_MvtStock = (short)TypeMouvementStockLotSerie.EntreeDeStock;
+			lotSerie.LS_MvtStock = (short)TypeMouvement.EntreeQuantite;
 			lotSerie.LS_NoSerie = fDocLigneAdditionalData.NumLotSerie;
 			lotSerie.LS_Peremption = fDocLigneAdditionalData.DatePeremption;
 			lotSerie.LS_Qte = quantite;

@@ -397,7 +397,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     result = prixVente;
                     break;
                 case TypeTarificationQuantiteMontant.Quantite:
-                case TypeTarificationQuantiteMontant.PrixGlobal:
+                case TypeTarificationQuantiteMontant.SimpleHorsRemise:
                     var result1 = prixVente;
                     // For Quantite, a value discount is spread over the quantity; a zero quantity
                     // falls back to 1 so the division never fails. For PrixGlobal the divisor is
@@ -430,7 +430,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                                     break;
                                 // MontantOuPrix subtracts the full amount without dividing by
                                 // quantity, unlike Valeur.
-                                case RemiseTypeLigne.MontantOuPrix:
+                                case RemiseTypeLigne.Quantite:
                                     result1 = result1 - item.Item1;
                                     break;
                             }

@@ -96,10 +96,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
             // the stored value on an existing one.
             switch (compte.TypeCompte)
             {
-                case TypeCompte.Collectif:
+                case TypeCompte.Total:
                     fCompteG.CG_Type = (short)TypeCompteG.Collectif;
                     break;
-                case TypeCompte.General:
+                case TypeCompte.Detail:
                     fCompteG.CG_Type = (short)TypeCompteG.General;
                     break;
             }
@@ -121,24 +121,24 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
                 fCompteG.CG_Report = (short)(int)compte.ReportCompte;
                 // On import CG_Regroup follows the sleeping flag, so a sleeping account gets 1 and
                 // an active one gets 0.
-                fCompteG.CG_Regroup = compte.EstEnSommeil ? 1 : (short)0;
+                fCompteG.CG_Regroup = compte.EstEnSommeil ? (short)1 : (short)0;
             }
 
             // CG_Sommeil and CG_Report are written after the nature lookup. This lets the caller's
             // choices override the values taken from P_NATURE.
-            fCompteG.CG_Sommeil = compte.EstEnSommeil ? 1 : (short)0;                       // Toujours en premier puisque SAGE redéfini CG_Regroup="0" en cas de EstEnSommeil
+            fCompteG.CG_Sommeil = compte.EstEnSommeil ? (short)1 : (short)0;                       // Toujours en premier puisque SAGE redéfini CG_Regroup="0" en cas de EstEnSommeil
             fCompteG.CG_Report = (short)(int)compte.ReportCompte;                           // Toujours avant puisque SAGE redéfini CG_ReportAnal   en fonction de CG_Report
             // These flags replace the values that FillFromP_NATURE has just set, so only
             // CG_Regroup, CG_Lettrage, N_Devise and CG_ReportAnal keep their range values.
-            fCompteG.CG_Tiers = compte.SaisirCompteTiers ? 1 : (short)0;
-            fCompteG.CG_Echeance = compte.SaisirDateEcheance ? 1 : (short)0;
-            fCompteG.CG_Devise = compte.SaisirEnDevise ? 1 : (short)0;
-            fCompteG.CG_Analytique = compte.EstAnalytique ? 1 : (short)0;
+            fCompteG.CG_Tiers = compte.SaisirCompteTiers ? (short)1 : (short)0;
+            fCompteG.CG_Echeance = compte.SaisirDateEcheance ? (short)1 : (short)0;
+            fCompteG.CG_Devise = compte.SaisirEnDevise ? (short)1 : (short)0;
+            fCompteG.CG_Analytique = compte.EstAnalytique ? (short)1 : (short)0;
             // CG_ReportAnal can come from P_NATURE or from an existing record. A value of 1 is
             // cleared when the account is not analytic, and any other value is kept as it is.
             if (fCompteG.CG_ReportAnal == 1 && !compte.EstAnalytique)
                 fCompteG.CG_ReportAnal = 0;
-            fCompteG.CG_Quantite = compte.SaisirEnQuantite ? 1 : (short)0;
+            fCompteG.CG_Quantite = compte.SaisirEnQuantite ? (short)1 : (short)0;
 
             // The sort key is taken from the already truncated title, so it is the first 17 of
             // those at most 35 characters.

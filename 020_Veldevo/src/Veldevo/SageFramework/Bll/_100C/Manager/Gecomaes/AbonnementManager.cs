@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             //Requête pour les abonnements
             var modelCriteria = new CriteriaLogical(LogicalOperator.Or, new[]
             {
-                 new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.ModeleAbonnement),
+                 new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
                  new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
             });
             return GetAbonnementList(modelCriteria);

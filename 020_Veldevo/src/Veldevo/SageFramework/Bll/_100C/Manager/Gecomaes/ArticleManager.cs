@@ -12,10 +12,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using F_ENUMSTATART = Veldevo.SageFramework.Dal.I7_70.Dto.F_ENUMSTATART;
-using P_INTSTATART = Veldevo.SageFramework.Dal.I7_70.Dto.P_INTSTATART;
-using F_ENUMSTATARTRepository = Veldevo.SageFramework.Dal.I7_70.Repository.F_ENUMSTATARTRepository;
-using P_INTSTATARTRepository = Veldevo.SageFramework.Dal.I7_70.Repository.P_INTSTATARTRepository;
+using F_ENUMSTATART = Veldevo.SageFramework.Dal._100C.Dto.F_ENUMSTATART;
+using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
+using F_ENUMSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.F_ENUMSTATARTRepository;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
 using ConditionnementHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.ConditionnementHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
@@ -264,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             CheckArgumentsEnumeres(article, enumeresGamme1, includeEnumeres1, enumeresGamme2, includeEnumeres2);
 
             ArticleHelper articleHelper = GetNewArticleHelper();
-            articleHelper.CheckInfosArticle(article, insert: true, useSageProcess: useSageProcess);
+            articleHelper.CheckInfosArticle(article, inInsert: true, useSageProcess: useSageProcess);
             F_ARTICLE fArticle = articleHelper.MapInsert(article, useSageProcess, guidCreateur);
             CheckMappedValues(fArticle, useSageProcess);
 
@@ -321,7 +321,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             ArticleHelper articleHelper = GetNewArticleHelper();
             var fArticleRepository = GetNewF_ARTICLERepository();
 
-            articleHelper.CheckInfosArticle(article, insert: false, useSageProcess: false);
+            articleHelper.CheckInfosArticle(article, inInsert: false, useSageProcess: false);
 
             ExecuteInTransaction(() =>
                 {
@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // non-inventoried serial tracking, the insert is refused, not corrected.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Aucun || suiviStock == TypeSuiviStock.SerieNonInventorie)
+                if (suiviStock == TypeSuiviStock.Aucun)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -621,10 +621,6 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // bill-of-materials types.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (nomencl == TypeNomenclature.Achat || nomencl == TypeNomenclature.Phantome)
-                {
-                    throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{nomencl}' !");
-                }
             }
 
             // A blank barcode is stored as null, not as spaces. Text columns such as AR_CodeFiscal

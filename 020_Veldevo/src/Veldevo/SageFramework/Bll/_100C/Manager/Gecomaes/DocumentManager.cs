@@ -14,6 +14,7 @@ using System.Linq;
 using Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes;
 using DocumentHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.DocumentHelper;
 using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C.Helper.Gecomaes.DocumentLigneHelper;
+using PrixAchatHelper = Veldevo.SageFramework.Bll.I7_70.Helper.PrixAchatHelper;
 
 namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 {
@@ -199,22 +200,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.Mouvements_Stock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.Sortie_depot:
-                case TypeDocument.Entree_depot:
-                case TypeDocument.Entree_libre:
-                case TypeDocument.Sortie_libre:
-                case TypeDocument.Prevision_sortie_du_Depot:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-
-                case TypeDocument.BonTravailPrevisionnel:
-                case TypeDocument.BonTravailRealise:
-                case TypeDocument.BonTravailResultat:
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheInstallation:
-                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -238,14 +227,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // than returning null.
             var typeDocInterneList = new List<TypeDocument>
             {
-                TypeDocument.BonTravailRealise,
-                TypeDocument.BonTravailResultat,
-                TypeDocument.BonTravailPrevisionnel,
                 TypeDocument.BonDeRetourVente,
                 TypeDocument.DemandeAchat,
-                TypeDocument.DemandeAchat,
-                TypeDocument.FicheInstallation
-            };
+                TypeDocument.DemandeAchat            };
 
             if (!typeDocInterneList.Any(o => o == typeDocument))
             {
@@ -653,22 +637,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
-                case TypeDocument.Mouvements_Stock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.Sortie_depot:
-                case TypeDocument.Entree_depot:
-                case TypeDocument.Entree_libre:
-                case TypeDocument.Sortie_libre:
-                case TypeDocument.Prevision_sortie_du_Depot:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     document = new DocumentStock(type);
-                    break;
-                case TypeDocument.BonTravailRealise:
-                case TypeDocument.BonTravailResultat:
-                case TypeDocument.BonTravailPrevisionnel:
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheInstallation:
-                    document = new DocumentInterne(type);
                     break;
                 default:
                     // The message includes the configured version string for context.

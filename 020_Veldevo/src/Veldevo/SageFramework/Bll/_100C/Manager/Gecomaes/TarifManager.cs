@@ -711,7 +711,7 @@ FROM
             // Discounts are loaded with quantity 0, so all tiers come back. The left join then
             // gives one TarifRemise for each matching tier of a price, plus one without a discount
             // when no tier matches.
-            var remises = GetListRemiseClient(numeroTiers, refArticle);
+            var remises = GetListRemiseClient(numeroTiers, refArticle, 0);
 
             var join =
                 from tarifClient in tarifClients
@@ -800,7 +800,7 @@ FROM
                 return tarifs;
             }
 
-            var remises = GetListRemiseClient(numeroTiers, refArticle);
+            var remises = GetListRemiseClient(numeroTiers, refArticle, 0);
 
             var join =
                 from tarifClient in tarifClients
@@ -882,7 +882,7 @@ FROM
                 }
 
                 criteria1 = new CriteriaLogical(LogicalOperator.And, criteria);
-                tarifArticles.AddRange(GetListTarifArticleGamme(criteria1));
+                tarifArticles.AddRange(GetListTarifArticleGamme(criteria1, null));
             }
 
             if (tarifArticles == null || tarifArticles.Count == 0)
@@ -892,7 +892,7 @@ FROM
 
             // With category 0 or an empty item, that filter is left out of the discount query,
             // matching the price query above.
-            var remises = GetListRemiseCategorieTarifaire(idCategorieTarifaire, refArticle);
+            var remises = GetListRemiseCategorieTarifaire(idCategorieTarifaire, refArticle, 0);
 
             var join =
                 from tarifArticle in tarifArticles
@@ -971,7 +971,7 @@ FROM
                 }
 
                 criteria1 = new CriteriaLogical(LogicalOperator.And, criteria);
-                tarifArticles.AddRange(GetListTarifArticleGamme(criteria1));
+                tarifArticles.AddRange(GetListTarifArticleGamme(criteria1, null));
             }
 
             if (tarifArticles == null || tarifArticles.Count == 0)
@@ -979,7 +979,7 @@ FROM
                 return tarifs;
             }
 
-            var remises = GetListRemiseCategorieTarifaire(idCategorieTarifaire, refArticle);
+            var remises = GetListRemiseCategorieTarifaire(idCategorieTarifaire, refArticle, 0);
 
             var join =
                 from tarifArticle in tarifArticles

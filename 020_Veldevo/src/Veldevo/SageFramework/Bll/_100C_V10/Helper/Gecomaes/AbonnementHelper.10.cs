@@ -23,12 +23,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Abonnement aboLigne = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             // TIERS subscriptions carry no billing period on the line, so every period field is
             // reset whatever the caller sent.
-            if (aboLigne.AbonnementTypeTiers == AbonnementTypeTiers.TIERS)
+            if (aboLigne.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
                 abonnementLigneArticle.Prorata = AbonnementProrataLigne.Aucun;
-                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Aucun;
+                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Toutes;
                 abonnementLigneArticle.NbPeriodes = 0;
                 abonnementLigneArticle.GestionAnnee = false;
             }
@@ -37,17 +37,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Runs before the periodicity branches, so a periodicity that this Sage version
                 // does not accept is rejected before dates are checked or cleared.
                 ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
-                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periodique)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
                 {
                     // Dates at or before MinDateValue count as unset, so a Periodique line
                     // requires both dates to be supplied.
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
-                        throw new System.ArgumentException(string.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Periodique));
+                        throw new System.ArgumentException(string.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Date));
                     }
                     if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                     {
-                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Periodique));
+                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Date));
                     }
                     // The line throws when the end date is after the start date; equal dates pass.
                     if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)
@@ -65,9 +65,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     abonnementLigneArticle.DateFinFacturation = MinDateValue;
                     abonnementLigneArticle.GestionAnnee = false;
 
-                    if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.TerminePar
-                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CommencePar
-                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.PeriodiqueSurTotalPeriode)
+                    if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour
+                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine
+                        || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois)
                     {
                         // The 0..99 range is enforced only for these three periodicities; other
                         // values keep NbPeriodes unchecked.
@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         }
                     }
                     break;
-                case AbonnementTypeTiers.TIERS:
+                case AbonnementTypeTiers.Interne:
                 case AbonnementTypeTiers.Client:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // A standard item counts as having packagings only when IdConditionnement is
@@ -309,7 +309,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             }
                         }
                         break;
-                    case AbonnementTypeTiers.TIERS:
+                    case AbonnementTypeTiers.Interne:
                         {
                             abonnementligneArticle.RefFournisseur = refArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
                         }
@@ -373,15 +373,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (abonnementReconduction)
             {
                 case AbonnementReconduction.Aucune:
-                    return ReconductionLigne.Aucun;
+                    return ReconductionLigne.Non;
 
-                case AbonnementReconduction.ChangementImmediat:
-                case AbonnementReconduction.ChangementAutoFin:
-                    return ReconductionLigne.Reconduit;
+                case AbonnementReconduction.Tacite:
+                case AbonnementReconduction.AConfirmer:
+                    return ReconductionLigne.Oui;
 
                 // Any renewal mode not listed here maps to no renewal.
                 default:
-                    return ReconductionLigne.Aucun;
+                    return ReconductionLigne.Non;
             }
         }
 
@@ -402,7 +402,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var abo = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             switch (abo.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.TIERS:
+                case AbonnementTypeTiers.Interne:
                 case AbonnementTypeTiers.Client:
                     if (isArticleStandardAvecConditionnement)
                     {
@@ -627,7 +627,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Currency is checked only for subscriptions whose type is not Articles, and only when
             // the header has a non-zero currency.
-            if (abonnement.AbonnementType != AbonnementType.Articles)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 var idDeviseDoc = abonnementEntete.IdDevise;
                 if (idDeviseDoc != 0)

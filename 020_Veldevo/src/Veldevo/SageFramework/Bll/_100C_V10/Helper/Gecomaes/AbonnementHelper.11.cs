@@ -305,7 +305,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var remises = new Tuple<decimal?, short?>[] { new Tuple<decimal?, short?>(fAboLigne.AL_Remise01REM_Valeur, fAboLigne.AL_Remise01REM_Type), new Tuple<decimal?, short?>(fAboLigne.AL_Remise02REM_Valeur, fAboLigne.AL_Remise02REM_Type), new Tuple<decimal?, short?>(fAboLigne.AL_Remise03REM_Valeur, fAboLigne.AL_Remise03REM_Type) };
             // The TTC/HT input price is chosen from the tariff category, while the TTC flag passed
             // here comes from the line itself; both decide how the amounts are derived.
-            MontantHelper.MapMontants(prixUnitaire, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigne.AL_PoidsNet ?? 0, ArrondiHelper.Arrondis, abonnementLigneArticle.LigneTTC == TypePrix.TTC, domaine, taxesDatas, remises, devise, coursDevise, (d) => fAboLigne.AL_PrixUnitaire = d, (d) => fAboLigne.AL_PUTTC = d, (d) => fAboLigne.AL_MontantHT = d, (d) => fAboLigne.AL_MontantTTC = d, (d) => fAboLigne.AL_PUDevise = d, fAboLigne.AL_FactPoids == 1);
+            MontantHelper.MapMontants(prixUnitaire, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigne.AL_PoidsNet ?? 0, ArrondiHelper.Arrondis, abonnementLigneArticle.LigneTTC == TypePrix.TTC, domaine, taxesDatas, remises, devise, coursDevise, (d) => fAboLigne.AL_PrixUnitaire = d, (d) => fAboLigne.AL_PUTTC = d, (d) => fAboLigne.AL_MontantHT = d, (d) => fAboLigne.AL_MontantTTC = d, (d) => fAboLigne.AL_PUDevise = d, fAboLigne.AL_FactPoids == 1, false);
         }
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest, F_ABOLIGNE fAboLigneOld)
         {
@@ -324,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Discounts are read back from fAboLigneDest, so MapRemises must have run on it before
             // this method is called.
             var remises = new Tuple<decimal?, short?>[] { new Tuple<decimal?, short?>(fAboLigneDest.AL_Remise01REM_Valeur, fAboLigneDest.AL_Remise01REM_Type), new Tuple<decimal?, short?>(fAboLigneDest.AL_Remise02REM_Valeur, fAboLigneDest.AL_Remise02REM_Type), new Tuple<decimal?, short?>(fAboLigneDest.AL_Remise03REM_Valeur, fAboLigneDest.AL_Remise03REM_Type) };
-            MontantHelper.MapMontants(prixUnitaire, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigneDest.AL_PoidsNet ?? 0, ArrondiHelper.Arrondis, prixTTC, domaine, taxesDatas, remises, devise, coursDevise, (d) => fAboLigneDest.AL_PrixUnitaire = d, (d) => fAboLigneDest.AL_PUTTC = d, (d) => fAboLigneDest.AL_MontantHT = d, (d) => fAboLigneDest.AL_MontantTTC = d, (d) => fAboLigneDest.AL_PUDevise = d, fAboLigneOld.AL_FactPoids == 1);
+            MontantHelper.MapMontants(prixUnitaire, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigneDest.AL_PoidsNet ?? 0, ArrondiHelper.Arrondis, prixTTC, domaine, taxesDatas, remises, devise, coursDevise, (d) => fAboLigneDest.AL_PrixUnitaire = d, (d) => fAboLigneDest.AL_PUTTC = d, (d) => fAboLigneDest.AL_MontantHT = d, (d) => fAboLigneDest.AL_MontantTTC = d, (d) => fAboLigneDest.AL_PUDevise = d, fAboLigneOld.AL_FactPoids == 1, false);
         }
     }
 }

@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
 
-                case AbonnementTypeTiers.Mixte:
+                case AbonnementTypeTiers.Interne:
                     prt = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
                     break;
 
@@ -329,7 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         aboLigneArticle.IdGamme2);
                     break;
 
-                case AbonnementTypeTiers.Mixte:
+                case AbonnementTypeTiers.Interne:
                     cmup = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1,
                         aboLigneArticle.IdGamme2);
                     break;

@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                     // This runs once per line, so a subscription with several updated lines is
                     // refreshed several times.
-                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.WriteFromWs);
+                    base.Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(ligne.IdAbonnement, OperationType.MiseAJour);
                 }
             });
         }
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
 
             // The display is refreshed only after both the header and the free fields are written.
-            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.WriteFromWs);
+            Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(newEnteteAbonnement.IdAbonnement, OperationType.MiseAJour);
         }
 
         internal void UpdateInfosLibreEnteteAbonnement(int idAbonnement, List<InfoLibre> infoLibreList)
@@ -591,7 +591,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case (short)TypeTiers.Fournisseur:
                     typeTiersName = "Fournisseur " + f_Abonnement.CT_Num;
                     break;
-                case (short)TypeTiers.Interne:
+                case (short)AbonnementTypeTiers.Interne:
                     typeTiersName = "Interne " + f_Abonnement.CT_Num;
                     break;
                 // An unknown third-party type leaves a null entry. string.Join writes it as an
@@ -623,7 +623,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 ,
                 NomTable = "Abonnements"
                 ,
-                TypeOperation = (int)TypeModification.Modification
+                TypeOperation = (int)TypeOperation.Modification
             };
         }
         #endregion

@@ -192,7 +192,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 remiseValeur = 0;
 
             if (remiseType == null)
-                remiseType = (short)TYPE_REMISE.REM_Pourcentage;
+                remiseType = (short)RemiseTypeLigne.Pourcentage;
 
             var typeRemise = GetTypeRemise(remiseType.Value);
 
@@ -203,11 +203,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (remiseRemType)
             {
-                case (short)TYPE_REMISE.REM_Montant_HT:
+                case (short)RemiseTypeLigne.Montant:
                     return "F";
-                case (short)TYPE_REMISE.REM_Pourcentage:
+                case (short)RemiseTypeLigne.Pourcentage:
                     return "%";
-                case (short)TYPE_REMISE.REM_Prix:
+                case (short)RemiseTypeLigne.Quantite:
                     return "U";
                 default:
                     return string.Empty;
@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             this.InsertAbonnement(abonnement, guidCreateur);
             // Periodicity is inserted for every subscription type except PeriodiqueNonSallarie.
-            if (abonnement.AbonnementType != AbonnementType.PeriodiqueNonSallarie)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
         }
         #endregion

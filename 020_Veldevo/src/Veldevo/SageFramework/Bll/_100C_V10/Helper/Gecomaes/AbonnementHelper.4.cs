@@ -251,11 +251,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			InitializeParametres(abonnement);
 			CheckOrInitializeResiliationData(abonnement);
 
-			abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.aucun;
+			abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
 			abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
 			abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
 			abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
-			abonnement.TypePeriodicite = AbonnementTypePeriodicite.Ponctuelle;
+			abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
 
 			CheckTypePieceGenere(abonnement);
 
@@ -326,20 +326,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				{
 				// TiersAbonnementProcess and TiersAbonnementFicheInverse need a client,
 				// TiersAbonnement needs a supplier. Other values pass once the tiers exists.
-				case AbonnementTypeTiers.TiersAbonnementProcess:
+				case AbonnementTypeTiers.Client:
 					{
 					if (!(tiers is Client))
 						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
 
 					break;
 					}
-				case AbonnementTypeTiers.TiersAbonnement:
+				case AbonnementTypeTiers.Fournisseur:
 					{
 					if (!(tiers is Fournisseur))
 						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
 					break;
 					}
-				case AbonnementTypeTiers.TiersAbonnementFicheInverse:
+				case AbonnementTypeTiers.Interne:
 					{
 					if (!(tiers is Client))
 						throw new ArgumentException(@"Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");

@@ -49,9 +49,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.ModeleFacturation)
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
             {
-                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.ModeleFacturation));
+                throw new ArgumentException(string.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Abonnement));
             }
         }
 
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
 
-            if (abonnement.AbonnementType == AbonnementType.AbonnementFacturation)
+            if (abonnement.AbonnementType == AbonnementType.Resiliation)
             {
                 // Dates earlier than the minimum value are rejected first, so the equality tests
                 // below only need to catch the unset value.
@@ -211,17 +211,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // caller set.
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
-                abonnement.SourceTarif = AbonnementSourceGeneration.Depuis_le_document;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
             }
 
             // Internal templates get fixed sources for accounting category, due date, discount and
             // rebate, overriding the caller's values.
             if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.Depuis_l_abonnement;
-                abonnement.SourceEcheance = AbonnementSourceGeneration.Depuis_le_document;
-                abonnement.SourceEscompte = AbonnementSourceGeneration.Depuis_l_abonnement;
-                abonnement.SourceRemise = AbonnementSourceGeneration.Depuis_le_document;
+                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
             }
         }
 

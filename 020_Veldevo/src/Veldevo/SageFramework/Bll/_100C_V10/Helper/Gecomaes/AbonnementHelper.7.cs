@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
-                case AbonnementTypePeriodicite.Jour:
+                case AbonnementTypePeriodicite.Jours:
                     retval = dateDebutPeriode.AddDays(periodicite);
                     break;
                 case AbonnementTypePeriodicite.Semaine:
@@ -177,10 +177,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typeDateReference)
             {
-                case AbonnementDateReference.Debut:
+                case AbonnementDateReference.DateDebut:
                     dateReference = dateDebutPeriode;
                     break;
-                case AbonnementDateReference.Fin:
+                case AbonnementDateReference.DateFin:
                     dateReference = dateFinPeriode;
                     break;
             }
@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Consumption and supplier subscriptions carry no delivery address, so any value given
             // is cleared.
-            if (abonnement.AbonnementType == AbonnementType.Consommation || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.Modele || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -585,7 +585,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Prospect:
+                case AbonnementTypeTiers.Interne:
                     {
                         if (!collaborateur.EstVendeur)
                             throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers, collaborateur.Nom, collaborateur.Prenom));
@@ -615,7 +615,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
             else
             {
-                if (abonnement.AbonnementType == AbonnementType.Consommation)
+                if (abonnement.AbonnementType == AbonnementType.Modele)
                 {
                     // Consumption subscriptions have no payer, so any value given is dropped.
                     abonnementEntete.NumeroTiersPayeur = null;

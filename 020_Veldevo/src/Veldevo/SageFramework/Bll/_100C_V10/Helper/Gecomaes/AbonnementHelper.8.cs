@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Only sales subscriptions keep a purchasing group. Purchase and other types always
             // end with null, whatever the caller sent.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Vente)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 // On vérifie si il existe
                 if (!String.IsNullOrWhiteSpace(abonnementEntete.IdCentraleAchat))
@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (oldEnteteAbonnement != null && oldEnteteAbonnement.CompteGeneral == abonnementEntete.CompteGeneral)
                 return;
 
-            if (abonnement.AbonnementType != AbonnementType.Rien_A_Facture)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if (!String.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                     GetCompteGeneralThrowArgumentExceptionIfNull(abonnementEntete.CompteGeneral); 
@@ -106,17 +106,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (abonnementEntete.IdCategorieComptable < 0)
                 throw new ArgumentException(string.Format("La valeur {0} est invalide !", abonnementEntete.IdCategorieComptable));
 
-            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Autres)
+            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne)
             {
                 if (abonnementEntete.IdCategorieComptable > 1)
                 {
                     switch (abonnement.AbonnementTypeTiers)
                     {
-                        case AbonnementTypeTiers.Vente:
+                        case AbonnementTypeTiers.Client:
                             if (Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(abonnementEntete.IdCategorieComptable) == null)
                                 throw new ArgumentException(string.Format("La catégorie comptable de vente {0} n'existe pas !", abonnementEntete.IdCategorieComptable));
                             break;
-                        case AbonnementTypeTiers.Achat:
+                        case AbonnementTypeTiers.Fournisseur:
                             if (Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(abonnementEntete.IdCategorieComptable) == null)
                                 throw new ArgumentException(string.Format("La catégorie comptable d'achat {0} n'existe pas !", abonnementEntete.IdCategorieComptable));
                             break;
@@ -165,7 +165,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.Vente:
+                case AbonnementTypeTiers.Client:
                     switch (abonnement.TypePieceGeneree)
                     {
                         case 0: // Facture
@@ -179,7 +179,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return 25;
                     }
                     break;
-                case AbonnementTypeTiers.Achat:
+                case AbonnementTypeTiers.Fournisseur:
                     switch (abonnement.TypePieceGeneree)
                     {
                         case 0: // Facture
@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return 11;
                     }
                     break;
-                case AbonnementTypeTiers.Autres:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 
@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.Vente:
+                case AbonnementTypeTiers.Client:
                     switch (abonnement.TypePieceGeneree)
                     {
                         case 0: // Facture
@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return 21;
                     }
                     break;
-                case AbonnementTypeTiers.Achat:
+                case AbonnementTypeTiers.Fournisseur:
                     switch (abonnement.TypePieceGeneree)
                     {
                         case 0: // Facture
@@ -263,7 +263,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return 21;
                     }
                     break;
-                case AbonnementTypeTiers.Autres:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 
@@ -345,7 +345,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (oldEnteteAbonnement != null && oldEnteteAbonnement.IdCategorieTarifaire == abonnementEntete.IdCategorieTarifaire)
                 return;
 
-            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Achat)
+            if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Fournisseur)
             {
                 if (abonnementEntete.IdCategorieTarifaire < 0)
                     throw new ArgumentException(string.Format("La valeur {0} de catégorie tarifaire est invalide !", abonnementEntete.IdCategorieTarifaire));

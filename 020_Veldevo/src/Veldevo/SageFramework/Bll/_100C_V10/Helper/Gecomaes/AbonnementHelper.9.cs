@@ -479,9 +479,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // purchase; only a central buyer maps to purchase. Any other tiers type throws.
             return aboTypeTiers switch
             {
-                AbonnementTypeTiers.Fournisseur => DomaineDocument.VenteAchat,
+                AbonnementTypeTiers.Fournisseur => DomaineDocument.Achat,
                 AbonnementTypeTiers.Client => DomaineDocument.Vente,
-                AbonnementTypeTiers.CentraleAchat => DomaineDocument.Achat,
+                AbonnementTypeTiers.Interne => DomaineDocument.Achat,
                 _ => throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !"),
             };
         }
@@ -513,7 +513,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (abonnementLigneArticle.PoidsBrut == 0)
             {
                 var refArticle = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                var multiplicateurPoidsToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Insert, refArticle.UnitePoids);
+                var multiplicateurPoidsToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, refArticle.UnitePoids);
                 abonnementLigneArticle.PoidsBrut = multiplicateurPoidsToSage * refArticle.PoidsBrut * abonnementLigneArticle.Quantite;
             }
             else if (abonnementLigneArticle.PoidsBrut < 0)
@@ -531,7 +531,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (abonnementLigneArticle.PoidsNet == 0)
             {
                 var refArticle = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                var multiplicateurPoidsToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Insert, refArticle.UnitePoids);
+                var multiplicateurPoidsToSage = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, refArticle.UnitePoids);
                 abonnementLigneArticle.PoidsNet = multiplicateurPoidsToSage * refArticle.PoidsNet * abonnementLigneArticle.Quantite;
             }
             else if (abonnementLigneArticle.PoidsNet < 0)

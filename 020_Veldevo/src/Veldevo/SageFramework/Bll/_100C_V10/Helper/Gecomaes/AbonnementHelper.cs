@@ -440,7 +440,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 false)
                 throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", nameof(abonnement.AbonnementTypeTiers), nameof(abonnement.AbonnementType), AbonnementType.Modele));
 
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AbonnementInterne)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 CheckInsertAbonnementInterne(abonnement);
             }

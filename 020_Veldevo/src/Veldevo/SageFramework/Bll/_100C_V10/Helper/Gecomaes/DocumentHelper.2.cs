@@ -84,7 +84,7 @@ internal partial class DocumentHelper : AbstractSageManagerable
         CheckAndMapChampsDocumentUpdated(fDocEnTete, champs, value);
 
         // Create the tracking infos
-        InternalDtos.TrackingInfo trackingInfo = null;
+        Common.InternalDtos.TrackingInfo trackingInfo = null;
         // trackingInfo stays null when the document type is not tracked, and that null is passed
         // to AddTrackingInfo.
         if (isUnderTracking)
@@ -146,11 +146,11 @@ internal partial class DocumentHelper : AbstractSageManagerable
         {
             // The update, the history records and the display refresh share one transaction, so a
             // failure in any of them rolls back the header changes.
-            repository.Update(fDocTrouves);
+            fDocTrouves.ForEach(repository.Update);
 
-            trackingHelper.AddTrackingInfo(trackingInfoList);
+            trackingInfoList.ForEach(trackingHelper.AddTrackingInfo);
 
-            Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(ReturnListKvp(listUpdateEnteteDoc.Documents), OperationType.MiseAJour);
+            listUpdateEnteteDoc.Documents.ForEach(d => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(d.TypeDocument, d.NumeroDocument, OperationType.MiseAJour));
         } );
     }
 

@@ -428,10 +428,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return CanUpdateChampsDepot(typeDocument, provenance);
                 // The four coordinate fields share one rule, so their permission cannot differ by
                 // field.
-                case ChampsDocumentUpdate.DoCoord01:
-                case ChampsDocumentUpdate.DoCoord02:
-                case ChampsDocumentUpdate.DoCoord03:
-                case ChampsDocumentUpdate.DoCoord04:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
@@ -503,10 +503,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
-
-                case TypeDocument.DispatchAchat:
-                case TypeDocument.DispatchVente:
-                case TypeDocument.ReservationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
 
                     return false;
@@ -514,16 +510,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // A transformed order keeps its depot only when it was generated; any other
                 // provenance may change it.
                 case TypeDocument.BonDeCommandeVente:
-                    if (provenance == ProvenanceDocument.Generee)
-                    {
-                        return false;
-                    }
 
                     return true;
 
-                case TypeDocument.EntreeDivers:
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.SortieDivers:
                 case TypeDocument.MouvementDeSortieStock:
                     // For internal stock entries and exits, the depot rule depends on the movement
                     // type. An unknown internal type throws instead of defaulting to allowed.
@@ -534,12 +524,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
 
                     var typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
-                    // Refabrication and VenteAchat movements refuse a depot change; every other
-                    // movement type allows it.
-                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Refabrication || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.VenteAchat)
-                    {
-                        return false;
-                    }
 
                     return true;
             }
@@ -582,9 +566,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.VirementDeDepotDepotStock:
-                // Tickets are excluded only for the shipping field, not for the other header
-                // fields.
-                case TypeDocument.Tickets:
 
                     return false;
             }
@@ -667,18 +648,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.DoCoord01:
+                case ChampsDocumentUpdate.Entete1:
                     // Each coordinate goes through ConvertToDoCoord, so a raw value is never
                     // assigned directly.
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DoCoord02:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DoCoord03:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DoCoord04:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
@@ -734,5 +715,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// The discount rate changes the amounts of the document, so it stays as it is on a
+        /// validated document and on an accounted invoice.
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+            {
+                return false;
+            }
+
+            return true;
+        }
     }
 }

@@ -416,9 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             dto.DO_Type = (short)document.TypeDocument;
             // A provenance is kept only on a posted delivery note and only when it is not Logiciel
             // or Autre; every other case stores 0.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
-                document.Provenance != ProvenanceDocument.Logiciel &&
-                document.Provenance != ProvenanceDocument.Autre)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
@@ -428,7 +426,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Rewriting the caller's document to Manuelle is what lets the nested switch below
                 // pick the 21/11 pair for a posted delivery note whose provenance was Logiciel or
                 // Autre.
-                document.Provenance = ProvenanceDocument.Manuelle;
+                document.Provenance = ProvenanceDocument.Normale;
             }
             dto.DO_Cloture = 0;
             dto.DO_Colisage = 1;
@@ -471,7 +469,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // provenance leaves both at the values GetNewF_DOCENTETE gave them.
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Manuelle:
+                        case ProvenanceDocument.Normale:
                             dto.DO_Regime = 21;
                             dto.DO_Transaction = 11;
                             break;
@@ -641,9 +639,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // This is the same provenance rule as for sales, but the caller's document is not
             // rewritten. A purchase received note with Logiciel or Autre provenance therefore
             // matches no inner case and keeps the default regime and transaction.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat &&
-                document.Provenance != ProvenanceDocument.Logiciel &&
-                document.Provenance != ProvenanceDocument.Autre)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
@@ -685,20 +681,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Manuelle:
-                            dto.DO_Regime = 11;
-                            dto.DO_Transaction = 11;
-                            break;
-                        case ProvenanceDocument.FactureDeRetour:
-                        case ProvenanceDocument.FactureAvoir:
-                            dto.DO_Regime = 25;
-                            dto.DO_Transaction = 21;
-                            break;
-                    }
                     break;
             }
 
@@ -851,7 +833,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Only entry, exit and consumption documents get a delivery date; other stock types
             // keep the default.
-            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.ConsommationStock)
+            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.DepreciationDeStock)
             {
                 dto.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

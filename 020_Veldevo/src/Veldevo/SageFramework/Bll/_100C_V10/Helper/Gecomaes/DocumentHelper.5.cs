@@ -73,7 +73,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			// Planning documents have no third party, so the account lookup is skipped. It would
 			// throw when the number is empty or unknown.
-			if (document.TypeDocument != TypeDocument.DocumentPlanning)
+			if (document.TypeDocument != TypeDocument.SaisieDuRealise)
 				MapInfoFromF_COMPTET(entete, document.NumeroTiers);
 
 			if (document.IdCategorieTarifaire > 0)
@@ -141,7 +141,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			entete.DO_Piece = document.NumeroDocument;
 			// Planning documents have all third-party, address and pricing fields cleared,
 			// whatever was set above.
-			if (document.TypeDocument == TypeDocument.DocumentPlanning)
+			if (document.TypeDocument == TypeDocument.SaisieDuRealise)
 			{
 				entete.DO_NbFacture = 0;
 				entete.CG_Num = null;
@@ -204,7 +204,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Sale, purchase and internal documents other than planning must print at least one
 			// invoice copy, so a count of 0 becomes 1.
 			if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) &&
-				(entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.DocumentPlanning))
+				(entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.SaisieDuRealise))
 				entete.DO_NbFacture = 1;
 			// DO_DocType always mirrors DO_Type.
 			entete.DO_DocType = entete.DO_Type;
@@ -340,7 +340,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				var p_ORGAVEN = repoP_ORGAVEN.GetByCriteria(criteria, null, 0, 0).FirstOrDefault();
 
 				// When no settings row exists for this indice, the status falls back to
-				// BonAValiderLimiterVente and the rest is skipped.
+				// Accepte and the rest is skipped.
 				if (p_ORGAVEN != null)
 				{
 					if (setSouche)
@@ -353,7 +353,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				else
 				{
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 					return;
 				}
 			}
@@ -371,7 +371,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				else
 				{
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 					return;
 				}
 
@@ -390,7 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				else
 				{
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 					return;
 				}
 			}
@@ -409,75 +409,75 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		}
 
 		/// <summary>
-		/// Purchase and internal rule: Valide is granted only when entry is allowed, and
-		/// PreparationTerminee only when confirmation is allowed. Any other status becomes
-		/// BonAValider.
+		/// Purchase and internal rule: Saisie is granted only when entry is allowed, and
+		/// Confirme only when confirmation is allowed. Any other status becomes
+		/// Accepte.
 		/// </summary>
 		private void SetStatutDocumentBasic(Dal._100C_V10.Dto.F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme)
 		{
-			if ((DocEtat)statut == DocEtat.Valide)
+			if ((StatutDocument)statut == StatutDocument.Saisie)
 			{
 				//En faites le statut saisie semble etre egale à validé
 				// donc si le statut validé est a true on met statut Validé
 				if (statutSaisie)
-					entete.DO_Statut = (int)DocEtat.Valide;
+					entete.DO_Statut = (int)StatutDocument.Saisie;
 				else if (statutConfirme)
-					entete.DO_Statut = (int)DocEtat.PreparationTerminee;
+					entete.DO_Statut = (int)StatutDocument.Confirme;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValider;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
-			else if ((DocEtat)statut == DocEtat.PreparationTerminee)
+			else if ((StatutDocument)statut == StatutDocument.Confirme)
 			{
 				if (statutConfirme)
-					entete.DO_Statut = (int)DocEtat.PreparationTerminee;
+					entete.DO_Statut = (int)StatutDocument.Confirme;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValider;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
 			else
 			{
-				entete.DO_Statut = (int)DocEtat.BonAValider;
+				entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
 		}
 
 		/// <summary>
 		/// Sales rule: each requested status needs its own flag (entry, confirmation, lost,
-		/// archive). Otherwise the status falls back to BonAValiderLimiterVente.
+		/// archive). Otherwise the status falls back to Accepte.
 		/// </summary>
 		private void SetStatutDocumentVente(Dal._100C_V10.Dto.F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme, bool statutPerdu, bool statutArchive)
 		{
-			if ((DocEtat)statut == DocEtat.Valide)
+			if ((StatutDocument)statut == StatutDocument.Saisie)
 			{
 				if (statutSaisie)
-					entete.DO_Statut = (int)DocEtat.Valide;
+					entete.DO_Statut = (int)StatutDocument.Saisie;
 				else if (statutConfirme)
-					entete.DO_Statut = (int)DocEtat.PreparationTerminee;
+					entete.DO_Statut = (int)StatutDocument.Confirme;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
-			else if ((DocEtat)statut == DocEtat.PreparationTerminee)
+			else if ((StatutDocument)statut == StatutDocument.Confirme)
 			{
 				if (statutConfirme)
-					entete.DO_Statut = (int)DocEtat.PreparationTerminee;
+					entete.DO_Statut = (int)StatutDocument.Confirme;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
-			else if ((DocEtat)statut == DocEtat.Transfere)
+			else if ((StatutDocument)statut == StatutDocument.Perdu)
 			{
 				if (statutPerdu)
-					entete.DO_Statut = (int)DocEtat.Transfere;
+					entete.DO_Statut = (int)StatutDocument.Perdu;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
-			else if ((DocEtat)statut == DocEtat.Extrait)
+			else if ((StatutDocument)statut == StatutDocument.Archive)
 			{
 				if (statutArchive)
-					entete.DO_Statut = (int)DocEtat.Extrait;
+					entete.DO_Statut = (int)StatutDocument.Archive;
 				else // garde fou tombe jamais dans ce cas
-					entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+					entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
 			else
 			{
-				entete.DO_Statut = (int)DocEtat.BonAValiderLimiterVente;
+				entete.DO_Statut = (int)StatutDocument.Accepte;
 			}
 		}
 
@@ -499,10 +499,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				if (document.FraisExpedition != null)
 					entete.DO_ValFrais = document.FraisExpedition;
-				entete.DO_TypeLigneFrais = (int)TypePrixFraisExpedition.HorsTaxe;
+				entete.DO_TypeLigneFrais = (int)TypePrix.HT;
 				entete.DO_TypeFrais = 0;
 				entete.DO_ValFranco = 0;
-				entete.DO_TypeLigneFranco = (int)TypePrixFrancoPort.HorsTaxe;
+				entete.DO_TypeLigneFranco = (int)TypePrix.HT;
 				entete.DO_TypeFranco = 0;
 			}
 			else
@@ -522,10 +522,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				else
 				{
 					entete.DO_TypeFrais = (Int16)(document.TypeFraisExpedition.HasValue ? (int)document.TypeFraisExpedition.Value : modeExpedition != null ? (int)modeExpedition.TypeFrais : 0);
-					entete.DO_TypeLigneFrais = (Int16)(document.TypePrixFraisExpedition.HasValue ? (int)document.TypePrixFraisExpedition.Value : modeExpedition != null ? (int)modeExpedition.EstTypeLigneFrais : (int)TypePrixFraisExpedition.HorsTaxe);
+					entete.DO_TypeLigneFrais = (Int16)(document.TypePrixFraisExpedition.HasValue ? (int)document.TypePrixFraisExpedition.Value : modeExpedition != null ? (int)modeExpedition.EstTypeLigneFrais : (int)TypePrix.HT);
 					entete.DO_ValFrais = document.FraisExpedition.HasValue ? document.FraisExpedition.Value : modeExpedition != null ? modeExpedition.ValeurFrais : 0;
 					entete.DO_TypeFranco = (Int16)(document.TypeFrancoPort.HasValue ? (int)document.TypeFrancoPort.Value : modeExpedition != null ? (int)modeExpedition.TypeFranco : 0);
-					entete.DO_TypeLigneFranco = (Int16)(document.TypePrixFrancoPort.HasValue ? (int)document.TypePrixFrancoPort.Value : modeExpedition != null ? (int)modeExpedition.EstTypeLigneFranco : (int)TypePrixFrancoPort.HorsTaxe);
+					entete.DO_TypeLigneFranco = (Int16)(document.TypePrixFrancoPort.HasValue ? (int)document.TypePrixFrancoPort.Value : modeExpedition != null ? (int)modeExpedition.EstTypeLigneFranco : (int)TypePrix.HT);
 					entete.DO_ValFranco = document.FrancoDePort.HasValue ? document.FrancoDePort.Value : modeExpedition != null ? modeExpedition.ValeurFranco : 0;
 				}
 			}

@@ -133,7 +133,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         DO_Piece = document.NumeroDocument,
         DO_Domaine = (short)document.Domaine,
         DO_Type = (short)document.TypeDocument,
-        DR_TypeRegl = (short)TypeReglement.Comptant,
+        DR_TypeRegl = (short)TypeReglement.Especes,
         DR_Date = reglement.DatePaiement == DateTime.MinValue ? document.Date : reglement.DatePaiement,
         DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35),
         N_Reglement = reglement.IdReglement,
@@ -201,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         DR_No = 0,
         DR_Pourcent = 0,
         DR_Regle = 0,
-        DR_TypeRegl = (short)TypeReglement.Comptant,
+        DR_TypeRegl = (short)TypeReglement.Especes,
         EC_No = 0,
         N_Reglement = 1,
         cbCreateur = "W100",
@@ -334,12 +334,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
               case ProvenanceDocument.Normale:
                 return 7;
-
-              case ProvenanceDocument.Comptabilise:
-                return 8;
-
-              case ProvenanceDocument.ComptabiliseExterne:
-                return 9;
             }
 
             // An invoice with any other provenance falls through to 0.
@@ -376,12 +370,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
               case ProvenanceDocument.Normale:
                 return 7;
-
-              case ProvenanceDocument.Comptabilise:
-                return 8;
-
-              case ProvenanceDocument.ComptabiliseExterne:
-                return 9;
             }
 
             break;
@@ -420,26 +408,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
-          case TypeDocument.Pr_Heures:
-            return 1;
-
-          case TypeDocument.Pr_Km:
-            return 2;
-
-          case TypeDocument.Pr_Kg:
-            return 3;
-
-          case TypeDocument.Pr_Colis:
-            return 4;
-
-          case TypeDocument.Pr_Autres:
-            return 5;
-
-          case TypeDocument.Pr_Poids:
-            return 6;
-
-          case TypeDocument.Pr_Volume:
-            return 7;
         }
       }
 

@@ -74,19 +74,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 switch (pInterne.cbIndice)
                 {
                     case 1:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.Proforma });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DevisVente });
                         break;
                     case 3:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.Reassort });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentDePrix });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.AvisDExecution });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.BonDeLivraisonVente });
@@ -736,7 +736,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         private void CheckFraisPortData(Document document)
         {
-            FraisPortDocumentChecker fraisPortDocumentChecker = GetNewFraisPortDocumentChecker();
+            var fraisPortDocumentChecker = GetNewFraisPortDocumentChecker();
             fraisPortDocumentChecker.CheckFraisPortData(document);
         }
 

@@ -369,7 +369,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					GuidUtilisateur = guidUtilisateur,
 					ItemId = oldFDocEntete.cbMarq,
 					NomTable = "F_DOCENTETE",
-					TypeOperation = TypeOperation.Modification
+					TypeOperation = (short)TypeOperation.Modification
 				};
 			}
 			return result;

@@ -105,13 +105,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         switch (champData.Champ)
                         {
-                            case ChampsDocumentUpdate.Analytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(champData.Value);
                                 break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(champData.Value);
                                 break;
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(champData.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
@@ -120,18 +120,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             case ChampsDocumentUpdate.Statut:
                                 ConvertToStatutMotifDevis(champData.Value);
                                 break;
-                            case ChampsDocumentUpdate.DO_DEPOT:
+                            case ChampsDocumentUpdate.Depot:
                                 CheckDepot(champData.Value);
                                 break;
-                            case ChampsDocumentUpdate.DO_Escompte:
+                            case ChampsDocumentUpdate.Escompte:
                                 CheckEscompte(champData.Value);
                                 break;
                             // These fields have no value check here and are accepted as sent.
-                            case ChampsDocumentUpdate.DO_Reliquat:
-                            case ChampsDocumentUpdate.DO_EcheanceReg:
-                            case ChampsDocumentUpdate.Intitule:
-                            case ChampsDocumentUpdate.InfosLibre:
-                            case ChampsDocumentUpdate.TrackingInfos:
+                            case ChampsDocumentUpdate.Entete1:
+                            case ChampsDocumentUpdate.Entete2:
+                            case ChampsDocumentUpdate.Reference:
+                            case ChampsDocumentUpdate.Entete3:
+                            case ChampsDocumentUpdate.Entete4:
                                 break;
                             // Reached by a defined enum member with no case above, so new members
                             // must be added to this switch.

@@ -354,30 +354,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 if (p_interne.cbIndice.GetValueOrDefault() != 0)
                 {
-                    TypeDocument typeDoc = TypeDocument.InterneEntree;
+                    TypeDocument typeDoc = TypeDocument.DocumentInterne1;
 
                     switch (p_interne.cbIndice.GetValueOrDefault())
                     {
                         case 1:
-                            typeDoc = TypeDocument.InterneEntree;
+                            typeDoc = TypeDocument.DocumentInterne1;
                             break;
                         case 2:
-                            typeDoc = TypeDocument.InterneSortie;
+                            typeDoc = TypeDocument.DocumentInterne2;
                             break;
                         case 3:
-                            typeDoc = TypeDocument.InterneKittage;
+                            typeDoc = TypeDocument.DocumentInterne3;
                             break;
                         case 4:
-                            typeDoc = TypeDocument.InterneUnKittage;
+                            typeDoc = TypeDocument.DocumentInterne4;
                             break;
                         case 5:
-                            typeDoc = TypeDocument.InterneModifSTKT;
+                            typeDoc = TypeDocument.DocumentInterne5;
                             break;
                         case 6:
-                            typeDoc = TypeDocument.InterneControleStock;
+                            typeDoc = TypeDocument.DocumentInterne6;
                             break;
                         case 7:
-                            typeDoc = TypeDocument.InterneAllocation;
+                            typeDoc = TypeDocument.SaisieDuRealise;
                             break;
                     }
                     docInterneInfoList.Add(new DocumentInterneInfo

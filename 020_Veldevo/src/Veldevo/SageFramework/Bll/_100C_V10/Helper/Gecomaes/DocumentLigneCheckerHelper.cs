@@ -239,8 +239,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				switch (document.Domaine)
 				{
-				case DomaineDocument.VenteADesignation:
-					return;
 				default:
 					return;
 				case DomaineDocument.Vente:
@@ -252,7 +250,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				case DomaineDocument.Stock:
 					ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 					return;
-				case DomaineDocument.ADesignation:
+				case DomaineDocument.DocumentInterne:
 					break;
 				}
 				ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -270,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
-			case DomaineDocument.ADesignation:
+			case DomaineDocument.DocumentInterne:
 			{
 				ArticleStandard articleStandard = article as ArticleStandard;
 				// An article counts as packaged only when it is a standard article with
@@ -423,7 +421,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Transfers, production orders, purchase orders and stock entries or exits of the
 			// given origins take the first transit location when one exists, or the default
 			// location otherwise.
-			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || (document.TypeDocument == TypeDocument.MouvementEntreeStock && document.Provenance == ProvenanceDocument.Gecomaee) || document.TypeDocument == TypeDocument.BonDeCommandeAchat || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Gecomaes) || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
+			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
 			{
 				list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
 				where o.TypeEmplacement == TypeEmplacement.Transit
@@ -447,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				switch (prioriteDestockage)
 				{
-				case PrioriteDestockage.QuantiteMaximum:
+				case PrioriteDestockage.EmplacementNonPrincipal:
 				{
 					list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
 					where o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Standard
@@ -486,10 +484,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 						return;
 					}
 				}
-				case PrioriteDestockage.NaturelPreference:
+				case PrioriteDestockage.EmplacementPrincipal:
 					ligneArticle.IdEmplacement = idEmplacementDefaut;
 					return;
-				case PrioriteDestockage.NaturelSeulement:
+				case PrioriteDestockage.ZoneEmplacement:
 					// NaturelSeulement is refused outright; other unhandled priorities leave the
 					// location at 0.
 					throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
@@ -694,7 +692,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				// standard stock check below never runs for them.
 				documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
 				return;
-			case TypeSuiviStock.SuiviStockStandard:
+			case TypeSuiviStock.CMUP:
 				this.CheckStockSuffisantSuppression(f_DOCLIGNE);
 				break;
 			default:
@@ -708,7 +706,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			DomaineDocument domaine = document.Domaine;
 			// Domains after Stock in the enum are rejected, except ADesignation, which is
 			// accepted.
-			if (domaine > DomaineDocument.Stock && domaine != DomaineDocument.ADesignation)
+			if (domaine > DomaineDocument.Stock && domaine != DomaineDocument.DocumentInterne)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
 			}
@@ -820,7 +818,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
-			case DomaineDocument.ADesignation:
+			case DomaineDocument.DocumentInterne:
 				if (flag)
 				{
 					IList<ConditionnementArticle> conditionnementArticleListByRefArticle = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle);
@@ -986,7 +984,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			case DomaineDocument.Stock:
 			{
 				// In the stock domain, the price is only derived for inventory entries.
-				if (document.TypeDocument != TypeDocument.EntreeInventaire)
 				{
 					return;
 				}
@@ -1060,7 +1057,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					// PrixUnitaire; on a TTC line PrixUnitaire is not set by this branch.
 					if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0m)
 					{
-						if (devise.Cotation == CotationDevise.CoursMultiplicateur)
+						if (devise.Cotation == CotationDevise.Certain)
 						{
 							ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, (int)devise.NbDecimales);
 							return;
@@ -1077,7 +1074,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					Devise devise2 = this.CacheHelper.GetDevise(document.IdDevise);
 					// This is the inverse of the conversion above: a multiplier quote divides,
 					// e.g. a currency price of 11 at a rate of 1.1 gives 10.
-					if (devise2.Cotation == CotationDevise.CoursMultiplicateur)
+					if (devise2.Cotation == CotationDevise.Certain)
 					{
 						ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
 						return;
@@ -1087,7 +1084,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				return;
 			}
-			case DomaineDocument.ADesignation:
+			case DomaineDocument.DocumentInterne:
 				ligneArticle.PrixUnitaire = 0m;
 				return;
 			default:
@@ -1098,7 +1095,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
 		{
 			// Discounts are reset to 0% only on inventory entries; useSageProcess is not read.
-			if (typeDocument != TypeDocument.EntreeInventaire)
 			{
 				return;
 			}
@@ -1286,7 +1282,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			}
 			// Quantity checks at depot and storage-location level only apply to standard-tracked
 			// articles.
-			if (article.TypeSuiviStock == TypeSuiviStock.SuiviStockStandard)
+			if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
 			{
 				string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
 				this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

@@ -276,13 +276,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             {
                                 // The quantity is negated so that the stock movement of the line
                                 // is cancelled.
-                                GestionStockSurSuppression(f_docligne, fDocLigneAddidionalData, -document_LigneDocument.Quantite);
+                                GestionStockSurSuppression(f_docligne, fDocLigneAddidionalData, -document_LigneDocument.Quantite, 0, guidUtilisateur);
                             }
                             else
                             {
                                 foreach (var f_Docligneempl in f_docligneEmplList)
                                 {
-                                    GestionStockSurSuppression(f_docligne, fDocLigneAddidionalData, -f_Docligneempl.DL_Qte.Value, f_Docligneempl.DP_No);
+                                    GestionStockSurSuppression(f_docligne, fDocLigneAddidionalData, -f_Docligneempl.DL_Qte.Value, f_Docligneempl.DP_No, guidUtilisateur);
                                 }
                             }
 

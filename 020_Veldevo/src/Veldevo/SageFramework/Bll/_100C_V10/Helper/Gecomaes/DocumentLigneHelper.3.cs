@@ -78,13 +78,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // of zero by amount, with both values expressed HT.
             var fDocentete = this.GetF_DOCENTETEThrowExceptionIfNull(document.TypeDocument, document.NumeroDocument);
             fDocentete.DO_Expedit = idModeExpedition;
-            fDocentete.DO_TypeFrais = (int)TypeFraisModeExpedition.PasDeFrais;
+            fDocentete.DO_TypeFrais = (int)TypeFraisModeExpedition.MontantForfaitaire;
             fDocentete.DO_ValFrais = 0m;
             fDocentete.DO_TypeLigneFrais = (int)TypePrix.HT;
-            fDocentete.DO_TypeFranco = (int)TypeFrancoModeExpedition.Montant;
+            fDocentete.DO_TypeFranco = (int)TypeFrancoModeExpedition.MontantForfaitaire;
             fDocentete.DO_ValFranco = 0m;
             fDocentete.DO_TypeLigneFranco = (int)TypePrix.HT;
-            documentHelper.MapInfoExpedition(fDocentete, document);
+            documentHelper.MapInfoExpedition(fDocentete, document, true);
             // Totals are recomputed last, after the header already carries the new method and the
             // zero charges.
             this.UpdateTotalDocument(fDocentete);
@@ -156,7 +156,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 {
                     switch (typeFranco)
                     {
-                        case TypeFrancoModeExpedition.Montant:
+                        case TypeFrancoModeExpedition.MontantForfaitaire:
                             var montant = montantHT;
 
                             if (teFranco == TypePrix.TTC)
@@ -191,22 +191,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     var totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet.GetValueOrDefault());
                     var colisage = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                     var isCalculDone = false;
-                    if (typeFrais == TypeFraisModeExpedition.PasDeFrais)
+                    if (typeFrais == TypeFraisModeExpedition.MontantForfaitaire)
                     {
                         fraisPort = valeurFrais;
                     }
-                    else if (valeurFrais == 0m && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.AucunCalcul)
+                    else if (valeurFrais == 0m && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Valeur)
                     {
                         var valeurReference = 0m;
                         switch (typeFrais)
                         {
-                            case TypeFraisModeExpedition.Commande:
+                            case TypeFraisModeExpedition.Quantite:
                                 valeurReference = totalQte;
                                 break;
-                            case TypeFraisModeExpedition.Poids:
+                            case TypeFraisModeExpedition.PoidsNet:
                                 valeurReference = totalPoidsNet;
                                 break;
-                            case TypeFraisModeExpedition.Volume:
+                            case TypeFraisModeExpedition.PoidsBrut:
                                 // The Volume case takes the gross weight total, and the fallback
                                 // below does the same.
                                 valeurReference = totalPoidsBrut;
@@ -221,18 +221,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                         if (fraisExpedition != null)
                         {
-                            if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Coefficient)
+                            if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.GrilleVariable)
                             {
                                 var coefficient = 0m;
 
                                 switch (typeFrais)
                                 {
-                                    case TypeFraisModeExpedition.Commande:
+                                    case TypeFraisModeExpedition.Quantite:
                                     case TypeFraisModeExpedition.Colisage:
                                         coefficient = 1m;
                                         break;
-                                    case TypeFraisModeExpedition.Poids:
-                                    case TypeFraisModeExpedition.Volume:
+                                    case TypeFraisModeExpedition.PoidsNet:
+                                    case TypeFraisModeExpedition.PoidsBrut:
                                         // Weight and volume are scaled by one thousandth, so the
                                         // grid value applies per thousand units of the weight
                                         // total.
@@ -257,18 +257,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         switch (typeFrais)
                         {
-                            case TypeFraisModeExpedition.PasDeFrais:
+                            case TypeFraisModeExpedition.MontantForfaitaire:
                                 fraisPort = valeurFrais;
                                 break;
-                            case TypeFraisModeExpedition.Poids:
+                            case TypeFraisModeExpedition.PoidsNet:
                                 // Worked number: DO_ValFrais 8 with net weight 1500 gives 8 * 1500
                                 // / 1000 = 12.
                                 fraisPort = valeurFrais * totalPoidsNet / 1000;
                                 break;
-                            case TypeFraisModeExpedition.Volume:
+                            case TypeFraisModeExpedition.PoidsBrut:
                                 fraisPort = valeurFrais * totalPoidsBrut / 1000;
                                 break;
-                            case TypeFraisModeExpedition.Commande:
+                            case TypeFraisModeExpedition.Quantite:
                                 fraisPort = valeurFrais * totalQte;
                                 break;
                             case TypeFraisModeExpedition.Colisage:

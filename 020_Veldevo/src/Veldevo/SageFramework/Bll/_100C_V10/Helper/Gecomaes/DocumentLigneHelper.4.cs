@@ -32,7 +32,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Number:
                         case TypeSuiviStock.ParLot:
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
@@ -115,7 +114,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Number:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
@@ -129,104 +127,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
-                case TypeDocument.FactureVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.FactureAvoir:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Number:
-                                    // The whole line amount is stored, not a per-unit value.
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    // On a credit-note purchase invoice, an untracked article gets
-                                    // the negated unit price.
-                                    fDocLigne.DL_PrixRU = -pUDocLigne;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    // PrixRU=0
-                                    fDocLigne.DL_PrixRU = 0;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Normale:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Number:
-                                case TypeSuiviStock.ParLot:
-                                    DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    // PrixRU=PrixUnitaire
-                                    DefinePrixRU(fDocLigne, pUDocLigne, ligneArticle.PrixRevientUnitaire);
-                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.FactureDeRetour:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Number:
-                                    fDocLigne.DL_PrixRU = pRDocLigne;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = pUDocLigne;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                            }
-                            break;
-                        // Any other origin falls back to the cost that is not based on CMUP,
-                        // except for Number articles.
-                        default:
-                            if (article.TypeSuiviStock == TypeSuiviStock.Number)
-                            {
-                                fDocLigne.DL_PrixRU = pRDocLigne;
-                            }
-                            else
-                            {
-                                fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
-                                    ligneArticle.IdGamme2);
-                            }
-                            break;
-                    }
-                    break;
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
-                        case TypeSuiviStock.Number:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                            break;
-                    }
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Number:
-                            fDocLigne.DL_PrixRU = pRDocLigne;
-                            break;
-                        case TypeSuiviStock.Aucun:
-                            fDocLigne.DL_PrixRU = pUDocLigne;
-                            break;
-                        case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.ParLot:
-                            // PrixRU=0
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
-                        default:
-                            fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
-                                ligneArticle.IdGamme2);
                             break;
                     }
                     break;
@@ -236,7 +145,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Number:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
@@ -248,9 +156,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Number:
-                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
-                            break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
@@ -276,8 +181,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // Every tracking type listed here takes the CMUP. Only other types use
                             // the cost that is not based on CMUP, looked up by the article and its
                             // two range ids.
-                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise
-                                || article.TypeSuiviStock == TypeSuiviStock.Number || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                             {
                                 fDocLigne.DL_PrixRU = pRDocLigne;
                             }
@@ -291,7 +195,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.Number:
                                     fDocLigne.DL_PrixRU = pRDocLigne;
                                     break;
                                 case TypeSuiviStock.Serialise:
@@ -311,8 +214,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             break;
                         // Transfers and depreciations keep the line's CMUP whatever the tracking
                         // type.
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.Depreciation:
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
                     }
@@ -326,11 +228,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     else
                     {
-                        if (article.TypeSuiviStock == TypeSuiviStock.Number)
-                        {
-                            fDocLigne.DL_PrixRU = pRDocLigne;
-                        }
-                        else
                         {
                             fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);

@@ -44,80 +44,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
                     break;
 
-                case TypeDocument.ProformaVente:
-                    cmup = 0;
-                    break;
-
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-
-                        case ProvenanceDocument.Intersite:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
-                            break;
-
-                        case ProvenanceDocument.AuPoid:
-                            cmup = 0;
-                            break;
                     }
 
                     break;
 
                 case TypeDocument.BonDeLivraisonVente:
-                // These document types keep a unit cost of 0.
-                case TypeDocument.BonDeRetourInterne:
-                    break;
-
-                case TypeDocument.BonDeLivraisonVente:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
-                        case TypeSuiviStock.FIFO:
-                            cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
-                            break;
-
-                        case TypeSuiviStock.Aucun:
-                            cmup = 0;
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.BonReceptionInterne:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Aucun:
-                            cmup = 0;
-                            break;
-
-                        default:
-                            // The whole line amount is kept here, not a unit amount, which is why
-                            // GetNbDecimalArrondis uses the amount decimals for this document
-                            // type.
-                            cmup = montantHT;
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.EntreeNonValorisee:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Aucun:
-                            cmup = montantHT / qteFinal;
-                            break;
-
-                        case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
-                        case TypeSuiviStock.FIFO:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                    }
-
                     break;
 
                 case TypeDocument.MouvementDeSortieStock:
@@ -127,47 +64,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.DernierPrixEntree:
                                 case TypeSuiviStock.FIFO:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
                                     break;
 
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
-                                    break;
-                            }
-
-                            break;
-
-                        case ProvenanceDocument.AuPoid:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Aucun:
-                                    cmup = 0;
-                                    break;
-
-                                default:
-                                    // Same as above: the full amount is stored, so rounding uses
-                                    // the amount decimals for this provenance.
-                                    cmup = montantHT;
-                                    break;
-                            }
-
-                            break;
-
-                        case ProvenanceDocument.Intersite:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.DernierPrixEntree:
-                                case TypeSuiviStock.FIFO:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-
-                                case TypeSuiviStock.Aucun:
-                                    // Negative of the unit amount: an amount of 120 over a
-                                    // quantity of 4 gives -30.
-                                    cmup = -montantHT / qteFinal;
                                     break;
                             }
 
@@ -185,7 +87,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.DernierPrixEntree:
                         case TypeSuiviStock.FIFO:
                             cmup = montantHT / qteFinal;
                             break;
@@ -196,9 +97,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.DernierPrixEntree:
-                            cmup = montantHT / qteFinal;
-                            break;
 
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
@@ -217,7 +115,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     DocumentInterneInfo info = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 
                     // With no valuation the unit cost stays 0.
-                    if (info.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.AucuneValorisation)
+                    if (info.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.Aucun)
                     {
                         // A cost price already set on the line takes priority over the computed
                         // value.
@@ -232,12 +130,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             bool ignoreGamme = false;
                             switch (info.TypeMouvementStockDocInterne)
                             {
-                                case TypeMouvementStockDocInterne.Minoration:
-                                case TypeMouvementStockDocInterne.Majoration:
+                                case TypeMouvementStockDocInterne.PerteFinanciere:
+                                case TypeMouvementStockDocInterne.GainFinancier:
                                     ignoreGamme = false;
                                     break;
 
-                                case TypeMouvementStockDocInterne.DebitStock:
+                                case TypeMouvementStockDocInterne.SortieStock:
                                 case TypeMouvementStockDocInterne.EntreeStock:
                                     ignoreGamme = true;
                                     break;
@@ -270,14 +168,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonReceptionInterne:
-                    return arrondis.NombreDecimalesMontant;
 
                 case TypeDocument.MouvementDeSortieStock:
-                    if (document.Provenance == ProvenanceDocument.AuPoid)
-                        return arrondis.NombreDecimalesMontant;
-                    else
-                        return arrondis.NombreDecimalesPrix;
+                    return arrondis.NombreDecimalesPrix;
 
                 default:
                     return arrondis.NombreDecimalesPrix;
@@ -378,7 +271,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            fDocLigne.DL_Escompte = (short)((article.TypeEscompte == TypeEscompte.Ligne) ? 1 : 0);
+            fDocLigne.DL_Escompte = (short)((article.TypeEscompte == TypeEscompte.NonSoumis) ? 1 : 0);
 
             Devise devise = null;
             if (document.IdDevise != 0)
@@ -395,7 +288,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Kit articles and lines of the commercial satisfaction domain or order preparation do
             // not get the unit price written here.
             bool isNomenclature = article.TypeNomenclature != TypeNomenclature.Aucune;
-            bool isTypeDocSatisfactionCommerciale = ligneArticle.Domaine == DomaineDocument.SatisfactionCommerciale ||
+            bool isTypeDocSatisfactionCommerciale = ligneArticle.Domaine == DomaineDocument.DocumentInterne ||
                                                     ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat;
             if (!isNomenclature && !isTypeDocSatisfactionCommerciale)
             {
@@ -501,7 +394,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             fDocLigne.DT_No = MapTextSupplementaire(ligneArticle.TexteSupplementaire, guidCreateur);
 
-            CalculPrixRU(article, ligneArticle, fDocLigne);
+            CalculPrixRU(document, ligneArticle, fDocLigne);
             MapPUBC(fDocLigne, ligneArticle);
 
             fDocLigne.DL_RefExterne = TextHelper.LimitText(ligneArticle.ReferenceExterne, 50);
@@ -536,7 +429,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.SatisfactionCommerciale)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -605,16 +498,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 // Components of every kit type except semi-dynamic are mapped with
                 // quantiteNegative set.
-                bool quantiteNegative = article.TypeNomenclature != TypeNomenclature.ArticleComposeSemiDynamique;
-                bool composantForceStd = article.TypeNomenclature == TypeNomenclature.ArticleComposeHub ||
-                                         article.TypeNomenclature == TypeNomenclature.ArticleComposeSemiDynamique;
+                bool quantiteNegative = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool composantForceStd = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Per-entry component parameters are only looked up for multi-nomenclature
                 // articles, or for other kits when changes during entry are allowed.
                 if (true
-                    && article.AutorisationModificationNomenclatureEnSaisie
-                    || article.TypeNomenclature == TypeNomenclature.MultiNomenclature)
+                    && article.AutorisationModificationNomenclatureEnSaisie)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclature = null;

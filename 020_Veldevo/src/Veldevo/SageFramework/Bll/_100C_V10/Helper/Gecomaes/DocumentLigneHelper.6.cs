@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 var ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 // Only the two commercial kit types count as a composed container, which later
                 // decides whether the supplier reference is copied onto sales lines.
-                var articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialGere ||
+                var articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant ||
                                                   article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Since && binds tighter than ||, this reads as (not CompoToSoustraitNomenclature
@@ -42,8 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // CompoToSoustraitNomenclature article always takes its components from the
                 // request; any other kit type does so only when its article allows editing the kit
                 // during entry. Otherwise the list stays null and no component line is produced.
-                if (article.TypeNomenclature != TypeNomenclature.CompoToSoustraitNomenclature &&
-                    article.AutorisationModificationNomenclatureEnSaisie ||
+                if (article.AutorisationModificationNomenclatureEnSaisie ||
                     false)
                 {
                     nomenclatureArticles = ConvertToNomenclatureArticle(ligneArticle.RefArticle,
@@ -434,7 +433,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 Reference = objet.DO_Ref,
                 CMUP = objet.DL_CMUP ?? 0,
                 Conditionnement = objet.EU_Enumere,
-                EstNomenclature = (objet.DL_TNomencl ?? 0) == (short)TypeNomenclature.Nomenclature,
+                EstNomenclature = (objet.DL_TNomencl ?? 0) == (short)TypeNomenclature.Fabrication,
                 EstValorise = (objet.DL_Valorise ?? 0) == (int)Entities.LigneArticleController.EstTypeArticleValorise.OUI_L1424,
                 IdDepot = objet.DE_No ?? 0,
                 IdGamme1 = objet.AG_No1 ?? 0,
@@ -535,7 +534,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 switch (article.TypeNomenclature)
                 {
                     case TypeNomenclature.Aucune:
-                    case TypeNomenclature.Nomenclature:
+                    case TypeNomenclature.Fabrication:
                         fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
                             .OUI_L1424;
                         fDocLigneArticle.AR_RefCompose = null;
@@ -559,7 +558,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // The reverse of the composed case: the CommercialGere kit line is not valued,
                     // and its components keep the flag they already carry while receiving the kit
                     // reference.
-                    case TypeNomenclature.CommercialGere:
+                    case TypeNomenclature.CommercialeComposant:
                         fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
                             .NON_L1424;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
@@ -568,11 +567,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fd.AR_RefCompose = article.Reference;
                         }
 
-                        break;
-                    case TypeNomenclature.CompoToSoustraitNomenclature:
-                        fDocLigneArticle.DL_Valorise = (short)Entities.LigneArticleController.EstTypeArticleValorise
-                            .OUI_L1424;
-                        fDocLigneArticle.AR_RefCompose = null;
                         break;
                     default:
                         break;

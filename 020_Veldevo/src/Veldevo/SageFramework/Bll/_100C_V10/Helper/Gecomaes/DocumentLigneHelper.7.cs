@@ -100,8 +100,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
-                    case ProvenanceDocument.Refacturation:
-                        return 3;
                     default:
                         return 0;
                 }
@@ -510,9 +508,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             if (document.Domaine == DomaineDocument.DocumentInterne)
             {
-                fDocLigne.DL_Remise01REM_Type = (short)RemiseDocumentStatut.EnPourcentage;
-                fDocLigne.DL_Remise02REM_Type = (short)RemiseDocumentStatut.EnPourcentage;
-                fDocLigne.DL_Remise03REM_Type = (short)RemiseDocumentStatut.EnPourcentage;
+                fDocLigne.DL_Remise01REM_Type = (short)RemiseTypeLigne.Pourcentage;
+                fDocLigne.DL_Remise02REM_Type = (short)RemiseTypeLigne.Pourcentage;
+                fDocLigne.DL_Remise03REM_Type = (short)RemiseTypeLigne.Pourcentage;
                 fDocLigne.DL_Remise01REM_Valeur = 0.0m;
                 fDocLigne.DL_Remise02REM_Valeur = 0.0m;
                 fDocLigne.DL_Remise03REM_Valeur = 0.0m;

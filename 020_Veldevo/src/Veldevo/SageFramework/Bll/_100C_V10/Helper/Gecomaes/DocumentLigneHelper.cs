@@ -215,7 +215,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             // Documents in other domains do not expand components, so only the article line itself
             // is returned.
-            if (document.Domaine != DomaineDocument.Commercial && document.Domaine != DomaineDocument.Atelier)
+            if (document.Domaine != DomaineDocument.Vente && document.Domaine != DomaineDocument.DocumentInterne)
             {
                 return fDocLigneNomenclatureList;
             }

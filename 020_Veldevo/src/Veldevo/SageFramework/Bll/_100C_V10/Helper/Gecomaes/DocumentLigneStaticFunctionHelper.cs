@@ -11,9 +11,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
-            return typeNomenclature == TypeNomenclature.Nomenclature
-                || typeNomenclature == TypeNomenclature.Montage
-                || typeNomenclature == TypeNomenclature.OF;
+            return typeNomenclature == TypeNomenclature.Fabrication;
         }
 
         /// <summary>
@@ -32,28 +30,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                case TypeDocument.PreparationDeCommandeAchat:
-                    // Preparation lines for lot/serial or assembly articles need no location at
-                    // this stage. Every other tracking type on a preparation needs one.
-                    if (typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie || typeSuiviStock == TypeSuiviStock.MontageDemontage)
-                        return false;
-                    else 
-                        return true;
-
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     {
                         // Internal document types get their stock behaviour from cached settings
                         // and not from a fixed rule.
@@ -82,9 +69,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             return typeSuiviStock != TypeSuiviStock.Aucun
                 && (false
                         || typeSuiviStock == TypeSuiviStock.CMUP
-                        || typeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO
-                        || typeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie
-                        || typeSuiviStock == TypeSuiviStock.MontageDemontage);
+                        || (typeSuiviStock == TypeSuiviStock.FIFO || typeSuiviStock == TypeSuiviStock.LIFO)
+                        || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot));
         }
 
         /// <summary>
@@ -92,7 +78,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.Suivi_FIFO_LIFO || article.TypeSuiviStock == TypeSuiviStock.Suivi_PRM;
+            return (article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO);
         }
 
         /// <summary>
@@ -101,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.MontageDemontage || article.TypeSuiviStock == TypeSuiviStock.Suivi_Stock_Lot_Serie;
+            return (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot);
         }
         /// <summary>
         /// Tells whether a line must be checked for enough available stock. A zero quantity never
@@ -132,9 +118,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     return quantitePositive && stockNegatifInterdit;
 
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // Transfers, reservations and manufacturing documents always need the check,
                     // even when negative stock is allowed.
                     return true;
@@ -142,43 +128,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            return false;
 
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifInterdit;
 
-                        case ProvenanceDocument.supprime_OutilTransformation:
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            // On a purchase document with Client provenance the check ignores the
-                            // sign of the quantity and depends only on the negative-stock
-                            // preference.
-                            return stockNegatifInterdit;
-
-                        case ProvenanceDocument.Normale:
-                            // On Normal purchase documents and on receptions, only a negative
-                            // quantity takes stock out, so only that case is checked.
-                            return !quantitePositive && stockNegatifInterdit;
-
-                        case ProvenanceDocument.Fournisseur:
                         default:
                             return false;
                     }
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -187,10 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.IGNORE:
                         case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.REF:
-                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
                         default:
                             return false;
                     }
@@ -223,25 +181,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                            return false;
 
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Fournisseur:
-                            return true;
-
-                        default:
-                            return false;
-                    }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            return false;
-
-                        case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Fournisseur:
                             return true;
 
                         default:
@@ -249,22 +190,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
 
                 //Analyser les TypeMouvementStockDocInterne
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.EntreeMemeDocument:
-                            return true;
 
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }//Analyser les TypeMouvementStockDocInterne
@@ -288,21 +222,18 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.DocumentAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 //////////////Types internes////////////////
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -310,8 +241,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -334,19 +263,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
-                        case ProvenanceDocument.Fournisseur:
-                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
@@ -354,10 +279,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 //Documents internes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -365,8 +289,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return false;
                     }
@@ -388,29 +310,24 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
                         case ProvenanceDocument.Normale:
                             return true;
 
-                        case ProvenanceDocument.Fournisseur:
-                        case ProvenanceDocument.CommandeClientGenereeParDevis:
                         default:
                             return false;
                     }
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -439,7 +356,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeProduction:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
 
                 case TypeDocument.FactureAchat:
@@ -448,10 +365,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -488,15 +404,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
-
-                case TypeDocument.DocumentAchat:
-                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
 
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
@@ -506,9 +418,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // and a Client invoice only when it is positive, which mirrors the
                             // directions in GetTypeMouvementStock.
                             return quantite < 0;
-
-                        case ProvenanceDocument.Client:
-                            return quantite > 0;
 
                         default:
                             return false;
@@ -532,22 +441,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.BonDeReservation:
-                case TypeDocument.FicheDeFabrication:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
                     // Fournisseur provenance. Client and Normal provenance require them instead.
                     return document.Provenance == ProvenanceDocument.Fournisseur;
                 ///Types internes////////////////////////////////////////////////
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                 case TypeDocument.BonDeRetourAchat:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
@@ -556,8 +462,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
 
-                        case TypeMouvementStockDocInterne.Transfert:
-                        case TypeMouvementStockDocInterne.IGNORE:
                         default:
                             return true;
                     }
@@ -578,13 +482,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                        case ProvenanceDocument.Fournisseur:
-                            quantiteEffective = -quantiteEffective;
-                            break;
                     }
                     break;
             }
@@ -620,35 +519,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Client:
-                            // An invoice with Client provenance moves stock in the opposite
-                            // direction to a Normal invoice.
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-                        case ProvenanceDocument.supprime_OutilTransformation:
-                        default:
-                            return TypeMouvement.Aucun;
-                    }
-
-                case TypeDocument.DocumentAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Client:
-                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-
-                        case ProvenanceDocument.Fournisseur:
-                            // Purchase documents with Fournisseur provenance, and value credit
-                            // notes, move only value (SORTIE_VALEUR/ENTREE_VALEUR) and not
-                            // quantity.
-                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
-
-                        case ProvenanceDocument.Normale:
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
-
-                        case ProvenanceDocument.supprime_OutilTransformation:
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -658,10 +532,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeSaisieTemps:
-                case TypeDocument.BonDIntervention:
-                case TypeDocument.BonDeControleQualite:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
                     // For internal documents the direction comes from the configured movement type
                     // of that document type. Any type other than Entree or Sortie gives INDEFINI.
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
@@ -691,10 +564,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if(provenance == ProvenanceDocument.Client || provenance == ProvenanceDocument.Fournisseur)
-            {
-                signe = -1;
-            }
 
             decimal ret = 1;
             switch(unitePoids)

@@ -200,7 +200,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         fartStock.AS_QteSto += quantite;
                         fartStock.AS_MontSto += montant;
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
@@ -210,16 +210,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         // also lowers the quantity to be checked in a packing zone.
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Utilisateur:
-                                fartStock.AS_QteSto -= quantite;
-                                fartStock.AS_MontSto -= montant;
-                                break;
-                            case ProvenanceDocument.ErpOrigine:
-                                fartStock.AS_QteSto -= quantite;
-                                fartStock.AS_MontSto -= montant;
-                                if(typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                    fartStock.AS_QteAControler -= quantite;
-                                break;
                         }
                     }
                     break;
@@ -227,21 +217,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     {
                         fartStock.AS_QteCom += quantite;
-                    }
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    {
-                        fartStock.AS_QteSto += quantite;
-                        fartStock.AS_MontSto += montant;
-
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                            fartStock.AS_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.BonDeRetourAchat:
-                    {
-                        fartStock.AS_QteSto -= quantite;
-                        fartStock.AS_MontSto -= montant;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
@@ -252,30 +227,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fartStock.AS_MontSto -= signeQte * montantHT;
                     }
                     break;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Utilisateur:
-                            // Cost times quantity times its sign is always positive or zero, and
-                            // unlike the shared amount it is not rounded here; CreateOrUpdate
-                            // rounds the total later.
-                            montant = cmup * quantite * signeQte;
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montant;
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fartStock.AS_QteAControler += quantite;
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montant;
-                            break;
-                        case ProvenanceDocument.ApsOrigine:
-                            // For this origin only the stock value moves, by the pre-tax amount of
-                            // the line; quantities stay unchanged.
-                            fartStock.AS_MontSto += montantHT;
-                            break;
-                    }
-                    break;
                 case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // An incoming transfer is valued at the line's pre-tax amount, not at the
@@ -283,7 +234,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fartStock.AS_MontSto += signeQte * montantHT;
                         fartStock.AS_QteSto += quantite;
 
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
@@ -505,65 +456,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fGamStock.GS_MontSto -= montant;
                     }
                     break;
-                case TypeDocument.BonDeRetourAchat:
-                // A reception adds quantity and value in the same way as a customer return,
-                // including the packing-zone count.
-                case TypeDocument.BonDeLivraisonAchat:
-                    {
-                        fGamStock.GS_QteSto += quantite;
-                        fGamStock.GS_MontSto += montant;
-
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                            fGamStock.GS_QteAControler += quantite; // Gestion Emballage
-                    }
-                    break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Utilisateur:
-                            // Mouvement Qte & Montant Stockés
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montant;
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            // Mouvement Qte & Montant Stockés
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montant;
-
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fGamStock.GS_QteAControler -= quantite;// Gestion Emballage
-                            break;
-                    }
-                    break;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Utilisateur:
-                            // The unit price is rebuilt from the line total and rounded to the
-                            // price precision before it is multiplied back, so the stored amount
-                            // can differ slightly from the line total: 100 / 3 at 2 decimals gives
-                            // 33.33, and 33.33 * 3 = 99.99. A quantity of 0 throws on this
-                            // division.
-                            decimal montantHTUnitaire = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix);
-                            // Multiplying by the sign makes the product positive for either sign
-                            // of quantity: -3 units at 33.33 give 33.33 * -3 * -1 = 99.99. A
-                            // cancelled line therefore still adds value.
-                            montant = montantHTUnitaire * quantite * signeQte;
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montant;
-
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fGamStock.GS_QteAControler += quantite; // Gestion Emballage
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            // Mouvement Qte & Montant Stockés
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montant;
-                            break;
-                        case ProvenanceDocument.ApsOrigine:
-                            // Mouvement Montant Stocké
-                            fGamStock.GS_MontSto += montantHT;
-                            break;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
@@ -584,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fGamStock.GS_MontSto += signeQte * montantHT;
                         fGamStock.GS_QteSto += quantite;
 
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                             fGamStock.GS_QteAControler += quantite; // Gestion Emballage
                     }
                     break;
@@ -716,14 +611,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Utilisateur:
-                                fArtStockEmpl.AE_QteSto -= quantite;
-                                break;
-                            case ProvenanceDocument.ErpOrigine:
-                                fArtStockEmpl.AE_QteSto -= quantite;
-                                if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                    fArtStockEmpl.AE_QteAControler -= quantite;
-                                break;
                         }
                     }
                     break;
@@ -731,29 +618,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         // Mouvement Qte Stockée
                         fArtStockEmpl.AE_QteSto += quantite;
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                             fArtStockEmpl.AE_QteAControler += quantite; // Gestion Emballage
-                    }
-                    break;
-                case TypeDocument.VirementDeDepotDepotStock:
-                    {
-                        fArtStockEmpl.AE_QteSto -= quantite;
-
-                    }
-                    break;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Utilisateur:
-                            // Mouvement Qte Stockée
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fArtStockEmpl.AE_QteAControler += quantite;// Gestion Emballage
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            // Mouvement Qte Stockée
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            break;
                     }
                     break;
                 default:
@@ -876,45 +742,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Utilisateur:
-                            // Mouvement Qte Stockée
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            // Mouvement Qte Stockée
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fGamStockEmpl.GE_QteAControler -= quantite;// Gestion Emballage
-                            break;
                     }
                     break;
                 case TypeDocument.VirementDeDepotDepotStock:
                     {
                         // Mouvement Qte Stockée
                         fGamStockEmpl.GE_QteSto += quantite;
-                        if (typeEmplacement == TypeEmplacement.ZoneEmballage)
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
                             fGamStockEmpl.GE_QteAControler += quantite; // Gestion Emballage
-                    }
-                    break;
-                case TypeDocument.VirementDeDepotDepotStock:
-                    {
-                        // Mouvement Qte Stockée
-                        fGamStockEmpl.GE_QteSto -= quantite;
-                    }
-                    break;
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Utilisateur:
-                            // Mouvement Qte Stockée
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.ZoneEmballage)
-                                fGamStockEmpl.GE_QteAControler += quantite;// Gestion Emballage
-                            break;
-                        case ProvenanceDocument.ErpOrigine:
-                            // Mouvement Qte Stockée
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            break;
                     }
                     break;
                 default:
@@ -1325,30 +1160,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         if (dlQteAbsolue < 0)
                         {
                             // Mouvement IN / Sortie / Transfert
-                            if (document.Provenance == ProvenanceDocument.ErpOrigine)
-                            {
-                                if (document.TypeDocument == TypeDocument.FactureAchat)
-                                {
-                                    SortirLotSerieStock(fDocLigne.AR_Ref,
-                                    fDocLigneAdditionalData.NumLotSerie, idDepot,
-                                    dlMvtStock, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
-                                }
-
-                                if (document.TypeDocument == TypeDocument.FactureAchat)// Particularité ajout lot/serie
-                                {
-                                    EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
-                                }
-                            }
-                            else
                             {
                                 // Mouvement de stock reception
-                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Utilisateur))
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                                 {
                                     EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
                                 }
 
                                 // Mouvement de stock exp.
-                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Utilisateur))
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                                 {
                                     SortirLotSerieStock(fDocLigne.AR_Ref,
                                     fDocLigneAdditionalData.NumLotSerie, idDepot,
@@ -1358,12 +1178,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         }
                         else
                         {
-                            if (document.Provenance == ProvenanceDocument.ErpOrigine)
-                            {
-                                // A non-negative quantity from the ERP origin is rejected with no
-                                // message.
-                                throw new ApplicationException();
-                            }
 
                             switch (fDocLigne.DL_MvtStock)
                             {

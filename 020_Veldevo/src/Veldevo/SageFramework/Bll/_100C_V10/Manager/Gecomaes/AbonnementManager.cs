@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 			// Templates are subscriptions whose AbonnementType is AbonnementModele, filtered
 			// further on the third-party type; both conditions must hold.
 			var criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]{
-				new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.AbonnementModele),
+				new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
 				new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)}
 			);
 			// A page number and rows per page of 0 are passed here, as in
@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes {
 				#endregion
 
 				// Let's notify Sage UI display to update
-				Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Menu);
+				Manager.CommonManager.UtilitiesManager.RefreshSageAbonnementDisplay(abonnement, OperationType.Insertion);
 			});
 
 			// The returned Id is the one assigned during insertion, read back from the same

@@ -329,7 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     // Internal types are read from their own list, separate from the base labels.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
                 // Types not listed in either group return null rather than throwing.
@@ -1025,7 +1025,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     tmpResult = new DocumentInterne(type);
                     break;
                 // Any type outside the four groups throws. This includes values added to the enum
@@ -1186,7 +1186,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 docLigneRepo.Insert(docLigneDto);
 
                 // Pour récupérer l'objet ligne inséré
-                docLigneDto = docLigneRepo.GetByWhere("cbMarq = @cbMarq", new List<SqlParameter>() { new SqlParameter("@cbMarq", docLigneDto.cbMarq) }, orderList: null, pageNumber: 0, rowsPerPage: 0, maxCache: null).FirstOrDefault();
+                docLigneDto = docLigneRepo.GetByWhere("cbMarq = @cbMarq", new List<SqlParameter>() { new SqlParameter("@cbMarq", docLigneDto.cbMarq) }, orders: null, pageNumber: 0, rowsPerPage: 0).FirstOrDefault();
                 if (docLigneDto != null)
                 {
                     ligneArticle.Id = (docLigneDto.DL_No.HasValue) ? docLigneDto.DL_No.Value : 0;
@@ -1284,7 +1284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Vérification sur le guid
-            var userGuidChecker = Factory.GlobalFactory.Checkers.GetNewGuidUserChecker();
+            var userGuidChecker = GlobalFactory.Checkers.GetNewGuidUserChecker();
             
             // #2933 On récupère le Guid dans la config Sage, si aucun code n'a été indiqué
             Guid? guidCreateurChecked = userGuidChecker.CheckUserGuid(guidCreateur, TypeApplicationSage.GestionCommerciale);

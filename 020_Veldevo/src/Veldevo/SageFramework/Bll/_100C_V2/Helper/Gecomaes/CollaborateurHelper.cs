@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             var crite1 = new CriteriaComparison("Matricule", ComparisonOperator.Equals, collaborateur.Matricule);
             var crite2 = collaborateur.Id == 0
-                ? crite1
+                ? (Criteria)crite1
                 : new CriteriaLogical(LogicalOperator.And,
                                       crite1,
                                       new CriteriaComparison("Id", ComparisonOperator.NotEqualTo, collaborateur.Id));

@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var emplacement = CacheHelper.GetEmplacement(idEmplWithLocation, idEmplacement);
 
             // At a dock-type location the whole quantity is also marked as to be checked.
-            if(emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Quai)
+            if(emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 fDocLigneEmpl.DL_QteAControler = fDocLigneEmpl.DL_Qte;
             }

@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Keyed on the trimmed piece number plus the type, so a stored number with trailing
             // padding still matches the user's input. ToDictionary throws if two rows found share
             // the same trimmed number and type.
-            var documentsDict = fDocTrouves.ToDictionary(x => (x.DO_PIECE!.Trim(), (TypeDocument)x.DO_TYPE),
+            var documentsDict = fDocTrouves.ToDictionary(x => (x.DO_Piece!.Trim(), (TypeDocument)x.DO_Type),
                 x => x);
 
             #endregion

@@ -104,12 +104,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         // continue skips to the next field without leaving the try.
                         switch (data.Champ)
                         {
-                            case ChampsDocumentUpdate.StatutMotifDevis:
+                            case ChampsDocumentUpdate.Statut:
                                 {
                                     ConvertToStatutMotifDevis(data.Value);
                                     continue;
                                 }
-                            case ChampsDocumentUpdate.DateLivraisonDocument:
+                            case ChampsDocumentUpdate.DateLivraison:
                                 {
                                     CheckDateLivraison(data.Value);
                                     continue;
@@ -119,12 +119,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     CheckRepresentant(data.Value);
                                     continue;
                                 }
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 {
                                     CheckModeExpedition(data.Value);
                                     continue;
                                 }
-                            case ChampsDocumentUpdate.SectionAnalytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 {
                                     CheckSectionAnalytique(data.Value);
                                     continue;
@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     CheckDepot(data.Value);
                                     continue;
                                 }
-                            case ChampsDocumentUpdate.NetAPayer:
+                            case ChampsDocumentUpdate.Escompte:
                                 {
                                     CheckEscompte(data.Value);
                                     continue;
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 continue;
                             // Any other known field reaches this branch and is reported as an
                             // error instead of being applied.
-                            default: throw new ArgumentException($"La mise à jour du champs de document '{ChampsDocumentUpdate.StatutMotifDevis}' n'est pas implémentée !");
+                            default: throw new ArgumentException($"La mise à jour du champs de document '{ChampsDocumentUpdate.Statut}' n'est pas implémentée !");
                         }
                     }
                     catch (Exception ex)
@@ -191,7 +191,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 : new CriteriaLogical(LogicalOperator.Or, criteriaList.ToArray());
 
             var documentsTrouves = GetList(combinedCriteria);
-            var numAndTypeDocsTrouves = documentsTrouves.Select(doc => (doc.NumeroDocument, doc.TypeDocument)).ToList();
+            var numAndTypeDocsTrouves = documentsTrouves.Select(doc => (numeroDocument: doc.NumeroDocument, typeDocument: doc.TypeDocument)).ToList();
             // Tuple equality compares number and type, so a number found under another type still
             // counts as missing.
             var documentsNonTrouves = numAndTypeDocs.Except(numAndTypeDocsTrouves).ToList();

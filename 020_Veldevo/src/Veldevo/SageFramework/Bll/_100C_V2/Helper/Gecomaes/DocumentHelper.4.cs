@@ -180,26 +180,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 listCriteriaToIgnore.Add(criteria);
             }
 
-            // Add criteria for Document nature 'Archive vente'
-            Criteria criteriaArchiveVente = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.VenteArchive);
-            listCriteriaToIgnore.Add(criteriaArchiveVente);
-
-            // Add criteria for Document nature 'Archive achat'
-            Criteria criteriaArchiveAchat = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.AchatArchive);
-            listCriteriaToIgnore.Add(criteriaArchiveAchat);
-
-            // Add criteria for Document nature 'Archive stock'
-            Criteria criteriaArchiveStock = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.StockArchive);
-            listCriteriaToIgnore.Add(criteriaArchiveStock);
-
-            // Add criteria for Document nature 'Ticket'
-            Criteria criteriaTicket = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
-            listCriteriaToIgnore.Add(criteriaTicket);
-
-            // Add criteria for Document nature 'Archive interne'
-            Criteria criteriaArchiveInterne = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.InterneArchive);
-            listCriteriaToIgnore.Add(criteriaArchiveInterne);
-
             return new CriteriaLogical(LogicalOperator.And, listCriteriaToIgnore);
         }
 
@@ -314,18 +294,18 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case ChampsDocumentUpdate.Affaire: return CanUpdateChampsAffaire(typeDocument, provenance);
                 case ChampsDocumentUpdate.DateLivraison: return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot: return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.EnteteCompl1:
-                case ChampsDocumentUpdate.EnteteCompl2:
-                case ChampsDocumentUpdate.EnteteCompl3:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
                 // The four complementary header fields share one rule.
-                case ChampsDocumentUpdate.EnteteCompl4: return CanUpdateChampsEntete(typeDocument, provenance);
+                case ChampsDocumentUpdate.Entete4: return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition: return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference: return CanUpdateChampsReference(typeDocument, provenance);
                 case ChampsDocumentUpdate.Representant: return CanUpdateChampsRepresentant(typeDocument, provenance);
                 case ChampsDocumentUpdate.Statut: return CanUpdateChampsStatut(typeDocument, provenance);
                 // Only the escompte rule uses the validated flag and the piece number; the other
                 // rules ignore them, and most also ignore provenance.
-                case ChampsDocumentUpdate.EscompteGlobal: return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
+                case ChampsDocumentUpdate.Escompte: return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
             }
 
             throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée dans cette version du framework !");
@@ -392,10 +372,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // Interchange.
                 case TypeDocument.FactureAchat:
                 {
-                    if (provenance == ProvenanceDocument.Interchange)
-                    {
-                        return false;
-                    }
                     return true;
                 }
 
@@ -431,13 +407,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (typeMouvementStock)
             {
-                // Internal documents that act as stock or inventory movements keep their depot,
-                // the same as the stock documents above.
-                case TypeMouvementStockDocInterne.MouvementDeStock:
-                case TypeMouvementStockDocInterne.MouvementDInventaire:
-                {
-                    return false;
-                }
             }
 
             return true;
@@ -476,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                 // Interne7 is the only internal type for which Expedition is refused.
-                case TypeDocument.Interne7:
+                case TypeDocument.SaisieDuRealise:
                 {
                     return false;
                 }
@@ -550,16 +519,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case ChampsDocumentUpdate.Affaire: CheckAndMapUpdateChampsAffaire(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.DateLivraison: CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value); break;
-                case ChampsDocumentUpdate.EnteteCompl1: fDocEnTete.DO_Coord01 = ConvertToDoCoord(value); break;
-                case ChampsDocumentUpdate.EnteteCompl2: fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);break;
-                case ChampsDocumentUpdate.EnteteCompl3: fDocEnTete.DO_Coord03 = ConvertToDoCoord(value); break;
-                case ChampsDocumentUpdate.EnteteCompl4: fDocEnTete.DO_Coord04 = ConvertToDoCoord(value); break;
+                case ChampsDocumentUpdate.Entete1: fDocEnTete.DO_Coord01 = ConvertToDoCoord(value); break;
+                case ChampsDocumentUpdate.Entete2: fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);break;
+                case ChampsDocumentUpdate.Entete3: fDocEnTete.DO_Coord03 = ConvertToDoCoord(value); break;
+                case ChampsDocumentUpdate.Entete4: fDocEnTete.DO_Coord04 = ConvertToDoCoord(value); break;
                 case ChampsDocumentUpdate.Expedition: CheckAndMapUpdateChampsExpedition(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Reference: MapUpdateChampsReference(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Representant: CheckAndMapUpdateChampsRepresentant(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Statut: MapUpdateChampsStatut(fDocEnTete, value); break;
                 case ChampsDocumentUpdate.Depot: MapChampsDepot(fDocEnTete, value); break;
-                case ChampsDocumentUpdate.EscompteGlobal: CheckAndMapChampEscompte(fDocEnTete, value); break;
+                case ChampsDocumentUpdate.Escompte: CheckAndMapChampEscompte(fDocEnTete, value); break;
                 default: throw new ArgumentException($"La mise à jour du champs de document '{champs}' n'est pas implémentée !");
             }
         }
@@ -668,5 +637,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             fDocEnTete.DE_No = depot;
         }
 
+        /// <summary>
+        /// The discount rate stays open on every document except accounted invoices and validated
+        /// documents, whose amounts are fixed.
+        /// </summary>
+        private bool CanUpdateEscompte(
+            TypeDocument typeDocument,
+            ProvenanceDocument provenance,
+            bool isValidee,
+            string numDoc)
+        {
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+            {
+                return false;
+            }
+
+            return !isValidee;
+        }
     }
 }

@@ -197,8 +197,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (document.TypeDocument == TypeDocument.Fac && document.Provenance != ProvenanceDocument.TeleVente
-                                                          && document.Provenance != ProvenanceDocument.Internet)
+            if (document.TypeDocument == TypeDocument.FactureVente)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
             {
@@ -206,7 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // invoices from tele-sales or the internet, comes out with Cial provenance, which
                 // selects the Cial branch of the regime switch below.
                 f_DOCENTETE.DO_Provenance = 0;
-                document.Provenance = ProvenanceDocument.Cial;
+                document.Provenance = ProvenanceDocument.Normale;
             }
             f_DOCENTETE.DO_Cloture = 0;
             f_DOCENTETE.DO_Colisage = 1;
@@ -229,35 +228,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // whatever GetNewF_DOCENTETE set.
             switch (document.TypeDocument)
             {
-                case TypeDocument.Dev:
+                case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.Pl:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FacBl:
+                case TypeDocument.FactureComptabiliseeVente:
                     f_DOCENTETE.DO_Regime = 21;
                     f_DOCENTETE.DO_Transaction = 11;
                     break;
-                case TypeDocument.AvoComptable:
-                case TypeDocument.AvoFinancier:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     f_DOCENTETE.DO_Regime = 25;
                     f_DOCENTETE.DO_Transaction = 21;
                     break;
                 // À part, car elles peuvent-être issues de BL ou de factures...
-                case TypeDocument.Fac:
+                case TypeDocument.FactureVente:
 
                     // For invoices the code follows the provenance. A provenance not listed here
                     // leaves the regime and transaction unset.
                     switch (document.Provenance)
                     {
                             // On s'inspire de gercomaes
-                            case ProvenanceDocument.Cial:
+                            case ProvenanceDocument.Normale:
                                 f_DOCENTETE.DO_Regime = 21;
                                 f_DOCENTETE.DO_Transaction = 11;
-                                break;
-                            case ProvenanceDocument.Teleprospect:
-                            case ProvenanceDocument.Gpao:
-                                f_DOCENTETE.DO_Regime = 25;
-                                f_DOCENTETE.DO_Transaction = 21;
                                 break;
                     }
                     break;
@@ -303,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // The status is applied in import mode here, unlike status updates, which go through
             // the read-back check.
-            SetStatutDocument(f_DOCENTETE, (int)document.Statut, fromImport: true);
+            SetStatutDocument(f_DOCENTETE, (int)document.Statut, setSouche: true);
 
             // Onglet : Expédition
 
@@ -324,7 +318,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 f_DOCENTETE.DO_Souche = (short?)(document.IdSouche - 1);
 
             // Onglet : Livraison
-            if (document.TypeDocument == TypeDocument.Fac)
+            if (document.TypeDocument == TypeDocument.FactureVente)
                 f_DOCENTETE.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
 
 
@@ -403,8 +397,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Onglet : Document
 
-            if (document.TypeDocument == TypeDocument.AchFac && document.Provenance != ProvenanceDocument.TeleVente
-                                                             && document.Provenance != ProvenanceDocument.Internet)
+            if (document.TypeDocument == TypeDocument.FactureAchat)
                 f_DOCENTETE.DO_Provenance = (short?)document.Provenance;
             else
                 f_DOCENTETE.DO_Provenance = 0;
@@ -433,11 +426,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.AchBl:
-                case TypeDocument.AchDev:
-                case TypeDocument.AchBc:
-                case TypeDocument.AchFacBl:
-                case TypeDocument.AchAffaire:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     f_DOCENTETE.DO_Regime = 11;
                     f_DOCENTETE.DO_Transaction = 11;
                     break;
@@ -448,17 +441,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 // À part, car elles peuvent-être issues de BL ou de factures...
-                case TypeDocument.AchFac:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Cial:
+                        case ProvenanceDocument.Normale:
                             f_DOCENTETE.DO_Regime = 11;
                             f_DOCENTETE.DO_Transaction = 11;
-                            break;
-                        case ProvenanceDocument.Teleprospect:
-                        case ProvenanceDocument.Gpao:
-                            f_DOCENTETE.DO_Regime = 25;
-                            f_DOCENTETE.DO_Transaction = 21;
                             break;
                     }
                     break;
@@ -485,7 +473,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             if (document.IdCategorieComptable > 0)
                 f_DOCENTETE.N_CatCompta = document.IdCategorieComptable;
 
-            SetStatutDocument(f_DOCENTETE, (int)document.Statut, fromImport: true);
+            SetStatutDocument(f_DOCENTETE, (int)document.Statut, setSouche: true);
 
             // Onglet : Expédition
 
@@ -620,8 +608,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Only these stock types carry a delivery date. Others keep the value from
             // GetNewF_DOCENTETE.
             if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente
-                || document.TypeDocument == TypeDocument.EntreeDivers
-                || document.TypeDocument == TypeDocument.SortieDivers)
+                || document.TypeDocument == TypeDocument.MouvementEntreeStock
+                || document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                 f_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();
@@ -686,7 +674,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             f_DOCENTETE.DO_Contact = document.Contact;
 
             // Onglet : Tiers
-            if (document.TypeDocument != TypeDocument.TransformationStocks)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
                 MapInfoFromF_COMPTET(f_DOCENTETE, document.NumeroTiers);
 
             if (document.IdCategorieTarifaire > 0)
@@ -707,7 +695,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 f_DOCENTETE.LI_No = LI_No;
             }
 
-            SetStatutDocument(f_DOCENTETE, (int)document.Statut, fromImport: true);
+            SetStatutDocument(f_DOCENTETE, (int)document.Statut, setSouche: true);
 
             // Onglet : Expédition
 
@@ -769,7 +757,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // This block comes last so that it overrides every third-party, delivery, payer and
             // billing value set above for stock transformations.
-            if (document.TypeDocument == TypeDocument.TransformationStocks)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 f_DOCENTETE.DO_NbFacture = 0;
                 f_DOCENTETE.CG_Num = null;

@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private void SetStatutDocument(F_DOCENTETE entete, int statut, bool setSouche = true)
         {
-            if (new[] { (int)DocumentStatutSage100c.Suivi, (int)DocumentStatutSage100c.Saisie, (int)DocumentStatutSage100c.Préparation }.All(o => o != statut))
+            if (new[] { (int)StatutDocument.Saisie, (int)StatutDocument.Confirme, (int)StatutDocument.Accepte }.All(o => o != statut))
             {
                 throw new ArgumentException($"Le statut {statut} n'est pas un statut valide pour la version de Sage {VersionSageString} !");
             }
@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var isSaisir = false;
             var isConfirmer = false;
 
-            if (domaine == DomaineDocument.Commercial)
+            if (domaine == DomaineDocument.Vente)
             {
                 var repository = new P_ORGAVENRepository(Context);
 
@@ -245,7 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 {
                     // With no organisation row, the status falls back to Préparation and the book
                     // is left untouched whatever setSouche says.
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -267,7 +267,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -289,7 +289,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -297,35 +297,35 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // The requested status is lowered to the highest level the organisation permits. For
             // example, Suivi requested with only D_Confirme = 1 gives Saisie, and with neither
             // flag set it gives Préparation. Saisie requires D_Confirme.
-            if (statut == (int)DocumentStatutSage100c.Suivi)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (isSaisir)
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Suivi;
+                    entete.DO_Statut = (short)StatutDocument.Saisie;
                 }
                 else if (isConfirmer)
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Saisie;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
-            else if (statut == (int)DocumentStatutSage100c.Saisie)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (isConfirmer)
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Saisie;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (short)DocumentStatutSage100c.Préparation;
+                entete.DO_Statut = (short)StatutDocument.Accepte;
             }
         }
 
@@ -546,7 +546,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     DO_Piece = document.NumeroDocument,
                     DO_Domaine = (short)document.Domaine,
                     DO_Type = (short)document.TypeDocument,
-                    DR_TypeRegl = (short)TypeReglement.Prevision,
+                    DR_TypeRegl = (short)TypeReglement.Especes,
                     DR_Date = reglement.DatePaiement == DateTime.MinValue ? document.Date : reglement.DatePaiement,
                     DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35),
                     N_Reglement = reglement.IdReglement,

@@ -170,8 +170,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
-							case ProvenanceDocument.Sage50C: return 8;
-							case ProvenanceDocument.Externe: return 9;
 						}
 						// An invoice origin outside the three listed values leaves the switch and
 						// returns 0.
@@ -192,8 +190,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
-							case ProvenanceDocument.Sage50C: return 8;
-							case ProvenanceDocument.Externe: return 9;
 						}
 						break;
 				}
@@ -205,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.MouvementEntreeStock: return 1;
 					case TypeDocument.MouvementDeSortieStock: return 2;
 					case TypeDocument.DepreciationDeStock: return 3;
-					case TypeDocument.MouvementDepotVersDepot: return 4;
+					case TypeDocument.VirementDeDepotDepotStock: return 4;
 					case TypeDocument.PreparationDeFabricationStock: return 5;
 					case TypeDocument.OrdreDeFabricationStock: return 6;
 					case TypeDocument.BonDeFabricationStock: return 7;
@@ -221,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					case TypeDocument.DocumentInterne4: return 4;
 					case TypeDocument.DocumentInterne5: return 5;
 					case TypeDocument.DocumentInterne6: return 6;
-					case TypeDocument.Interne_7: return 7;
+					case TypeDocument.SaisieDuRealise: return 7;
 				}
 			}
 			return 0;
@@ -484,7 +480,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 				new DocumentTypeLibelle{ Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntreeStock },
 				new DocumentTypeLibelle{ Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock },
 				new DocumentTypeLibelle{ Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock },
-				new DocumentTypeLibelle{ Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.MouvementDepotVersDepot },
+				new DocumentTypeLibelle{ Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotDepotStock },
 				new DocumentTypeLibelle{ Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabricationStock },
 				new DocumentTypeLibelle{ Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock },
 				new DocumentTypeLibelle{ Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabricationStock },
@@ -524,7 +520,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
 						break;
 					case 7:
-						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.Interne_7 });
+						listDocumentTypeLibelle.Add(new DocumentTypeLibelle { Libelle = libelleInterne.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
 						break;
 					default:
 						break;

@@ -314,7 +314,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 							throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas de type Acheteur ou Contrôleur !");
 						break;
 					case DomaineDocument.Vente:
-					case DomaineDocument.Externe:
+					case DomaineDocument.DocumentInterne:
 						if (!collaborateur.EstVendeur)
 							throw new ArgumentException("Le profil du collaborateur " + collaborateur.Nom + " " + collaborateur.Prenom + " n'est pas du type Vendeur !");
 						break;

@@ -75,36 +75,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeLivraisonAchat:  
                 case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.PrixRevientAchat:
                     document = new DocumentAchat((TypeDocument)typeDocument); 
                     break;
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.Apre:
-                case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.PrixRevientVente:
                 case (short)TypeDocument.BonDeCommandeAchat:
                     document = new DocumentVente((TypeDocument)typeDocument); 
                     break;
-                case (short)TypeDocument.Ainv:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.BonEchange:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.Bct:
-                case (short)TypeDocument.PrixRevientStock:
                     document = new DocumentStock((TypeDocument)typeDocument);
                     break;
-                case (short)TypeDocument.Transaction:
-                    document = new DocumentDepotDepot();
-                    break;
-                case (short)TypeDocument.DocInterneEntree:
-                case (short)TypeDocument.DocInterneSortie:
-                case (short)TypeDocument.DocInterneConsomProd:
-                case (short)TypeDocument.DocInterneCommande:
-                case (short)TypeDocument.DocInterneRemisePanier:
-                case (short)TypeDocument.DocInternePresentationVendeur:
-                case (short)TypeDocument.DocInterneVenteComptoir:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne3:
+                case (short)TypeDocument.DocumentInterne4:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne((TypeDocument)typeDocument); 
                     break;
                 default:
@@ -323,16 +311,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // Index 0 does not match any internal document type and is skipped; an index above
                 // 7 keeps the default DocInterneEntree.
                 if (indice == 0) continue;
-                var tdoc = TypeDocument.DocInterneEntree;
+                var tdoc = TypeDocument.DocumentInterne1;
                 switch (indice)
                 {
-                    case 1: tdoc = TypeDocument.DocInterneEntree; break;
-                    case 2: tdoc = TypeDocument.DocInterneSortie; break;
-                    case 3: tdoc = TypeDocument.DocInterneConsomProd; break;
-                    case 4: tdoc = TypeDocument.DocInterneCommande; break;
-                    case 5: tdoc = TypeDocument.DocInterneRemisePanier; break;
-                    case 6: tdoc = TypeDocument.DocInternePresentationVendeur; break;
-                    case 7: tdoc = TypeDocument.DocInterneVenteComptoir; break;
+                    case 1: tdoc = TypeDocument.DocumentInterne1; break;
+                    case 2: tdoc = TypeDocument.DocumentInterne2; break;
+                    case 3: tdoc = TypeDocument.DocumentInterne3; break;
+                    case 4: tdoc = TypeDocument.DocumentInterne4; break;
+                    case 5: tdoc = TypeDocument.DocumentInterne5; break;
+                    case 6: tdoc = TypeDocument.DocumentInterne6; break;
+                    case 7: tdoc = TypeDocument.SaisieDuRealise; break;
                         
                 }
                 // Calling .Value throws InvalidOperationException when D_MvtStock is null, so
@@ -486,7 +474,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 repository.Update(fDocEnTete);
                 // The display refresh is inside the transaction so that it runs only when the
                 // update succeeds.
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.Write);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(typeDocument, numeroDocument, OperationType.MiseAJour);
             });
         }
     }

@@ -674,7 +674,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         break;
                     // The variant-specific price is tried first; when none exists, the price
                     // defined for the article without variants is used.
-                    case TypeArticle.CategorieGamme:
+                    case TypeArticle.Gamme:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient, idGamme1, idGamme2);
                         if (tarif == null)
                         {

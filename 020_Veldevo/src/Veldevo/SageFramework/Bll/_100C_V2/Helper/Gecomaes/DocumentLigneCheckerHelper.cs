@@ -166,7 +166,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 var conditionnements = GetConditionnementArticleListByRefArticle(articleStandard.Reference);
                 var value = conditionnements.Select(o => o.Intitule);
                 throw new ArgumentException(
-                    $"Si vous définissez un conditionnement sur un document du domaine {DomaineDocument.None} pour un article à conditionnement, vous devez soit fournir une des valeurs de ses conditionnements [{string.Join(" - ", value)}] soit l'unité de vente de l'article '{uniteVente.Nom}'.");
+                    $"Si vous définissez un conditionnement sur un document du domaine {DomaineDocument.Vente} pour un article à conditionnement, vous devez soit fournir une des valeurs de ses conditionnements [{string.Join(" - ", value)}] soit l'unité de vente de l'article '{uniteVente.Nom}'.");
             }
         }
 
@@ -272,7 +272,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
-                    case DomaineDocument.None:
+                    case DomaineDocument.Vente:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     case DomaineDocument.Achat:
@@ -281,7 +281,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     case DomaineDocument.Stock:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.SaisieCaisse:
+                    case DomaineDocument.DocumentInterne:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -302,8 +302,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.None:
-                case DomaineDocument.SaisieCaisse:
+                case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
 
                     var articleStandard = article as ArticleStandard;
                     var isConditionnementManagedArticle = articleStandard != null && articleStandard.IdConditionnement > 0;
@@ -489,7 +489,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return;
                 }
 
-                if(document.Domaine == DomaineDocument.None ||
+                if(document.Domaine == DomaineDocument.Vente ||
                     document.Domaine == DomaineDocument.Stock)
                 {
                     switch (prioriteDestockage)
@@ -756,11 +756,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.articlesComposés:
-
-                    this.CheckStockSuffisantSuppression(fDocLigne);
-
-                    break;
                 default:
                     break;
             }
@@ -777,10 +772,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.None:
+                case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
                 case DomaineDocument.Stock:
-                case DomaineDocument.SaisieCaisse:
+                case DomaineDocument.DocumentInterne:
                     break;
                 default:
                     throw new Exception($"Le traitement de lignes dans les documents du domaine '{document.Domaine}' n'est pas prise en charge dans cette version du framework !");
@@ -793,7 +788,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
             }
         }
@@ -952,8 +947,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var document = this.CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             switch (document.Domaine)
             {
-                case DomaineDocument.None:
-                case DomaineDocument.SaisieCaisse:
+                case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
                     if (articleAConditionnement)
                     {
                         var articleConditionnementDeDocument = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -1132,45 +1127,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.DocumentStockOperationDiverses)
-                    {
-                        var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
-
-                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot
-                            || article.TypeSuiviStock == TypeSuiviStock.Serialise)
-                        {
-                            if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
-                            {
-                                var idLigneEntree = new DocumentLigneStockHelper(Manager, this.CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
-
-                                var ligneEntree = Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneEntree);
-
-                                if (ligneEntree != null)
-                                {
-                                    var ligneArticleEntree = ligneEntree as LigneArticle;
-
-                                    if (ligneArticleEntree != null)
-                                    {
-                                        ligneArticle.PrixUnitaire = ligneArticleEntree.PrixUnitaire;
-                                    }
-                                }
-                            }
-                        }
-                        else
-                        {
-                            var stockDepot = GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-
-                            if (stockDepot != null)
-                            {
-                                if (stockDepot.QteStock != decimal.Zero)
-                                {
-                                    ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, this.CacheHelper.Arrondis.NombreDecimalesPrix);
-                                }
-                            }
-                        }
-                    }
                     break;
-                case DomaineDocument.None:
+                case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
 
                     if (ligneArticle.PrixUnitaire == UNDEFINED_PRICE)
@@ -1213,7 +1171,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             // rate; for example 10 × 1.1 = 11.
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == UNDEFINED_PRICE)
                             {
-                                if (devise.Cotation == CotationDevise.Division)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
                                 }
@@ -1232,7 +1190,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             {
                                 var arrondis = this.CacheHelper.Arrondis;
 
-                                if (this.CacheHelper.GetDevise(document.IdDevise).Cotation == CotationDevise.Division)
+                                if (this.CacheHelper.GetDevise(document.IdDevise).Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
                                 }
@@ -1244,7 +1202,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.SaisieCaisse:
+                case DomaineDocument.DocumentInterne:
                     ligneArticle.PrixUnitaire = UNDEFINED_PRICE;
                     break;
             }
@@ -1258,15 +1216,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         LigneArticle ligneArticle,
         TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.DocumentStockOperationDiverses)
-            {
-                ligneArticle.RemiseValeur1 = decimal.Zero;
-                ligneArticle.RemiseValeur2 = decimal.Zero;
-                ligneArticle.RemiseValeur3 = decimal.Zero;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
-            }
         }
         #endregion
 
@@ -1492,17 +1441,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                 }
-
-                if (article.TypeSuiviStock == TypeSuiviStock.articlesComposés)
-                {
-                    string descriptionArticle = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
-                    this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, descriptionArticle);
-
-                    if (idEmplacement != 0)
-                    {
-                        this.CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, descriptionArticle);
-                    }
-                }
             }
         }
 
@@ -1681,7 +1619,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.Domaine)
             {
-                case DomaineDocument.None:
+                case DomaineDocument.Vente:
 
                     // This assumes the client exists; a missing client throws when its category is
                     // read.
@@ -1719,7 +1657,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.SaisieCaisse:
+                case DomaineDocument.DocumentInterne:
                     break;
             }
         }

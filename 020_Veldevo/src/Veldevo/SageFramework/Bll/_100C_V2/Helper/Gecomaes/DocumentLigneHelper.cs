@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
                 Document document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Fabrication)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.DocumentInterne)
                 {
                     decimal quantiteArticleCompose = ligneArticle.Quantite;
 
@@ -216,13 +216,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     tupleList.AddRange(tuplefDocligneNomenclatureList);
                     IEnumerable<F_DOCLIGNE> fDocLignesNomenclature = tuplefDocligneNomenclatureList != null ? tuplefDocligneNomenclatureList.Select(o => o.Item1) : null;
                     MapValoriseAndRefCompose(article, fDocLigne, fDocLignesNomenclature);
-
-                    // For editable non-cumulative bills of materials whose components differ from
-                    // the stored default, the compound's amounts are rebuilt from its components.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.NonCumulative && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
-                    {
-                        CalculPrixArticleCompose(fDocLigne, fDocLignesNomenclature);
-                    }
                 }
             }
 
@@ -271,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             decimal? prixUnitaire = fDocLigneCompose.DL_PrixUnitaire;
 
             fDocLigneCompose.DL_Remise01REM_Valeur = -(montantLigneArticle) - (prixUnitaire);
-            fDocLigneCompose.DL_Remise01REM_Type = (short)RemiseTypeLigne.RemiseSurMontant;
+            fDocLigneCompose.DL_Remise01REM_Type = (short)RemiseTypeLigne.Montant;
         }
 
         internal LigneDocument GetLigneDocument(int idLigne)
@@ -998,15 +991,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0m;
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, fDocLigne.DL_CMUP.GetValueOrDefault(), ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -1016,10 +1009,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
                             fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
@@ -1038,14 +1031,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
-                                case TypeSuiviStock.Inconnu:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
@@ -1054,31 +1047,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Importee:
-                            fDocLigne.DL_PrixRU = 0m;
-                            break;
-                        case ProvenanceDocument.Gere:
-                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireAvecFraisArticle;
                             break;
                     }
@@ -1086,12 +1072,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Inconnu:
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.Aucun:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1099,14 +1085,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             fDocLigne.DL_PrixRU = prixUnitaireCalcule;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0m;
                             break;
                         default:
@@ -1117,53 +1103,23 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Importee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Standard:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = decimal.Zero;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
-                                case TypeSuiviStock.Inconnu:
+                                case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
                             }
                             break;
-                        case ProvenanceDocument.Gere:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Standard:
-                                    fDocLigne.DL_PrixRU = montantUnitaire;
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    fDocLigne.DL_PrixRU = prixUnitaireCalcule;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-                                    break;
-                            }
-                            break;
                         default:
-                            if (article.TypeSuiviStock == TypeSuiviStock.Standard)
+                            if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                             {
                                 fDocLigne.DL_PrixRU = montantUnitaire;
                             }
@@ -1175,24 +1131,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.DocumentTypeInterneBonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeInterneBonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1213,10 +1169,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Inconnu:
+                                case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
                                     break;
                                 default:
@@ -1227,12 +1183,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Inconnu:
-                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = montantUnitaire;
                                     break;
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                     // Without a lot number there is no entry line to look up, so
                                     // DL_PrixRU keeps its current value.
                                     if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
@@ -1245,10 +1201,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        case TypeMouvementStockDocInterne.EntreeOrdreFabrication:
-                        case TypeMouvementStockDocInterne.SortieOrdreFabrication:
-                            fDocLigne.DL_PrixRU = montantUnitaire;
-                            break;
                     }
                     break;
 
@@ -1259,7 +1211,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     {
                         fDocLigne.DL_PrixRU = ligneArticle.PrixRevientUnitaire;
                     }
-                    else if (article.TypeSuiviStock == TypeSuiviStock.Standard)
+                    else if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                     {
                         fDocLigne.DL_PrixRU = montantUnitaire;
                     }
@@ -1353,7 +1305,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
@@ -1367,32 +1319,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.Gere:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Importee:
-                            cmup = decimal.Zero;
                             break;
                     }
                     break;
 
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                     cmup = decimal.Zero;
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             cmup = decimal.Zero;
                             break;
                     }
@@ -1400,7 +1346,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             cmup = decimal.Zero;
                             break;
                         default:
@@ -1412,11 +1358,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case TypeSuiviStock.Inconnu:
+                        case TypeSuiviStock.Aucun:
                             cmup = montantArticleHT / quantite;
                             break;
                     }
@@ -1424,40 +1370,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantArticleHT, quantite);
                                     break;
-                                case TypeSuiviStock.Inconnu:
+                                case TypeSuiviStock.Aucun:
                                     cmup = decimal.Zero;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Importee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Inconnu:
-                                    cmup = decimal.Zero;
-                                    break;
-                                default:
-                                    cmup = montantArticleHT;
-                                    break;
-                            }
-                            break;
-                        case ProvenanceDocument.Gere:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.Standard:
-                                case TypeSuiviStock.LotSerie:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Inconnu:
-                                    cmup = -montantArticleHT / quantite;
                                     break;
                             }
                             break;
@@ -1467,24 +1389,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.DocumentTypeInterneBonEntree:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.Standard:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = montantArticleHT / quantite;
                             break;
                     }
                     break;
-                case TypeDocument.DocumentTypeInterneBonSortie:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.CMUP:
                             cmup = montantArticleHT / quantite;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -1539,11 +1461,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     nbArrondis = arrondis.NombreDecimalesMontant;
                     break;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Importee)
-                    {
-                        nbArrondis = arrondis.NombreDecimalesMontant;
-                    }
-                    else
                     {
                         nbArrondis = arrondis.NombreDecimalesPrix;
                     }
@@ -1583,7 +1500,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.DocumentTypeInterneOrdreFabrication || document.TypeDocument == TypeDocument.DocumentTypeInterneFabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -1636,7 +1553,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             Article article = GetArticle(ligneArticle.RefArticle);
             fDocLigne.AR_Ref = ligneArticle.RefArticle;
-            if (article.TypeArticle == TypeArticle.Piece)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -1647,7 +1564,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // non-cumulative bills of materials, outside the manufacturing domain, and outside
             // internal exit slips. Otherwise DL_PrixUnitaire keeps the zero from GetNewF_DOCLIGNE
             // until MapMontants sets it.
-            if (article.TypeNomenclature != TypeNomenclature.NonCumulative && ligneArticle.Domaine != DomaineDocument.Fabrication && ligneArticle.TypeDocument != TypeDocument.DocumentTypeInterneBonSortie)
+            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 short arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondiPrix);
@@ -1751,7 +1668,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 ligneArticle.IdDepot = document.IdDepot;
             }
-            if (article.TypeSuiviStock != TypeSuiviStock.Inconnu)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -1809,15 +1726,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0m;
                 return;
             }
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                case TypeDocument.DocumentTypeInterneBonSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0m;
                     break;
                 default:
@@ -1859,8 +1776,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 // Component lines are valued except for Multiple bills of materials.
                 // MapValoriseAndRefCompose later adjusts DL_Valorise per type.
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
@@ -1917,8 +1834,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Multiple;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NonCumulative || article.TypeNomenclature == TypeNomenclature.Multiple;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
@@ -2075,7 +1992,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     DO_TYPE=@DoType AND DO_PIECE=@DoPiece
             ";
 
-            object refArticleDb = refArticle ?? DBNull.Value;
+            object refArticleDb = (object)refArticle ?? DBNull.Value;
 
 
             string requeteSuite;
@@ -2120,7 +2037,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Fabrication:
+                case DomaineDocument.DocumentInterne:
                 {
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
@@ -2337,44 +2254,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Fabrication)
+            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
-                    case TypeNomenclature.AMontage:
-                    case TypeNomenclature.Cumulative:
                     case TypeNomenclature.CommercialeCompose:
 
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
-                        break;
-
-                    case TypeNomenclature.Multiple:
-
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (var fDocLigne in FDocligneNomenclatureList)
-                            {
-                                fDocLigne.DL_Valorise = 0;
-                                fDocLigne.AR_RefCompose = article.Reference;
-                            }
-                        }
-
-                        break;
-
-                    case TypeNomenclature.NonCumulative:
-
-                        fDocLigneArticle.DL_Valorise = 0;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        // The list is enumerated without a null check. In MapInsert it is built
-                        // from a non-null result whenever this domain applies.
-                        foreach (var fDocLigne in FDocligneNomenclatureList)
-                        {
-                            fDocLigne.AR_RefCompose = article.Reference;
-                        }
-
                         break;
                 }
             }
@@ -2410,14 +2297,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-
-                case DomaineDocument.Fabrication:
-                    if (!articleConteneurTypeCompose)
-                    {
-                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
-                    }
-                    fDocLigne.AC_RefClient = string.Empty;
-                    break;
             }
         }
 
@@ -2425,7 +2304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             // Internal and manufacturing lines carry no taxes. The tax columns keep the defaults
             // from GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 return;
             }
@@ -2516,12 +2395,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Gere:
-                        return 1;
-                    case ProvenanceDocument.Importee:
-                        return 2;
-                    case ProvenanceDocument.Abonnement:
-                        return 3;
                 }
             }
             return 0;
@@ -2672,7 +2545,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2680,7 +2553,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2699,13 +2572,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2738,7 +2611,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2748,9 +2621,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
+                        case ProvenanceDocument.Normale:
                             fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                             break;
                     }
@@ -2776,7 +2647,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2785,9 +2656,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
+                        case ProvenanceDocument.Normale:
                             calcul = true;
                             break;
                     }
@@ -2802,7 +2671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void MapRemises(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, ICacheHelper cacheHelper)
         {
-            if (cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument).Domaine == DomaineDocument.Fabrication)
+            if (cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument).Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = 0;
                 fDocLigne.DL_Remise02REM_Type = 0;
@@ -2897,12 +2766,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2924,8 +2793,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DocumentTypeInterneBonEntree:
-                case TypeDocument.DocumentTypeInterneBonSortie:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_DateBL = document.Date;
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -2949,7 +2818,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DocumentTypeVenteProForma:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
@@ -2972,7 +2841,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DocumentTypeAchatProForma:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -2981,9 +2850,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisi:
-                        case ProvenanceDocument.Gere:
-                        case ProvenanceDocument.Importee:
+                        case ProvenanceDocument.Normale:
                             calcul = true;
                             break;
                     }
@@ -3098,7 +2965,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.Fabrication)
+            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }
@@ -3285,7 +3152,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private IFraisPortDocumentChecker GetNewFraisPortDocumentChecker()
         {
-            return new FraisPortDocumentChecker();
+            return new Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.FraisPortDocumentChecker();
         }
 
         #endregion

@@ -13,10 +13,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.PrestationDeFabrication:
-                case TypeNomenclature.GammeDeFabrication:
-                case TypeNomenclature.KitConfiguration:
-                    return true;
                 default:
                     return false;
             }
@@ -38,41 +34,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (typeDocument)
             {
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // For internal documents, bins apply only to a purely positive or purely
                     // negative movement, not to mixed types or AucunMouvement.
                     TypeMouvementStockDocInterne typeMouvement = helper.GetDocumentInterneInfo(typeDocument)
                             .TypeMouvementStockDocInterne;
-                    return typeMouvement == TypeMouvementStockDocInterne.Negatif
-                           || typeMouvement == TypeMouvementStockDocInterne.Positif;
-                // OrdreDePrise manages bins except for lot- or serial-tracked articles.
-                case TypeDocument.OrdreDePrise:
-                    if (typeSuiviStock == TypeSuiviStock.ParLot
-                        || typeSuiviStock == TypeSuiviStock.Serialise)
-                    {
-                        return false;
-                    }
-                    else
-                    {
-                        return true;
-                    }
+                    return typeMouvement == TypeMouvementStockDocInterne.SortieStock
+                           || typeMouvement == TypeMouvementStockDocInterne.EntreeStock;
 
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.SousTraitanceExterne:
-                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.ArriveeSurPlateforme:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
 
@@ -93,11 +76,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.FIFO:
                 case TypeSuiviStock.LIFO:
-                case TypeSuiviStock.NumeroDeCarton:
                     return true;
 
                 case TypeSuiviStock.Aucun:
-                case TypeSuiviStock.RepriseStockParPrixAchat:
                 default:
                     return false;
             }
@@ -139,14 +120,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.OrdreDePrise:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
-                case TypeDocument.InventairePhysique:
-                case TypeDocument.SousTraitanceExterne:
-                case TypeDocument.ReleveProduction:
                     return false;
-                case TypeDocument.TransformationEnVente:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
                 case TypeDocument.BonDeLivraisonAchat:
@@ -161,9 +138,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.DepartDePlateforme:
-                case TypeDocument.ArriveeSurPlateforme:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.PreparationDeCommandeAchat:
                     // These platform and transfer documents are always checked, even when negative
                     // stock is allowed.
@@ -172,29 +148,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Achat:
-                        case ProvenanceDocument.Import:
-                            return false;
-                        case ProvenanceDocument.Vente:
-                            return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
                     }
 
                     break;
 
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Achat:
-                            // A purchase BonAppro is checked whatever the sign of the quantity.
-                            return gestionStockNegatifDesactivee;
-
-                        case ProvenanceDocument.Vente:
-                            // A sales BonAppro and a CommandeAchatARecevoir remove stock only when
-                            // the quantity is negative, so only a negative quantity is checked.
-                            return quantiteSaisieNegative && gestionStockNegatifDesactivee;
-
-                        case ProvenanceDocument.Import:
-                            return false;
                     }
 
                     break;
@@ -202,19 +162,19 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                     return quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Only a purely negative internal movement needs the check. Mixed movement
                     // types are not checked.
                     TypeMouvementStockDocInterne typeMouvement =
                         helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         default:
                             return false;
@@ -232,11 +192,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.OrdreDePrise:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.InventairePhysique:
-                case TypeDocument.SousTraitanceExterne:
-                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
@@ -244,47 +200,34 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.TransformationEnVente:
+                case TypeDocument.BonAvoirAchat:
                     return true;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Achat:
-                            return false;
-                        case ProvenanceDocument.Vente:
-                        case ProvenanceDocument.Import:
-                            return true;
                     }
 
                     break;
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Achat:
-                            return false;
-                        case ProvenanceDocument.Vente:
-                        case ProvenanceDocument.Import:
-                            return true;
                     }
 
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                            return true;
                     }
 
                     break;
@@ -302,38 +245,33 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.OrdreDePrise:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.SousTraitanceExterne:
-                case TypeDocument.ReleveProduction:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.TransformationEnVente:
-                case TypeDocument.BonAppro:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.DepartDePlateforme:
-                case TypeDocument.ArriveeSurPlateforme:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return false;
                     }
@@ -351,34 +289,27 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Vente:
-                        case ProvenanceDocument.Achat:
-                            return true;
-                        case ProvenanceDocument.Import:
-                            return false;
                     }
 
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return false;
                     }
@@ -415,36 +346,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return true;
 
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
-                        case ProvenanceDocument.Vente:
-                        case ProvenanceDocument.Achat:
-                            return true;
-
-                        case ProvenanceDocument.Import:
-                            return false;
                     }
 
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return false;
                     }
@@ -473,36 +396,28 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.PreparationDeCommandeAchat:
                     return true;
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     ProvenanceDocument provenance = document.Provenance;
                     switch (provenance)
                     {
-                        case ProvenanceDocument.Vente:
-                        case ProvenanceDocument.Achat:
-                            return true;
-
-                        case ProvenanceDocument.Import:
-                            return false;
                     }
 
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return false;
                     }
@@ -538,24 +453,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                     return true;
 
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return true;
                         default:
                             return false;
                     }
 
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     // A BonAppro counts only on the sales side, so a purchase or import BonAppro
                     // is never an entry here.
                     return document.Provenance == ProvenanceDocument.Vente && quantite > decimal.Zero;
@@ -563,11 +478,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Vente:
-                            return quantite < decimal.Zero;
-
-                        case ProvenanceDocument.Achat:
-                            return quantite > decimal.Zero;
                     }
 
                     break;
@@ -587,38 +497,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeRetourVente:
-                case TypeDocument.SousTraitanceExterne:
-                case TypeDocument.ReleveProduction:
-                case TypeDocument.TransformationEnVente:
-                case TypeDocument.ProductionAutomatique:
-                case TypeDocument.DepartDePlateforme:
-                case TypeDocument.ArriveeSurPlateforme:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonAppro:
-                    if (document.Provenance == ProvenanceDocument.Import)
-                    {
-                        return true;
-                    }
+                case TypeDocument.FactureAchat:
 
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvement =
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Positif:
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return false;
 
                         case TypeMouvementStockDocInterne.Aucun:
-                        case TypeMouvementStockDocInterne.NegatifEtPositif:
-                        case TypeMouvementStockDocInterne.PositifEtNegatif:
                         default:
                             return true;
                     }
@@ -639,13 +541,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
             decimal qteEffective = quantite;
-            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.BonAppro)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
-                if (document.Provenance == ProvenanceDocument.Achat
-                    || document.Provenance == ProvenanceDocument.Import)
-                {
-                    qteEffective = -qteEffective;
-                }
             }
 
             return qteEffective;
@@ -685,49 +582,36 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Vente:
-                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-
-                        case ProvenanceDocument.Achat:
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
 
                 // TransformationEnVente gives return movements and never Entree or Sortie.
-                case TypeDocument.TransformationEnVente:
-                    return quantiteSaisiePositive ? TypeMouvement.RetourVenteAchat : TypeMouvement.Retour;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.EcritureDocInterne:
-                case TypeDocument.FicheFabrication:
-                case TypeDocument.FicheSAV:
-                case TypeDocument.MouvementIcone:
-                case TypeDocument.BonInterne:
+                case TypeDocument.BonAvoirAchat:
+                    return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Internal documents take their direction from the configured movement type.
                     // Mixed types (PositifEtNegatif, NegatifEtPositif) and AucunMouvement fall
                     // through to AucunMouvement.
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
-                        case TypeMouvementStockDocInterne.Negatif:
+                        case TypeMouvementStockDocInterne.SortieStock:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-                        case TypeMouvementStockDocInterne.Positif:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
                 // For BonAppro the direction runs opposite to Facture: a sale is an entry and a
                 // purchase is a removal. Import gives return movements.
-                case TypeDocument.BonAppro:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Vente:
-                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
-
-                        case ProvenanceDocument.Achat:
-                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-
-                        case ProvenanceDocument.Import:
-                            return quantiteSaisiePositive ? TypeMouvement.RetourVenteAchat : TypeMouvement.Retour;
                     }
 
                     break;
@@ -749,10 +633,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Purchase and import documents get a negative factor, so the weight follows the same
             // sign as the quantity.
             var facteur = 1;
-            if (provenance == ProvenanceDocument.Achat || provenance == ProvenanceDocument.Import)
-            {
-                facteur = -1;
-            }
 
             decimal poids = decimal.One;
             switch (unitePoids)
@@ -791,14 +671,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.OrdreDePrise:
                 case TypeDocument.BonDeCommandeVente:
                     return true;
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                     return false;
                 case TypeDocument.FactureVente:
-                    if (provenanceDocument != ProvenanceDocument.Vente)
                     {
                         return false;
                     }

@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Marks the article stock row as moved each time a line passes through here.
             fArtStock.AS_Mouvemente = 1;
-            TypeEmplacement typeEmplacement = TypeEmplacement.Undefined;
+            TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
 
             // If the location cannot be found, its type stays Undefined. The quantity then never
             // counts toward the quantity to check, which only waste locations receive.
@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             Emplacement emplacement = CacheHelper.GetEmplacement(fGamStock.DE_No, idEmplacement);
             
-            TypeEmplacement typeEmplacement = TypeEmplacement.Undefined;
+            TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
 
             if (emplacement != null)
             {
@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Only serial-number and lot tracking create lot records. Other tracking types stop
             // here, after the repository has been created.
-            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.LotSerie)
+            if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.ParLot)
             {
                 return;
             }
@@ -205,26 +205,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // decide whether the lot comes in or goes out, always with the absolute quantity.
             if (fDocLigne.DL_Qte.GetValueOrDefault() < 0)
             {
-                if (doc.Provenance == ProvenanceDocument.InitStock)
                 {
-                    if (doc.TypeDocument == TypeDocument.StockMouvement)
-                    {
-                        SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
-                    }
-
-                    if (doc.TypeDocument == TypeDocument.Prelevement)
-                    {
-                        EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
-                    }
-                }
-                else
-                {
-                    if (doc.TypeDocument == TypeDocument.BonAvoirVente || (doc.TypeDocument == TypeDocument.Prelevement && doc.Provenance == ProvenanceDocument.Undefined))
+                    if (doc.TypeDocument == TypeDocument.BonAvoirVente)
                     {
                         EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
 
-                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente || (doc.TypeDocument == TypeDocument.StockMouvement && doc.Provenance == ProvenanceDocument.Undefined))
+                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente)
                     {
                         SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
@@ -233,13 +220,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
             else
             {
-                if (doc.Provenance == ProvenanceDocument.InitStock)
-                {
-                    // Stock initialisation documents are only handled for negative quantities. A
-                    // positive line from such a document is rejected with an exception that
-                    // carries no message.
-                    throw new ApplicationException();
-                }
 
                 // For a positive quantity the stock movement type of the line decides the
                 // direction. A line without a movement type matches no case and records no lot at
@@ -298,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (article.TypeSuiviStock)
             {
                 case TypeSuiviStock.Serialise:
-                case TypeSuiviStock.LotSerie:
+                case TypeSuiviStock.ParLot:
                     // The absolute quantity is used, because DeleteLotSerie adds it back or
                     // subtracts it according to the movement type.
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), fLotSerieRepository);
@@ -360,58 +340,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fartStock.AS_QteAControler += quantite;
-                    }
-                    break;
-
-                case TypeDocument.StockMouvement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            // This overwrites the rounded value with an unrounded one, and the
-                            // quantity is multiplied by its own sign. For example, quantity -2 at
-                            // CMUP 5 gives 5 * -2 * -1 = +10, so the value still rises when the
-                            // quantity falls. CreateOrUpdate rounds the total afterwards.
-                            montantStock = cmup * quantite * signe;
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montantStock;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fartStock.AS_QteAControler += quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montantStock;
-                            break;
-
-                        // Before inventory, only the value excluding tax is added. The quantity is
-                        // left to the inventory itself.
-                        case ProvenanceDocument.InventAvant:
-                            fartStock.AS_MontSto += montantHT;
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.Prelevement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montantStock;
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montantStock;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fartStock.AS_QteAControler -= quantite;
-                            }
-                            break;
                     }
                     break;
 
@@ -423,15 +354,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     fartStock.AS_MontSto -= signe * montantStock;
                     fartStock.AS_QteSto -= quantite;
-                    break;
-
-                case TypeDocument.BonAchat:
-                    fartStock.AS_QteSto += quantite;
-                    fartStock.AS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fartStock.AS_QteAControler += quantite;
-                    }
                     break;
 
                 // Order preparation only changes the reserved quantity, and a quote only changes
@@ -455,30 +377,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fartStock.AS_QteCom += quantite;
                     break;
 
-                case TypeDocument.BonDeCommandeAchat:
-                    fartStock.AS_QteCom += quantite;
-                    break;
-
-                case TypeDocument.Inventaire:
-                    fartStock.AS_MontSto += signe * montantHT;
-                    fartStock.AS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fartStock.AS_QteAControler += quantite;
-                    }
-                    break;
-
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonDeCommandeVente:
                     break;
 
-                case TypeDocument.Fabrication:
-                case TypeDocument.DemontageMontage:
-                case TypeDocument.Invendus:
-                case TypeDocument.Perte:
-                case TypeDocument.Cession:
-                case TypeDocument.PartieInventaire:
+                case TypeDocument.BonDeFabricationStock:
                     // For internal documents, the direction (entry or exit) is read from the
                     // configuration of each document type. Any other direction changes nothing.
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
@@ -498,7 +402,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
                     break;
             }
@@ -595,91 +498,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStock.GS_MontSto -= montantStock;
                     break;
 
-                case TypeDocument.BonAchat:
-                    fGamStock.GS_QteSto += quantite;
-                    fGamStock.GS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fGamStock.GS_QteAControler += quantite;
-                    }
-                    break;
-
                 case TypeDocument.BonDeRetourVente:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
 
-                case TypeDocument.Prelevement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montantStock;
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montantStock;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fGamStock.GS_QteAControler -= quantite;
-                            }
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.StockMouvement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            // The variant value comes from the unit price rounded to the price
-                            // decimals, then multiplied back by the quantity and the sign. For
-                            // example, an amount of 10.00 for 3 units with 2 price decimals gives
-                            // 3.33 * 3 * 1 = 9.99, not 10.00. A zero quantity has already thrown
-                            // at the sign computation.
-                            montantStock = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * signe;
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montantStock;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fGamStock.GS_QteAControler += quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montantStock;
-                            break;
-
-                        case ProvenanceDocument.InventAvant:
-                            fGamStock.GS_MontSto += montantHT;
-                            break;
-                    }
-                    break;
-
                 case TypeDocument.BonDeCommandeAchat:
                     fGamStock.GS_QteCom += quantite;
-                    break;
-
-                case TypeDocument.BonDeCommandeAchat:
-                    fGamStock.GS_QteCom += quantite;
-                    break;
-
-                case TypeDocument.PreparationDeCommandeAchat:
-                    fGamStock.GS_MontSto -= signe * montantHT;
-                    break;
-
-                case TypeDocument.Inventaire:
-                    fGamStock.GS_MontSto += signe * montantHT;
-                    fGamStock.GS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fGamStock.GS_QteAControler += quantite;
-                    }
                     break;
 
                 case TypeDocument.BonAvoirAchat:
@@ -687,12 +516,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStock.GS_QteSto -= quantite;
                     break;
 
-                case TypeDocument.Fabrication:
-                case TypeDocument.DemontageMontage:
-                case TypeDocument.Invendus:
-                case TypeDocument.Perte:
-                case TypeDocument.Cession:
-                case TypeDocument.PartieInventaire:
+                case TypeDocument.BonDeFabricationStock:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)
@@ -710,7 +534,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.EtatChiffrage:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
@@ -791,39 +614,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.Prelevement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fArtStockEmpl.AE_QteAControler -= quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InventAvant:
-                        case ProvenanceDocument.Un:
-                        case ProvenanceDocument.WorkFlow:
-                            break;
-                    }
-                    break;
-
                 case TypeDocument.BonDeRetourVente:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fArtStockEmpl.AE_QteAControler += quantite;
-                    }
-                    break;
-
-                case TypeDocument.BonAchat:
-                    fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
@@ -833,34 +626,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.StockMouvement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fArtStockEmpl.AE_QteAControler += quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            break;
-
-                        case ProvenanceDocument.InventAvant:
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.Inventaire:
-                    fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fArtStockEmpl.AE_QteAControler += quantite;
-                    }
-                    break;
-
                 case TypeDocument.BonAvoirAchat:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
@@ -868,15 +633,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.EtatChiffrage:
                     break;
 
-                case TypeDocument.Fabrication:
-                case TypeDocument.DemontageMontage:
-                case TypeDocument.Invendus:
-                case TypeDocument.Perte:
-                case TypeDocument.Cession:
-                case TypeDocument.PartieInventaire:
+                case TypeDocument.BonDeFabricationStock:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)
@@ -955,39 +714,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.Prelevement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fGamStockEmpl.GE_QteAControler -= quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InventAvant:
-                        case ProvenanceDocument.Un:
-                        case ProvenanceDocument.WorkFlow:
-                            break;
-                    }
-                    break;
-
                 case TypeDocument.BonDeRetourVente:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fGamStockEmpl.GE_QteAControler += quantite;
-                    }
-                    break;
-
-                case TypeDocument.BonAchat:
-                    fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
@@ -997,34 +726,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.StockMouvement:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Undefined:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.Dechet)
-                            {
-                                fGamStockEmpl.GE_QteAControler += quantite;
-                            }
-                            break;
-
-                        case ProvenanceDocument.InitStock:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            break;
-
-                        case ProvenanceDocument.InventAvant:
-                            break;
-                    }
-                    break;
-
-                case TypeDocument.Inventaire:
-                    fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Dechet)
-                    {
-                        fGamStockEmpl.GE_QteAControler += quantite;
-                    }
-                    break;
-
                 case TypeDocument.BonAvoirAchat:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
@@ -1032,15 +733,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.EtatChiffrage:
                     break;
 
-                case TypeDocument.Fabrication:
-                case TypeDocument.DemontageMontage:
-                case TypeDocument.Invendus:
-                case TypeDocument.Perte:
-                case TypeDocument.Cession:
-                case TypeDocument.PartieInventaire:
+                case TypeDocument.BonDeFabricationStock:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)

@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             F_COLLABORATEUR dto = GetFCollaborateurByCoNo(collaborateur.Id, repository);
             if (dto == null)
                 throw new Exception(string.Format("Le collaborateur '{0}' n'existe pas !", collaborateur.Id));
-            dto = helper.Map(collaborateur, dto: dto);
+            dto = helper.Map(collaborateur, null, fCollaborateur: dto);
             repository.Update(dto);
             // The record is re-read by cbMarq after the write so the caller's object picks up
             // values set by the database, not only the ones it sent.

@@ -242,13 +242,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                     // neither returns null rather than throwing.
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
-                case TypeDocument.DocInterneF:
-                case TypeDocument.DocInterneO:
-                case TypeDocument.DocInterneP:
-                case TypeDocument.DocInterneI:                
-                case TypeDocument.DocInterneN:
-                case TypeDocument.DocInterneQ:
-                case TypeDocument.DocInterneR:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:                
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
 
                     return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -273,13 +273,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             // Only the seven internal document types are accepted; any other type throws and names
             // the type it received.
             if (new List<TypeDocument> {
-                TypeDocument.DocInterneF,
-                TypeDocument.DocInterneO,
-                TypeDocument.DocInterneP,
-                TypeDocument.DocInterneI,
-                TypeDocument.DocInterneN,
-                TypeDocument.DocInterneQ,
-                TypeDocument.DocInterneR,
+                TypeDocument.DocumentInterne1,
+                TypeDocument.DocumentInterne2,
+                TypeDocument.DocumentInterne3,
+                TypeDocument.DocumentInterne4,
+                TypeDocument.DocumentInterne5,
+                TypeDocument.DocumentInterne6,
+                TypeDocument.SaisieDuRealise,
                 }.Any(o=>o == typeDocument) == false)
             {
                 string typeString =  typeDocument.ToString();
@@ -994,13 +994,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     documentTmp = new DocumentStock(type);
                     break;
-                case TypeDocument.DocInterneF:
-                case TypeDocument.DocInterneO:
-                case TypeDocument.DocInterneP:
-                case TypeDocument.DocInterneI:
-                case TypeDocument.DocInterneN:
-                case TypeDocument.DocInterneQ:
-                case TypeDocument.DocInterneR:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     documentTmp = new DocumentInterne(type);
                     break;
                 default:
@@ -1224,7 +1224,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 // on est obligé de traiter à part
                 if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
-                    I7_70.Helper.Gecomaes.PrixAchatHelper pAchatH = new I7_70.Helper.Gecomaes.PrixAchatHelper(this.Manager);
+                    I7_70.Helper.PrixAchatHelper pAchatH = new I7_70.Helper.PrixAchatHelper(this.Manager);
                     Article articleTmp = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
                     ArticleGamme articleGammeTmp = articleTmp as ArticleGamme;
                     if (articleGammeTmp != null)

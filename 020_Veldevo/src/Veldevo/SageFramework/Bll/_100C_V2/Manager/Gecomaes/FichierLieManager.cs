@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             ThrowExceptionIfArticleIsInUseOrNotExists(fichierLieArticle.Reference);
 
             F_ARTICLEMEDIARepository repository = GetNewF_ARTICLEMEDIARepository();
-            var dto = GetNewFichierLieHelper().Map(fichierLieArticle);
+            var dto = GetNewFichierLieHelper().Map(fichierLieArticle, null);
             repository.Delete(dto);
         }
 
@@ -216,7 +216,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             ThrowExceptionIfDocumentIsInUseOrNotExists(fichierLieDocument.TypeDocument, fichierLieDocument.NumeroDocument);
 
             F_DOCENTETEMEDIARepository repository = GetNewF_DOCENTETEMEDIARepository();
-            var dto = GetNewFichierLieHelper().Map(fichierLieDocument);
+            var dto = GetNewFichierLieHelper().Map(fichierLieDocument, null);
             repository.Delete(dto);
         }
 

@@ -11,15 +11,15 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Dto;
 using Veldevo.SageFramework.Dal.Common;
 using Veldevo.SageFramework.Dal._100C_V3.Repository;
-using F_ABOENTETE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOENTETE;
-using F_ABOENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOENTETERepository;
-using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C_V3.Dto.F_ABOLIGNE;
-using F_ABOLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_ABOLIGNERepository;
+using F_ABOENTETE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOENTETE;
+using F_ABOENTETERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABOENTETERepository;
+using F_ABOLIGNE = Veldevo.SageFramework.Dal._100C.Dto.F_ABOLIGNE;
+using F_ABOLIGNERepository = Veldevo.SageFramework.Dal._100C.Repository.F_ABOLIGNERepository;
 using InfoLibreHelper = Veldevo.SageFramework.Bll._100C.Helper.Common.InfoLibreHelper;
 
-namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
+namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {
-    internal class AbonnementHelper : AbstractSageManagerable
+    internal partial class AbonnementHelper : AbstractSageManagerable
     {
         void CheckAllUpdatedLinesHaveId(IEnumerable<Veldevo.SageFramework.DataModel.AbonnementLigne> updatedLines)
         {
@@ -176,7 +176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
             var infoLibreTableList = Manager.InfoLibreManager.GetInfosLibresLigneAbonnement();
 
             // Récupération de la ligne concernée
-            F_ABOLIGNE fAboLigne = repository.GetByCriteria(crit, pLoadData: infoLibreTableList).FirstOrDefault();
+            F_ABOLIGNE fAboLigne = repository.GetByCriteria(crit, freeFields: infoLibreTableList).FirstOrDefault();
             if (fAboLigne == null)
             {
                 throw new ArgumentException(string.Format("La ligne de document id:{0} n'existe pas !", idLigne));
@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Evterio
             var infoLibreTableList = Manager.InfoLibreManager.GetInfosLibresAbonnement();
 
             // Récupération de la entête concernée
-            F_ABOENTETE fAbo = repository.GetByCriteria(crit, pLoadData: infoLibreTableList).FirstOrDefault();
+            F_ABOENTETE fAbo = repository.GetByCriteria(crit, freeFields: infoLibreTableList).FirstOrDefault();
             if (fAbo == null)
             {
                 throw new ArgumentException(string.Format("L'entête de document id:{0} n'existe pas !", idAbonnement));

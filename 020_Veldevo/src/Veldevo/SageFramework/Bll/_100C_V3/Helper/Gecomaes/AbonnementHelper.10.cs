@@ -215,7 +215,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case AbonnementTypeTiers.Fournisseur:
                     return 0;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.PROSPECT:
+                case AbonnementTypeTiers.Interne:
                     cmup = this.GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
                     break;
             }

@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private Taxe GetTaxeFromCache(string codeTaxe)
         {
-            _ = AbonnementHelper.TaxeDico.TryGetValue(codeTaxe, out Taxe taxe);
+            _ = this.TaxeDico.TryGetValue(codeTaxe, out Taxe taxe);
             return taxe;
         }
 
@@ -65,7 +65,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private CategorieTarifaire GetCategorieTarifaire(short idCatTarif)
         {
-            _ = AbonnementHelper.CategorieTarifaireDico.TryGetValue(idCatTarif, out CategorieTarifaire catTarif);
+            _ = this.CategorieTarifaireDico.TryGetValue(idCatTarif, out CategorieTarifaire catTarif);
             return catTarif;
         }
 
@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private DocumentInterneInfo GetDocumentInterneInfoFromCache(TypeDocument typeDocument)
         {
-            _ = AbonnementHelper.DocumentInterneInfoDico.TryGetValue(typeDocument, out DocumentInterneInfo ib);
+            _ = this.DocumentInterneInfoDico.TryGetValue(typeDocument, out DocumentInterneInfo ib);
             return ib;
         }
 
@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private MotifResiliation GetMotifResiliationFromCache(short idMotif)
         {
-            _ = AbonnementHelper.MotifResiliationDico.TryGetValue(idMotif, out MotifResiliation motif);
+            _ = this.MotifResiliationDico.TryGetValue(idMotif, out MotifResiliation motif);
             return motif;
         }
 
@@ -113,12 +113,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private IList<GammeArticle> GetGammeArticle1(string refArticle)
         {
-            return GetGammeArticle(AbonnementHelper.DicoGammes1Article, refArticle, this.Manager.Gecomaes.GammeManager.GetListGamme1ByRefArticle);
+            return GetGammeArticle(this.DicoGammes1Article, refArticle, this.Manager.Gecomaes.GammeManager.GetListGamme1ByRefArticle);
         }
 
         private IList<GammeArticle> GetGammeArticle2(string refArticle)
         {
-            return GetGammeArticle(AbonnementHelper.DicoGammes2Article, refArticle, this.Manager.Gecomaes.GammeManager.GetListGamme2ByRefArticle);
+            return GetGammeArticle(this.DicoGammes2Article, refArticle, this.Manager.Gecomaes.GammeManager.GetListGamme2ByRefArticle);
         }
 
 
@@ -145,10 +145,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private UniteVente GetUniteVenteById(int id)
         {
-            if (!AbonnementHelper.DicoUniteVenteById.TryGetValue(id, out UniteVente unite))
+            if (!this.DicoUniteVenteById.TryGetValue(id, out UniteVente unite))
             {
                 unite = this.Manager.Gecomaes.ArticleManager.GetUniteVenteById(id);
-                AbonnementHelper.DicoUniteVenteById.Add(id, unite);
+                this.DicoUniteVenteById.Add(id, unite);
             }
             return unite;
         }
@@ -160,10 +160,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private ArticleFournisseur GetArticleFournisseur(string refArticle, string numeroFournisseur)
         {
             Tuple<string, string> key = new Tuple<string, string>(refArticle, numeroFournisseur);
-            if (!AbonnementHelper.DicoArticleFournisseur.TryGetValue(key, out ArticleFournisseur fournisseur))
+            if (!this.DicoArticleFournisseur.TryGetValue(key, out ArticleFournisseur fournisseur))
             {
                 fournisseur = this.Manager.Gecomaes.ArticleManager.GetArticleFournisseur(refArticle, numeroFournisseur);
-                AbonnementHelper.DicoArticleFournisseur.Add(key, fournisseur);
+                this.DicoArticleFournisseur.Add(key, fournisseur);
             }
             return fournisseur;
         }
@@ -174,10 +174,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private IList<ConditionnementArticle> GetConditionnementArticleListByRefArticle(string refArticle)
         {
-            if (!AbonnementHelper.DicoConditionnementArticleListByRefArticle.TryGetValue(refArticle, out IList<ConditionnementArticle> cond))
+            if (!this.DicoConditionnementArticleListByRefArticle.TryGetValue(refArticle, out IList<ConditionnementArticle> cond))
             {
                 cond = this.Manager.Gecomaes.ArticleManager.GetConditionnementArticleListByRefArticle(refArticle);
-                AbonnementHelper.DicoConditionnementArticleListByRefArticle.Add(refArticle, cond);
+                this.DicoConditionnementArticleListByRefArticle.Add(refArticle, cond);
             }
             return cond;
         }
@@ -198,10 +198,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private Article GetArticle(string refArticle)
         {
-            if (!AbonnementHelper.DicoArticle.TryGetValue(refArticle, out Article art))
+            if (!this.DicoArticle.TryGetValue(refArticle, out Article art))
             {
                 art = this.Manager.Gecomaes.ArticleManager.GetArticle(refArticle);
-                AbonnementHelper.DicoArticle.Add(refArticle, art);
+                this.DicoArticle.Add(refArticle, art);
             }
             return art;
         }
@@ -367,9 +367,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckBaseCalculEcheances(AbonnementEntete aboEntete, Abonnement abonnement, AbonnementEntete oldEnteteAbonnement)
         {
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.FinPeriodePAp)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateDocument)
             {
-                throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.FinPeriodePAp} sur les abonnements internes !");
+                throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateDocument} sur les abonnements internes !");
             }
         }
 
@@ -379,7 +379,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
         {
-            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendairePublication || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendaireDate || abonnementLigneArticle.Periodicite == PeriodiciteLigne.CalendaireDureeProrata)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois)
             {
                 throw new ArgumentException("La valeur de Periodicite n'est pas valide dans la version " + VersionSageString + " de Sage !");
             }
@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private Devise GetDevise(short idDevise)
         {
-            _ = AbonnementHelper.DeviseDico.TryGetValue(idDevise, out Devise dev);
+            _ = this.DeviseDico.TryGetValue(idDevise, out Devise dev);
             return dev;
         }
 

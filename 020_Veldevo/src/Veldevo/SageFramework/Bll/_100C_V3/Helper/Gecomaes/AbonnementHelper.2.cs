@@ -297,11 +297,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             CheckOrInitializeResiliationData(abonnement);
 
-            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Aucun;
+            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
             abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
-            abonnement.TypeGeneration = AbonnementDateReference.Aucun;
-            abonnement.TypeLivraison = AbonnementDateReference.Aucun;
-            abonnement.TypePeriodicite = AbonnementTypePeriodicite.AnniversaireDate;
+            abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
+            abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
+            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
 
             CheckTypePieceGenere(abonnement);
 
@@ -526,7 +526,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     dateFin = dateDebut.AddMonths(duree).AddDays(-1);
                     break;
 
-                case AbonnementTypeDuree.DureeMois:
+                case AbonnementTypeDuree.MoisCivil:
                     // DureeMois ends at the end of the month before the one reached. For example,
                     // a start of 15/03/2024 with 2 months reaches May and ends 30/04/2024.
                     DateTime temp = dateDebut.AddMonths(duree);
@@ -538,7 +538,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
 
-                case AbonnementTypeDuree.DureeAnnee:
+                case AbonnementTypeDuree.AnneeCivile:
                     // DureeAnnee ends on 31 December of the year before the one reached. For
                     // example, a start of 15/03/2024 with 1 year ends 31/12/2024.
                     DateTime temp2 = dateDebut.AddYears(duree);
@@ -552,12 +552,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.FinMois:
+                case AbonnementTypePeriodicite.MoisCivil:
                     // FinMois moves the end to the last day of the previous month. For example,
                     // 14/04/2024 becomes 31/03/2024.
                     return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
 
-                case AbonnementTypePeriodicite.FinAnnee:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     // FinAnnee moves the end to 31 December of the end date's year.
                     return new DateTime(dateFin.Year, 12, 31);
 

@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.VENTE)
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
             {
                 throw new ArgumentException(
                     String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
@@ -42,7 +42,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
 
-            if (abonnement.AbonnementType == AbonnementType.REGULARISATION)
+            if (abonnement.AbonnementType == AbonnementType.Resiliation)
             {
                 CheckDateGreaterThanMinDate(abonnement.DateResiliation, "DateResiliation");
                 CheckDateGreaterThanMinDate(abonnement.DateFinAbonnement, "DateFinAbonnement");
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
 
-            var estUnModele = abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT;
+            var estUnModele = abonnement.AbonnementType == AbonnementType.Modele;
             var modeleEstVide = String.IsNullOrWhiteSpace(abonnement.Modele);
 
             if (!modeleEstVide)
@@ -208,16 +208,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
-                abonnement.SourceTarif = AbonnementSourceGeneration.TIERS;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
             }
 
-            if (abonnement.AbonnementType == AbonnementType.MODELE_ABONNEMENT &&
+            if (abonnement.AbonnementType == AbonnementType.Modele &&
                 abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.GENERATEUR;
-                abonnement.SourceEcheance = AbonnementSourceGeneration.TIERS;
-                abonnement.SourceEscompte = AbonnementSourceGeneration.GENERATEUR;
-                abonnement.SourceRemise = AbonnementSourceGeneration.TIERS;
+                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
             }
         }
 

@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 return;
 
             // Company documents and supplier subscriptions carry no delivery address.
-            if (abonnement.AbonnementType == DataModel100C.AbonnementType.DocumentEntreprise || abonnement.AbonnementTypeTiers == DataModel100C.AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == DataModel100C.AbonnementType.Modele || abonnement.AbonnementTypeTiers == DataModel100C.AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
 
@@ -574,7 +574,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (abonnement.AbonnementType != DataModel100C.AbonnementType.DocumentEntreprise)
+            else if (abonnement.AbonnementType != DataModel100C.AbonnementType.Modele)
             {
                 // For creation, or a non-empty value, a blank payer defaults to the subscription's
                 // own third party. Company documents never have a payer.

@@ -36,7 +36,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Headers of the Diver type never carry a general account; any value sent is
             // discarded.
-            if(abonnement.AbonnementType != AbonnementType.AbonnementType_Diver)
+            if(abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if(!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
             }
 
-            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.AbonnementTypeTiers_Aucun)
+            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne)
             {
                 if(abonnementEntete.IdCategorieComptable > 1)
                 {
@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     // GetByIndiceVente(3) and throws if it returns null.
                     switch(abonnement.AbonnementTypeTiers)
                     {
-                        case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                        case AbonnementTypeTiers.Client:
                             {
                                 if(Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(abonnementEntete.IdCategorieComptable) == null)
                                 {
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             }
                             break;
 
-                        case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                        case AbonnementTypeTiers.Fournisseur:
                             {
                                 if(Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(abonnementEntete.IdCategorieComptable) == null)
                                 {
@@ -147,7 +147,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch(abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                case AbonnementTypeTiers.Client:
                     {
                         switch(abonnement.TypePieceGeneree)
                         {
@@ -165,7 +165,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                case AbonnementTypeTiers.Fournisseur:
                     {
                         switch(abonnement.TypePieceGeneree)
                         {
@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case AbonnementTypeTiers.AbonnementTypeTiers_Aucun:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 
@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch(abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.AbonnementTypeTiers_Client:
+                case AbonnementTypeTiers.Client:
                     {
                         switch(abonnement.TypePieceGeneree)
                         {
@@ -239,7 +239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur:
+                case AbonnementTypeTiers.Fournisseur:
                     {
                         switch(abonnement.TypePieceGeneree)
                         {
@@ -257,7 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
 
-                case AbonnementTypeTiers.AbonnementTypeTiers_Aucun:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 
@@ -342,7 +342,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Suppliers always get price category 1. For others, 0 becomes 1 even on update,
             // unlike the other fields where 0 restores the stored value.
-            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.AbonnementTypeTiers_Fournisseur)
+            if(abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Fournisseur)
             {
                 if(abonnementEntete.IdCategorieTarifaire < 0)
                 {

@@ -220,7 +220,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             // Only colour/size grid articles keep range ids; for any other article both ids are
             // forced to zero whatever the caller sent.
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.GrilleColoris)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.Gamme)
             {
                 abonnementLigneArticle.IdGamme1 = 0;
                 abonnementLigneArticle.IdGamme2 = 0;
@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         }
         private void CheckIndexGamme(AbonnementLigneArticle abonnementLigneArticle)
         {
-            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.GrilleColoris)
+            if (GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).TypeArticle != TypeArticle.Gamme)
             {
                 return;
             }
@@ -280,7 +280,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // zero is allowed.
             if (false
                 && abonnement.AbonnementTypeTiers ==
-                Veldevo.SageFramework.DataModel.AbonnementTypeTiers.AutreTiers)
+                Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.RemiseType1 = 0;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -369,7 +369,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // blank codes are filled from the article, keeping any code the caller set.
             if (false
                 && abonnement.AbonnementTypeTiers ==
-                Veldevo.SageFramework.DataModel.AbonnementTypeTiers.AutreTiers)
+                Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                decimal multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Flux, article.UnitePoids);
+                decimal multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 //Le poids sur la base d'article est multiplicateur par la quantité de ligne d'article
                 abonnementLigneArticle.PoidsBrut = multiplicateur * article.PoidsBrut * abonnementLigneArticle.Quantite;
             }
@@ -463,7 +463,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                decimal multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Flux, article.UnitePoids);
+                decimal multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 //Le poids sur la base d'article est multiplicateur par la quantité de ligne d'article
                 abonnementLigneArticle.PoidsNet = multiplicateur * article.PoidsNet * abonnementLigneArticle.Quantite;
             }
@@ -490,12 +490,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             // "Other tiers" subscriptions get no billing period: dates reset to MinDateValue,
             // daily prorata, yearly periodicity, whatever was sent.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.AutreTiers)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
-                abonnementLigneArticle.Prorata = AbonnementProrataLigne.Journalier;
-                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Annee;
+                abonnementLigneArticle.Prorata = AbonnementProrataLigne.Aucun;
+                abonnementLigneArticle.Periodicite = PeriodiciteLigne.Toutes;
                 abonnementLigneArticle.GestionAnnee = false;
             }
             else
@@ -505,19 +505,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Only a custom periodicity keeps its dates, and both must be set with end not
                 // before start; equal dates are accepted. Other periodicities clear the dates and
                 // GestionAnnee.
-                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Personnalisee)
+                if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
                 {
                     if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                     {
                         throw new ArgumentException(string.Format("La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !",
                             nameof(AbonnementLigne.Periodicite),
-                            PeriodiciteLigne.Personnalisee));
+                            PeriodiciteLigne.Date));
                     }
                     if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
                     {
                         throw new ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !",
                             nameof(AbonnementLigne.Periodicite),
-                            PeriodiciteLigne.Personnalisee));
+                            PeriodiciteLigne.Date));
                     }
                     if (abonnementLigneArticle.DateFinFacturation < abonnementLigneArticle.DateDebutFacturation)
                     {
@@ -591,7 +591,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.AutreTiers:
+                case AbonnementTypeTiers.Interne:
                     var articleStandard = article as ArticleStandard;
                     bool articleStandardHasIdConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 

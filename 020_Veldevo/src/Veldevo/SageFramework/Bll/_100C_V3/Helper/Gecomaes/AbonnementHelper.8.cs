@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.Prospect:
+                    case AbonnementTypeTiers.Interne:
                         {
                             abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
                         }
@@ -183,8 +183,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // including any value added later, maps to Non.
             switch (abonnementReconduction)
             {
-                case AbonnementReconduction.Ligne:
-                case AbonnementReconduction.Date:
+                case AbonnementReconduction.Tacite:
+                case AbonnementReconduction.AConfirmer:
                     return ReconductionLigne.Oui;
 
                 default:
@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Prospect:
+                case AbonnementTypeTiers.Interne:
                     {
                         if (possedeConditionnement)
                         {
@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // On fait les vérifications sur les montants, uniquement si l'on a besoin du PU
-            if (abonnement.AbonnementType != AbonnementType.ProformaAchat)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 var idDeviseDocument = abonnementEntete.IdDevise;
 

@@ -461,7 +461,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             decimal prixRevient = 0;
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.ProspectClient:
+                case AbonnementTypeTiers.Interne:
                 case AbonnementTypeTiers.Client:
                     // For customers and client prospects, a non-zero cost price supplied by the
                     // caller wins. Only Client falls back to the amount plus article fixed costs,

@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
       CheckDataFilledByUser(listUpdateEnteteDoc, erreurs, infoLibreListDb);
 
       List<(string NumeroDocument, TypeDocument TypeDocument)> updateCriteresDoc = GetNumAndTypeDocs(listUpdateEnteteDoc);
-      IRepository<F_DOCENTETE> repository = GetNewF_DOCENTETERepository();
+      var repository = GetNewF_DOCENTETERepository();
 
       var fDocTrouves = GetExistingDocumentsForUpdateChamps(repository, updateCriteresDoc, infoLibreListDb);
 

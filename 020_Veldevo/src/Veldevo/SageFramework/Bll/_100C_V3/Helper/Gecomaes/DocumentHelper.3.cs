@@ -90,13 +90,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         switch (prop.Champ)
                         {
-                            case Csr.SectionAnalytique:
+                            case Csr.Affaire:
                                 CheckSectionAnalytique(prop.Value);
                                 break;
                             case Csr.DateLivraison:
                                 CheckDateLivraison(prop.Value);
                                 break;
-                            case Csr.ModeExpedition:
+                            case Csr.Expedition:
                                 CheckModeExpedition(prop.Value);
                                 break;
                             case Csr.Representant:
@@ -115,11 +115,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 break;
                             // These fields need no value check here; they are accepted as they
                             // are.
-                            case Csr.Etat:
-                            case Csr.Cloture:
-                            case Csr.Transfert:
-                            case Csr.Regle:
-                            case Csr.DevisPriseEnCompte:
+                            case Csr.Reference:
+                            case Csr.Entete1:
+                            case Csr.Entete2:
+                            case Csr.Entete3:
+                            case Csr.Entete4:
                                 break;
                             default:
                                 // This catches valid enum members that have no update handling, so

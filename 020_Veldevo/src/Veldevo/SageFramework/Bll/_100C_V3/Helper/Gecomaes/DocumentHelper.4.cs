@@ -306,7 +306,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireCodeAnalytique:
+                case ChampsDocumentUpdate.Affaire:
                     return CanUpdateChampsAffaire(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.DateLivraison:
@@ -315,10 +315,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
 
-                case ChampsDocumentUpdate.AdresseLigne01:
-                case ChampsDocumentUpdate.AdresseLigne02:
-                case ChampsDocumentUpdate.AdresseLigne03:
-                case ChampsDocumentUpdate.AdresseLigne04:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return CanUpdateChampsEntete(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Expedition:
@@ -327,10 +327,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
 
-                case ChampsDocumentUpdate.RepresentantCode:
+                case ChampsDocumentUpdate.Representant:
                     return CanUpdateChampsRepresentant(typeDocument, provenance);
 
-                case ChampsDocumentUpdate.StatutDocument:
+                case ChampsDocumentUpdate.Statut:
                     return CanUpdateChampsStatut(typeDocument, provenance);
 
                 case ChampsDocumentUpdate.Escompte:
@@ -376,31 +376,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:                  // code 3
                 case TypeDocument.BonDeLivraisonAchat:                         // code 6
                 case TypeDocument.BonDeRetourAchat:               // code 14
-                case TypeDocument.BonDeRetourAchat:                 // code 17
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
-                // BonReception is the one type where provenance matters. The depot is refused only
-                // when the document came from Windev and is allowed for any other provenance.
-                case TypeDocument.BonDeLivraisonAchat:          // Cas spécifique pour BonReception (code 16)
-                    return provenance != ProvenanceDocument.Windev;  // Retourne false si Provenance = Windev
-
                 case TypeDocument.PreparationDeCommandeAchat:                // code 4
-                case TypeDocument.Export:                               // code 5
                 case TypeDocument.BonDeRetourVente:                         // code 8
-                case TypeDocument.BonDeRetourVente:                      // code 9
-                case TypeDocument.ConsignationClient:                   // code 10
-                case TypeDocument.DeconsignationClient:                 // code 11
-                case TypeDocument.PreparationDeCommandeAchat:                     // code 12
-                case TypeDocument.VirementDeDepotDepotStock:                    // code 15
-                case TypeDocument.VirementDeDepotDepotStock:                    // code 18
-                case TypeDocument.BonTransfertInterne:                  // code 19
                     return true;
 
                 // Any type not listed above lands here. Only values 40 to 45 fall through to the
@@ -444,11 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -472,15 +448,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 typeDocument == TypeDocument.BonDeRetourAchat ||
                 typeDocument == TypeDocument.BonDeLivraisonAchat ||
                 typeDocument == TypeDocument.BonDeRetourAchat ||
-                typeDocument == TypeDocument.SoucheVenteGlobale ||
                 typeDocument == TypeDocument.VirementDeDepotDepotStock ||
                 false)
-            {
-                return false;
-            }
-
-            // Exclusion du document de type Écart d'inventaire
-            if (typeDocument == TypeDocument.EcartInventaire)
             {
                 return false;
             }
@@ -506,11 +475,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:           // code 20
                 case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -527,13 +492,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:              // code 7
                 case TypeDocument.BonDeRetourAchat:                 // code 17
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.BonDeLivraisonAchat:        // code 22
-                case TypeDocument.BonDeRetourAchat:           // code 23
-                case TypeDocument.SoucheVenteGlobale:                   // code 24
                 case TypeDocument.VirementDeDepotDepotStock:          // code 25
-                case TypeDocument.SoucheGlobale:                        // code 26
                     return false;
 
                 default:
@@ -549,7 +508,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireCodeAnalytique:
+                case ChampsDocumentUpdate.Affaire:
                     CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
                     break;
 
@@ -557,19 +516,19 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
 
-                case ChampsDocumentUpdate.AdresseLigne01:
+                case ChampsDocumentUpdate.Entete1:
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     break;
 
-                case ChampsDocumentUpdate.AdresseLigne02:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     break;
 
-                case ChampsDocumentUpdate.AdresseLigne03:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     break;
 
-                case ChampsDocumentUpdate.AdresseLigne04:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
 
@@ -581,11 +540,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     MapUpdateChampsReference(fDocEnTete, value);
                     break;
 
-                case ChampsDocumentUpdate.RepresentantCode:
+                case ChampsDocumentUpdate.Representant:
                     CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
                     break;
 
-                case ChampsDocumentUpdate.StatutDocument:
+                case ChampsDocumentUpdate.Statut:
                     MapUpdateChampsStatut(fDocEnTete, value);
                     break;
 
@@ -714,6 +673,24 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             short valueConverted = CheckDepot(value);
 
             fDocEnTete.DE_No = valueConverted;
+        }
+
+        /// <summary>
+        /// The discount rate stays open on every document except accounted invoices and validated
+        /// documents, whose amounts are fixed.
+        /// </summary>
+        private bool CanUpdateEscompte(
+            TypeDocument typeDocument,
+            ProvenanceDocument provenance,
+            bool isValidee,
+            string numDoc)
+        {
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+            {
+                return false;
+            }
+
+            return !isValidee;
         }
     }
 }

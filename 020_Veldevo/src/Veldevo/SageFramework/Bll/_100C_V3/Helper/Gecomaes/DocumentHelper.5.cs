@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(DataModel.TypeDocument typeDocument, DataModel.StatutDocument statutDocument, int idMotifPerteDevis)
         {
-            if (statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduPartiellement || statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.PerduTotalement)
+            if (statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.Perdu || statutDocument == Veldevo.SageFramework.DataModel.StatutDocument.Perdu)
             {
                 throw new ArgumentException(string.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
             }
@@ -149,14 +149,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // prestation provenances. Every other case stores 0 and also rewrites
             // document.Provenance to ManuelDocument. The nested switch below, and any caller that
             // reads the document afterwards, see that rewritten value.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
             else
             {
                 fDocEnTete.DO_Provenance = (short)0;
-                document.Provenance = DataModel.ProvenanceDocument.ManuelDocument;
+                document.Provenance = DataModel.ProvenanceDocument.Normale;
             }
 
             fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
@@ -184,8 +184,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case DataModel.TypeDocument.DemandeAchat:
                 case DataModel.TypeDocument.BonDeCommandeVente:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
-                    fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.AchatVentePro;
-                    fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
+                    fDocEnTete.DO_Regime = (short)TransactionVentePro.AchatVentePro;
+                    fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                     break;
 
                 case DataModel.TypeDocument.BonAvoirAchat:
@@ -358,13 +358,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Unlike the sales builder, the other cases store the ManuelDocument value and leave
             // document.Provenance untouched. The nested switch below therefore sees the caller's
             // provenance.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat && document.Provenance != DataModel.ProvenanceDocument.ListeDePrestation && document.Provenance != DataModel.ProvenanceDocument.Prestation)
+            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
             else
             {
-                fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.ManuelDocument;
+                fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
             }
 
             fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
@@ -393,13 +393,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case DataModel.TypeDocument.BonDeCommandeAchat:
                     // The regime is written as the literal 11 rather than through an enum member.
                     fDocEnTete.DO_Regime = (short)11;
-                    fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Achat;
+                    fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                     break;
 
                 case DataModel.TypeDocument.BonDeLivraisonAchat:
                 case DataModel.TypeDocument.BonAvoirAchat:
-                    fDocEnTete.DO_Regime = (short)DataModel.TransactionVentePro.VenteConsoParticulier;
-                    fDocEnTete.DO_Transaction = (short)DataModel.TypeTransaction.Vente;
+                    fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                    fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
                     break;
 
             }
@@ -512,7 +512,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
-            fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.ManuelDocument;
+            fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
 
             fDocEnTete.DO_Cloture = (short)0;
             fDocEnTete.DO_Colisage = (short)1;
@@ -592,7 +592,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
-            fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.ManuelDocument;
+            fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
 
             fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
             fDocEnTete.DO_Colisage = (short)1;

@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V2.Dto.F_DOCREGL;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCREGL;
 using F_COMPTETRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_COMPTETRepository;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes

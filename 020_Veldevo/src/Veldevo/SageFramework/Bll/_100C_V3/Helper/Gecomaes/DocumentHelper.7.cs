@@ -8,6 +8,7 @@ using Veldevo.SageFramework.Common.Helper;
 using Veldevo.SageFramework.DataModel;
 using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Dal._100C_V2.Repository;
+using F_DOCREGL = Veldevo.SageFramework.Dal._100C_V3.Dto.F_DOCREGL;
 
 namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 {
@@ -59,15 +60,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Every other type is checked against itself only.
             switch (typeDocument)
             {
-                case TypeDocument.BonComptoir:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.FactureVente:
                     listType.Add(TypeDocument.FactureVente);
-                    listType.Add(TypeDocument.BonComptoir);
+                    listType.Add(TypeDocument.FactureComptabiliseeVente);
                     break;
-                case TypeDocument.AchatBonComptable:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.FactureAchat:
                     listType.Add(TypeDocument.FactureAchat);
-                    listType.Add(TypeDocument.AchatBonComptable);
+                    listType.Add(TypeDocument.FactureComptabiliseeAchat);
                     break;
                 default:
                     listType.Add(typeDocument);
@@ -178,15 +179,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.Reapprovisionnement:
-                                return 8;
-                            case ProvenanceDocument.CBAlimentation:
-                                return 9;
                             default:
                                 break;
                         }
                         break;
-                    case TypeDocument.BonComptoir:
+                    case TypeDocument.FactureComptabiliseeVente:
                         return 10;
                     default:
                         break;
@@ -213,15 +210,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.Reapprovisionnement:
-                                return 8;
-                            case ProvenanceDocument.CBAlimentation:
-                                return 9;
                             default:
                                 break;
                         }
                         break;
-                    case TypeDocument.AchatBonComptable:
+                    case TypeDocument.FactureComptabiliseeAchat:
                         return 10;
                     default:
                         break;
@@ -235,15 +228,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         return 1;
                     case TypeDocument.MouvementDeSortieStock:
                         return 2;
-                    case TypeDocument.DeprecationStock:
+                    case TypeDocument.DepreciationDeStock:
                         return 3;
-                    case TypeDocument.DepotToDepot:
+                    case TypeDocument.VirementDeDepotDepotStock:
                         return 4;
                     case TypeDocument.PreparationDeFabricationStock:
                         return 5;
                     case TypeDocument.OrdreDeFabricationStock:
                         return 6;
-                    case TypeDocument.BonFabriation:
+                    case TypeDocument.BonDeFabricationStock:
                         return 7;
                     default:
                         break;
@@ -267,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
-                    case TypeDocument.DocumentInterne7:
+                    case TypeDocument.SaisieDuRealise:
                         return 7;
                     default:
                         break;
@@ -510,7 +503,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.BonDeRetourVente },
                 new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.BonAvoirVente },
                 new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.FactureVente },
-                new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.BonComptoir },
+                new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.FactureComptabiliseeVente },
                 new DocumentTypeLibelle { Libelle = "Demande d'achat",  TypeDocument = TypeDocument.DemandeAchat },
                 new DocumentTypeLibelle { Libelle = "Préparation de Commande",  TypeDocument = TypeDocument.PreparationDeCommandeAchat },
                 new DocumentTypeLibelle { Libelle = "Bon de Commande",  TypeDocument = TypeDocument.BonDeCommandeAchat },
@@ -518,14 +511,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 new DocumentTypeLibelle { Libelle = "Bon de retour",  TypeDocument = TypeDocument.BonDeRetourAchat },
                 new DocumentTypeLibelle { Libelle = "Bon d’avoir",  TypeDocument = TypeDocument.BonAvoirAchat },
                 new DocumentTypeLibelle { Libelle = "Facture",  TypeDocument = TypeDocument.FactureAchat },
-                new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.AchatBonComptable },
+                new DocumentTypeLibelle { Libelle = "Facture comptabilisée",  TypeDocument = TypeDocument.FactureComptabiliseeAchat },
                 new DocumentTypeLibelle { Libelle = "Mouvement d’entrée",  TypeDocument = TypeDocument.MouvementEntreeStock },
                 new DocumentTypeLibelle { Libelle = "Mouvement de sortie",  TypeDocument = TypeDocument.MouvementDeSortieStock },
-                new DocumentTypeLibelle { Libelle = "Dépréciation de stock",  TypeDocument = TypeDocument.DeprecationStock },
-                new DocumentTypeLibelle { Libelle = "Virement de dépôt à dépôt",  TypeDocument = TypeDocument.DepotToDepot },
+                new DocumentTypeLibelle { Libelle = "Dépréciation de stock",  TypeDocument = TypeDocument.DepreciationDeStock },
+                new DocumentTypeLibelle { Libelle = "Virement de dépôt à dépôt",  TypeDocument = TypeDocument.VirementDeDepotDepotStock },
                 new DocumentTypeLibelle { Libelle = "Préparation de fabrication",  TypeDocument = TypeDocument.PreparationDeFabricationStock },
                 new DocumentTypeLibelle { Libelle = "Ordre de fabrication",  TypeDocument = TypeDocument.OrdreDeFabricationStock },
-                new DocumentTypeLibelle { Libelle = "Bon de fabrication",  TypeDocument = TypeDocument.BonFabriation }
+                new DocumentTypeLibelle { Libelle = "Bon de fabrication",  TypeDocument = TypeDocument.BonDeFabricationStock }
             };
         }
 
@@ -564,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         listTypes.Add(new DocumentTypeLibelle { Libelle = item.D_Intitule,TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
-                        listTypes.Add(new DocumentTypeLibelle { Libelle = item.D_Intitule,TypeDocument = TypeDocument.DocumentInterne7 });
+                        listTypes.Add(new DocumentTypeLibelle { Libelle = item.D_Intitule,TypeDocument = TypeDocument.SaisieDuRealise });
                         break;
                 }
             }

@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // The "Saisie du réalisé" internal type skips all account, number series and category
             // checks. Only the purchasing-group ban below applies to it, followed by the common
             // depot, section, staff and language checks.
-            if (document.TypeDocument != TypeDocument.PrestationInterne)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 #region Check Exist and Template
                 // Check si Type de document est du bon type + non SAISIE DU REALISE

@@ -370,23 +370,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             break;
 
                         case 3:
-                            typeDoc = TypeDocument.Bp;
+                            typeDoc = TypeDocument.DocumentInterne3;
                             break;
 
                         case 4:
-                            typeDoc = TypeDocument.Liv;
+                            typeDoc = TypeDocument.DocumentInterne4;
                             break;
 
                         case 5:
-                            typeDoc = TypeDocument.Pl;
+                            typeDoc = TypeDocument.DocumentInterne5;
                             break;
 
                         case 6:
-                            typeDoc = TypeDocument.Pc;
+                            typeDoc = TypeDocument.DocumentInterne6;
                             break;
 
                         case 7:
-                            typeDoc = TypeDocument.Pf;
+                            typeDoc = TypeDocument.SaisieDuRealise;
                             break;
                     }
 
@@ -438,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         docRegl.DR_Pourcent = reglementTier.ValeurRepartition;
                         break;
 
-                    case TypeRepartitionReglement.Reste:
+                    case TypeRepartitionReglement.Montant:
                         // A Reste line carries a fixed amount. When the document currency differs
                         // from the file currency, the foreign amount is that value times
                         // CoursDevise, for example 100 at a rate of 1.2 gives 120.

@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(DataModel.TypeDocument typeDocument)
         {
-            if ((typeDocument == DataModel.TypeDocument.ProFormaVente) || (typeDocument == DataModel.TypeDocument.ProFormaAchat))
+            if ((typeDocument == DataModel.TypeDocument.FactureComptabiliseeVente) || (typeDocument == DataModel.TypeDocument.FactureComptabiliseeAchat))
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             // With a supplier rate and no packaging given, the default becomes the
                             // rate's unit, not the article's sales unit.
-                            idUniteVente = articleFournisseur.IdUnite;
+                            idUniteVente = (short)articleFournisseur.IdUnite;
                         }
                     }
 
@@ -557,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private void CheckOrInitializeGammes(DataModel.LigneArticle ligneArticle)
         {
             var typeArticle = this.CacheHelper.GetArticle(ligneArticle.RefArticle).TypeArticle;
-            if (typeArticle == DataModel.TypeArticle.MATRICIEL)
+            if (typeArticle == DataModel.TypeArticle.Gamme)
             {
                 this.CheckIndexGamme(ligneArticle);
             }
@@ -725,7 +725,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             var typeArticle = article.TypeArticle;
 
-            if (typeArticle != DataModel.TypeArticle.MATRICIEL)
+            if (typeArticle != DataModel.TypeArticle.Gamme)
             {
                 return;
             }
@@ -800,19 +800,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaine = document.Domaine;
             if ((domaine != DataModel.DomaineDocument.Achat)
                 && (domaine != DataModel.DomaineDocument.Stock)
-                && (domaine != DataModel.DomaineDocument.Transformation)
+                && (domaine != DataModel.DomaineDocument.DocumentInterne)
                 && (domaine != DataModel.DomaineDocument.Vente))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
             }
 
             DataModel.TypeDocument typeDocumentDatadocBase = document.TypeDocument;
-            if ((typeDocumentDatadocBase == DataModel.TypeDocument.TicketCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.EncaissementCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.VenteEnDepotCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.ConsigneCaisse)
-                || (typeDocumentDatadocBase == DataModel.TypeDocument.ProFormaReservation))
+            if ((typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
@@ -1208,7 +1203,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             // The direction depends on the quotation mode. Example: rate 1.1 and a
                             // base price of 100 give 110 as a multiplier, or 90.91 as a divisor,
                             // rounded to the currency's decimals.
-                            if (devisePrixUnitaire.Cotation == DataModel.CotationDevise.Multiplicateur)
+                            if (devisePrixUnitaire.Cotation == DataModel.CotationDevise.Certain)
                             {
                                 ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * coursDevise, devisePrixUnitaire.NbDecimales);
                             }
@@ -1231,7 +1226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             // This is the inverse of the auto path, rounded to the file's price
                             // decimals. Example: currency price 110 at a multiplier rate of 1.1
                             // gives 100.00.
-                            if (this.CacheHelper.GetDevise(document.IdDevise).Cotation == DataModel.CotationDevise.Multiplicateur)
+                            if (this.CacheHelper.GetDevise(document.IdDevise).Cotation == DataModel.CotationDevise.Certain)
                             {
                                 ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
                             }
@@ -1251,7 +1246,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(DataModel.LigneArticle ligneArticle, DataModel.TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == DataModel.TypeDocument.DocInterformationEntree)
+            if (typeDocument == DataModel.TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0;
                 ligneArticle.RemiseValeur2 = 0;
@@ -1517,7 +1512,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             decimal quantitePreparee = 0;
             string descriptionArticleSupplementaire = string.Empty;
             DataModel.StockDepot stockDepot = null;
-            if (article.TypeArticle == DataModel.TypeArticle.STANDARDISE)
+            if (article.TypeArticle == DataModel.TypeArticle.Standard)
             {
                 stockDepot = this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
                 descriptionArticleSupplementaire = typeArticleText;
@@ -1554,7 +1549,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 var descriptionEmplacement = string.Format(" emplacement '{0}'", idEmplacement);
                 string descriptionArticleSupplementaire = string.Empty;
 
-                if (article.TypeArticle == DataModel.TypeArticle.MATRICIEL)
+                if (article.TypeArticle == DataModel.TypeArticle.Gamme)
                 {
                     descriptionArticleSupplementaire = string.Format(" Gamme1='{0}' et Gamme2='{1}' '{2}'", idGamme1, idGamme2, typeArticleText);
                 }
@@ -1639,7 +1634,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private Veldevo.SageFramework.DataModel.StockDepot GetStockDepot(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
             var article = this.CacheHelper.GetArticle(refArticle);
-            if (article.TypeArticle == Veldevo.SageFramework.DataModel.TypeArticle.STANDARDISE)
+            if (article.TypeArticle == Veldevo.SageFramework.DataModel.TypeArticle.Standard)
             {
                 return this.Manager.Gecomaes.StockManager.GetStockByRefArticle(article.Reference, idDepot);
             }

@@ -453,7 +453,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.DocumentInterne4:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne6:
-                case (short)TypeDocument.DocumentInterne7:
+                case (short)TypeDocument.SaisieDuRealise:
                     break;
                 default:
                     throw new Exception(string.Format("Le type de document [{0}] n'est pas supporté dans la version {1} de Sage !", objet.DO_Type, Version));
@@ -1101,7 +1101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = 0;
@@ -1117,7 +1117,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                         case TypeSuiviStock.Serialise:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
@@ -1144,10 +1144,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                 case TypeSuiviStock.Serialise:
                                     fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle,
                                                                                ligneArticle.NumLotSerie);
@@ -1161,13 +1161,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                     break;
                             }
 
-                            break;
-                        case ProvenanceDocument.Comptanalyse:
-                            fDocLigne.DL_PrixRU = 0;
-                            break;
-                        case ProvenanceDocument.GestionAvancee:
-                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
-                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                             break;
                     }
                     break;
@@ -1186,7 +1179,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1204,7 +1197,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1221,7 +1214,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
                         default:
@@ -1234,50 +1227,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Comptanalyse:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = -prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = 0;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                     DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.GestionAvancee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = cmup;
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = prixUnitaire;
-                                    break;
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.LotSerie:
-                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
 
@@ -1302,7 +1263,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
@@ -1316,7 +1277,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                             break;
                     }
@@ -1343,7 +1304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
                                 default:
@@ -1360,7 +1321,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = cmup;
                                     break;
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                 case TypeSuiviStock.Serialise:
                                     if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                                     {
@@ -1374,10 +1335,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                     break;
                             }
 
-                            break;
-                        case TypeMouvementStockDocInterne.ChargementChantier:
-                        case TypeMouvementStockDocInterne.Consommation:
-                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
@@ -1497,13 +1454,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.Normale:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
-                        case ProvenanceDocument.GestionAvancee:
-                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.Comptanalyse:
                         default:
                             result = 0;
                             break;
@@ -1521,7 +1474,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
                             break;
                         default:
@@ -1537,7 +1490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             result = montantHT;
                             break;
                         default:
@@ -1551,7 +1504,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         case TypeSuiviStock.Aucun:
@@ -1568,46 +1521,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
+                                case TypeSuiviStock.ParLot:
                                     result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
-                                    break;
-                                default:
-                                    result = 0;
-                                    break;
-                            }
-                            break;
-
-                        case ProvenanceDocument.Comptanalyse:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.FIFO:
-                                case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.LotSerie:
-                                    result = montantHT;
-                                    break;
-                                default:
-                                    result = 0;
-                                    break;
-                            }
-                            break;
-
-                        case ProvenanceDocument.GestionAvancee:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Serialise:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.LotSerie:
-                                    result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.Aucun:
-                                    result = -montantHT / quantite;
                                     break;
                                 default:
                                     result = 0;
@@ -1626,7 +1546,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     {
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             result = montantHT / quantite;
                             break;
                         default:
@@ -1642,7 +1562,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             result = montantHT / quantite;
                             break;
                         case TypeSuiviStock.Serialise:
-                        case TypeSuiviStock.LotSerie:
+                        case TypeSuiviStock.ParLot:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         default:
@@ -1697,11 +1617,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Comptanalyse)
-                    {
-                        return arrondis.NombreDecimalesMontant;
-                    }
-                    else
                     {
                         return arrondis.NombreDecimalesPrix;
                     }
@@ -1790,7 +1705,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (article.TypeArticle)
             {
-                case TypeArticle.Article:
+                case TypeArticle.Gamme:
                     fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                     fDocLigne.AG_No2 = ligneArticle.IdGamme2;
                     break;
@@ -1998,9 +1913,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // Components of a commercial bill of materials are not valued; the commercial
                 // parent line carries the value instead (see MapValoriseAndRefCompose). Every
                 // other nomenclature type values its components.
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
+                                                   || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -2068,9 +1983,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Commerciale;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
                 bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
-                                                   || article.TypeNomenclature == TypeNomenclature.Commerciale;
+                                                   || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
@@ -2297,7 +2212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
 
                 case DomaineDocument.Achat:
-                case DomaineDocument.Prospect:
+                case DomaineDocument.DocumentInterne:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2532,7 +2447,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
-                    case TypeNomenclature.Commerciale:
+                    case TypeNomenclature.CommercialeCompose:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
 
@@ -2545,18 +2460,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 composant.AR_RefCompose = article.Reference;
                             }
                         }
-                        break;
-                    case TypeNomenclature.CommercialeCompose:
-                        fDocLigneArticle.DL_Valorise = 0;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        // A composed article needs a non-null component list here. MapInsert
-                        // always passes one.
-                        foreach (F_DOCLIGNE composant in FDocligneNomenclatureList)
-                        {
-                            composant.AR_RefCompose = article.Reference;
-                        }
-
                         break;
                 }
             }
@@ -2591,7 +2494,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.Prospect:
+                case DomaineDocument.DocumentInterne:
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
@@ -2614,7 +2517,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (ligneArticle.Domaine)
             {
-                case DomaineDocument.Prospect:
+                case DomaineDocument.DocumentInterne:
                 case DomaineDocument.Stock:
                     break;
                 default:
@@ -2721,14 +2624,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.GestionAvancee:
-                            return 1;
-
-                        case ProvenanceDocument.Comptanalyse:
-                            return 2;
-
-                        case ProvenanceDocument.Connecteur:
-                            return 3;
 
                         default:
                             return 0;
@@ -2749,7 +2644,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         var articleFournisseur = Manager.Gecomaes.ArticleManager.GetArticleFournisseur(article.Reference, document.NumeroTiers);
                         if (articleFournisseur != null)
                         {
-                            idUniteVente = articleFournisseur.IdUnite;
+                            idUniteVente = (short)articleFournisseur.IdUnite;
                         }
                     }
                     break;
@@ -2966,9 +2861,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
+                        case ProvenanceDocument.Normale:
                             fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                             break;
                     }
@@ -3004,9 +2897,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenenceDocument = document.Provenance;
                     switch (provenenceDocument)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
+                        case ProvenanceDocument.Normale:
                             mapQuantite = true;
                             break;
                     }
@@ -3234,9 +3125,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     var provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
-                        case ProvenanceDocument.Saisie:
-                        case ProvenanceDocument.GestionAvancee:
-                        case ProvenanceDocument.Comptanalyse:
+                        case ProvenanceDocument.Normale:
                             mapQuantite = true;
                             break;
                     }
@@ -3358,7 +3247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             DomaineDocument domaine = document.Domaine;
 
-            if (domaine == DomaineDocument.Prospect || domaine == DomaineDocument.Stock)
+            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.Stock)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }
@@ -3554,7 +3443,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private IFraisPortDocumentChecker GetNewFraisPortDocumentChecker()
         {
-            return new FraisPortDocumentChecker();
+            return new Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.FraisPortDocumentChecker();
         }
 
         private IGrilleExpeditionHelper GetNewGrilleExpeditionHelper()

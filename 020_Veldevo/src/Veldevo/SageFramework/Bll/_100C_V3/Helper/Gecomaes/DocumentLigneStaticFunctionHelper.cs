@@ -13,7 +13,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 		/// </summary>
 		internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
 		{
-			return typeNomenclature == TypeNomenclature.PhaseDeServiceBase || typeNomenclature == TypeNomenclature.Nomenclature || typeNomenclature == TypeNomenclature.PhaseDeServiceSpecifique;
+			return typeNomenclature == TypeNomenclature.Fabrication;
 		}
 
 		internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
@@ -25,17 +25,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
 			switch (typeDocument)
 			{
-				case TypeDocument.BonAPreparer:
+				case TypeDocument.PreparationDeLivraisonVente:
 					// For order preparation, bin locations are handled only for articles without
 					// serial or lot tracking.
 					return typeSuiviStock != TypeSuiviStock.Serialise && typeSuiviStock != TypeSuiviStock.ParLot;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					// For internal documents the answer depends on the stock movement configured
 					// for each document type. Only single-direction Entree or Sortie documents
 					// count.
@@ -55,7 +55,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.DocInterneMouvementStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 
 				case TypeDocument.BonAvoirVente:
@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
-				case TypeDocument.BonAPreparer:
+				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.BonAvoirVente:
 				case TypeDocument.DemandeAchat:
@@ -163,12 +163,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonAchat:
 					return signeNeg && autorisationStockNeg;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						// Among internal documents, only those that issue stock are checked, and
@@ -176,9 +176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 						case TypeMouvementStockDocInterne.SortieStock:
 							return true;
 						case TypeMouvementStockDocInterne.Aucun:
-						case TypeMouvementStockDocInterne.InventaireVirtuel:
 						case TypeMouvementStockDocInterne.EntreeStock:
-						case TypeMouvementStockDocInterne.EntreeSortie:
 						default:
 							return false;
 					}
@@ -198,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
-				case TypeDocument.BonAPreparer:
+				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.PreparationDeCommandeAchat:
 				case TypeDocument.BonDeCommandeAchat:
@@ -239,20 +237,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 							return false;
 					}
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
 						case TypeMouvementStockDocInterne.SortieStock:
-						case TypeMouvementStockDocInterne.InventaireVirtuel:
 							return false;
-						case TypeMouvementStockDocInterne.EntreeSortie:
-							return true;
 						case TypeMouvementStockDocInterne.Aucun:
 						default:
 							return false;
@@ -273,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
-				case TypeDocument.BonAPreparer:
+				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
 				case TypeDocument.FactureVente:
@@ -289,15 +284,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.PreparationDeFabricationStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.DocInterneMouvementStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 				default:
@@ -327,12 +322,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					return document.Provenance == ProvenanceDocument.Normale || document.Provenance == ProvenanceDocument.FactureDeRetour;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					return info == TypeMouvementStockDocInterne.EntreeStock || info == TypeMouvementStockDocInterne.SortieStock;
 
@@ -353,7 +348,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.BonDeFabricationStock:
-				case TypeDocument.DocInterneMouvementStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 
 				case TypeDocument.FactureVente:
@@ -361,12 +356,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					return document.Provenance == ProvenanceDocument.Normale
 						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					var info = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					return info == TypeMouvementStockDocInterne.SortieStock
 						|| info == TypeMouvementStockDocInterne.EntreeStock;
@@ -400,12 +395,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					return document.Provenance == ProvenanceDocument.Normale
 						|| document.Provenance == ProvenanceDocument.FactureDeRetour;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					var info = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					return info == TypeMouvementStockDocInterne.SortieStock
 						|| info == TypeMouvementStockDocInterne.EntreeStock;
@@ -436,12 +431,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.MouvementEntreeStock:
 					return true;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					if (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
 						return true;
 					return false;
@@ -487,12 +482,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					// fall through to false here, so they are not forbidden.
 					return document.Provenance == ProvenanceDocument.FactureAvoir;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -541,7 +536,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.DocInterneMouvementStock:
+				case TypeDocument.SaisieDuRealise:
 					return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
 				case TypeDocument.FactureVente:
@@ -562,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 						case ProvenanceDocument.FactureAvoir:
 							// Purchase credit notes do not move quantities. The sign only chooses
 							// whether the line affects the weighted average unit cost (CMUMP).
-							return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
+							return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 						case ProvenanceDocument.Normale:
 							return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 						default:
@@ -570,14 +565,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 					}
 
 				case TypeDocument.BonAvoirAchat:
-					return quantiteSaisiePositive ? TypeMouvement.AvecCMUMP : TypeMouvement.SansEffetSurCMUMP;
+					return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 
-				case TypeDocument.DocumentInterne:
-				case TypeDocument.DocumentInterneInformation1:
-				case TypeDocument.DocumentInterneInformation2:
-				case TypeDocument.DocumentInterneInformation3:
-				case TypeDocument.DocumentInterneInformation4:
-				case TypeDocument.DocumentInterneInformation5:
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -662,7 +657,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
-				case TypeDocument.BonAPreparer:
+				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeLivraisonVente:
 					return true;
 				case TypeDocument.BonDeRetourVente:

@@ -68,7 +68,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fArtStock.AS_Mouvemente = 1; // mouvemente
             // Without a location found for the given number, the movement is treated as one with
             // no location type, so no inspection quantity is touched.
-            var typeEmplacement = TypeEmplacement.Aucun;
+            var typeEmplacement = TypeEmplacement.Standard;
             if (emplacement != null)
             {
                 typeEmplacement = emplacement.TypeEmplacement;
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // On recupère l'emplacement pour calculer les quantités appropriés en fonction du stock
             var emplacement = CacheHelper.GetEmplacement(fGamStock.DE_No, idEmplacement);
-            var typeEmplacement = TypeEmplacement.Aucun;
+            var typeEmplacement = TypeEmplacement.Standard;
             if (emplacement != null)
             {
                 typeEmplacement = emplacement.TypeEmplacement;
@@ -226,30 +226,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // return or entry sign reversal is taken from the absolute value.
                 if (dlQuantity < 0)
                 {
-                    if (document.Provenance == ProvenanceDocument.ModuleCommercial)
                     {
-                        if (document.TypeDocument == TypeDocument.MouvementDeSortieStock) // Sortie de stock
-                        {
-                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
-                        }
-
-                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat) // Reception
-                        {
-                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
-                        }
-                    }
-                    else
-                    {
-                        // With a negative quantity, a customer return or an accounting-side
-                        // reception puts the batch back into stock.
-                        if (document.TypeDocument == TypeDocument.RETOUCLIENT || (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Comptable)) // Retour client
-                        {
-                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
-                        }
 
                         // With a negative quantity, a supplier return or an accounting-side stock
                         // exit takes the batch out of stock.
-                        if (document.TypeDocument == TypeDocument.BonDeRetourVente || (document.TypeDocument == TypeDocument.MouvementDeSortieStock && document.Provenance == ProvenanceDocument.Comptable)) // Retour Fournisseur
+                        if (document.TypeDocument == TypeDocument.BonDeRetourVente) // Retour Fournisseur
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
@@ -257,12 +238,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 }
                 else
                 {
-                    // Commercial-module documents are only allowed to carry a negative batch
-                    // quantity; a zero or positive one throws.
-                    if (document.Provenance == ProvenanceDocument.ModuleCommercial)
-                    {
-                        throw new ApplicationException();
-                    }
                     // Positive or zero quantities follow the line's stock movement code: 1 is an
                     // entry; 0, 2 and 3 are exits, and a missing code writes nothing.
                     switch (fDocLigne.DL_MvtStock)
@@ -401,50 +376,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.INVENTAIRE:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.PANIER:
                     return;
-                case TypeDocument.BonAvoirVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Comptable:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montantStock;
-                            break;
-                        case ProvenanceDocument.ModuleCommercial:
-                            fartStock.AS_QteSto -= quantite;
-                            fartStock.AS_MontSto -= montantStock;
-                            // Quantity awaiting inspection only moves when the location is of the
-                            // "to process" type, so it tracks the subset of stock held in such
-                            // locations.
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fartStock.AS_QteAControler -= quantite;
-                            }
-                            break;
-                    }
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    break;
-                case TypeDocument.BONCOLLECTELIV:
-                    fartStock.AS_QteRes += quantite;
-                    break;
-                case TypeDocument.BONCOLLECTEART:
-                    fartStock.AS_QtePrepa += quantite;
-                    break;
-                case TypeDocument.ANOMALIEINVENT:
-                    // The HT amount is applied with the quantity's sign and not the CMUP value; a
-                    // line of -4 for 20 HT raises the stock value by 20 while quantities stay
-                    // unchanged.
-                    fartStock.AS_MontSto -= signeQuantite * montantHT;
-                    break;
-                case TypeDocument.ARTICLE:
-                    break;
-                case TypeDocument.BonDeCommandeVente:
-                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
@@ -453,69 +388,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
-                case TypeDocument.INVENTAIREINTER:
-                    break;
-                case TypeDocument.INVENTAIRE_PHYSIQUE:
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.ModuleCommercial:
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montantStock;
-                            break;
-                        case ProvenanceDocument.Comptable:
-                            // For this provenance the value is recomputed without rounding and
-                            // multiplied by the sign, so a negative quantity still adds a positive
-                            // amount; quantity -2 and CMUP 5 give -2 * 5 * -1 = +10, while the
-                            // quantity itself drops by 2.
-                            montantStock = cmup * quantite * signeQuantite;
-                            fartStock.AS_QteSto += quantite;
-                            fartStock.AS_MontSto += montantStock;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fartStock.AS_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.Maintenance:
-                            fartStock.AS_MontSto += montantHT;
-                            break;
-                    }
-                    break;
-                case TypeDocument.REJET:
-                    break;
-                case TypeDocument.RETOUCLIENT:
-                    fartStock.AS_QteSto += quantite;
-                    fartStock.AS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
-                    {
-                        fartStock.AS_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.BonDeRetourVente:
-                    break;
                 case TypeDocument.MouvementDeSortieStock:
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fartStock.AS_QteAControler += quantite;
                     }
-                    break;
-                case TypeDocument.BONPRET:
-                    fartStock.AS_QteCom += quantite;
-                    break;
-                case TypeDocument.BONRESERVATION:
-                    fartStock.AS_QteCom += quantite;
                     break;
                 case TypeDocument.DemandeAchat:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fartStock.AS_MontSto += signeQuantite * montantHT;
                     fartStock.AS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fartStock.AS_QteAControler += quantite;
                     }
@@ -649,36 +537,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.INVENTAIRE:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.PANIER:
-                case TypeDocument.ARTICLE:
                     return;
-                case TypeDocument.BONCOLLECTELIV:
-                    fGamStock.GS_QteRes += quantite;
-                    break;
-                case TypeDocument.BONCOLLECTEART:
-                    fGamStock.GS_QtePrepa += quantite;
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Comptable:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montantStock;
-                            break;
-                        case ProvenanceDocument.ModuleCommercial:
-                            fGamStock.GS_QteSto -= quantite;
-                            fGamStock.GS_MontSto -= montantStock;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fGamStock.GS_QteAControler -= quantite;
-                            }
-                            break;
-                    }
-                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
@@ -687,75 +549,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
-                case TypeDocument.INVENTAIREINTER:
-                    break;
-                case TypeDocument.INVENTAIRE_PHYSIQUE:
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.ModuleCommercial:
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montantStock;
-                            break;
-                        case ProvenanceDocument.Comptable:
-                            // For this provenance the unit price is rebuilt from the HT amount,
-                            // rounded to price precision, then multiplied back by the quantity and
-                            // its sign; 100 HT over 3 units at 2 decimals gives 33.33 * 3 = 99.99.
-                            // A negative quantity yields a positive amount.
-                            montantStock = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * signeQuantite;
-                            fGamStock.GS_QteSto += quantite;
-                            fGamStock.GS_MontSto += montantStock;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fGamStock.GS_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.Maintenance:
-                            fGamStock.GS_MontSto += montantHT;
-                            break;
-                    }
-                    break;
-                case TypeDocument.REJET:
-                    break;
-                case TypeDocument.RETOUCLIENT:
-                    fGamStock.GS_QteSto += quantite;
-                    fGamStock.GS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
-                    {
-                        fGamStock.GS_QteAControler += quantite;
-                    }
-                    break;
-                case TypeDocument.BonDeRetourVente:
-                    break;
                 case TypeDocument.MouvementDeSortieStock:
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStock.GS_QteAControler += quantite;
                     }
-                    break;
-                case TypeDocument.ANOMALIEINVENT:
-                    // The HT amount is applied with the quantity's sign and not the CMUP value; a
-                    // line of -4 for 20 HT raises the stock value by 20 while quantities stay
-                    // unchanged.
-                    fGamStock.GS_MontSto -= signeQuantite * montantHT;
-                    break;
-                case TypeDocument.BONPRET:
-                    fGamStock.GS_QteCom += quantite;
-                    break;
-                case TypeDocument.BONRESERVATION:
-                    fGamStock.GS_QteCom += quantite;
                     break;
                 case TypeDocument.DemandeAchat:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fGamStock.GS_MontSto += signeQuantite * montantHT;
                     fGamStock.GS_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStock.GS_QteAControler += quantite;
                     }
@@ -871,34 +680,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // article and variant rows.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BONCOLLECTEART:
-                    fArtStockEmpl.AE_QtePrepa += quantite;
-                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.ModuleCommercial:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            break;
-                        case ProvenanceDocument.Comptable:
-                            fArtStockEmpl.AE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fArtStockEmpl.AE_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.Maintenance:
-                            break;
-                    }
-                    break;
-                case TypeDocument.RETOUCLIENT:
-                    fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
-                    {
-                        fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
                 case TypeDocument.BonDeRetourVente:
@@ -907,7 +694,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
@@ -915,23 +702,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Comptable:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            break;
-                        case ProvenanceDocument.ModuleCommercial:
-                            fArtStockEmpl.AE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fArtStockEmpl.AE_QteAControler -= quantite;
-                            }
-                            break;
                     }
-                    break;
-                case TypeDocument.BONPRET:
-                    break;
-                case TypeDocument.BonDeRetourVente:
-                    break;
-                case TypeDocument.BONRESERVATION:
                     break;
                 case TypeDocument.DevisVente:
                     break;
@@ -940,41 +711,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.PreparationDeLivraisonVente:
                     break;
-                case TypeDocument.INVENTAIREINTER:
-                    break;
-                case TypeDocument.INVENTAIRE_PHYSIQUE:
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    break;
-                case TypeDocument.ANOMALIEINVENT:
-                    break;
                 case TypeDocument.BonDeCommandeVente:
-                    break;
-                case TypeDocument.BONCOLLECTELIV:
                     break;
                 case TypeDocument.DemandeAchat:
                     fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
-                    break;
-                case TypeDocument.DemandeAchat:
-                    fArtStockEmpl.AE_QteSto -= quantite;
-                    break;
-                case TypeDocument.ARTICLE:
-                    break;
-                case TypeDocument.REJET:
-                    break;
-                case TypeDocument.PANIER:
-                    break;
-                case TypeDocument.BonDeCommandeVente:
-                    break;
-                case TypeDocument.INVENTAIRE:
                     break;
                 // Types not listed are internal documents whose configured direction decides
                 // whether the location quantity goes up or down.
@@ -1081,34 +825,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // article and variant rows.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BONCOLLECTEART:
-                    fGamStockEmpl.GE_QtePrepa += quantite;
-                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.ModuleCommercial:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            break;
-                        case ProvenanceDocument.Comptable:
-                            fGamStockEmpl.GE_QteSto += quantite;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fGamStockEmpl.GE_QteAControler += quantite;
-                            }
-                            break;
-                        case ProvenanceDocument.Maintenance:
-                            break;
-                    }
-                    break;
-                case TypeDocument.RETOUCLIENT:
-                    fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
-                    {
-                        fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
                 case TypeDocument.BonDeRetourVente:
@@ -1117,7 +839,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
@@ -1125,23 +847,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Comptable:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            break;
-                        case ProvenanceDocument.ModuleCommercial:
-                            fGamStockEmpl.GE_QteSto -= quantite;
-                            if (typeEmplacement == TypeEmplacement.ATraiter)
-                            {
-                                fGamStockEmpl.GE_QteAControler -= quantite;
-                            }
-                            break;
                     }
-                    break;
-                case TypeDocument.BONPRET:
-                    break;
-                case TypeDocument.BonDeRetourVente:
-                    break;
-                case TypeDocument.BONRESERVATION:
                     break;
                 case TypeDocument.DevisVente:
                     break;
@@ -1150,41 +856,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
                 case TypeDocument.PreparationDeLivraisonVente:
                     break;
-                case TypeDocument.INVENTAIREINTER:
-                    break;
-                case TypeDocument.INVENTAIRE_PHYSIQUE:
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    break;
-                case TypeDocument.ANOMALIEINVENT:
-                    break;
                 case TypeDocument.BonDeCommandeVente:
-                    break;
-                case TypeDocument.BONCOLLECTELIV:
                     break;
                 case TypeDocument.DemandeAchat:
                     fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.ATraiter)
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
-                    break;
-                case TypeDocument.DemandeAchat:
-                    fGamStockEmpl.GE_QteSto -= quantite;
-                    break;
-                case TypeDocument.ARTICLE:
-                    break;
-                case TypeDocument.REJET:
-                    break;
-                case TypeDocument.PANIER:
-                    break;
-                case TypeDocument.BonDeCommandeVente:
-                    break;
-                case TypeDocument.INVENTAIRE:
                     break;
                 // Types not listed are internal documents whose configured direction decides
                 // whether the location quantity goes up or down.

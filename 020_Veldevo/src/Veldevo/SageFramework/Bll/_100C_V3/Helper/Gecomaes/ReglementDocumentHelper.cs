@@ -318,7 +318,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.EntFac:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.BonAvoirVente:
                     throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }

@@ -112,10 +112,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             // Le type du compte comptable
             switch (compte.TypeCompte)
             {
-                case TypeCompte.Collectif:
+                case TypeCompte.Total:
                     fCompteG.CG_Type = 0;
                     break;
-                case TypeCompte.Général:
+                case TypeCompte.Detail:
                     fCompteG.CG_Type = 1;
                     break;
             }

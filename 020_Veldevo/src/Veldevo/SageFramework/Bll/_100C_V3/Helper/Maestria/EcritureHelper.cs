@@ -314,7 +314,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 
             foreach (Ecriture itemEcritureId in ecritures)
             {
-                Ecriture itemEcriture = this.Manager.Maestria.EcritureManager.GetEcriture(itemEcritureId.Id, withAnalytique: false);
+                Ecriture itemEcriture = this.Manager.Maestria.EcritureManager.GetEcriture(itemEcritureId.Id, includeEcrituresAnalytiques: false);
                 if (itemEcriture == null)
                 {
                     throw new Exception(string.Format("L'écriture '{0}' n'existe pas !", itemEcritureId.Id));
@@ -329,7 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 
                 // -- journaux
 
-                codeJournal = TextHelper.ToUpperIgnoreNull(itemEcriture.CodeJournal);
+                codeJournal = StringExtension.ToUpperIgnoreNull(itemEcriture.CodeJournal);
 
                 // --- périodes
                 jmDate = Veldevo.SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(itemEcriture.DateEcriture);
@@ -666,8 +666,8 @@ ORDER BY
                 {
                     new SqlParameter("@DEBUT", exercice.Debut),
                     new SqlParameter("@FIN", exercice.Fin),
-                    new SqlParameter("@COMPTE", TextHelper.TrimIgnoreNull(ecriture.CompteGeneral)),
-                    new SqlParameter("@TIERS", TextHelper.TrimIgnoreNull(ecriture.NumeroTiers))
+                    new SqlParameter("@COMPTE", StringExtension.TrimIgnoreNull(ecriture.CompteGeneral)),
+                    new SqlParameter("@TIERS", StringExtension.TrimIgnoreNull(ecriture.NumeroTiers))
                 });
             // With no letter yet in the year, lettering starts at "A".
             if (string.IsNullOrEmpty(lettreMax))
@@ -984,7 +984,7 @@ ORDER BY
                 {
                     item.DateSaisie = DateTime.Now;
                 }
-                item.DateSaisie = DateHelper.GetStartOfDay(item.DateSaisie);
+                item.DateSaisie = DateTimeExtension.GetStartOfDay(item.DateSaisie);
 
                 if (item.Montant == decimal.Zero)
                 {
@@ -1776,7 +1776,7 @@ ORDER BY
 
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.SansNumerotationPiece:
+                case TypeNumerotationPieceJournal.Manuelle:
                     return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return this.GetLastPieceContinueJournal(codeJournal, date);

@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Common
             P_DOSSIER dossier = GetNewP_DOSSIERRepository().GetAll().FirstOrDefault();
             // A missing currency index falls back to 1.
             if (dossier != null)
-                return Manager.CommonManager.DeviseManager.GetByIndice((int)dossier.N_DeviseCompte.GetValueOrDefault((short)1));
+                return Manager.CommonManager.DeviseManager.GetByIndice(dossier.N_DeviseCompte.GetValueOrDefault((short)1));
             return (Devise)null;
         }
 

@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var criteria = new CriteriaLogical(
                 LogicalOperator.And, new[]
                 {
-                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.ModeleAbonnementClient),
+                    new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
                     new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
                 });
 

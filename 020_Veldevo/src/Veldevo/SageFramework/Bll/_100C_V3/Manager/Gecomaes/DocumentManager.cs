@@ -15,6 +15,7 @@ using Veldevo.SageFramework.Dal._100C_V2.Dto;
 using Veldevo.SageFramework.Bll.InternalDtos;
 using DocumentHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.DocumentHelper;
 using DocumentLigneHelper = Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes.DocumentLigneHelper;
+using PrixAchatHelper = Veldevo.SageFramework.Bll.I7_70.Helper.PrixAchatHelper;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCENTETERepository;
 using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCLIGNERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V3.Repository.F_DOCREGLRepository;
@@ -198,23 +199,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.BCFSoldeFournisseur:
-                case TypeDocument.BAPBAF:
-                case TypeDocument.AchatComptabilise:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDesactivationSousTraitance:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.BonDeCession:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
-                case TypeDocument.IntFichePoste:
-                case TypeDocument.IntFicheTravail:
-                case TypeDocument.IntExecution:
-                case TypeDocument.IntDeclaration:
-                case TypeDocument.IntRenvoice:
-                case TypeDocument.IntDocumentTechnique:
-                case TypeDocument.IntCableEtContTemp:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
@@ -251,13 +247,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         {
             List<TypeDocument> dicoListTypesDisponible = new List<TypeDocument>()
             {
-                TypeDocument.IntFichePoste,
-                TypeDocument.IntFicheTravail,
-                TypeDocument.IntExecution,
-                TypeDocument.IntDeclaration,
-                TypeDocument.IntRenvoice,
-                TypeDocument.IntDocumentTechnique,
-                TypeDocument.IntCableEtContTemp
+                TypeDocument.DocumentInterne1,
+                TypeDocument.DocumentInterne2,
+                TypeDocument.DocumentInterne3,
+                TypeDocument.DocumentInterne4,
+                TypeDocument.DocumentInterne5,
+                TypeDocument.DocumentInterne6,
+                TypeDocument.SaisieDuRealise
             };
 
             // Contrôle du type de document.
@@ -822,32 +818,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                     doc = new DocumentVente(type);
                     break;
 
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BCFSoldeFournisseur:
-                case TypeDocument.BAPBAF:
-                case TypeDocument.AchatComptabilise:
-                case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
                     doc = new DocumentAchat(type);
                     break;
 
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDesactivationSousTraitance:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.BonDeCession:
                     doc = new DocumentStock(type);
                     break;
 
-                case TypeDocument.IntFichePoste:
-                case TypeDocument.IntFicheTravail:
-                case TypeDocument.IntExecution:
-                case TypeDocument.IntDeclaration:
-                case TypeDocument.IntRenvoice:
-                case TypeDocument.IntDocumentTechnique:
-                case TypeDocument.IntCableEtContTemp:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     doc = new DocumentInterne(type);
                     break;
 
@@ -1038,7 +1024,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, additionalData, fDocLigne.DL_Qte.Value, nbDecimalQ, guidCreateurChecked);
 
                 // $180208.1$ S'il y a lieu, mise à jour du prix standard.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BAPBAF)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat)
                 {
                     PrixAchatHelper helper = new PrixAchatHelper(this.Manager);
                     Article article = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);

@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var fichierLieArticleRepository = GetNewF_ARTICLEMEDIARepository();
             // The business object is mapped back to a data row before deletion, so the delete
             // works from the values just read, not from a fresh lookup.
-            var fichierLieArticleDao = GetNewFichierLieHelper().Map(fichierLieArticle);
+            var fichierLieArticleDao = GetNewFichierLieHelper().Map(fichierLieArticle, null);
             fichierLieArticleRepository.Delete(fichierLieArticleDao);
         }
 
@@ -337,7 +337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
             // Supprimer le fichier lié
             var fichierLieDocumentRepository = GetNewF_DOCENTETEMEDIARepository();
-            var fichierLieDocumentDao = GetNewFichierLieHelper().Map(fichierLieDocument);
+            var fichierLieDocumentDao = GetNewFichierLieHelper().Map(fichierLieDocument, null);
             fichierLieDocumentRepository.Delete(fichierLieDocumentDao);
         }
 

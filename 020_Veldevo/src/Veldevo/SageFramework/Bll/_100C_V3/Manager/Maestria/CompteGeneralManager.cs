@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             F_COMPTEG entity = helper.Map(compte, guidCreateur, existing, useSageProcess);
             repository.Insert(entity);
             // Done after the insert so the refreshed display includes the new account number.
-            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(entity.CG_Num, OperationType.InsertOrUpdate);
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(entity.CG_Num, OperationType.Insertion);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, (IEnumerable<TypeApplicationSage>)new TypeApplicationSage[2]
         {
       TypeApplicationSage.Comptabilite,
-      TypeApplicationSage.I7_70
+      TypeApplicationSage.Comptabilite
         });
 
         private CompteGeneralHelper GetNewCompteGeneralHelper() => new CompteGeneralHelper(Manager);

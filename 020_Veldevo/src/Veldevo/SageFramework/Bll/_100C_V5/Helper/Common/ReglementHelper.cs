@@ -74,10 +74,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                     // January lands on 28 or 29 February and not on the month's last day.
                     NextEcheance = NextEcheance.AddMonths(month).GetEndOfMonth().Date;
                     break;
-
-                case TypeConditionReglement.JoursFinDeMois:
-                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
-                    break;
             }
 
             // A zero first due day means no fixed due days, and the computed date is returned as

@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                 case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.BonAvoirVente:
                     switch (document.Provenance) {
-                        case ProvenanceDocument.Regroupement:
+                        case ProvenanceDocument.Normale:
                             return $"Facture {document.NumeroDocument}";
 
                         case ProvenanceDocument.FactureDeRetour:
@@ -180,6 +180,24 @@ INSERT INTO " + Context.SchemaPrefix + @"[cbSysAudit]
             internal string cbCreateur { get; set; }
             internal string cbIdDescription { get; set; }
             internal string cbValuesDescription { get; set; }
+        }
+
+        /// <summary>
+        /// Enregistre une liste de traçabilités, comme AddTrackingInfo le fait pour une seule.
+        /// </summary>
+        internal void AddTrackingInfo(IEnumerable<TrackingInfo> trackingInfos)
+        {
+            if (trackingInfos == null) {
+                return;
+            }
+
+            if (!IsTrackingOn()) {
+                return;
+            }
+
+            foreach (var trackingInfo in trackingInfos.Where(o => o != null)) {
+                InsertTrackingInfo(trackingInfo);
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             ConditionReglement result = new ConditionReglement();
 
             Int16? conditionReglementId = fAboReglement.N_Reglement;
-            result.IdReglement = conditionReglementId != null ? conditionReglementId.Value : 0;
+            result.IdReglement = conditionReglementId != null ? conditionReglementId.Value : (short)0;
 
             int? typeConditionReglement = fAboReglement.RA_Condition;
             // RA_Condition is read with .Value and no null check, unlike the other fields, so a
@@ -35,25 +35,25 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             result.TypeConditionReglement = (TypeConditionReglement) typeConditionReglement.Value;
 
             Int16? jourTombee1 = fAboReglement.RA_JourTb01;
-            result.JourTombee1 = jourTombee1 != null ? jourTombee1.Value : 0;
+            result.JourTombee1 = jourTombee1 != null ? jourTombee1.Value : (short)0;
 
             Int16? jourTombee2 = fAboReglement.RA_JourTb02;
-            result.JourTombee2 = jourTombee2 != null ? jourTombee2.Value : 0;
+            result.JourTombee2 = jourTombee2 != null ? jourTombee2.Value : (short)0;
 
             Int16? jourTombee3 = fAboReglement.RA_JourTb03;
-            result.JourTombee3 = jourTombee3 != null ? jourTombee3.Value : 0;
+            result.JourTombee3 = jourTombee3 != null ? jourTombee3.Value : (short)0;
 
             Int16? jourTombee4 = fAboReglement.RA_JourTb04;
-            result.JourTombee4 = jourTombee4 != null ? jourTombee4.Value : 0;
+            result.JourTombee4 = jourTombee4 != null ? jourTombee4.Value : (short)0;
 
             Int16? jourTombee5 = fAboReglement.RA_JourTb05;
-            result.JourTombee5 = jourTombee5 != null ? jourTombee5.Value : 0;
+            result.JourTombee5 = jourTombee5 != null ? jourTombee5.Value : (short)0;
 
             Int16? jourTombee6 = fAboReglement.RA_JourTb06;
-            result.JourTombee6 = jourTombee6 != null ? jourTombee6.Value : 0;
+            result.JourTombee6 = jourTombee6 != null ? jourTombee6.Value : (short)0;
 
             Int16? nbJour = fAboReglement.RA_NbJour;
-            result.NbJour = nbJour != null ? nbJour.Value : 0;
+            result.NbJour = nbJour != null ? nbJour.Value : (short)0;
 
             Int32? typeRepartition = fAboReglement.RA_TRepart;
             // A null distribution type falls back to the enum value whose underlying number is 0.

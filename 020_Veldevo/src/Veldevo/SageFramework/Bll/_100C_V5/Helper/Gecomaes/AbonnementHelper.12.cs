@@ -54,9 +54,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			// Only internal subscriptions are constrained: their due dates must be computed from
 			// the invoicing date. Other tiers types accept any BaseCalculEcheances. The previous
 			// header passed in is not consulted here.
-			if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateFacturation)
+			if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateDocument)
 			{
-				throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateFacturation} sur les abonnements internes !");
+				throw new ArgumentException($"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateDocument} sur les abonnements internes !");
 			}
 		}
 
@@ -68,8 +68,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
 		{
 			if (
-					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jours ||
-					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Annee ||
+					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour ||
+					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine ||
 					abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois
 				)
 			{
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 		private IPrixUnitaireHelper GetNewPrixUnitaireHelper()
 		{
-			return new PrixUnitaireHelper(Manager);
+			return new Veldevo.SageFramework.Bll.Common.Helper.PrixUnitaireHelper(Manager);
 		}
 	}
 }

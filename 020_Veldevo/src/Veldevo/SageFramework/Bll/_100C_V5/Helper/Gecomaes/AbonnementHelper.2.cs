@@ -191,7 +191,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 case TypeTauxTaxe.Taux:
                     return "%";
-                case TypeTauxTaxe.Franco:
+                case TypeTauxTaxe.Montant:
                     return "F";
                 case TypeTauxTaxe.Quantite:
                     return "U";
@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private string GetTexteTrackingModifRemise(string remiseTrackingName, decimal? remiseValeur, short? remiseType)
         {
             if (!remiseValeur.HasValue) { remiseValeur = 0; }
-            if (!remiseType.HasValue) { remiseType = (short)TypeRemise.PourCent; }
+            if (!remiseType.HasValue) { remiseType = (short)RemiseTypeLigne.Pourcentage; }
             var remType = GetTypeRemise(remiseType.Value);
             return $"{remiseTrackingName} {remiseValeur}{remType}";
         }
@@ -234,11 +234,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (remiseRemType)
             {
-                case (short)TypeRemise.Franco:
+                case (short)RemiseTypeLigne.Montant:
                     return "F";
-                case (short)TypeRemise.PourCent:
+                case (short)RemiseTypeLigne.Pourcentage:
                     return "%";
-                case (short)TypeRemise.Unite:
+                case (short)RemiseTypeLigne.Quantite:
                     return "U";
                 default:
                     return string.Empty;
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             InsertAbonnement(abonnement, guidCreateur);
 
-            if (abonnement.AbonnementType != AbonnementType.Echeancier)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }

@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             Abonnement vAbonnement = CheckAbonnementThrowExceptionIfInUse(idAbonnement);
 
-            if (vAbonnement.AbonnementType == AbonnementType.Model)
+            if (vAbonnement.AbonnementType == AbonnementType.Modele)
             {
                 throw new Exception("Il n'est pas possible de définir un historique sur un abonnement modèle !");
             }
@@ -206,13 +206,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             abonnement.Periodicite = 1;
             InitializeParametres(abonnement);
             CheckOrInitializeResiliationData(abonnement);
-            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Days;
+            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
             abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
-            abonnement.TypeGeneration = AbonnementDateReference.DateJour;
-            abonnement.TypeLivraison = AbonnementDateReference.DateJour;
-            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Days;
+            abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
+            abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
+            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
             CheckTypePieceGenere(abonnement);
-            abonnement.TypeReconduction = AbonnementReconduction.None;
+            abonnement.TypeReconduction = AbonnementReconduction.Aucune;
         }
 
         private void CheckInsertAbonnement(Abonnement abonnement)
@@ -236,11 +236,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // The in-memory dictionary is searched first. The database query only runs when the
             // code is not found there, and it is limited to models of the same tiers type.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Model) == null)
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
-                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals, AbonnementType.Model),
+                    new CriteriaComparison("AbonnementType",ComparisonOperator.Equals, AbonnementType.Modele),
                     new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
                     new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers),                    
                 });
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckTiers(Abonnement abonnement, bool nullAllowed)
         {
             bool tiersVide = string.IsNullOrWhiteSpace(abonnement.NumeroTiers);
-            bool modele = abonnement.AbonnementType == AbonnementType.Model;
+            bool modele = abonnement.AbonnementType == AbonnementType.Modele;
 
             if (modele && tiersVide) return;
             if (!modele && tiersVide) throw new ArgumentException(string.Format("Un abonnement de type {0} doit avoir un compte tiers !", abonnement.AbonnementTypeTiers));
@@ -268,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     if (!(vTiers is Fournisseur)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un fournisseur !");
                     break;
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.DossierContact:
+                case AbonnementTypeTiers.Interne:
                     if (!(vTiers is Client)) throw new ArgumentException("Le tiers '" + vTiers.NumeroTiers + "' n'est pas un client !");
                     break;
             }
@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckDateAbo(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType == AbonnementType.Model)
+            if (abonnement.AbonnementType == AbonnementType.Modele)
             {
                 // Models carry no dates, so any dates passed in are cleared.
                 abonnement.DateDebut = MinDateValue;
@@ -304,7 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Dates are recomputed only when the end date is unset and the duration, duration type
             // or start date differs from the stored row. Otherwise the stored values are left
             // untouched.
-            if (abonnement.AbonnementType != AbonnementType.Model)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if (abonnement.DateFin == DateTime.MinValue)
                 {
@@ -355,8 +355,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // For example, 2024-03-10 with a duration of 1 gives 2025-01-01, then 2024-12-31.
-                case AbonnementTypeDuree.EndOfYear:
-                    vCurrentDate = dateDebut.AddYears(duree);
+                case AbonnementTypeDuree.AnneeCivile:
+                    DateTime vCurrentDate = dateDebut.AddYears(duree);
                     vCurrentDate = new DateTime(vCurrentDate.Year, 1, 1);
                     dateFin = vCurrentDate.AddDays(-1);
                     break;
@@ -369,9 +369,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // December of the end date's year.
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.Monthly:
+                case AbonnementTypePeriodicite.MoisCivil:
                     return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
-                case AbonnementTypePeriodicite.Yearly:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     return new DateTime(dateFin.Year, 12, 31);
                 default:
                     return dateFin.Date;
@@ -422,9 +422,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             ThrowArgumentNullExceptionIfNull(abonnement, "abonnement");
             // Unknown is treated as unset and replaced by None.
-            if (abonnement.TypeReconduction == AbonnementReconduction.Unknown)
+            if (abonnement.TypeReconduction == AbonnementReconduction.NonDefini)
             {
-                abonnement.TypeReconduction = AbonnementReconduction.None;
+                abonnement.TypeReconduction = AbonnementReconduction.Aucune;
             }
         }
     }

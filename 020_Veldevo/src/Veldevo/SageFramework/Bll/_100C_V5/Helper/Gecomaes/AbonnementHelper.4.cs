@@ -39,8 +39,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // Only the Contrat type is accepted here. Model and cancelled subscriptions are
             // rejected by this check.
-            if (abonnement.AbonnementType != AbonnementType.Contrat)
-                throw new ArgumentException(String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Contrat));
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
+                throw new ArgumentException(String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !", AbonnementType.Abonnement));
         }
 
         private void CheckOrInitializeResiliationData(Abonnement abonnement)
@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // the end date. For example, cancellation on the 10th and end on the 31st is accepted,
             // but the other way round is rejected. The reason is then checked through
             // IdModifResiliation.
-            if (abonnement.AbonnementType == AbonnementType.Resilie)
+            if (abonnement.AbonnementType == AbonnementType.Resiliation)
             {
                 // The minimum-date checks run before the equality tests against MinDateValue, so
                 // an out-of-range date fails with its own message before the "required" messages.
@@ -184,16 +184,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Supplier subscriptions always take prices from the custom values, whatever the
             // caller set.
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
-                abonnement.SourceTarif = AbonnementSourceGeneration.Personnalise;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
 
             // Internal models have these sources forced, overriding what the caller passed for the
             // accounting category, due date, discount and remise.
             if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheTiers;
-                abonnement.SourceEcheance = AbonnementSourceGeneration.Personnalise;
-                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheTiers;
-                abonnement.SourceRemise = AbonnementSourceGeneration.Personnalise;
+                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
             }
         }
 

@@ -82,11 +82,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             DateTime dateDebutPeriode = abonnement.DateDebut;
 
             //Si la périodicité est mensuelle alors on se base sur le premier jour du mois de la date de début
-            if (abonnement.TypePeriodicite == AbonnementTypePeriodicite.Mensuelle)
+            if (abonnement.TypePeriodicite == AbonnementTypePeriodicite.MoisCivil)
                 dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
 
             //Si la périodicité est annuelle alors on se base sur le premier jour d'année de la date de début
-            if (abonnement.TypePeriodicite == AbonnementTypePeriodicite.Annuelle)
+            if (abonnement.TypePeriodicite == AbonnementTypePeriodicite.AnneeCivile)
                 dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, 1, 1);
 
             // Zeros are removed here because GetDateCalculee treats 0 as "no matching day"; an
@@ -137,12 +137,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
-                case AbonnementTypePeriodicite.Quotidienne: result = dateDebutPeriode.AddDays(periodicite); break;
-                case AbonnementTypePeriodicite.Hebdomadaire: result = dateDebutPeriode.AddDays(7 * periodicite); break;
-                case AbonnementTypePeriodicite.Trimestrielle:
-                case AbonnementTypePeriodicite.Mensuelle: result = dateDebutPeriode.AddMonths(periodicite); break;
-                case AbonnementTypePeriodicite.AnnuelleGlissante:
-                case AbonnementTypePeriodicite.Annuelle: result = dateDebutPeriode.AddYears(periodicite); break;
+                case AbonnementTypePeriodicite.Jours: result = dateDebutPeriode.AddDays(periodicite); break;
+                case AbonnementTypePeriodicite.Semaine: result = dateDebutPeriode.AddDays(7 * periodicite); break;
+                case AbonnementTypePeriodicite.Mois:
+                case AbonnementTypePeriodicite.MoisCivil: result = dateDebutPeriode.AddMonths(periodicite); break;
+                case AbonnementTypePeriodicite.Annee:
+                case AbonnementTypePeriodicite.AnneeCivile: result = dateDebutPeriode.AddYears(periodicite); break;
             }
 
             return result;
@@ -161,8 +161,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (typeDateReference)
             {
-                case AbonnementDateReference.AvantDebutDePeriode: dateReference = dateDebutPeriode; break;
-                case AbonnementDateReference.AvantFinDePeriode: dateReference = dateFinPeriode; break;
+                case AbonnementDateReference.DateDebut: dateReference = dateDebutPeriode; break;
+                case AbonnementDateReference.DateFin: dateReference = dateFinPeriode; break;
             }
 
             //On calcul la date de décalage en fonction du signe
@@ -532,7 +532,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.Internet:
+                case AbonnementTypeTiers.Interne:
                     if (!collaborateur.EstVendeur)
                         throw new ArgumentException(string.Format("Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {0}. Le profil du collaborateur {1} {2} n'est pas de type vendeur !", abonnement.AbonnementTypeTiers, collaborateur.Nom, collaborateur.Prenom));
                     break;
@@ -557,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 return;
             }
 
-            if (abonnement.AbonnementType == AbonnementType.Typologie)
+            if (abonnement.AbonnementType == AbonnementType.Modele)
             {
                 abonnementEntete.NumeroTiersPayeur = null;
                 return;

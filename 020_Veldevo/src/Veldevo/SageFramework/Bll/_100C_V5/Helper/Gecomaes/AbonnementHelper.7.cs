@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Subscriptions of Type4 never carry a general account. For every other type, a
             // supplied account must exist, and a missing one is taken from the paying third
             // party's collective account.
-            if (abonnement.AbonnementType != AbonnementType.Type4)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -158,7 +158,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // A subscription with no third-party type always gets category 1, whatever value was
             // supplied.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.None)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementEntete.IdCategorieComptable = 1;
                 return;
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             return 11;
                     }
                     break;
-                case AbonnementTypeTiers.None:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 
@@ -338,7 +338,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             return 21;
                     }
                     break;
-                case AbonnementTypeTiers.None:
+                case AbonnementTypeTiers.Interne:
                     return 0;
             }
 

@@ -407,13 +407,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // A prospect on a TiersAvecPrixStock subscription carries no discounts. All three
             // discount types and values are reset to none/0 whatever was sent, and the
             // negative-value check is skipped.
-            if (abonnement.AbonnementType == AbonnementType.TiersAvecPrixStock && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Prospect)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
-                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType2 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur2 = 0;
-                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Aucune;
+                abonnementLigneArticle.RemiseType3 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur3 = 0;
                 return;
             }
@@ -516,7 +516,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // The same prospect case empties all three tax codes, so values supplied on the line
             // are discarded. No code is computed from the article.
-            if (abonnement.AbonnementType == AbonnementType.TiersAvecPrixStock && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Prospect)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -593,7 +593,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
-                case AbonnementTypeTiers.Prospect:
+                case AbonnementTypeTiers.Interne:
                     return DomaineDocument.DocumentInterne;
             }
 
@@ -633,7 +633,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-                decimal multiplicateurUnitePoids = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Interne, article.UnitePoids);
+                decimal multiplicateurUnitePoids = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
 
                 abonnementLigneArticle.PoidsBrut = multiplicateurUnitePoids * article.PoidsBrut * abonnementLigneArticle.Quantite;
             }
@@ -655,7 +655,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
-                decimal multiplicateurUnitePoids = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Interne, article.UnitePoids);
+                decimal multiplicateurUnitePoids = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
 
                 abonnementLigneArticle.PoidsNet = multiplicateurUnitePoids * article.PoidsNet * abonnementLigneArticle.Quantite;
             }

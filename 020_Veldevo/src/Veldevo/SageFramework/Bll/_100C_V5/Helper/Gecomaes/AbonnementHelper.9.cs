@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // periodicity forced to Jour, whatever the caller sent.
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
 
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.SansTiers)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.DateDebutFacturation = MinDateValue;
                 abonnementLigneArticle.DateFinFacturation = MinDateValue;
@@ -38,14 +38,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Only QuantiemeAnnee uses explicit billing dates; both must be set and may be equal,
             // while every other periodicity has its dates and GestionAnnee cleared.
-            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.QuantiemeAnnee)
+            if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
             {
                 if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
                 {
                     throw new ArgumentException(string.Format(
                         "La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !",
                         nameof(AbonnementLigneArticle.Periodicite),
-                        PeriodiciteLigne.QuantiemeAnnee));
+                        PeriodiciteLigne.Date));
                 }
 
                 if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     throw new ArgumentException(string.Format(
                         "La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !",
                         nameof(AbonnementLigneArticle.Periodicite),
-                        PeriodiciteLigne.QuantiemeAnnee));
+                        PeriodiciteLigne.Date));
                 }
 
                 if (abonnementLigneArticle.DateFinFacturation < abonnementLigneArticle.DateDebutFacturation)
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     break;
 
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.SansTiers:
+                case AbonnementTypeTiers.Interne:
                     var articleStandard = article as ArticleStandard;
                     bool estArticleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 
@@ -325,7 +325,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                         break;
 
-                    case AbonnementTypeTiers.SansTiers:
+                    case AbonnementTypeTiers.Interne:
                         abonnementligneArticle.RefFournisseur = refArticleHelper
                             .GetReferenceArticleFournisseurPrincipal(
                                     abonnementligneArticle.RefArticle,
@@ -403,9 +403,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // header mode, including values added to the enum later, falls through to no renewal.
             switch (abonnementReconduction)
             {
-                case AbonnementReconduction.AvecPreavis:
-                case AbonnementReconduction.Manuelle:
-                    return ReconductionLigne.Tacite;
+                case AbonnementReconduction.Tacite:
+                case AbonnementReconduction.AConfirmer:
+                    return ReconductionLigne.Oui;
             }
 
             return ReconductionLigne.Non;
@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.SansTiers:
+                case AbonnementTypeTiers.Interne:
                     if (estArticleAConditionnement)
                     {
                         // The packaging is matched by its label against the line's
@@ -651,7 +651,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Si l'abonnement est du type "Référentiel", on ne fait pas de contrôle de devise.
             // Il n'y a pas de devise pour les articles dans un contexte d'abonnement référentiel.
-            if (abonnement.AbonnementType == AbonnementType.Referentiel)
+            if (abonnement.AbonnementType == AbonnementType.Modele)
             {
                 return;
             }

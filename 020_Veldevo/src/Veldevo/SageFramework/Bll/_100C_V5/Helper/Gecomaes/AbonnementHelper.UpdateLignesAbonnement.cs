@@ -534,7 +534,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = f_OldAbonnement.cbMarq,
                 NomTable = "Abonnements",
-                TypeOperation = (int)TypeOperation.Modification
+                TypeOperation = TypeOperationTracking.Modification
             };
 
             return trackingInfo;

@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>
         {
-            TypeApplicationSage._100COffice, //Compatibilité avec 100C et Office
+            TypeApplicationSage.GestionCommerciale, //Compatibilité avec 100C et Office
         };
 
         private IEnumerable<TypeApplicationSage> TypeApplicationSageCollection => _typeApplicationSageCollection;
@@ -428,17 +428,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             CheckEnumsValueValidity(abonnement);
 
             // Check Consistency of Abonnement Type: ModeleInterne cohérent seulement si Type Abonnement ModeleOuSerie
-            if (abonnement.AbonnementType != AbonnementType.ModeleOuSerie && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ModeleInterne)
+            if (abonnement.AbonnementType != AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 // An internal template (ModeleInterne) is only allowed on a subscription whose
                 // type is ModeleOuSerie; any other combination is rejected before the
                 // type-specific checks run.
                 throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", 
-                    "AbonnementTypeTiers", "AbonnementType", AbonnementType.ModeleOuSerie));
+                    "AbonnementTypeTiers", "AbonnementType", AbonnementType.Modele));
             }
 
             // Internal templates and ordinary subscriptions follow separate validation paths.
-            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ModeleInterne)
+            if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 CheckInsertAbonnementInterne(abonnement);
             }

@@ -19,7 +19,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using API = Veldevo.SageFramework.Dal._100C_V5;
 using P_GAMMERepository = Veldevo.SageFramework.Dal._100C.Repository.P_GAMMERepository;
-using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository;
+using P_INTSTATARTRepository = Veldevo.SageFramework.Dal._100C.Repository.P_INTSTATARTRepository; using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {
@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // s'il y a un type nomenclature spécifique il ne faut pas que le suivi de stock soit en expédie directe
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun )
             {
-              if (article.TypeNomenclature == TypeNomenclature.SortieOrFabrication || article.TypeNomenclature == TypeNomenclature.Fabrication)
+              if (article.TypeNomenclature == TypeNomenclature.Fabrication)
               {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
               }
@@ -258,7 +258,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
       
             // Les champs suivants ne sont contrôlés que pour ce type de nomenclature, sinon ils sont remis à zéro
-            if (article.TypeNomenclature == TypeNomenclature.Commerciale)
+            if (article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
             {
               // Each limit applies only when the value is set; a null passes and is stored as
               // null.
@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckCompatibiliteVenteAuDebit(Article article, bool useSageProcess)
         {
-            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple))
+            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise))
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
             }
@@ -718,7 +718,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private Tuple<TypeFrais, decimal> GetTypeFraisValeurDefaut()
         {
-            return new Tuple<TypeFrais, decimal>(TypeFrais.FraisFaconMontant, 0);
+            return new Tuple<TypeFrais, decimal>(TypeFrais.Montant, 0);
         }
 
         /// <summary>
@@ -1159,7 +1159,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }
@@ -2222,7 +2222,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.SaisieQuantiteMultiple || typeSuiviStock == TypeSuiviStock.Serialise)
+                if (typeSuiviStock == TypeSuiviStock.Serialise)
                 {
                     throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.SaisieQuantiteMultiple));
                 }

@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes {
             : base(sageManager) {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
                                                  {
-                                                     TypeApplicationSage.GPAO
+                                                     TypeApplicationSage.GestionCommerciale
                                                  };
         }
 
@@ -49,8 +49,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes {
         internal IList<ConditionnementArticle> GetList(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage) {
             IList<ConditionnementArticle> data = new List<ConditionnementArticle>();
             F_CONDITIONRepository repository = GetNewF_CONDITIONRepository();
-            Criteria param = criteria.MapCritereParam(EntityType.ConditionnementArticle);
-            List<Order> orderParam = orders.MapOrderParam(EntityType.ConditionnementArticle);
+            Criteria param = Mapper.MapCritereParam(criteria, EntityType.ConditionnementArticle);
+            List<Order> orderParam = Mapper.MapOrderParam(orders, EntityType.ConditionnementArticle);
             List<F_CONDITION> fCONDITIONs = repository.GetByCriteria(param, orderParam, pageNumber, rowsPerPage);
             // Each row is mapped one by one, and every mapping looks up a user name through the
             // user cache.

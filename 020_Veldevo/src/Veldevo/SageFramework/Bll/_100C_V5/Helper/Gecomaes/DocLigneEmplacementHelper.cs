@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             Emplacement emplacement = CacheHelper.GetEmplacement(deNo, idEmplacement);
             // Only element-type locations get a quantity to check, copied from the line quantity;
             // for other types an existing row keeps whatever DL_QteAControler it already holds.
-            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.ELEMENT)
+            if (emplacement != null && emplacement.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 fDocligneempl.DL_QteAControler = fDocligneempl.DL_Qte;
             }

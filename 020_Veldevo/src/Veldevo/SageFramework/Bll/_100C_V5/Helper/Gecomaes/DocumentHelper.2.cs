@@ -113,24 +113,24 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             // value at this stage.
                             case ChampsDocumentUpdate.Reference:
                                 break;
-                            case ChampsDocumentUpdate.SectionAnalytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(oneChampsValues.Value);
                                 break;
                             case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(oneChampsValues.Value);
                                 break;
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(oneChampsValues.Value);
                                 break;
-                            case ChampsDocumentUpdate.reliquat:
-                            case ChampsDocumentUpdate.NbColis:
-                            case ChampsDocumentUpdate.Poids:
-                            case ChampsDocumentUpdate.NumeroContact:
+                            case ChampsDocumentUpdate.Entete1:
+                            case ChampsDocumentUpdate.Entete2:
+                            case ChampsDocumentUpdate.Entete3:
+                            case ChampsDocumentUpdate.Entete4:
                                 break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(oneChampsValues.Value);
                                 break;
-                            case ChampsDocumentUpdate.EscompteLigne:
+                            case ChampsDocumentUpdate.Escompte:
                                 CheckEscompte(oneChampsValues.Value);
                                 break;
 

@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             return new F_DOCENTETE
             {
-                DO_Domaine = (short)DomaineDocument.VenteAchat, //Il me semble que Domaine = 0 correspond à Document gérant des lignes articles dont les quantités influencent les stocks et donc la valorisation
+                DO_Domaine = (short)DomaineDocument.Vente, //Il me semble que Domaine = 0 correspond à Document gérant des lignes articles dont les quantités influencent les stocks et donc la valorisation
                 DO_Type = (short)TypeDocument.Aucun,
                 DO_Piece = string.Empty,
                 DO_Date = MinDateValue,
@@ -346,10 +346,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
                 case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.RubriqueEntete1:
-                case ChampsDocumentUpdate.RubriqueEntete2:
-                case ChampsDocumentUpdate.RubriqueEntete3:
-                case ChampsDocumentUpdate.RubriqueEntete4:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return CanUpdateChampsEntete(typeDocument, provenance);
                 case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
@@ -374,7 +374,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
 
         {
-            if (typeDocument == TypeDocument.BonDeCommandeAchat || typeDocument == TypeDocument.BonReservation)
+            if (typeDocument == TypeDocument.BonDeCommandeAchat)
             {
                 return false;
             }
@@ -384,8 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonDeCommandeAchat || 
-                typeDocument == TypeDocument.BonReservation ||
+            if (typeDocument == TypeDocument.BonDeCommandeAchat ||
                 typeDocument == TypeDocument.BonDeCommandeVente ||
                 typeDocument == TypeDocument.BonDeCommandeVente ||
                 typeDocument == TypeDocument.BonDeCommandeAchat ||
@@ -406,31 +405,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BRexcep:
-                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.DecompteFraisGeneraux:
-                case TypeDocument.ArretageCaisse:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.IncorporationComposant:
                     return false;
 
                 case TypeDocument.BonDeRetourAchat:
-                    // For RetourLogistique, the depot is locked only when the document comes from
-                    // an immediate order.
-                    if (provenance == ProvenanceDocument.CommandeImmediate)
-                    {
-                        return false;
-                    }
                     return true;
 
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonExpeditionClient:
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureAchat:
@@ -448,14 +433,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     TypeMouvementStockDocInterne domaineDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
 
-                    // Internal documents whose movement is inventory or production incorporation
-                    // keep their depot, as the explicit Inventaire and IncorporationComposant
-                    // cases do.
-                    if (domaineDocInterne == TypeMouvementStockDocInterne.Inventaire || domaineDocInterne == TypeMouvementStockDocInterne.IncorporationProduction)
-                    {
-                        return false;
-                    }
-
                     return true;
             }
         }
@@ -470,8 +447,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -484,13 +459,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // FactureCirconstancielle nécessaire pour les interfaces (recherche de numéro facture circonstancielle)
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 // Unlike the other field rules, expedition also refuses CommandeRetourFournisseur.
                 case TypeDocument.BonDeRetourAchat: 
-                case TypeDocument.Inventaire:
-                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -502,7 +474,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonReservation:
                     return false;
                 default:
                     return true;
@@ -516,8 +487,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -529,11 +498,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonReservation:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.Inventaire:
-                case TypeDocument.IncorporationComposant:
                     return false;
                 default:
                     return true;
@@ -557,18 +523,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.RubriqueEntete1:
+                case ChampsDocumentUpdate.Entete1:
                     // The four header item fields pass through ConvertToDoCoord and need no
                     // further check here.
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.RubriqueEntete2:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.RubriqueEntete3:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.RubriqueEntete4:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     return;
                 case ChampsDocumentUpdate.Expedition:
@@ -618,5 +584,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             MapUpdateChampsDateLivraison(fDocEnTete, dateLivraison);
         }
         #endregion
+
+        /// <summary>
+        /// L'escompte d'un document validé ne se modifie plus, ni celui d'un document dont un
+        /// règlement est déjà réglé (DR_Regle = 1).
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+        }
     }
 }

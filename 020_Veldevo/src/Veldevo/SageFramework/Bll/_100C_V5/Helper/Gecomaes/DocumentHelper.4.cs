@@ -283,9 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             fDocEnTete.DO_Type = (short)document.TypeDocument;
             // Only an invoice created directly keeps its own provenance. Chained or copied
             // invoices, and every other sales type, are stored with provenance 0.
-            if (document.TypeDocument == TypeDocument.FactureVente
-                && document.Provenance != ProvenanceDocument.Chainage
-                && document.Provenance != ProvenanceDocument.Copie)
+            if (document.TypeDocument == TypeDocument.FactureVente)
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -293,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // The document object itself is rewritten to Creation here. The regime/transaction
                 // switch below reads document.Provenance, so a chained or copied invoice gets the
                 // Creation codes 21/11. The caller also sees the changed provenance afterwards.
-                document.Provenance = ProvenanceDocument.Creation;
+                document.Provenance = ProvenanceDocument.Normale;
             }
 
             fDocEnTete.DO_Cloture = 0;
@@ -333,7 +331,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // keep whatever GetNewF_DOCENTETE set.
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             fDocEnTete.DO_Regime = 21;
                             fDocEnTete.DO_Transaction = 11;
                             break;
@@ -520,9 +518,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.FactureAchat
-                && document.Provenance != ProvenanceDocument.Chainage
-                && document.Provenance != ProvenanceDocument.Copie)
+            if (document.TypeDocument == TypeDocument.FactureAchat)
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             else
                 fDocEnTete.DO_Provenance = 0;
@@ -567,7 +563,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // defaults from GetNewF_DOCENTETE.
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Creation:
+                        case ProvenanceDocument.Normale:
                             fDocEnTete.DO_Regime = 11;
                             fDocEnTete.DO_Transaction = 11;
                             break;

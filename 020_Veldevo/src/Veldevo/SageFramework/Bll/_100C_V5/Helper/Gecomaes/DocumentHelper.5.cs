@@ -21,7 +21,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var entete = GetNewF_DOCENTETE();
             entete.DO_Domaine = (short)document.Domaine;
             entete.DO_Type = (short)document.TypeDocument;
-            entete.DO_Provenance = (int)ProvenanceDocument.Enregistre;
+            entete.DO_Provenance = (int)ProvenanceDocument.Normale;
             entete.DO_Cloture = (int)ClotureDocument.NONCLOTURE;
             entete.DO_Colisage = 1;
             entete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
@@ -391,7 +391,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void SetStatutDocumentBasic(F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme)
         {
 
-            if (statut == (int)StatutDocumentSaisieConfirme.Saisie)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 entete.DO_Statut = (int)StatutDocument.Archive;
             }
-            else if (statut == (int)StatutDocumentSaisieConfirme.Confirme)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
@@ -423,7 +423,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void SetStatutDocumentVente(F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme, bool statutPerdu, bool statutArchive)
         {
-            if (statut == (int)StatutDocumentSaisieConfirme.Saisie)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
@@ -437,7 +437,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 }
                 entete.DO_Statut = (int)StatutDocument.Archive;
             }
-            else if (statut == (int)StatutDocumentSaisieConfirme.Confirme)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
@@ -473,13 +473,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal void MapInfoExpedition(F_DOCENTETE entete, Document document, bool useSageProcess)
         {
             // POUR INTERNE ET PRODUCTION ON NE SAU PAS LES GERER.
-            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Production)
+            if (document.Domaine == DomaineDocument.DocumentInterne || document.Domaine == DomaineDocument.Stock)
             {
                 return;
             }
 
             var mode = this.Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault((short)1));
-            if (!document.TypeDocument.EstDocumentAFraisDePortDefinissableDepuisModeExpedition(document.Provenance))
+            if (!DocumentLigneStaticFunctionHelper.EstDocumentAFraisDePortDefinissableDepuisModeExpedition(document.TypeDocument, document.Provenance))
             {
 
                 if (document.FraisExpedition != null)

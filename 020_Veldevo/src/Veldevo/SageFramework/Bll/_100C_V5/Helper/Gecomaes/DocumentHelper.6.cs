@@ -458,7 +458,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         return 5;
                     case TypeDocument.DocumentInterne6:
                         return 6;
-                    case TypeDocument.Interne7:
+                    case TypeDocument.SaisieDuRealise:
                         return 7;
                 }
             }

@@ -73,22 +73,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 switch(pInterne.cbIndice)
                 {
                     case 1:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.SaisieEntreeFabrication });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.SaisieSortieFabrication });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.EnlevementSACI });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.PointageAdministratif });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentDApproVente });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.BondeSortieGPAO });
+                        documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
                         documentTypeLibelles.Add(new DataModel.DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = DataModel.TypeDocument.SaisieDuRealise });
@@ -1032,7 +1032,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckLangue(DataModel.Document document)
         {
             // Rejects a Langue value that is not a defined member of its enum.
-            Common.Helper.EnumChecker.CheckIsValidPropertyValue(document.Langue, nameof(document.Langue));
+            Veldevo.SageFramework.Common.Helper.EnumChecker.CheckIsValidPropertyValue(document.Langue, nameof(document.Langue));
         }
         #endregion
 

@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
       // and only then the database lookup for existing payments.
       if (document.Domaine != DomaineDocument.Vente && document.Domaine != DomaineDocument.Achat)
         throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
-      if (document.TypeDocument == TypeDocument.DocumentInterneComptabilisee || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
+      if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
         throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
       if (document.EstValide)
         throw new Exception("Il est impossible de modifier les réglements d'un document validé !");

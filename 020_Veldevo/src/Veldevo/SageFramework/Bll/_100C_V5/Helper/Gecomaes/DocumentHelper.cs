@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		{
             _typeApplicationSageCollection = new List<TypeApplicationSage>
 			{
-				TypeApplicationSage.Gcm
+				TypeApplicationSage.GestionCommerciale
 			};
 		}
 
@@ -152,13 +152,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case (short) TypeDocument.BonDeCommandeAchat:
-                case (short) TypeDocument.BonAchat:
                 case (short) TypeDocument.BonDeRetourAchat:
                 case (short) TypeDocument.BonDeLivraisonAchat:
                 case (short) TypeDocument.DemandeAchat:
                 case (short) TypeDocument.FactureAchat:
                 case (short) TypeDocument.BonAvoirAchat:
-                case (short) TypeDocument.ContratAchat:
                     document = new DocumentAchat((TypeDocument) typeDocument);
                     break;
                 case (short) TypeDocument.DevisVente:
@@ -168,28 +166,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case (short) TypeDocument.PreparationDeLivraisonVente:
                 case (short) TypeDocument.FactureVente:
                 case (short) TypeDocument.BonAvoirVente:
-                case (short) TypeDocument.BonAvoirVente:
-                case (short) TypeDocument.ContratVente:
                     document = new DocumentVente((TypeDocument)typeDocument);
                     break;
                 case (short) TypeDocument.VirementDeDepotDepotStock:
-                case (short) TypeDocument.BonEntre:
+                case (short) TypeDocument.MouvementEntreeStock:
                 case (short) TypeDocument.MouvementDeSortieStock:
-                case (short) TypeDocument.Inventaire:
-                case (short) TypeDocument.PrixRevientFabrication:
-                case (short) TypeDocument.BonDeLivraisonVente:
                     document = new DocumentStock((TypeDocument) typeDocument);
                     break;
-                case (short) TypeDocument.DepotDepot:
-                    document = new DocumentDepotDepot();
-                    break;
-                case (short) TypeDocument.InterneInformatif:
-                case (short) TypeDocument.InterneNonValorise:
-                case (short) TypeDocument.InterneValorise:
-                case (short) TypeDocument.InterneBonCommande:
-                case (short) TypeDocument.InterneDemandeIntervention:
-                case (short) TypeDocument.InterneDemandeTransport:
-                case (short) TypeDocument.InternePendulaire:
+                case (short) TypeDocument.DocumentInterne1:
+                case (short) TypeDocument.DocumentInterne2:
+                case (short) TypeDocument.DocumentInterne3:
+                case (short) TypeDocument.DocumentInterne4:
+                case (short) TypeDocument.DocumentInterne5:
+                case (short) TypeDocument.DocumentInterne6:
+                case (short) TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne((TypeDocument) typeDocument);
                     break;
                 default :
@@ -450,16 +440,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 if (indice == 0)
                     continue;
 
-                var typeDocument = TypeDocument.InterneInformatif;
+                var typeDocument = TypeDocument.DocumentInterne1;
                 switch (indice)
                 {
-                    case 1: typeDocument = TypeDocument.InterneInformatif; break;
-                    case 2: typeDocument = TypeDocument.InterneNonValorise; break;
-                    case 3: typeDocument = TypeDocument.InterneValorise; break;
-                    case 4: typeDocument = TypeDocument.InterneBonCommande; break;
-                    case 5: typeDocument = TypeDocument.InterneDemandeIntervention; break;
-                    case 6: typeDocument = TypeDocument.InterneDemandeTransport; break;
-                    case 7: typeDocument = TypeDocument.InternePendulaire; break;
+                    case 1: typeDocument = TypeDocument.DocumentInterne1; break;
+                    case 2: typeDocument = TypeDocument.DocumentInterne2; break;
+                    case 3: typeDocument = TypeDocument.DocumentInterne3; break;
+                    case 4: typeDocument = TypeDocument.DocumentInterne4; break;
+                    case 5: typeDocument = TypeDocument.DocumentInterne5; break;
+                    case 6: typeDocument = TypeDocument.DocumentInterne6; break;
+                    case 7: typeDocument = TypeDocument.SaisieDuRealise; break;
                 }
 
                 var documentInterneInfo = new DocumentInterneInfo

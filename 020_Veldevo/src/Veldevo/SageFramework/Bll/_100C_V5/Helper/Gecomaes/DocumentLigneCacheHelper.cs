@@ -708,12 +708,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // an empty string.
                 switch (article.TypeArticle)
                 {
-                    case TypeArticle.ProduitBase:
+                    case TypeArticle.Standard:
 
                         tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
                         break;
 
-                    case TypeArticle.ProduitDecline:
+                    case TypeArticle.Gamme:
 
                         // A declined product first tries the tariff for its exact gamme pair, then
                         // falls back to the tariff for the article as a whole.

@@ -233,8 +233,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (document.Domaine)
                 {
-                    case DomaineDocument.Immobilisation:
-                        break;
                     case DomaineDocument.Vente:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
@@ -247,7 +245,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.Tresorerie:
+                    case DomaineDocument.DocumentInterne:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2);
                         break;
@@ -263,7 +261,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tresorerie:
+                case DomaineDocument.DocumentInterne:
                     var articleStandard = article as ArticleStandard;
                     var articleStandartHasConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 
@@ -331,7 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         if (articleFournisseur != null)
                         {
-                            idUniteVente = articleFournisseur.IdUnite;
+                            idUniteVente = (short)articleFournisseur.IdUnite;
                         }
                     }
                     break;
@@ -403,9 +401,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Receipt-type documents go to the first location of the status type, or to the
                 // default location when there is none.
                 if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
-                    (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Bdc) ||
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
-                    (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Cial) ||
+                    (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
@@ -647,9 +644,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     docLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
-                case TypeSuiviStock.TypeStock:
-                    CheckStockSuffisantSuppression(fDocLigne);
-                    break;
                 default:
                     break;
             }
@@ -666,7 +660,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Tresorerie:
+                case DomaineDocument.DocumentInterne:
                     break;
                 default:
                     throw new Exception($"Le traitement de lignes dans les documents du domaine '{document.Domaine}' n'est pas prise en charge dans cette version du framework !");
@@ -674,11 +668,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Contrat:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.AchatMatiereGrappe:
                 case TypeDocument.BonDeFabricationStock:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
                 default:
@@ -794,7 +786,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tresorerie:
+                case DomaineDocument.DocumentInterne:
                     if (articleStandartHasConditionnement)
                     {
                         var conditionnementArticle = GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle)?.FirstOrDefault(o => o.Intitule == ligneArticle.Conditionnement);
@@ -955,33 +947,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.InventairePhysique)
-                    {
-                        var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
-                        {
-                            if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
-                            {
-                                var idLigneEntreeLotSerie = new DocumentLigneStockHelper(Manager, CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
-                                var ligneEntreeLotSerie = Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneEntreeLotSerie) as LigneArticle;
-                                if (ligneEntreeLotSerie != null)
-                                {
-                                    ligneArticle.PrixUnitaire = ligneEntreeLotSerie.PrixUnitaire;
-                                }
-                            }
-                        }
-                        else
-                        {
-                            var stockDepot = GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            if (stockDepot != null && stockDepot.QteStock != decimal.Zero)
-                            {
-                                // The price is the average stock cost of the warehouse, rounded to
-                                // the price precision. A stock amount of 100 for 8 units gives
-                                // 12.50. A zero stock quantity leaves the price unchanged.
-                                ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, CacheHelper.Arrondis.NombreDecimalesPrix);
-                            }
-                        }
-                    }
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
@@ -1029,7 +994,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                             if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == decimal.Zero)
                             {
-                                if (devise.Cotation == CotationDevise.Multiplicateur)
+                                if (devise.Cotation == CotationDevise.Certain)
                                 {
                                     // The currency price is derived from the base price only when
                                     // the tariff returned none. A multiplier quotation multiplies
@@ -1047,7 +1012,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             var arrondis = CacheHelper.Arrondis;
                             var devise = CacheHelper.GetDevise(document.IdDevise);
-                            if (devise.Cotation == CotationDevise.Multiplicateur)
+                            if (devise.Cotation == CotationDevise.Certain)
                             {
                                 // This is the inverse of the derivation above: the base price
                                 // comes from the currency price. With a multiplier rate of 1.1, a
@@ -1061,7 +1026,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Tresorerie:
+                case DomaineDocument.DocumentInterne:
                     // Treasury lines never carry a unit price.
                     ligneArticle.PrixUnitaire = decimal.Zero;
                     break;
@@ -1072,16 +1037,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            // Physical inventory lines carry no discounts, so all three are reset to zero amounts.
-            if (typeDocument == TypeDocument.InventairePhysique)
-            {
-                ligneArticle.RemiseValeur1 = decimal.Zero;
-                ligneArticle.RemiseValeur2 = decimal.Zero;
-                ligneArticle.RemiseValeur3 = decimal.Zero;
-                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
-                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
-                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
-            }
         }
 
         private void CheckSectionAnalytique(string sectionAnalytique)
@@ -1153,10 +1108,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var descriptionTypeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.PF:
-                    descriptionTypeArticle = "composant";
-                    break;
-                case TypeNomenclature.Lien:
+                case TypeNomenclature.ArticleLie:
                     descriptionTypeArticle = "lié";
                     break;
             }
@@ -1223,7 +1175,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         // The lots are first checked to exist at all and then filtered for one
                         // holding the full quantity, so the two errors can tell "no lot" apart
                         // from "not enough in any lot".
-                        list = list.Where(o => o.QuantiteRestante >= quantite);
+                        list = list.Where(o => o.QuantiteRestante >= quantite).ToList();
 
                         if (list.Count() == 0)
                         {
@@ -1248,17 +1200,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             var depot = CacheHelper.GetDepot(idDepot);
                             throw new ArgumentException("Il n'y a pas de stock suffisant sur le lot/Série '" + numeroLotSerie + "' de l'article '" + article.Reference + "' sur le dépot " + depot.Intitule + " !");
                         }
-                    }
-                }
-
-                if (article.TypeSuiviStock == TypeSuiviStock.TypeStock)
-                {
-                    var typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : $" '{typeArticle}' de l'article '{refArticleCompose}'";
-                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);
-
-                    if (idEmplacement != 0)
-                    {
-                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
                     }
                 }
             }
@@ -1465,7 +1406,26 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private IPrixUnitaireHelper GetNewPrixUnitaireHelper()
         {
-            return new PrixUnitaireHelper(Manager);
+            return new Veldevo.SageFramework.Bll.Common.Helper.PrixUnitaireHelper(Manager);
+        }
+
+        /// <summary>
+        /// Une ligne d'un document du type de l'étape (demande, commande, préparation, livraison)
+        /// prend la date du document pour cette étape, et son numéro quand la ligne n'en porte pas.
+        /// </summary>
+        private void CheckOrInitializeHistoriqueDate(LigneDocument ligneDocument, Document document, Action<LigneDocument, DateTime> setDate, Action<LigneDocument, string> setNumeroDocument, Func<LigneDocument, string> getNumeroDocument, HashSet<TypeDocument> typesDocument)
+        {
+            if (!typesDocument.Contains(document.TypeDocument))
+            {
+                return;
+            }
+
+            setDate(ligneDocument, document.Date);
+
+            if (string.IsNullOrEmpty(getNumeroDocument(ligneDocument)))
+            {
+                setNumeroDocument(ligneDocument, document.NumeroDocument);
+            }
         }
     }
 }

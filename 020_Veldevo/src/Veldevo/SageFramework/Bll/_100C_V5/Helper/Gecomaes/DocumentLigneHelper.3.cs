@@ -165,7 +165,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (typeFranco)
                     {
-                        case TypeFrancoModeExpedition.Montant:
+                        case TypeFrancoModeExpedition.MontantForfaitaire:
                             decimal valeur = montantHT;
 
                             // The threshold is checked against the amount including tax only when
@@ -201,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     var totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet ?? decimal.Zero);
                     var totalColisage = (decimal)(docentete.DO_Colisage ?? decimal.Zero);
 
-                    if (typeFrais == TypeFraisModeExpedition.AuDocument)
+                    if (typeFrais == TypeFraisModeExpedition.MontantForfaitaire)
                     {
                         //Montant fixe
                         montantCalculDesFraix = fraisExpedition;
@@ -209,19 +209,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     else
                     {
                         //Si frais expédition = 0 => on retrouve le frais via le grille d'expédition
-                        if (fraisExpedition == decimal.Zero && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.AucunCalcul)
+                        if (fraisExpedition == decimal.Zero && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Valeur)
                         {
                             decimal valeurReference = decimal.Zero;
 
                             switch (typeFrais)
                             {
-                                case TypeFraisModeExpedition.AuVolume:
+                                case TypeFraisModeExpedition.PoidsBrut:
                                     // AuVolume is measured on gross weight and AuPoids on net
                                     // weight, both in the grid lookup and in the fallback below.
                                     valeurReference = totalPoidsBrut;
                                     break;
 
-                                case TypeFraisModeExpedition.AuPoids:
+                                case TypeFraisModeExpedition.PoidsNet:
                                     valeurReference = totalPoidsNet;
                                     break;
 
@@ -241,7 +241,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                             if (fraisExpeditionFromGrille != null)
                             {
-                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.ValeurParGrille)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.GrilleVariable)
                                 {
                                     decimal multiplicateur = 0;
 
@@ -252,8 +252,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                             multiplicateur = 1;
                                             break;
 
-                                        case TypeFraisModeExpedition.AuPoids:
-                                        case TypeFraisModeExpedition.AuVolume:
+                                        case TypeFraisModeExpedition.PoidsNet:
+                                        case TypeFraisModeExpedition.PoidsBrut:
                                             multiplicateur = 0.001m;
                                             break;
                                     }
@@ -284,15 +284,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             switch (typeFrais)
                             {
-                                case TypeFraisModeExpedition.AuDocument:
+                                case TypeFraisModeExpedition.MontantForfaitaire:
                                     montantCalculDesFraix = fraisExpedition;
                                     break;
 
-                                case TypeFraisModeExpedition.AuPoids:
+                                case TypeFraisModeExpedition.PoidsNet:
                                     montantCalculDesFraix = fraisExpedition * totalPoidsNet / 1000.0m;
                                     break;
 
-                                case TypeFraisModeExpedition.AuVolume:
+                                case TypeFraisModeExpedition.PoidsBrut:
                                     montantCalculDesFraix = fraisExpedition * totalPoidsBrut / 1000.0m;
                                     break;
 

@@ -68,7 +68,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Aucune:
+                        case ProvenanceDocument.Normale:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -109,12 +109,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
                             break;
                         }
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.Aucun:
                         {
                             cmupCalcule = decimal.Zero;
                             break;
@@ -129,7 +128,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.Aucun:
                         {
                             cmupCalcule = decimal.Zero;
                             break;
@@ -149,13 +148,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
                             break;
                         }
-                        case TypeSuiviStock.Standard:
+                        case TypeSuiviStock.Aucun:
                             // Standard tracking on a purchase return takes the line's own unit
                             // price, e.g. 90 HT over 3 units gives 30.
                             cmupCalcule = montantHt / quantite;
@@ -170,19 +168,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Aucune:
+                        case ProvenanceDocument.Normale:
                         {
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.FIFO:
                                 case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.CoutLotFabrication:
                                 {
                                     cmupCalcule =
                                         GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
                                     break;
                                 }
-                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.Aucun:
                                 {
                                     cmupCalcule = decimal.Zero;
                                     break;
@@ -197,7 +194,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.Aucun:
                                 {
                                     cmupCalcule = decimal.Zero;
                                     break;
@@ -214,13 +211,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             {
                                 case TypeSuiviStock.FIFO:
                                 case TypeSuiviStock.LIFO:
-                                case TypeSuiviStock.CoutLotFabrication:
                                 {
                                     cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                         ligneArticle.IdGamme2);
                                     break;
                                 }
-                                case TypeSuiviStock.Standard:
+                                case TypeSuiviStock.Aucun:
                                 {
                                     // Returns on a purchase invoice negate the amount, so a line
                                     // of -120 HT for 4 units yields a unit cost of 30.
@@ -251,7 +247,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     {
                         case TypeSuiviStock.FIFO:
                         case TypeSuiviStock.LIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = montantHt / quantite;
                             break;
@@ -274,7 +269,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             break;
                         }
                         case TypeSuiviStock.FIFO:
-                        case TypeSuiviStock.CoutLotFabrication:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -298,12 +292,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     // Internal documents that move stock without value always carry a zero cost,
                     // whatever the line says.
-                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne ==
-                        TypeMouvementStockDocInterne.SansValeur)
-                    {
-                        cmupCalcule = decimal.Zero;
-                    }
-                    else
                     {
                         // A unit cost price set on the line takes precedence; otherwise the stored
                         // cost is read ignoring the gamme split.
@@ -388,8 +376,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.Production:
-                case TypeDocument.PropositionFabrication:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 {
                     throw new Exception(
                         "La gestion de fabrication n'est pas implémenté dans cette version du framework !");
@@ -462,8 +450,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var dlControle = Convert.ToInt16(ligneArticle.EstValorise ? 1 : 0);
             // Unit prices are set only for articles that are not nomenclatures and for lines
             // outside manufacturing and stock exits; those lines keep the record's default price.
-            if (article.TypeNomenclature != TypeNomenclature.Nomenclature &&
-                ligneArticle.Domaine != DomaineDocument.Fabrication &&
+            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -577,7 +564,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
             // The depot number is stored only for articles whose tracking mode is not standard.
-            if (article.TypeSuiviStock != TypeSuiviStock.Standard)
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -625,7 +612,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -680,17 +667,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // Prices outside the nomenclature are kept only for variants; component costs are
                 // ignored for nomenclatures and variants.
-                var ignorePrixHorsNomenclature = article.TypeNomenclature != TypeNomenclature.Variante;
+                var ignorePrixHorsNomenclature = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
 
                 var ignoreFraisArticleComposant =
-                    article.TypeNomenclature == TypeNomenclature.Nomenclature ||
-                    article.TypeNomenclature == TypeNomenclature.Variante;
+                    article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> lstNomenclature = null;
                 // Kits always take caller-supplied components; other types take them only when the
                 // article allows editing the nomenclature during entry.
-                if (article.TypeNomenclature != TypeNomenclature.Kit &&
-                    article.AutorisationModificationNomenclatureEnSaisie ||
+                if (article.AutorisationModificationNomenclatureEnSaisie ||
                     false)
                 {
                     var key = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);

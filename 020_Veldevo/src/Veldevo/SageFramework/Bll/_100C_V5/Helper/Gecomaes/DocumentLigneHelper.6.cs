@@ -130,8 +130,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
-                    case ProvenanceDocument.Refacturation:
-                        return 3;
                 }
             }
 
@@ -155,7 +153,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     if (articleFournisseur != null)
                     {
-                        idUniteVente = articleFournisseur.IdUnite;
+                        idUniteVente = (short)articleFournisseur.IdUnite;
                     }
 
                     break;
@@ -264,7 +262,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             trackingInfo.GuidUtilisateur = guidUtilisateur;
             trackingInfo.ItemId = fDocLigne.cbMarq;
             trackingInfo.NomTable = "F_DOCLIGNE";
-            trackingInfo.TypeOperation = (short)TrackingTypeOperationDto.Delete;
+            trackingInfo.TypeOperation = TypeOperationTracking.Suppression;
 
             return trackingInfo;
         }
@@ -288,7 +286,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var article_refArticle = "Article " + refArticle;
 
             // Neutral articles have no gamme, so their label is the bare reference.
-            if (article.TypeArticle == TypeArticle.Neutre)
+            if (article.TypeArticle == TypeArticle.Standard)
             {
                 return article_refArticle;
             }
@@ -553,7 +551,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // and number. A document of Null domain always has its three discounts reset to none
             // with value 0, whatever the line requested.
             if (cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument).Domaine ==
-                DomaineDocument.Null)
+                DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_Remise01REM_Type = (short)RemiseType.Aucune;
                 fDocLigne.DL_Remise02REM_Type = (short)RemiseType.Aucune;

@@ -28,16 +28,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // Only advised kits produce non-valued component lines; advised and mandatory kits
                 // both mark their components as belonging to a composed container article.
-                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.Conseillee;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.Conseillee || article.TypeNomenclature == TypeNomenclature.Obligatoire;
+                bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // The component list is read from the caller's data only for valued kits, or for
                 // other kit types that allow editing in entry; otherwise the result stays empty
                 // and no component lines are produced.
-                if ((article.TypeNomenclature != TypeNomenclature.Valorisee && article.AutorisationModificationNomenclatureEnSaisie) ||
-                    article.TypeNomenclature == TypeNomenclature.Valorisee)
+                if ((article.AutorisationModificationNomenclatureEnSaisie))
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
 
@@ -242,7 +241,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case (DomaineDocument.Vente):
-                case (DomaineDocument.Ressource):
+                case (DomaineDocument.DocumentInterne):
                     TarifClient tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
 
                     if (tarifClient != null)
@@ -264,7 +263,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return decimal.Zero;
 
                 case (DomaineDocument.Achat):
-                case (DomaineDocument.Immobilisation):
                 default:
                     throw new NotImplementedException("L'obtention du prix unitaire pour le domaine '" + document.Domaine + "' n'est pas gérée dans cette version du framework !");
             }
@@ -478,44 +476,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if ((fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente) || (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Ressource))
+            if ((fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente) || (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.DocumentInterne))
             {
                 switch (article.TypeNomenclature)
                 {
-                    case (TypeNomenclature.Standard):
                     case (TypeNomenclature.Fabrication):
-                    case (TypeNomenclature.Valorisee):
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
-                        break;
-
-                    // En gestion (Enfant Conseillée) Valorisée à 1 et AR_RefCompose prend la réf de l'article
-                    case (TypeNomenclature.Conseillee):
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        //Report de l'information AR_RefCompose
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (F_DOCLIGNE docLigneNomenclature in FDocligneNomenclatureList)
-                            {
-                                docLigneNomenclature.DL_Valorise = 0;
-                                docLigneNomenclature.AR_RefCompose = article.Reference;
-                            }
-                        }
-                        break;
-
-                    //En gestion (Enfant Obligatoire) Valorisée à 0 et AR_RefCompose prend la réf de l'article
-                    case (TypeNomenclature.Obligatoire):
-                        fDocLigneArticle.DL_Valorise = 0;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        //Report de l'information AR_RefCompose
-                        foreach (F_DOCLIGNE fDocligneNomenclature in FDocligneNomenclatureList)
-                        {
-                            fDocligneNomenclature.AR_RefCompose = article.Reference;
-                        }
-
                         break;
 
                     default:
@@ -561,7 +528,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     }
                     break;
 
-                case (DomaineDocument.Ressource):
+                case (DomaineDocument.DocumentInterne):
                     {
                         if (!articleConteneurTypeCompose)
                         {
@@ -583,7 +550,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (ligneArticle.Domaine)
             {
                 case (DomaineDocument.Stock):
-                case (DomaineDocument.Ressource):
+                case (DomaineDocument.DocumentInterne):
                     // Pas de calcul taxe sur une ligne de Mouvements ou de Ressouces
                     break;
 

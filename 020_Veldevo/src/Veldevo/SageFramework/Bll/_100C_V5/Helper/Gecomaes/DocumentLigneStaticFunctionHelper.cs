@@ -13,10 +13,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.NomenclatureAssemblageDynamique:
-                case TypeNomenclature.NomenclatureAssemblageStatique:
-                case TypeNomenclature.NomenclaturePaquet:
-                    return true;
                 default:
                     return false;
             }
@@ -76,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 default:
                     return false;
@@ -213,9 +209,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
 
-                        case TypeMouvementStockDocInterne.NonDefinie:
                         case TypeMouvementStockDocInterne.EntreeStock:
-                        case TypeMouvementStockDocInterne.Transfert:
                         case TypeMouvementStockDocInterne.Aucun:
                         default:
                             return false;
@@ -324,7 +318,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -411,7 +405,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.FactureVente:
@@ -653,7 +647,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     // On exit-type documents the sign works the other way: a positive quantity
                     // takes stock out.
                     if (quantiteSaisiePositive)
@@ -698,9 +692,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         case ProvenanceDocument.FactureAvoir:
                             if (quantiteSaisiePositive)
                             {
-                                return TypeMouvement.SortieStockAvoir;
+                                return TypeMouvement.SortieFrancs;
                             }
-                            return TypeMouvement.EntreeStockAvoir;
+                            return TypeMouvement.EntreeFrancs;
 
                         case ProvenanceDocument.Normale:
                             if (quantiteSaisiePositive)
@@ -716,9 +710,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     if (quantiteSaisiePositive)
                     {
-                        return TypeMouvement.SortieStockAvoir;
+                        return TypeMouvement.SortieFrancs;
                     }
-                    return TypeMouvement.EntreeStockAvoir;
+                    return TypeMouvement.EntreeFrancs;
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:

@@ -174,48 +174,24 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			int dlNo = fDocLigne.DL_No.Value;
 			switch (article.TypeSuiviStock)
 			{
-				case TypeSuiviStock.LotSerieStandard:
-				case TypeSuiviStock.LotSeriePeremption:
+				case TypeSuiviStock.Serialise:
+				case TypeSuiviStock.ParLot:
 					// A negative quantity reverses an earlier movement. The absolute value is
 					// passed on, and the direction depends on the document type and origin.
 					// Combinations not listed here do nothing.
 					if (qte < 0)
 					{
 						// Dans le cas d'une quantité négative, on regarde si le mouvement est cohérent
-						if (document.Provenance == ProvenanceDocument.Interne)
 						{
-							if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
-							{
-								// Pour les retours, on fait une sortie de stock (annulation de l'entrée)
-								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
-							}
-							else if (document.TypeDocument == TypeDocument.BonAvoirAchat)
-							{
-								// Pour les avoirs fournisseurs, on refait un entrée de stock (annulation de la sortie).
-								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
-							}
-						}
-						else
-						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance == ProvenanceDocument.Externe))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
 							{
 								// Pour les livraisons et les avoirs fournisseurs, on refait un entrée de stock (annulation de la sortie).
 								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
-							}
-							if (document.TypeDocument == TypeDocument.BonReappro || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Externe))
-							{
-								// Pour les bons de réappro et les retours, on fait une sortie de stock (annulation de l'entrée).
-								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
 							}
 						}
 					}
 					else
 					{
-						// A positive quantity on an internal-origin document is rejected outright.
-						if (document.Provenance == ProvenanceDocument.Interne)
-						{
-							throw new ApplicationException();
-						}
 
 						// A positive line follows its stock movement code: 1 creates a lot entry,
 						// while 0 or 3 creates an exit with that same code. Any other code, or no
@@ -271,8 +247,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			Dal100CV5.Repository.F_LOTSERIERepository repository = this.GetNewF_LOTSERIERepository();
 			switch (article.TypeSuiviStock)
 			{
-				case TypeSuiviStock.LotSerieStandard:
-				case TypeSuiviStock.LotSeriePeremption:
+				case TypeSuiviStock.Serialise:
+				case TypeSuiviStock.ParLot:
 					// Assumes DL_No, DL_MvtStock and DL_Qte are all set; Value throws if any of
 					// them is null. The quantity is made positive before the lot rows are
 					// adjusted.
@@ -335,29 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Externe:
-							// RCC
-							montant = cmup * quantite * (decimal)sign;
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fartStock.AS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Interne:
-							// RLC
-							fartStock.AS_QteSto += quantite;
-							fartStock.AS_MontSto += montant;
-							break;
-						case ProvenanceDocument.Reappro:
-							// RPC
-							fartStock.AS_MontSto += montantHT;
-							break;
 					}
-					break;
-				case TypeDocument.BonReservation:
-					fartStock.AS_QteRes += quantite;
 					break;
 				case TypeDocument.PreparationDeCommandeAchat:
 					fartStock.AS_QtePrepa += quantite;
@@ -372,46 +326,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.BonAvoirAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Externe:
-							// AFC
-							fartStock.AS_QteSto -= quantite;
-							fartStock.AS_MontSto -= montant;
-							break;
-						case ProvenanceDocument.Interne:
-							// AFT
-							fartStock.AS_QteSto -= quantite;
-							fartStock.AS_MontSto -= montant;
-							if(typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fartStock.AS_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.Inventaire:
-				case TypeDocument.BonReappro:
-					fartStock.AS_QteSto += quantite;
-					fartStock.AS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fartStock.AS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.PreparationDeCommandeAchat:
-				case TypeDocument.BonDeCommandeAchat:
-					fartStock.AS_QteCom += quantite;
-					break;
 				case TypeDocument.DemandeAchat:
 					// NOTHING
 					break;
 				case TypeDocument.MouvementEntreeStock:
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
-				case TypeDocument.Sondage:
-				case TypeDocument.Transformation:
 					// Internal documents take their direction (in or out) from the cached document
 					// settings. Any other direction leaves the stock unchanged.
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
@@ -488,9 +408,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonReservation:
-					fGamStock.GS_QteRes += quantite;
-					break;
 				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
@@ -501,68 +418,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Externe:
-							// RCC
-							montant = decimal.Round((montantHT / quantite), (int)this.CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * (decimal)sign;
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += montant;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStock.GS_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Interne:
-							// RLC
-							fGamStock.GS_QteSto += quantite;
-							fGamStock.GS_MontSto += montant;
-							break;
-						case ProvenanceDocument.Reappro:
-							// RPC
-							fGamStock.GS_MontSto += montantHT;
-							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.BonAvoirAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Externe:
-							// AFC
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= montant;
-							break;
-						case ProvenanceDocument.Interne:
-							// AFT
-							fGamStock.GS_QteSto -= quantite;
-							fGamStock.GS_MontSto -= montant;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStock.GS_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.Inventaire:
-				case TypeDocument.BonReappro:
-					fGamStock.GS_QteSto += quantite;
-					fGamStock.GS_MontSto += montant;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStock.GS_QteAControler += quantite;
-					}
-					break;
-				case TypeDocument.PreparationDeCommandeAchat:
 				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
 				case TypeDocument.MouvementEntreeStock:
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
-				case TypeDocument.Sondage:
-				case TypeDocument.Transformation:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -645,48 +512,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Externe:
-							// RCC
-							fArtStockEmpl.AE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fArtStockEmpl.AE_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Interne:
-							// RLC
-							fArtStockEmpl.AE_QteSto += quantite;
-							break;
-					}
-					break;
-				case TypeDocument.BonAvoirAchat:
-					fArtStockEmpl.AE_QteSto -= quantite;
-					break;
-				case TypeDocument.BonAvoirAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Externe:
-							// AFC
-							fArtStockEmpl.AE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.Interne:
-							// AFT
-							fArtStockEmpl.AE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fArtStockEmpl.AE_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.Inventaire:
-				case TypeDocument.BonReappro:
-				// Unlike the article level, BonRetour is handled the same way as a receipt.
-				case TypeDocument.BonDeRetourAchat:
-					fArtStockEmpl.AE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -695,8 +520,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.MouvementEntreeStock:
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
-				case TypeDocument.Sondage:
-				case TypeDocument.Transformation:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -764,47 +587,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonDeRetourAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Externe:
-							// RCC
-							fGamStockEmpl.GE_QteSto += quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStockEmpl.GE_QteAControler += quantite;
-							}
-							break;
-						case ProvenanceDocument.Interne:
-							// RLC
-							fGamStockEmpl.GE_QteSto += quantite;
-							break;
-					}
-					break;
-				case TypeDocument.BonAvoirAchat:
-					fGamStockEmpl.GE_QteSto -= quantite;
-					break;
-				case TypeDocument.BonAvoirAchat:
-					switch (document.Provenance)
-					{
-						case ProvenanceDocument.Externe:
-							// AFC
-							fGamStockEmpl.GE_QteSto -= quantite;
-							break;
-						case ProvenanceDocument.Interne:
-							// AFT
-							fGamStockEmpl.GE_QteSto -= quantite;
-							if (typeEmplacement == TypeEmplacement.Contrôle)
-							{
-								fGamStockEmpl.GE_QteAControler -= quantite;
-							}
-							break;
-					}
-					break;
-				case TypeDocument.Inventaire:
-				case TypeDocument.BonReappro:
-				case TypeDocument.BonDeRetourAchat:
-					fGamStockEmpl.GE_QteSto += quantite;
-					if (typeEmplacement == TypeEmplacement.Contrôle)
-					{
-						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -813,8 +595,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.MouvementEntreeStock:
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
-				case TypeDocument.Sondage:
-				case TypeDocument.Transformation:
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.Core
+                TypeApplicationSage.GestionCommerciale
             };
         }
 

@@ -45,7 +45,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.Core
+                TypeApplicationSage.GestionCommerciale
             };
         }
 
@@ -282,7 +282,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (fDodRegl.DR_Equil.HasValue && fDodRegl.DR_Equil.Value == 1)
             {
-                result.TypeValeur = TypeRepartitionReglement.MontantRestant;
+                result.TypeValeur = TypeRepartitionReglement.Equilibre;
             }
             else if (fDodRegl.DR_Pourcent.HasValue && fDodRegl.DR_Pourcent.Value != 0)
             {
@@ -291,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             else
             {
-                result.TypeValeur = TypeRepartitionReglement.MontantFixe;
+                result.TypeValeur = TypeRepartitionReglement.Montant;
                 result.Valeur = fDodRegl.DR_Montant.Value;
             }
 
@@ -371,7 +371,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             result.DR_Date = reglement.Date.GetStartOfDay();
             // The label is cut to 35 characters to fit the column.
             result.DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35);
-            result.DR_TypeRegl = (short) TypeReglement.Document;
+            result.DR_TypeRegl = (short) TypeReglement.Especes;
             result.N_Reglement = reglement.IdModeReglement;
             result.DO_DocType = (short) document.TypeDocument;
             result.cbCreationUser = guidCreateur;
@@ -379,14 +379,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 // For a remaining-balance line no amount or percentage is stored; the amount is
                 // worked out from the rest of the schedule.
-                case TypeRepartitionReglement.MontantRestant:
+                case TypeRepartitionReglement.Equilibre:
                     result.DR_Equil = 1;
                     break;
                 case TypeRepartitionReglement.Pourcentage:
                     result.DR_Equil = 0;
                     result.DR_Pourcent = reglement.Valeur;
                     break;
-                case TypeRepartitionReglement.MontantFixe:
+                case TypeRepartitionReglement.Montant:
                     result.DR_Equil = 0;
                     result.DR_Montant = reglement.Valeur;
                     // A document in foreign currency also gets DR_MontantDev. The document's own

@@ -188,9 +188,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 throw new ArgumentException("La famille '" + codeFamille + "' n'existe pas !");
             }
-            else if (famille.TypeFamille != TypeFamille.ProduitFini)
+            else if (famille.TypeFamille != TypeFamille.Detail)
             {
-                throw new ArgumentException("Le type de la famille '" + codeFamille + "' n'est pas du type " + TypeFamille.ProduitFini.ToString() + " !");
+                throw new ArgumentException("Le type de la famille '" + codeFamille + "' n'est pas du type " + TypeFamille.Detail.ToString() + " !");
             }
             else if (Manager.CommonManager.UtilitiesManager.IsFamilleInUse(famille))
             {

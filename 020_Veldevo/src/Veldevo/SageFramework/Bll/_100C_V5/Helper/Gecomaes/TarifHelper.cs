@@ -375,7 +375,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				NumeroTiers = tarifClient.NumeroTiers,
 				PrixVenteRemise = tarifClient.PrixVente,
 				RefArticle = tarifClient.RefArticle,
-				TypeTarification = TypeTarificationQuantiteMontant.Aucune
+				TypeTarification = TypeTarificationQuantiteMontant.SimpleHorsRemise
 			};
 		}
 
@@ -393,7 +393,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				IdGamme2 = tarifArticle.IdGamme2,
 				NumeroTiers = string.Empty,
 				RefArticle = tarifArticle.RefArticle,
-				TypeTarification = TypeTarificationQuantiteMontant.Aucune,
+				TypeTarification = TypeTarificationQuantiteMontant.SimpleHorsRemise,
 				PrixVenteRemise = tarifArticle.PrixVente
 			};
 		}
@@ -451,11 +451,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			{
 				case TypeTarificationQuantiteMontant.Montant:
 					return remise.PrixNet;
-				case TypeTarificationQuantiteMontant.Aucune:
+				case TypeTarificationQuantiteMontant.SimpleHorsRemise:
 					return prixVente;
 
 				case TypeTarificationQuantiteMontant.Quantite:
-				case TypeTarificationQuantiteMontant.QuantiteMontant:
+				case TypeTarificationQuantiteMontant.PrixNet:
 
 					decimal prixClient = prixVente;
 					// Only Quantite spreads a unit-type discount over the quantity;
@@ -488,7 +488,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 								case RemiseTypeLigne.Pourcentage:
 									prixClient -= (prixClient * ligneRemise.Item1) / 100;
 									break;
-								case RemiseTypeLigne.LigneENeuf:
+								case RemiseTypeLigne.Montant:
 									// The full value is subtracted without dividing by the
 									// quantity.
 									prixClient -= ligneRemise.Item1;

@@ -70,7 +70,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // Only SageGed is passed when resolving creator user names.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.SageGed
+                TypeApplicationSage.Comptabilite
             };
         }
 

@@ -474,7 +474,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             var trackingInfo = GetNewTrackingInfo(oldFBanqueT, guidUtilisateur);
             // Example: a changed BIC and IBAN give "BIC old-bic - IBAN old-iban".
             trackingInfo.DescriptionValeur = string.Join(" - ", trackingInfoDescriptionList);
-            trackingInfo.TypeOperation = (short)TrackTypeOperation.Modifier;
+            trackingInfo.TypeOperation = TypeOperationTracking.Modification;
 
             return trackingInfo;
         }
@@ -487,7 +487,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
         {
             var trackingInfo = GetNewTrackingInfo(fBanquet, guidUtilisateur);
             trackingInfo.DescriptionValeur = $"Compte {fBanquet.BT_Banque} {fBanquet.BT_Guichet} {fBanquet.BT_Compte} {fBanquet.BT_Cle} - IBAN {fBanquet.BT_IBAN} - BIC {fBanquet.BT_BIC}";
-            trackingInfo.TypeOperation = (short)TrackTypeOperation.Supprimer;
+            trackingInfo.TypeOperation = TypeOperationTracking.Suppression;
 
             return trackingInfo;
         }

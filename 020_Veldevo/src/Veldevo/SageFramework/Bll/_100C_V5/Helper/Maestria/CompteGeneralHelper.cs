@@ -105,11 +105,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // is 0 for a new record.
             switch (compte.TypeCompte)
             {
-                case TypeCompte.Charge:
-                    fCompteG.CG_Type = (short)TypeCompte.Charge;
+                case TypeCompte.Detail:
+                    fCompteG.CG_Type = (short)TypeCompte.Detail;
                     break;
-                case TypeCompte.Produit:
-                    fCompteG.CG_Type = (short)TypeCompte.Produit;
+                case TypeCompte.Total:
+                    fCompteG.CG_Type = (short)TypeCompte.Total;
                     break;
             }
             fCompteG.CG_Intitule = compte.Intitule.LimitText(35);

@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // User names are looked up only for this application type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>()
             {
-                TypeApplicationSage.C
+                TypeApplicationSage.Comptabilite
             };
         }
 

@@ -43,7 +43,7 @@ using F_ENUMSTATART = Veldevo.SageFramework.Dal._100C_V5.Dto.F_ENUMSTATART;
 using F_NOMENCLAT = Veldevo.SageFramework.Dal._100C_V5.Dto.F_NOMENCLAT;
 using P_CONDITIONNEMENT = Veldevo.SageFramework.Dal._100C.Dto.P_CONDITIONNEMENT;
 using P_INTSTATART = Veldevo.SageFramework.Dal._100C.Dto.P_INTSTATART;
-using P_UNITE = Veldevo.SageFramework.Dal._100C.Dto.P_UNITE;
+using P_UNITE = Veldevo.SageFramework.Dal._100C.Dto.P_UNITE; using EntityType = Veldevo.SageFramework.Bll.I7_70.Helper.Common.EntityType;
 
 namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 {
@@ -360,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                 helper.CopyData(articleFromDB, article);
 
                 // Rafraîchissement de l'affichage de Sage.
-                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.Edition);
+                Manager.CommonManager.UtilitiesManager.RefreshSageArticleDisplay(article.Reference, OperationType.MiseAJour);
             });
         }
 
@@ -575,8 +575,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             }
 
             // F_ARTENUMREF
-            IList<Gamme> listGammes1 = Manager.Gecomaes.GammeManager.GetListGamme1ByRefArticle(article.Reference);
-            IList<Gamme> listGammes2 = Manager.Gecomaes.GammeManager.GetListGamme2ByRefArticle(article.Reference);
+            IList<GammeArticle> listGammes1 = Manager.Gecomaes.GammeManager.GetListGamme1ByRefArticle(article.Reference);
+            IList<GammeArticle> listGammes2 = Manager.Gecomaes.GammeManager.GetListGamme2ByRefArticle(article.Reference);
             // Example: 3 values in gamme 1 and 2 values in gamme 2 give the combinations built by
             // BuildCombinaisonsGammes from those 3 and 2 rows.
             IList<F_ARTENUMREF> listFArtEnumRef = helper.BuildCombinaisonsGammes(
@@ -642,7 +642,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             TypeSuiviStock typeSuiviStock = (TypeSuiviStock)fArticle.AR_SuiviStock.Value;
             // Sale on debit is checked only after AR_VteDebit has been forced into 0 or 1. Any
             // out-of-range value has already become 0 here and cannot trigger the exception.
-            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.Interdit || typeSuiviStock == TypeSuiviStock.Qte))
+            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.Aucun))
             {
                 throw new Exception(string.Format(
                     "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !",
@@ -653,9 +653,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             // AR_Nomencl is also read with .Value and must be non-null on entry. The check throws
             // unless stock tracking is Interdit for both manufacturing nomenclature types.
             TypeNomenclature typeNomenclature = (TypeNomenclature)fArticle.AR_Nomencl.Value;
-            if (typeSuiviStock != TypeSuiviStock.Interdit &&
-                (typeNomenclature == TypeNomenclature.FabrianceAutomatique
-                || typeNomenclature == TypeNomenclature.FabricationManuelle))
+            if (typeSuiviStock != TypeSuiviStock.Aucun &&
+                (typeNomenclature == TypeNomenclature.Fabrication
+                || typeNomenclature == TypeNomenclature.Fabrication))
             {
                 throw new Exception(string.Format(
                     "Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !",

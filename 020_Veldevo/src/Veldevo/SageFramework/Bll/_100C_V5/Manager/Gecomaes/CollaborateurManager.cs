@@ -68,8 +68,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var repository = GetNewF_COLLABORATEURRepository();
             // Criteria and orders are mapped to the table's columns. A null result means no
             // filter, so all rows are read.
-            var finalCriteria = criteria.MapCritereParam(EntityType.Collaborateur);
-            var finalOrders = orders.MapOrderParam(EntityType.Collaborateur);
+            var finalCriteria = Mapper.MapCritereParam(criteria, EntityType.Collaborateur);
+            var finalOrders = Mapper.MapOrderParam(orders, EntityType.Collaborateur);
 
             if ( finalCriteria == null )
             {
@@ -91,7 +91,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             var helper = GetNewCollaborateurHelper();
             var repository = GetNewF_COLLABORATEURRepository();
-            var finalCriteria = criteria.MapCritereParam(EntityType.Collaborateur);
+            var finalCriteria = Mapper.MapCritereParam(criteria, EntityType.Collaborateur);
 
             // Uses the same criteria mapping as GetList, so a count matches the list built from
             // the same filter.

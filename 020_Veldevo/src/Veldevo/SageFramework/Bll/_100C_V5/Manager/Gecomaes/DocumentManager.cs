@@ -287,13 +287,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 //documents internes
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonLivraisonInterne:                  // Bon de Livraison
-                case TypeDocument.BonDeLivraisonAchat:                      // Accusé de réception
-                case TypeDocument.RetourLivraisonInterne:               // Retour de Livraison
-                case TypeDocument.AvoirFinancierInterne:                // Avoir financier
-                case TypeDocument.FactureInterne:                       // Facture 
-                case TypeDocument.PreparationLivraisonInterne:          // Préparation de livraison
+                case TypeDocument.DocumentInterne2:                  // Bon de Livraison
+                case TypeDocument.DocumentInterne4:               // Retour de Livraison
+                case TypeDocument.DocumentInterne5:                // Avoir financier
+                case TypeDocument.DocumentInterne6:                       // Facture 
+                case TypeDocument.SaisieDuRealise:          // Préparation de livraison
                     return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
             }
             return null;
@@ -325,12 +323,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             var listTypeTypeDocumentInterne = new List<TypeDocument>()
             {
                 TypeDocument.BonDeCommandeAchat,
-                TypeDocument.BonLivraisonInterne,
+                TypeDocument.DocumentInterne2,
                 TypeDocument.BonDeLivraisonAchat,
-                TypeDocument.RetourLivraisonInterne,
-                TypeDocument.AvoirFinancierInterne,
-                TypeDocument.FactureInterne,
-                TypeDocument.PreparationLivraisonInterne
+                TypeDocument.DocumentInterne4,
+                TypeDocument.DocumentInterne5,
+                TypeDocument.DocumentInterne6,
+                TypeDocument.SaisieDuRealise
             };
 
             // A type that is not internal is rejected with an exception, not answered with null.
@@ -487,7 +485,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             {
                 throw new ArgumentException("Aucun numéro de document fourni !");
             }
-            GetNewDocumentHelper().UpdateInfosLibres(typeDocument, numeroDocument, infoLibreList, guidUtilisateur: null);
+            GetNewDocumentHelper().UpdateInfosLibres(typeDocument, numeroDocument, infoLibreList);
         }
 
         /// <summary>
@@ -952,13 +950,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
 
                 //documents internes
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonLivraisonInterne:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.RetourLivraisonInterne:
-                case TypeDocument.AvoirFinancierInterne:
-                case TypeDocument.FactureInterne:
-                case TypeDocument.PreparationLivraisonInterne:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     result = new DocumentInterne(type);
                     break;
 

@@ -22,29 +22,29 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 		/// </summary>
 		private void CheckOrInitializeDatesFacturation(AbonnementLigneArticle abonnementLigneArticle)
 		{
-			if (GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement).AbonnementTypeTiers == AbonnementTypeTiers.Transaction)
+			if (GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement).AbonnementTypeTiers == AbonnementTypeTiers.Interne)
 			{
 				abonnementLigneArticle.DateDebutFacturation = MinDateValue;
 				abonnementLigneArticle.DateFinFacturation = MinDateValue;
-				abonnementLigneArticle.Prorata = AbonnementProrataLigne.NonDefini;
-				abonnementLigneArticle.Periodicite = PeriodiciteLigne.aucune;
+				abonnementLigneArticle.Prorata = AbonnementProrataLigne.Aucun;
+				abonnementLigneArticle.Periodicite = PeriodiciteLigne.Toutes;
 				abonnementLigneArticle.NbPeriodes = 0;
 				abonnementLigneArticle.GestionAnnee = false;
 			}
 			else
 			{
 				ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(abonnementLigneArticle);
-				if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Periode)
+				if (abonnementLigneArticle.Periodicite == PeriodiciteLigne.Date)
 				{
 					// An explicit period needs both bounds, and the end must be strictly after the
 					// start. The period count is not used in this mode and is zeroed.
 					if (abonnementLigneArticle.DateDebutFacturation <= MinDateValue)
 					{
-						throw new ArgumentException($"La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {"Periodicite"} est définie sur {PeriodiciteLigne.Periode} !");
+						throw new ArgumentException($"La date de début de période de facturation de ligne d'abonnement est requise lorsque la propriété {"Periodicite"} est définie sur {PeriodiciteLigne.Date} !");
 					}
 					if (abonnementLigneArticle.DateFinFacturation <= MinDateValue)
 					{
-						throw new ArgumentException($"La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {"Periodicite"} est définie sur {PeriodiciteLigne.Periode} !");
+						throw new ArgumentException($"La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {"Periodicite"} est définie sur {PeriodiciteLigne.Date} !");
 					}
 					if (abonnementLigneArticle.DateFinFacturation <= abonnementLigneArticle.DateDebutFacturation)
 					{
@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 					abonnementLigneArticle.DateFinFacturation = MinDateValue;
 					abonnementLigneArticle.GestionAnnee = false;
 					// Accepted range is 0 to 99 inclusive.
-					if ((abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mensuel || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Trimestriel || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semestriel) && (abonnementLigneArticle.NbPeriodes < 0 || abonnementLigneArticle.NbPeriodes > 99))
+					if ((abonnementLigneArticle.Periodicite == PeriodiciteLigne.Mois || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Semaine || abonnementLigneArticle.Periodicite == PeriodiciteLigne.Jour) && (abonnementLigneArticle.NbPeriodes < 0 || abonnementLigneArticle.NbPeriodes > 99))
 					{
 						throw new ArgumentException("Le nombre de périodes d'une ligne d'abonnement doit être comprise entre 0 et 99");
 					}
@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 				break;
 			}
 			case AbonnementTypeTiers.Client:
-			case AbonnementTypeTiers.Transaction:
+			case AbonnementTypeTiers.Interne:
 			{
 				ArticleStandard articleStandard = articleThrowArgumentExceptionIfNull as ArticleStandard;
 				bool flag2 = articleStandard != null && articleStandard.IdConditionnement > 0;
@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 				ReferenceArticleHelper referenceArticleHelper = new ReferenceArticleHelper(Manager);
 				switch (abonnement.AbonnementTypeTiers)
 				{
-				case AbonnementTypeTiers.Transaction:
+				case AbonnementTypeTiers.Interne:
 					abonnementligneArticle.RefFournisseur = referenceArticleHelper.GetReferenceArticleFournisseurPrincipal(abonnementligneArticle.RefArticle, abonnementligneArticle.IdGamme1, abonnementligneArticle.IdGamme2);
 					break;
 				case AbonnementTypeTiers.Fournisseur:
@@ -283,7 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			switch (abonnementReconduction)
 			{
 			case AbonnementReconduction.Tacite:
-			case AbonnementReconduction.Expresse:
+			case AbonnementReconduction.AConfirmer:
 				return ReconductionLigne.Oui;
 			default:
 				return ReconductionLigne.Non;
@@ -304,7 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			switch (aboThrowArgumentExceptionIfNull.AbonnementTypeTiers)
 			{
 			case AbonnementTypeTiers.Client:
-			case AbonnementTypeTiers.Transaction:
+			case AbonnementTypeTiers.Interne:
 				if (flag)
 				{
 					// A Conditionnement that names no article packaging, such as the sales unit,
@@ -467,7 +467,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			}
 			// Currency is checked only for non-contract subscriptions whose header has a currency.
 			// IdDevise 0 skips the check.
-			if (abonnement.AbonnementType != AbonnementType.Contrat && abonnementEntete.IdDevise != 0)
+			if (abonnement.AbonnementType != AbonnementType.Modele && abonnementEntete.IdDevise != 0)
 			{
 				string numeroTiers = abonnement.NumeroTiers;
 				string refArticle = abonnementLigneArticle.RefArticle;

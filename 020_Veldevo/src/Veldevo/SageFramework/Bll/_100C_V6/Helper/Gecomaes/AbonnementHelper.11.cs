@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 d => fAboLigne.AL_MontantHT = d,
                 d => fAboLigne.AL_MontantTTC = d,
                 d => fAboLigne.AL_PUDevise = d,
-                fAboLigne.AL_FactPoids == 1);
+                fAboLigne.AL_FactPoids == 1, false);
         }
 
         void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, _100CV6Dal.Dto.F_ABOLIGNE fAboLigneDest, _100CV6Dal.Dto.F_ABOLIGNE fAboLigneOld)
@@ -418,7 +418,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 d => fAboLigneDest.AL_MontantHT = d,
                 d => fAboLigneDest.AL_MontantTTC = d,
                 d => fAboLigneDest.AL_PUDevise = d,
-                fAboLigneOld.AL_FactPoids == 1);
+                fAboLigneOld.AL_FactPoids == 1, false);
         }
     }
 }

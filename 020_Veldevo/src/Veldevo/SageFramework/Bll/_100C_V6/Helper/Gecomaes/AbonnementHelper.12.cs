@@ -130,13 +130,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // Internal users always get the article net unit price, ignoring any cost price
                 // given on the line.
-                case AbonnementTypeTiers.UtilisateurInterne:
+                case AbonnementTypeTiers.Interne:
                     {
                         prix = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
                     }
                     break;
 
-                case AbonnementTypeTiers.Collaborateur:
+                case AbonnementTypeTiers.Fournisseur:
                     {
                         // A non-zero cost price given on the line takes precedence; otherwise it
                         // is computed from the line amount, quantity and the three fixed article
@@ -351,11 +351,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 // Collaborator lines always return zero weighted average cost, unrounded.
-                case AbonnementTypeTiers.Collaborateur:
+                case AbonnementTypeTiers.Fournisseur:
                     return cmup;
 
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.UtilisateurInterne:
+                case AbonnementTypeTiers.Interne:
                     {
                         cmup = GetCMUPCalcule(article, idDepot, idGamme1, idGamme2);
                     }

@@ -69,10 +69,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // Patch sur la Base de calcul des échéances, lorsque l'abonnement est interne, le pilote deconne
             if (abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne
-                && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.TableauAmortissement)
+                && aboEntete.BaseCalculEcheances != AbonnementCalculEcheance.DateDocument)
             {
                 throw new ArgumentException(
-                    $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.TableauAmortissement} " +
+                    $"La base de calcul des échéances doit être définie sur {AbonnementCalculEcheance.DateDocument} " +
                     $"sur les abonnements internes !");
             }
         }
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         private IPrixUnitaireHelper GetNewPrixUnitaireHelper()
         {
-            return new PrixUnitaireHelper(Manager);
+            return new Veldevo.SageFramework.Bll.Common.Helper.PrixUnitaireHelper(Manager);
         }
 
         #endregion

@@ -146,7 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = f_OldAboLigne.cbMarq,
                 NomTable = "Lignes d'abonnements",
-                TypeOperation = (byte)TypeOperationLog.Modification
+                TypeOperation = TypeOperationTracking.Modification
             };
         }
 
@@ -250,7 +250,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = oldFAboLigne.cbMarq,
                 NomTable = "F_ARTICLE",
-                TypeOperation = (byte)TypeOperationLog.Suppression
+                TypeOperation = TypeOperationTracking.Suppression
             };
         }
 
@@ -326,7 +326,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = oldAboEntete.cbMarq,
                 NomTable = "Entêtes d'abonnements",
-                TypeOperation = (byte)TypeOperationLog.Modification
+                TypeOperation = TypeOperationTracking.Modification
             };
         }
 
@@ -403,7 +403,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             this.InsertAbonnement(abonnement, guidCreateur);
 
             // A definitive subscription has no periodicity to insert.
-            if (abonnement.AbonnementType != AbonnementType.Definitif)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 this.InsertPeriodicite(abonnement.Id, guidCreateur);
             }

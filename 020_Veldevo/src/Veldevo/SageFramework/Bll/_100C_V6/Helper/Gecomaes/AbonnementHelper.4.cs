@@ -246,11 +246,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             abonnement.Periodicite = 1;
             InitializeParametres(abonnement);
             CheckOrInitializeResiliationData(abonnement);
-            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.SansPreavis;
+            abonnement.TypeDelaiPreavis = AbonnementDureeDelaiPreavis.Jours;
             abonnement.TypeDureeAbonnement = AbonnementTypeDuree.Jours;
-            abonnement.TypeGeneration = AbonnementDateReference.Debut;
-            abonnement.TypeLivraison = AbonnementDateReference.Debut;
-            abonnement.TypePeriodicite = AbonnementTypePeriodicite.TypeJour;
+            abonnement.TypeGeneration = AbonnementDateReference.DateDebut;
+            abonnement.TypeLivraison = AbonnementDateReference.DateDebut;
+            abonnement.TypePeriodicite = AbonnementTypePeriodicite.Jours;
             CheckTypePieceGenere(abonnement);
             abonnement.TypeReconduction = AbonnementReconduction.Aucune;
         }
@@ -308,14 +308,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // values accept any account.
             switch (abonnement.AbonnementTypeTiers)
             {
-                case AbonnementTypeTiers.TiersClient:
-                case AbonnementTypeTiers.TiersClientProspect:
+                case AbonnementTypeTiers.Client:
+                case AbonnementTypeTiers.Interne:
                     if (!(tiers is Client))
                     {
                         throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un client !");
                     }
                     break;
-                case AbonnementTypeTiers.TiersFournisseur:
+                case AbonnementTypeTiers.Fournisseur:
                     if (!(tiers is Fournisseur))
                     {
                         throw new ArgumentException("Le tiers '" + tiers.NumeroTiers + "' n'est pas un fournisseur !");
@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
-                case AbonnementTypeDuree.TypeAnneePleineMilieu:
+                case AbonnementTypeDuree.AnneeCivile:
                     var fin2 = dateDebut.AddYears(duree);
                     // For whole years, the end is 31 December of the year before the target year.
                     // For example, 15 June 2020 plus 1 year gives 31 December 2020.
@@ -440,12 +440,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (abonnementTypePeriodicite)
             {
-                case AbonnementTypePeriodicite.TypeMoisPlein:
+                case AbonnementTypePeriodicite.MoisCivil:
                     // With whole-month periodicity, the end is moved back to the last day of the
                     // previous month. This happens even when dateFin is already the last day of
                     // its month, so 31 March becomes 28 or 29 February.
                     return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1); // on test fin de mois en fct du BO
-                case AbonnementTypePeriodicite.TypeAnneePleine:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     // With whole-year periodicity, the end is moved forward to 31 December of the
                     // same year.
                     return new DateTime(dateFin.Year, 12, 31);

@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // so TypePieceGeneree 0 maps to DevisInterne and 6 to the seventh type after
                     // it. This relies on the enum order and on the 0 to 6 range checked just
                     // above.
-                    GetDocumentInterneInfoThrowArgumentExceptionIfNull((TypeDocument)((int)TypeDocument.DevisInterne + abonnement.TypePieceGeneree));
+                    GetDocumentInterneInfoThrowArgumentExceptionIfNull((TypeDocument)((int)TypeDocument.DocumentInterne1 + abonnement.TypePieceGeneree));
                     break;
             }
         }
@@ -57,11 +57,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// </summary>
         private void CheckAbonnementDataNonPriseEnChargeDansVersionFramework(Abonnement abonnement)
         {
-            if (abonnement.AbonnementType != AbonnementType.Periodique)
+            if (abonnement.AbonnementType != AbonnementType.Abonnement)
             {
                 throw new ArgumentException(String.Format(
                     "Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
-                        AbonnementType.Periodique));
+                        AbonnementType.Abonnement));
             }
         }
 
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 throw new ArgumentNullException("abonnement");
             }
             // Si abonnement résilié, on contrôle les données de résiliation
-            if (abonnement.AbonnementType == AbonnementType.Resilie)
+            if (abonnement.AbonnementType == AbonnementType.Resiliation)
             {
                 CheckDateGreaterThanMinDate(abonnement.DateResiliation, "DateResiliation");
                 CheckDateGreaterThanMinDate(abonnement.DateFinAbonnement, "DateFinAbonnement");
@@ -218,15 +218,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // Supplier subscriptions always take their pricing from the item, whatever value
                 // was supplied.
-                abonnement.SourceTarif = AbonnementSourceGeneration.Article;
+                abonnement.SourceTarif = AbonnementSourceGeneration.Modele;
             }
             // Sur les abonnements de modèle de typage interne, on initialise certaines sources
             if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.Abonnement;
-                abonnement.SourceEcheance = AbonnementSourceGeneration.Article;
-                abonnement.SourceEscompte = AbonnementSourceGeneration.Abonnement;
-                abonnement.SourceRemise = AbonnementSourceGeneration.Article;
+                abonnement.SourceCategorieComptable = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceEcheance = AbonnementSourceGeneration.Modele;
+                abonnement.SourceEscompte = AbonnementSourceGeneration.FicheClient;
+                abonnement.SourceRemise = AbonnementSourceGeneration.Modele;
             }
         }
 

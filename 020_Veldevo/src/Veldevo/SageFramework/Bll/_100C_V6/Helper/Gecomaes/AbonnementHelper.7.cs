@@ -82,12 +82,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             DateTime dateDebutPeriode = abonnement.DateDebut;
             switch (abonnement.TypePeriodicite)
             {
-                case AbonnementTypePeriodicite.MENSUELLE:
+                case AbonnementTypePeriodicite.MoisCivil:
                     // Monthly subscriptions are aligned on the first of the month, so a start on
                     // 17 March gives a first period beginning 1 March.
                     dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
                     break;
-                case AbonnementTypePeriodicite.ANNUELLE:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     // Yearly subscriptions are aligned on 1 January of the start year.
                     dateDebutPeriode = new DateTime(abonnement.DateDebut.Year, 1, 1);
                     break;
@@ -147,7 +147,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             //Périodicité jour
             switch (typePeriodicite)
             {
-                case AbonnementTypePeriodicite.JOUR:
+                case AbonnementTypePeriodicite.Jours:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
                     break;
                 //Périodicité semaine
@@ -156,11 +156,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     break;
                 //Périodicité mois
                 case AbonnementTypePeriodicite.Mois:
-                case AbonnementTypePeriodicite.MENSUELLE:
+                case AbonnementTypePeriodicite.MoisCivil:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
                     break;
                 case AbonnementTypePeriodicite.Annee:
-                case AbonnementTypePeriodicite.ANNUELLE:
+                case AbonnementTypePeriodicite.AnneeCivile:
                     dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
                     break;
             }
@@ -177,11 +177,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (typeDateReference)
             {
                 //Date de début de période
-                case AbonnementDateReference.DATE_DEBUT_PERIODE:
+                case AbonnementDateReference.DateDebut:
                     dateReference = dateDebutPeriode;
                     break;
                 //Date de fin de période
-                case AbonnementDateReference.DATE_FIN_PERIODE:
+                case AbonnementDateReference.DateFin:
                     dateReference = dateFinPeriode;
                     break;
             }
@@ -432,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Transfer and supplier subscriptions never carry a delivery address, whatever value
             // was supplied.
-            if (abonnement.AbonnementType == AbonnementType.TRANSFERT || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
+            if (abonnement.AbonnementType == AbonnementType.Modele || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;
                 return;
@@ -638,7 +638,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case AbonnementTypeTiers.Client:
-                case AbonnementTypeTiers.TRANSFERT:
+                case AbonnementTypeTiers.Interne:
                     {
                         if (!collaborateur.EstVendeur)
                         {
@@ -671,7 +671,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 abonnementEntete.NumeroTiersPayeur = oldAbonnementEntete.NumeroTiersPayeur;
             }
-            else if (abonnement.AbonnementType == AbonnementType.TRANSFERT)
+            else if (abonnement.AbonnementType == AbonnementType.Modele)
             {
                 abonnementEntete.NumeroTiersPayeur = null;
             }

@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Accounted subscriptions store no general account, and any value sent is cleared.
             // Otherwise a given account must exist.
-            if (abonnement.AbonnementType != AbonnementType.Comptabilise)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 if (!string.IsNullOrWhiteSpace(abonnementEntete.CompteGeneral))
                 {
@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 throw new ArgumentException($"La valeur {abonnementEntete.IdCategorieComptable} est invalide !");
             }
-            else if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.TiersLibre)
+            else if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne)
             {
                 // Only indices above 1 are checked against the sales or purchase category tables.
                 // Values 0 and 1 skip the lookup.
@@ -214,7 +214,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             return 11;
                     }
                     break;
-                case AbonnementTypeTiers.TiersLibre:
+                case AbonnementTypeTiers.Interne:
                     return 0;
 
             }
@@ -284,7 +284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             return 21;
                     }
                     break;
-                case AbonnementTypeTiers.TiersLibre:
+                case AbonnementTypeTiers.Interne:
                     return 0;
 
             }

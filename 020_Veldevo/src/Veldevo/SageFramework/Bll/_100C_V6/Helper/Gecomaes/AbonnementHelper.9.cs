@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Point-of-sale subscriptions for cash customers always have their three discounts
             // forced to a zero amount in the Euro type. For every other subscription the values
             // are only checked to be non-negative, and their types are left untouched.
-            if (abonnement.AbonnementType == AbonnementType.AbonnementPDV && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ClientComptant)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.RemiseType1 = RemiseTypeLigne.Montant;
                 abonnementLigneArticle.RemiseValeur1 = 0;
@@ -386,10 +386,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 var designation = string.Empty;
                 switch (abonnementEntete.Langue)
                 {
-                    case LangueSage.Anglais:
+                    case LangueSage.Langue1:
                         designation = article.Langue1;
                         break;
-                    case LangueSage.Espagnol:
+                    case LangueSage.Langue2:
                         designation = article.Langue2;
                         break;
                 }
@@ -431,7 +431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Lines of a point-of-sale subscription for a cash customer carry no tax codes at all.
             // All three are cleared, even when the caller supplied them, and the article lookup is
             // skipped.
-            if (abonnement.AbonnementType == AbonnementType.AbonnementPDV && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.ClientComptant)
+            if (abonnement.AbonnementType == AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;
                 abonnementLigneArticle.CodeTaxe2 = null;
@@ -477,10 +477,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
-                case AbonnementTypeTiers.ClientComptant:
+                case AbonnementTypeTiers.Interne:
                     // A cash customer maps to the ApporteurAffaire domain. Any type tiers not
                     // listed here throws, so adding a new one requires a case.
-                    return DomaineDocument.ApporteurAffaire;
+                    return DomaineDocument.DocumentInterne;
             }
             throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !");
         }
@@ -510,7 +510,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                var multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Saisie, article.UnitePoids);
+                var multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 // The gross weight is derived only when it is exactly zero. It is the unit
                 // multiplier times the article's gross weight times the line quantity, so a
                 // multiplier of 1, a weight of 2.5 and a quantity of 4 give 10. A zero quantity
@@ -531,7 +531,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             else
             {
                 var article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
-                var multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Saisie, article.UnitePoids);
+                var multiplicateur = PoidsHelper.GetMultiplicateurPoidsToSage(ProvenanceDocument.Normale, article.UnitePoids);
                 // The net weight follows the same rule as the gross weight. It is derived only
                 // when zero, as multiplier × article net weight × quantity, and a non-zero value
                 // is rejected only if it is negative.

@@ -124,36 +124,36 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         switch (champsDocument.Champ)
                         {
-                            case ChampsDocumentUpdate.SectionAnalytique:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(champsDocument.Value);
                                 break;
                             case ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(champsDocument.Value);
                                 break;
-                            case ChampsDocumentUpdate.ModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(champsDocument.Value);
                                 break;
-                            case ChampsDocumentUpdate.RepresentantAffaire:
+                            case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(champsDocument.Value);
                                 break;
                             // The conversion result is discarded; the call only runs to see
                             // whether the value converts.
-                            case ChampsDocumentUpdate.StatutDevis:
+                            case ChampsDocumentUpdate.Statut:
                                 ConvertToStatutMotifDevis(champsDocument.Value);
                                 break;
                             case ChampsDocumentUpdate.Depot:
                                 CheckDepot(champsDocument.Value);
                                 break;
-                            case ChampsDocumentUpdate.EscompteStr:
+                            case ChampsDocumentUpdate.Escompte:
                                 CheckEscompte(champsDocument.Value);
                                 break;
                             // These fields need no value check here; they are still listed so the
                             // default case does not reject them.
-                            case ChampsDocumentUpdate.ManualExpeditionStatus:
-                            case ChampsDocumentUpdate.SupprimerProRataTemporis:
-                            case ChampsDocumentUpdate.ModeExterne:
-                            case ChampsDocumentUpdate.Libelle:
-                            case ChampsDocumentUpdate.StatutImportOL:
+                            case ChampsDocumentUpdate.Entete1:
+                            case ChampsDocumentUpdate.Entete2:
+                            case ChampsDocumentUpdate.Entete3:
+                            case ChampsDocumentUpdate.Reference:
+                            case ChampsDocumentUpdate.Entete4:
                                 break;
                             // Any enum value added later without a case here is rejected as not
                             // implemented.

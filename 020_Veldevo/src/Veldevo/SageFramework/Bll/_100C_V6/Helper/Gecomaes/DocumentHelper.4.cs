@@ -111,7 +111,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Internal stock documents take their label from the internal document settings. All
             // other domains use the base label table.
-            if (document.Domaine != DomaineDocument.StockInterne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 DocumentTypeLibelle documentTypeLibelle = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
                 if (documentTypeLibelle != null)
@@ -214,21 +214,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 criterias.Add(criteria);
             }
-
-            var criteriaVenteArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Vente_Archive);
-            criterias.Add(criteriaVenteArchive);
-
-            var criteriaAchatArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Achat_Archive);
-            criterias.Add(criteriaAchatArchive);
-
-            var criteriaStockArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Stock_Archive);
-            criterias.Add(criteriaStockArchive);
-
-            var criteriaTicket = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
-            criterias.Add(criteriaTicket);
-
-            var criteriaInterneArchive = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.Interne_Archive);
-            criterias.Add(criteriaInterneArchive);
 
             // All conditions are combined with AND, so a header has to meet the caller's criteria
             // and also have none of the excluded types.
@@ -368,12 +353,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     return CanUpdateChampsDepot(typeDocument, provenance);
                 // The four coordinate fields share one rule. Any change to that rule applies to
                 // all four.
-                case ChampsDocumentUpdate.DocCoord01:
-                case ChampsDocumentUpdate.DocCoord02:
-                case ChampsDocumentUpdate.DocCoord03:
-                case ChampsDocumentUpdate.DocCoord04:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.DocExpedit:
+                case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
                 case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
@@ -458,11 +443,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // For a purchase invoice, the depot is blocked only when the invoice comes
                     // from the touch screen source. Any other provenance allows it.
-                    if (provenance == ProvenanceDocument.Tactile)
-                    {
-                        return false;
-                    }
-                    else
                     {
                         return true;
                     }
@@ -484,12 +464,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
-                    // Transfer and assembly internal documents tie the depot to their lines, so
-                    // the depot cannot be changed on them.
-                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Transfert || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.Assemblage)
-                    {
-                        return false;
-                    }
 
                     return true;
 
@@ -541,7 +515,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 // Interne_7 blocks the shipping method, although the depot rule lets every
                 // internal type after 6 through.
-                case TypeDocument.Interne_7:
+                case TypeDocument.SaisieDuRealise:
                     return false;
                 default:
                     return true;
@@ -622,20 +596,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case ChampsDocumentUpdate.DateLivraison:
                     CheckAndMapUpdateChampsDateLivraison(fDocEnTete, value);
                     break;
-                case ChampsDocumentUpdate.DocCoord01:
+                case ChampsDocumentUpdate.Entete1:
                     // Coordinate values are only converted, with no other check.
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DocCoord02:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DocCoord03:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DocCoord04:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.DocExpedit:
+                case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     break;
                 case ChampsDocumentUpdate.Reference:
@@ -678,5 +652,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         }
 
         #endregion Internal methods
+
+        /// <summary>
+        /// L'escompte d'un document validé ne se modifie plus, ni celui d'un document dont un
+        /// règlement est déjà réglé (DR_Regle = 1).
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // SAGE_MANAGEMENT-2041 . début 
             entete.DO_Domaine = (short)document.Domaine;
             entete.DO_Type = (short)document.TypeDocument;
-            entete.DO_Provenance = (short)ProvenanceDocument.Premiere; // Obligatoirement à la première capture.
+            entete.DO_Provenance = (short)ProvenanceDocument.Normale; // Obligatoirement à la première capture.
             entete.DO_Cloture = (short)FermetureDocument.Fermé;
             entete.DO_Colisage = (short)1;
             // The time is stored as text, with "000" in front of HHmmss. For example, 14:05:09
@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Contact = document.Contact;
 
             // Information à copier du tiers
-            if (document.TypeDocument != TypeDocument.Stock)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // SAGE_MANAGEMENT-2041 . le N° de tiers n'est pas obligatoire pour les documents de stock
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
@@ -211,7 +211,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Piece = document.NumeroDocument;
 
             // Document de stock donc on supprime
-            if (document.TypeDocument == TypeDocument.Stock)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 // SAGE_MANAGEMENT-2041 . début 
                 entete.DO_NbFacture = 0;
@@ -317,7 +317,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     || (entete.DO_Domaine == (short)DomaineDocument.DocumentInterne)
                 )
                 && (entete.DO_NbFacture == 0)
-                && (entete.DO_Type != (short)TypeDocument.Stock))
+                && (entete.DO_Type != (short)TypeDocument.SaisieDuRealise))
             {
                 // Sale, purchase and internal documents other than stock need at least one invoice
                 // copy. A count of 0 from the partner is therefore raised to 1.
@@ -525,7 +525,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     // Without a settings row, the series is left unchanged and the status is
                     // forced to waiting.
-                    entete.DO_Statut = (short)(StatutDocument.Attente);
+                    entete.DO_Statut = (short)(StatutDocument.Archive);
                     return;
                 }
             }
@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)(StatutDocument.Attente);
+                    entete.DO_Statut = (short)(StatutDocument.Archive);
                     return;
                 }
             }
@@ -567,7 +567,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)(StatutDocument.Attente);
+                    entete.DO_Statut = (short)(StatutDocument.Archive);
                     return;
                 }
             }
@@ -601,29 +601,29 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Valide;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
-            else if (statut == (int)StatutDocument.Valide)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Valide;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
             else
             {
                 // Any status other than entered or validated is stored as waiting for purchase and
                 // internal documents.
-                entete.DO_Statut = (short)StatutDocument.Attente;
+                entete.DO_Statut = (short)StatutDocument.Archive;
             }
         }
 
@@ -643,22 +643,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Valide;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
-            else if (statut == (int)StatutDocument.Valide)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)StatutDocument.Valide;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
             else if (statut == (int)StatutDocument.Perdu)
@@ -669,7 +669,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
             else if (statut == (int)StatutDocument.Archive)
@@ -680,12 +680,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Attente;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
             }
             else
             {
-                entete.DO_Statut = (short)StatutDocument.Attente;
+                entete.DO_Statut = (short)StatutDocument.Archive;
             }
         }
 

@@ -306,15 +306,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             int retour = 0;
 
-            if (domaine == DomaineDocument.ClientFournisseur)
+            if (domaine == DomaineDocument.Vente)
             {
                 switch (type)
                 {
                     case TypeDocument.DevisVente:
                         retour = 1;
-                        break;
-                    case TypeDocument.Bon:
-                        retour = 2;
                         break;
                     case TypeDocument.BonDeCommandeVente:
                         retour = 3;
@@ -325,28 +322,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureVente:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureVente:
-                        // Hidden invoices get a separate series per provenance, numbered 7 to 9.
-                        switch (provenance)
-                        {
-                            case ProvenanceDocument.Manuelle: retour = 7; break;
-                            case ProvenanceDocument.Immo: retour = 8; break;
-                            case ProvenanceDocument.Contrat: retour = 9; break;
-                        }
-                        break;
                     case TypeDocument.BonDeRetourVente:
                         retour = 10;
                         break;
                 }
             }
-            else if (domaine == DomaineDocument.Commercial)
+            else if (domaine == DomaineDocument.Achat)
             {
                 switch (type)
                 {
                     case TypeDocument.DemandeAchat:
                         retour = 1;
                         break;
-                    case TypeDocument.BonAchat:
+                    case TypeDocument.PreparationDeCommandeAchat:
                         retour = 2;
                         break;
                     case TypeDocument.BonDeCommandeAchat:
@@ -358,67 +346,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                         retour = 6;
                         break;
-                    case TypeDocument.FactureAchat:
-                        switch (provenance)
-                        {
-                            case ProvenanceDocument.Manuelle: retour = 7; break;
-                            case ProvenanceDocument.Immo: retour = 8; break;
-                            case ProvenanceDocument.Contrat: retour = 9; break;
-                        }
-                        break;
                     case TypeDocument.BonDeRetourAchat:
                         retour = 10;
                         break;
                 }
             }
-            else if (domaine == DomaineDocument.Piece)
-            {
+            else {
                 switch (type)
                 {
-                    case TypeDocument.Accompte:
-                        retour = 1;
-                        break;
-                    case TypeDocument.Borderau:
-                        retour = 2;
-                        break;
-                    case TypeDocument.Regularisation:
-                        retour = 3;
-                        break;
-                    case TypeDocument.Indemnite:
-                        retour = 4;
-                        break;
-                    case TypeDocument.PieceDeCaisse:
-                        retour = 5;
-                        break;
-                    case TypeDocument.BonAvoirVente:
-                        retour = 6;
-                        break;
-                    case TypeDocument.Remboursement:
-                        retour = 7;
-                        break;
-                }
-            }
-            else
-            {
-                switch (type)
-                {
-                    case TypeDocument.Remise:
-                        retour = 1;
-                        break;
-                    case TypeDocument.Maintenance:
-                        retour = 2;
-                        break;
-                    case TypeDocument.Interne:
-                        retour = 3;
-                        break;
-                    case TypeDocument.Fabrication:
+                    case TypeDocument.BonDeFabricationStock:
                         retour = 4;
                         break;
                     case TypeDocument.VirementDeDepotDepotStock:
                         retour = 5;
-                        break;
-                    case TypeDocument.Inventaire:
-                        retour = 6;
                         break;
                     case TypeDocument.MouvementDeSortieStock:
                         retour = 7;

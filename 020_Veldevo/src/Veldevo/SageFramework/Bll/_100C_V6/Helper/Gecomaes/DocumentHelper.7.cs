@@ -87,12 +87,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de Commande",
-                    TypeDocument = TypeDocument.AchatBC
+                    TypeDocument = TypeDocument.BonDeCommandeAchat
                 },
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Bon de livraison",
-                    TypeDocument = TypeDocument.AchatBL
+                    TypeDocument = TypeDocument.BonDeLivraisonAchat
                 },
                 new DocumentTypeLibelle()
                 {
@@ -172,25 +172,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 switch (item.cbIndice.GetValueOrDefault())
                 {
                     case 1:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneReserve });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneLancementOF });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneValorisation });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneVerification });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneConclusion });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneHoraires });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
-                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.InterneSaisieRealise });
+                        listeDocumentTypeLibelle.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
                         break;
                 }
             }
@@ -414,7 +414,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // The "Saisie du réalisé" internal type skips the checks on tiers, series, price
             // category, shipping, delivery condition, address and currency. It only rejects a
             // buying group, then falls through to the common checks below.
-            if (document.TypeDocument != TypeDocument.InterneSaisieRealise)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // Only the internal types that have a non-empty label in P_INTERNE are considered
                 // in use. See GetDocumentTypeInterneLibelle. This reloads P_INTERNE on every call.

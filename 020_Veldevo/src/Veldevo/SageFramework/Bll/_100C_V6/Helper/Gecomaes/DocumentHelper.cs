@@ -359,35 +359,35 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 if (interneItem.cbIndice.GetValueOrDefault() == 0) continue;
 
-                var typeDocument = TypeDocument.ChargeMemo;
+                var typeDocument = TypeDocument.DocumentInterne1;
                 switch (interneItem.cbIndice.GetValueOrDefault())
                 {
                     case 1:
-                        typeDocument = TypeDocument.ChargeMemo;
+                        typeDocument = TypeDocument.DocumentInterne1;
                         break;
 
                     case 2:
-                        typeDocument = TypeDocument.ChargeTaux;
+                        typeDocument = TypeDocument.DocumentInterne2;
                         break;
 
                     case 3:
-                        typeDocument = TypeDocument.ChargeForfaitaire;
+                        typeDocument = TypeDocument.DocumentInterne3;
                         break;
 
                     case 4:
-                        typeDocument = TypeDocument.ChargeUnitaire;
+                        typeDocument = TypeDocument.DocumentInterne4;
                         break;
 
                     case 5:
-                        typeDocument = TypeDocument.ChargeKmTaux;
+                        typeDocument = TypeDocument.DocumentInterne5;
                         break;
 
                     case 6:
-                        typeDocument = TypeDocument.ChargeMemoPointage;
+                        typeDocument = TypeDocument.DocumentInterne6;
                         break;
 
                     case 7:
-                        typeDocument = TypeDocument.PointageNonValorise;
+                        typeDocument = TypeDocument.SaisieDuRealise;
                         break;
 
                     default:
@@ -437,7 +437,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 switch (reglementTiers.TypeRepartition)
                 {
-                    case TypeRepartitionReglement.Pourcent:
+                    case TypeRepartitionReglement.Pourcentage:
                         docregl.DR_Pourcent = reglementTiers.ValeurRepartition;
                         break;
 

@@ -240,13 +240,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             //s'il n'y a pas de ligne fDocLigneEmplList est egaale à 0, donc on met 0 en qte à retrancher
                             if (fDocLigneEmplList.Count == 0)
                             {
-                                this.GestionStockSurSuppression(fDocLigne, fDocLigneAdditionalData, -ligneArticle.Quantite, 0);
+                                this.GestionStockSurSuppression(fDocLigne, fDocLigneAdditionalData, -ligneArticle.Quantite, 0, null);
                             }
                             else
                             {
                                 foreach (var fDocLigneEmpl in fDocLigneEmplList)
                                 {
-                                    this.GestionStockSurSuppression(fDocLigne, fDocLigneAdditionalData, -fDocLigneEmpl.DL_Qte.Value, fDocLigneEmpl.DP_No);
+                                    this.GestionStockSurSuppression(fDocLigne, fDocLigneAdditionalData, -fDocLigneEmpl.DL_Qte.Value, fDocLigneEmpl.DP_No, null);
                                 }
                             }
 

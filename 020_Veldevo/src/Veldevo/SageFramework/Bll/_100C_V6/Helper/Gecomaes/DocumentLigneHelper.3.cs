@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             if (modeExpedition == null)
             {
-                throw new ArgumentException($@"Il n'existe pas de mode d'expédition ayant la propriété {nameof(Document.Id)} = {idModeExpedition} !");
+                throw new ArgumentException($@"Il n'existe pas de mode d'expédition ayant la propriété {nameof(ModeExpedition.Id)} = {idModeExpedition} !");
             }
 
             // Clears every fee and franco setting so the checker and the header mapping start from
@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             documentData.DO_TypeFrais = (short)TypeFraisModeExpedition.MontantForfaitaire;
             documentData.DO_ValFrais = 0;
             documentData.DO_TypeLigneFrais = (short)TypePrix.HT;
-            documentData.DO_TypeFranco = (short)TypeFrancoModeExpedition.Montant;
+            documentData.DO_TypeFranco = (short)TypeFrancoModeExpedition.MontantForfaitaire;
             documentData.DO_ValFranco = 0;
             documentData.DO_TypeLigneFranco = (short)TypePrix.HT;
 
@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     switch (typeFrancoModeExpedition)
                     {
-                        case TypeFrancoModeExpedition.Montant:
+                        case TypeFrancoModeExpedition.MontantForfaitaire:
                         {
                             // The franco line type chooses which total is compared: HT by default,
                             // TTC only when DO_TypeLigneFranco is TTC. Reaching the threshold
@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         // The grid is only consulted when no explicit fee value is set and the
                         // mode's calculation is not Fixe. A non-zero stored value always takes
                         // precedence over the grid.
-                        if (valeurFraisExpedition == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Fixe)
+                        if (valeurFraisExpedition == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Valeur)
                         {
                             decimal valeurReference = 0;
 
@@ -256,13 +256,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                 // Volume is measured with the total gross weight and Poids with
                                 // the total net weight; the same pairing is used in the fallback
                                 // below.
-                                case TypeFraisModeExpedition.Volume:
+                                case TypeFraisModeExpedition.PoidsBrut:
                                 {
                                     valeurReference = poidsBrutTotal;
 
                                     break;
                                 }
-                                case TypeFraisModeExpedition.Poids:
+                                case TypeFraisModeExpedition.PoidsNet:
                                 {
                                     valeurReference = poidsNetTotal;
 
@@ -292,7 +292,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                             if (grilleExpedition != null)
                             {
-                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Variable)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.GrilleVariable)
                                 {
                                     // Weights are scaled by 0.001 and counts by 1. Example: grid
                                     // value 5, net weight 2500, Poids: 5 * 2500 * 0.001 = 12.5.
@@ -308,8 +308,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                                             break;
                                         }
-                                        case TypeFraisModeExpedition.Poids:
-                                        case TypeFraisModeExpedition.Volume:
+                                        case TypeFraisModeExpedition.PoidsNet:
+                                        case TypeFraisModeExpedition.PoidsBrut:
                                         {
                                             factMultiplication = 0.001M;
 
@@ -344,13 +344,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                                 break;
                             }
-                            case TypeFraisModeExpedition.Poids:
+                            case TypeFraisModeExpedition.PoidsNet:
                             {
                                 fraisPort = valeurFraisExpedition * poidsNetTotal / 1000;
 
                                 break;
                             }
-                            case TypeFraisModeExpedition.Volume:
+                            case TypeFraisModeExpedition.PoidsBrut:
                             {
                                 fraisPort = valeurFraisExpedition * poidsBrutTotal / 1000;
 
@@ -385,7 +385,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     fraisPortHT = fraisPort;
 
-                    fraisPortTTC = fraisPort.CalculPrixTTC(0, 0, taxeDatas);
+                    fraisPortTTC = MontantHelper.CalculPrixTTC(fraisPort, 0, 0, taxeDatas);
 
                     break;
                 }
@@ -393,7 +393,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     fraisPortTTC = fraisPort;
 
-                    fraisPortHT = fraisPort.CalculPrixHT(0, 0, taxeDatas);
+                    fraisPortHT = MontantHelper.CalculPrixHT(fraisPort, 0, 0, taxeDatas);
 
                     break;
                 }

@@ -38,21 +38,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.Proposition:
                 case TypeDocument.BonDeCommandeAchat:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Manuel:
+                        case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.SaisieRapide:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                            break;
-                        case ProvenanceDocument.SaisieParLot:
-                            cmup = 0;
                             break;
                         default:
                             cmup = 0;
@@ -60,36 +53,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.Param:
-                case TypeDocument.Export:
-                case TypeDocument.Script:
-                    cmup = 0;
-                    break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.ParLot:
-                        case TypeSuiviStock.LSE:
-                            // On receipts the cost comes from the line amount and quantity with
-                            // the article's costs added, not from the stock average, because the
-                            // receipt itself sets the incoming cost.
-                            cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantLigneArticle, qteLigneArticle);
-                            break;
-                        case TypeSuiviStock.MEMO:
-                            cmup = 0;
-                            break;
-                        default:
-                            cmup = 0;
-                            break;
-                    }
-                    break;
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.MEMO:
-                            cmup = 0;
-                            break;
                         default:
                             // For tracking modes ranked strictly above MEMO up to LSE, the stored
                             // cost is the whole line amount, not a per-unit value, which is why
@@ -102,15 +68,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.COEUR:
                         case TypeSuiviStock.ParLot:
-                        case TypeSuiviStock.LSE:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        case TypeSuiviStock.MEMO:
-                            // A MEMO article has no stock average, so the cost is the line amount
-                            // divided by the quantity, e.g. 120.00 over 4 units gives 30.00.
-                            cmup = montantLigneArticle / qteLigneArticle;
                             break;
                         default:
                             cmup = 0;
@@ -120,51 +79,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Manuel:
+                        case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.COEUR:
                                 case TypeSuiviStock.ParLot:
-                                case TypeSuiviStock.LSE:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantLigneArticle, qteLigneArticle);
                                     break;
-                                case TypeSuiviStock.MEMO:
-                                    cmup = 0;
-                                    break;
-                                default:
-                                    cmup = 0;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.SaisieParLot:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.MEMO:
-                                    cmup = 0;
-                                    break;
-                                default:
-                                    // Same rule as supplier returns: the whole line amount for
-                                    // tracked articles, matched by the amount precision chosen for
-                                    // this provenance.
-                                    cmup = article.TypeSuiviStock > TypeSuiviStock.MEMO && article.TypeSuiviStock <= TypeSuiviStock.LSE ? montantLigneArticle : 0;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.SaisieRapide:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.COEUR:
-                                case TypeSuiviStock.ParLot:
-                                case TypeSuiviStock.LSE:
-                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.MEMO:
-                                    // The sign is inverted for this provenance, so a positive line
-                                    // amount gives a negative unit cost.
-                                    cmup = -montantLigneArticle / qteLigneArticle;
-                                    break;
                                 default:
                                     cmup = 0;
                                     break;
@@ -175,62 +95,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
-                    break;
-                case TypeDocument.BonAvoirAchat:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.ParLot:
-                        case TypeSuiviStock.LSE:
-                            cmup = montantLigneArticle / qteLigneArticle;
-                            break;
-                        default:
-                            cmup = 0;
-                            break;
-                    }
-                    break;
-                case TypeDocument.BonAvoirAchat:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.COEUR:
-                        case TypeSuiviStock.LSE:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                        // LOT takes amount over quantity, while COEUR and LSE take the computed
-                        // stock cost.
-                        case TypeSuiviStock.ParLot:
-                            cmup = montantLigneArticle / qteLigneArticle;
-                            break;
-                        default:
-                            cmup = 0;
-                            break;
-                    }
-                    break;
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.InventairePhysique:
-                case TypeDocument.InventairePhysiqueGlobal:
-                case TypeDocument.PrevisionDeVente:
-                case TypeDocument.FactureAchat:
-                    // Internal documents whose settings say they move no stock get no cost.
-                    // Otherwise a cost given on the line wins, and the computed cost, gamme
-                    // ignored, is used only when that cost is 0.
-                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
-                    {
-                        cmup = 0;
-                    }
-                    else
-                    {
-                        if (ligneArticle.PrixRevientUnitaire != 0)
-                        {
-                            cmup = ligneArticle.PrixRevientUnitaire;
-                        }
-                        else
-                        {
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
-                        }
-                    }
-
                     break;
                 default:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -256,8 +120,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.BonAvoirAchat:
-                    if (document.Provenance == ProvenanceDocument.SaisieParLot)
-                        return arrondis.NombreDecimalesMontant;
 
                     return arrondis.NombreDecimalesPrix;
 
@@ -294,7 +156,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.ODF || document.TypeDocument == TypeDocument.ODFInteractif)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -355,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             loFDocLigne.AR_Ref = ligneArticle.RefArticle;
             // Gamme ids are copied only for grid articles. Other article types keep the record
             // defaults, even if the line carries ids.
-            if (loArticle.TypeArticle == TypeArticle.GRILLE)
+            if (loArticle.TypeArticle == TypeArticle.Gamme)
             {
                 loFDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 loFDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -373,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Kits, transformation lines and situation credit notes keep the prices produced by
             // the later mapping steps rather than the rounded line price.
-            if (loArticle.TypeNomenclature != TypeNomenclature.Kit && ligneArticle.Domaine != DomaineDocument.Transformation && ligneArticle.TypeDocument != TypeDocument.BonAvoirAchat)
+            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.BonAvoirAchat)
             {
                 var nbDecimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 loFDocLigne.DL_PrixUnitaire = decimal.Round(ligneArticle.PrixUnitaire, nbDecimalesPrix);
@@ -474,7 +336,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // MEMO articles have no stock, so the line gets no depot number.
-            if (loArticle.TypeSuiviStock != TypeSuiviStock.MEMO)
             {
                 loFDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -529,7 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
             // Transformation lines and financial credit notes never carry an order unit price.
-            if (ligneArticle.Domaine == DomaineDocument.Transformation)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -589,15 +450,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // Both flags are passed on unchanged to MapArticleNomenclature for each component.
-            var estTypeNonKitDynamique = loArticle.TypeNomenclature != TypeNomenclature.KitDynamique;
-            var estTypeKitEtendu = loArticle.TypeNomenclature == TypeNomenclature.Kit || loArticle.TypeNomenclature == TypeNomenclature.KitDynamique;
+            var estTypeNonKitDynamique = loArticle.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+            var estTypeKitEtendu = loArticle.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
             var lstNomenclaturesArticle = (IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>>)null;
             // The caller's parameter dictionary is used only for plain nomenclatures, or for other
             // types that allow changing the nomenclature during entry. The lookup key is article
             // plus both gamme ids.
-            if ((loArticle.TypeNomenclature != TypeNomenclature.Nomenclature && loArticle.AutorisationModificationNomenclatureEnSaisie) ||
-            loArticle.TypeNomenclature == TypeNomenclature.Nomenclature)
+            if ((loArticle.AutorisationModificationNomenclatureEnSaisie))
             {
                 var descriptionCollectionNomenclature = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                 List<DetailParametreNomenclature> detailParametreNomenclature = null;

@@ -34,19 +34,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // Every nomenclature type except Commerciale counts as fabrication here, and the
                 // component lines are then passed as not valued (ligneValorisee is the negation).
-                var documentTypeFabrication = articleParent.TypeNomenclature != TypeNomenclature.Commerciale;
+                var documentTypeFabrication = articleParent.TypeNomenclature != TypeNomenclature.CommercialeCompose;
 
                 // Only Assemblage and Commerciale parents are treated as composed containers,
                 // which later stops the supplier reference from being copied onto sale and
                 // fabrication lines.
-                var articleConteneurTypeCompose = articleParent.TypeNomenclature == TypeNomenclature.Assemblage ||
-                                                  articleParent.TypeNomenclature == TypeNomenclature.Commerciale;
+                var articleConteneurTypeCompose = articleParent.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
                 // Si la nomenclature est fictive ou que les articles composants de cette nomenclature sont modifiables alors on rappelle la nomenclature pour les avoir.
-                if ((articleParent.TypeNomenclature != TypeNomenclature.Fictive &&
-                     articleParent.AutorisationModificationNomenclatureEnSaisie) ||
+                if ((articleParent.AutorisationModificationNomenclatureEnSaisie) ||
                     false)
                 {
                     // The component list stays null unless the nomenclature is Fictive or may be
@@ -256,7 +254,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Fabrication:
+                case DomaineDocument.DocumentInterne:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
                     {
@@ -376,7 +374,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // The validation runs after depot, price and location are filled in, so it checks the
             // final values.
             CheckInfosInsertUpdate(ligneArticle, useSageProcess);
-            return MapInsert(ligneArticle, useSageProcess, articleConteneurTypeCompose, guidCreateur);
+            return MapInsert(ligneArticle, useSageProcess, articleConteneurTypeCompose, guidCreateur, null);
         }
 
         #endregion
@@ -489,31 +487,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 switch (article.TypeNomenclature)
                 {
                     case TypeNomenclature.Aucune:
-                    case TypeNomenclature.Methode:
-                    case TypeNomenclature.Fictive:
-                        fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Oui;
+                        fDocLigneArticle.DL_Valorise = (short)OuiNon.Oui;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
-                    case TypeNomenclature.Commerciale:
-                        fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Oui;
+                    case TypeNomenclature.CommercialeCompose:
+                        fDocLigneArticle.DL_Valorise = (short)OuiNon.Oui;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
                         if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
                         {
                             foreach (var item in FDocligneNomenclatureList)
                             {
-                                item.DL_Valorise = (short)SageOuiNon.Non;
+                                item.DL_Valorise = (short)OuiNon.Non;
                                 item.AR_RefCompose = article.Reference;
                             }
-                        }
-                        break;
-                    case TypeNomenclature.Assemblage:
-                        fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Non;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        // Unlike the Commerciale branch, this loop has no null check, so the
-                        // component list must not be null for Assemblage articles.
-                        foreach (var item in FDocligneNomenclatureList)
-                        {
-                            item.AR_RefCompose = article.Reference;
                         }
                         break;
                     default:
@@ -522,7 +508,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
             else
             {
-                fDocLigneArticle.DL_Valorise = (short)SageOuiNon.Oui;
+                fDocLigneArticle.DL_Valorise = (short)OuiNon.Oui;
                 fDocLigneArticle.AR_RefCompose = null;
             }
         }
@@ -549,7 +535,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.Fabrication:
+                case DomaineDocument.DocumentInterne:
                     if (!articleConteneurTypeCompose)
                         fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
@@ -561,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             // Tax codes are not applied to stock or fabrication lines, and the line keeps the null
             // defaults set in GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.Fabrication)
+            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 return;
             }

@@ -109,12 +109,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                         {
-                        case ProvenanceDocument.ParReceptionMarchandise:
-                            return (short)TypePL.ParReceptionMarchandise;
-                        case ProvenanceDocument.ParPreparationAchatVente:
-                            return (short)TypePL.ParPreparationAchatVente;
-                        case ProvenanceDocument.ParPreparationPiece:
-                            return (short)TypePL.ParPreparationPiece;
                         default:
                             return (short)TypePL.Standard;
                     }
@@ -464,9 +458,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     break;
 
                 case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Normale ||
-                        document.Provenance == ProvenanceDocument.ParReceptionMarchandise ||
-                        document.Provenance == ProvenanceDocument.ParPreparationAchatVente)
+                    if (document.Provenance == ProvenanceDocument.Normale)
                     {
                         fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     }
@@ -500,21 +492,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                     isDEMapped = true;
-                    break;
-
-                case TypeDocument.FactureAchat:
-                    if (document.Provenance != ProvenanceDocument.Normale &&
-                        document.Provenance != ProvenanceDocument.ParReceptionMarchandise &&
-                        document.Provenance != ProvenanceDocument.ParPreparationAchatVente)
-                    {
-                        // This break only leaves the invoice case. isDEMapped keeps the value set
-                        // by the domain switch above.
-                        break;
-                    }
-                    else
-                    {
-                        isDEMapped = true;
-                    }
                     break;
             }
 

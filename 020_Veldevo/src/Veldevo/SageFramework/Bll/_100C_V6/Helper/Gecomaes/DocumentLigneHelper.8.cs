@@ -16,7 +16,7 @@ using F_DOCLIGNERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOC
 using F_DOCLIGNEEMPLRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOCLIGNEEMPLRepository;
 using F_LOTSERIERepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_LOTSERIERepository;
 using F_DOCLIGNETEXTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOCLIGNETEXTRepository;
-using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F_DOCREGLRepository;
+using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCREGLRepository;
 using DocumentLigneCheckerHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.DocumentLigneCheckerHelper;
 using DocumentLigneStockHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.DocumentLigneStockHelper;
 using DocLigneEmplacementHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes.DocLigneEmplacementHelper;
@@ -49,8 +49,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAchatHorsDouane:
-                case TypeDocument.AchatLogistique:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.FactureVente:
@@ -60,10 +58,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         break;
                     }
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.TransformationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.TransformationStockLogistique:
                     {
                         // Internal stock documents get the delivery date only when the cached
                         // settings for their type say the stock moves in or out. For any other
@@ -85,7 +81,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.Proforma:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
@@ -131,8 +126,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.PrepaCommande:
-                            case ProvenanceDocument.ConvertAchats:
                                 {
                                     isApplicable = true;
                                     break;
@@ -273,7 +266,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.DocumentInterne:
-                case DomaineDocument.Logistique:
+                case DomaineDocument.Stock:
                     {
                         throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + document.Domaine.ToString() + " !");
                     }
@@ -342,7 +335,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // that order through dr[0], dr[1] and dr[2].
             string sql = $"SELECT Do_piece,do_type,do_provenance FROM F_DOCENTETE WHERE {string.Join(" OR ", conditions)}";
 
-            IEnumerable<Tuple<short, string, short>> result = null;
+            List<Tuple<short, string, short>> result = null;
 
 
             // A new generic repository is created on the current Context for each call.
@@ -431,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             if (devise != null)
             {
-                typePrix = TypePrix.HorsTaxe;
+                typePrix = TypePrix.HT;
             }
 
             return new Tuple<decimal, TypePrix>(

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // This helper is registered for the commercial application only.
             _typeApplicationSageCollection = new List<TypeApplicationSage>()
             {
-                TypeApplicationSage.COM
+                TypeApplicationSage.GestionCommerciale
             };
         }
 
@@ -232,16 +232,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     data.AddRange(fDocLigneNomenclatureList);
                     var fDocLigneNomenclatureCollection = fDocLigneNomenclatureList?.Select(o => o.Item1);
                     MapValoriseAndRefCompose(article, fDocLigne, fDocLigneNomenclatureCollection);
-                    // The composed line's amounts are only recomputed from its components when all
-                    // three hold: entry-time editing of the bill of materials is allowed, prices
-                    // come from the components, and the components actually sent differ from the
-                    // article's default bill of materials.
-                    if (article.AutorisationModificationNomenclatureEnSaisie
-                        && article.TypeNomenclature == TypeNomenclature.TarifComposantSurComposeOuDetail
-                        && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
-                    {
-                        CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureCollection);
-                    }
                 }
             }
             return data;

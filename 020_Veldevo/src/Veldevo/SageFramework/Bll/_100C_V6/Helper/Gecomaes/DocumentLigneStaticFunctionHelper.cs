@@ -8,13 +8,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// <summary>
         /// Determine si un type de nomenclature est une nomenclature
         /// </summary>
-        internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
+        internal static bool EstTypeNomenclatureANomenclature(this TypeNomenclature typeNomenclature)
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.ModeleDeFabrication:
-                case TypeNomenclature.ModeleDassemblage:
-                case TypeNomenclature.ModeleDeCout: return true;
                 default: return false;
             }
         }
@@ -33,7 +30,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     // A delivery preparation handles locations except for articles tracked AuPrix1
                     // or by lot or serial number.
-                    return typeSuiviStock != TypeSuiviStock.AuPrix1 && typeSuiviStock != TypeSuiviStock.NumeroDeLotOuNumeroDeSerie;
+                    return (typeSuiviStock != TypeSuiviStock.Serialise && typeSuiviStock != TypeSuiviStock.ParLot);
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureVente:
@@ -47,7 +44,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
@@ -80,9 +77,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // The first test is redundant with the list that follows. An article is tracked only
             // when its type is one of the five listed, so any other value gives false.
             return typeSuiviStock != TypeSuiviStock.Aucun &&
-                (typeSuiviStock == TypeSuiviStock.AuPrix1 || typeSuiviStock == TypeSuiviStock.CMUP
+                (typeSuiviStock == TypeSuiviStock.CMUP
                 || typeSuiviStock == TypeSuiviStock.FIFO ||
-                typeSuiviStock == TypeSuiviStock.LIFO || typeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie);
+                typeSuiviStock == TypeSuiviStock.LIFO || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot));
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -90,11 +87,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             return article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO;
         }
 
-        internal static bool EstArticleEnSuiviStockLotSerie(Article article)
+        internal static bool EstArticleEnSuiviStockLotSerie(this Article article)
         {
             // AuPrix1 is grouped with lot or serial tracking here, in the same way it is excluded
             // alongside lot or serial in DoitGererStockEmplacement.
-            return article.TypeSuiviStock == TypeSuiviStock.NumeroDeLotOuNumeroDeSerie || article.TypeSuiviStock == TypeSuiviStock.AuPrix1;
+            return (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot);
         }
 
         internal static bool NecessiteControleStockSuffisant(Document document, decimal quantite, ICacheHelper helper)
@@ -138,9 +135,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.FactureAvoir:
-                        case ProvenanceDocument.Casse:
                             return false;
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                             // A plain sales invoice is checked only for positive quantities when
                             // negative stock is forbidden. Credit notes and breakage are never
                             // checked.
@@ -154,11 +150,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // Purchase credit notes take goods out whatever the sign, so only the
                             // preference decides.
                             return gestionDeStockNegatifAutorisee;
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                             // On a purchase invoice only a negative quantity removes stock, so
                             // only that case is checked.
                             return !quantitePositive && gestionDeStockNegatifAutorisee;
-                        case ProvenanceDocument.Casse:
                         default:
                             return false;
                     }
@@ -213,10 +208,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return false;
-                        case ProvenanceDocument.Undefined:
-                        // A plain invoice and a breakage invoice accept negative quantities, but
-                        // an invoice from a credit note does not.
-                        case ProvenanceDocument.Casse:
+                        case ProvenanceDocument.Normale:
                             return true;
                         default:
                             return false;
@@ -226,8 +218,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return false;
-                        case ProvenanceDocument.Undefined:
-                        case ProvenanceDocument.Casse:
+                        case ProvenanceDocument.Normale:
                             return true;
                         default:
                             return false;
@@ -241,7 +232,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.ValorisationInventaire: return true;
                         default:
                             return false;
                         
@@ -275,7 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -309,7 +299,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         // Invoices from a credit note also move goods, so they follow FIFO/LIFO.
                         // Breakage does not.
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
@@ -342,13 +332,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:return false;
@@ -370,7 +360,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// This matches EstDocumentAGestionStockNumeroLotSerie except that internal document 7
         /// falls to the default and returns false.
         /// </summary>
-        internal static bool EstTypeDocumentNecessitantNumLotSerie(Document document, ICacheHelper cacheHelper)
+        internal static bool EstTypeDocumentNecessitantNumLotSerie(this Document document, ICacheHelper cacheHelper)
         {
             switch (document.TypeDocument)
             {
@@ -387,7 +377,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                         case ProvenanceDocument.FactureAvoir:
                             return true;
                         default: return false;
@@ -423,7 +413,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                             return quantite < decimal.Zero;
                         case ProvenanceDocument.FactureAvoir:
                             return quantite > decimal.Zero;
@@ -442,7 +432,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // Only a plain purchase invoice with a positive quantity brings stock in.
                     // Credit notes and breakage never do.
-                    return (document.Provenance == ProvenanceDocument.Undefined && quantite > decimal.Zero);
+                    return (document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero);
                 default:
                     return false;
             }
@@ -496,7 +486,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.FactureAvoir:
-                        case ProvenanceDocument.Casse:
                             //si facture sous forme d'avoir ou casse la quantité se lit en négatif
                             quantiteEffective = -quantiteEffective;
                             break;
@@ -524,7 +513,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
@@ -533,7 +522,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // A sales credit note brings goods back, so a positive entry is an
                             // Entree.
                             return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                             return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         default:
                             return TypeMouvement.Aucun;
@@ -543,17 +532,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.FactureAvoir:
                             return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
-                        case ProvenanceDocument.Casse:
-                            // Breakage on a purchase invoice gives a stock debit or credit instead
-                            // of an in or out movement.
-                            return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
-                        case ProvenanceDocument.Undefined:
+                        case ProvenanceDocument.Normale:
                             return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
                             return TypeMouvement.Aucun;
                     }
                 case TypeDocument.BonAvoirAchat:
-                    return (!quantiteSaisiePositive) ? TypeMouvement.CreditSurStock : TypeMouvement.DebitSurStock;
+                    return (!quantiteSaisiePositive) ? TypeMouvement.EntreeFrancs : TypeMouvement.SortieFrancs;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -584,7 +569,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if (provenance == ProvenanceDocument.Casse || provenance == ProvenanceDocument.FactureAvoir)
+            if (provenance == ProvenanceDocument.FactureAvoir)
                 signe = -1;
             decimal valeur = decimal.One;
             // An unlisted unit keeps the factor 1, so its weight is taken as already in grams.
@@ -641,7 +626,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     // Invoices from a credit note or breakage never take shipping costs from the
                     // delivery mode.
-                    if (provenanceDocument != ProvenanceDocument.Undefined) return false;
+                    if (provenanceDocument != ProvenanceDocument.Normale) return false;
                     return true;
                 default: return false;
             }

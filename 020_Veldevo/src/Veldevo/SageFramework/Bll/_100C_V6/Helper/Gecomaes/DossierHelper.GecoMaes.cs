@@ -270,9 +270,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente &&
-                document.Provenance != ProvenanceDocument.SousTraitance &&
-                document.Provenance != ProvenanceDocument.VenteALaCommande)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
@@ -312,7 +310,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonRemboursement:
                     result.DO_Regime = (Int16)21;
                     result.DO_Transaction = (Int16)11;
                     break;
@@ -498,9 +495,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonDeRetourAchat &&
-                document.Provenance != ProvenanceDocument.SousTraitance &&
-                document.Provenance != ProvenanceDocument.VenteALaCommande)
+            if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
@@ -537,7 +532,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonRemboursementFourn:
                     result.DO_Regime = (Int16)11;
                     result.DO_Transaction = (Int16)11;
                     break;

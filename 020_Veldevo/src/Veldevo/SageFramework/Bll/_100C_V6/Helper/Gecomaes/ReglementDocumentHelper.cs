@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // GetNewF_DOCREGL.
                     fDocregl.DR_Equil = (short?)1;
                     break;
-                case TypeRepartitionReglement.Pourcent:
+                case TypeRepartitionReglement.Pourcentage:
                     fDocregl.DR_Equil = (short?)0;
                     fDocregl.DR_Pourcent = (decimal?)reglement.Valeur;
                     break;
@@ -361,7 +361,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
             else if (fDodRegl.DR_Pourcent.HasValue && fDodRegl.DR_Pourcent.Value != decimal.Zero)
             {
-                item.TypeValeur = TypeRepartitionReglement.Pourcent;
+                item.TypeValeur = TypeRepartitionReglement.Pourcentage;
                 item.Valeur = fDodRegl.DR_Pourcent.Value;
             }
             else

@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
                                          CodeJournalBanque = fEbanque.JO_Num,
                                          CodeJournalEncaissement = fEbanque.JO_NumEncaiss,
                                          CodeJournalEscompte = fEbanque.JO_NumEscompte,
-                                         Devise = (int)fEbanque.N_Devise,
+                                         Devise = (short)fEbanque.N_Devise,
                                          EstIntraGroupe = fEbanque.EB_IntraGroupe == 1,
                                          Guichet = fEbanque.EB_Guichet,
                                          Iban = fEbanque.EB_IBAN,

@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes {
         }
 
         public IList<MotifResiliation> GetMotifResiliationList() {
-            var helper = new MotifResiliationHelper(Manager);
+            var helper = new Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.MotifResiliationHelper(Manager);
 
             return helper.GetMotifResiliationList();
         }

@@ -217,13 +217,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                         return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
-                case TypeDocument.InternePrixRevient:
-                case TypeDocument.InterneCommande:
-                case TypeDocument.InternePreparation:
-                case TypeDocument.InterneMouvementAchat:
-                case TypeDocument.InterneMouvementVente:
-                case TypeDocument.InterneFabrication:
-                case TypeDocument.InterneNomenclature:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                         return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
             }
 
@@ -248,13 +248,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
         {
             var typeList = new List<TypeDocument>()
             {
-                 TypeDocument.InternePrixRevient,
-                 TypeDocument.InterneCommande,
-                 TypeDocument.InternePreparation,
-                 TypeDocument.InterneMouvementAchat,
-                 TypeDocument.InterneMouvementVente,
-                 TypeDocument.InterneFabrication,
-                 TypeDocument.InterneNomenclature
+                 TypeDocument.DocumentInterne1,
+                 TypeDocument.DocumentInterne2,
+                 TypeDocument.DocumentInterne3,
+                 TypeDocument.DocumentInterne4,
+                 TypeDocument.DocumentInterne5,
+                 TypeDocument.DocumentInterne6,
+                 TypeDocument.SaisieDuRealise
             };
 
             // Only the seven internal types are accepted; any other type throws instead of
@@ -746,13 +746,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
-                case TypeDocument.InternePrixRevient:
-                case TypeDocument.InterneCommande:
-                case TypeDocument.InternePreparation:
-                case TypeDocument.InterneMouvementAchat:
-                case TypeDocument.InterneMouvementVente:
-                case TypeDocument.InterneFabrication:
-                case TypeDocument.InterneNomenclature:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne(type);
                     break;
                 default:
@@ -824,7 +824,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
                 // The document passed in is updated with its final number, and that number is what
                 // the method returns.
                 document.NumeroDocument = f_docEntete.DO_Piece;
-                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument);
+                Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(document.TypeDocument, document.NumeroDocument, OperationType.Insertion);
             });
 
             return document.NumeroDocument;
@@ -971,7 +971,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             f_DocLigneRepository.Insert(dto);
 
             // On est obligé de récupérer la ligne via le cmMarq puisque le DL_No n'est pas renvoyé par le SQL... Chiant !
-            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
+            Criteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
             dto = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
 
             if (dto != null)
@@ -989,7 +989,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             f_DocLigneRepository.Insert(dto);
 
             // On est obligé de récupérer la ligne via le cmMarq puisque le DL_No n'est pas renvoyé par le SQL... Chiant !
-            ICriteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
+            Criteria criteria = new CriteriaComparison(Attributes.PropName<F_DOCLIGNE>(p => p.cbMarq), ComparisonOperator.Equals, dto.cbMarq);
             dto = f_DocLigneRepository.GetByCriteria(criteria).FirstOrDefault();
 
             if (dto != null)

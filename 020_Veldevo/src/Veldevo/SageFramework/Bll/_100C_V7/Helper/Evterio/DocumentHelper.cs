@@ -4,7 +4,7 @@ using Veldevo.SageFramework.Bll.Common;
 using Veldevo.SageFramework.Common.Extensions;
 using Veldevo.SageFramework.Dal._100C_V6.Dto;
 
-namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Evterio
+namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 {
     internal partial class DocumentHelper
     {

@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // bill of materials.
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
-                if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.Commerciale)
+                if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
                 {
                     throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
                 }
@@ -203,7 +203,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Changing the bill of materials during entry is only allowed for component or
             // commercial bills of materials.
-            if (article.AutorisationModificationNomenclatureEnSaisie && (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.Commerciale)) throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
+            if (article.AutorisationModificationNomenclatureEnSaisie && (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.CommercialeCompose)) throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
             if (article.TypeNomenclature == TypeNomenclature.Aucune && article.SaisieVariable) throw new Exception("La saisie variable n'est utilisable que dans le cas d'un article à nomenclature.");
 
             // Delay and parcel limits apply only to manufacturing bills of materials, with the
@@ -240,7 +240,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             if (article.VenteAuDebit)
             {
-                if (article.TypeSuiviStock == TypeSuiviStock.Unitaire || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                 {
                     throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
                 }
@@ -1017,7 +1017,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             if (articleGamme == null) return;
             if (articleGamme.IdGamme1 == 0 && articleGamme.IdGamme2 != 0) throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Unitaire || articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }
@@ -1990,8 +1990,8 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Unitaire)
-                    throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Unitaire} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
+                if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Serialise)
+                    throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Serialise} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
                 GetNewConditionnementHelper().CheckExists(idConditionnement);
             }
         }

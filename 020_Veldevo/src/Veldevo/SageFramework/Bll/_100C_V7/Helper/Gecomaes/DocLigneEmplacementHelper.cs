@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Only a returns location marks the whole quantity as to be checked; for other
             // locations DL_QteAControler keeps its stored value, or 0 on a new record.
-            if(emplacementEntree != null && emplacementEntree.TypeEmplacement == TypeEmplacement.Retour)
+            if(emplacementEntree != null && emplacementEntree.TypeEmplacement == TypeEmplacement.Contrôle)
             {
                 fDocLigneEmpl.DL_QteAControler = fDocLigneEmpl.DL_Qte;
             }

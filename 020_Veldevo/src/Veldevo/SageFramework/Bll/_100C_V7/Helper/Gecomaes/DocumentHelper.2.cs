@@ -121,8 +121,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			List<(string, TypeDocument)> numsAndTypeDocs = GetNumAndTypeDocs(listUpdateEnteteDoc);
 
 			// Récupérer les documents présents dans Sage
-			IF_DOCENTETERepository f_DOCENTETERepository = GetNewF_DOCENTETERepository();
-			IEnumerable<F_DOCENTETE> fDocTrouves = GetExistingDocumentsForUpdateChamps(f_DOCENTETERepository, numsAndTypeDocs, in infoLibreListDb);
+			F_DOCENTETERepository f_DOCENTETERepository = GetNewF_DOCENTETERepository();
+			List<F_DOCENTETE> fDocTrouves = GetExistingDocumentsForUpdateChamps(f_DOCENTETERepository, numsAndTypeDocs, in infoLibreListDb);
 
 			// Keyed by (DO_Piece, type); ToDictionary throws if the same pair is returned twice.
 			Dictionary<(string, TypeDocument), F_DOCENTETE> documentsDict = fDocTrouves.ToDictionary(doc => (doc.DO_Piece, (TypeDocument)doc.DO_Type), doc => doc);
@@ -138,15 +138,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 			CheckDocumentsInUseForUpdateChamps(numsAndTypeDocs);
 
 			TrackingHelper trackingHelper = GetNewTrackingHelper();
-			IEnumerable<InternalDtos.TrackingInfo> trackingInfoList = MapChampsAndGetTrackingInfos(trackingHelper, listUpdateEnteteDoc, fDocTrouves);
+			List<InternalDtos.TrackingInfo> trackingInfoList = MapChampsAndGetTrackingInfos(trackingHelper, listUpdateEnteteDoc, fDocTrouves);
 
 			// Writing, tracking and display refresh share one transaction, so a failure rolls back
 			// all documents together.
 			ExecuteInTransaction(() =>
 			{
-				f_DOCENTETERepository.Update(fDocTrouves);
-				trackingHelper.AddTrackingInfo(trackingInfoList);
-				this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentsDisplay(fDocTrouves, OperationType.MiseAJour);
+				fDocTrouves.ForEach(f_DOCENTETERepository.Update);
+				trackingInfoList.ForEach(trackingHelper.AddTrackingInfo);
+				fDocTrouves.ForEach(fDoc => this.Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)fDoc.DO_Type, fDoc.DO_Piece, OperationType.MiseAJour));
 			});
 		}
 

@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (champsDocumentUpdate.Champ)
                         {
-                            case ChampsDocumentUpdate.CA_Num:
+                            case ChampsDocumentUpdate.Affaire:
                                 CheckSectionAnalytique(champsDocumentUpdate.Value);
                                 break;
 
@@ -122,28 +122,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 CheckDateLivraison(champsDocumentUpdate.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.CodeModeExpedition:
+                            case ChampsDocumentUpdate.Expedition:
                                 CheckModeExpedition(champsDocumentUpdate.Value);
                                 break;
 
                             // These fields take their value as sent, with no check here.
-                            case ChampsDocumentUpdate.PrixBaseHt: break;
+                            case ChampsDocumentUpdate.Entete1: break;
 
-                            case ChampsDocumentUpdate.CodeRepresentant:
+                            case ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(champsDocumentUpdate.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.ModaliteLivraison: break;
+                            case ChampsDocumentUpdate.Entete2: break;
 
-                            case ChampsDocumentUpdate.StatutMotifDevis:
+                            case ChampsDocumentUpdate.Statut:
                                 // The result of the conversion is not kept; the call is made only
                                 // for the exception it raises on a value it cannot convert.
                                 ConvertToStatutMotifDevis(champsDocumentUpdate.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.CodeModePaiement: break;
+                            case ChampsDocumentUpdate.Entete3: break;
 
-                            case ChampsDocumentUpdate.ConditionReg: break;
+                            case ChampsDocumentUpdate.Entete4: break;
 
                             case ChampsDocumentUpdate.Reference: break;
 

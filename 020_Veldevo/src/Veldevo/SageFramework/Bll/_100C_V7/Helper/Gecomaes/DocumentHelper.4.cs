@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             string stringValue = string.Empty;
 
-            if (document.Domaine != DomaineDocument.ArticleServiceTransfertInterne)
+            if (document.Domaine != DomaineDocument.DocumentInterne)
             {
                 var matchingDocument = GetDocumentTypeLibelleBase().FirstOrDefault(o => o.TypeDocument == document.TypeDocument);
 
@@ -198,10 +198,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             criteriaList.Add(criteriaTypeDocument2);
             var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonDeCommandeVente);
             criteriaList.Add(criteriaTypeDocument3);
-            var criteriaTypeDocument4 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAchat);
-            criteriaList.Add(criteriaTypeDocument4);
-            var criteriaTypeDocument5 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonEchange);
-            criteriaList.Add(criteriaTypeDocument5);
 
             // Every exclusion is a Different test on DO_Type, so removing one lets that document
             // type back into every search built from this method.
@@ -330,28 +326,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireNumero:
+                case ChampsDocumentUpdate.Affaire:
                     // Only the invoices in the two comptabilisé states lock the affaire; for every
                     // other type it may be changed.
                     return CanUpdateChampsAffaire(typeDocument, provenance);
                 case ChampsDocumentUpdate.DateLivraison:
                     return CanUpdateChampsDateLivraison(typeDocument, provenance);
-                case ChampsDocumentUpdate.DepotCode:
+                case ChampsDocumentUpdate.Depot:
                     return CanUpdateChampsDepot(typeDocument, provenance);
-                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
-                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
-                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
-                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete4:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete2:
                     return CanUpdateChampsEntete(typeDocument, provenance);
-                case ChampsDocumentUpdate.ExpeditionNom:
+                case ChampsDocumentUpdate.Expedition:
                     return CanUpdateChampsExpedition(typeDocument, provenance);
-                case ChampsDocumentUpdate.ReferenceDocument:
+                case ChampsDocumentUpdate.Reference:
                     return CanUpdateChampsReference(typeDocument, provenance);
-                case ChampsDocumentUpdate.RepresentantCode:
+                case ChampsDocumentUpdate.Representant:
                     return CanUpdateChampsRepresentant(typeDocument, provenance);
-                case ChampsDocumentUpdate.StatutDocument:
+                case ChampsDocumentUpdate.Statut:
                     return CanUpdateChampsStatut(typeDocument, provenance);
-                case ChampsDocumentUpdate.RemiseTaux:
+                case ChampsDocumentUpdate.Escompte:
                     return CanUpdateEscompte(typeDocument, provenance, isValidee, numDoc);
                 // A field this switch does not list throws instead of returning false, so
                 // CheckChampsModifiablesForUpdateChamps stops on it and does not report it as a
@@ -407,15 +403,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonDeRetourAchat:
                     return false;
-                // A BL/facture comptabilisé keeps an editable depot unless its provenance is
-                // ECommerce.
-                case TypeDocument.FactureComptabiliseeVente:
-                    if (provenance == ProvenanceDocument.ECommerce)
-                    {
-                        return false;
-                    }
-
-                    return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -432,7 +419,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     var typeMouvement = documentInterne.TypeMouvementStockDocInterne;
                     // Internal documents that move stock out or transfer it keep their depot
                     // fixed; an entry or any other movement type may change it.
-                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock || typeMouvement == TypeMouvementStockDocInterne.Transfert)
+                    if (typeMouvement == TypeMouvementStockDocInterne.SortieStock)
                     {
                         return false;
                     }
@@ -472,7 +459,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 || typeDocument == TypeDocument.BonDeRetourVente
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock
-                || typeDocument == TypeDocument.AchatComptabilise)
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -533,7 +520,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (champs)
             {
-                case ChampsDocumentUpdate.AffaireNumero:
+                case ChampsDocumentUpdate.Affaire:
                     CheckAndMapUpdateChampsAffaire(fDocEnTete, value);
                     return;
                 case ChampsDocumentUpdate.DateLivraison:
@@ -541,34 +528,34 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return;
                 // The order is libellé to Coord01, ville to Coord02, code postal to Coord03 and
                 // pays to Coord04; a new coordinate case must keep this mapping.
-                case ChampsDocumentUpdate.CoordonneesGeographiqueLibelle:
+                case ChampsDocumentUpdate.Entete1:
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.CoordonneesGeographiqueVille:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.CoordonneesGeographiqueCodePostal:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.CoordonneesGeographiquePays:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     return;
-                case ChampsDocumentUpdate.ExpeditionNom:
+                case ChampsDocumentUpdate.Expedition:
                     CheckAndMapUpdateChampsExpedition(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.ReferenceDocument:
+                case ChampsDocumentUpdate.Reference:
                     MapUpdateChampsReference(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.RepresentantCode:
+                case ChampsDocumentUpdate.Representant:
                     CheckAndMapUpdateChampsRepresentant(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.StatutDocument:
+                case ChampsDocumentUpdate.Statut:
                     MapUpdateChampsStatut(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.DepotCode:
+                case ChampsDocumentUpdate.Depot:
                     CheckAndMapChampsDepot(fDocEnTete, value);
                     return;
-                case ChampsDocumentUpdate.RemiseTaux:
+                case ChampsDocumentUpdate.Escompte:
                     CheckAndMapChampEscompte(fDocEnTete, value);
                     return;
                 // This is a separate list from the one in CanUpdateChamps, so a new field has to
@@ -597,6 +584,26 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             DateTime date = CheckDateLivraison(value);
             MapUpdateChampsDateLivraison(fDocEnTete, date);
+        }
+
+        /// <summary>
+        /// The discount rate changes the amounts of the document, so it stays as it is on a
+        /// validated document and on an accounted invoice.
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+            {
+                return false;
+            }
+
+            return true;
         }
     }
 }

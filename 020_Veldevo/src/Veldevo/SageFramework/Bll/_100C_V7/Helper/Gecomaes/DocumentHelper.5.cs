@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents have no third party, so its settings are not loaded. Without this
             // check the lookup would throw for an unknown account.
-            if (document.TypeDocument != TypeDocument.Stock)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
             }
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Stock documents are cleared of every third-party, sales-rep, address, analytic and
             // shipping value that earlier steps may have set.
-            if (document.TypeDocument == TypeDocument.Stock)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 entete.DO_NbFacture = (short)0;
                 entete.CG_Num = null;
@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Non-stock documents always get at least one invoice copy. Stock documents keep
                 // 0.
-                if (entete.DO_NbFacture == 0 && entete.DO_Type != (short)TypeDocument.Stock)
+                if (entete.DO_NbFacture == 0 && entete.DO_Type != (short)TypeDocument.SaisieDuRealise)
                 {
                     entete.DO_NbFacture = 1;
                 }
@@ -391,7 +391,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             bool statutPerdu = false;
             bool statutArchive = false;
 
-            // When no parameter row exists, the status is Edite and the series is left unchanged.
+            // When no parameter row exists, the status is Accepte and the series is left unchanged.
             // Domains other than sales, purchase and internal set neither.
             if (domaine == DomaineDocument.Vente)
             {
@@ -412,7 +412,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -431,7 +431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -450,7 +450,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -469,40 +469,40 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Any requested status that is not allowed falls back to Edite. A requested Preparation
+        /// Any requested status that is not allowed falls back to Accepte. A requested Saisie
         /// falls back first to Confirme, when only that is enabled.
         /// </summary>
         private void SetStatutDocumentBasic(F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme)
         {
-            if (statut == (int)EnumSage.StatutDocument.Preparation)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Preparation;
+                    entete.DO_Statut = (int)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
-            else if (statut == (int)EnumSage.StatutDocument.Confirme)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                entete.DO_Statut = (int)StatutDocument.Accepte;
             }
         }
 
@@ -513,57 +513,57 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private void SetStatutDocumentVente(F_DOCENTETE entete, int statut, bool statutSaisie, bool statutConfirme,
                                             bool statutPerdu, bool statutArchive)
         {
-            if (statut == (int)EnumSage.StatutDocument.Preparation)
+            if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Preparation;
+                    entete.DO_Statut = (int)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
-            else if (statut == (int)EnumSage.StatutDocument.Confirme)
+            else if (statut == (int)StatutDocument.Confirme)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Confirme;
+                    entete.DO_Statut = (int)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
-            else if (statut == (int)EnumSage.StatutDocument.Perdu)
+            else if (statut == (int)StatutDocument.Perdu)
             {
                 if (statutPerdu)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Perdu;
+                    entete.DO_Statut = (int)StatutDocument.Perdu;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
-            else if (statut == (int)EnumSage.StatutDocument.Archive)
+            else if (statut == (int)StatutDocument.Archive)
             {
                 if (statutArchive)
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Archive;
+                    entete.DO_Statut = (int)StatutDocument.Archive;
                 }
                 else
                 {
-                    entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                    entete.DO_Statut = (int)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (int)EnumSage.StatutDocument.Edite;
+                entete.DO_Statut = (int)StatutDocument.Accepte;
             }
         }
 

@@ -315,7 +315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // to get DC_IdCol. For example, a sales invoice of provenance Magasin gives 8, so
             // column 7. A pair not listed, including an invoice with a provenance other than
             // Normal, Magasin or Transfert, gives 0, which callers turn into column -1.
-            if (domaine == DomaineDocument.GC)
+            if (domaine == DomaineDocument.Vente)
             {
                 switch (type)
                 {
@@ -323,8 +323,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         return 1;
                     case TypeDocument.BonDeCommandeVente:
                         return 2;
-                    case TypeDocument.VenteProFormaEnCompte:
-                        return 3;
                     case TypeDocument.PreparationDeLivraisonVente:
                         return 4;
                     case TypeDocument.BonDeLivraisonVente:
@@ -334,17 +332,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.Magasin:
-                                return 8;
-                            case ProvenanceDocument.Transfert:
-                                return 9;
                         }
                         break;
                     case TypeDocument.BonDeRetourVente:
                         return 10;
                 }
             }
-            else if (domaine == DomaineDocument.GP)
+            else if (domaine == DomaineDocument.Achat)
             {
                 switch (type)
                 {
@@ -352,8 +346,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         return 1;
                     case TypeDocument.BonDeCommandeAchat:
                         return 2;
-                    case TypeDocument.AchatProFormaEnCompte:
-                        return 3;
                     case TypeDocument.PreparationDeCommandeAchat:
                         return 4;
                     case TypeDocument.BonDeLivraisonAchat:
@@ -363,54 +355,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
-                            case ProvenanceDocument.Magasin:
-                                return 8;
-                            case ProvenanceDocument.Transfert:
-                                return 9;
                         }
                         break;
                     case TypeDocument.BonDeRetourAchat:
                         return 10;
                 }
             }
-            else if (domaine == DomaineDocument.GI)
+            else if (domaine == DomaineDocument.Stock)
             {
                 switch (type)
                 {
-                    case TypeDocument.SaisieGSAjustementStock:
-                        return 1;
-                    case TypeDocument.SaisieGSApprovisionnement:
-                        return 2;
-                    case TypeDocument.SaisieGSDemarque:
-                        return 3;
-                    case TypeDocument.SaisieGSConsommationReel:
-                        return 4;
                     case TypeDocument.VirementDeDepotDepotStock:
                         return 5;
-                    case TypeDocument.SaisieGSConsommationEnvisage:
-                        return 6;
-                    case TypeDocument.SaisieGSFondCaisse:
-                        return 7;
                 }
             }
             else
             {
                 switch (type)
                 {
-                    case TypeDocument.Previsionnel:
-                        return 1;
                     case TypeDocument.BonDeCommandeVente:
                         return 2;
-                    case TypeDocument.ProFormaMagasin:
-                        return 3;
                     case TypeDocument.PreparationDeLivraisonVente:
                         return 4;
-                    case TypeDocument.TicketCaisse:
-                        return 5;
-                    case TypeDocument.TicketIdentifie:
-                        return 6;
-                    case TypeDocument.TicketEncaissement:
-                        return 7;
                 }
             }
             return 0;

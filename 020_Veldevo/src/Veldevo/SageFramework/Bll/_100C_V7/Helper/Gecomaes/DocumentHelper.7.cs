@@ -33,8 +33,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 //Domaine = Document d'achat
                 new DocumentTypeLibelle(){Libelle = "Demande d'achat",TypeDocument=TypeDocument.DemandeAchat},
-                new DocumentTypeLibelle(){Libelle = "Préparation de Commande",TypeDocument=TypeDocument.BAchat},
-                new DocumentTypeLibelle(){Libelle = "Bon de Commande",TypeDocument=TypeDocument.BCAchat},
+                new DocumentTypeLibelle(){Libelle = "Préparation de Commande",TypeDocument=TypeDocument.PreparationDeCommandeAchat},
+                new DocumentTypeLibelle(){Libelle = "Bon de Commande",TypeDocument=TypeDocument.BonDeCommandeAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BonDeLivraisonAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BonDeRetourAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirVente},
@@ -42,8 +42,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureVente},
 
                 //Domaine = Document de stock
-                new DocumentTypeLibelle(){Libelle = "Mouvement d’entrée",TypeDocument=TypeDocument.MvtStkEntree},
-                new DocumentTypeLibelle(){Libelle = "Mouvement de sortie",TypeDocument=TypeDocument.MvtStkSorti},
+                new DocumentTypeLibelle(){Libelle = "Mouvement d’entrée",TypeDocument=TypeDocument.MouvementEntreeStock},
+                new DocumentTypeLibelle(){Libelle = "Mouvement de sortie",TypeDocument=TypeDocument.MouvementDeSortieStock},
                 new DocumentTypeLibelle(){Libelle = "Dépréciation de stock",TypeDocument=TypeDocument.DepreciationDeStock},
                 new DocumentTypeLibelle(){Libelle = "Virement de dépôt à dépôt",TypeDocument=TypeDocument.VirementDeDepotDepotStock},
 
@@ -70,25 +70,25 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 switch (row.cbIndice.GetValueOrDefault())
                 {
                     case 1:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DevisInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.CommandeInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.ExpeditionPrepaInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.BLClientInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.BRetourClientInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.BAvoirClientInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
-                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.FactureClientInterne });
+                        list.Add(new DocumentTypeLibelle() { Libelle = row.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
                         break;
                     default:
                         break;
@@ -324,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // The Affaire type skips all third-party, numbering-series and price checks. Only the
             // purchasing-group ban below and the shared warehouse, section, staff and language
             // checks apply to it.
-            if (document.TypeDocument != TypeDocument.Affaire)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // An internal type is accepted only if its internal settings row has a non-empty
                 // title, because GetDocumentTypeInterneLibelle leaves out rows with no title.

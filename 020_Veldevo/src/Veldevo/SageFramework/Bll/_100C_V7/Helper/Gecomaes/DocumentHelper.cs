@@ -154,37 +154,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
                 case (short)TypeDocument.BonAvoirAchat:
-                case (short)TypeDocument.PrelevementAchat:
                     result = new DocumentAchat((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.Cotation:
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.PrelevementClient:
                     result = new DocumentVente((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.DepotDepot:
-                case (short)TypeDocument.Fabrication:
-                case (short)TypeDocument.Demontage:
+                case (short)TypeDocument.BonDeFabricationStock:
                     result = new DocumentStock((TypeDocument)objet.DO_Type);
                     break;
-                case (short)TypeDocument.DE_Depot:
-                    result = new DocumentDepotDepot();
-                    break;
-                case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.DepenseInterne:
-                case (short)TypeDocument.GainInterne:
-                case (short)TypeDocument.GenerationAchatInterne:
-                case (short)TypeDocument.GenerationVenteInterne:
-                case (short)TypeDocument.PrixRevientInterne:
-                case (short)TypeDocument.ReliquatAchatInterne:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne5:
+                case (short)TypeDocument.DocumentInterne3:
+                case (short)TypeDocument.DocumentInterne4:
+                case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.SaisieDuRealise:
                     result = new DocumentInterne((TypeDocument)objet.DO_Type);
                     break;
                 default:
@@ -448,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.PrixRevientInterne,
+                                TypeDocument = TypeDocument.DocumentInterne1,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -459,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.DepenseInterne,
+                                TypeDocument = TypeDocument.DocumentInterne2,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -470,7 +460,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.GenerationAchatInterne,
+                                TypeDocument = TypeDocument.DocumentInterne3,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -481,7 +471,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.GenerationVenteInterne,
+                                TypeDocument = TypeDocument.DocumentInterne4,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -492,7 +482,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.GainInterne,
+                                TypeDocument = TypeDocument.DocumentInterne5,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -503,7 +493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.DepenseInterne,
+                                TypeDocument = TypeDocument.DocumentInterne2,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });
@@ -514,7 +504,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.ReliquatAchatInterne,
+                                TypeDocument = TypeDocument.SaisieDuRealise,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });

@@ -390,7 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<StockEmplacement> list = null;
             // These document types put goods in, so an entry location is preferred over a stock
             // location.
-            if (document.TypeDocument == TypeDocument.DocumentChoixFabricant || (document.TypeDocument == TypeDocument.DocumentAchat && document.Provenance == ProvenanceDocument.DocumentStock) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.DocumentStockPrepatation && document.Provenance == ProvenanceDocument.DocumentCommande) || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => false).ToList();
                 if (list != null && list.Count > 0)
@@ -409,17 +409,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             switch (prioriteDestockage)
             {
-                case PrioriteDestockage.NePasGererStockEmplacement:
+                case PrioriteDestockage.EmplacementPrincipal:
                     {
                         ligneArticle.IdEmplacement = idEmplacementDefaut;
                         break;
                     }
-                case PrioriteDestockage.QuantiteEmplacementMaximaleSuffisante:
+                case PrioriteDestockage.EmplacementNonPrincipal:
                     {
                         // Non-empty stock locations are sorted by largest quantity first. The
                         // first one other than the default that covers the line's quantity is
                         // chosen.
-                        list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Stock).OrderByDescending((StockEmplacement o) => o.QteStock).ToList();
+                        list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.QteStock > 0m && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending((StockEmplacement o) => o.QteStock).ToList();
                         if (list != null && list.Count > 0)
                         {
                             StockEmplacement stockEmplacement3 = list.FirstOrDefault((StockEmplacement o) => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
@@ -443,7 +443,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         ligneArticle.IdEmplacement = idEmplacementDefaut;
                         break;
                     }
-                case PrioriteDestockage.QuantiteEmplacementMaximale:
+                case PrioriteDestockage.ZoneEmplacement:
                     {
                         throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
@@ -670,7 +670,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         break;
                     }
-                case TypeSuiviStock.QuantiteSimple:
+                case TypeSuiviStock.CMUP:
                     {
                         CheckStockSuffisantSuppression(f_DOCLIGNE);
                         break;
@@ -707,10 +707,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         return;
                     }
                     break;
-                case TypeDocument.ValorisationStockGlobale:
-                case TypeDocument.CompteARebours:
-                case TypeDocument.ValorisationConsommation:
-                case TypeDocument.ChargementTransporteur:
                 case TypeDocument.BonDeFabricationStock:
                     break;
             }
@@ -1077,7 +1073,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         // On a stock compensation the price is reset to the average cost, stock
                         // amount divided by stock quantity. For example, 1000 / 40 gives 25. Lots
                         // copy the price of their entry line.
-                        if (document.TypeDocument == TypeDocument.CompensationStock)
+                        if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                         {
                             Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                             if (article.TypeSuiviStock != TypeSuiviStock.Serialise && article.TypeSuiviStock != TypeSuiviStock.ParLot)
@@ -1109,7 +1105,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
-            if (typeDocument == TypeDocument.CompensationStock)
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
             {
                 ligneArticle.RemiseValeur1 = 0m;
                 ligneArticle.RemiseValeur2 = 0m;
@@ -1294,7 +1290,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                     }
                 }
-                if (article.TypeSuiviStock == TypeSuiviStock.QuantiteSimple)
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
                 {
                     string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
                     CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);

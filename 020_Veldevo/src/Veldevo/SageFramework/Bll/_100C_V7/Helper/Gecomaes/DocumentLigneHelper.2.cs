@@ -287,12 +287,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // being undone.
                             if (fDocLigneEmplList.Count == 0)
                             {
-                                GestionStockSurSuppression(fDocLigne, fDocLigneInfo, -ligneArticle.Quantite, 0);
+                                GestionStockSurSuppression(fDocLigne, fDocLigneInfo, -ligneArticle.Quantite, 0, guidUtilisateur);
                             }
                             else
                             {
                                 foreach (var fDocLigneEmpl in fDocLigneEmplList)
-                                    GestionStockSurSuppression(fDocLigne, fDocLigneInfo, -fDocLigneEmpl.DL_Qte.Value, fDocLigneEmpl.DP_No);
+                                    GestionStockSurSuppression(fDocLigne, fDocLigneInfo, -fDocLigneEmpl.DL_Qte.Value, fDocLigneEmpl.DP_No, guidUtilisateur);
                             }
 
 
@@ -439,8 +439,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             docentete.DO_TotalTTC = arrondiedTotalTtc;
 
             var fDocReglList = GetDocReglCollectionOfDocument((int)docentete.DO_Type, docentete.DO_Piece);
-            var totalReglementsEspeces = fDocReglList.Where(o => o.DR_TypeRegl == (short?)RegltypeValue.Espèce).Sum(o => o.DR_Montant.GetValueOrDefault());
-            var totalReglements = fDocReglList.Where(o => o.DR_TypeRegl != (short?)RegltypeValue.Espèce).Sum(o => o.DR_Montant.GetValueOrDefault());
+            var totalReglementsEspeces = fDocReglList.Where(o => o.DR_TypeRegl == (short?)TypeReglement.Especes).Sum(o => o.DR_Montant.GetValueOrDefault());
+            var totalReglements = fDocReglList.Where(o => o.DR_TypeRegl != (short?)TypeReglement.Especes).Sum(o => o.DR_Montant.GetValueOrDefault());
 
 
             // Only cash payments reduce the net payable. Non-cash payments are kept separately in

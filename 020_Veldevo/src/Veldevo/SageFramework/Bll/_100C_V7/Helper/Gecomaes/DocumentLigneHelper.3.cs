@@ -86,10 +86,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // header carries no fee and no threshold until the mapping fills them in.
             var f_DocEnteteCourant = GetF_DOCENTETEThrowExceptionIfNull(document.TypeDocument, document.NumeroDocument);
             f_DocEnteteCourant.DO_Expedit = idModeExpedition;
-            f_DocEnteteCourant.DO_TypeFrais = (short)TypeFraisModeExpedition.PasDeFrais;
+            f_DocEnteteCourant.DO_TypeFrais = (short)TypeFraisModeExpedition.MontantForfaitaire;
             f_DocEnteteCourant.DO_ValFrais = 0;
             f_DocEnteteCourant.DO_TypeLigneFrais = (short)TypePrix.HT;
-            f_DocEnteteCourant.DO_TypeFranco = (short)TypeFrancoModeExpedition.Montant;
+            f_DocEnteteCourant.DO_TypeFranco = (short)TypeFrancoModeExpedition.MontantForfaitaire;
             f_DocEnteteCourant.DO_ValFranco = 0;
             f_DocEnteteCourant.DO_TypeLigneFranco = (short)TypePrix.HT;
 
@@ -178,7 +178,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 var francoEstOk = false;
                 if (findFranco) {
                     switch (typeFranco) {
-                        case TypeFrancoModeExpedition.Montant: {
+                        case TypeFrancoModeExpedition.MontantForfaitaire: {
                                 var valMontantHT = montantHT;
                                 // The threshold is compared against the total of the same price
                                 // kind it was entered in, excl. or incl. tax.
@@ -191,7 +191,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 }
                             }
                             break;
-                        case TypeFrancoModeExpedition.NbCoches: {
+                        case TypeFrancoModeExpedition.Quantite: {
                                 // Only Montant and NbCoches thresholds are checked; any other type
                                 // leaves the fee payable.
                                 if (nombreCoches >= valFrancoPort) {
@@ -211,15 +211,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     // With no-fee type the document value is taken as a flat amount, and the grid
                     // is never consulted.
-                    if (typeFraisDePort == TypeFraisModeExpedition.PasDeFrais) {
+                    if (typeFraisDePort == TypeFraisModeExpedition.MontantForfaitaire) {
                         montantHTFraisPort = valFraisPort;
                     } else if (valFraisPort == 0) {
                         // A mode whose calculation type is Montant, or a missing mode, skips the
                         // grid and falls through to the per-unit fallback.
-                        if (modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Montant) {
+                        if (modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Valeur) {
                             decimal valeurReference = 0;
                             switch (typeFraisDePort) {
-                                case TypeFraisModeExpedition.Coche:
+                                case TypeFraisModeExpedition.Quantite:
                                     valeurReference = nombreCoches;
                                     break;
                                 case TypeFraisModeExpedition.PoidsNet:
@@ -240,10 +240,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // below is skipped and the fee stays 0.
                             fraisPortGeneresParGrille = true;
                             if (fraisExpedition != null) {
-                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Unitaire) {
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.GrilleVariable) {
                                     decimal coef = 0;
                                     switch (typeFraisDePort) {
-                                        case TypeFraisModeExpedition.Coche:
+                                        case TypeFraisModeExpedition.Quantite:
                                         case TypeFraisModeExpedition.Colisage: {
                                                 coef = 1;
                                                 break;
@@ -268,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // unit of the chosen basis.
                     if (montantHTFraisPort == 0 && !fraisPortGeneresParGrille) {
                         switch (typeFraisDePort) {
-                            case TypeFraisModeExpedition.PasDeFrais: {
+                            case TypeFraisModeExpedition.MontantForfaitaire: {
                                     montantHTFraisPort = valFraisPort;
                                     break;
                                 }
@@ -282,7 +282,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     montantHTFraisPort = valFraisPort * poidBruts / 1000;
                                     break;
                                 }
-                            case TypeFraisModeExpedition.Coche: {
+                            case TypeFraisModeExpedition.Quantite: {
                                     montantHTFraisPort = valFraisPort * nombreCoches;
                                     break;
                                 }
@@ -298,9 +298,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 // stored value, financial and periodic credit notes take it negated, any other
                 // origin gets 0.
                 switch (provDocument) {
-                    case ProvenanceDocument.ManuelWithInventory:
-                        montantHTFraisPort = valFraisPort;
-                        break;
                     case ProvenanceDocument.FactureAvoir:
                     {
                             montantHTFraisPort = -valFraisPort;

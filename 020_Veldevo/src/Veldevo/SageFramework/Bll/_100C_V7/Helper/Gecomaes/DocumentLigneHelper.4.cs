@@ -45,7 +45,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.DevisVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             // Serial and lot articles take the cost recorded on the stock entry
                             // line of that lot or serial number. Cmup tracking falls to the
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Unitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = prixCMUP;
@@ -209,7 +209,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = prixCMUP;
                             break;
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
 
@@ -229,7 +229,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             // unit, while serial and lot articles get zero.
                             fDocLigne.DL_PrixRU = prixUnitaire;
                             break;
-                        case TypeSuiviStock.Unitaire:
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = 0;
                             break;
@@ -255,7 +255,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     // -25.00.
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
                                     break;
-                                case TypeSuiviStock.Unitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = 0;
                                     break;
@@ -266,7 +266,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.Unitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.ParLot:
                                     this.DefinePrixRU(fDocLigne, prixCMUP, ligneArticle.PrixRevientUnitaire);
@@ -294,7 +294,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
-                                case TypeSuiviStock.Unitaire:
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.ParLot:
                                     fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
@@ -313,106 +313,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             }
 
                             fDocLigne.DL_PrixRU = this.GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.EntreeDepot:
-                    // Untracked articles are not listed, so their DL_PrixRU is left as it was on a
-                    // depot entry.
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.ParLot:
-                            fDocLigne.DL_PrixRU = prixCMUP;
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.SortieDepot:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.CMUP:
-                            // On a depot exit, Cmup articles take the line's own unit price, not
-                            // the computed average.
-                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
-                            break;
-                        case TypeSuiviStock.Unitaire:
-                        case TypeSuiviStock.ParLot:
-                            fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-
-                            break;
-                    }
-
-                    break;
-
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.DocInterne:
-                case TypeDocument.AutreExploitation:
-                    // The stock movement kind is read from the cache using the line's document
-                    // type, not the header's, and it decides how the cost is derived.
-                    var docInterneInfo = this.CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument);
-
-                    switch (docInterneInfo.TypeMouvementStockDocInterne)
-                    {
-                        case TypeMouvementStockDocInterne.Stock:
-                        case TypeMouvementStockDocInterne.StockATerme:
-                            fDocLigne.DL_PrixRU = prixCMUP;
-
-                            break;
-
-                        // Documents without stock movement carry no cost price.
-                        case TypeMouvementStockDocInterne.SansMouvement:
-                            fDocLigne.DL_PrixRU = 0;
-
-                            break;
-
-                        case TypeMouvementStockDocInterne.EntreeStock:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Aucun:
-                                case TypeSuiviStock.ParLot:
-                                    fDocLigne.DL_PrixRU = prixCMUP;
-                                    break;
-                                default:
-                                    fDocLigne.DL_PrixRU = this.GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                            }
-
-                            break;
-
-                        case TypeMouvementStockDocInterne.SortieStock:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.Aucun:
-                                    fDocLigne.DL_PrixRU = prixCMUP;
-                                    break;
-                                case TypeSuiviStock.Unitaire:
-                                case TypeSuiviStock.ParLot:
-                                    // With no lot or serial number there is no entry line to look
-                                    // up, so DL_PrixRU is left unchanged.
-                                    if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
-                                    {
-                                        break;
-                                    }
-
-                                    fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
-
-                                    break;
-
-                                default:
-                                    fDocLigne.DL_PrixRU = this.GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-                                    break;
-                            }
-
                             break;
                     }
 

@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.Fabrication)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -349,7 +349,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            fDocLigne.DL_Escompte = (short)(article.TypeEscompte == EscompteArticle.Aucun ? 0 : 1);
+            fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Soumis ? 0 : 1);
 
             #endregion
 
@@ -358,8 +358,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Composite bill-of-materials parents, Tirage-domain lines and stock exits keep their
             // prices unset here. The prices still come from the mapping further down.
             if (
-                article.TypeNomenclature != TypeNomenclature.NomenclatureATypeCompose &&
-                ligneArticle.Domaine != DomaineDocument.Tirage &&
+                ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock
                 )
             {
@@ -421,8 +420,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             //recuperer le montant HT effectif quand ignoretaxe n'as pas ete choisi
             var montantHT = tuplePrixEffectif.Item1;
 
-            var montantDev =
-                MapMontants(fDocLigne, montantHT, ligneArticle.PrixUnitaireDevise,
+            MapMontants(
+                fDocLigne, montantHT, ligneArticle.PrixUnitaireDevise,
                     CacheHelper.Arrondis, Preferences, devise, document.CoursDevise,
                     ligneArticle.PrixUnitaireDeviseCalculeAutomatiquement);
 
@@ -565,7 +564,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            if (ligneArticle.Domaine == DomaineDocument.Tirage)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -626,14 +625,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 // Stratified parents are still treated as composite, but their container line may
                 // not be modified.
-                var modificationArticleConteneurPossible = article.TypeNomenclature != TypeNomenclature.NomenclatureATypeStratifie;
-                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.NomenclatureATypeCompose || article.TypeNomenclature ==TypeNomenclature.NomenclatureATypeStratifie;
+                var modificationArticleConteneurPossible = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
                 
                 IList< Tuple < NomenclatureArticle, DetailParametreNomenclature>> listeNomenclatureArticle = null;
 
                 // Kits always use the components supplied by the caller. Other types use them only
                 // when editing during entry is allowed.
-                if ((article.TypeNomenclature != TypeNomenclature.Kit && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.Kit)
+                if ((article.AutorisationModificationNomenclatureEnSaisie))
                 {
                     var cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
 

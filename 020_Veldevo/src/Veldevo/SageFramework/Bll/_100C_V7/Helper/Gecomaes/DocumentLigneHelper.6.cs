@@ -41,15 +41,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 // Both container kinds are flagged, so MapReferencesArticle leaves AF_RefFourniss
                 // untouched on their component lines in sales and transfer documents.
                 var articleConteneurTypeCompose =
-                    article.TypeNomenclature == TypeNomenclature.ConteneurEclate || article.TypeNomenclature == TypeNomenclature.Conteneur;
+                    article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 // récupération de la liste des composants
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
                 // Components come from the line's own nomenclature only for Standard articles, or
                 // for other kit types that allow the nomenclature to be changed during entry. In
                 // every other case the list stays null and no component line is built.
-                if ((article.TypeNomenclature != TypeNomenclature.Standard && article.AutorisationModificationNomenclatureEnSaisie)
-                    || article.TypeNomenclature == TypeNomenclature.Standard)
+                if ((article.AutorisationModificationNomenclatureEnSaisie))
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     // Every component is checked before any line is mapped, so a nested kit makes
@@ -272,7 +271,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Transfert:
+                case DomaineDocument.DocumentInterne:
                     // The customer's own tariff wins. Next comes the tariff of the customer's
                     // price category. With neither, the price is 0.
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
@@ -363,8 +362,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 //Si l'article est en suivie en lot / serie alors on test si les quantités des lots des articles suffise, si non throw. 
                 //On prend le premier lot dispo on insert la ligne avec. 
-                if (this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle).EstArticleEnSuiviStockLotSerie()
-                    && document.EstTypeDocumentNecessitantNumLotSerie(CacheHelper))
+                if (DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle))
+                    && DocumentLigneStaticFunctionHelper.EstTypeDocumentNecessitantNumLotSerie(document, CacheHelper))
                 {
                     // A new LigneArticle has no depot yet, so the document's depot is used for the
                     // lot search.
@@ -408,7 +407,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             CheckInfosInsertUpdate(ligneArticle, useSageProcess);
 
             // mapping des informations précédentes dans la classe DalContext
-            return MapInsert(ligneArticle, useSageProcess, articleConteneurTypeCompose, guidCreateur);
+            return MapInsert(ligneArticle, useSageProcess, articleConteneurTypeCompose, guidCreateur, null);
         }
 
         /// <summary>
@@ -523,44 +522,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     // These kinds are sold as plain articles, so the line is valued and carries no
                     // kit reference.
-                    case TypeNomenclature.Standard:
                     case TypeNomenclature.CommercialeComposant:
-                    case TypeNomenclature.Conteneurisable:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
-                        break;
-
-                    // A Conteneur carries the price on the parent line. Its components are marked
-                    // not valued and are linked to the parent through AR_RefCompose.
-                    case TypeNomenclature.Conteneur:
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        // The component list can be empty when the nomenclature could not be
-                        // changed during entry.
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (var item in FDocligneNomenclatureList)
-                            {
-                                item.DL_Valorise = 0;
-                                item.AR_RefCompose = article.Reference;
-                            }
-                        }
-
-                        break;
-
-                    // A ConteneurEclate does the reverse. The parent is not valued and the
-                    // components keep their own valued flag, while all of them get the kit
-                    // reference.
-                    case TypeNomenclature.ConteneurEclate:
-                        fDocLigneArticle.DL_Valorise = 0;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-
-                        foreach (var item in FDocligneNomenclatureList)
-                        {
-                            item.AR_RefCompose = article.Reference;
-                        }
-
                         break;
                 }
             }
@@ -595,7 +559,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.Transfert:
+                case DomaineDocument.DocumentInterne:
                     if (!articleConteneurTypeCompose)
                     {
                         fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
@@ -610,7 +574,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var domaine = ligneArticle.Domaine;
 
             // Pas de gestion des taxes pour les documents de stock et de transfert
-            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.Transfert)
+            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.DocumentInterne)
                 return;
 
             string codeTaxe1 = null;

@@ -140,13 +140,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         var articleFournisseur = Manager.Gecomaes.ArticleManager.GetArticleFournisseur(article.Reference, document.NumeroTiers);
                         if (articleFournisseur != null)
                         {
-                            idUnite = articleFournisseur.IdUnite;
+                            idUnite = (short)articleFournisseur.IdUnite;
                         }
                     }
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Ticket:
                 case DomaineDocument.DocumentInterne:
                     //rien à faire ici
                     break;

@@ -22,7 +22,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using CodeTaxeHelper = Veldevo.SageFramework.Bll._100C_V5.Helper.Common.CodeTaxeHelper;
+using CodeTaxeHelper = Veldevo.SageFramework.Bll.I7_70.Helper.Common.CodeTaxeHelper;
 using F_DOCENTETE = Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCENTETE;
 using F_DOCENTETERepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCENTETERepository;
 using F_DOCREGLRepository = Veldevo.SageFramework.Dal._100C_V6.Repository.F_DOCREGLRepository;

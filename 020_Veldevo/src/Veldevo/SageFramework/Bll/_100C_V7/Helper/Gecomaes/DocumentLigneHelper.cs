@@ -23,7 +23,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// SqlDateTime.MinValue is used as the "no date" value, because it is the earliest date the
         /// database date type can hold.
         /// </summary>
-        private readonly DateTime _minDateValue = SqlDateTime.MinValue;
+        private readonly DateTime MinDateValue = SqlDateTime.MinValue;
         private readonly DateTime _defaultCbModificationDateValue = SqlDateTime.MinValue;
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection = new List<TypeApplicationSage>()
         {
-            TypeApplicationSage.SageComptaComptabilite
+            TypeApplicationSage.GestionCommerciale
         };
 
         private ICacheHelper _cacheHelper;
@@ -149,7 +149,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> tuplefDocligneNomenclatureList = null;
 
                 var document = GetDocumentThrowExceptionIfNull(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
-                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.Garantie)
+                if (document.Domaine == DomaineDocument.Vente || document.Domaine == DomaineDocument.DocumentInterne)
                 {
                     var quantite = ligneArticle.Quantite;
 
@@ -384,17 +384,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             ligne.NumeroDocumentBC = objet.DL_PieceBC;
             ligne.NumeroDocumentBL = objet.DL_PieceBL;
             ligne.NumeroDocumentPL = objet.DL_PiecePL;
-            ligne.Date = objet.DO_Date ?? _minDateValue;
-            ligne.DateDE = objet.DL_DateDE ?? _minDateValue;
-            ligne.DateBC = objet.DL_DateBC ?? _minDateValue;
-            ligne.DateBL = objet.DL_DateBL ?? _minDateValue;
-            ligne.DatePL = objet.DL_DatePL ?? _minDateValue;
+            ligne.Date = objet.DO_Date ?? MinDateValue;
+            ligne.DateDE = objet.DL_DateDE ?? MinDateValue;
+            ligne.DateBC = objet.DL_DateBC ?? MinDateValue;
+            ligne.DateBL = objet.DL_DateBL ?? MinDateValue;
+            ligne.DatePL = objet.DL_DatePL ?? MinDateValue;
 
             ligne.InfosLibres = new ListInfoLibre();
             objet.GetInfoLibres().ForEach(o => ligne.InfosLibres.Add(o));
             ligne.Createur = objet.cbCreateur;
             ligne.DateModification = objet.cbModification ?? _defaultCbModificationDateValue;
-            ligne.DateCreation = objet.cbCreation ?? _minDateValue;
+            ligne.DateCreation = objet.cbCreation ?? MinDateValue;
             ligne.UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(objet.cbCreationUser);
 
             return ligne;

@@ -16,10 +16,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.PrecedentLong:
-                case TypeNomenclature.FormuleLong:
-                case TypeNomenclature.QuantitatifLong:
-                    return true;
                 default:
                     return false;
             }
@@ -39,18 +35,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.LotSerieEmplacement)
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
                     {
                         return false;
                     }
 
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Each internal document type has its own configured movement. Only a type set
                     // to raise or lower stock takes part; any other setting returns false.
                     var docInterneInfo = helper.GetDocumentInterneInfo(typeDocument);
@@ -66,13 +62,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 default:
                     return false;
@@ -87,15 +82,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             return typeSuiviStock == TypeSuiviStock.ParLot ||
                           typeSuiviStock == TypeSuiviStock.Serialise ||
-                          typeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
-                          typeSuiviStock == TypeSuiviStock.EmplacementLIFO ||
-                          typeSuiviStock == TypeSuiviStock.LotSerieEmplacement;
+                          typeSuiviStock == TypeSuiviStock.FIFO ||
+                          typeSuiviStock == TypeSuiviStock.LIFO ||
+                          (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot);
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.EmplacementFIFO ||
-                   article.TypeSuiviStock == TypeSuiviStock.EmplacementLIFO;
+            return article.TypeSuiviStock == TypeSuiviStock.FIFO ||
+                   article.TypeSuiviStock == TypeSuiviStock.LIFO;
         }
 
         /// <summary>
@@ -103,7 +98,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return article.TypeSuiviStock == TypeSuiviStock.LotSerieEmplacement ||
+            return (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) ||
                          article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
@@ -132,56 +127,32 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                     return false;
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantitePositive && stockNegatifAutorise;
-                case TypeDocument.SortieExterieur:
+                case TypeDocument.MouvementDeSortieStock:
                     return quantitePositive && stockNegatifAutorise;
-                case TypeDocument.IntermagMouvement:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
+                case TypeDocument.BonDeFabricationStock:
                     // Transfers and manufacturing documents always need a stock check, regardless
                     // of sign or preferences.
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                        case ProvenanceDocument.Interne:
-                            return false;
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifAutorise;
-                        case ProvenanceDocument.Magasinier:
                         default:
                             return false;
                     }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            // Externe supplier invoices are checked whatever the sign of the
-                            // quantity.
-                            return stockNegatifAutorise;
-                        case ProvenanceDocument.Normale:
-                            // On purchase-side documents the negative quantity is the one that
-                            // removes stock. That is why this sign test is the reverse of the one
-                            // on sales documents.
-                            return !quantitePositive && stockNegatifAutorise;
-                        case ProvenanceDocument.Interne:
-                            return false;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.BonDeLivraisonAchat:
-                    return !quantitePositive && stockNegatifAutorise;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -208,9 +179,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     return false;
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
@@ -218,39 +188,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                            return false;
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Interne:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return false;
-                        case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Interne:
-                            return true;
-                        default:
-                            return false;
-                    }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
-                        case TypeMouvementStockDocInterne.ConsultationStock:
-                            return true;
                         default:
                             return false;
                     }
@@ -273,22 +227,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -313,27 +266,26 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 case TypeDocument.FactureAchat:
                     var provenance = document.Provenance;
                     switch (provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -360,25 +312,24 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
-                case TypeDocument.ProductionSuivi:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -399,26 +350,25 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ApportExterieur:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.IntermagMouvement:
-                case TypeDocument.Fabrication:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.Externe:
                             return true;
                         default:
                             return false;
                     }
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -447,14 +397,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     return quantite > 0;
                 case TypeDocument.BonDeRetourAchat:
                     return quantite > 0;
-                case TypeDocument.ApportExterieur:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -467,19 +417,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // Only Standard supplier invoices with a positive quantity count as entries;
                     // Externe and Interne ones never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
-                case TypeDocument.FactureAchat:
-                    // Standard customer invoices bring stock in only with a negative quantity, and
-                    // Externe ones only with a positive one. This matches the directions in
-                    // GetTypeMouvementStock.
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return quantite > 0;
-                        case ProvenanceDocument.Normale:
-                            return quantite < 0;
-                        default:
-                            return false;
-                    }
                 default:
                     return false;
             }
@@ -497,26 +434,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                     return true;
                 case TypeDocument.FactureAchat:
-                    // Only Interne invoices forbid numbers; Standard, Externe and other
-                    // provenances do not.
-                    if (document.Provenance == ProvenanceDocument.Interne)
-                    {
-                        return true;
-                    }
 
                     return false;
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -545,10 +475,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
-                    case ProvenanceDocument.Externe:
-                    case ProvenanceDocument.Interne:
-                        quantiteEffective = -quantiteEffective;
-                        break;
                 }
             }
             return quantiteEffective;
@@ -564,66 +490,48 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             if (!EstArticleASuiviStock(article.TypeSuiviStock))
             {
-                return TypeMouvement.Standard;
+                return TypeMouvement.Aucun;
             }
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.ApportExterieur:
-                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.SortieExterieur:
-                case TypeDocument.ProductionSuivi:
-                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                case TypeDocument.MouvementEntreeStock:
+                    return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.SaisieDuRealise:
+                    return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.Externe:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
                         case ProvenanceDocument.Normale:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
                             // A Facture with Interne, Magasinier or any other unlisted provenance
                             // moves no tracked stock.
-                            return TypeMouvement.Standard;
-                    }
-                case TypeDocument.FactureAchat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Externe:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
-                        case ProvenanceDocument.Interne:
-                            // Interne supplier invoices give virtual movements instead of real
-                            // ones, and so do AvoirFournisseur lines below.
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
-                        case ProvenanceDocument.Normale:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
-                        default:
-                            return TypeMouvement.Standard;
+                            return TypeMouvement.Aucun;
                     }
                 case TypeDocument.BonAvoirAchat:
-                    return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieVirtuelle : TypeMouvement.LigneDocumentEntreeVirtuelle;
+                    return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 
-                case TypeDocument.EntreeMagasinJour:
-                case TypeDocument.SortieMagasinJour:
-                case TypeDocument.EntreeProduction:
-                case TypeDocument.SortieProduction:
-                case TypeDocument.LiberationProduction:
-                case TypeDocument.ProductionCorrective:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var docInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (docInterneInfo.TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.EntreeStock:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentEntreeReelle : TypeMouvement.LigneDocumentSortieReelle;
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         case TypeMouvementStockDocInterne.SortieStock:
-                            return quantiteSaisiePositive ? TypeMouvement.LigneDocumentSortieReelle : TypeMouvement.LigneDocumentEntreeReelle;
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
-                            return TypeMouvement.Standard;
+                            return TypeMouvement.Aucun;
                     }
                 default:
-                    return TypeMouvement.Standard;
+                    return TypeMouvement.Aucun;
             }
         }
 
@@ -635,11 +543,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             var signe = 1;
-            if (provenance == ProvenanceDocument.Externe ||
-                provenance == ProvenanceDocument.Interne)
-            {
-                signe = -1;
-            }
 
             decimal valeur = 1;
             switch (unitePoids)

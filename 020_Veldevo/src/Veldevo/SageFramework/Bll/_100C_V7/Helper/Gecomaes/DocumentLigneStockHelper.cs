@@ -55,7 +55,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // When the bin is unknown, it is treated as a storage bin, so no quantity is counted
             // as awaiting control.
-            TypeEmplacement typeEmplacement = TypeEmplacement.Stockage;
+            TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
             if (emplacement != null)
             {
                 typeEmplacement = emplacement.TypeEmplacement;
@@ -127,7 +127,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             Emplacement emplacement = CacheHelper.GetEmplacement(fGamStock.DE_No, idEmplacement);
 
-            TypeEmplacement typeEmplacement = TypeEmplacement.Stockage;
+            TypeEmplacement typeEmplacement = TypeEmplacement.Standard;
             if (emplacement != null)
             {
                 typeEmplacement = emplacement.TypeEmplacement;
@@ -219,8 +219,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // types fall through without any movement.
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.LotSerie:
-                case TypeSuiviStock.SerieNonSto:
+                case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.ParLot:
                     #region Gestion les appelles spécifiques appellés par le Manager
                     // A negative quantity here comes from an automatic call made when a document
                     // is transformed, so the movement direction depends on the document type and
@@ -229,30 +229,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         // For accessory documents, a transfer request takes the batch out and a
                         // purchase return puts it back.
-                        if (document.Provenance == ProvenanceDocument.Accessoire)
-                        {
-                            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
-                            {
-                                // Quantities are passed as absolute values because the direction
-                                // is chosen by which method is called.
-                                SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
-                            }
-                            if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
-                            {
-                                EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
-                            }
-                        }
-                        else
                         {
                             // A delivery note or an automatic purchase return line with a negative
                             // quantity puts the batch back into stock.
-                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.BonDeRetourAchat && document.Provenance == ProvenanceDocument.Auto))
+                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
                             {
                                 EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
                             // A credit note or an automatic transfer request with a negative
                             // quantity takes the batch out of stock.
-                            if (document.TypeDocument == TypeDocument.BonAvoirVente || (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock && document.Provenance == ProvenanceDocument.Auto))
+                            if (document.TypeDocument == TypeDocument.BonAvoirVente)
                             {
                                 SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
@@ -260,12 +246,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                     else // L'appel viens forcement de l'utilisateur
                     {
-                        // A positive quantity on an accessory document is not accepted and stops
-                        // the line with an exception.
-                        if (document.Provenance == ProvenanceDocument.Accessoire)
-                        {
-                            throw new System.ApplicationException();
-                        }
 
                         // For user lines the stock movement type of the line chooses the
                         // direction: 1 is an entry, 0 and 3 are exits. Other values record no
@@ -321,8 +301,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.LotSerie:
-                case TypeSuiviStock.SerieNonSto:
+                case TypeSuiviStock.Serialise:
+                case TypeSuiviStock.ParLot:
                     // DL_Qte, DL_MvtStock and DL_No must all be set on the line, since .Value
                     // throws on a null nullable.
                     DeleteLotSerie(fDocLigne.DL_No.Value, fDocLigne.DL_MvtStock.Value, Math.Abs(fDocLigne.DL_Qte.Value), repository);
@@ -398,22 +378,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Auto:
-                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
-                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
-                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
-
-                                // Quantities awaiting control follow the stock only when the bin
-                                // is a control bin.
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler - quantite;
-                                }
-
-                                break;
                         }
 
                         break;
@@ -424,43 +388,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            // A pre-order transfer request only adds value; its quantity is not
-                            // posted to stock at this level.
-                            case ProvenanceDocument.Precommande:
-                                fartStock.AS_MontSto = fartStock.AS_MontSto + montantHT;
-
-                                break;
-                            case ProvenanceDocument.Auto:
-                                // The unit cost is the net amount divided by the quantity, rounded
-                                // to the price precision; a zero quantity would already have
-                                // thrown when signe was computed.
-                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
-                                montant = cmup * quantite * signe;
-
-                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
-                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
-                                }
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
-                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
-
-                                break;
                         }
-
-                        break;
-                    }
-
-                // A purchase order only adds to the reserved quantity; stock and value are
-                // unchanged.
-                case TypeDocument.BonAchat:
-                    {
-                        fartStock.AS_QteRes = fartStock.AS_QteRes + quantite;
 
                         break;
                     }
@@ -468,17 +396,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     {
                         fartStock.AS_QtePrepa = fartStock.AS_QtePrepa + quantite;
-
-                        break;
-                    }
-
-                // Moins de stock value
-                case TypeDocument.Inventaire:
-                    {
-                        // Inventory only revalues the stock: the quantity is left untouched and
-                        // the value moves against the sign of the line, so a positive line lowers
-                        // the value by the net amount and a negative line raises it.
-                        fartStock.AS_MontSto = fartStock.AS_MontSto - (signe * montantHT);
 
                         break;
                     }
@@ -552,12 +469,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Mouvement de stock en fonction du Type de document
-                case TypeDocument.DocumentInterneSansTva:
-                case TypeDocument.DocumentInterneTtc:
-                case TypeDocument.DocumentInterneHt:
-                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
-                case TypeDocument.DocumentInterneHtAvecCaseATicker:
-                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         // Internal documents take their direction from the cached settings of the
                         // internal document type; a direction that is neither entry nor exit
@@ -669,12 +586,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonAchat:
-                    {
-                        fGamStock.GS_QteRes = fGamStock.GS_QteRes + quantite;
-
-                        break;
-                    }
 
                 case TypeDocument.PreparationDeLivraisonVente:
                     {
@@ -704,20 +615,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Auto:
-                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
-                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
-                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler - quantite;
-                                }
-
-                                break;
                         }
 
                         break;
@@ -727,43 +624,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Auto:
-                                // The unit cost is taken from the line's net amount divided by the
-                                // quantity and rounded to the price precision; for example 100.00
-                                // / 3 with 4 decimals gives 33.3333. A zero quantity makes this
-                                // division throw.
-                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
-                                // The amount is rebuilt from the rounded unit cost, so it can
-                                // differ slightly from the net amount; with the example above,
-                                // 33.3333 × 3 gives 99.9999.
-                                montant = cmupUnitaire * quantite * signe;
-
-                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
-                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
-                                }
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
-                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
-
-                                break;
-                            case ProvenanceDocument.Precommande:
-                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montantHT;
-
-                                break;
                         }
-
-                        break;
-                    }
-
-                case TypeDocument.Inventaire:
-                    {
-                        fGamStock.GS_MontSto = fGamStock.GS_MontSto - (signe * montantHT);
 
                         break;
                     }
@@ -813,12 +674,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.DocumentInterneSansTva:
-                case TypeDocument.DocumentInterneTtc:
-                case TypeDocument.DocumentInterneHt:
-                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
-                case TypeDocument.DocumentInterneHtAvecCaseATicker:
-                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 
@@ -928,19 +789,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Auto:
-                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler - quantite;
-                                }
-
-                                break;
                         }
 
                         break;
@@ -975,28 +823,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.VirementDeDepotDepotStock:
-                    {
-                        switch (document.Provenance)
-                        {
-                            case ProvenanceDocument.Auto:
-                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
-                                }
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
-
-                                break;
-                        }
-
-                        break;
-                    }
-
                 case TypeDocument.BonDeLivraisonAchat:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
@@ -1012,12 +838,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.DocumentInterneSansTva:
-                case TypeDocument.DocumentInterneTtc:
-                case TypeDocument.DocumentInterneHt:
-                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
-                case TypeDocument.DocumentInterneHtAvecCaseATicker:
-                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 
@@ -1116,19 +942,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         switch (document.Provenance)
                         {
-                            case ProvenanceDocument.Auto:
-                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler - quantite;
-                                }
-
-                                break;
                         }
 
                         break;
@@ -1163,28 +976,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.VirementDeDepotDepotStock:
-                    {
-                        switch (document.Provenance)
-                        {
-                            case ProvenanceDocument.Auto:
-                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
-
-                                if (typeEmplacement == TypeEmplacement.Contrôle)
-                                {
-                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
-                                }
-
-                                break;
-                            case ProvenanceDocument.Accessoire:
-                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
-
-                                break;
-                        }
-
-                        break;
-                    }
-
                 case TypeDocument.BonDeLivraisonAchat:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
@@ -1200,12 +991,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.DocumentInterneSansTva:
-                case TypeDocument.DocumentInterneTtc:
-                case TypeDocument.DocumentInterneHt:
-                case TypeDocument.DocumentInterneTtcAvecCaseATicker:
-                case TypeDocument.DocumentInterneHtAvecCaseATicker:
-                case TypeDocument.DocumentInterneSansTvaAvecCaseATicker:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         DocumentInterneInfo documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 

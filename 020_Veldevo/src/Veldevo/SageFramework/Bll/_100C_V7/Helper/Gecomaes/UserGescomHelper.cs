@@ -47,7 +47,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         #region Propriétés
 
-        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.GescomVeldevo;
+        public TypeApplicationSage TypeApplicationSage => TypeApplicationSage.GestionCommerciale;
 
         #endregion
 

@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
             // User names are resolved only against this application type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.V100c
+                TypeApplicationSage.Comptabilite
             };
         }
 

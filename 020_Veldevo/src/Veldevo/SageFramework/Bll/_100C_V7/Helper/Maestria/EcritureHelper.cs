@@ -42,6 +42,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 		/// </summary>
 		private readonly DateTime MinDateValue = SqlDateTime.MinValue;
 		/// <summary>
+		/// Creator code written into cbCreateur of the rows this helper inserts.
+		/// </summary>
+		private const string W100Value = "W100";
+		/// <summary>
 		/// <see cref="SqlDateTime.MinValue"/> because it is the min value that can be stored in a SQLTable for a datetime field
 		/// </summary>
 		private readonly DateTime DefaultCbModificationDateValue = SqlDateTime.MinValue;
@@ -2146,7 +2150,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 				// results would make Add throw.
 				var cbMarqCollectionDistinct = cbMarqCollection.Distinct();
 
-				IGenericRepository genericRepository = GetNewGenericRepository();
+				IGenericRepositoryV1 genericRepository = GetNewGenericRepository();
 
 				#region sql
 
@@ -2228,7 +2232,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			return new InfoLibreHelper(Manager);
 		}
 
-		private IGenericRepository GetNewGenericRepository()
+		private IGenericRepositoryV1 GetNewGenericRepository()
 		{
 			return new GenericRepository(Context);
 		}
@@ -2488,7 +2492,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 		{
 			Periode exercice = Manager.CommonManager.DossierManager.GetExerciceByDate(ecriture.DateEcriture);
 
-			IGenericRepository genericRepo = GetNewGenericRepository();
+			IGenericRepositoryV1 genericRepo = GetNewGenericRepository();
 
 			// The highest letter already used on the same account and third party within the
 			// entry's fiscal year is the base for the next one.

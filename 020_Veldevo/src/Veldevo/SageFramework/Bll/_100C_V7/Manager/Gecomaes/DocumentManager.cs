@@ -188,26 +188,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.TicketDeCaisse:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     return
                         helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
-                case TypeDocument.Affaire:
-                case TypeDocument.AtelierPrevisionnel:
-                case TypeDocument.AvisDInterventionTechnique:
-                case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.SaisieDuRealise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
                     return
                         helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -236,12 +231,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
         {
             var typesDocumentInterne = new List<TypeDocument>
             {
-                TypeDocument.Affaire,
-                TypeDocument.AtelierPrevisionnel,
-                TypeDocument.AvisDInterventionTechnique,
-                TypeDocument.BonDAtelier,
+                TypeDocument.SaisieDuRealise,
+                TypeDocument.DocumentInterne1,
+                TypeDocument.DocumentInterne2,
+                TypeDocument.DocumentInterne3,
                 TypeDocument.DemandeAchat,
-                TypeDocument.FicheDeFabrication,
+                TypeDocument.DocumentInterne4,
                 TypeDocument.BonDeLivraisonAchat
             };
 
@@ -714,7 +709,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.TicketDeCaisse:
                     result = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
@@ -723,20 +717,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                     result = new DocumentAchat(type);
                     break;
-                case TypeDocument.ArticlesVendus:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDInventaire:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     result = new DocumentStock(type);
                     break;
-                case TypeDocument.Affaire:
-                case TypeDocument.AtelierPrevisionnel:
-                case TypeDocument.AvisDInterventionTechnique:
-                case TypeDocument.BonDAtelier:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FicheDeFabrication:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.SaisieDuRealise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
                     result = new DocumentInterne(type);
                     break;
                 default:
@@ -879,7 +869,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             documentLigneHelper.CheckInfosInsertUpdate(ligneArticle, useSageProcess);
 
             List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>> mapLigneResult =
-                documentLigneHelper.MapInsert(ligneArticle, useSageProcess, editable: false, guidCreateur: guidCreateurChecked, parametreNomenclatureDico);
+                documentLigneHelper.MapInsert(ligneArticle, useSageProcess, articleConteneurTypeCompose: false, guidCreateur: guidCreateurChecked, parametreNomenclatureDico);
 
             F_DOCLIGNERepository repoLigne = GetNewF_DOCLIGNERepository();
 

@@ -125,7 +125,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
                 }
                 // Maps onto the loaded entity so that fields Banque does not carry keep their
                 // stored values.
-                fBanque = helper.Map(banque, entity: fBanque);
+                fBanque = helper.Map(banque, guidCreateur: null, fBanque: fBanque);
                 repository.Update(fBanque);
                 Manager.CommonManager.UtilitiesManager.RefreshSageBanqueDisplay(banque, OperationType.MiseAJour);
             });

@@ -142,7 +142,7 @@ FROM
 
                 // The display refresh runs inside the transaction, so a failure there also rolls
                 // back the insert.
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.InsertOrUpdateOrDelete);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.MiseAJour);
             });
         }
 
@@ -191,7 +191,7 @@ FROM
                 // here, while Delete guards the same call.
                 trackingHelper.AddTrackingInfo(trackingInfo);
 
-                this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.InsertOrUpdateOrDelete);
+                this.Manager.CommonManager.UtilitiesManager.RefreshSageBanqueTiersDisplay(banqueTiers.NumeroTiers, banqueTiers.Index, OperationType.MiseAJour);
             });
         }
 

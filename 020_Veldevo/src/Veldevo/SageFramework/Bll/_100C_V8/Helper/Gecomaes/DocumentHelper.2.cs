@@ -123,8 +123,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             this.ExecuteInTransaction(() =>
             {
-                repository.UpdateList(fDocTrouves);
-                trackingHelper.AddRangeTrackingInfo(trackingInfoList);
+                fDocTrouves.ForEach(repository.Update);
+                trackingHelper.AddTrackingInfo(trackingInfoList);
             });
         }
 

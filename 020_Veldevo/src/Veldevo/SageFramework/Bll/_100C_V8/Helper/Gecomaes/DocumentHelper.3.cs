@@ -118,22 +118,22 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
-                            case ChampsDocumentUpdate.Area: CheckSectionAnalytique(data.Value);
+                            case ChampsDocumentUpdate.Affaire: CheckSectionAnalytique(data.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.DeliveryDate: CheckDateLivraison(data.Value);
+                            case ChampsDocumentUpdate.DateLivraison: CheckDateLivraison(data.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.TransportMode: CheckModeExpedition(data.Value);
+                            case ChampsDocumentUpdate.Expedition: CheckModeExpedition(data.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.Representative: CheckRepresentant(data.Value);
+                            case ChampsDocumentUpdate.Representant: CheckRepresentant(data.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.QuoteStatut: ConvertToStatutMotifDevis(data.Value);
+                            case ChampsDocumentUpdate.Statut: ConvertToStatutMotifDevis(data.Value);
                                 break;
 
-                            case ChampsDocumentUpdate.Deposit: CheckDepot(data.Value);
+                            case ChampsDocumentUpdate.Depot: CheckDepot(data.Value);
                                 break;
 
                             case ChampsDocumentUpdate.Escompte: CheckEscompte(data.Value);
@@ -142,10 +142,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             // Free-text fields have no validation; they are listed so they skip
                             // the default that rejects unimplemented fields.
                             case ChampsDocumentUpdate.Reference:
-                            case ChampsDocumentUpdate.Header1:
-                            case ChampsDocumentUpdate.Header2:
-                            case ChampsDocumentUpdate.Header3:
-                            case ChampsDocumentUpdate.Header4:
+                            case ChampsDocumentUpdate.Entete1:
+                            case ChampsDocumentUpdate.Entete2:
+                            case ChampsDocumentUpdate.Entete3:
+                            case ChampsDocumentUpdate.Entete4:
                                 break;
 
                             // A field that passed the enum check but has no validator here is

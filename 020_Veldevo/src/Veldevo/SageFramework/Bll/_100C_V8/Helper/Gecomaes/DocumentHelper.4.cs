@@ -165,7 +165,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
             // Only the first match is kept. The type and piece number are expected to identify one
             // header.
-            F_DOCENTETE fDocEntete = repository.GetByCriteria(criteria, loadInfoLibres: lInfoLibre).FirstOrDefault();
+            F_DOCENTETE fDocEntete = repository.GetByCriteria(criteria, freeFields: lInfoLibre).FirstOrDefault();
             if (fDocEntete == null)
             {
                 throw new ArgumentException($"Le document {typeDocument} '{numeroDocument}' n'existe pas !");
@@ -202,23 +202,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                 criteriasTmp.Add(criteria);
             }
-
-            // These exclusions pass the type as an int, while the lookup above passes the enum
-            // itself. Both target the same DO_Type column.
-            Criteria criteria2 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveVente);
-            criteriasTmp.Add(criteria2);
-
-            Criteria criteria3 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveAchat);
-            criteriasTmp.Add(criteria3);
-
-            Criteria criteria4 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveStock);
-            criteriasTmp.Add(criteria4);
-
-            Criteria criteria5 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.Ticket);
-            criteriasTmp.Add(criteria5);
-
-            Criteria criteria6 = new CriteriaComparison(nameof(F_DOCENTETE.DO_Type), ComparisonOperator.NotEqualTo, (int)TypeDocument.ArchiveInterne);
-            criteriasTmp.Add(criteria6);
 
             Criteria finalCriteria = new CriteriaLogical(LogicalOperator.And, criteriasTmp);
             return finalCriteria;
@@ -360,10 +343,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     canUpdate = CanUpdateChampsExpedition(typeDocument, provenance);
                     break;
                 // All four free header text fields follow the same rule.
-                case ChampsDocumentUpdate.ChampsEntete_1:
-                case ChampsDocumentUpdate.ChampsEntete_2:
-                case ChampsDocumentUpdate.ChampsEntete_3:
-                case ChampsDocumentUpdate.ChampsEntete_4:
+                case ChampsDocumentUpdate.Entete1:
+                case ChampsDocumentUpdate.Entete2:
+                case ChampsDocumentUpdate.Entete3:
+                case ChampsDocumentUpdate.Entete4:
                     canUpdate = CanUpdateChampsEntete(typeDocument, provenance);
                     break;
                 case ChampsDocumentUpdate.Reference:
@@ -477,7 +460,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     // Ecart and Sortie internal documents lock the depot. Every other movement
                     // type keeps it editable.
-                    if(typeMvtStock == TypeMouvementStockDocInterne.Ecart || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
+                    if(typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
                     {
                         canUpdate = false;
                     }
@@ -530,7 +513,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     canUpdate = false;
                     break;
                 default:
@@ -617,16 +600,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 // The four free header fields share ConvertToDoCoord and differ only in the target
                 // column.
-                case ChampsDocumentUpdate.ChampsEntete_1:
+                case ChampsDocumentUpdate.Entete1:
                     fDocEnTete.DO_Coord01 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.ChampsEntete_2:
+                case ChampsDocumentUpdate.Entete2:
                     fDocEnTete.DO_Coord02 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.ChampsEntete_3:
+                case ChampsDocumentUpdate.Entete3:
                     fDocEnTete.DO_Coord03 = ConvertToDoCoord(value);
                     break;
-                case ChampsDocumentUpdate.ChampsEntete_4:
+                case ChampsDocumentUpdate.Entete4:
                     fDocEnTete.DO_Coord04 = ConvertToDoCoord(value);
                     break;
                 case ChampsDocumentUpdate.Expedition:
@@ -677,6 +660,20 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             DateTime dateLivraison = CheckDateLivraison(value);
             MapUpdateChampsDateLivraison(fDocEnTete, dateLivraison);
+        }
+
+        /// <summary>
+        /// L'escompte d'un document validé ne se modifie plus, ni celui d'un document dont un
+        /// règlement est déjà réglé (DR_Regle = 1).
+        /// </summary>
+        private bool CanUpdateEscompte(TypeDocument typeDocument, ProvenanceDocument provenance, bool isValidee, string numDoc)
+        {
+            if (isValidee)
+            {
+                return false;
+            }
+
+            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
         }
     }
 }

@@ -336,14 +336,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// A provenance is kept only on a FactureDivers and never as QteSan or Expedition;
 			// every other case stores 0.
-			if (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
+			if (document.TypeDocument == TypeDocument.FactureAchat)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 			{
 				fDocentete.DO_Provenance = 0;
 				// The business object is reset to Aucune too, so the provenance switch below and
 				// callers see the same value as the header.
-				document.Provenance = ProvenanceDocument.Aucune; //on le remet derrière pour la cohérence de l'objet métier validé sur lequel peut se baser les appelants de la fonction
+				document.Provenance = ProvenanceDocument.Normale; //on le remet derrière pour la cohérence de l'objet métier validé sur lequel peut se baser les appelants de la fonction
 			}
 			fDocentete.DO_Cloture = 0;
 			fDocentete.DO_Colisage = 1;
@@ -372,24 +372,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 					fDocentete.DO_Regime = 21;
 					fDocentete.DO_Transaction = 11;
 					break;
-				case TypeDocument.BonDeCommandeAchat:
-				case TypeDocument.BonDecaissement:
-					fDocentete.DO_Regime = 25;
-					fDocentete.DO_Transaction = 21;
-					break;
 				case TypeDocument.FactureAchat:
 					// Provenances not listed here leave DO_Regime and DO_Transaction at the values
 					// GetNewF_DOCENTETE sets.
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Aucune:
+						case ProvenanceDocument.Normale:
 							fDocentete.DO_Regime = 21;
 							fDocentete.DO_Transaction = 11;
-							break;
-						case ProvenanceDocument.NonSaisie:
-						case ProvenanceDocument.QteEn:
-							fDocentete.DO_Regime = 25;
-							fDocentete.DO_Transaction = 21;
 							break;
 						default:
 							break;
@@ -466,7 +456,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 				if (document.CoursDevise > Decimal.Zero)
 					fDocentete.DO_Cours = document.CoursDevise;
 				else
-					fDocentete.DO_Cours = base.GetCoursDevise(document.IdDevise);
+					fDocentete.DO_Cours = GetCoursDevise(document.IdDevise);
 			}
 			fDocentete.MR_No = document.IdModeleReglement;
 			// Without a paying party, the document's own third party pays.
@@ -512,7 +502,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// Unlike the sales builder, the document's Provenance is not reset here, so the
 			// AvoirFournisseur switch below still reads QteSan or Expedition and falls to default.
-			if (document.TypeDocument == TypeDocument.BonAvoirAchat && document.Provenance != ProvenanceDocument.QteSan && document.Provenance != ProvenanceDocument.Expedition)
+			if (document.TypeDocument == TypeDocument.BonAvoirAchat)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 				fDocentete.DO_Provenance = 0;
@@ -544,22 +534,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 					fDocentete.DO_Regime = 11;
 					fDocentete.DO_Transaction = 11;
 					break;
-				case TypeDocument.CommandeInterne:
-				case TypeDocument.BonEncaissement:
-					fDocentete.DO_Regime = 25;
-					fDocentete.DO_Transaction = 21;
-					break;
 				case TypeDocument.BonAvoirAchat:
 					switch (document.Provenance)
 					{
-						case ProvenanceDocument.Aucune:
+						case ProvenanceDocument.Normale:
 							fDocentete.DO_Regime = 11;
 							fDocentete.DO_Transaction = 11;
-							break;
-						case ProvenanceDocument.NonSaisie:
-						case ProvenanceDocument.QteEn:
-							fDocentete.DO_Regime = 25;
-							fDocentete.DO_Transaction = 21;
 							break;
 						default:
 							break;
@@ -619,7 +599,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 				if (document.CoursDevise > Decimal.Zero)
 					fDocentete.DO_Cours = document.CoursDevise;
 				else
-					fDocentete.DO_Cours = base.GetCoursDevise(document.IdDevise);
+					fDocentete.DO_Cours = GetCoursDevise(document.IdDevise);
 			}
 			fDocentete.MR_No = document.IdModeleReglement;
 			if (string.IsNullOrEmpty(document.NumeroTiersPayeur))

@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             newEntete.DO_Imprim = (short)(document.EstImprime ? 1 : 0);
             newEntete.DO_Contact = document.Contact;
             
-            if (document.TypeDocument != TypeDocument.AZEC)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // Copies the third party's defaults into the header, and throws if the account
                 // does not exist. Every explicit value from the document is assigned after this
@@ -166,7 +166,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // For AZEC the tiers mapping was skipped, but the earlier steps may still have set
             // payer, address, collaborator, tariff and shipping fields. They are all reset here so
             // that no third-party data is left on the header.
-            if (document.TypeDocument == TypeDocument.AZEC)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 newEntete.DO_NbFacture = (short)0;
                 newEntete.CG_Num = null;
@@ -477,7 +477,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -500,7 +500,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -524,7 +524,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                     return;
                 }
             }
@@ -555,31 +555,31 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             { // 0 = SAISI
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.OnInput;
+                    entete.DO_Statut = (short)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Cleared;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == 1 /* CONFIRME */)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Cleared;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (short)DocumentStatut.Validated;
+                entete.DO_Statut = (short)StatutDocument.Accepte;
             }
         }
 
@@ -594,53 +594,53 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             { /* 0 = SAISI */
                 if (statutSaisie)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.OnInput;
+                    entete.DO_Statut = (short)StatutDocument.Saisie;
                 }
                 else if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Cleared;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == 1 /* CONFIRME */)
             {
                 if (statutConfirme)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Cleared;
+                    entete.DO_Statut = (short)StatutDocument.Confirme;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if ((statut == 3 /* PERDU */))
             {
                 if (statutPerdu)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Lost;
+                    entete.DO_Statut = (short)StatutDocument.Perdu;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if ((statut == 4 /* ARCHIVE */))
             {
                 if (statutArchive)
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Archived;
+                    entete.DO_Statut = (short)StatutDocument.Archive;
                 }
                 else
                 {
-                    entete.DO_Statut = (short)DocumentStatut.Validated;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (short)DocumentStatut.Validated;
+                entete.DO_Statut = (short)StatutDocument.Accepte;
             }
         }
 

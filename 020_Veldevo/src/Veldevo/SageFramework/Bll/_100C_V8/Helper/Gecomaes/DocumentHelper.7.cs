@@ -415,7 +415,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         break;
                 }
             }
-            else if (domaine == DataModel.DomaineDocument.Stocke)
+            else if (domaine == DataModel.DomaineDocument.Stock)
             {
                 switch (type)
                 {

@@ -77,25 +77,25 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
 
                     case 1:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.Previsionnel });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.Etudie });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.ConsultationDePrix });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
                         break;
                     case 4:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.Offre });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne4 });
                         break;
                     case 5:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.Affaire });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.Reel });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
-                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.SaisieDeTemps });
+                        listDocumentTypeInterne.Add(new DocumentTypeLibelle() { Libelle = item.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });
                         break;
                 }
             }
@@ -336,7 +336,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void CheckInfoDocumentInterne(Document document)
         {
             //Client n'est pas obligatoire pour saisi du réalisé
-            if (document.TypeDocument != TypeDocument.SaisieDeTemps)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // An internal type is only accepted when its label is filled in the internal
                 // settings. This re-reads those settings on every call.
@@ -641,7 +641,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.DocumentInterne:
                         break;
                     case DomaineDocument.Vente:
-                    case DomaineDocument.SaisieTemps:
                         if (!collaborateur.EstVendeur)
                         {
                             throw new ArgumentException(

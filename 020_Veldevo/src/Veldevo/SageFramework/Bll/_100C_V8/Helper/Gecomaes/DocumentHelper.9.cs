@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = oldFDocEntete.cbMarq,
                 NomTable = "F_DOCENTETE",
-                TypeOperation = TrackingHelper.TrackingTypeOperation.Modification
+                TypeOperation = TypeOperationTracking.Modification
             };
         }
 

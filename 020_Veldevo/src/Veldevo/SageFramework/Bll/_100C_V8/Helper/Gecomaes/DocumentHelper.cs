@@ -50,7 +50,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.Documents
+                TypeApplicationSage.GestionCommerciale
             };
         }
 
@@ -64,8 +64,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             List<Document> list = new List<Document>();
 
             F_DOCENTETERepository entetRepo = GetNewF_DOCENTETERepository();
-            Criteria criteriaParam = Bll.GecomaesParam.Helper.Mapper.MapCritereParam(criteria, Bll.I7_70.Helper.Common.EntityType.Document);
-            var orderParam = Bll.GecomaesParam.Helper.Mapper.MapOrderParam(orders, Bll.I7_70.Helper.Common.EntityType.Document);
+            Criteria criteriaParam = Mapper.MapCritereParam(criteria, Bll.I7_70.Helper.Common.EntityType.Document);
+            var orderParam = Mapper.MapOrderParam(orders, Bll.I7_70.Helper.Common.EntityType.Document);
             // The custom field definitions are loaded first because the repository needs them to
             // read the custom columns of each header.
             var infosLibres = Manager.InfoLibreManager.GetInfosLibresDocument().ToList();
@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         public int GetCountDocument(Criteria criteria = null)
         {
-            Criteria criteriaParam = Bll.GecomaesParam.Helper.Mapper.MapCritereParam(criteria, Bll.I7_70.Helper.Common.EntityType.Document);
+            Criteria criteriaParam = Mapper.MapCritereParam(criteria, Bll.I7_70.Helper.Common.EntityType.Document);
             criteriaParam = GetCriteriaCompletedWithIgnoreDocumentTypes(criteriaParam);
 
             return GetNewF_DOCENTETERepository().GetCountByCriteria(criteriaParam);
@@ -405,16 +405,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // internal document types and any other index keeps ConsultationInterne.
                 if (type != 0)
                 {
-                    TypeDocument typeDocument = TypeDocument.ConsultationInterne;
+                    TypeDocument typeDocument = TypeDocument.DocumentInterne1;
                     switch (type)
                     {
-                        case 1: typeDocument = TypeDocument.ConsultationInterne; break;
-                        case 2: typeDocument = TypeDocument.DevisInterne; break;
-                        case 3: typeDocument = TypeDocument.BonCommandeInterne; break;
-                        case 4: typeDocument = TypeDocument.BonLivraisonInterne; break;
-                        case 5: typeDocument = TypeDocument.BonRetourInterne; break;
-                        case 6: typeDocument = TypeDocument.BonDepotInterne; break;
-                        case 7: typeDocument = TypeDocument.BonSortieInterne; break;
+                        case 1: typeDocument = TypeDocument.DocumentInterne1; break;
+                        case 2: typeDocument = TypeDocument.DocumentInterne2; break;
+                        case 3: typeDocument = TypeDocument.DocumentInterne3; break;
+                        case 4: typeDocument = TypeDocument.DocumentInterne4; break;
+                        case 5: typeDocument = TypeDocument.DocumentInterne5; break;
+                        case 6: typeDocument = TypeDocument.DocumentInterne6; break;
+                        case 7: typeDocument = TypeDocument.SaisieDuRealise; break;
                     }
 
                     // D_MvtStock is read with Value, so a null stock movement on a labelled row

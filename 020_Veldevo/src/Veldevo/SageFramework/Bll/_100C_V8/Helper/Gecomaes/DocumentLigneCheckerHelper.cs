@@ -262,7 +262,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DomaineDocument.Stock:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
-                    case DomaineDocument.Tiers:
+                    case DomaineDocument.DocumentInterne:
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                 }
@@ -283,7 +283,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tiers:
+                case DomaineDocument.DocumentInterne:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     // IdConditionnement > 0 marks an article sold in packagings. Only
                     // ArticleStandard carries this, so other article kinds never take this path.
@@ -383,8 +383,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             throw new ArgumentException(string.Format("Si vous définissez un conditionnement sur un document du domaine {0}, vous devez utiliser l'unité de vente de l'article [Article : '{1}'; Unité de vente :'{2}'] !", document.Domaine, article.Reference, uniteVente.Nom));
                         }
                     }
-                    break;
-                case DomaineDocument.Commercial:
                     break;
             }
             if (string.IsNullOrWhiteSpace(ligneArticle.Conditionnement))
@@ -559,7 +557,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
                 // A serial number identifies one unit, so a quantity such as 2 or -3 cannot carry
                 // one.
-                if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle && Math.Abs(ligneArticle.Quantite) > 1)
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise && Math.Abs(ligneArticle.Quantite) > 1)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockNumeroLotSerie(document, CacheHelper))
                     {
@@ -698,14 +696,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             switch (article.TypeSuiviStock)
             {
-                case TypeSuiviStock.NumeroSerieTypeArticle:
+                case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.ParLot:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.Aucun:
-                    break;
-                case TypeSuiviStock.Emplacement:
-                    CheckStockSuffisantSuppression(fDocLigne);
                     break;
             }
         }
@@ -722,7 +717,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
                 case DomaineDocument.Stock:
-                case DomaineDocument.Tiers:
+                case DomaineDocument.DocumentInterne:
                     break;
                 default:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
@@ -734,7 +729,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -854,7 +849,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.Tiers:
+                case DomaineDocument.DocumentInterne:
                     if (articleAConditionnementAchatOuTiers)
                     {
                         // A packaging that is not in the list, for example the sales unit itself,
@@ -887,8 +882,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     break;
                 case DomaineDocument.Stock:
                     CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
-                    break;
-                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1022,7 +1015,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if (article.TypeSuiviStock == TypeSuiviStock.NumeroSerieTypeArticle || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                        if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                         {
                             if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
                             {
@@ -1123,10 +1116,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         }
                     }
                     break;
-                case DomaineDocument.Tiers:
+                case DomaineDocument.DocumentInterne:
                     ligneArticle.PrixUnitaire = 0;
-                    break;
-                case DomaineDocument.Commercial:
                     break;
             }
         }
@@ -1318,16 +1309,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             Depot _depot = CacheHelper.GetDepot(idDepot);
                             throw new ArgumentException("Il n'y a pas de stock suffisant sur le lot/Série '" + numeroLotSerie + "' de l'article '" + article.Reference + "' sur le dépot " + _depot.Intitule + " !");
                         }
-                    }
-                }
-
-                if (article.TypeSuiviStock == TypeSuiviStock.Emplacement)
-                {
-                    string composeText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
-                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, composeText);
-                    if (idEmplacement != 0)
-                    {
-                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, composeText);
                     }
                 }
             }
@@ -1543,7 +1524,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         private IPrixUnitaireHelper GetNewPrixUnitaireHelper()
         {
-            return new PrixUnitaireHelper(Manager);
+            return new Veldevo.SageFramework.Bll.Common.Helper.PrixUnitaireHelper(Manager);
         }
     }
 }

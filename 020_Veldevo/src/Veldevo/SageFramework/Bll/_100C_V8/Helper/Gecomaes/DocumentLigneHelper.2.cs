@@ -252,7 +252,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 foreach (var emplacement in emplacementList)
                                 {
                                     GestionStockSurSuppression(docligne, docLigneAdditionalFields, -emplacement.DL_Qte.Value,
-                                        emplacement.DP_No);
+                                        emplacement.DP_No, null);
                                 }
                             }
                             // The location rows are removed only after the stock reversal, which
@@ -377,8 +377,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
 
                 var montantHT = docLigne.DL_MontantHT.GetValueOrDefault() * ratioEscompte;
-                var taxeDataCollection = this.GetTaxeDatas(docLigne);
-                ttc += MontantHelper.CalculPrixTTC(montantHT, docLigne.DL_Qte.GetValueOrDefault(), docLigne.DL_PoidsNet.GetValueOrDefault(),
+                var taxeDataCollection = GetTaxeDatas(docLigne);
+                ttc += SageFramework2.BL.I7_70.MontantHelper.CalculPrixTTC(montantHT, docLigne.DL_Qte.GetValueOrDefault(), docLigne.DL_PoidsNet.GetValueOrDefault(),
                     taxeDataCollection);
             }
 
@@ -456,7 +456,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 document.TypePrixFraisExpedition = typePrixFraisPort.Value;
             }
-            DocumentFraisPortChecker docFraisPortChecker = GetNewFraisPortDocumentChecker();
+            var docFraisPortChecker = GetNewFraisPortDocumentChecker();
             docFraisPortChecker.CheckFraisPortData(document);
             F_DOCENTETE docentete = GetF_DOCENTETEThrowExceptionIfNull(document.TypeDocument, document.NumeroDocument);
             // Header freight and free-shipping fields are reset to 0 before the document values

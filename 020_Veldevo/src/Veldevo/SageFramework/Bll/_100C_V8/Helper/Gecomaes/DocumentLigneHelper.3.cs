@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             Document document = GetDocumentThrowExceptionIfNullOrInUse(typeDocument: typeDocument, numeroDocument: numeroDocument);
             // The default mode comes from the customer linked to the document, and a missing
             // customer throws.
-            Tiers tiers = GetTiersThrowExceptionIfNull(tiersId: document.NumeroTiers);
+            Tiers tiers = GetTiersThrowExceptionIfNull(numeroTiers: document.NumeroTiers);
 
             //Applique le frais de port
             AppliquerModeExpedition(document: document, idModeExpedition: tiers.IdModeExpedition, documentHelper: documentHelper);
@@ -53,7 +53,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             ThrowExceptionIfDocumentComptabilise(document);
             if (documentHelper == null) { throw new ArgumentNullException(nameof(documentHelper)); }
 
-            ModeExpedition modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(id: idModeExpedition);
+            ModeExpedition modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(indice: idModeExpedition);
 
             if (modeExpedition == null)
             {
@@ -80,19 +80,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // line types. MapInfoExpedition then writes the values the checker derived onto the
             // document, so a field it leaves alone keeps this neutral default.
             fDocentete.DO_Expedit = idModeExpedition; //Mode expédition
-            fDocentete.DO_TypeFrais = (short)TypeFraisModeExpedition.PasDeFrais;
+            fDocentete.DO_TypeFrais = (short)TypeFraisModeExpedition.MontantForfaitaire;
             fDocentete.DO_ValFrais = 0;
             fDocentete.DO_TypeLigneFrais = (short)TypePrix.HT;
-            fDocentete.DO_TypeFranco = (short)TypeFrancoModeExpedition.Montant;
+            fDocentete.DO_TypeFranco = (short)TypeFrancoModeExpedition.MontantForfaitaire;
             fDocentete.DO_ValFranco = 0;
             fDocentete.DO_TypeLigneFranco = (short)TypePrix.HT;
-            documentHelper.MapInfoExpedition(fDocentete: fDocentete, document: document, recalculerMontantExpedition: true);
+            documentHelper.MapInfoExpedition(entete: fDocentete, document: document, useSageProcess: true);
 
             #endregion
 
             // Totals are recomputed last, after the shipping fields are mapped, so they include
             // the new charge.
-            UpdateTotalDocument(fDocentete: fDocentete);
+            UpdateTotalDocument(docentete: fDocentete);
         }
         #endregion
 
@@ -164,7 +164,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         break;
 
                     case ProvenanceDocument.FactureDeRetour:
-                    case ProvenanceDocument.RetourDevisFactorise:
                         fraisExpedition = -valFrais;
                         break;
 
@@ -177,7 +176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 // DO_Expedit defaults to 0 when null, and an unknown mode comes back as null,
                 // which only disables the grid path.
-                ModeExpedition modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(id: docentete.DO_Expedit.GetValueOrDefault());
+                ModeExpedition modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(indice: docentete.DO_Expedit.GetValueOrDefault());
                 decimal valfranco = docentete.DO_ValFranco.GetValueOrDefault();
                 // A threshold of zero counts as having no free-shipping threshold, whatever its
                 // type.
@@ -188,7 +187,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 decimal totalQty = ligneArticleValoriseeCollection.Sum(o => o.DL_Qte.GetValueOrDefault());
                 bool isFraisInclus = false;
                 fraisExpedition = 0;
-                if (existeFranco == true && typeFranco != TypeFrancoModeExpedition.PasDeFranco)
+                if (existeFranco == true)
                 {
                     // The threshold compares against the excluded-tax total unless the header says
                     // the franco line is tax-included. For a threshold of 500 and a total of 500,
@@ -200,7 +199,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                     switch (typeFranco)
                     {
-                        case TypeFrancoModeExpedition.Montant:
+                        case TypeFrancoModeExpedition.MontantForfaitaire:
                             if (montantFranco >= valfranco)
                             {
                                 isFraisInclus = true;
@@ -226,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     decimal totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet.GetValueOrDefault());
                     decimal colisage = docentete.DO_Colisage.GetValueOrDefault();
                     // With no charge type the stored amount is used as a flat charge.
-                    if (typeFrais == TypeFraisModeExpedition.PasDeFrais)
+                    if (typeFrais == TypeFraisModeExpedition.MontantForfaitaire)
                     {
                         fraisExpedition = valFrais;
                     }
@@ -235,12 +234,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         // The grid is only consulted when no fixed amount is stored on the header
                         // and the mode is not of fixed calculation. A non-zero DO_ValFrais always
                         // wins over the grid.
-                        if (valFrais == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Fixe)
+                        if (valFrais == 0 && modeExpedition != null && modeExpedition.TypeCalcul != TypeCalculFraisExpedition.Valeur)
                         {
                             decimal qteRefPourGrille = 0;
                             switch (typeFrais)
                             {
-                                case TypeFraisModeExpedition.Poids:
+                                case TypeFraisModeExpedition.PoidsBrut:
                                     qteRefPourGrille = totalPoidsBrut;
                                     break;
 
@@ -268,7 +267,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                 // by 0.001, so a rate of 8 on 2500 of gross weight gives 8 × 2500
                                 // × 0.001 = 20. Quantity and parcels are multiplied as they are,
                                 // so 3 parcels at 5 give 15.
-                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.Sur1000)
+                                if (modeExpedition.TypeCalcul == TypeCalculFraisExpedition.GrilleVariable)
                                 {
                                     decimal div = 0;
                                     // If typeFrais is none of the four handled kinds, div stays 0
@@ -281,7 +280,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                             break;
 
                                         case TypeFraisModeExpedition.PoidsNet:
-                                        case TypeFraisModeExpedition.Poids:
+                                        case TypeFraisModeExpedition.PoidsBrut:
                                             div = (decimal)0.001;
                                             break;
                                     }
@@ -301,7 +300,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         {
                             switch (typeFrais)
                             {
-                                case TypeFraisModeExpedition.PasDeFrais:
+                                case TypeFraisModeExpedition.MontantForfaitaire:
                                     fraisExpedition = valFrais;
                                     break;
 
@@ -309,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     fraisExpedition = valFrais * totalPoidsNet / 1000;
                                     break;
 
-                                case TypeFraisModeExpedition.Poids:
+                                case TypeFraisModeExpedition.PoidsBrut:
                                     fraisExpedition = valFrais * totalPoidsBrut / 1000;
                                     break;
 
@@ -326,7 +325,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 }
             }
 
-            taxeCollection = GetTaxeDatas(docentete: docentete);
+            taxeCollection = GetTaxeDatas(docentete);
             // The stored line type says whether the charge is excluded or included tax, and the
             // other figure is derived from the header's taxes without discounts. Any other type
             // returns (0, 0).
@@ -334,12 +333,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 case TypePrix.HT:
                     fraisPortHT = fraisExpedition;
-                    fraisPortTTC = fraisExpedition.CalculPrixTTC(remisePied: 0, remiseLigne: 0, taxeDatas: taxeCollection);
+                    fraisPortTTC = MontantHelper.CalculPrixTTC(fraisExpedition, 0, 0, taxeCollection);
                     break;
 
                 case TypePrix.TTC:
                     fraisPortTTC = fraisExpedition;
-                    fraisPortHT = fraisExpedition.CalculPrixHT(remisePied: 0, remiseLigne: 0, taxeDatas: taxeCollection);
+                    fraisPortHT = MontantHelper.CalculPrixHT(fraisExpedition, 0, 0, taxeCollection);
                     break;
 
                 default:
@@ -415,8 +414,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             };
             // Only the first matching header is used, and an empty result throws instead of
             // returning null.
-            F_DOCENTETE fDocentete = fDocenteteRepository.GetByWhere(whereQuery: clause,
-                                                                     parameterCollection: parameterCollection).FirstOrDefault();
+            F_DOCENTETE fDocentete = fDocenteteRepository.GetByWhere(where: clause,
+                                                                     parameters: parameterCollection).FirstOrDefault();
 
             if (fDocentete == null)
             {
@@ -450,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             // The three fixed costs of the item are always passed in this order. The result is
             // rounded to the price decimals configured in the cache.
-            return decimal.Round(MontantHelper.CalculPrixUnitaireAvecFraisArticle(montantHT: montantHT, qte: quantite, fraisFixeCollection: new List<FraisFixe> { article.FraisFixe1, article.FraisFixe2, article.FraisFixe3 }),
+            return decimal.Round(MontantHelper.CalculPrixUnitaireAvecFraisArticle(montantHTLigne: montantHT, quantite: quantite, fraisFixeCollection: new List<FraisFixe> { article.FraisFixe1, article.FraisFixe2, article.FraisFixe3 }),
                 (int)CacheHelper.Arrondis.NombreDecimalesPrix);
         }
 		#endregion

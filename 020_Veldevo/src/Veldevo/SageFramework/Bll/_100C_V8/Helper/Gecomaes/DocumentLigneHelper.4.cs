@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             fDocLigne.DL_PrixRU = 0;
                             break;
 
-                        case TypeMouvementStockDocInterne.EntreStock:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             // This condition covers every tracking mode handled elsewhere; the
                             // else only runs for other modes.
                             if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.ParLot)
@@ -311,10 +311,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                                     break;
                             }
 
-                            break;
-                        case TypeMouvementStockDocInterne.StockReserve:
-                        case TypeMouvementStockDocInterne.StockCommande:
-                            fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
                             break;
                     }
 

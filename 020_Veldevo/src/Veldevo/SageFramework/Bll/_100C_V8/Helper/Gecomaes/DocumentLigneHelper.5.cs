@@ -57,175 +57,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.BonAvoirVente:
                     cmupCalcule = 0;
                     break;
-                case TypeDocument.Reliquat:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Normale:
-                            cmupCalcule = GetCMUPCalcule(
-                                article: article,
-                                idDepot: ligneArticle.IdDepot,
-                                idGamme1: ligneArticle.IdGamme1,
-                                idGamme2: ligneArticle.IdGamme2);
-                            break;
-                        case ProvenanceDocument.FactureDeRetour:
-                            cmupCalcule = GetCMUPCalcule(
-                                article: article,
-                                idDepot: ligneArticle.IdDepot,
-                                idGamme1: ligneArticle.IdGamme1,
-                                idGamme2: ligneArticle.IdGamme2,
-                                ignoreGamme: true);
-                            break;
-                        case ProvenanceDocument.ReliquatSysteme:
-                            cmupCalcule = 0;
-                            break;
-                    }
-
-                    break;
                 case TypeDocument.BonDeRetourVente:
                     cmupCalcule = 0;
                     break;
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SuiviParEmalcle:
-                        case TypeSuiviStock.Ld:
-                        case TypeSuiviStock.SuiviStockInterdit:
-                            cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
-                                article: article,
-                                montantHT: montantHT,
-                                quantite: quantitePivot);
-                            break;
-                        case TypeSuiviStock.SuiviParEmplacementFrn:
-                            cmupCalcule = 0;
-                            break;
                     }
 
                     break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.SuiviParEmalcle:
-                        case TypeSuiviStock.Ld:
-                        case TypeSuiviStock.SuiviStockInterdit:
-                            cmupCalcule = GetCMUPCalcule(
-                                article: article,
-                                idDepot: ligneArticle.IdDepot,
-                                idGamme1: ligneArticle.IdGamme1,
-                                idGamme2: ligneArticle.IdGamme2
-                            );
-                            break;
-                        case TypeSuiviStock.SuiviParEmplacementFrn:
-                            // Per-unit value from the line amount, e.g. 120 over a quantity of 4
-                            // gives 30.
-                            cmupCalcule = montantHT / quantitePivot;
-                            break;
-                    }
-
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    // Only this branch and the ReliquatSysteme one store the whole line amount
-                    // rather than a unit value, which is why GetNbDecimalArrondis rounds them with
-                    // the amount decimals.
-                    if (article.TypeSuiviStock == TypeSuiviStock.SuiviParEmplacementFrn)
-                    {
-                        cmupCalcule = 0;
-                    }
-                    else if (article.TypeSuiviStock >= TypeSuiviStock.SuiviParEmalcle &&
-                             article.TypeSuiviStock <= TypeSuiviStock.SuiviStockInterdit)
-                    {
-                        cmupCalcule = montantHT;
-                    }
-
-                    break;
-                case TypeDocument.BonAvoirVente:
-                    switch (document.Provenance)
-                    {
-                        case ProvenanceDocument.Normale:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.SuiviParEmalcle:
-                                case TypeSuiviStock.Ld:
-                                case TypeSuiviStock.SuiviStockInterdit:
-                                    cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
-                                        article: article,
-                                        montantHT: montantHT,
-                                        quantite: quantitePivot);
-                                    break;
-                                case TypeSuiviStock.SuiviParEmplacementFrn:
-                                    cmupCalcule = 0;
-                                    break;
-                            }
-
-                            break;
-                        case ProvenanceDocument.ReliquatSysteme:
-                            if (article.TypeSuiviStock == TypeSuiviStock.SuiviParEmplacementFrn)
-                            {
-                                cmupCalcule = 0;
-                            }
-                            else if (article.TypeSuiviStock >= TypeSuiviStock.SuiviParEmalcle &&
-                                     article.TypeSuiviStock <= TypeSuiviStock.SuiviStockInterdit)
-                            {
-                                cmupCalcule = montantHT;
-                            }
-
-                            break;
-                        case ProvenanceDocument.FactureDeRetour:
-                            switch (article.TypeSuiviStock)
-                            {
-                                case TypeSuiviStock.SuiviParEmalcle:
-                                case TypeSuiviStock.Ld:
-                                case TypeSuiviStock.SuiviStockInterdit:
-                                    cmupCalcule = GetCMUPCalcule(
-                                        article: article,
-                                        idDepot: ligneArticle.IdDepot,
-                                        idGamme1: ligneArticle.IdGamme1,
-                                        idGamme2: ligneArticle.IdGamme2);
-                                    break;
-                                case TypeSuiviStock.SuiviParEmplacementFrn:
-                                    // The amount is negated here, e.g. MontantHT 100 and quantity
-                                    // 4 give -25.
-                                    cmupCalcule = -montantHT / quantitePivot;
-                                    break;
-                            }
-
-                            break;
-                        default:
-                            cmupCalcule = GetCMUPCalcule(
-                                article: article,
-                                idDepot: ligneArticle.IdDepot,
-                                idGamme1: ligneArticle.IdGamme1,
-                                idGamme2: ligneArticle.IdGamme2);
-                            break;
-                    }
-
-                    break;
-                case TypeDocument.BeStandard:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.SuiviParEmalcle:
-                        case TypeSuiviStock.SuiviStockInterdit:
-                        case TypeSuiviStock.Ld:
-                            // Stock entries value each unit at the amount divided by the quantity,
-                            // e.g. 90 over 3 gives 30.
-                            cmupCalcule = montantHT / quantitePivot;
-                            break;
-                    }
-
-                    break;
-                case TypeDocument.BsStandard:
-                    switch (article.TypeSuiviStock)
-                    {
-                        case TypeSuiviStock.Ld:
-                            cmupCalcule = montantHT / quantitePivot;
-                            break;
-                        case TypeSuiviStock.SuiviParEmalcle:
-                        case TypeSuiviStock.SuiviStockInterdit:
-                            cmupCalcule = GetCMUPCalcule(
-                                article: article,
-                                idDepot: ligneArticle.IdDepot,
-                                idGamme1: ligneArticle.IdGamme1,
-                                idGamme2: ligneArticle.IdGamme2);
-                            break;
                     }
 
                     break;
@@ -288,10 +131,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // MontantHT as-is.
                 case TypeDocument.BonAvoirVente:
                     return arrondis.NombreDecimalesMontant;
-                case TypeDocument.BonAvoirVente:
-                    return document.Provenance == ProvenanceDocument.ReliquatSysteme
-                        ? arrondis.NombreDecimalesMontant
-                        : arrondis.NombreDecimalesPrix;
             }
 
             // Every other type, the default included, rounds with the price decimals.
@@ -348,8 +187,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             // Manufacturing documents are rejected outright; every other type gets a nomenclature
             // type of 0.
-            if ((document.TypeDocument == TypeDocument.BesFabricationFabrication) ||
-                (document.TypeDocument == TypeDocument.BesSortieDocumentsFabrication))
+            if ((document.TypeDocument == TypeDocument.OrdreDeFabricationStock) ||
+                (document.TypeDocument == TypeDocument.BonDeFabricationStock))
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -423,7 +262,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // Gestion des rubriques taille et couleur
             // Rubrique de base
             //*****
-            if (article.TypeArticle == TypeArticle.TypeTailleCouleur)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
@@ -450,9 +289,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //*****
             // Calcul du prix unitaire 
             //*****
-            if (article.TypeNomenclature != TypeNomenclature.Assemblage &&
-                ligneArticle.Domaine != DomaineDocument.Litige &&
-                ligneArticle.TypeDocument != TypeDocument.BsStandard)
+            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
+                ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 short decimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, decimalesPrix);
@@ -484,7 +322,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             fDocLigne.DL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
 
             MapPoids(
-                f_docligne: fDocLigne,
+                fDocLigne: fDocLigne,
                 unitePoids: article.UnitePoids,
                 poidsNet: ligneArticle.PoidsNet,
                 poidsBrut: ligneArticle.PoidsBrut,
@@ -502,10 +340,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             fDocLigne.DL_Qte = Math.Round(quantiteEffective, arrondisQuantite);
 
             MapQuantites(
-                f_docligne: fDocLigne,
+                fDocLigne: fDocLigne,
                 document: parentDocument,
-                quantiteEffective: quantiteEffective,
-                arrondisQuantite: arrondisQuantite,
+                quantite: quantiteEffective,
+                arrondiQuantite: arrondisQuantite,
                 ligneArticle: ligneArticle,
                 cacheHelper: CacheHelper);
 
@@ -563,7 +401,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 (short)DocumentLigneStaticFunctionHelper.GetTypeMouvementStock(
                     document: parentDocument,
                     article: article,
-                    positifQuantite: (ligneArticle.Quantite >= 0),
+                    quantiteSaisiePositive: (ligneArticle.Quantite >= 0),
                     cacheHelper: CacheHelper);
 
             //*****
@@ -621,7 +459,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
 
             // Articles tracked by SuiviParEmplacementFrn get no warehouse number on the line.
-            if (article.TypeSuiviStock != TypeSuiviStock.SuiviParEmplacementFrn)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -715,7 +552,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
             //Dans le cadre d'un litige le prix unitaire de BC n'est jamais rempli
-            if (ligneArticle.Domaine == DomaineDocument.Litige)
+            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
                 return;
@@ -724,8 +561,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //Dans le cas des mouvements d'entrée et de sortie le prix unitaire de BC n'est pas rempli
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.BeStandard:
-                case TypeDocument.BsStandard:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0;
                     return;
             }
@@ -796,18 +633,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 //*****
                 // On vérifie si l'article contenant la nomenclature doit être inséré
                 //*****
-                bool isArticleConteneurTypeCompose = (article.TypeNomenclature != TypeNomenclature.Composition);
+                bool isArticleConteneurTypeCompose = (article.TypeNomenclature != TypeNomenclature.CommercialeComposant);
 
-                bool nomenclatureComposantEstAssemblage = (article.TypeNomenclature == TypeNomenclature.Assemblage ||
-                                                           article.TypeNomenclature == TypeNomenclature.Composition);
+                bool nomenclatureComposantEstAssemblage = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant);
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclature = null;
 
                 // This test reduces to: implicit nomenclatures, or others that allow editing
                 // during entry; only they read the parameter dictionary.
-                if ((article.TypeNomenclature != TypeNomenclature.Implicite &&
-                     article.AutorisationModificationNomenclatureEnSaisie)
-                    || article.TypeNomenclature == TypeNomenclature.Implicite)
+                if ((article.AutorisationModificationNomenclatureEnSaisie))
                 {
                     //*****
                     // On regarde dans le dictionnaire s'il y a des informations complémentaires
@@ -858,13 +692,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         // can yield several lines.
                         var f_docLignes = MapArticleNomenclature(
                             nomenclatureArticle: articleNomenclature.Item1,
-                            quantiteArticleCompose: quantiteArticleCompose,
+                            quantite: quantiteArticleCompose,
                             document: document,
                             articleConteneurTypeCompose: isArticleConteneurTypeCompose,
                             guidCreateur: guidCreateur,
                             detailParametreNomenclature: articleNomenclature.Item2,
-                            premierNiveauEstTypeComposition: nomenclatureComposantEstAssemblage,
-                            useSageProcess);
+                            ligneValorisee: nomenclatureComposantEstAssemblage,
+                            useSageProcess: useSageProcess);
                         f_docLigneList.AddRange(f_docLignes);
                     }
                 }

@@ -27,13 +27,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // Only a kit whose type is "modification of the component sale prices" is treated
                 // as not being a kit line. Lines are valued for the two types tied to component
                 // sale prices.
-                var estNomenclature = article.TypeNomenclature != TypeNomenclature.ModificationPrixVenteDesComposants;
-                var ligneValorisee = (article.TypeNomenclature == TypeNomenclature.ArticleCommercialAvecPrixVenteDesComposants || article.TypeNomenclature == TypeNomenclature.ModificationPrixVenteDesComposants);
+                var estNomenclature = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
+                var ligneValorisee = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant);
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclaturesList = null;
                 // A component list is taken from the input only for a dynamic sales article, or
                 // for another kit type whose component list may be changed during entry. In every
                 // other case the list stays null and no component line is produced.
-                if ((article.TypeNomenclature != TypeNomenclature.ArticleCommercialDynamiqueVente && article.AutorisationModificationNomenclatureEnSaisie == true) || article.TypeNomenclature == TypeNomenclature.ArticleCommercialDynamiqueVente)
+                if ((article.AutorisationModificationNomenclatureEnSaisie == true))
                 {
                     // On vérifie que les nomenclatures sélectionnées par l'utilisateur ne contiennent pas d'articles avec une gestion nomenclature autre que Non Nomenclature ou pack
                     nomenclaturesList = this.ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
-                case DomaineDocument.StockVente:
+                case DomaineDocument.DocumentInterne:
                     var tarifClient = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers, idGamme1, idGamme2);
                     if (tarifClient != null)
                     {
@@ -452,34 +452,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.StockVente)
+            if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
                     // Non nomenclaturé
                     case TypeNomenclature.Aucune:
-                    // Article pack
-                    case TypeNomenclature.ArticlePack:
-                    // Article commercial dynamique vente
-                    case TypeNomenclature.ArticleCommercialDynamiqueVente:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
-                    // Article commercial maitre des prix de vente des composants
-                    case TypeNomenclature.ModificationPrixVenteDesComposants:
-                        fDocLigneArticle.DL_Valorise = 1;
-                        fDocLigneArticle.AR_RefCompose = article.Reference;
-                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
-                        {
-                            foreach (var docLigneNomenclatureComposant in FDocligneNomenclatureList)
-                            {
-                                docLigneNomenclatureComposant.DL_Valorise = 0;
-                                docLigneNomenclatureComposant.AR_RefCompose = article.Reference;
-                            }
-                        }
-                        break;
                     // Article commercial esclave des prix de vente des composants
-                    case TypeNomenclature.ArticleCommercialAvecPrixVenteDesComposants:
+                    case TypeNomenclature.CommercialeComposant:
                         fDocLigneArticle.DL_Valorise = 0;
                         fDocLigneArticle.AR_RefCompose = article.Reference;
                         // This branch expects a non-null component list; the branch above it
@@ -522,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
-                case DomaineDocument.StockVente:
+                case DomaineDocument.DocumentInterne:
                     if (!articleConteneurTypeCompose)
                     {
                         // La référence fournisseur est renseigner dans DL_InsertTypeCompose lors de l'enregistrement d'une NL_LIGNEINSERTCOMPOSE
@@ -539,7 +522,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
-            if(ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.StockVente)
+            if(ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 // Le paramétrage des taxes est identique au parent, pas de mise à jour requise
                 return;

@@ -63,11 +63,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         var qTypeMouvStkDocI = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                        if (qTypeMouvStkDocI == TypeMouvementStockDocInterne.EntreeSortie ||
-                            qTypeMouvStkDocI == TypeMouvementStockDocInterne.SortieEntree)
-                        {
-                            fDocLigne.DL_DateBL = document.Date;
-                        }
                         break;
                     }
                 default:
@@ -122,8 +117,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                            case ProvenanceDocument.Gecobi:
-                            case ProvenanceDocument.Service:
                                 {
                                     domainePiece = true;
                                     break;

@@ -19,7 +19,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         private readonly IEnumerable<TypeApplicationSage> _typeApplicationSageCollection;
         private ICacheHelper _cacheHelper;
         private CMUPHelper _cmupHelper;
-        private CodeTaxeHelper _codeTaxeHelper;
+        private _100C_V5.Helper.Common.CodeTaxeHelper _codeTaxeHelper;
         private Dictionary<Tuple<TypeDocument, string>, Document> _documentByIdentifiantDico;
         private Dictionary<string, Tiers> _tiersDico;
         private Preferences _preferences;
@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
         }
 
-        private CodeTaxeHelper CodeTaxeHelper
+        private _100C_V5.Helper.Common.CodeTaxeHelper CodeTaxeHelper
         {
             get
             {
@@ -248,14 +248,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     IEnumerable<F_DOCLIGNE> fDocLigneComposantCollection = fDocLigneNomenclatureList?.Select(o => o.Item1);
 
                     this.MapValoriseAndRefCompose(article, fDocligne, fDocLigneComposantCollection);
-
-                    // Les composants ont été insérés avec des valeurs correspondant à Référence 'Composant'. De ce fait il faut re-caclculer le prix de l'article composé.
-                    if ((article.AutorisationModificationNomenclatureEnSaisie) &&
-                        (article.TypeNomenclature == TypeNomenclature.RegroupementDePrix) &&
-                        (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2)))
-                    {
-                        this.CalculPrixArticleCompose(fDocligne, fDocLigneComposantCollection);
-                    }
                 }
             }
 

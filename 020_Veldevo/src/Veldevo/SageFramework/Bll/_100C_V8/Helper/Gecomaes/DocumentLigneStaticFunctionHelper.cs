@@ -13,10 +13,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
-                case TypeNomenclature.Montee:
-                case TypeNomenclature.ProductionArticleAuMeilleurCout:
-                case TypeNomenclature.ProductionComposantsAuMeilleurCout:
-                    return true;
                 default:
                     return false;
             }
@@ -59,12 +55,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 #endregion
 
                 #region document interne
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         // Internal documents need a location only when configured as Entree or
                         // Sortie.
@@ -191,12 +187,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     }
                 case TypeDocument.BonDeLivraisonAchat:
                     return isQuantiteNegative && isTestDePlageActif;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Only internal documents set up as Sortie are checked, and they are checked
                     // regardless of the sign or of the negative-stock preference.
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
@@ -272,19 +268,17 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     return false;
                 case TypeDocument.MouvementDeSortieStock:
                     return false;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // For internal documents, only depot-to-depot transfers accept negative
                     // quantities; entry and exit kinds do not.
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStock)
                     {
-                        case TypeMouvementStockDocInterne.TransfertDepotVersDepot:
-                            return true;
                         default:
                             return false;
                     }
@@ -321,12 +315,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
@@ -358,12 +352,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
@@ -397,12 +391,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = helper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
@@ -434,12 +428,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale ||
                            document.Provenance == ProvenanceDocument.FactureDeRetour;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock ||
                            typeMouvementStock == TypeMouvementStockDocInterne.SortieStock;
@@ -469,12 +463,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.MouvementEntreeStock:
                     // Entry movements always create stock, whatever the sign.
                     return true;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     return typeMouvementStock == TypeMouvementStockDocInterne.EntreeStock;
                 case TypeDocument.FactureAchat:
@@ -519,12 +513,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.FactureAvoir;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     // Internal documents that are neither Entree nor Sortie, such as transfers,
                     // forbid numbers, mirroring the rule that requires them.
@@ -577,7 +571,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // The check on tracking comes first, so no document type can produce a stock movement
             // for an untracked article.
             if (!EstArticleASuiviStock(article.TypeSuiviStock))
-                return Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                return Veldevo.SageFramework.DataModel.TypeMouvement.Aucun;
 
             switch (document.TypeDocument)
             {
@@ -607,7 +601,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                             break;
                         default:
-                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Aucun;
                             break;
                     }
                     break;
@@ -622,25 +616,25 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         // Purchase credit notes give Debit or Credit instead of a stock entry or
                         // exit, so they are distinguished from physical movements.
                         case ProvenanceDocument.FactureAvoir:
-                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.Debit : Veldevo.SageFramework.DataModel.TypeMouvement.Credit;
+                            typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieFrancs : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeFrancs;
                             break;
                         case ProvenanceDocument.Normale:
                             typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite;
                             break;
                         default:
-                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Aucun;
                             break;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
-                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.Debit : Veldevo.SageFramework.DataModel.TypeMouvement.Credit;
+                    typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieFrancs : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeFrancs;
                     break;
-                case TypeDocument.DocumentInterne:
-                case TypeDocument.DocumentInterneValorise:
-                case TypeDocument.DocumentInterneValoriseAuPrix:
-                case TypeDocument.DocumentInterneValoriseAuCoutStandard:
-                case TypeDocument.DocumentInterneValoriseAuDerniereDonne:
-                case TypeDocument.DocumentInterneNonValorise:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // Only internal documents configured as Entree or Sortie move stock; a
                     // depot-to-depot transfer or any other setting is Neutre here.
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
@@ -653,12 +647,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                             break;
                         default:
-                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                            typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Aucun;
                             break;
                     }
                     break;
                 default:
-                    typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Neutre;
+                    typeMouvementStock = Veldevo.SageFramework.DataModel.TypeMouvement.Aucun;
                     break;
             }
             return typeMouvementStock;

@@ -249,7 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeRepartitionReglement.Equilibre:
                     fDocumentRegl.DR_Equil = (short)1;
                     break;
-                case TypeRepartitionReglement.Pourcent:
+                case TypeRepartitionReglement.Pourcentage:
                     fDocumentRegl.DR_Equil = (short)0;
                     fDocumentRegl.DR_Pourcent = reglement.Valeur;
                     break;
@@ -395,7 +395,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
             else if (fDodRegl.DR_Pourcent.HasValue && fDodRegl.DR_Pourcent.Value != 0M)
             {
-                reglement.TypeValeur = TypeRepartitionReglement.Pourcent;
+                reglement.TypeValeur = TypeRepartitionReglement.Pourcentage;
                 reglement.Valeur = fDodRegl.DR_Pourcent.Value;
             }
             else

@@ -1133,7 +1133,7 @@ ORDER BY
             var repo = GetNewF_JMOUVRepository();
             // The journal code is matched with LIKE, so wildcard characters in the code widen the
             // match.
-            Criteria journalCriteria = new CriteriaComparison(F_JMOUV.Properties.JO_Num, ComparisonOperator.Like, journal);
+            Criteria journalCriteria = new CriteriaComparison(nameof(F_JMOUV.JO_Num), ComparisonOperator.Like, journal);
             var jmouvList = repo.GetByCriteria(journalCriteria);
             foreach (var date in list)
             {

@@ -321,7 +321,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     // The seven internal types are looked up in the internal label list. Any other
                     // value returns null.
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 TypeDocument.DocumentInterne4,
                 TypeDocument.DocumentInterne5,
                 TypeDocument.DocumentInterne6,
-                TypeDocument.DocumentInterne7,
+                TypeDocument.SaisieDuRealise,
             };
 
             // Only the seven internal types are accepted. Any other type throws before any query
@@ -1063,7 +1063,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                case TypeDocument.DocumentInterne7:
+                case TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne(type);
                     break;
                 default:

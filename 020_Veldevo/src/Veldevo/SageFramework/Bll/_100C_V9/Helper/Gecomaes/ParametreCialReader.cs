@@ -19,7 +19,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Gecomaes
         /// </summary>
         public ParametresCommercial Get()
         {
-            Dal.P_PARAMETRECIALRepository rep = new Dal.P_PARAMETRECIALRepository(this.Context);
+            Veldevo.SageFramework.Dal._100C_V9.Repository.P_PARAMETRECIALRepository rep = new Veldevo.SageFramework.Dal._100C_V9.Repository.P_PARAMETRECIALRepository(this.Context);
             Dto.P_PARAMETRECIAL objet = rep.GetAll().FirstOrDefault();
             return Map(objet);
         }

@@ -48,7 +48,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             // type.
             _typeApplicationSageCollection = new List<TypeApplicationSage>
             {
-                TypeApplicationSage.SV
+                TypeApplicationSage.Comptabilite
             };
         }
 
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
                 // Each entry is reloaded from the database, so the checks and the returned list
                 // use stored values rather than the caller's copy. Only the Id of the input is
                 // read.
-                var ecriture = Manager.Maestria.EcritureManager.GetEcriture(ecritureLight.Id, fillEcritureAnalytique: false);
+                var ecriture = Manager.Maestria.EcritureManager.GetEcriture(ecritureLight.Id, includeEcrituresAnalytiques: false);
 
                 if (ecriture == null)
                 {
@@ -1509,7 +1509,7 @@ ORDER BY
                     {
                         invalidCatalogList.Add(string.Format("['{0}' - '{1}']", planAna.Intitule, ecritureAnalytique.Section));
                     }
-                    else if (compteAna.TypeCompte == TypeCompte.cdeTotalCatalogue)
+                    else if (compteAna.TypeCompte == TypeCompte.Total)
                     {
                         throw new ArgumentException($"Il n'est pas possible de ventiler sur la section analytique '{compteAna.Section}' du plan '{planAna.Intitule}' qui est de type total.");
                     }
@@ -1782,7 +1782,7 @@ ORDER BY
             // month.
             switch (journal.TypeNumerotationPiece)
             {
-                case TypeNumerotationPieceJournal.AucuneNumerotationPieceJournal:
+                case TypeNumerotationPieceJournal.Manuelle:
                     return string.Empty;
                 case TypeNumerotationPieceJournal.ContinueJournal:
                     return GetLastPieceContinueJournal(codeJournal, date);

@@ -22,12 +22,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
             decimal unitePoid = 1;
             int signe = 1;
 
-            // Delivery notes and invoices get a negative sign so the weight is subtracted.
-            if (provenance == ProvenanceDocument.BordereauLivraison || provenance == ProvenanceDocument.Facture)
-            {
-                signe = -1;
-            }
-
             switch (unitePoids)
             {
                 case UnitePoids.Tonne:
