@@ -3,6 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Classe des DateReference
     /// </summary>
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // DateDebut <- Aucun, AvantDebutDePeriode, DATE_DEBUT_PERIODE, DateJour, Debut, DebutPeriodicite
+    // DateFin <- AvantFinDePeriode, DATE_FIN_PERIODE, Fin, FinPeriodicite
     public enum AbonnementDateReference
     {
         /// <summary>

@@ -6,6 +6,8 @@ namespace Veldevo.SageFramework.DataModel
     // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
     // Aucun <- Prorata_Aucun
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Aucun <- Inchange, Journalier, NonDefini
     public enum AbonnementProrataLigne
     {
         Aucun = 0,

@@ -6,7 +6,17 @@ namespace Veldevo.SageFramework.DataModel
     // Names the framework code used for these members (issue 7): every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Modele <- MODELE
-    // 44 other names (76 references) name no defined member (another version) and were left as is.
+    // 44 other names (76 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Abonnement <- Contrat, Meta, ModeleFacturation, Periodique (in
+    //     _100C_V6/Helper/Gecomaes/AbonnementHelper.5.cs), VENTE
+    // Modele <- AbonnementDirect, AbonnementModele, AbonnementPDV, AbonnementType_Diver, Articles, Blanc, Client,
+    //     Comptabilise, Consommation, Contenu, Contrat (in _100C_V6/Helper/Gecomaes/AbonnementHelper.10.cs),
+    //     Definitif, Devis, Diffuseur, DocumentEntreprise, Echeancier, GARANTIE, Libre, MODELE_ABONNEMENT, Model,
+    //     ModeleAbonnement, ModeleAbonnementClient, ModeleOuSerie, Modeles, Paiement, Periodique,
+    //     PeriodiqueNonSallarie, ProformaAchat, Referentiel, Rien_A_Facture, SpotHorsFacturation, TRANSFERT,
+    //     TiersAvecPrixStock, Type4, Typologie
+    // Resiliation <- AbonnementContrat, AbonnementFacturation, REGULARISATION, Resilie
     public enum AbonnementType
     {
         Proposition = 0,

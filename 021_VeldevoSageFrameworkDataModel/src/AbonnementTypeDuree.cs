@@ -8,6 +8,9 @@ namespace Veldevo.SageFramework.DataModel
     // Annee <- Years, TypeAnnee, DureeAnnee; MoisCivil <- MoisCalendaire, TypeMoisPlein
     // AnneeCivile <- AnneeCivil, AnneeCalendaire
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // AnneeCivile <- DureeAnnee, EndOfYear, FinAnnee, TypeAnneePleineMilieu
+    // MoisCivil <- DureeMois, FinMois
     public enum AbonnementTypeDuree
     {
         Jours = 0,

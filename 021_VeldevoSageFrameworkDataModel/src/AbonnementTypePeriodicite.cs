@@ -8,7 +8,15 @@ namespace Veldevo.SageFramework.DataModel
     // Annee <- ANNEE
     // Mois <- MOIS
     // Semaine <- SEMAINE
-    // 34 other names (54 references) name no defined member (another version) and were left as is.
+    // 34 other names (54 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Annee <- AnnuelleGlissante, Bianuelle, Semestrielle
+    // AnneeCivile <- ANNUELLE, AnneeCalendaire, AnnuelFinAnnee, Annuelle, FinAnnee, TypeAnneePleine, Yearly
+    // Jours <- AnniversaireDate, Days, JOUR, Jour, Journalier, Journaliere, NombreDeJour, Ponctuelle,
+    //     Quotidienne, TypeJour
+    // Mois <- Bimensuelle, Trimestrielle
+    // MoisCivil <- FinMois, MENSUELLE, MensuelFinMois, Mensuelle, MoisCalendaire, Monthly, TypeMoisPlein
+    // Semaine <- Hebdomadaire
     public enum AbonnementTypePeriodicite
     {
         Jours = 0,

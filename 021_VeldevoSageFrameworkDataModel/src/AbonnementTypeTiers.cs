@@ -8,7 +8,16 @@ namespace Veldevo.SageFramework.DataModel
     // Client <- CLIENT
     // Fournisseur <- FOURNISSEUR
     // Interne <- INTERNE
-    // 45 other names (116 references) name no defined member (another version) and were left as is.
+    // 45 other names (116 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Client <- AbonnementTypeTiers_Client, Tarif, TiersAbonnementProcess, TiersClient, Vente
+    // Fournisseur <- AbonnementTypeTiers_Fournisseur, Achat, Collaborateur, Prospect (in
+    //     _100C/Helper/Gecomaes/AbonnementHelper.11.cs), TiersAbonnement, TiersFournisseur
+    // Interne <- AbonnementInterne, AbonnementTypeTiers_Aucun, Absent, AutreTiers, Autres, CentraleAchat,
+    //     Cession, ClientComptant, Comptable, Contact, DevisAchat, Diffuseur, Dossier, DossierContact,
+    //     FournisseurRefCli, Internal, Internet, MarcheOuvert, Mixte, ModeleInterne, None, PROSPECT, Prospect,
+    //     ProspectClient, SansTiers, TIERS, TRANSFERT, TiersAbonnementFicheInverse, TiersClientProspect,
+    //     TiersLibre, Transaction, UtilisateurInterne, VenteCaisse
     public enum AbonnementTypeTiers
     {
         Client = 0,

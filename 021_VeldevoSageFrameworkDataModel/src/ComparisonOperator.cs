@@ -20,7 +20,10 @@ namespace Veldevo.SageFramework.DataModel
     //     IsNot, IsNotEqual, IsNotEqualTo, NOT_EQUAL, Ne, NotEq, NotEqual, NotEquals
     // NotLike <- Notlike
     // Equals <- Égal (issue 10, SageFramework2)
-    // 3 other names (17 references) name no defined member (another version) and were left as is.
+    // 3 other names (17 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Equals <- EndsWith
+    // NotEqualTo <- IsNotNull
     public enum ComparisonOperator
     {
         Equals = 0,

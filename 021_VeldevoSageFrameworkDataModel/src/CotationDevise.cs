@@ -7,7 +7,9 @@ namespace Veldevo.SageFramework.DataModel
     // member on the left; one mapping for the whole code base.
     // Certain <- CotationDirecte, Direct, Directe
     // Incertain <- Indirecte
-    // 6 other names (22 references) name no defined member (another version) and were left as is.
+    // 6 other names (22 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Certain <- CoursMultiplicateur, Division, Multiplicateur, Multiplication, Multiplie
     public enum CotationDevise
     {
         Certain = 0,

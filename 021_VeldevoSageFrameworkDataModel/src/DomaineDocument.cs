@@ -11,7 +11,17 @@ namespace Veldevo.SageFramework.DataModel
     // Stock <- DocumentStock, Mouvements, STOCK, Stocks, stock
     // Vente <- BonVente, Client, CommandeVente, DevisVente, DocumentVente, DomaineVente, VENTE, VenteComptoir,
     //     VenteRetail, Ventes, vente
-    // 53 other names (164 references) name no defined member (another version) and were left as is.
+    // 53 other names (164 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Achat <- Commercial (in _100C_V6/), GP, VenteAchat (in _100C_V10/), VenteCentraleAchats
+    // DocumentInterne <- ADesignation, ApporteurAffaire, ArticleServiceTransfertInterne, Atelier, BonsTravail,
+    //     Caisse, Divers, Externe, Fabrication, FinanceSortant, Garantie, Immobilisation, Litige, Maintenance,
+    //     Null, Planning, PreparationCommande, Prospect, Ressource, SaisieCaisse, SatisfactionCommerciale,
+    //     StockInterne, StockVente, Tiers, Tirage, Transfert, Transformation, Tresorerie
+    // Stock <- Divers (in SageFramework2/BL/I7_70/LigneArticleQuantiteChecker), EncaissementVente, GI,
+    //     Logistique, Production, ReservationRessources, Stocke
+    // Vente <- ClientFournisseur, Commercial, GC, None, VenteAchat
+    // 9 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum DomaineDocument
     {
         Vente = 0,

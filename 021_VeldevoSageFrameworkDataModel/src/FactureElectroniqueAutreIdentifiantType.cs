@@ -4,6 +4,14 @@ namespace Veldevo.SageFramework.DataModel
     /// Kind of alternative identifier used when the party has no national one.
     /// </summary>
     // Also pointed at these members by the OM mappers of 015/017 (issue 11): Aucun <- NonDefini
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Aucun <- Inconnu
+    // Autre <- MatriculeFiscal
+    // HorsUnionEuropeenne <- GLN
+    // Particulier <- IdentifiantNationalEntreprise
+    // RIDET <- BCE
+    // TAHITI <- SIREN
+    // UnionEuropeenneHorsFrance <- IdentificationIntracomunautaireTVA
     public enum FactureElectroniqueAutreIdentifiantType
     {
         Aucun = 0,

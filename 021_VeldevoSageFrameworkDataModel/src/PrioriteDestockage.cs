@@ -7,6 +7,12 @@ namespace Veldevo.SageFramework.DataModel
     // ZoneEmplacement <- Zone, GestionParZone, AlimentationParZone
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // EmplacementNonPrincipal <- CoutUnitaireStandard (issue 10: the value 0 a missing P_PARAMETRECIAL gives)
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // EmplacementNonPrincipal <- EmplacementDocument, PlusGrandeQuantite, QuantiteEmplacementMaximaleSuffisante,
+    //     QuantiteMaximum
+    // EmplacementPrincipal <- NaturelPreference, NePasGererStockEmplacement, PlusGrandeQuantiteEnStock,
+    //     UniEmplacement
+    // ZoneEmplacement <- NaturelSeulement, QuantiteEmplacementMaximale
     public enum PrioriteDestockage
     {
         EmplacementNonPrincipal = 0,

@@ -9,7 +9,14 @@ namespace Veldevo.SageFramework.DataModel
     // FactureDeRetour <- BonDeRetour, NormaleRetour, RETOUR, Retour
     // Normale <- Classique, NORMALE, Normal, Standard, normal
     // Rectificatif <- Rectification
-    // 156 other names (637 references) name no defined member (another version) and were left as is.
+    // 156 other names (637 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // FactureAvoir <- AvoirDisponible, AvoirDocOrigine
+    // FactureDeRetour <- RetourDevisFactorise
+    // Normale <- Aucune, Cial, Creation, Direct, Enregistre, Flux, Gecoma, Insert, Interne (in AbonnementHelper),
+    //     Manuel, ManuelDocument, Manuelle, Neutre, Premiere, Regroupement, Saisi, Saisie, Undefined,
+    //     VenteClassique
+    // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum ProvenanceDocument
     {
         Normale = 0,

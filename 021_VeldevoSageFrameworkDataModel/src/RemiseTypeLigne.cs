@@ -8,7 +8,10 @@ namespace Veldevo.SageFramework.DataModel
     // Montant <- Euro, RemiseValeurEuros, Valeur
     // Pourcentage <- PourCent, RemisePourCent, RemiseTypePourcentage
     // Quantite <- Unitaire, Unite
-    // 7 other names (21 references) name no defined member (another version) and were left as is.
+    // 7 other names (21 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Montant <- Aucune, LigneENeuf, None, RemiseSurMontant
+    // Quantite <- MontantOuPrix, MontantRemisTotal
     public enum RemiseTypeLigne
     {
         Montant = 0,

@@ -6,7 +6,7 @@ namespace Veldevo.SageFramework.DataModel
     // Names the framework code used for these members (issue 7): every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // EnCours <- Encours
-    // 4 other names (4 references) name no defined member (another version) and were left as is.
+    // 4 other names (4 references) were not mapped by the first pass (see the lines below).
     public enum StatutAffaire
     {
         Proposition = 0,

@@ -9,7 +9,7 @@ namespace Veldevo.SageFramework.DataModel
     // Confirme <- Confirmation, StatutBasic_Confirme, StatutVente_Confirme
     // Perdu <- Lost, StatutVente_Perdu, stPerdu
     // Saisie <- Saisi, StatutBasic_Saisie, StatutVente_Saisie
-    // 22 other names (56 references) name no defined member (another version) and were left as is.
+    // 22 other names (56 references) were not mapped by the first pass (see the lines below).
     // Also pointed at these members by the OM mappers of 015/017 (issue 11): Saisie <- Brouillard; Confirme <- Valide
     // Issue 9, the status rules of the 020 Bll _100C_V7 (EnumSage.StatutDocument) and _100C_V10 (DocEtat) document
     // helpers, read from their grant logic (entry flag, confirmation flag, otherwise the fallback status):
@@ -17,6 +17,13 @@ namespace Veldevo.SageFramework.DataModel
     // BonAValider, BonAValiderLimiterVente (V10); Perdu <- Transfere (V10); Archive <- Extrait (V10)
     // The missing DocumentStatut of Bll/_100C_V8 (issue 10), by its DO_Statut values 0-4: Saisie <- OnInput; Confirme <- Cleared; Accepte <- Validated; Perdu <- Lost; Archive <- Archived
     // The missing DocumentStatutSage100c of Bll/_100C_V2 (issue 9), by its grant logic (entry flag, confirmation flag, otherwise the fallback): Saisie <- Suivi; Confirme <- Saisie; Accepte <- Préparation
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Accepte <- Validation, Valide (in SageFramework2/BL/)
+    // Archive <- Attente
+    // Confirme <- Valide
+    // Perdu <- PerduPartiellement, PerduTotalement
+    // Saisie <- Aucun, DocumentNonAbouti, EnCours
+    // 6 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum StatutDocument
     {
         Saisie = 0,

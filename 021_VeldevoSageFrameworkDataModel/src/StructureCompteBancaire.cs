@@ -3,6 +3,10 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Stored as short; format of a bank account number.
     /// </summary>
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Autre <- Libre
+    // BBAN <- RIB
+    // IBAN <- SWIFT
     public enum StructureCompteBancaire : short
     {
         Locale = 0,

@@ -8,7 +8,7 @@ namespace Veldevo.SageFramework.DataModel
     // Comptabilite <- COMPTABILITE, Compta, Comptable, Maestria
     // GestionCommerciale <- Commercial, GESCOM, GESCOM100, GESTION_COMMERCIALE, Gecom, GecomAes, Gecomaes, Gescom,
     //     SageCial, SageGestionCommerciale
-    // 70 other names (87 references) name no defined member (another version) and were left as is.
+    // 70 other names (87 references) were not mapped by the first pass (see the lines below).
     // Issue 10, the SageFramework2 mappers and actors (each name used once, read from the table the
     // class works on): Comptabilite <- SAGE100, Gess, SageSpot, MarketPlace, CV, I8_01, SageV9SQL,
     //     Sage100C, _100C, CreationModif, Comptabilite_OK, Bureautique;
@@ -22,6 +22,10 @@ namespace Veldevo.SageFramework.DataModel
     //     Gecomaes abonnement manager; the SageFramework2 use above reads Comptabilite), Sage100cProduction,
     //     SageGestionDossier, TypeApplicationSageGecoV8, W100, _I8_01__Gecomaes.
     // Also GestionCommerciale <- GescomVeldevo (020 Bll _100C_V7 Gecomaes UserGescomHelper).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Comptabilite <- C, I7_70 (in /Maestria/), SV, SageGed, V100c
+    // GestionCommerciale <- AchatVente, COM, Core, Documents, GPAO, Gcm, I7_70, SageComptaComptabilite,
+    //     _100COffice
     public enum TypeApplicationSage
     {
         Comptabilite = 1,

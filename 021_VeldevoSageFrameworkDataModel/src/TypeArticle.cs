@@ -7,7 +7,12 @@ namespace Veldevo.SageFramework.DataModel
     // member on the left; one mapping for the whole code base.
     // Gamme <- AR_Gamme, ArticleAGamme, ArticleAvecGamme, ArticleGamme, AvecGamme, EnGamme, GAMME
     // Standard <- ArticleStandard, Normal, SansGamme, Simple
-    // 22 other names (34 references) name no defined member (another version) and were left as is.
+    // 22 other names (34 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Gamme <- Article, CategorieGamme, GRILLE, Geree, GrilleColoris, MATRICIEL, Piece, ProduitDecline,
+    //     SurMesure, TypeArticlePar, TypeTailleCouleur, WithDimensions
+    // Standard <- ARTICLE, AR_Article, EnUnite, Neutre, ProduitBase, STANDARDISE, TypeArticleSimple
+    // 2 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeArticle
     {
         Standard = 0,

@@ -7,6 +7,9 @@ namespace Veldevo.SageFramework.DataModel
     // FinMois <- FinDeMois, Fin_de_mois
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // Issue 10 (SageFramework2): JourNet <- Jours; FinMois <- MoisFinDeMois
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // FinMois <- DateFacture, JoursFinDeMois
+    // FinMoisCivil <- Comptant
     public enum TypeConditionReglement
     {
         JourNet = 0,

@@ -206,7 +206,211 @@ namespace Veldevo.SageFramework.DataModel
     //     VirementEntreeStock, VirementSortieStock, pieceStandardBonTransfert, transfert_depot_depot
     // (* = no domain in the name: the file decides, purchase files take the Achat member, others Vente.
     // In the OM mappers of 015/017 each entry was set from the OM DocumentType it is paired with.)
-    // 567 other names (1552 references) name no defined member (another version) and were left as is.
+    // 567 other names (1552 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // BonAvoirAchat <- DocumentAchatAC, TransformationEnVente (in _100C_V2/)
+    // BonAvoirVente <- AvoFinancier (in _100C_V2/)
+    // BonDeCommandeAchat <- AchBc (in _100C_V2/), AchatBC, Achat_Bonachat, BCAchat, BCFReapproStock (in I8_01/),
+    //     DocumentAchatBC
+    // BonDeCommandeVente <- BCAReapproStock (in I8_01/)
+    // BonDeFabricationStock <- BesSortieDocumentsFabrication, BonDeProduction, BonFabriation,
+    //     DocumentTypeInterneFabrication, Fabrication, Fabrication_Fabrication, InventaireEmplacement (in
+    //     I8_01/), ODFInteractif, Production
+    // BonDeLivraisonAchat <- AchBl (in _100C_V2/), AchatBL, DocumentAchatBL
+    // BonDeRetourAchat <- BRAchat
+    // BonDeRetourVente <- AvoComptable (in _100C_V2/)
+    // DemandeAchat <- AchDev (in _100C_V2/)
+    // DepreciationDeStock <- ConsommationStock, DeprecationStock, EvenementFidelite (in I8_01/), Inventaire (in
+    //     _100C_V10/), ProductionAutomatique (in _100C_V2/)
+    // DevisVente <- Dev (in _100C_V2/)
+    // DocumentInterne1 <- AtelierPrevisionnel (in _100C_V7/Manager/Gecomaes/DocumentManager),
+    //     BORDEREAUFABRICATIONCOMMANDE (in _100C_V2/EnteteDocumentMapper), ChargeMemo (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), CommandeInterne (in _100C_V6/EnteteDocumentMapper),
+    //     Consommation (in _100C/Helper/Gecomaes/DocumentHelper.cs), ConsultationInterne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), DevisInterne (in I7_70/Manager/Gecomaes/DocumentManager),
+    //     DevisInterne (in _100C_V6/), DevisInterne (in _100C_V7/), DocInterneEntree (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneF (in
+    //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentInterne, DocumentInterne (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneSansTva (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), EntreeMagasinJour (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), INT_ESPECE (in
+    //     I7_70/DocumentTypeInterneLibelleHelper), IntFichePoste (in _100C_V3/Manager/Gecomaes/DocumentManager),
+    //     InterneEntree (in _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneInformatif (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneMinimum (in
+    //     I8_01/Manager/Gecomaes/DocumentManager), InternePrixRevient (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneReserve (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), OperationInterne (in I8_01/EnteteDocumentMapper),
+    //     PrepaCommandeInterne, Previsionnel (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), PrixRevientInterne
+    //     (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), Proforma (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), SaisieEntreeFabrication (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7)
+    // DocumentInterne2 <- AvisDInterventionTechnique (in _100C_V7/Manager/Gecomaes/DocumentManager),
+    //     BORDEREAUFABRICATIONDISPONIBILITE (in _100C_V2/EnteteDocumentMapper), BonDecaissement (in
+    //     _100C/Helper/Gecomaes/DocumentHelper.cs), BonLivraisonInterne (in
+    //     _100C_V5/Manager/Gecomaes/DocumentManager), ChargeTaux (in _100C_V6/Helper/Gecomaes/DocumentHelper.cs),
+    //     CommandeInterne (in I7_70/EnteteDocumentMapper), CommandeInterne (in
+    //     I7_70/Manager/Gecomaes/DocumentManager), CommandeInterne (in _100C_V7/), DepenseInterne (in
+    //     _100C_V7/Helper/Gecomaes/DocumentHelper.cs), DevisInterne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), DocInterneO (in
+    //     _100C_V2/Manager/Gecomaes/DocumentManager), DocInterneSortie (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocumentInterneInformation1 (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneTtc (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneValorise (in
+    //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), EcritureDocInterne (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Etudie (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), IntFicheTravail (in
+    //     _100C_V3/Manager/Gecomaes/DocumentManager), InterneCommande (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneComptabilise (in
+    //     I8_01/Manager/Gecomaes/DocumentManager), InterneLancementOF (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneNonValorise (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneSortie (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), NonValorise (in I8_01/EnteteDocumentMapper),
+    //     SaisieSortieFabrication (in _100C_V5/Helper/Gecomaes/DocumentHelper.7), SortieMagasinJour (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper)
+    // DocumentInterne3 <- BORDEREAUFABRICATIONDESTOCKAGE (in _100C_V2/EnteteDocumentMapper), BesoinInterne (in
+    //     I8_01/EnteteDocumentMapper), BonCommandeInterne (in _100C_V8/Helper/Gecomaes/DocumentHelper.cs),
+    //     BonDAtelier (in _100C_V7/Manager/Gecomaes/DocumentManager), BonDeSaisieTemps (in
+    //     _100C_V10/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BonEncaissement (in
+    //     _100C/Helper/Gecomaes/DocumentHelper.cs), BonLivraisonInterne (in I7_70/EnteteDocumentMapper),
+    //     BonLivraisonInterne (in I7_70/Manager/Gecomaes/DocumentManager), Bp (in
+    //     _100C_V3/Helper/Gecomaes/DocumentHelper.cs), ChargeForfaitaire (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), ConsultationDePrix (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), DocInterneConsomProd (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneP (in
+    //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentInterneEntree (in
+    //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneHt (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneInformation2 (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneValoriseAuPrix (in
+    //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), EnlevementSACI (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), EntreeProduction (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), ExpeditionPrepaInterne (in
+    //     _100C_V7/Helper/Gecomaes/DocumentHelper.7), Externe (in I7_70/Helper/Gecomaes/DocumentHelper.4),
+    //     FicheFabrication (in _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper),
+    //     GenerationAchatInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_OBSERVATION (in
+    //     I7_70/DocumentTypeInterneLibelleHelper), IntExecution (in _100C_V3/Manager/Gecomaes/DocumentManager),
+    //     InterneInitial (in I8_01/Manager/Gecomaes/DocumentManager), InterneKittage (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InternePreparation (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneValorisation (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneValorise (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), Reassort (in _100C_V10/Helper/Gecomaes/DocumentHelper.7)
+    // DocumentInterne4 <- BLClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7), BON_INVENTAIRE (in
+    //     I8_01/Helper/Gecomaes/DocumentHelper.cs), BORDEREAUFABRICATIONDESTRUCTION (in
+    //     _100C_V2/EnteteDocumentMapper), BonDIntervention (in
+    //     _100C_V10/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BonLivraisonInterne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), BonRetourInterne (in I7_70/EnteteDocumentMapper),
+    //     BonRetourInterne (in I7_70/Manager/Gecomaes/DocumentManager), ChargeUnitaire (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), DocInterneCommande (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneI (in
+    //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentDePrix (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), DocumentInterneEntreeCout (in
+    //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneInformation3 (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneTtcAvecCaseATicker (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneValoriseAuCoutStandard (in
+    //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), FicheDeFabrication (in
+    //     _100C_V7/Manager/Gecomaes/DocumentManager), FicheSAV (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), GenerationVenteInterne (in
+    //     _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_PRET (in I7_70/DocumentTypeInterneLibelleHelper),
+    //     IntDeclaration (in _100C_V3/Manager/Gecomaes/DocumentManager), Interne (in
+    //     I7_70/Helper/Gecomaes/DocumentHelper.4), InterneBonCommande (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneComplet (in
+    //     I8_01/Manager/Gecomaes/DocumentManager), InterneMouvementAchat (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneUnKittage (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneVerification (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), Liv (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs), Offre
+    //     (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), PointageAdministratif (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), RetourLivraisonInterne (in
+    //     _100C_V5/Manager/Gecomaes/DocumentManager), SortieProduction (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper)
+    // DocumentInterne5 <- Affaire (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), AvisDExecution (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), AvoirCommercialInterne (in
+    //     I7_70/Manager/Gecomaes/DocumentManager), AvoirFinancierInterne (in
+    //     _100C_V5/Manager/Gecomaes/DocumentManager), BORDEREAUFABRICATIONFABRICATION (in
+    //     _100C_V2/EnteteDocumentMapper), BRetourClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    //     BonDeControleQualite (in _100C_V10/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BonRetourInterne
+    //     (in _100C_V8/Helper/Gecomaes/DocumentHelper.cs), ChargeKmTaux (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), Consignation (in _100C_V6/EnteteDocumentMapper),
+    //     DocInterneN (in _100C_V2/Manager/Gecomaes/DocumentManager), DocInterneRemisePanier (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocumentDApproVente (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), DocumentInterneHtAvecCaseATicker (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneInformation4 (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneSortie (in
+    //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneValoriseAuDerniereDonne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), FactureFraisInterne, GainInterne (in
+    //     _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_SAISIE_INVENTAIRE (in
+    //     I7_70/DocumentTypeInterneLibelleHelper), IntRenvoice (in _100C_V3/Manager/Gecomaes/DocumentManager),
+    //     InterneConclusion (in _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneDemandeIntervention (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneFifo (in I8_01/Manager/Gecomaes/DocumentManager),
+    //     InterneModifSTKT (in _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneMouvementVente (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), LiberationProduction (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), MouvementIcone (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Pl (in
+    //     _100C_V3/Helper/Gecomaes/DocumentHelper.cs), PrixRevient (in I7_70/Helper/Gecomaes/DocumentHelper.4),
+    //     ProjetEnCours (in I8_01/EnteteDocumentMapper)
+    // DocumentInterne6 <- BAvoirClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    //     BORDEREAUFABRICATIONTRANSFERT (in _100C_V2/EnteteDocumentMapper), BonDepotInterne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), BonInterne (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BondeSortieGPAO (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), ChargeMemoPointage (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), ClientEnAttente (in I8_01/EnteteDocumentMapper),
+    //     Deconsignation (in _100C_V6/EnteteDocumentMapper), DocInternePresentationVendeur (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneQ (in
+    //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentInterneInformation5 (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneNonValorise (in
+    //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneSansTvaAvecCaseATicker (in
+    //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneSortieCout (in
+    //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), FactureComptabiliseInterne (in
+    //     I7_70/Manager/Gecomaes/DocumentManager), FactureFraisComptabilisesInterne, FactureInterne (in
+    //     _100C_V5/Manager/Gecomaes/DocumentManager), INT_INFORMATION (in
+    //     I7_70/DocumentTypeInterneLibelleHelper), IntDocumentTechnique (in
+    //     _100C_V3/Manager/Gecomaes/DocumentManager), InterneControleStock (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneDemandeTransport (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneFabrication (in
+    //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneHoraires (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneLifo (in I8_01/Manager/Gecomaes/DocumentManager),
+    //     Inventaire (in I7_70/Helper/Gecomaes/DocumentHelper.4), PRODUCTION (in
+    //     I8_01/Helper/Gecomaes/DocumentHelper.cs), Pc (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs),
+    //     ProductionCorrective (in _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Reel (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8)
+    // FactureAchat <- AchFac (in _100C_V2/), BonAppro (in _100C_V2/), DocumentAchatFa
+    // FactureComptabiliseeAchat <- AchFacBl (in _100C_V2/), AchatBonComptable, AchatComptabilise,
+    //     DocumentAchatFC, DocumentInterneComptabilisee, EntCDC_OD, ProFormaAchat (in _100C_V3/),
+    //     VenteEcommerceTransformee
+    // FactureComptabiliseeVente <- BonComptoir, EntFac, EntSaisFac, FacBl (in _100C_V2/), ProFormaVente,
+    //     VenteComptabilise, VenteEcommerce
+    // FactureVente <- Fac (in _100C_V2/), FactClient
+    // MouvementDeSortieStock <- BONSORTIE, BonRetrait, BsStandard, CompensationStock, DocInterformationEntree,
+    //     DocumentTypeInterneBonSortie, EntreeProduit, Immo, MvtStkSorti, SortieDivers (in _100C_V2/),
+    //     SortieExterieur, Sortie_libre, TrSortie
+    // MouvementEntreeStock <- ApportExterieur, BONENTREE, BeStandard, BonEntre, DocumentTypeInterneBonEntree,
+    //     EntreeDivers (in _100C_V2/), Entree_libre, MvtStkEntree
+    // OrdreDeFabricationStock <- ArriveeSurPlateforme (in _100C_V2/), BesFabricationFabrication,
+    //     DocumentTypeInterneOrdreFabrication, FicheDeFabrication (in _100C_V10/), ODF, PropositionFabrication
+    // PreparationDeCommandeAchat <- AchAffaire (in _100C_V2/), AchatDivers (in I8_01/), BAchat, BonAchat (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.6), DocumentTypeAchatProForma (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneHelper)
+    // PreparationDeFabricationStock <- BonDeReservation (in _100C_V10/), BonMainOeuvre (in I8_01/),
+    //     DepartDePlateforme (in _100C_V2/)
+    // PreparationDeLivraisonVente <- BonAPreparer, DocumentTypeVenteProForma (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneHelper), Pl (in _100C_V2/)
+    // SaisieDuRealise <- AZEC, Affaire (in _100C_V7/), BCEInterne, BORDEREAUFABRICATIONEPARGNE (in
+    //     _100C_V2/EnteteDocumentMapper), BonAvoirInterne (in I7_70/Manager/Gecomaes/DocumentManager),
+    //     BonConsigne, BonReapprovisionnement (in _100C/Helper/Gecomaes/DocumentHelper.cs), BonSortieInterne (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), DocInterne07, DocInterne7, DocInterneMouvementStock,
+    //     DocInterneR (in _100C_V2/Manager/Gecomaes/DocumentManager), DocInterneVenteComptoir (in
+    //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocumentInterne7, DocumentInterneSaisieRealise,
+    //     DocumentPlanning, FactureClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    //     IntCableEtContTemp (in _100C_V3/Manager/Gecomaes/DocumentManager), Interne7, InterneAllocation (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneCmup (in I8_01/Manager/Gecomaes/DocumentManager),
+    //     InterneNomenclature (in _100C_V6/Manager/Gecomaes/DocumentManager), InternePendulaire (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneSaisieRealise, Interne_7, ListeQuantitative (in
+    //     I8_01/EnteteDocumentMapper), Pf (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs), PointageNonValorise
+    //     (in _100C_V6/Helper/Gecomaes/DocumentHelper.cs), PreparationLivraisonInterne (in
+    //     _100C_V5/Manager/Gecomaes/DocumentManager), PrestationInterne, ProductionSuivi, ReliquatAchatInterne
+    //     (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), SaisieDeTemps (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), Stock, TransformationStocks, _DocInterne_7
+    // VirementDeDepotDepotStock <- BonTransporteur (in I8_01/), DepotToDepot, DocumentDepotDepot,
+    //     IntermagMouvement, InventaireDebut, MouvementDepotVersDepot, Transert
+    // 450 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeDocument
     {
         DevisVente = 0,

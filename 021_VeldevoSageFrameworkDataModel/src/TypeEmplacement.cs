@@ -8,7 +8,11 @@ namespace Veldevo.SageFramework.DataModel
     // Contrôle <- Controle, EmplacementControle, EmplacementDeControle, ZoneControle
     // Standard <- Classique, EmplacementStandard, Emplacement_standard, Normal
     // Transit <- EmplacementTransit
-    // 20 other names (113 references) name no defined member (another version) and were left as is.
+    // 20 other names (113 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Contrôle <- ATraiter, Asservissement, ControleOuAttente, Dechet, ELEMENT, EmplacementReception, Quai,
+    //     Quarantaine, Retour, SAGE_EMPLACEMENT_CONTRAINTE, ZoneEmballage
+    // Standard <- Aucun, Stock, Stockage, Undefined
     public enum TypeEmplacement
     {
         Standard = 0,

@@ -8,7 +8,12 @@ namespace Veldevo.SageFramework.DataModel
     // Colisage <- AuColis, Colis, NbColis
     // MontantForfaitaire <- FIXE, Global, Montant
     // Quantite <- ALaQuantite
-    // 13 other names (43 references) name no defined member (another version) and were left as is.
+    // 13 other names (43 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // MontantForfaitaire <- AuDocument, None, PasDeFrais
+    // PoidsBrut <- AuVolume, Poids (in _100C_V8/), Volume
+    // PoidsNet <- AuPoids, Poids
+    // Quantite <- Coche, Commande
     public enum TypeFraisModeExpedition
     {
         MontantForfaitaire = 0,

@@ -4,6 +4,10 @@ namespace Veldevo.SageFramework.DataModel
     /// Base of the free-shipping threshold.
     /// </summary>
     // Issue 10 (SageFramework2): Quantite <- QuantitéArticle
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // MontantForfaitaire <- AUCUN, Montant, None, STANDARD
+    // Quantite <- NbCoches
+    // 2 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeFrancoModeExpedition
     {
         MontantForfaitaire = 0,

@@ -11,7 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // LongDate <- DATETIME, DateHeure, DateTime
     // SmallDate <- DATE, Date
     // String <- Alphanumeric, CARACTERE, Text, Texte
-    // 1 other names (1 references) name no defined member (another version) and were left as is.
+    // 1 other names (1 references) were not mapped by the first pass (see the lines below).
     public enum TypeInfoLibre
     {
         String = 0,

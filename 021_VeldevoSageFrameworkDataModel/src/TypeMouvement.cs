@@ -10,7 +10,15 @@ namespace Veldevo.SageFramework.DataModel
     // EntreeQuantite <- ENTREE, Entree, EntreeStock
     // SortieFrancs <- SORTIE_VALEUR, SortieEnValeur, SortieFinanciere
     // SortieQuantite <- SORTIE, Sortie, SortieStock
-    // 19 other names (68 references) name no defined member (another version) and were left as is.
+    // 19 other names (68 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Aucun <- Neutre, Standard
+    // EntreeFrancs <- Credit, CreditSurStock, EntreeStockAvoir, LigneDocumentEntreeVirtuelle, Retour,
+    //     SansEffetSurCMUMP
+    // EntreeQuantite <- EntreeForcee, LigneDocumentEntreeReelle
+    // SortieFrancs <- AvecCMUMP, Avoir, Debit, DebitSurStock, LigneDocumentSortieVirtuelle, RetourVenteAchat,
+    //     SortieStockAvoir
+    // SortieQuantite <- LigneDocumentSortieReelle, SortieForcee
     public enum TypeMouvement
     {
         Aucun = 0, 

@@ -8,7 +8,14 @@ namespace Veldevo.SageFramework.DataModel
     // Aucun <- AucunMouvement, NonMouvementStock, None, Rien
     // EntreeStock <- AugmentationStock, Entree, Entrée, MouvementEntreeStock
     // SortieStock <- DiminutionStock, MouvementSortieStock, Sortie
-    // 67 other names (136 references) name no defined member (another version) and were left as is.
+    // 67 other names (136 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Aucun <- AucunMouvementStock, AucuneValorisation, NonGere, SansMouvement
+    // EntreeStock <- EntreStock, EntreeEnStock, Positif
+    // GainFinancier <- Majoration
+    // PerteFinanciere <- Depreciation, Minoration
+    // SortieStock <- DebitStock, Negatif, SortieDeStock
+    // 54 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeMouvementStockDocInterne
     {
         Aucun = 0,

@@ -10,7 +10,14 @@ namespace Veldevo.SageFramework.DataModel
     // CommercialeComposant <- Composant
     // CommercialeCompose <- ArticleCompose, CommercialComposee, Compose, Composee, Composé
     // Fabrication <- Production
-    // 102 other names (197 references) name no defined member (another version) and were left as is.
+    // 102 other names (197 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // ArticleLie <- AutomatiqueLie, Lien
+    // CommercialeComposant <- ArticleCommercialAvecPrixVenteDesComposants, AutomatiqueComposant, CommercialGere,
+    //     NomenclatureComposant
+    // CommercialeCompose <- Commerciale
+    // Fabrication <- FabrianceAutomatique, FabricationManuelle, Nomenclature (in _100C_V10/)
+    // 90 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeNomenclature
     {
         Aucune = 0,

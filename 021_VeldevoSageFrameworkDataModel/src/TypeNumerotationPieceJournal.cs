@@ -10,6 +10,8 @@ namespace Veldevo.SageFramework.DataModel
     // Mensuelle <- MensuelleParJournal, MensuelleJournal, PieceMensuelle, NumeroteMensuel
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // Issue 10 (SageFramework2): Manuelle <- Aucune
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Manuelle <- AucuneNumerotationPieceJournal, SansNumerotationPiece
     public enum TypeNumerotationPieceJournal
     {
         Manuelle = 0,

@@ -7,7 +7,10 @@ namespace Veldevo.SageFramework.DataModel
     // member on the left; one mapping for the whole code base.
     // HT <- Ht
     // TTC <- Ttc
-    // 5 other names (8 references) name no defined member (another version) and were left as is.
+    // 5 other names (8 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // HT <- HORS_TAXE, HorsTaxe, None
+    // TTC <- TARIF
     public enum TypePrix
     {
         HT = 0,

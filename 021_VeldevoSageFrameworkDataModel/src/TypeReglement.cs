@@ -3,6 +3,8 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Payment method.
     /// </summary>
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Especes <- Comptant, Document, ECHEANCE, Prevision
     public enum TypeReglement
     {
         Cheque = 0, 

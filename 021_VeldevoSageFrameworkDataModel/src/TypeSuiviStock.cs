@@ -15,7 +15,20 @@ namespace Veldevo.SageFramework.DataModel
     //     SuiviStockParLot, lot
     // Serialise <- En_Seriel, NoSerie, NumeroDeSerie, NumeroSerie, Numeroserie, PAR_NUMERO_DE_SERIE, Serialiser,
     //     Serie, SerieUnitaire, SuiviSerie, SuiviStockParSérie, SuiviStockSerie, Sérialisé, sérialisé
-    // 60 other names (296 references) name no defined member (another version) and were left as is.
+    // 60 other names (296 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Aucun <- Inconnu, Interdit, Standard (in _100C_V5/)
+    // CMUP <- Geree, QuantiteSimple, Simple, Standard, SuiviStock, SuiviStockStandard
+    // FIFO <- EmplacementFIFO
+    // FIFO|LIFO <- FIFOLIFO, FifoLifo, FifoLifoEmplacement, Suivi_FIFO_LIFO
+    // LIFO <- EmplacementLIFO
+    // ParLot <- LotSerie (in _100C_V2/Helper/Gecomaes/DocumentLigneHelper), LotSerie (in
+    //     _100C_V2/Helper/Gecomaes/DocumentLigneStockHelper), LotSerie (in
+    //     _100C_V3/Helper/Gecomaes/DocumentLigneHelper), LotSeriePeremption, VariableILotLocalise
+    // Serialise <- LotEtSerie, LotSerieStandard, NumeroSerieTypeArticle, Unitaire
+    // Serialise|ParLot <- LotSerie, LotSerieAvecEmplacement, LotSerieEmplacement, LotSerieMvtPM,
+    //     NumeroDeLotOuNumeroDeSerie, SerieLot, Suivi_Stock_Lot_Serie
+    // 29 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeSuiviStock
     {
         Aucun = 0,

@@ -8,7 +8,9 @@ namespace Veldevo.SageFramework.DataModel
     // Montant <- Euro, Forfait
     // Quantite <- Unitaire, Unite, UnitePiece
     // Taux <- Pourcentage
-    // 1 other names (1 references) name no defined member (another version) and were left as is.
+    // 1 other names (1 references) were not mapped by the first pass (see the lines below).
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Montant <- Franco
     public enum TypeTauxTaxe
     {
         Taux = 0, 

@@ -4,6 +4,8 @@ namespace Veldevo.SageFramework.DataModel
     /// Kind of third party.
     /// </summary>
     // Names the SageFramework2 code used (issue 10): Autre <- AutreTiers, AutresTiers.
+    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // 1 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeTiers
     {
         Client = 0,
