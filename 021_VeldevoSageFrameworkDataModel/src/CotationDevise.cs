@@ -10,6 +10,7 @@ namespace Veldevo.SageFramework.DataModel
     // 6 other names (22 references) were not mapped by the first pass (see the lines below).
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Certain <- CoursMultiplicateur, Division, Multiplicateur, Multiplication, Multiplie
+    // Certain <- UneUnite (in Bll/Common/Helper/PrixUnitaireHelper, issue 10: the opposite of Incertain there)
     public enum CotationDevise
     {
         Certain = 0,

@@ -16,6 +16,9 @@ namespace Veldevo.SageFramework.DataModel
     // Normale <- Aucune, Cial, Creation, Direct, Enregistre, Flux, Gecoma, Insert, Interne (in AbonnementHelper),
     //     Manuel, ManuelDocument, Manuelle, Neutre, Premiere, Regroupement, Saisi, Saisie, Undefined,
     //     VenteClassique
+    // Value positions mended by hand (invoice cases of the lot/serie functions, per their twins):
+    // FactureAvoir <- Casse, Fournisseur (EstTypeDocumentInterdisantNumLotSerie)
+    // Normale <- Client, Sage, Vente (EstTypeDocumentPermettantEntreeEnStockLotSerie)
     // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum ProvenanceDocument
     {

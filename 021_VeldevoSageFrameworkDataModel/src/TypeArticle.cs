@@ -13,6 +13,7 @@ namespace Veldevo.SageFramework.DataModel
     //     SurMesure, TypeArticlePar, TypeTailleCouleur, WithDimensions
     // Standard <- ARTICLE, AR_Article, EnUnite, Neutre, ProduitBase, STANDARDISE, TypeArticleSimple
     // 2 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Gamme <- ChargeParRef (in Bll/Common/Helper/PrixUnitaireHelper, issue 10: its branch prices by gamme)
     public enum TypeArticle
     {
         Standard = 0,

@@ -410,7 +410,17 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), Stock, TransformationStocks, _DocInterne_7
     // VirementDeDepotDepotStock <- BonTransporteur (in I8_01/), DepotToDepot, DocumentDepotDepot,
     //     IntermagMouvement, InventaireDebut, MouvementDepotVersDepot, Transert
+    // Value positions mended by hand:
+    // BonDeLivraisonAchat <- BONARRIVAGE (in SageFramework2/BL/I7_70/)
+    // DepreciationDeStock <- StockAjustement (in _100C_V6/)
+    // DevisVente <- Aucun (in _100C_V5/ GetNewF_DOCENTETE)
+    // DocumentInterne4 <- pieceStandardBonAchat; DocumentInterne5 <- pieceStandardBonVente (in _100C/
+    //     GetDocumentTypeInterneLibelle)
     // 450 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // In Bll/Common/Helper/PrixUnitaireHelper (issue 10), by meaning: its purchase branch names the Achat members;
+    //     DocumentInterne1..6, SaisieDuRealise <- BESOIN, PR, PRETENVALEUR, MISEADISPO, SORTIENONRESPECTEE,
+    //     OFENVALEURRESPECTE, OFNONRESPECTE (in that order); VirementDeDepotDepotStock stays in the stock-exit
+    //     branch only; TICKET and INVENTAIRE name no defined member (labels dropped).
     public enum TypeDocument
     {
         DevisVente = 0,

@@ -17,7 +17,18 @@ namespace Veldevo.SageFramework.DataModel
     //     NomenclatureComposant
     // CommercialeCompose <- Commerciale
     // Fabrication <- FabrianceAutomatique, FabricationManuelle, Nomenclature (in _100C_V10/)
+    // Value positions mended by hand (composed-article flags of DocumentLigneHelper, per the twins in
+    //     _100C_V3/_100C_V10/I8_01; elsewhere these names stay dropped):
+    // CommercialeCompose <- ArticleComposeSemiDynamique, ConteneurEclate, Conseillee, Kit, KitDynamique,
+    //     ModificationPrixVenteDesComposants, Multiple, NomenclatureATypeCompose, NomenclatureATypeStratifie,
+    //     NonCumulative, Variante
+    // CommercialeComposant <- Assemblage (in I7_70/), Composition (in _100C_V8/)
+    // Fabrication <- PhaseDeServiceBase (in _100C_V3/, as the _100C_V10 twin)
     // 90 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Fabrication <- the three names each version's EstTypeNomenclatureANomenclature lists (ServiceNiveau, ArticleNiveau,
+    //     CouplageNiveau, NomenclatureAssemblage*, NomenclaturePaquet, ModeleDe*, Montee, Production*AuMeilleurCout,
+    //     PrecedentLong, FormuleLong, QuantitatifLong, Hierarchique*, GammeSansContrôleStockComposant, Termine*,
+    //     NomenclatureSimple, NomenclatureFantome, NomenclatureKit): V10 tests Fabrication there.
     public enum TypeNomenclature
     {
         Aucune = 0,

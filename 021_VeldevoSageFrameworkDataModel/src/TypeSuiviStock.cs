@@ -28,7 +28,12 @@ namespace Veldevo.SageFramework.DataModel
     // Serialise <- LotEtSerie, LotSerieStandard, NumeroSerieTypeArticle, Unitaire
     // Serialise|ParLot <- LotSerie, LotSerieAvecEmplacement, LotSerieEmplacement, LotSerieMvtPM,
     //     NumeroDeLotOuNumeroDeSerie, SerieLot, Suivi_Stock_Lot_Serie
+    // Value positions mended by hand (CheckConditionnement messages, _100C_V6 CalculCMUP range):
+    // Aucun <- MEMO (in _100C_V6/)
+    // ParLot <- LSE, NonGereEnStockAvecSurveillanceAchat, SaisieQuantiteMultiple
+    // Serialise <- Conditionnement, SerieLot, VariableLocalise (in ArticleHelper)
     // 29 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // In Bll/Common/Helper/PrixUnitaireHelper (issue 10): Aucun <- INTERDIT; Serialise|ParLot <- NUMERO; CMUP <- LOTPMPA
     public enum TypeSuiviStock
     {
         Aucun = 0,

@@ -19,6 +19,8 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication:
+                    return true;
                 default:
                     return false;
             }
@@ -570,7 +572,7 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     // A purchase invoice counts as an entry only for client provenance with a
                     // positive quantity.
-                    return document.Provenance == ProvenanceDocument.Client && quantite > decimal.Zero;
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
@@ -604,7 +606,7 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     // Supplier-provenance invoices forbid lot or serial entry. Every other
                     // provenance returns false here.
-                    return document.Provenance == ProvenanceDocument.Fournisseur;
+                    return document.Provenance == ProvenanceDocument.FactureAvoir;
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:

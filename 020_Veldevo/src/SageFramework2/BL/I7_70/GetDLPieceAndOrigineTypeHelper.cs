@@ -60,7 +60,7 @@ namespace SageFramework2.BL.I7_70
                             }
                             else if (!string.IsNullOrEmpty(dlPiecePL))
                             {
-                                origineType =TypeDocument.BonDeLivraisonVente;
+                                origineType =TypeDocument.PreparationDeLivraisonVente;
                                 docPrec = dlPiecePL;
 
                             }
@@ -82,12 +82,12 @@ namespace SageFramework2.BL.I7_70
                         case DomaineDocument.Achat:
                             if (!string.IsNullOrEmpty(dlPieceBL))
                             {
-                                origineType = TypeDocument.BONARRIVAGE;
+                                origineType = TypeDocument.BonDeLivraisonAchat;
                                 docPrec = dlPieceBL;
                             }
                             else if (!string.IsNullOrEmpty(dlPieceBC))
                             {
-                                origineType = TypeDocument.BonDeCommandeVente;
+                                origineType = TypeDocument.BonDeCommandeAchat;
                                 docPrec = dlPieceBC;
                             }
                             else if (!string.IsNullOrEmpty(dlPieceDE))

@@ -131,8 +131,7 @@ namespace SageFramework2.BL.I7_70
             ProvenanceDocument provenanceDocument = document.Provenance;
             TypeDocument typeDocument = document.TypeDocument;
 
-            return (provenanceDocument == ProvenanceDocument.Vente) &&
-                   (typeDocument == TypeDocument.BonDeRetourAchat || typeDocument == TypeDocument.BonAvoirAchat);
+            return (typeDocument == TypeDocument.BonDeRetourAchat || typeDocument == TypeDocument.BonAvoirAchat);
         }
 
         /// <summary>

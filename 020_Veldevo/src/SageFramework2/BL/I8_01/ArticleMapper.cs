@@ -557,15 +557,9 @@ namespace SageFramework2.BL.I8_01
             MapInfoLibres(dbObject, blObject);
         }
 
-        /// <summary>
-        /// Adds an AND with "type not equal to the prerequisite-resource type" to every criteria
-        /// search, so those items are never returned through GetByCriteria here. A null incoming
-        /// criteria is passed into the logical node unchanged.
-        /// </summary>
         protected override Criteria PreTraitementCriteria(Criteria criteria)
         {
-            var typeRestrictionCriteria = GetAllowedTypeRestrictionCriteria(true);
-            return new CriteriaLogical(LogicalOperator.And, new[] { criteria, typeRestrictionCriteria });
+            return new CriteriaLogical(LogicalOperator.And, new[] { criteria });
         }
 
         protected override void PreLoadDataForReading()
@@ -694,22 +688,6 @@ namespace SageFramework2.BL.I8_01
         public TrackingInfo GetUpdateTrackingInfo(Article oldFArticle, Article newFArticle, Guid? guidUtilisateur)
         {
             return null;
-        }
-
-        /// <summary>
-        /// The SQL column name is used when useSqlName is true, and the business property name
-        /// otherwise.
-        /// </summary>
-        private Criteria GetAllowedTypeRestrictionCriteria(bool useSqlName)
-        {
-            string property = "AR_Type";
-            if (!useSqlName)
-            {
-                property = nameof(Article.TypeArticle);
-            }
-
-            return new CriteriaComparison(property, ComparisonOperator.NotEqualTo,
-                (int) TypeArticle.ArticleRessourceIndispensableCommePrerequis);
         }
 
         private void MapFraisFixe(Article article, F_ARTICLE fArticle)

@@ -534,11 +534,7 @@ namespace SageFramework2.BL._100C_V5
 
 		protected override Criteria PreTraitementCriteria(Criteria criteria)
 		{
-			// Every criteria-based read or count is ANDed with "type is not comment", even when
-			// the caller passes no criteria.
-			var criteriaTypeArticleGammeAndStandard = GetAllowedTypeRestrictionCriteria(true);
-
-			return new CriteriaLogical(LogicalOperator.And, criteria, criteriaTypeArticleGammeAndStandard);
+			return new CriteriaLogical(LogicalOperator.And, criteria);
 		}
 
 		public List<IntituleStatistique> _intituleStatistiques;
@@ -652,19 +648,6 @@ namespace SageFramework2.BL._100C_V5
 		public TrackingInfo GetUpdateTrackingInfo(Article oldFArticle, Article newFArticle, Guid? guidUtilisateur)
 		{
 			return null;
-		}
-
-		private Criteria GetAllowedTypeRestrictionCriteria(bool useSqlName)
-		{
-			var fieldName = "AR_Type";
-			// Selects the column name or the business property name, depending on what the
-			// criteria will be resolved against.
-			if (!useSqlName)
-			{
-				fieldName = "TypeArticle";
-			}
-
-			return new CriteriaComparison(fieldName, ComparisonOperator.NotEqualTo, (int) TypeArticle.Commentaire);
 		}
 
 		private void MapFraisFixe(Article article, F_ARTICLE fArticle)

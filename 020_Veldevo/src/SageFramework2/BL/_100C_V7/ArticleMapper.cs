@@ -512,12 +512,7 @@ namespace SageFramework2.BL._100C_V7
         /// <inheritdoc />
         protected override Criteria PreTraitementCriteria(Criteria criteria)
         {
-            // Every criteria-based read and count is ANDed with AR_Type <> Commentaire, so comment
-            // articles never leave this mapper through GetArticle, GetList or GetCount. A null
-            // criteria from the caller is still placed in the And array.
-            var restrictionCriteria = GetAllowedTypeRestrictionCriteria(true);
-
-            return new CriteriaLogical(LogicalOperator.And, new[] {criteria, restrictionCriteria});
+            return new CriteriaLogical(LogicalOperator.And, new[] {criteria});
         }
 
         /// <inheritdoc />
@@ -630,20 +625,6 @@ namespace SageFramework2.BL._100C_V7
         {
             // Always returns null.
             return null;
-        }
-
-        /// <summary>
-        /// Fournis le critère de restriction types articles autorisés à être manipulés par ce mapper
-        /// </summary>
-        private Criteria GetAllowedTypeRestrictionCriteria(bool useSqlName)
-        {
-            var fieldName = "AR_Type";
-            if (!useSqlName)
-                fieldName = "TypeArticle";
-
-            // The useSqlName flag switches between the SQL column name and the business property
-            // name used by the criteria translation.
-            return new CriteriaComparison(fieldName, ComparisonOperator.NotEqualTo, (int)TypeArticle.Commentaire);
         }
 
         /// <summary>

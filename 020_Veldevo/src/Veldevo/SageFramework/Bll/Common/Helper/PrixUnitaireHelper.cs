@@ -40,34 +40,31 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.TICKET:
                     value = DeterminePrixArticleDocumentVente(parameters, article);
                     break;
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.BonAvoirAchat:
                     value = DeterminePrixArticleDocumentAchat(parameters, article);
                     break;
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.INVENTAIRE:
-                case TypeDocument.VirementDeDepotDepotStock:
                     value = DeterminePrixArticleDocumentEntreeStock(parameters, article);
                     break;
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                     value = DeterminePrixArticleDocumentSortieStock(parameters, article);
                     break;
-                case TypeDocument.BESOIN:
-                case TypeDocument.PR:
-                case TypeDocument.PRETENVALEUR:
-                case TypeDocument.MISEADISPO:
-                case TypeDocument.SORTIENONRESPECTEE:
-                case TypeDocument.OFENVALEURRESPECTE:
-                case TypeDocument.OFNONRESPECTE:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     value = DeterminePrixArticleDocumentInterne(parameters, article);
                     break;
             }
@@ -87,7 +84,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             {
                 // When a document in a currency has no currency object, a one-unit quote is
                 // assumed.
-                result.Cotation = parameters.Devise?.Cotation ?? CotationDevise.UneUnite;
+                result.Cotation = parameters.Devise?.Cotation ?? CotationDevise.Certain;
             }
 
             var idDeviseArtClient = f_ArtClient.AC_Devise.GetValueOrDefault();
@@ -129,7 +126,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         
         private void DeterminePrixRemise(IF_ArtClient f_ArtClient, TarifDevise tarifDevise, Article article, PrixUnitaireLigneArticleParams parameters, decimal coefCours)
         {
-            double exp = tarifDevise.Cotation == CotationDevise.UneUnite
+            double exp = tarifDevise.Cotation == CotationDevise.Certain
                             ? 1
                             : -1;
 
@@ -166,7 +163,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         {
             // Articles with variants are priced per variant pair first. If there is no variant
             // price, or it is 0, the customer tariff row is used.
-            if (article.TypeArticle == TypeArticle.ChargeParRef)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 var f_ArtGamme = GetPrixUnitaireReader().GetF_TarifGamme(f_ArtClient, article.Reference, parameters.IdGamme1, parameters.IdGamme2);
                 if (f_ArtGamme != null)
@@ -228,7 +225,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
         private void GetPrixUnitaireHTVenteTarifQte(IF_ArtClient f_ArtClient, Article article, TarifDevise tarifDevise, PrixUnitaireLigneArticleParams parameters, decimal coefCours)
         {
-            double exp = tarifDevise.Cotation == CotationDevise.UneUnite
+            double exp = tarifDevise.Cotation == CotationDevise.Certain
                 ? 1
                 : -1;
             
@@ -293,7 +290,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             // any currency flag on the tariff is dropped.
             tarifDevise.EstArticleEnDevise = false;
 
-            if (article.TypeArticle == TypeArticle.ChargeParRef)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 tarifDevise.Prix = DeterminePrixArticleGamme(article, parameters, coef);
             }
@@ -304,7 +301,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
             if (tarifDevise.EstDocumentEnDevise)
             {
-                exp = tarifDevise.Cotation == CotationDevise.UneUnite
+                exp = tarifDevise.Cotation == CotationDevise.Certain
                     ? 1
                     : -1;
             }
@@ -463,7 +460,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                     // any other mode divides.
                     var coefDevise = parameters.CoursDevise.GetValueOrDefault(1);
                     
-                    if (parameters.Devise.Cotation == CotationDevise.UneUnite)
+                    if (parameters.Devise.Cotation == CotationDevise.Certain)
                     {
                         tarifDevise.PrixDevise = decimal.Round(tarifDevise.Prix * coefDevise, (int)devise.NbDecimales);
                     }
@@ -535,16 +532,16 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             };
 
             // Articles that are not tracked in stock cannot be priced on a stock exit.
-            if (article.TypeSuiviStock == TypeSuiviStock.INTERDIT)
+            if (article.TypeSuiviStock == TypeSuiviStock.Aucun)
             {
                 throw new Exception("L'article " + article.Reference + " n'est pas suivi en stock !");
             }
 
-            if (article.TypeSuiviStock == TypeSuiviStock.NUMERO || article.TypeSuiviStock == TypeSuiviStock.NUMERO)
+            if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
             {
                 tarifDevise.Prix = Math.Round(DeterminationPrixArticleLotSerie(parameters, article), (int)Arrondis.NombreDecimalesPrix);
             }
-            else if (article.TypeSuiviStock == TypeSuiviStock.LOTPMPA)
+            else if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
             {
                 // The article's net unit price is used when it is set. Otherwise the stock-based
                 // average cost is used, with coef 1 so no markup is applied.
@@ -585,7 +582,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         
         private decimal DeterminePrixArticleSuiviCMUP(PrixUnitaireLigneArticleParams parameters, Article article)
         {
-            if (article.TypeArticle == TypeArticle.ChargeParRef)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 return DeterminePrixArticleGamme(article, parameters, 1);
             }
@@ -718,7 +715,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
                 if (devise != null)
                 {
-                    var prixDevise = (tarifDevise.Cotation == CotationDevise.UneUnite) ? val * coefDevise : val / coefDevise;
+                    var prixDevise = (tarifDevise.Cotation == CotationDevise.Certain) ? val * coefDevise : val / coefDevise;
                     tarifDevise.PrixDevise = Math.Round(prixDevise, (int)devise.NbDecimales);
                 }
             }
@@ -733,7 +730,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 // The supplier's quantity tariff is in the supplier's currency, so it is converted
                 // back to the base price. A one-unit quote divides by the rate and any other mode
                 // multiplies.
-                var prix = (tarifDevise.Cotation == CotationDevise.UneUnite) ? val / coefDevise : val * coefDevise;
+                var prix = (tarifDevise.Cotation == CotationDevise.Certain) ? val / coefDevise : val * coefDevise;
                 tarifDevise.Prix = Math.Round(prix, (int)Arrondis.NombreDecimalesPrix);
             }
         }
@@ -758,7 +755,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
                 if (tarifDevise.EstDocumentEnDevise)
                 {
-                    if (tarifDevise.Cotation == CotationDevise.UneUnite)
+                    if (tarifDevise.Cotation == CotationDevise.Certain)
                         tarifDevise.PrixDevise = Math.Round(prixUnitaireHT * coefDevise, (int)Arrondis.NombreDecimalesPrix);
                     else
                         tarifDevise.PrixDevise = Math.Round(prixUnitaireHT / coefDevise, (int)Arrondis.NombreDecimalesPrix);
@@ -787,7 +784,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         {
             var devise = parameters.Devise;
 
-            if (article.TypeArticle == TypeArticle.ChargeParRef)
+            if (article.TypeArticle == TypeArticle.Gamme)
             {
                 var f_ArtGamme = GetPrixUnitaireReader().GetF_TarifGamme(f_ArtFourniss, article.Reference, parameters.IdGamme1, parameters.IdGamme2);
                 // Only a non-zero variant price is used. Otherwise the price comes from the
@@ -799,7 +796,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                     {
                         tarifDevise.PrixDevise = Math.Round(prix, (int)devise.NbDecimales);
 
-                        var r = (devise.Cotation == CotationDevise.UneUnite) ? prix / coefDevise : prix * coefDevise;
+                        var r = (devise.Cotation == CotationDevise.Certain) ? prix / coefDevise : prix * coefDevise;
                         tarifDevise.Prix = Math.Round(r, (int)Arrondis.NombreDecimalesPrix);
                     }
                     else
@@ -809,7 +806,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                         // The mode test is inverted compared with line 716: a one-unit quote
                         // multiplies here. This branch reads devise without a null check, even for
                         // documents that are not in a currency.
-                        var prixDevise = (devise.Cotation != CotationDevise.UneUnite) ? prix / coefDevise : prix * coefDevise;
+                        var prixDevise = (devise.Cotation != CotationDevise.Certain) ? prix / coefDevise : prix * coefDevise;
                         tarifDevise.PrixDevise = Math.Round(prixDevise, (int)devise.NbDecimales);
                     }
                 }

@@ -1873,7 +1873,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
       {
         if (typeSuiviStock == TypeSuiviStock.ParLot)
         {
-          throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.VariableLocalise));
+          throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.ParLot, TypeSuiviStock.Serialise));
         }
 
         GetNewConditionnementHelper().CheckExists(idConditionnement);

@@ -16,6 +16,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (typeNomenclature)
 			{
+				case TypeNomenclature.Fabrication:
+					return true;
 
 				default:
 					return false;

@@ -2085,7 +2085,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 {
                     throw new ArgumentException(string.Format(
                         "Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !",
-                        TypeSuiviStock.SerieLot, TypeSuiviStock.NonGereEnStockAvecSurveillanceAchat));
+                        TypeSuiviStock.Serialise, TypeSuiviStock.ParLot));
                 }
 
                 GetNewConditionnementHelper().CheckExists(idConditionnement);

@@ -11,6 +11,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
+            if (typeNomenclature == TypeNomenclature.Fabrication)
+            {
+                return true;
+            }
 
             return false;
         }
@@ -401,7 +405,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                 case TypeDocument.FactureAchat:
-                    return document.Provenance == ProvenanceDocument.Sage && quantite > decimal.Zero;
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
                 default:
                     return false;

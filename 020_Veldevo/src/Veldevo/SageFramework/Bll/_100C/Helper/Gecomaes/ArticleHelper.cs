@@ -1834,7 +1834,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			{
 				if (typeSuiviStock == TypeSuiviStock.ParLot)
 				{
-					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Conditionnement} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
+					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Serialise} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
 				}
 				GetNewConditionnementHelper().CheckExists(idConditionnement);
 			}

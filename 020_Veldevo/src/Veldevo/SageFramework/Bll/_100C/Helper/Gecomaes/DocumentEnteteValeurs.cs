@@ -15,10 +15,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         NonImprime = 0
     }
 
-    /// <summary>DO_Transaction: no statistical transaction category.</summary>
+    /// <summary>DO_Transaction: the default transaction nature (11, as the V3 header writes).</summary>
     internal enum CategorieStatistique
     {
-        Defaut = 0
+        Defaut = 11
     }
 
     /// <summary>DO_TypeTransac: no declared transaction type.</summary>

@@ -308,10 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             this.ExecuteInTransaction(() =>
                 {
                     // Créer le document avec les champs indiqués
-                    Manager.WindowsManager.UpdateListEnteteDocument(
-                        listUpdateEnteteDoc,
-                        this.Manager.DossierManager.GetDossierPathFromDataBaseName(),
-                        TypeDocumentExercise.Current);
+                    fDocTrouves.ForEach(repository.Update);
                 });
         }
     }

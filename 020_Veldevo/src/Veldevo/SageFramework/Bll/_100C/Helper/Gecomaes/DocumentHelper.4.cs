@@ -217,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 DE_No = 0,
                 LI_No = 0,
                 CT_NumPayeur = null,
-                DO_Expedit = (short)ModeExpedition.VenduEnPort,
+                DO_Expedit = 1, // vendu en port, as the V3 header
                 DO_NbFacture = 1,
                 DO_BLFact = 0,
                 DO_TxEscompte = 0,
@@ -237,8 +237,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 DO_Transaction = (short)CategorieStatistique.Defaut,
                 DO_Langue = 0,
                 DO_Ecart = 0,
-                DO_Regime = (short)CategorieTarifaire.Defaut,
-                N_CatCompta = (short)CategorieComptable.Tiers1,
+                DO_Regime = 21, // default regime, as the V3 header
+                N_CatCompta = 1, // first accounting category, as the V3 header
                 DO_Ventile = 0,
                 AB_No = 0,
                 DO_DebutAbo = dateMin,

@@ -598,14 +598,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonAchat
+                            TypeDocument = TypeDocument.DocumentInterne4
                         });
                         break;
                     case 5:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.pieceStandardBonVente
+                            TypeDocument = TypeDocument.DocumentInterne5
                         });
                         break;
                     case 6:

@@ -14,6 +14,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication:
+                    return true;
 
             }
 
@@ -229,7 +231,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne matchDocInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return matchDocInterneInfo == TypeMouvementStockDocInterne.Inventaire;
+                    return false; // Inventaire names no TypeMouvementStockDocInterne member (another version).
             }
 
             return false;

@@ -449,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
                     // Fournisseur provenance. Client and Normal provenance require them instead.
-                    return document.Provenance == ProvenanceDocument.Fournisseur;
+                    return document.Provenance == ProvenanceDocument.FactureAvoir;
                 ///Types internes////////////////////////////////////////////////
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:

@@ -78,18 +78,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             #region Update
 
-            // The header update, the creation of free fields and their attachment share one
-            // transaction, so either all of them are saved or none is.
+            // The header updates, free fields included, share one transaction, so either all of
+            // them are saved or none is.
             ExecuteInTransaction(() =>
             {
-                // Met à jour les propriétés dans la base de données
-                repository.Update(fDocTrouves);
-
-                // Ajoute les champs libres dans la base de données
-                Manager.InfoLibreManager.CreateInfosLibresDocument(fDocTrouves);
-
-                // Ajoute les champs libres sur les entêtes documents
-                Manager.InfoLibreManager.AddInfoLibresDocument(fDocTrouves);
+                // Met à jour les propriétés dans la base de données ; Update écrit aussi les champs libres
+                // que GetExistingDocumentsForUpdateChamps a ajoutés aux entêtes.
+                fDocTrouves.ForEach(repository.Update);
             });
 
             #endregion

@@ -473,7 +473,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     // A BonAppro counts only on the sales side, so a purchase or import BonAppro
                     // is never an entry here.
-                    return document.Provenance == ProvenanceDocument.Vente && quantite > decimal.Zero;
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)

@@ -405,7 +405,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             InsertAbonnement(abonnement, guidCreateur);
             // A separate periodicity record is inserted only for subscriptions whose type is not
             // Periodique, using the Id set by InsertAbonnement.
-            if (abonnement.AbonnementType != AbonnementType.Periodique)
+            if (abonnement.AbonnementType != AbonnementType.Modele)
             {
                 InsertPeriodicite(abonnement.Id, guidCreateur);
             }

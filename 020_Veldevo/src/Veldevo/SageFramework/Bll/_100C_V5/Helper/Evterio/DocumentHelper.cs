@@ -13,7 +13,7 @@ using Veldevo.SageFramework.Bll._100C.Helper.Common;
 using Veldevo.SageFramework.Bll._100C_V5.Helper.Common;
 using Veldevo.SageFramework.Bll.Common.InternalDtos;
 
-namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
+namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 {
     internal partial class DocumentHelper : AbstractSageManagerable
     {
@@ -130,8 +130,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio
 
             ExecuteInTransaction(() =>
             {
-                repository.BulkUpdate(fDocTrouves);
-                trackingHelper.AddTrackingInfos(trackingInfoList);
+                fDocTrouves.ForEach(repository.Update);
+                trackingHelper.AddTrackingInfo(trackingInfoList);
 
                 numDocsAndTypeDocs.ForEach(g => Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay(g.TypeDocument, g.NumeroDocument, OperationType.MiseAJour));
             });

@@ -2224,7 +2224,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 if (typeSuiviStock == TypeSuiviStock.Serialise)
                 {
-                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.SaisieQuantiteMultiple));
+                    throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.ParLot));
                 }
 
                 GetNewConditionnementHelper().CheckExists(idConditionnement);

@@ -228,7 +228,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             return new F_DOCENTETE
             {
                 DO_Domaine = (short)DomaineDocument.Vente, //Il me semble que Domaine = 0 correspond à Document gérant des lignes articles dont les quantités influencent les stocks et donc la valorisation
-                DO_Type = (short)TypeDocument.Aucun,
+                DO_Type = (short)TypeDocument.DevisVente,
                 DO_Piece = string.Empty,
                 DO_Date = MinDateValue,
                 DO_Ref = string.Empty, //Référence document (*)

@@ -127,7 +127,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Dépréciation de stock",
-                    TypeDocument = TypeDocument.StockAjustement
+                    TypeDocument = TypeDocument.DepreciationDeStock
                 },
                 new DocumentTypeLibelle()
                 {

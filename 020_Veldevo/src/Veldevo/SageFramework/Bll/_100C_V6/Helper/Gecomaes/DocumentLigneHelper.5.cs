@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             // For tracking modes ranked strictly above MEMO up to LSE, the stored
                             // cost is the whole line amount, not a per-unit value, which is why
                             // this document type rounds with the amount precision.
-                            cmup = article.TypeSuiviStock > TypeSuiviStock.MEMO && article.TypeSuiviStock <= TypeSuiviStock.LSE ? montantLigneArticle : 0;
+                            cmup = article.TypeSuiviStock > TypeSuiviStock.Aucun && article.TypeSuiviStock <= TypeSuiviStock.ParLot ? montantLigneArticle : 0;
                             break;
                     }
                     break;

@@ -12,6 +12,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication: return true;
                 default: return false;
             }
         }
@@ -458,7 +459,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     // Only breakage forbids numbers on invoices.
-                    return (document.Provenance == ProvenanceDocument.Casse);
+                    return (document.Provenance == ProvenanceDocument.FactureAvoir);
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:

@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // origins, which are reset.
             if (document.TypeDocument == DataModel.TypeDocument.FactureVente &&
                 document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                true)
+                document.Provenance != DataModel.ProvenanceDocument.FactureAvoir)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -259,8 +259,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 fDocEntete.DO_Provenance = 0;
                 // The document itself is also changed, so the Facture switch below then selects
-                // the Initialisee branch.
-                document.Provenance = DataModel.ProvenanceDocument.Initialisee;
+                // the Normale branch.
+                document.Provenance = DataModel.ProvenanceDocument.Normale;
             }
 
             fDocEntete.DO_Cloture = 0;
@@ -284,14 +284,33 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case DataModel.TypeDocument.DevisVente:
                 case DataModel.TypeDocument.PreparationDeLivraisonVente:
                 case DataModel.TypeDocument.BonDeCommandeVente:
+                case DataModel.TypeDocument.BonDeLivraisonVente:
+                case DataModel.TypeDocument.FactureComptabiliseeVente:
                     fDocEntete.DO_Regime = 21;
                     fDocEntete.DO_Transaction = 11;
+                    break;
+                case DataModel.TypeDocument.BonDeRetourVente:
+                case DataModel.TypeDocument.BonAvoirVente:
+                    fDocEntete.DO_Regime = 25;
+                    fDocEntete.DO_Transaction = 21;
                     break;
                 case DataModel.TypeDocument.FactureVente:
                     // Origins not listed leave DO_Regime and DO_Transaction with their values from
                     // GetNewF_DOCENTETE.
                     switch (document.Provenance)
                     {
+                        case DataModel.ProvenanceDocument.Normale:
+                            fDocEntete.DO_Regime = 21;
+                            fDocEntete.DO_Transaction = 11;
+                            break;
+                        case DataModel.ProvenanceDocument.FactureDeRetour:
+                            fDocEntete.DO_Regime = 25;
+                            fDocEntete.DO_Transaction = 21;
+                            break;
+                        case DataModel.ProvenanceDocument.FactureAvoir:
+                            fDocEntete.DO_Regime = 25;
+                            fDocEntete.DO_Transaction = 21;
+                            break;
                     }
                     break;
             }
@@ -419,9 +438,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             fDocEntete.DO_Type = (short)document.TypeDocument;
             // Only direct purchase notes keep their origin; unlike the sales path,
             // document.Provenance itself is not reset.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAchatDirect &&
+            if (document.TypeDocument == DataModel.TypeDocument.FactureAchat &&
                 document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                true)
+                document.Provenance != DataModel.ProvenanceDocument.FactureAvoir)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -452,9 +471,36 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case DataModel.TypeDocument.DemandeAchat:
+                case DataModel.TypeDocument.PreparationDeCommandeAchat:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
+                case DataModel.TypeDocument.BonDeLivraisonAchat:
+                case DataModel.TypeDocument.FactureComptabiliseeAchat:
                     fDocEntete.DO_Regime = 11;
                     fDocEntete.DO_Transaction = 11;
+                    break;
+                case DataModel.TypeDocument.BonDeRetourAchat:
+                case DataModel.TypeDocument.BonAvoirAchat:
+                    fDocEntete.DO_Regime = 25;
+                    fDocEntete.DO_Transaction = 21;
+                    break;
+                case DataModel.TypeDocument.FactureAchat:
+                    // An origin reset above still goes into this switch with its original value,
+                    // since the document is left unchanged.
+                    switch (document.Provenance)
+                    {
+                        case DataModel.ProvenanceDocument.Normale:
+                            fDocEntete.DO_Regime = 11;
+                            fDocEntete.DO_Transaction = 11;
+                            break;
+                        case DataModel.ProvenanceDocument.FactureDeRetour:
+                            fDocEntete.DO_Regime = 25;
+                            fDocEntete.DO_Transaction = 21;
+                            break;
+                        case DataModel.ProvenanceDocument.FactureAvoir:
+                            fDocEntete.DO_Regime = 25;
+                            fDocEntete.DO_Transaction = 21;
+                            break;
+                    }
                     break;
             }
 
@@ -583,13 +629,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             else
             {
                 fDocEntete.DO_Tiers = document.NumeroTiers;
-            }
-            // Only loading and reloading documents keep a delivery date.
-            if (document.TypeDocument == DataModel.TypeDocument.ChargementStock ||
-                document.TypeDocument == DataModel.TypeDocument.RechargementStock ||
-                document.TypeDocument == DataModel.TypeDocument.ChargementSTockProgrammed)
-            {
-                fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
 
             fDocEntete.DO_Date = document.Date.GetStartOfDay();

@@ -178,9 +178,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Adds the five DO_Type exclusions to any caller criterion with an AND; when criteria is
-        /// null the result holds only the exclusions, so a search without a filter still never
-        /// returns those types.
+        /// Wraps the caller criterion in an AND; the DO_Type exclusions of other versions name no
+        /// TypeDocument member.
         /// </summary>
         private Criteria GetCriteriaCompletedWithIgnoreDocumentTypes(Criteria criteria)
         {
@@ -191,16 +190,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 criteriaList.Add(criteria);
             }
 
-            // Ignorer certains types non gérés par Sage100c (FACTURE SITUATION, AVOIR FISCAL, COMMANDE CONSO, BON ACHAT, BON ECHANGE)
-            var criteriaTypeDocument1 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureVente);
-            criteriaList.Add(criteriaTypeDocument1);
-            var criteriaTypeDocument2 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonAvoirVente);
-            criteriaList.Add(criteriaTypeDocument2);
-            var criteriaTypeDocument3 = new CriteriaComparison("DO_Type", ComparisonOperator.NotEqualTo, (int)TypeDocument.BonDeCommandeVente);
-            criteriaList.Add(criteriaTypeDocument3);
-
-            // Every exclusion is a Different test on DO_Type, so removing one lets that document
-            // type back into every search built from this method.
+            // Les types non gérés par Sage100c (FACTURE SITUATION, AVOIR FISCAL, COMMANDE CONSO, BON ACHAT, BON ECHANGE) ne sont
+            // pas des membres de TypeDocument : il n'y a plus rien à exclure.
             return new CriteriaLogical(LogicalOperator.And, criteriaList);
         }
 

@@ -16,6 +16,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication:
+                    return true;
                 default:
                     return false;
             }

@@ -13,6 +13,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication:
+                    return true;
                 default:
                     return false;
             }
