@@ -1,21 +1,14 @@
-using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using SageFramework.Common.Interfaces;
-using SageFramework2.BL;
-using SageFramework2.Common;
-using Veldevo.SageFramework.Bll.Common;
-using Veldevo.SageFramework.Bll.Interface;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Xunit;
-using JournalMapper = SageFramework2.BL._100C_V8.JournalMapper;
 
 namespace Veldevo.SageFramework.Tests
 {
     // SageFramework2's mappers turn a Criteria tree and Orders into SQL (AbstractBaseMapper) and
-    // run it through SageRepository, here on the seeded F_JOURNAUX of the SQL Server stand-in:
+    // run it through SageRepository; reached as a service does, SageManager → JournalManager →
+    // HelperHolder's JournalMapper, here on the seeded F_JOURNAUX of the SQL Server stand-in:
     // ACH (type 0, account ''), VTE (1, ''), BQ (2, 512000), OD (3, '').
     public class SageFramework2Tests
     {
@@ -29,51 +22,39 @@ namespace Veldevo.SageFramework.Tests
             VersionSage = VersionSage.V100C_V8
         };
 
-        // The session a HelperHolder is built on: the framework's own ConnectionManager and the
-        // date bounds of _100C_V5. SageManager (issue 9) takes this place once it compiles; no
-        // factory is given, so nothing here reaches the GlobalFactory.
-        private sealed class Session : ISageManager, IGlobalFactoryHolder
-        {
-            private readonly ConnectionManager _connectionManager = new ConnectionManager(Config);
-            public ConcurrentDictionary<Guid, object> OMCallContextRegistry { get; } = new ConcurrentDictionary<Guid, object>();
-            public IConnectionManager ConnectionManager => _connectionManager;
-            public ISqlManager SqlManager => null;
-            public IUserManager UserManager => null;
-            public IInfoLibreManager InfoLibreManager => null;
-            public ICommonManager CommonManager => null;
-            public IMaestria Maestria => null;
-            public IGecomaes Gecomaes => null;
-            public ISageConfig SageConfig => Config;
-            public string Createur => "TEST";
-            public Version AppVersion => new Version(1, 0);
-            public IGlobalFactory GlobalFactory => null;
-            public IDateValuesHolder DateValuesHolder { get; } = new SageFramework2.BL._100C_V5.DateValuesHolder();
-            public void Dispose() => _connectionManager.Dispose();
-        }
-
         private static string[] Codes(Criteria criteria, List<Order> orders = null, int page = 0, int rows = 0)
         {
-            using (var session = new Session())
-            using (var helperHolder = new HelperHolder(session))
-            using (var mapper = new JournalMapper(helperHolder))
+            using (var sageManager = new SageManager(Config))
             {
-                return mapper.GetDbObjectByCriteria(criteria, orders ?? new List<Order> { new Order("CodeJournal") }, page, rows)
-                    .Select(o => o.JO_Num).ToArray();
+                return sageManager.Maestria.JournalManager.GetList(criteria, orders ?? new List<Order> { new Order("CodeJournal") }, page, rows)
+                    .Select(o => o.CodeJournal).ToArray();
             }
         }
 
         [Fact]
         public void GetJournal_ReadsOneSeededJournal()
         {
-            using (var session = new Session())
-            using (var helperHolder = new HelperHolder(session))
-            using (var mapper = new JournalMapper(helperHolder))
+            using (var sageManager = new SageManager(Config))
             {
-                var dbJournal = mapper.GetDbObjectByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, "BQ")).Single();
+                var journal = sageManager.Maestria.JournalManager.GetJournal("BQ");
 
-                Assert.Equal("Banque", dbJournal.JO_Intitule);
-                Assert.Equal("512000", dbJournal.CG_Num);
-                Assert.Equal((short)2, dbJournal.JO_Type);
+                Assert.Equal("Banque", journal.Intitule);
+                Assert.Equal("512000", journal.CompteGeneral);
+                Assert.Equal(TypeJournal.Tresorerie, journal.TypeJournal);
+            }
+        }
+
+        [Fact]
+        public void GetTiers_ReadsASeededCustomer()
+        {
+            using (var sageManager = new SageManager(Config))
+            {
+                var tiers = sageManager.CommonManager.TiersManager.GetTiers("CARAT");
+
+                Assert.IsType<Client>(tiers);
+                Assert.Equal("Carat SA", tiers.Intitule);
+                Assert.Equal("Lyon", tiers.Ville);
+                Assert.Equal("411000", tiers.CompteCollectif);
             }
         }
 
