@@ -163,7 +163,7 @@ namespace VeltaTra.Core
             {
                 var mapper = AbonnementMapper.Instance;
 
-                return mapper.Map(manager.Gecomaes.AbonnementManager.GetModeleAbonnementListByTypeTiers(abonnementTypeTiers));
+                return mapper.Map(manager.Gecomaes.AbonnementManager.GetModeleAbonnementListByTypeTiers(AbonnementMapper.Instance.Map(abonnementTypeTiers)));
             });
         }
 

@@ -6,7 +6,7 @@ using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Services;
 using VeltaTra.Model.DataContract;
-using VeltaTra.ServiceContracts;
+using VeltaTra.ServiceContracts.ServiceContract;
 using Article = VeltaTra.Model.DataContract.Article;
 using ArticleFournisseur = VeltaTra.Model.DataContract.ArticleFournisseur;
 using Catalogue = VeltaTra.Model.DataContract.Catalogue;
@@ -27,7 +27,7 @@ namespace VeltaTra.Core
     /// ExecuteWithSageManagerInTryCatch, plus a decoded-JSON or string-parsing form that delegates
     /// to it through ExecuteFuncInTryCatch.
     /// </summary>
-    public class ArticleService : WSServiceBase, ServiceContract.IArticleService
+    public class ArticleService : WSServiceBase, IArticleService
     {
         # region GetArticle
 

@@ -5,12 +5,10 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using VeltaTra.ServiceContracts.ServiceContract;
 using System.Linq;
-using VeltaTra.Core.WSHelpers;
 using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Model.DataContract;
 using VeltaTra.Core.Services;
-using VeltaTra.Model.Mappers;
 
 namespace VeltaTra.Core
 {
@@ -197,9 +195,9 @@ namespace VeltaTra.Core
                 // The JSON keys are the parameter names "banque", "useSageProcess" and
                 // "guidCreateur".
                 var jsonObj = JSonHelper.GetJObjectFrom64(data);
-                var banque = JSonHelper.GetObject<Banque>(jsonObj, nameof(banque));
-                var useSageProcess = JSonHelper.GetObject<bool>(jsonObj, nameof(useSageProcess));
-                var guidCreateur = JSonHelper.GetObject<Guid?>(jsonObj, nameof(guidCreateur));
+                var banque = JSonHelper.GetObject<Banque>(jsonObj, "banque");
+                var useSageProcess = JSonHelper.GetObject<bool>(jsonObj, "useSageProcess");
+                var guidCreateur = JSonHelper.GetObject<Guid?>(jsonObj, "guidCreateur");
                 return Insert(banque, useSageProcess, guidCreateur);
             });
         }

@@ -71,7 +71,7 @@ namespace VeltaTra.Core
                 // pass false.
                 var obj = JSonHelper.GetJObjectFrom64(data, true);
                 // The key "criteria" is tied to the variable name through nameof.
-                var criteria = JSonHelper.GetObject<Criteria>(obj, nameof(criteria));
+                var criteria = JSonHelper.GetObject<Criteria>(obj, "criteria");
                 return GetCount(criteria);
             });
         }
@@ -107,10 +107,10 @@ namespace VeltaTra.Core
                 // The keys criteria, orders, pageNumber and rowsPerPage come from nameof on these
                 // locals.
                 var obj = JSonHelper.GetJObjectFrom64(data, true);
-                var criteria = JSonHelper.GetObject<Criteria>(obj, nameof(criteria));
-                var orders = JSonHelper.GetObject<List<Order>>(obj, nameof(orders));
-                var pageNumber = JSonHelper.GetObject<int>(obj, nameof(pageNumber));
-                var rowsPerPage = JSonHelper.GetObject<int>(obj, nameof(rowsPerPage));
+                var criteria = JSonHelper.GetObject<Criteria>(obj, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(obj, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(obj, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(obj, "rowsPerPage");
                 return GetList(criteria, orders, pageNumber, rowsPerPage);
             });
         }

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.DataAccess.Search;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;
@@ -205,6 +204,62 @@ namespace VeltaTra.Core
                 List<Model.DataContract.InfoLibre> infoLibreList = JSonHelper.GetObject<List<Model.DataContract.InfoLibre>>(parameters, "infoLibreList");
 
                 return UpdateInfosLibres(numeroCompte, infoLibreList);
+            });
+        }
+
+        /// <summary>
+        /// Mise à jour complète d'un compte général. ICompteGeneralManager n'offre que l'insertion et
+        /// la mise à jour des infos libres : l'appel répond par une faute tant que le manager ne
+        /// fournit pas Update.
+        /// </summary>
+        public Model.DataContract.CompteGeneral Update(Model.DataContract.CompteGeneral compte)
+        {
+            return ExecuteWithSageManagerInTryCatch<Model.DataContract.CompteGeneral>(manager =>
+            {
+                if (compte == null)
+                {
+                    ExceptionHelper.Instance.ThrowArgumentException(nameof(compte), null, null);
+                }
+
+                throw new NotSupportedException("La mise à jour d'un compte général n'est pas disponible : ICompteGeneralManager ne fournit pas Update.");
+            });
+        }
+
+        public Model.DataContract.CompteGeneral UpdateV2(string data)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                JObject parameters = JSonHelper.GetJObjectFrom64(data, false);
+
+                Model.DataContract.CompteGeneral compte = JSonHelper.GetObject<Model.DataContract.CompteGeneral>(parameters, "compte");
+
+                return Update(compte);
+            });
+        }
+
+        /// <summary>
+        /// Suppression d'un compte général. ICompteGeneralManager ne fournit pas de suppression :
+        /// l'appel répond par une faute tant que le manager ne fournit pas Delete.
+        /// </summary>
+        public bool Delete(string numeroCompte)
+        {
+            return ExecuteWithSageManagerInTryCatch<bool>(manager =>
+            {
+                EnsureNotNullOrWhiteSpace(numeroCompte, nameof(numeroCompte));
+
+                throw new NotSupportedException("La suppression d'un compte général n'est pas disponible : ICompteGeneralManager ne fournit pas Delete.");
+            });
+        }
+
+        public bool DeleteV2(string data)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                JObject parameters = JSonHelper.GetJObjectFrom64(data, false);
+
+                string numeroCompte = JSonHelper.GetObject<string>(parameters, "numeroCompte");
+
+                return Delete(numeroCompte);
             });
         }
     }

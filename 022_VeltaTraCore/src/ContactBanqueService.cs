@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.DataAccess.Search;
 using Veldevo.SageFramework.DataModel;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Veldevo.SageFramework;
 using Veldevo.SageFramework.Common;
-using Veldevo.SageFramework.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +8,6 @@ using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Services;
 using VeltaTra.Model.DataContract;
-using VeltaTra.Model.DataDetails;
 using VeltaTra.ServiceContracts.ServiceContract;
 
 namespace VeltaTra.Core

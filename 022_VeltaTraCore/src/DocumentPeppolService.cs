@@ -27,7 +27,7 @@ namespace VeltaTra.Core
                 // The contract parameters are mapped to the manager's own type before the call,
                 // and the manager's result is mapped back, so no manager type leaves this service.
                 var parametres = mapper.Map(parametresLectureDocumentPeppol);
-                return mapper.Map(manager.Gecomaes.DocumentPeppolManager.GetDocumentInvoicePeppol2(typeDocument, numeroDocument, parametres));
+                return mapper.Map(manager.Gecomaes.DocumentPeppolManager.GetDocumentInvoicePeppol2(DocumentMapper.Instance.Map(typeDocument), numeroDocument, parametres));
 
             });
         }
@@ -42,9 +42,9 @@ namespace VeltaTra.Core
                 var json = JSonHelper.GetJObjectFrom64(data);
                 // The JSON property names come from nameof on the locals, so renaming one of these
                 // variables changes the key that callers must send.
-                var typeDocument = JSonHelper.GetObject<TypeDocument>(json, nameof(typeDocument));
-                var numeroDocument = JSonHelper.GetObject<string>(json, nameof(numeroDocument));
-                var parametresLectureDocumentPeppol = JSonHelper.GetObject<ParametresLectureDocumentPeppol>(json, nameof(parametresLectureDocumentPeppol));
+                var typeDocument = JSonHelper.GetObject<TypeDocument>(json, "typeDocument");
+                var numeroDocument = JSonHelper.GetObject<string>(json, "numeroDocument");
+                var parametresLectureDocumentPeppol = JSonHelper.GetObject<ParametresLectureDocumentPeppol>(json, "parametresLectureDocumentPeppol");
 
                 // Absent JSON keys reach the typed method as nulls and are rejected there, which
                 // keeps the validation in one place for both forms.
@@ -65,7 +65,7 @@ namespace VeltaTra.Core
                 var mapper = VeltaTra.Core.Mappers.Gecomaes.DocumentPeppolMapper.Instance;
 
                 var parametres = mapper.Map(parametresLectureDocumentPeppol);
-                return mapper.Map(manager.Gecomaes.DocumentPeppolManager.GetDocumentInvoicePeppol(typeDocument, numeroDocument, parametres));
+                return mapper.Map(manager.Gecomaes.DocumentPeppolManager.GetDocumentInvoicePeppol(DocumentMapper.Instance.Map(typeDocument), numeroDocument, parametres));
 
             });
         }
@@ -75,9 +75,9 @@ namespace VeltaTra.Core
             return ExecuteFuncInTryCatch(() =>
             {
                 var json = JSonHelper.GetJObjectFrom64(data);
-                var typeDocument = JSonHelper.GetObject<TypeDocument>(json, nameof(typeDocument));
-                var numeroDocument = JSonHelper.GetObject<string>(json, nameof(numeroDocument));
-                var parametresLectureDocumentPeppol = JSonHelper.GetObject<ParametresLectureDocumentPeppol>(json, nameof(parametresLectureDocumentPeppol));
+                var typeDocument = JSonHelper.GetObject<TypeDocument>(json, "typeDocument");
+                var numeroDocument = JSonHelper.GetObject<string>(json, "numeroDocument");
+                var parametresLectureDocumentPeppol = JSonHelper.GetObject<ParametresLectureDocumentPeppol>(json, "parametresLectureDocumentPeppol");
 
                 return GetDocumentInvoicePeppol(typeDocument, numeroDocument, parametresLectureDocumentPeppol);
             });
@@ -103,7 +103,7 @@ namespace VeltaTra.Core
         {
             return ExecuteFuncInTryCatch(() => {
                 var json = JSonHelper.GetJObjectFrom64(data);
-                var parameters = JSonHelper.GetObject<InvoicePeppolParameters>(json, nameof(parameters));
+                var parameters = JSonHelper.GetObject<InvoicePeppolParameters>(json, "parameters");
 
                 return GetDocumentsInvoicesPeppol(parameters);
 
@@ -133,7 +133,7 @@ namespace VeltaTra.Core
         {
             return ExecuteFuncInTryCatch(() => {
                 var json = JSonHelper.GetJObjectFrom64(data);
-                var parameters = JSonHelper.GetObject<ChangeStatusParameters>(json, nameof(parameters));
+                var parameters = JSonHelper.GetObject<ChangeStatusParameters>(json, "parameters");
 
                 return ChangeInvoicesStatus(parameters);
 
@@ -163,7 +163,7 @@ namespace VeltaTra.Core
         {
             return ExecuteFuncInTryCatch(() => {
                 var json = JSonHelper.GetJObjectFrom64(data);
-                var parameters = JSonHelper.GetObject<ApplyTransmissionParameters>(json, nameof(parameters));
+                var parameters = JSonHelper.GetObject<ApplyTransmissionParameters>(json, "parameters");
 
                 return ApplyTranmissionResult(parameters);
 

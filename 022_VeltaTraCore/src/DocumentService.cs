@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VeltaTra.Core.Exceptions;
 using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Services;
@@ -25,7 +24,7 @@ namespace VeltaTra.Core {
                 // The blank check runs inside the manager wrapper, so an empty number is reported
                 // through the same error path as back-office failures.
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetDocument(typeDocument, numeroDocument)));
+                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument)));
             });
         }
 
@@ -118,7 +117,7 @@ namespace VeltaTra.Core {
                 // "TypeDocument" is matched by name against the data model property. Renaming that
                 // property silently breaks this filter. The criteria value is the parsed enum, not
                 // the caller's text.
-                var criteria = new CriteriaComparison("TypeDocument", ComparisonOperator.Equal, typedoc);
+                var criteria = new CriteriaComparison("TypeDocument", ComparisonOperator.Equals, typedoc);
                 return this.GetList(criteria, null, pageNumber, rowsPerPage);
             });
         }
@@ -133,7 +132,7 @@ namespace VeltaTra.Core {
                 }
                 // "Domaine" is a property name used as a filter key, with the same renaming
                 // constraint as the type filter above.
-                var criteria = new CriteriaComparison("Domaine", ComparisonOperator.Equal, domaineEnum);
+                var criteria = new CriteriaComparison("Domaine", ComparisonOperator.Equals, domaineEnum);
                 return this.GetList(criteria, null, pageNumber, rowsPerPage);
             });
         }
@@ -176,7 +175,7 @@ namespace VeltaTra.Core {
 
         public List<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {           
-                return DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListDocumentEnCoursByDomaine(domaine, CommonMapper.Instance.Map(orders), pageNumber, rowsPerPage).ToList());
+                return DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListDocumentEnCoursByDomaine(DocumentMapper.Instance.Map(domaine), CommonMapper.Instance.Map(orders), pageNumber, rowsPerPage).ToList());
             });
         }
 
@@ -356,7 +355,7 @@ namespace VeltaTra.Core {
                 if (string.IsNullOrWhiteSpace(numeroDocument) || string.IsNullOrWhiteSpace(numeroTiers)) {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(numeroDocument), nameof(numeroTiers));
                 }
-                return manager.Gecomaes.DocumentManager.InsertEntete(typeDocument, date, numeroDocument, numeroTiers, guidCreateur);
+                return manager.Gecomaes.DocumentManager.InsertEntete(DocumentMapper.Instance.Map(typeDocument), date, numeroDocument, numeroTiers, guidCreateur);
             });
         }
 
@@ -428,7 +427,7 @@ namespace VeltaTra.Core {
         public List<LigneDocument> GetListLigneDocument(TypeDocument typeDocument, string numeroDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return (LigneDocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListLigneDocument(typeDocument, numeroDocument).ToList()));
+                return (LigneDocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListLigneDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument).ToList()));
             });
         }
 
@@ -466,7 +465,7 @@ namespace VeltaTra.Core {
         public List<LigneDocument> GetListLigneDocumentByDate(TypeDocument typeDocument, string numeroDocument, DateTime date) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return (LigneDocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListLigneDocumentByDate(typeDocument, numeroDocument, date).ToList()));
+                return (LigneDocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetListLigneDocumentByDate(DocumentMapper.Instance.Map(typeDocument), numeroDocument, date).ToList()));
             });
         }
 
@@ -485,7 +484,7 @@ namespace VeltaTra.Core {
         public int GetCountLigneDocument(TypeDocument typeDocument, string numeroDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return manager.Gecomaes.DocumentManager.GetCountLigneDocument(typeDocument, numeroDocument);
+                return manager.Gecomaes.DocumentManager.GetCountLigneDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument);
             });
         }
 
@@ -603,7 +602,7 @@ namespace VeltaTra.Core {
                 // There is no blank check on numeroDocument here, unlike the line-level deletes.
                 // The value reaches the manager unchanged, and true is returned whenever no
                 // exception is raised.
-                manager.Gecomaes.DocumentManager.DeleteDocument(typeDocument, numeroDocument, guidUtilisateur);
+                manager.Gecomaes.DocumentManager.DeleteDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument, guidUtilisateur);
                 return (true);
             });
         }
@@ -640,7 +639,7 @@ namespace VeltaTra.Core {
                 // other text goes to new Guid, which throws FormatException when it is not a valid
                 // GUID, so a malformed value aborts the delete before anything is removed.
                 var user = guidUtilisateur != null && !string.IsNullOrWhiteSpace(guidUtilisateur) ? new Guid(guidUtilisateur) : (Guid?)null;
-                manager.Gecomaes.DocumentManager.DeleteLignesOfDocument(docType, numeroDocument, user);
+                manager.Gecomaes.DocumentManager.DeleteLignesOfDocument(DocumentMapper.Instance.Map(docType), numeroDocument, user);
                 return (true);
             });
         }
@@ -648,7 +647,7 @@ namespace VeltaTra.Core {
         public bool DeleteLignesDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur = default(Guid?)) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                manager.Gecomaes.DocumentManager.DeleteLignesOfDocument(typeDocument, numeroDocument, guidUtilisateur);
+                manager.Gecomaes.DocumentManager.DeleteLignesOfDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument, guidUtilisateur);
                 return (true);
             });
         }
@@ -677,7 +676,7 @@ namespace VeltaTra.Core {
                 }
                 var lines = LigneDocumentMapper.Instance.Map(ligneDocumentList);
                 var parametersNomenclature = ParametreNomenclatureMapper.Instance.Map(parametreNomenclatureList);
-                manager.Gecomaes.DocumentManager.ReplaceDocumentLines(typeDocument, numeroDocument, lines, guidCreateur, useSageProcess, parametersNomenclature);
+                manager.Gecomaes.DocumentManager.ReplaceDocumentLines(DocumentMapper.Instance.Map(typeDocument), numeroDocument, lines, guidCreateur, useSageProcess, parametersNomenclature);
                 // Lines are reloaded one by one, keyed by the Id each mapped object carries after
                 // ReplaceDocumentLines. The returned list keeps the same order and count as
                 // ligneDocumentList, one back-office read per line.
@@ -713,7 +712,7 @@ namespace VeltaTra.Core {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(value), nameof(numeroDocument));
                 }
                 var data = DocumentMapper.Instance.MapValeurUpdateChampsDocument(value);
-                manager.Gecomaes.DocumentManager.UpdateChampsDocument(typeDocument, numeroDocument, champs, data, guidUtilisateur);
+                manager.Gecomaes.DocumentManager.UpdateChampsDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument, DocumentMapper.Instance.Map(champs), data, guidUtilisateur);
                 return (true);
             });
         }
@@ -802,7 +801,7 @@ namespace VeltaTra.Core {
 
         public DocumentTypeLibelle GetTypeDocumentLibelle(TypeDocument typeDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
-                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetTypeDocumentLibelle(typeDocument)));
+                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetTypeDocumentLibelle(DocumentMapper.Instance.Map(typeDocument))));
             });
         }
 
@@ -827,7 +826,7 @@ namespace VeltaTra.Core {
                 // faults reports reglementList.
                 this.EnsureNotNullOrWhiteSpace(numDocument, "numDocument");
                 var reglementData = Mappers.DocumentMapper.Instance.Map(reglementList.ToList());
-                manager.Gecomaes.ReglementDocumentManager.InsertReglements(numDocument, typeDocument, reglementData, guidCreateur);
+                manager.Gecomaes.ReglementDocumentManager.InsertReglements(numDocument, DocumentMapper.Instance.Map(typeDocument), reglementData, guidCreateur);
                 // Payments are reloaded by the Id that InsertReglements leaves on each mapped
                 // object, so the caller receives stored values in input order. An empty
                 // reglementList passes the null check and returns an empty list.
@@ -855,7 +854,7 @@ namespace VeltaTra.Core {
         public List<Reglement> GetReglementsDocument(string numeroDocument, TypeDocument typeDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return (DocumentMapper.Instance.Map(manager.Gecomaes.ReglementDocumentManager.GetReglementsDocument(numeroDocument, typeDocument).ToList()));
+                return (DocumentMapper.Instance.Map(manager.Gecomaes.ReglementDocumentManager.GetReglementsDocument(numeroDocument, DocumentMapper.Instance.Map(typeDocument)).ToList()));
             });
         }
 
@@ -893,7 +892,7 @@ namespace VeltaTra.Core {
                 if (string.IsNullOrWhiteSpace(numeroDocument) || infosLibresList is null) {
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { "numeroDocument", "infosLibresList" });
                 }
-                manager.Gecomaes.DocumentManager.UpdateInfosLibres(typeDocument, numeroDocument, InfoLibreMapper.Instance.Map(infosLibresList));
+                manager.Gecomaes.DocumentManager.UpdateInfosLibres(DocumentMapper.Instance.Map(typeDocument), numeroDocument, InfoLibreMapper.Instance.Map(infosLibresList));
                 return (true);
             });
         }
@@ -941,7 +940,7 @@ namespace VeltaTra.Core {
 
         public DocumentInterneInfo GetDocumentInterneInfoByType(TypeDocument typeDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
-                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(typeDocument)));
+                return (DocumentMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(DocumentMapper.Instance.Map(typeDocument))));
             });
         }
 
@@ -972,7 +971,7 @@ namespace VeltaTra.Core {
                 // The blank check runs before applying the model. idModeleReglement is not
                 // validated here; the back office decides whether it exists.
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                manager.Gecomaes.DocumentManager.AppliquerModeleReglement(typeDocument, numeroDocument, idModeleReglement, guidUtilisateur);
+                manager.Gecomaes.DocumentManager.AppliquerModeleReglement(DocumentMapper.Instance.Map(typeDocument), numeroDocument, idModeleReglement, guidUtilisateur);
             });
         }
 
@@ -1001,7 +1000,7 @@ namespace VeltaTra.Core {
                 if (listConditionReglement == null) {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(listConditionReglement));
                 }
-                return (CommonMapper.Instance.Map(manager.Gecomaes.DocumentManager.DefinirConditionReglement(typeDocument, numeroDocument, DocumentMapper.Instance.Map(listConditionReglement))));
+                return (CommonMapper.Instance.Map(manager.Gecomaes.DocumentManager.DefinirConditionReglement(DocumentMapper.Instance.Map(typeDocument), numeroDocument, DocumentMapper.Instance.Map(listConditionReglement))));
             });
         }
 
@@ -1020,7 +1019,7 @@ namespace VeltaTra.Core {
         public IList<ConditionReglementDocument> GetConditionReglementDocuments(TypeDocument typeDocument, string numeroDocument) {
             return this.ExecuteWithSageManagerInTryCatch(delegate (ISageManager manager) {
                 this.EnsureNotNullOrWhiteSpace(numeroDocument, "numeroDocument");
-                return (CommonMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetConditionReglementDocuments(typeDocument, numeroDocument)));
+                return (CommonMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetConditionReglementDocuments(DocumentMapper.Instance.Map(typeDocument), numeroDocument)));
             });
         }
 
@@ -1046,7 +1045,7 @@ namespace VeltaTra.Core {
                 // share the same underlying numeric values. A null typePrix is passed through as
                 // null rather than as a default member.
                 var typePrixData= typePrix.HasValue ? (Veldevo.SageFramework.DataModel.TypePrix?)typePrix.Value : null;
-                manager.Gecomaes.DocumentManager.AppliquerFraisPort(typeDocument, numeroDocument, montantPort, typePrixData);
+                manager.Gecomaes.DocumentManager.AppliquerFraisPort(DocumentMapper.Instance.Map(typeDocument), numeroDocument, montantPort, typePrixData);
             });
         }
 
@@ -1083,7 +1082,7 @@ namespace VeltaTra.Core {
             {
                 // The service method name says "Expedition" but it calls the manager's default
                 // shipping-fee operation.
-                manager.Gecomaes.DocumentManager.AppliquerFraisPortDefaut(typeDocument, numeroDocument);
+                manager.Gecomaes.DocumentManager.AppliquerFraisPortDefaut(DocumentMapper.Instance.Map(typeDocument), numeroDocument);
             });
         }
 
@@ -1104,7 +1103,7 @@ namespace VeltaTra.Core {
             {
                 // idModeExpedition is a short, so the V2 JSON value must fit in 16 bits for
                 // GetObject to convert it.
-                manager.Gecomaes.DocumentManager.AppliquerModeExpedition(typeDocument, numeroDocument, idModeExpedition);
+                manager.Gecomaes.DocumentManager.AppliquerModeExpedition(DocumentMapper.Instance.Map(typeDocument), numeroDocument, idModeExpedition);
 
             });
         }
@@ -1176,6 +1175,50 @@ namespace VeltaTra.Core {
                     return CommonMapper.Instance.Map(manager.Gecomaes.DocumentManager.GetRemiseDocuments(DocumentMapper.Instance.Map(document), LigneDocumentMapper.Instance.Map(ligne)));
 
                 });
+        }
+
+        /// <summary>
+        /// Retourne la liste FacturationElectroniqueInfo. Le framework ne lit pas encore ces
+        /// informations (IDocumentManager n'a pas de méthode pour elles) : l'appel répond par une faute.
+        /// </summary>
+        public List<FacturationElectroniqueInfo> GetFacturationElectroniqueInfoByCriteria(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0) {
+            return ExecuteWithSageManagerInTryCatch<List<FacturationElectroniqueInfo>>(manager => {
+                throw new NotSupportedException("La lecture des informations de facturation électronique n'est pas disponible : IDocumentManager ne fournit pas GetFacturationElectroniqueInfoByCriteria.");
+            });
+        }
+
+        public List<FacturationElectroniqueInfo> GetFacturationElectroniqueInfoByCriteriaV2(string data) {
+            return ExecuteFuncInTryCatch(() => {
+                var jObject = JSonHelper.GetJObjectFrom64(data, true);
+                var criteria = JSonHelper.GetObject<Criteria>(jObject, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(jObject, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(jObject, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(jObject, "rowsPerPage");
+                return GetFacturationElectroniqueInfoByCriteria(criteria, orders, pageNumber, rowsPerPage);
+            });
+        }
+
+        /// <summary>
+        /// Modifie les champs d'une ligne de Document. IDocumentManager ne fournit pas cette mise à
+        /// jour : l'appel répond par une faute.
+        /// </summary>
+        public bool UpdateLigneDocument(int idLigne, List<UpdateLigneData> champs, Guid? guidUtilisateur = null) {
+            return ExecuteWithSageManagerInTryCatch<bool>(manager => {
+                if (champs == null) {
+                    ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { "champs" });
+                }
+                throw new NotSupportedException("La mise à jour des champs d'une ligne de document n'est pas disponible : IDocumentManager ne fournit pas UpdateLigneDocument.");
+            });
+        }
+
+        public bool UpdateLigneDocumentV2(string data) {
+            return ExecuteFuncInTryCatch(() => {
+                var jObject = JSonHelper.GetJObjectFrom64(data);
+                var idLigne = JSonHelper.GetObject<int>(jObject, "idLigne");
+                var champs = JSonHelper.GetObject<List<UpdateLigneData>>(jObject, "champs");
+                var guidUtilisateur = JSonHelper.GetObject<Guid?>(jObject, "guidUtilisateur");
+                return UpdateLigneDocument(idLigne, champs, guidUtilisateur);
+            });
         }
     }
 }

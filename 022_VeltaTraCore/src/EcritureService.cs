@@ -781,5 +781,89 @@ namespace VeltaTra.Core
             var getElementsLettrageRequest = JSonHelper.GetObject<ElementsLettrageRequest>(jsonObject, "getElementsLettrageRequest");
             return GetElementsLettrageParEcriture(getElementsLettrageRequest);
         });
+
+        /// <summary>
+        /// Retourne les liens écritures échéances. Le framework ne lit pas encore ces liens
+        /// (IEcritureManager n'a pas de méthode pour eux) : l'appel répond par une faute.
+        /// </summary>
+        public List<LienEcritureEcheance> GetLiensEcritureEcheance(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            {
+                throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensEcritureEcheance.");
+            });
+        }
+
+        public List<LienEcritureEcheance> GetLiensEcritureEcheanceV2(string data)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                var json = JSonHelper.GetJObjectFrom64(data, true);
+                var criteria = JSonHelper.GetObject<Criteria>(json, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(json, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(json, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(json, "rowsPerPage");
+
+                return GetLiensEcritureEcheance(criteria, orders, pageNumber, rowsPerPage);
+            });
+        }
+
+        /// <summary>
+        /// Retourne les liens écritures échéances d'une échéance donnée
+        /// </summary>
+        public List<LienEcritureEcheance> LiensEcheance(string idEcheance)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                var idEcheanceParse = 0;
+                if (!int.TryParse(idEcheance, out idEcheanceParse))
+                {
+                    ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(idEcheance) });
+                }
+
+                return GetLiensByEcheance(idEcheanceParse);
+            });
+        }
+
+        /// <summary>
+        /// Retourne les liens écritures échéances d'une échéance donnée (faute tant que le
+        /// framework ne lit pas ces liens).
+        /// </summary>
+        public List<LienEcritureEcheance> GetLiensByEcheance(int idEcheance)
+        {
+            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            {
+                throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensByEcheance.");
+            });
+        }
+
+        /// <summary>
+        /// Retourne les liens écritures échéances d'une écriture donnée
+        /// </summary>
+        public List<LienEcritureEcheance> LiensEcriture(string idEcriture)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                var idEcritureParse = 0;
+                if (!int.TryParse(idEcriture, out idEcritureParse))
+                {
+                    ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(idEcriture) });
+                }
+
+                return GetLiensByEcriture(idEcritureParse);
+            });
+        }
+
+        /// <summary>
+        /// Retourne les liens écritures échéances d'une écriture donnée (faute tant que le
+        /// framework ne lit pas ces liens).
+        /// </summary>
+        public List<LienEcritureEcheance> GetLiensByEcriture(int idEcriture)
+        {
+            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            {
+                throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensByEcriture.");
+            });
+        }
     }
 }

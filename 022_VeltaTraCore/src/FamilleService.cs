@@ -28,7 +28,7 @@ namespace VeltaTra.Core
         {
             // Orders may be null and go through CommonMapper. The type, page and row count are
             // forwarded unchanged.
-            return ExecuteWithSageManagerInTryCatch(manager => FamilleMapper.Instance.Map(manager.Gecomaes.FamilleManager.GetByType(typeFamille, CommonMapper.Instance.Map(orders),
+            return ExecuteWithSageManagerInTryCatch(manager => FamilleMapper.Instance.Map(manager.Gecomaes.FamilleManager.GetByType(FamilleMapper.Instance.Map(typeFamille), CommonMapper.Instance.Map(orders),
                                                                                                                                     pageNumber, rowsPerPage).ToList()));
         }
 
@@ -48,10 +48,10 @@ namespace VeltaTra.Core
                 var obj = JSonHelper.GetJObjectFrom64(data, false);
                 // The JSON key names are tied to the local variable names through nameof:
                 // typeFamille, orders, pageNumber, rowsPerPage.
-                var typeFamille = JSonHelper.GetObject<TypeFamille>(obj, nameof(typeFamille));
-                var orders = JSonHelper.GetObject<List<Order>>(obj, nameof(orders));
-                var pageNumber = JSonHelper.GetObject<int>(obj, nameof(pageNumber));
-                var rowsPerPage = JSonHelper.GetObject<int>(obj, nameof(rowsPerPage));
+                var typeFamille = JSonHelper.GetObject<TypeFamille>(obj, "typeFamille");
+                var orders = JSonHelper.GetObject<List<Order>>(obj, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(obj, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(obj, "rowsPerPage");
                 return GetByType(typeFamille, orders, pageNumber, rowsPerPage);
             });
         }
@@ -104,7 +104,7 @@ namespace VeltaTra.Core
             {
                 // The family code is read from the "code" key, which is tied to the variable name.
                 var obj = JSonHelper.GetJObjectFrom64(data, false);
-                var code = JSonHelper.GetObject<string>(obj, nameof(code));
+                var code = JSonHelper.GetObject<string>(obj, "code");
                 return GetFamille(code);
             });
         }
@@ -156,10 +156,10 @@ namespace VeltaTra.Core
                 var obj = JSonHelper.GetJObjectFrom64(data, true);
                 // The keys criteria, orders, pageNumber and rowsPerPage come from nameof, so
                 // renaming these locals breaks existing clients.
-                var criteria = JSonHelper.GetObject<Criteria>(obj, nameof(criteria));
-                var orders = JSonHelper.GetObject<List<Order>>(obj, nameof(orders));
-                var pageNumber = JSonHelper.GetObject<int>(obj, nameof(pageNumber));
-                var rowsPerPage = JSonHelper.GetObject<int>(obj, nameof(rowsPerPage));
+                var criteria = JSonHelper.GetObject<Criteria>(obj, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(obj, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(obj, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(obj, "rowsPerPage");
                 return GetList(criteria, orders, pageNumber, rowsPerPage);
             });
         }

@@ -209,7 +209,7 @@ namespace VeltaTra.Core
             {
                 EnsureNotNullOrWhiteSpace(numeroDocument, nameof(numeroDocument));
                 return FichierLieDocumentMapper.Instance
-                    .Map(manager.Gecomaes.FichierLieManager.GetFichiersLiesDocument(typeDocument, numeroDocument).ToList());
+                    .Map(manager.Gecomaes.FichierLieManager.GetFichiersLiesDocument(DocumentMapper.Instance.Map(typeDocument), numeroDocument).ToList());
             });
         }
 
@@ -309,7 +309,7 @@ namespace VeltaTra.Core
                 {
                     NumeroDocument = numDocument,
                     Intitule = intitule,
-                    TypeDocument = typeDocument
+                    TypeDocument = DocumentMapper.Instance.Map(typeDocument)
                 };
                 string nomFichierConverted = FileManager.Instance.GetDbFormattedFileName(nomFichier);
                 string fileFullPath = FileManager.Instance.GetFullPath(nomFichierConverted);
@@ -343,7 +343,7 @@ namespace VeltaTra.Core
 
                 EnsureNotNullOrWhiteSpace(numeroDocument, nameof(numeroDocument));
 
-                sfm.DocumentFileStream documentFileStream = manager.Gecomaes.FileManager.GetDocumentFileStream(type, numeroDocument);
+                sfm.DocumentFileStream documentFileStream = manager.Gecomaes.FileManager.GetDocumentFileStream(DocumentMapper.Instance.Map(type), numeroDocument);
 
                 return FichierDocumentFileStreamMapper.Instance.Map(documentFileStream);
             });

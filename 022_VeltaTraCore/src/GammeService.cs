@@ -101,7 +101,7 @@ namespace VeltaTra.Core
                 var obj = JSonHelper.GetJObjectFrom64(data, false);
                 // The JSON key comes from nameof on the local variable, so renaming this variable
                 // changes the key clients must send ("refArticle").
-                var refArticle = JSonHelper.GetObject<string>(obj, nameof(refArticle));
+                var refArticle = JSonHelper.GetObject<string>(obj, "refArticle");
                 // An absent refArticle key still reaches the blank-reference check in
                 // GetListGamme1ByRefArticle.
                 return GetListGamme1ByRefArticle(refArticle);
@@ -136,7 +136,7 @@ namespace VeltaTra.Core
                 var obj = JSonHelper.GetJObjectFrom64(data, false);
                 // The key name is tied to this variable name through nameof; keep it as
                 // "refArticle".
-                var refArticle = JSonHelper.GetObject<string>(obj, nameof(refArticle));
+                var refArticle = JSonHelper.GetObject<string>(obj, "refArticle");
                 return GetListGamme2ByRefArticle(refArticle);
             });
         }
@@ -186,10 +186,10 @@ namespace VeltaTra.Core
                 var obj = JSonHelper.GetJObjectFrom64(data, true);
                 // Each JSON key equals the local variable name through nameof: criteria, orders,
                 // pageNumber, rowsPerPage. Renaming a variable changes the wire contract.
-                var criteria = JSonHelper.GetObject<Criteria>(obj, nameof(criteria));
-                var orders = JSonHelper.GetObject<List<Order>>(obj, nameof(orders));
-                var pageNumber = JSonHelper.GetObject<int>(obj, nameof(pageNumber));
-                var rowsPerPage = JSonHelper.GetObject<int>(obj, nameof(rowsPerPage));
+                var criteria = JSonHelper.GetObject<Criteria>(obj, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(obj, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(obj, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(obj, "rowsPerPage");
                 return GetCombinaisonGammeList(criteria, orders, pageNumber, rowsPerPage);
             });
         }

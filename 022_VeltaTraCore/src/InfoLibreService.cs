@@ -6,8 +6,8 @@ using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Mappers.DataModel;
 using VeltaTra.Core.Services;
 using VeltaTra.Model.DataContract;
-using VeltaTra.Model.DataDetails;
 using VeltaTra.ServiceContracts.ServiceContract;
+using ListInfoLibre = VeltaTra.Model.DataContract.ListInfoLibre;
 
 namespace VeltaTra.Core
 {

@@ -60,12 +60,12 @@ namespace VeltaTra.Core
                 // The data is Base64 text holding a JSON object. The extra true argument is passed
                 // only here, not by the other V2 methods.
                 var json = JSonHelper.GetJObjectFrom64(data, true);
-                var criteria = JSonHelper.GetObject<Criteria>(json, nameof(criteria));
-                var orders = JSonHelper.GetObject<List<Order>>(json, nameof(orders));
+                var criteria = JSonHelper.GetObject<Criteria>(json, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(json, "orders");
                 // The property names in the JSON must match these local variable names, because
                 // nameof supplies the keys.
-                var pageNumber = JSonHelper.GetObject<int>(json, nameof(pageNumber));
-                var rowsPerPage = JSonHelper.GetObject<int>(json, nameof(rowsPerPage));
+                var pageNumber = JSonHelper.GetObject<int>(json, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(json, "rowsPerPage");
                
                 return GetList(criteria, orders, pageNumber, rowsPerPage);
             });
@@ -78,6 +78,52 @@ namespace VeltaTra.Core
                 var result = GetList(null, null, pageNumber, rowsPerPage);
                 return result;
             });
+        }
+
+        public List<PeriodeJournal> GetPeriodesJournal(string code, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return ExecuteWithSageManagerInTryCatch(manager =>
+            {
+                EnsureNotNullOrWhiteSpace(code, nameof(code));
+                // The periods of one journal: F_JMOUV rows whose JO_Num is the code.
+                var criteria = new Veldevo.SageFramework.DataModel.CriteriaComparison("CodeJournal", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, code);
+                return PeriodeJournalMapper.Instance.Map(GetPeriodesJournal(manager, criteria, null, pageNumber, rowsPerPage));
+            });
+        }
+
+        public List<PeriodeJournal> GetPeriodesJournalList(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
+        {
+            return ExecuteWithSageManagerInTryCatch(manager =>
+            {
+                return PeriodeJournalMapper.Instance.Map(GetPeriodesJournal(manager, CommonMapper.Instance.Map(criteria), CommonMapper.Instance.Map(orders), pageNumber, rowsPerPage));
+            });
+        }
+
+        public List<PeriodeJournal> GetPeriodesJournalListV2(string data)
+        {
+            return ExecuteFuncInTryCatch(() =>
+            {
+                var json = JSonHelper.GetJObjectFrom64(data, true);
+                var criteria = JSonHelper.GetObject<Criteria>(json, "criteria");
+                var orders = JSonHelper.GetObject<List<Order>>(json, "orders");
+                var pageNumber = JSonHelper.GetObject<int>(json, "pageNumber");
+                var rowsPerPage = JSonHelper.GetObject<int>(json, "rowsPerPage");
+
+                return GetPeriodesJournalList(criteria, orders, pageNumber, rowsPerPage);
+            });
+        }
+
+        /// <summary>
+        /// IJournalManager has no period read, so the periods (F_JMOUV) are read through the
+        /// framework's PeriodeJournalMapper for the manager's version, as JournalManager reads the
+        /// journals through JournalMapper.
+        /// </summary>
+        private static List<Veldevo.SageFramework.DataModel.PeriodeJournal> GetPeriodesJournal(global::Veldevo.SageFramework.Common.ISageManager manager, Veldevo.SageFramework.DataModel.Criteria criteria, List<Veldevo.SageFramework.DataModel.Order> orders, int pageNumber, int rowsPerPage)
+        {
+            using (var helperHolder = new global::SageFramework2.BL.HelperHolder(manager))
+            {
+                return helperHolder.PeriodeJournalMapper.GetByCriteria(criteria, orders, pageNumber, rowsPerPage);
+            }
         }
     }
 }

@@ -5,11 +5,8 @@ using VeltaTra.Core.Services;
 using System.ServiceModel;
 using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
-using Veldevo.SageFramework.Common.OM;
 using Veldevo.SageFramework.Common;
-using VeltaTra.Model.Mappers;
 using System.Linq;
-using VeltaTra.Core.WSHelpers;
 
 namespace VeltaTra.Core
 {

@@ -58,7 +58,7 @@ namespace VeltaTra.Core
             return ExecuteFuncInTryCatch(() =>
             {
                 var json = JSonHelper.GetJObjectFrom64(data);
-                var name = JSonHelper.GetObject<string>(json, nameof(name));
+                var name = JSonHelper.GetObject<string>(json, "name");
 
                 var result = GetByName(name);
                 return result;

@@ -3,7 +3,6 @@ using Veldevo.SageFramework.Common;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Services;
 using VeltaTra.Model.DataContract;
-using VeltaTra.Model.DataDetails;
 using VeltaTra.ServiceContracts.ServiceContract;
 
 namespace VeltaTra.Core

@@ -61,8 +61,8 @@ namespace VeltaTra.Core
                 var json = JSonHelper.GetJObjectFrom64(data);
                 // The keys in the JSON must be "registreRevision" and "guidCreateur", matching
                 // these variable names.
-                var registreRevision = JSonHelper.GetObject<RegistreRevision>(json, nameof(registreRevision));
-                var guidCreateur = JSonHelper.GetObject<Guid?>(json, nameof(guidCreateur));
+                var registreRevision = JSonHelper.GetObject<RegistreRevision>(json, "registreRevision");
+                var guidCreateur = JSonHelper.GetObject<Guid?>(json, "guidCreateur");
 
                 var result = Insert(registreRevision, guidCreateur);
                 return result;

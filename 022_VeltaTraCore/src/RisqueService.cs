@@ -7,7 +7,6 @@ using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using VeltaTra.Core.Services;
 using VeltaTra.Model.DataContract;
-using VeltaTra.Model.DataDetails;
 using VeltaTra.ServiceContracts.ServiceContract;
 
 namespace VeltaTra.Core

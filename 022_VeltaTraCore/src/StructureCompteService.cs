@@ -41,7 +41,7 @@ namespace VeltaTra.Core
             {
                 // The initial value is overwritten by TryParse whenever the parse succeeds. It
                 // only matters if the argument helper returns instead of throwing.
-                StructureCompteModel.StructureCompteBancaire scs = StructureCompteModel.StructureCompteBancaire.Courte;
+                StructureCompteModel.StructureCompteBancaire scs = StructureCompteModel.StructureCompteBancaire.Locale;
                 // Enum.TryParse also accepts numeric strings, and any integer parses, including
                 // ones with no named member, so "99" gets through. Names are case-sensitive here.
                 if (string.IsNullOrWhiteSpace(structure) || !Enum.TryParse(structure, out scs))

@@ -962,7 +962,7 @@ namespace VeltaTra.Core
       {
         // The category is passed to the filter as the raw string, with no parsing to a number
         // here, and no sort order is applied.
-        Criteria criteria = new CriteriaComparison("IdCategorieTarifaire", ComparisonOperator.Equal, idCatTarif);
+        Criteria criteria = new CriteriaComparison("IdCategorieTarifaire", ComparisonOperator.Equals, idCatTarif);
         return GetListTarifArticles(criteria, null, pageNumber, rowsPerPage);
       });
     }

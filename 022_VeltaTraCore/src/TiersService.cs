@@ -811,10 +811,10 @@ namespace VeltaTra.Core
             => ExecuteWithSageManagerInTryCatch(manager =>
                                                     TiersMapper.Instance.Map(manager.CommonManager.TiersManager.GetListParametresTiers()));
         /// <summary>
-        /// numCompteGeneral is passed on without any blank check. The enum result comes from the
-        /// manager as it is, with no mapping.
+        /// numCompteGeneral is passed on without any blank check. The enum result from the
+        /// manager is mapped back to the contract enum by name.
         /// </summary>
         public TypeTiers GetTypeTiersByNumCompteGeneral(string numCompteGeneral)
-            => ExecuteWithSageManagerInTryCatch(manager => manager.CommonManager.TiersManager.GetTypeTiersByNumCompteGeneral(numCompteGeneral));
+            => ExecuteWithSageManagerInTryCatch(manager => TiersMapper.Instance.Map(manager.CommonManager.TiersManager.GetTypeTiersByNumCompteGeneral(numCompteGeneral)));
     }
 }

@@ -7,10 +7,6 @@ using System.ServiceModel;
 using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
 using Veldevo.SageFramework.Common;
-using VeltaTra.Model.Mappers;
-using Veldevo.SageFramework.Common.OM;
-using VeltaTra.Core.WSHelpers;
-using VeltaTra.Core.PermissionHelpers;
 
 namespace VeltaTra.Core
 {
@@ -213,7 +209,7 @@ namespace VeltaTra.Core
             return ExecuteWithSageManagerInTryCatch(manager =>
             {
                 EnsureNotNullOrWhiteSpace(numeroDocument, nameof(numeroDocument));
-                return manager.CommonManager.UtilitiesManager.IsDocumentInUse(typeDocument, numeroDocument);
+                return manager.CommonManager.UtilitiesManager.IsDocumentInUse(DocumentMapper.Instance.Map(typeDocument), numeroDocument);
             });
         }
 

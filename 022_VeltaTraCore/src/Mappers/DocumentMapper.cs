@@ -77,5 +77,11 @@ namespace VeltaTra.Core.Mappers
         /// model namesake; a plain value (text, number, date) is passed on as it is.
         /// </summary>
         public object MapValeurUpdateChampsDocument(object value) => MapItem<object>(value);
+    
+
+        // Enums, by member name.
+        public Veldevo.SageFramework.DataModel.TypeDocument Map(VeltaTra.Model.DataContract.TypeDocument source) => MapItem<Veldevo.SageFramework.DataModel.TypeDocument>(source);
+        public Veldevo.SageFramework.DataModel.DomaineDocument Map(VeltaTra.Model.DataContract.DomaineDocument source) => MapItem<Veldevo.SageFramework.DataModel.DomaineDocument>(source);
+        public Veldevo.SageFramework.DataModel.ChampsDocumentUpdate Map(VeltaTra.Model.DataContract.ChampsDocumentUpdate source) => MapItem<Veldevo.SageFramework.DataModel.ChampsDocumentUpdate>(source);
     }
 }
