@@ -27,6 +27,8 @@ namespace VeltaTra.Proxy.Tests
     {
         public const string Token = "jeton";
         private const string User = "Proxy";
+        /// <summary>Guid of the Sage user the writes name as creator (no default user for V12.10).</summary>
+        public static Guid UserGuid { get; private set; }
         private const string ConnectionString = "Server=127.0.0.1;Database=SAGEDEMO;User Id=sa;Password=Sage100!";
         private readonly string _folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly RefusingLicenceServer _licenceServer;
@@ -47,8 +49,7 @@ namespace VeltaTra.Proxy.Tests
             configuration.SaveConfigSage(null, new ConfigSage
             {
                 Title = "Demo", SageVersion = VersionSage.V100C_V12_10, AuthenticationType = AuthenticationType.SqlServer,
-                DbServerName = "127.0.0.1", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true,
-                MaestriaDefaultUser = User, GescomDefaultUser = User
+                DbServerName = "127.0.0.1", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
             });
             AddSageUser("F_PROTECTIONCPTA");
             AddSageUser("F_PROTECTIONCIAL");
@@ -73,13 +74,19 @@ namespace VeltaTra.Proxy.Tests
             using (var connection = new SqlConnection(ConnectionString))
             {
                 connection.Open();
-                var count = new SqlCommand($"SELECT COUNT(*) FROM {table} WHERE PROT_User = @user", connection);
-                count.Parameters.AddWithValue("@user", User);
-                if (Convert.ToInt32(count.ExecuteScalar()) > 0)
+                var read = new SqlCommand($"SELECT PROT_Guid FROM {table} WHERE PROT_User = @user", connection);
+                read.Parameters.AddWithValue("@user", User);
+                if (read.ExecuteScalar() is Guid guid)
+                {
+                    if (UserGuid == Guid.Empty)
+                        UserGuid = guid;
                     return;
+                }
+                if (UserGuid == Guid.Empty)
+                    UserGuid = Guid.NewGuid();
                 var insert = new SqlCommand($"INSERT INTO {table} (PROT_User, PROT_Guid, PROT_Disabled, PROT_Administrator) VALUES (@user, @guid, 0, 1)", connection);
                 insert.Parameters.AddWithValue("@user", User);
-                insert.Parameters.AddWithValue("@guid", Guid.NewGuid());
+                insert.Parameters.AddWithValue("@guid", UserGuid);
                 insert.ExecuteNonQuery();
             }
         }
@@ -104,17 +111,24 @@ namespace VeltaTra.Proxy.Tests
 
         public CatalogueTests(ServiceFixture fixture) { a = fixture.Adresse; }
 
+        private static Guid U => ServiceFixture.UserGuid;
+
         private static Criteria Eq(string field, object value) => new CriteriaComparison(field, ComparisonOperator.Equals, value);
 
         private static void NoBacking(Action call) => Assert.Throws<FaultException<ExceptionDetail>>(call);
 
         private static readonly Dictionary<string, Action<string>> Calls = new Dictionary<string, Action<string>>
         {
-            ["Tiers"] = a => Assert.Equal("Carat SA", new TiersService(a, t).GetList(Eq("NumeroTiers", "CARAT"), null, 1, 10).Single().Intitule),
+            ["Tiers"] = a =>
+            {
+                var s = new TiersService(a, t);
+                Assert.Equal("Carat SA", s.GetList(Eq("NumeroTiers", "CARAT"), null, 1, 10).Single().Intitule);
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetTiers("INCONNU"));
+            },
             ["AdresseLivraison"] = a =>
             {
                 var s = new AdresseLivraisonService(a, t);
-                var ad = s.Insert(new AdresseLivraison { NumeroTiers = "CARAT", Intitule = "Boutique Bellecour", Adresse = "5 place Bellecour", Ville = "Lyon" });
+                var ad = s.Insert(new AdresseLivraison { NumeroTiers = "CARAT", Intitule = "Boutique Bellecour", Adresse = "5 place Bellecour", Ville = "Lyon" }, U);
                 Assert.Equal("Lyon", s.GetAdresseLivraison("CARAT", ad.Id).Ville);
                 ad.Ville = "Villeurbanne";
                 Assert.Equal("Villeurbanne", s.Update(ad).Ville);
@@ -123,7 +137,7 @@ namespace VeltaTra.Proxy.Tests
             ["ContactTiers"] = a =>
             {
                 var s = new ContactTiersService(a, t);
-                var c = s.Insert(new ContactTiers { NumeroTiers = "BIJOUXPLUS", Nom = "Durand", Prenom = "Paul" });
+                var c = s.Insert(new ContactTiers { NumeroTiers = "BIJOUXPLUS", Nom = "Durand", Prenom = "Paul" }, U);
                 c.Fonction = "Acheteur";
                 s.Update(c);
                 Assert.Equal("Acheteur", s.GetContactTiers("BIJOUXPLUS", c.Id).Fonction);
@@ -137,12 +151,16 @@ namespace VeltaTra.Proxy.Tests
             ["Collaborateur"] = a =>
             {
                 var s = new CollaborateurService(a, t);
-                var c = s.Insert(new Collaborateur { Nom = "Lefort", Prenom = "Anne", EstVendeur = true });
+                var c = s.Insert(new Collaborateur { Nom = "Lefort", Prenom = "Anne", EstVendeur = true }, U);
                 Assert.Equal("Lefort", s.GetCollaborateur(c.Id).Nom);
                 Assert.True(s.Delete(c.Id));
             },
             ["Document"] = a => Assert.Equal(2, new DocumentService(a, t).GetListLigneDocument(TypeDocument.FactureVente, "FA00001").Count),
-            ["DocumentPeppol"] = a => Assert.Empty(new DocumentPeppolService(a, t).GetDocumentsInvoicesPeppol(new InvoicePeppolParameters())),
+            ["DocumentPeppol"] = a => Assert.Empty(new DocumentPeppolService(a, t).GetDocumentsInvoicesPeppol(new InvoicePeppolParameters
+            {
+                StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 12, 31), StatusSelected = new List<SageDocumentStatus>(),
+                FieldPeppolId = "CT_Siret", DocumentReferenceField = "DO_Ref", FieldStatus = "DO_Statut"
+            })),
             ["Abonnement"] = a => Assert.Empty(new AbonnementService(a, t).GetAbonnementList(null, null, 1, 10)),
             ["CompteGeneral"] = a =>
             {
@@ -155,7 +173,13 @@ namespace VeltaTra.Proxy.Tests
             ["Taxe"] = a => Assert.Equal("C20", new TaxeService(a, t).GetList(Eq("SensTaxe", 1), null, 1, 10).Single().CodeTaxe),
             ["ModeReglement"] = a => Assert.NotNull(new ModeReglementService(a, t).GetList()),
             ["Ecriture"] = a => Assert.Equal(3, new EcritureService(a, t).GetListEcritures(Eq("NumeroFacture", "FA00001"), null, 1, 10, false).Count(o => o.CodeJournal == "VTE")),
-            ["Banque"] = a => Assert.Empty(new BanqueService(a, t).GetList(null, null, 1, 10)),
+            ["Banque"] = a =>
+            {
+                var s = new BanqueService(a, t);
+                var b = s.Insert(new Banque { Abrege = "LCL", Intitule = "Crédit Lyonnais", Ville = "Lyon" }, false, U);
+                Assert.Equal("Crédit Lyonnais", s.GetByAbrege("LCL").Intitule);
+                Assert.True(s.DeleteById(b.Id));
+            },
             ["BanqueTiers"] = a => Assert.Empty(new BanqueTiersService(a, t).GetListBanqueTiers("CARAT")),
             ["CompteBancaire"] = a => Assert.Empty(new CompteBancaireService(a, t).GetList(null, null, 1, 10)),
             ["ContactBanque"] = a => Assert.Empty(new ContactBanqueService(a, t).GetList(null, null, 1, 10)),
@@ -191,7 +215,7 @@ namespace VeltaTra.Proxy.Tests
             ["Souche"] = a => Assert.NotNull(new SoucheService(a, t).GetSoucheVenteList()),
             ["Risque"] = a => Assert.NotNull(new RisqueService(a, t).GetList()),
             ["Periodicite"] = a => Assert.NotNull(new PeriodiciteService(a, t).GetList()),
-            ["Preferences"] = a => Assert.NotNull(new PreferencesService(a, t).GetPreferences()),
+            ["Preferences"] = a => Assert.Equal(UnitePoids.Kilogramme, new PreferencesService(a, t).GetPreferences().UnitePoids),
         };
 
         public static IEnumerable<object[]> Services => Calls.Keys.Select(o => new object[] { o });
@@ -201,7 +225,7 @@ namespace VeltaTra.Proxy.Tests
         public void ServiceAnswersFromTheSeededCompany(string service)
         {
             try { Calls[service](a); }
-            catch (FaultException<ExceptionDetail> e) { throw new Exception(e.Detail.ToString(), e); }
+            catch (FaultException<ExceptionDetail> e) { throw new Exception(e.Detail.Message + e.Detail.StackTrace, e); }
         }
 
         [Fact]

@@ -163,6 +163,20 @@ namespace VeltaTra.Core.Configuration
             return service;
         }
 
+        /// <summary>
+        /// Host of the version service at the root of the HTTP port (REST, JSON, no token): the update agent reads
+        /// the running version there.
+        /// </summary>
+        public ServiceHost GetVersionServiceHostHttp(string server, int port)
+        {
+            var service = new ServiceHost(typeof(VersionService), new Uri(string.Format("http://{0}:{1}/", server, port)));
+            var endpoint = service.AddServiceEndpoint(typeof(VeltaTra.ServiceContracts.ServiceContract.IVersionService), this.GetWebHttpBinding(false), string.Empty);
+            endpoint.EndpointBehaviors.Add(new WebHttpBehavior { DefaultOutgoingResponseFormat = WebMessageFormat.Json });
+            // The help page would take the same root address.
+            service.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
+            return service;
+        }
+
         #endregion
 
         #region Private methods

@@ -114,6 +114,12 @@ namespace VeltaTra.Core.Core
                     }
                 }
 
+                // The version answers at the root of the HTTP port, for the update agent's health check.
+                if (configWebService.IsHttpActivate)
+                {
+                    Services.Add(ServiceHostHelper.Instance.GetVersionServiceHostHttp(configWebService.Address, configWebService.Port));
+                }
+
                 // The URL reservation is made before the hosts are opened, since the HTTPS hosts
                 // listen on that port.
                 if (httpsActivate && portHttps != 0 && !IsUrlReserved(portHttps))
