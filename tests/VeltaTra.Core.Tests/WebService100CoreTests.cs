@@ -55,6 +55,11 @@ namespace VeltaTra.Core.Tests
             try
             {
                 Assert.Equal(HttpStatusCode.OK, Get(wsdl));
+                // The version answers at the port's root, without a token, for the update agent.
+                using (var client = new HttpClient())
+                {
+                    Assert.Contains("\"Version\":\"", client.GetStringAsync($"http://127.0.0.1:{port}/").Result);
+                }
             }
             finally
             {

@@ -123,7 +123,7 @@ namespace VeltaTra.Proxy.Tests
             {
                 var s = new TiersService(a, t);
                 Assert.Equal("Carat SA", s.GetList(Eq("NumeroTiers", "CARAT"), null, 1, 10).Single().Intitule);
-                Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetTiers("INCONNU"));
+                Assert.Null(s.GetTiers("INCONNU"));
             },
             ["AdresseLivraison"] = a =>
             {
