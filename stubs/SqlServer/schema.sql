@@ -4978,6 +4978,23 @@ CREATE TABLE dbo."F_FINANCIER" (
 
 -- the named schema of the SPC case: the same tables
 CREATE SCHEMA IF NOT EXISTS "SPC";
+-- Sage numbers these keys itself on insert (its insert triggers): the next number when the row comes with 0 or NULL.
+CREATE OR REPLACE FUNCTION dbo.sage_next_no() RETURNS trigger LANGUAGE plpgsql AS $$
+DECLARE v integer;
+BEGIN
+  EXECUTE format('SELECT ($1).%I', TG_ARGV[0]) INTO v USING NEW;
+  IF v IS NULL OR v = 0 THEN
+    EXECUTE format('SELECT COALESCE(MAX(%I), 0) + 1 FROM %I.%I', TG_ARGV[0], TG_TABLE_SCHEMA, TG_TABLE_NAME) INTO v;
+    NEW := json_populate_record(NEW, json_build_object(TG_ARGV[0], v));
+  END IF;
+  RETURN NEW;
+END $$;
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_CONTACTT" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('CT_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_LIVRAISON" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('LI_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_COLLABORATEUR" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('CO_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_BANQUE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('BQ_No');
+-- Sage's file-lock probe (no record is ever locked here).
+CREATE FUNCTION dbo.cb_fntisfilelock(cbfile citext, cbtype integer) RETURNS integer LANGUAGE sql AS 'SELECT 0';
 DO $$ DECLARE t record; BEGIN
   FOR t IN SELECT table_name FROM information_schema.tables WHERE table_schema = 'dbo' LOOP
     EXECUTE format('CREATE TABLE "SPC".%I (LIKE dbo.%I INCLUDING ALL)', t.table_name, t.table_name);

@@ -78,3 +78,5 @@ DO $$ DECLARE c record; BEGIN
                    CASE WHEN c.data_type = 'USER-DEFINED' THEN '''''' ELSE '0' END, c.column_name);
   END LOOP;
 END $$;
+-- The dossier's preferences (one row in every Sage company).
+INSERT INTO "P_PREFERENCES" ("PR_UnitePoids","PR_StockNeg","PR_ChoixRemise") VALUES (2,0,0);
