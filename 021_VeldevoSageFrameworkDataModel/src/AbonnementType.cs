@@ -17,6 +17,7 @@ namespace Veldevo.SageFramework.DataModel
     //     PeriodiqueNonSallarie, ProformaAchat, Referentiel, Rien_A_Facture, SpotHorsFacturation, TRANSFERT,
     //     TiersAvecPrixStock, Type4, Typologie
     // Resiliation <- AbonnementContrat, AbonnementFacturation, REGULARISATION, Resilie
+    // Issue 9/10: Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.7), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.9)
     public enum AbonnementType
     {
         Proposition = 0,

@@ -20,6 +20,8 @@ namespace Veldevo.SageFramework.DataModel
     // FactureAvoir <- Casse, Fournisseur (EstTypeDocumentInterdisantNumLotSerie)
     // Normale <- Client, Sage, Vente (EstTypeDocumentPermettantEntreeEnStockLotSerie)
     // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Issue 9/10 (GetQuantiteEffective, as the twins): FactureDeRetour <- eCommerce300 (in I8_01/), Achat (in _100C_V2/);
+    //     FactureAvoir <- Internet (in I8_01/), Import (in _100C_V2/)
     public enum ProvenanceDocument
     {
         Normale = 0,

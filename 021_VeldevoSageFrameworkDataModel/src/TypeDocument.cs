@@ -421,6 +421,11 @@ namespace Veldevo.SageFramework.DataModel
     //     DocumentInterne1..6, SaisieDuRealise <- BESOIN, PR, PRETENVALEUR, MISEADISPO, SORTIENONRESPECTEE,
     //     OFENVALEURRESPECTE, OFNONRESPECTE (in that order); VirementDeDepotDepotStock stays in the stock-exit
     //     branch only; TICKET and INVENTAIRE name no defined member (labels dropped).
+    // Issue 9/10 (in I8_01/Helper/Gecomaes/DocumentHelper.3, CanUpdateChamps* as the _100C_V7 twin): FactureComptabiliseeVente <- Don;
+    //     MouvementEntreeStock <- Commercant; MouvementDeSortieStock <- ArticleLocation; VirementDeDepotDepotStock <- Consignation;
+    //     BonDeLivraisonAchat <- ReglementImmediat; BonDeRetourVente <- Depot; OrdreDeFabricationStock <- Chantier;
+    //     BonDeFabricationStock <- ChantierSuivi
+    // Issue 9/10: VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.8)
     public enum TypeDocument
     {
         DevisVente = 0,

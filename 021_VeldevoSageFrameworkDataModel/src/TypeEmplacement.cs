@@ -13,6 +13,8 @@ namespace Veldevo.SageFramework.DataModel
     // Contrôle <- ATraiter, Asservissement, ControleOuAttente, Dechet, ELEMENT, EmplacementReception, Quai,
     //     Quarantaine, Retour, SAGE_EMPLACEMENT_CONTRAINTE, ZoneEmballage
     // Standard <- Aucun, Stock, Stockage, Undefined
+    // Issue 9/10: Transit <- Quarantaine, Reception, Emplacement_de_reception, Statut, Entree (in Helper/Gecomaes/DocumentLigneCheckerHelper,
+    //     as the I7_70/I8_01 twins)
     public enum TypeEmplacement
     {
         Standard = 0,

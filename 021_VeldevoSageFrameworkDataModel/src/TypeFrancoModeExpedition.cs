@@ -8,6 +8,7 @@ namespace Veldevo.SageFramework.DataModel
     // MontantForfaitaire <- AUCUN, Montant, None, STANDARD
     // Quantite <- NbCoches
     // 2 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Issue 9/10: MontantForfaitaire <- PairEnFrancoPort (in I7_70/Helper/Gecomaes/FraisPortDocumentChecker, as the SageFramework2 twin)
     public enum TypeFrancoModeExpedition
     {
         MontantForfaitaire = 0,

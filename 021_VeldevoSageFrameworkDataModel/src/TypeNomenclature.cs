@@ -29,6 +29,11 @@ namespace Veldevo.SageFramework.DataModel
     //     CouplageNiveau, NomenclatureAssemblage*, NomenclaturePaquet, ModeleDe*, Montee, Production*AuMeilleurCout,
     //     PrecedentLong, FormuleLong, QuantitatifLong, Hierarchique*, GammeSansContrôleStockComposant, Termine*,
     //     NomenclatureSimple, NomenclatureFantome, NomenclatureKit): V10 tests Fabrication there.
+    // Issue 9/10: CommercialeComposant <- KitMachineToStock (in I7_70/), Manager (in I8_01/), SortieOrFabrication (in _100C_V5/),
+    //     DemontageVenteKit (in SageFramework2/BL/I7_70/), Achat (in _100C/Manager/Gecomaes/ArticleManager) (ArticleHelper twins)
+    // Issue 9/10: CommercialeCompose <- AssemblageStockToMachine (in I7_70/), Situ (in I8_01/), ProductionAchatKit (in
+    //     SageFramework2/BL/I7_70/), Phantome (in _100C/Manager/Gecomaes/ArticleManager) (ArticleHelper twins)
+    // Issue 9/10: Fabrication <- MultiNomenclature (in _100C_V10/Helper/Gecomaes/DocumentLigneHelper.5, as the _100C_V3 twin)
     public enum TypeNomenclature
     {
         Aucune = 0,

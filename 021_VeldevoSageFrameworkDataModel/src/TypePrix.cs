@@ -11,6 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // HT <- HORS_TAXE, HorsTaxe, None
     // TTC <- TARIF
+    // Issue 9/10: TTC <- PrixTtc (in _100C_V10/)
     public enum TypePrix
     {
         HT = 0,

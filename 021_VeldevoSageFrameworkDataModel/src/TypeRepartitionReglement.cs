@@ -13,6 +13,10 @@ namespace Veldevo.SageFramework.DataModel
     // Equilibre <- Euros, Faconnier, MontantRestant, Solde
     // Montant <- MontantFixe, Reste
     // Pourcentage <- Pourcent
+    // Issue 9/10: Equilibre <- APRES_AFFAIRE (in I7_70/), SoldeNet (in I7_70/), IMPUTATION_COMPLEMENT (in I8_01/), EnEquilibre (in _100C/),
+    //     ComptantTaux (in _100C/), Facture (in _100C_V10/), ReglerSolde (in _100C_V2/), Comptabilisation (in _100C_V3/),
+    //     SolutionNette (in _100C_V3/), PaiementSurDocument (in _100C_V6/), SoldeDesReglements (in _100C_V7/)
+    // Issue 9/10: Pourcentage <- EnPourcentage (in _100C/)
     public enum TypeRepartitionReglement
     {
         Pourcentage = 0,

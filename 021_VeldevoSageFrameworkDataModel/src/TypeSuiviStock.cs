@@ -34,6 +34,7 @@ namespace Veldevo.SageFramework.DataModel
     // Serialise <- Conditionnement, SerieLot, VariableLocalise (in ArticleHelper)
     // 29 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // In Bll/Common/Helper/PrixUnitaireHelper (issue 10): Aucun <- INTERDIT; Serialise|ParLot <- NUMERO; CMUP <- LOTPMPA
+    // Issue 9/10: Aucun <- Nomenclature (in _100C_V6/Helper/Gecomaes/DocumentLigneHelper.8)
     public enum TypeSuiviStock
     {
         Aucun = 0,

@@ -23,11 +23,15 @@ namespace SageFramework2.BL.I7_70
             // Any stock tracking other than Aucun is refused for the two kit nomenclature types.
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
+                if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+                {
+                    throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
+                }
             }
 
             // Changing the nomenclature composition during entry is permitted only for the two kit
             // types.
-            if (article.AutorisationModificationNomenclatureEnSaisie)
+            if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.CommercialeCompose)
             {
                 throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
             }

@@ -569,7 +569,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             var listReglementTiers = this.Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement)
                                                                 .ToList()
-                                                                .Where(r => true);
+                                                                .Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre);
 
             foreach (var reglement in listReglementTiers)
             {

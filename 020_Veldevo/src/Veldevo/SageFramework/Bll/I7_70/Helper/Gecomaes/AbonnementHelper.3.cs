@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 List<ConditionReglement> lignesWithoutManquante = listConditionReglement.Where(o => o.TypeRepartition != TypeRepartitionReglement.Equilibre).ToList();
 
-                if (!lignesWithoutManquante.Any(x => true))
+                if (!lignesWithoutManquante.Any(x => x.TypeRepartition != TypeRepartitionReglement.Pourcentage))
                 {
                     if (lignesWithoutManquante.Sum(w => w.ValeurRepartition) == 100)
                     {

@@ -185,10 +185,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       // Type suivi stock
       if (article.TypeSuiviStock != 0)
       {
+        if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+        {
+          throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
+        }
       }
 
       // Saisie variable
-      if (article.AutorisationModificationNomenclatureEnSaisie)
+      if (article.AutorisationModificationNomenclatureEnSaisie
+          && (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.CommercialeCompose))
       {
         throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
       }

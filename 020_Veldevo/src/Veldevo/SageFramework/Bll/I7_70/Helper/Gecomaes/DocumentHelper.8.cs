@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             // A depot-to-depot transfer needs a second depot in IdDepot in addition to the one
             // carried by the tiers number. Both are checked for existence.
-            if( false )
+            if( document.TypeDocument == TypeDocument.VirementDeDepotDepotStock )
             {
                 if ( document.IdDepot == 0 )
                 {

@@ -426,7 +426,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             //Creation des regl. de repartition en %, montant et solde brut
-            foreach (ReglementTiers condReglement in listCondReglement.Where(r=>true))
+            foreach (ReglementTiers condReglement in listCondReglement.Where(r=>r.TypeRepartition!=TypeRepartitionReglement.Equilibre))
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
@@ -466,7 +466,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
             // Only the first SoldeNet term is used; any further SoldeNet terms are ignored.
-            ReglementTiers espece =  listCondReglement.Where(r => false).FirstOrDefault();
+            ReglementTiers espece =  listCondReglement.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
             if (espece != null)
             {
                 docregl.DR_Date = reglementTiersHelper.GetNextEcheance(espece, document.Date);

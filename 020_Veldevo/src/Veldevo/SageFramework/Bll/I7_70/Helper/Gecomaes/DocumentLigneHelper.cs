@@ -1571,7 +1571,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
-            fDocLigne.DL_Escompte = (short)(false ? 0 : 1);
+            fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Soumis ? 0 : 1);
 
             // Assemblages, BonsTravail lines and stock issues do not store the given unit price
             // here.

@@ -30,6 +30,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 if (document.TypePrixFrancoPort.HasValue)
                 {
+                    if (document.TypeFrancoPort == TypeFrancoModeExpedition.MontantForfaitaire)
+                    {
+                        if (document.TypePrixFrancoPort.Value == TypePrix.HT)
+                        {
+                            document.TypePrixFrancoPort = TypePrix.HT;
+                        }
+                    }
                 }
             }
         }

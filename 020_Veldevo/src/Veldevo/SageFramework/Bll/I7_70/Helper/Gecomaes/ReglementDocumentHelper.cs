@@ -189,7 +189,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             //On s'assure qu'il y a un seul réglement d'équilibre.
-            int nbReglementEquilibre = reglementList.Count(o => false);
+            int nbReglementEquilibre = reglementList.Count(o => o.TypeValeur == TypeRepartitionReglement.Equilibre);
             // Exactly one Solde line is required, because it takes the remainder after the fixed
             // and percentage lines.
             if (nbReglementEquilibre != 1)

@@ -246,6 +246,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // 2016-07-27 - Correction bug 10677.788
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
+                // Any stock tracking rules out the Manager and Situ bill-of-materials types.
+                if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+                {
+                    throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
+                }
             }
 
             // Allowing composition changes during entry requires a Manager or Situ bill of
@@ -253,6 +258,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // tracking.
             if (article.AutorisationModificationNomenclatureEnSaisie)
             {
+                if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.CommercialeCompose)
                 {
                     throw new ArgumentException(string.Format(
                         "Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !",

@@ -360,8 +360,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false
-                || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureVente
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.OrdreDeFabricationStock)
             {
                 return false;
             }
@@ -426,8 +430,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (false
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente
                 || typeDocument == TypeDocument.FactureVente
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.BonDeLivraisonAchat
+                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock
                 || typeDocument == TypeDocument.DemandeAchat)
             {
                 return false;

@@ -399,7 +399,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // 1) on traite les réglements en pourcentage ou en montant
-            foreach (ReglementTiers item in listCondReg.Where(r => true))
+            foreach (ReglementTiers item in listCondReg.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
@@ -440,7 +440,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
             // Only the first balance rule is used; any further balance rules are ignored.
-            ReglementTiers formuleComplement = listCondReg.Where(r => false).FirstOrDefault();
+            ReglementTiers formuleComplement = listCondReg.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
             if (formuleComplement != null)
             {
                 reglement.DR_Date = reglementTiersHelper.GetNextEcheance(formuleComplement, document.Date);

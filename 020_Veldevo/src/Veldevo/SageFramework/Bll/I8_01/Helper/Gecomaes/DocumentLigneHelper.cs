@@ -1868,7 +1868,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2; 
             }
 
-            fDocLigne.DL_Escompte = false ? 0 : (short)1;
+            fDocLigne.DL_Escompte = article.TypeEscompte == TypeEscompte.Soumis ? (short)0 : (short)1;
 
             #region Mapping Prix/Montant et quantité
 

@@ -463,6 +463,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // changes the sign of all of its quantities.
             if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
             {
+                if (document.Provenance == ProvenanceDocument.FactureDeRetour || document.Provenance == ProvenanceDocument.FactureAvoir)
+                {
+                    quantiteEffective = -quantiteEffective;
+                }
             }
 
             return quantiteEffective;

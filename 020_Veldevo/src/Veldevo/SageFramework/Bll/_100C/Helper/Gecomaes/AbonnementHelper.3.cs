@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
 
             // s'il y a plusieur lignes d'équilibre -> Erreur
-            if (listConditionReglement.Count(x => false) > 1)
+            if (listConditionReglement.Count(x => x.TypeRepartition == TypeRepartitionReglement.Equilibre) > 1)
                 throw new ArgumentException("Il ne peut pas exister plusieurs lignes avec un type de répartion 'Equilibre' !");
 
             // Une ligne avec un nombre de jour et un réglement identique-> Erreur
@@ -51,10 +51,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 // The balance line is left out so that only the explicit lines are summed and
                 // checked for type.
-                var listeSansEquilibre = listConditionReglement.Where(o => true).ToList();
+                var listeSansEquilibre = listConditionReglement.Where(o => o.TypeRepartition != TypeRepartitionReglement.Equilibre).ToList();
                 // The balance line may only be dropped when every other line is a percentage line.
                 // A fixed amount line keeps the balance line mandatory.
-                if (!listeSansEquilibre.Any(x => true))
+                if (!listeSansEquilibre.Any(x => x.TypeRepartition != TypeRepartitionReglement.Pourcentage))
                 {
 
                     // Percentages must add up to exactly 100. For example 30 + 70 lets the balance
@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     if (listeSansEquilibre.Sum(w => w.ValeurRepartition) == 100)
                     {
                         // On supprime la ligne d'équilibre de la liste à contrôler
-                        DM.ConditionReglement ligne = listConditionReglement.FirstOrDefault(o => false);
+                        DM.ConditionReglement ligne = listConditionReglement.FirstOrDefault(o => o.TypeRepartition == TypeRepartitionReglement.Equilibre);
 
                         // The list passed in is modified here. The caller's list loses its balance
                         // line when the percentages already cover 100.
@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 // Reached with no balance line unless the percentage exemption above applied. An
                 // empty list also fails here when no exemption applies.
-                if (listConditionReglement.Count(o => false) == 0)
+                if (listConditionReglement.Count(o => o.TypeRepartition == TypeRepartitionReglement.Equilibre) == 0)
                     throw new ArgumentException("Une ligne d'équilibre doit exister dans la liste des conditions de réglement !");
             }
         }

@@ -408,7 +408,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
 
             // Règlements : N'est pas un règlement comptant au taux
-            foreach (var reglement in list.Where(r => true))
+            foreach (var reglement in list.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 ligneRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 ligneRegl.DR_Date = helper.GetNextEcheance(reglement, document.Date);
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // Règlement : Comptant au taux
             ligneRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
             // Only the first cash-rate term is used; any others are ignored.
-            var taux = list.Where(r => false).FirstOrDefault();
+            var taux = list.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
 
             if (taux != null)
             {

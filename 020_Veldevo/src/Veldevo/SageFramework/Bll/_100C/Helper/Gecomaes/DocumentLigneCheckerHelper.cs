@@ -398,7 +398,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     lstStockEmpl =
                         Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot,
                             ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                            .Where(o => false).ToList();
+                            .Where(o => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
 
                     if (lstStockEmpl != null && lstStockEmpl.Count > 0)
                     {

@@ -621,6 +621,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // bill-of-materials types.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
+                if (nomencl == TypeNomenclature.CommercialeComposant || nomencl == TypeNomenclature.CommercialeCompose)
+                {
+                    throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{nomencl}' !");
+                }
             }
 
             // A blank barcode is stored as null, not as spaces. Text columns such as AR_CodeFiscal

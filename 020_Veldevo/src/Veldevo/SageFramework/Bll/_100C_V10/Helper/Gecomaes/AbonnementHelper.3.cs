@@ -507,7 +507,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var listDataModelReglementFinaux =
                 this.Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement)
                 .ToList()
-                .Where(r => true) // Ici le type repartition est toujours manuel puisqu'il n'y a pas de facture
+                .Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre) // Ici le type repartition est toujours manuel puisqu'il n'y a pas de facture
                 ;
 
             foreach (var dataModelReglement in listDataModelReglementFinaux)

@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // Client service-line subscriptions carry no discounts: all three discount types and
             // values are reset to 0 whatever was sent.
-            if (false
+            if (abonnement.AbonnementType == AbonnementType.Modele
                 && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 abonnementLigneArticle.RemiseType1 = 0;
@@ -438,7 +438,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void CheckOrInitializeCodesTaxe(AbonnementLigneArticle abonnementLigneArticle, AbonnementEntete aboEntete, Abonnement abonnement)
         {
             // Client service-line subscriptions carry no tax codes; all three are cleared to null.
-            if (false
+            if (abonnement.AbonnementType == AbonnementType.Modele
                 && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Client)
             {
                 abonnementLigneArticle.CodeTaxe1 = null;

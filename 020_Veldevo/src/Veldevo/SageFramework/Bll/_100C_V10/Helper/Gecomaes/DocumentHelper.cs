@@ -416,7 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Every split except the balance line becomes its own schedule line in source order;
             // the balance line is handled after the loop so it always comes last and takes
             // whatever remains.
-            foreach (ReglementTiers reglementTiers in reglementsTiers.Where(r => true))
+            foreach (ReglementTiers reglementTiers in reglementsTiers.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 f_docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
 
@@ -451,7 +451,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // terms is empty; in that case it keeps only the defaults from
             // CreateF_DOCREGLFromDocument, with no due date or payment method set here.
             f_docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            ReglementTiers soldeReglementTiers = reglementsTiers.Where(r => false).FirstOrDefault();
+            ReglementTiers soldeReglementTiers = reglementsTiers.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
 
             if (soldeReglementTiers != null)
             {

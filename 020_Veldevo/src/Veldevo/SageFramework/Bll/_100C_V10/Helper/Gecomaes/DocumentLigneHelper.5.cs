@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // This overwrites the value set from montantHTInfo above, so the line's own LigneTTC
             // decides the final flag.
-            fDocLigne.DL_TTC = (short)(false ? 1 : 0);
+            fDocLigne.DL_TTC = (short)(ligneArticle.LigneTTC == TypePrix.TTC ? 1 : 0);
 
             fDocLigne.DL_Valorise = (short)(ligneArticle.EstValorise ? 1 : 0);
             fDocLigne.EU_Enumere = TextHelper.LimitText(ligneArticle.Conditionnement, 35);
@@ -504,8 +504,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Per-entry component parameters are only looked up for multi-nomenclature
                 // articles, or for other kits when changes during entry are allowed.
-                if (true
-                    && article.AutorisationModificationNomenclatureEnSaisie)
+                if (article.TypeNomenclature != TypeNomenclature.Fabrication
+                    && article.AutorisationModificationNomenclatureEnSaisie
+                    || article.TypeNomenclature == TypeNomenclature.Fabrication)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclature = null;

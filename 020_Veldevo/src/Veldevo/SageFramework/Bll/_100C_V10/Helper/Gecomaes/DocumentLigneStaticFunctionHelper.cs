@@ -67,8 +67,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
             return typeSuiviStock != TypeSuiviStock.Aucun
-                && (false
-                        || typeSuiviStock == TypeSuiviStock.CMUP
+                && (typeSuiviStock == TypeSuiviStock.CMUP
                         || (typeSuiviStock == TypeSuiviStock.FIFO || typeSuiviStock == TypeSuiviStock.LIFO)
                         || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot));
         }

@@ -352,7 +352,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Every condition except the balance one adds its own line, in the order they are
             // returned; for tiers-based terms that order is ascending NbJour.
-            foreach (var condReg in listCondReg.Where(r => true))
+            foreach (var condReg in listCondReg.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 docReg = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docReg.DR_Date = repoReglementTiers.GetNextEcheance(condReg, document.Date);
@@ -387,7 +387,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // list is never empty.
             docReg = CreateF_DOCREGLFromDocument(document, guidCreateur);
             // Only the first balance condition is used; any others are ignored.
-            var condregSolde = listCondReg.Where(r => false).FirstOrDefault();
+            var condregSolde = listCondReg.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
             if (condregSolde is not null)
             {
                 docReg.DR_Date = repoReglementTiers.GetNextEcheance(condregSolde, document.Date);

@@ -474,7 +474,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 document.TypeDocument == TypeDocument.MouvementEntreeStock
                 )
                 {
-                    listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => false).ToList();
+                    listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
 
                     if(listStockEmplacement != null && listStockEmplacement.Count > 0)
                     {

@@ -1558,7 +1558,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 fDocLigne.AG_No1 = ligneArticle.IdGamme1;
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
-            fDocLigne.DL_Escompte = (short)(true ? 1 : 0);
+            fDocLigne.DL_Escompte = (short)(article.TypeEscompte != TypeEscompte.Soumis ? 1 : 0);
 
             // The unit price is copied from the input only for articles that are not
             // non-cumulative bills of materials, outside the manufacturing domain, and outside
@@ -2874,7 +2874,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
-                    fDocLigne.DE_No = (false ? 0 : document.IdDepot);
+                case DomaineDocument.DocumentInterne:
+                    fDocLigne.DE_No = (article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot);
                     break;
 
                 default:

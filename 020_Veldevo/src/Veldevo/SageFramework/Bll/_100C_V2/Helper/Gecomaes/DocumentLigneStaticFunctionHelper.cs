@@ -543,6 +543,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             decimal qteEffective = quantite;
             if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
+                if (document.Provenance == ProvenanceDocument.FactureDeRetour || document.Provenance == ProvenanceDocument.FactureAvoir)
+                {
+                    qteEffective = -qteEffective;
+                }
             }
 
             return qteEffective;

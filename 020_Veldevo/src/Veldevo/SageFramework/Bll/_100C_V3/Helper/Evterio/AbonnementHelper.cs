@@ -514,7 +514,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             #region Construction de la liste
             // Template entries of type Comptabilisation are left out, so only the remaining
             // entries become schedule rows.
-            foreach (var reglement in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => true))
+            foreach (var reglement in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 var fAboReglement = CreateF_ABOREGLFromF_ABONNEMENT(reglement, abonnement.IdAbonnement, guidCreateur);
                 fAboReglementList.Add(fAboReglement);

@@ -278,7 +278,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Service subscriptions for "other tiers" carry no discounts: all three are reset
             // rather than rejected. Other subscriptions keep their discounts but reject negatives;
             // zero is allowed.
-            if (false
+            if (abonnement.AbonnementType == Veldevo.SageFramework.DataModel.AbonnementType.Modele
                 && abonnement.AbonnementTypeTiers ==
                 Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Interne)
             {
@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             // Same service/other-tiers case as discounts: tax codes are cleared. Otherwise only
             // blank codes are filled from the article, keeping any code the caller set.
-            if (false
+            if (abonnement.AbonnementType == Veldevo.SageFramework.DataModel.AbonnementType.Modele
                 && abonnement.AbonnementTypeTiers ==
                 Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Interne)
             {

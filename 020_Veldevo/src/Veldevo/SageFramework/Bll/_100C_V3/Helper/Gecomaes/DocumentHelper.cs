@@ -425,7 +425,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Net-balance lines are left out of this loop because the balance entry is always
             // appended last, after all percentage and fixed-amount lines.
-            foreach (ReglementTiers reglementTier in listReglementTiers.Where(r => true))
+            foreach (ReglementTiers reglementTier in listReglementTiers.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 docRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docRegl.DR_Date = reglementTiersHelper.GetNextEcheance(reglementTier, document.Date);
@@ -461,7 +461,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // keeps only the defaults from CreateF_DOCREGLFromDocument, with no date or payment
             // method set here.
             docRegl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var reglement = listReglementTiers.Where(r => false).FirstOrDefault();
+            var reglement = listReglementTiers.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
 
             if (reglement != null)
             {

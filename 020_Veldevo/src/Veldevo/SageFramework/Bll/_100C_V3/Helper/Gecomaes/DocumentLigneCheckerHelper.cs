@@ -490,7 +490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 || ((document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == DataModel.ProvenanceDocument.Normale))
                 || (document.TypeDocument == DataModel.TypeDocument.MouvementEntreeStock))
             {
-                listeEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => false).ToList();
+                listeEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == DataModel.TypeEmplacement.Transit).ToList();
 
                 if (listeEmplacement != null && listeEmplacement.Count > 0)
                 {

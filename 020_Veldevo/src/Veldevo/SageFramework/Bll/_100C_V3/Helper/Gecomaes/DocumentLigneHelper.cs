@@ -1711,7 +1711,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     break;
             }
 
-            fDocLigne.DL_Escompte = false ? (Int16)0 : (Int16)1;
+            fDocLigne.DL_Escompte = article.TypeEscompte == TypeEscompte.Soumis ? (Int16)0 : (Int16)1;
 
             // Composed articles and stock documents leave the unit price at 0 here. The component
             // sum or the amount calculation fills it later.

@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             GetNewAboReglementHelper();
             // Balance lines of the template are skipped.
-            foreach (var regTiers in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).Where(r => true))
+            foreach (var regTiers in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 F_ABOREGLEMENT aboRegl = CreateF_ABOREGLFromF_ABONNEMENT(regTiers, abonnement.IdAbonnement, guidCreateur);
 

@@ -369,7 +369,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Typology and supplier subscriptions carry no delivery address, so any value sent is
             // replaced with 0.
-            if (false
+            if (abonnement.AbonnementType == AbonnementType.Modele
                 || abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur)
             {
                 abonnementEntete.IdAdresseLivraison = 0;

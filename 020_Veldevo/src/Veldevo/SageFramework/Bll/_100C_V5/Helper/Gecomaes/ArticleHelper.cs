@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // s'il y a un type nomenclature spécifique il ne faut pas que le suivi de stock soit en expédie directe
             if (article.TypeSuiviStock != TypeSuiviStock.Aucun )
             {
-              if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+              if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.Fabrication)
               {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
               }
@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // si la case cochée est "Voir la nomenclature lors de la saisie d'un document" il faut qu'il y est un type nomenclature
             if (article.AutorisationModificationNomenclatureEnSaisie)
             {
-              if ((true )
+              if ((article.TypeNomenclature != TypeNomenclature.CommercialeComposant )
                      && (article.TypeNomenclature != TypeNomenclature.Fabrication))
               {
                 throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));

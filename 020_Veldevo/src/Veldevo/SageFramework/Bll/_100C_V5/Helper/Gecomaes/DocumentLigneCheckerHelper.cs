@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
-                        .Where(o => false).ToList();
+                        .Where(o => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
                     if (stockEmplacements != null && stockEmplacements.Count > 0)
                     {
                         var stockEmplacement = stockEmplacements.FirstOrDefault();

@@ -446,7 +446,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 fDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            fDocLigne.DL_Escompte = Convert.ToInt16(true ? 1 : 0);
+            fDocLigne.DL_Escompte = Convert.ToInt16(article.TypeEscompte != TypeEscompte.Soumis ? 1 : 0);
             var dlControle = Convert.ToInt16(ligneArticle.EstValorise ? 1 : 0);
             // Unit prices are set only for articles that are not nomenclatures and for lines
             // outside manufacturing and stock exits; those lines keep the record's default price.

@@ -329,7 +329,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception($"Il existe des réglements réglés sur le document '{numeroDocument}' de type '{typeDocument}' !");
             }
 
-            int nbReglementEquilibrage = reglementList.Count(o => false);
+            int nbReglementEquilibrage = reglementList.Count(o => o.TypeValeur == TypeRepartitionReglement.Equilibre);
 
             if (nbReglementEquilibrage != 1)
             {

@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             GetNewAboReglementHelper();
 
             //On conserve l'ordre de classement des règlements du modèle, hors paiement sur document
-            foreach (var s in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => true))
+            foreach (var s in Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(paramInsert.IdModeleReglement).ToList().Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 //Crée un règlement d'abonnement à partir du règlement du modèle
                 var abonnementReglement = CreateF_ABOREGLFromF_ABONNEMENT(s, abonnement.IdAbonnement, guidCreateur);

@@ -428,7 +428,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 listReglement = Manager.CommonManager.ModeleReglementManager.GetListReglementByModele(document.IdModeleReglement).ToList();
             }
 
-            foreach (var reglementTiers in listReglement.Where(r => true))
+            foreach (var reglementTiers in listReglement.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docregl.DR_Date = reglementTiersHelper.GetNextEcheance(reglementTiers, document.Date);
@@ -466,7 +466,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             //Construire une ligne de règlement pour le solde
             docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var reglementSolde = listReglement.Where(r => false).FirstOrDefault();
+            var reglementSolde = listReglement.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
 
             if (reglementSolde != null)
             {

@@ -223,7 +223,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 loFDocLigne.AG_No2 = ligneArticle.IdGamme2;
             }
 
-            loFDocLigne.DL_Escompte = (short)(true ? 1 : 0);
+            loFDocLigne.DL_Escompte = (short)(loArticle.TypeEscompte != TypeEscompte.Soumis ? 1 : 0);
 
             var loDevise = (Devise)null;
             if (loDocument.IdDevise != 0)

@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // On purchase, sale and after-sales documents, a nomenclature article gets depot 0
                 // and every other article gets the header's depot.
-                fDocLigne.DE_No = false ? 0 : document.IdDepot;
+                fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot;
             }
             else
             {
@@ -428,7 +428,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             return new Tuple<decimal, TypePrix>(
-                (false
+                (ligneArticle.LigneTTC == TypePrix.HT
                 ? ligneArticle.PrixUnitaire
                 : ligneArticle.PrixUnitaireTTC), typePrix);
         }

@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Balancing rules are skipped here so that the open remainder is computed after all
             // fixed lines; only Pourcentage and Montant rules set an amount, any other
             // distribution type adds a line with no percentage or amount set here.
-            foreach (ReglementTiers reglement in reglementTiersList.Where(r => true))
+            foreach (ReglementTiers reglement in reglementTiersList.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docregl.DR_Date = helper.GetNextEcheance(reglement, document.Date);
@@ -577,7 +577,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             // s'il y a un reglement spécial , il doit etre créé en dernier
             docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            var registement = reglementTiersList.Where(r => false).FirstOrDefault();
+            var registement = reglementTiersList.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
             if (registement != null)
             {
                 docregl.DR_Date = helper.GetNextEcheance(registement, document.Date);

@@ -392,7 +392,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // location.
             if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
-                list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => false).ToList();
+                list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
                 if (list != null && list.Count > 0)
                 {
                     StockEmplacement stockEmplacement = list.FirstOrDefault<StockEmplacement>();

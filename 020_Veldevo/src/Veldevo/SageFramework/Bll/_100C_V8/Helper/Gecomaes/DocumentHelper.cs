@@ -455,7 +455,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // Every non-balance term becomes one line; the balance term is handled after the loop
             // so it is always the last line.
-            foreach (ReglementTiers regTiers in reglementTiersList.Where(r => true))
+            foreach (ReglementTiers regTiers in reglementTiersList.Where(r => r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 // En-tête
                 reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
@@ -489,7 +489,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // Solde
             reglement = CreateF_DOCREGLFromDocument(document, guidCreateur);
-            ReglementTiers regTiersSolde = reglementTiersList.Where(r => false).FirstOrDefault();
+            ReglementTiers regTiersSolde = reglementTiersList.Where(r => r.TypeRepartition == TypeRepartitionReglement.Equilibre).FirstOrDefault();
             if (regTiersSolde != null)
             {
                 reglement.DR_Date = repo.GetNextEcheance(regTiersSolde, document.Date);

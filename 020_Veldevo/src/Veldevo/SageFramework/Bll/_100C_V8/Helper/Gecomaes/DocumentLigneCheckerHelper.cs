@@ -451,7 +451,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
-                    eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => false).ToList();
+                    eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
                     if (eplacements != null && eplacements.Count > 0)
                     {
                         StockEmplacement stockEmplacementReception = eplacements.FirstOrDefault();

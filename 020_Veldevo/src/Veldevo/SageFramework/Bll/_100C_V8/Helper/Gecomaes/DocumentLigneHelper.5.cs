@@ -271,7 +271,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //*****
             // Remise d'escompte automatiquement appliqué
             //*****
-            fDocLigne.DL_Escompte = (short)(false ? 0 : 1);
+            fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Soumis ? 0 : 1);
 
             Devise devise = null;
             if (parentDocument.IdDevise != 0)
