@@ -214,7 +214,7 @@ namespace VeltaTra.Core
         /// </summary>
         public Model.DataContract.CompteGeneral Update(Model.DataContract.CompteGeneral compte)
         {
-            return ExecuteWithSageManagerInTryCatch<Model.DataContract.CompteGeneral>(manager =>
+            return ExecuteFuncInTryCatch<Model.DataContract.CompteGeneral>(() =>
             {
                 if (compte == null)
                 {
@@ -243,7 +243,7 @@ namespace VeltaTra.Core
         /// </summary>
         public bool Delete(string numeroCompte)
         {
-            return ExecuteWithSageManagerInTryCatch<bool>(manager =>
+            return ExecuteFuncInTryCatch<bool>(() =>
             {
                 EnsureNotNullOrWhiteSpace(numeroCompte, nameof(numeroCompte));
 

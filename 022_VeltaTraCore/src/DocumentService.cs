@@ -1182,7 +1182,7 @@ namespace VeltaTra.Core {
         /// informations (IDocumentManager n'a pas de méthode pour elles) : l'appel répond par une faute.
         /// </summary>
         public List<FacturationElectroniqueInfo> GetFacturationElectroniqueInfoByCriteria(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0) {
-            return ExecuteWithSageManagerInTryCatch<List<FacturationElectroniqueInfo>>(manager => {
+            return ExecuteFuncInTryCatch<List<FacturationElectroniqueInfo>>(() => {
                 throw new NotSupportedException("La lecture des informations de facturation électronique n'est pas disponible : IDocumentManager ne fournit pas GetFacturationElectroniqueInfoByCriteria.");
             });
         }
@@ -1203,7 +1203,7 @@ namespace VeltaTra.Core {
         /// jour : l'appel répond par une faute.
         /// </summary>
         public bool UpdateLigneDocument(int idLigne, List<UpdateLigneData> champs, Guid? guidUtilisateur = null) {
-            return ExecuteWithSageManagerInTryCatch<bool>(manager => {
+            return ExecuteFuncInTryCatch<bool>(() => {
                 if (champs == null) {
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { "champs" });
                 }

@@ -788,7 +788,7 @@ namespace VeltaTra.Core
         /// </summary>
         public List<LienEcritureEcheance> GetLiensEcritureEcheance(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
-            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            return ExecuteFuncInTryCatch<List<LienEcritureEcheance>>(() =>
             {
                 throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensEcritureEcheance.");
             });
@@ -831,7 +831,7 @@ namespace VeltaTra.Core
         /// </summary>
         public List<LienEcritureEcheance> GetLiensByEcheance(int idEcheance)
         {
-            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            return ExecuteFuncInTryCatch<List<LienEcritureEcheance>>(() =>
             {
                 throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensByEcheance.");
             });
@@ -860,7 +860,7 @@ namespace VeltaTra.Core
         /// </summary>
         public List<LienEcritureEcheance> GetLiensByEcriture(int idEcriture)
         {
-            return ExecuteWithSageManagerInTryCatch<List<LienEcritureEcheance>>(manager =>
+            return ExecuteFuncInTryCatch<List<LienEcritureEcheance>>(() =>
             {
                 throw new System.NotSupportedException("La lecture des liens écritures échéances n'est pas disponible : IEcritureManager ne fournit pas GetLiensByEcriture.");
             });

@@ -87,7 +87,7 @@ namespace VeltaTra.Core
                 EnsureNotNullOrWhiteSpace(code, nameof(code));
                 // The periods of one journal: F_JMOUV rows whose JO_Num is the code.
                 var criteria = new Veldevo.SageFramework.DataModel.CriteriaComparison("CodeJournal", Veldevo.SageFramework.DataModel.ComparisonOperator.Equals, code);
-                return PeriodeJournalMapper.Instance.Map(GetPeriodesJournal(manager, criteria, null, pageNumber, rowsPerPage));
+                return PeriodeJournalMapper.Instance.Map(manager.Maestria.JournalManager.GetPeriodesJournal(criteria, null, pageNumber, rowsPerPage));
             });
         }
 
@@ -95,7 +95,7 @@ namespace VeltaTra.Core
         {
             return ExecuteWithSageManagerInTryCatch(manager =>
             {
-                return PeriodeJournalMapper.Instance.Map(GetPeriodesJournal(manager, CommonMapper.Instance.Map(criteria), CommonMapper.Instance.Map(orders), pageNumber, rowsPerPage));
+                return PeriodeJournalMapper.Instance.Map(manager.Maestria.JournalManager.GetPeriodesJournal(CommonMapper.Instance.Map(criteria), CommonMapper.Instance.Map(orders), pageNumber, rowsPerPage));
             });
         }
 
@@ -111,19 +111,6 @@ namespace VeltaTra.Core
 
                 return GetPeriodesJournalList(criteria, orders, pageNumber, rowsPerPage);
             });
-        }
-
-        /// <summary>
-        /// IJournalManager has no period read, so the periods (F_JMOUV) are read through the
-        /// framework's PeriodeJournalMapper for the manager's version, as JournalManager reads the
-        /// journals through JournalMapper.
-        /// </summary>
-        private static List<Veldevo.SageFramework.DataModel.PeriodeJournal> GetPeriodesJournal(global::Veldevo.SageFramework.Common.ISageManager manager, Veldevo.SageFramework.DataModel.Criteria criteria, List<Veldevo.SageFramework.DataModel.Order> orders, int pageNumber, int rowsPerPage)
-        {
-            using (var helperHolder = new global::SageFramework2.BL.HelperHolder(manager))
-            {
-                return helperHolder.PeriodeJournalMapper.GetByCriteria(criteria, orders, pageNumber, rowsPerPage);
-            }
         }
     }
 }

@@ -56,7 +56,6 @@ namespace VeltaTra.Core.Mappers
         public Veldevo.SageFramework.DataModel.ParametresUpdateLignesAbonnement Map(VeltaTra.Model.DataContract.ParametresUpdateLignesAbonnement source) => MapItem<Veldevo.SageFramework.DataModel.ParametresUpdateLignesAbonnement>(source);
         public List<VeltaTra.Model.DataContract.ParametresUpdateLignesAbonnement> Map(IEnumerable<Veldevo.SageFramework.DataModel.ParametresUpdateLignesAbonnement> source) => MapList<VeltaTra.Model.DataContract.ParametresUpdateLignesAbonnement>(source);
         public List<Veldevo.SageFramework.DataModel.ParametresUpdateLignesAbonnement> Map(IEnumerable<VeltaTra.Model.DataContract.ParametresUpdateLignesAbonnement> source) => MapList<Veldevo.SageFramework.DataModel.ParametresUpdateLignesAbonnement>(source);
-    
 
         // Enums, by member name.
         public Veldevo.SageFramework.DataModel.AbonnementTypeTiers Map(VeltaTra.Model.DataContract.AbonnementTypeTiers source) => MapItem<Veldevo.SageFramework.DataModel.AbonnementTypeTiers>(source);

@@ -77,7 +77,6 @@ namespace VeltaTra.Core.Mappers
         /// model namesake; a plain value (text, number, date) is passed on as it is.
         /// </summary>
         public object MapValeurUpdateChampsDocument(object value) => MapItem<object>(value);
-    
 
         // Enums, by member name.
         public Veldevo.SageFramework.DataModel.TypeDocument Map(VeltaTra.Model.DataContract.TypeDocument source) => MapItem<Veldevo.SageFramework.DataModel.TypeDocument>(source);

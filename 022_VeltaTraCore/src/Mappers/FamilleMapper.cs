@@ -16,7 +16,6 @@ namespace VeltaTra.Core.Mappers
         public Veldevo.SageFramework.DataModel.Famille Map(VeltaTra.Model.DataContract.Famille source) => MapItem<Veldevo.SageFramework.DataModel.Famille>(source);
         public List<VeltaTra.Model.DataContract.Famille> Map(IEnumerable<Veldevo.SageFramework.DataModel.Famille> source) => MapList<VeltaTra.Model.DataContract.Famille>(source);
         public List<Veldevo.SageFramework.DataModel.Famille> Map(IEnumerable<VeltaTra.Model.DataContract.Famille> source) => MapList<Veldevo.SageFramework.DataModel.Famille>(source);
-    
 
         // Enums, by member name.
         public Veldevo.SageFramework.DataModel.TypeFamille Map(VeltaTra.Model.DataContract.TypeFamille source) => MapItem<Veldevo.SageFramework.DataModel.TypeFamille>(source);

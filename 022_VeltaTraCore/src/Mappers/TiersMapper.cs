@@ -46,7 +46,6 @@ namespace VeltaTra.Core.Mappers
         public Veldevo.SageFramework.DataModel.Tiers Map(VeltaTra.Model.DataContract.Tiers source) => MapItem<Veldevo.SageFramework.DataModel.Tiers>(source);
         public List<VeltaTra.Model.DataContract.Tiers> Map(IEnumerable<Veldevo.SageFramework.DataModel.Tiers> source) => MapList<VeltaTra.Model.DataContract.Tiers>(source);
         public List<Veldevo.SageFramework.DataModel.Tiers> Map(IEnumerable<VeltaTra.Model.DataContract.Tiers> source) => MapList<Veldevo.SageFramework.DataModel.Tiers>(source);
-    
 
         // Enums, by member name.
         public VeltaTra.Model.DataContract.TypeTiers Map(Veldevo.SageFramework.DataModel.TypeTiers source) => MapItem<VeltaTra.Model.DataContract.TypeTiers>(source);

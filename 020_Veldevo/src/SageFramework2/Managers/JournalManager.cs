@@ -28,5 +28,11 @@ namespace SageFramework2.Managers
             return ExecuteOnHelperHolder(helperHolder => helperHolder.JournalMapper.GetByCriteria(criteria,
                 orders, pageNumber, rowsPerPage));
         }
+
+        public IList<PeriodeJournal> GetPeriodesJournal(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
+        {
+            return ExecuteOnHelperHolder(helperHolder => helperHolder.PeriodeJournalMapper.GetByCriteria(criteria,
+                orders, pageNumber, rowsPerPage));
+        }
     }
 }

@@ -29,5 +29,10 @@ namespace Veldevo.SageFramework.Common
         /// Le Nombre maximal de lignes extraites est de 2000.
         /// </remarks>
         IList<Journal> GetList(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0);
+
+        /// <summary>
+        /// Retourne les périodes des journaux (F_JMOUV) selon les critères.
+        /// </summary>
+        IList<PeriodeJournal> GetPeriodesJournal(Criteria criteria = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0);
     }
 }
