@@ -767,6 +767,7 @@ namespace LibraryOM100CV8
 
             // The second Write persists the prices and free fields set after WriteDefault.
             ligneOM.Write();
+            idsLigneInserted?.Add(ligneOM.DL_No);
 
             // Component lines are written only after their parent line exists, in the order they
             // were queued.

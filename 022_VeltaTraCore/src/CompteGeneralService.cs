@@ -208,20 +208,23 @@ namespace VeltaTra.Core
         }
 
         /// <summary>
-        /// Mise à jour complète d'un compte général. ICompteGeneralManager n'offre que l'insertion et
-        /// la mise à jour des infos libres : l'appel répond par une faute tant que le manager ne
-        /// fournit pas Update.
+        /// permet de mettre à jour un compte général
         /// </summary>
+        /// <param name="compte">compte à mettre à jour</param>
+        /// <returns>le compte mis à jour, rechargé depuis la base</returns>
         public Model.DataContract.CompteGeneral Update(Model.DataContract.CompteGeneral compte)
         {
-            return ExecuteFuncInTryCatch<Model.DataContract.CompteGeneral>(() =>
+            return ExecuteWithSageManagerInTryCatch(manager =>
             {
                 if (compte == null)
                 {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(compte), null, null);
                 }
 
-                throw new NotSupportedException("La mise à jour d'un compte général n'est pas disponible : ICompteGeneralManager ne fournit pas Update.");
+                manager.Maestria.CompteGeneralManager.Update(CompteGeneralMapper.Instance.Map(compte));
+
+                // recharger l'objet pour avoir les valeurs à jour
+                return CompteGeneralMapper.Instance.Map(manager.Maestria.CompteGeneralManager.GetCompteGeneral(compte.NumeroCompte));
             });
         }
 
@@ -238,16 +241,19 @@ namespace VeltaTra.Core
         }
 
         /// <summary>
-        /// Suppression d'un compte général. ICompteGeneralManager ne fournit pas de suppression :
-        /// l'appel répond par une faute tant que le manager ne fournit pas Delete.
+        /// permet de supprimer un compte général
         /// </summary>
+        /// <param name="numeroCompte">numéro du compte à supprimer</param>
+        /// <returns>true si la suppression a pû se faire, sinon une exception est levée</returns>
         public bool Delete(string numeroCompte)
         {
-            return ExecuteFuncInTryCatch<bool>(() =>
+            return ExecuteWithSageManagerInTryCatch(manager =>
             {
                 EnsureNotNullOrWhiteSpace(numeroCompte, nameof(numeroCompte));
 
-                throw new NotSupportedException("La suppression d'un compte général n'est pas disponible : ICompteGeneralManager ne fournit pas Delete.");
+                manager.Maestria.CompteGeneralManager.Delete(numeroCompte);
+
+                return true;
             });
         }
 

@@ -173,9 +173,8 @@ namespace VeltaTra.Core
         [Obsolete("Utilisez GetList(criteria, orders, pageNumber, rowsPerPage)")]
         public List<Famille> Familles(int pageNumber = 0, int rowsPerPage = 0)
         {
-            // This calls GetList with no arguments, so no criteria, sort or paging values are
-            // forwarded.
-            return ExecuteFuncInTryCatch(() => GetList());
+            // Only paging is forwarded; criteria and orders stay null.
+            return ExecuteFuncInTryCatch(() => GetList(pageNumber: pageNumber, rowsPerPage: rowsPerPage));
         }
     }
 }

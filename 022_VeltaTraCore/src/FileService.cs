@@ -217,9 +217,8 @@ namespace VeltaTra.Core
         {
             return ExecuteWithSageManagerInTryCatch(manager =>
             {
-                // nomFichier is checked twice and refArticle is not checked; an empty byte array
-                // is refused here, but AddArticleFile accepts it.
-                if (string.IsNullOrWhiteSpace(nomFichier) || string.IsNullOrWhiteSpace(nomFichier) || fichier == null || fichier.Length == 0)
+                // An empty byte array is refused here, but AddArticleFichier accepts it.
+                if (string.IsNullOrWhiteSpace(refArticle) || string.IsNullOrWhiteSpace(nomFichier) || fichier == null || fichier.Length == 0)
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(refArticle), nameof(nomFichier), nameof(fichier) });
 
                 Guid? userId = null;
@@ -258,9 +257,9 @@ namespace VeltaTra.Core
         {
             return ExecuteWithSageManagerInTryCatch(manager =>
             {
-                // refArticle is not validated and an empty byte array is accepted; the article is
-                // never looked up, so any reference is stored as given.
-                if (string.IsNullOrWhiteSpace(nomFichier) || string.IsNullOrWhiteSpace(nomFichier) || fichier == null)
+                // An empty byte array is accepted; the article is never looked up, so any
+                // non-blank reference is stored as given.
+                if (string.IsNullOrWhiteSpace(refArticle) || string.IsNullOrWhiteSpace(nomFichier) || fichier == null)
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(refArticle), nameof(nomFichier), nameof(fichier) });
 
                 nomFichier = FileManager.GetSafeFileName(nomFichier.Trim('"'));

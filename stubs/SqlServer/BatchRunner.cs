@@ -311,6 +311,8 @@ sealed class BatchRunner : IDisposable
             if (outPos > 0 && t[outPos - 1].Kind == TokKind.Var) Assign(t[outPos - 1].Text, 0);
             return;
         }
+        // Sage's record lock and unlock (CB_LockRecord, CB_UnlockRecord): granted, as no other Sage application runs here
+        if ((first.Is("EXEC") || first.Is("EXECUTE")) && t.Any(x => x.Is("CB_LockRecord") || x.Is("CB_UnlockRecord"))) return;
         if (first.Is("EXEC") || first.Is("EXECUTE")) { CallProcedure(t, 1, Procedure(t, 1)); return; }
         if (first.Is("CREATE") && (t[1].Is("PROCEDURE") || t[1].Is("PROC"))) { CreateProcedure(t); return; }
         // a procedure called without EXEC (first statement of the batch)

@@ -50,7 +50,7 @@ static class TSqlTranslator
 
     static readonly Dictionary<string, string> FunctionMap = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["ISNULL"] = "coalesce", ["LEN"] = "tsql_len", ["YEAR"] = "tsql_year", ["MONTH"] = "tsql_month", ["DAY"] = "tsql_day",
+        ["ISNULL"] = "tsql_isnull", ["LEN"] = "tsql_len", ["YEAR"] = "tsql_year", ["MONTH"] = "tsql_month", ["DAY"] = "tsql_day",
         ["ISNUMERIC"] = "tsql_isnumeric", ["REPLICATE"] = "repeat", ["CHARINDEX"] = "tsql_charindex", ["GETDATE"] = "tsql_getdate",
         ["DATALENGTH"] = "octet_length", ["GETUTCDATE"] = "tsql_getutcdate", ["SERVERPROPERTY"] = "tsql_serverproperty", ["SPACE"] = "tsql_space", ["NEWID"] = "gen_random_uuid", ["COUNT_BIG"] = "count",
         // string functions keep citext (case-insensitive comparisons) on citext input

@@ -4993,6 +4993,12 @@ CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_CONTACTT" FOR EACH ROW EXECU
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_LIVRAISON" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('LI_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_COLLABORATEUR" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('CO_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_BANQUE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('BQ_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_EBANQUE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('EB_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_CONTACTB" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('CB_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_DOCLIGNE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('DL_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_DOCREGL" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('DR_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABONNEMENT" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AB_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABOLIGNE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AL_No');
 -- Sage's file-lock probe (no record is ever locked here).
 CREATE FUNCTION dbo.cb_fntisfilelock(cbfile citext, cbtype integer) RETURNS integer LANGUAGE sql AS 'SELECT 0';
 DO $$ DECLARE t record; BEGIN

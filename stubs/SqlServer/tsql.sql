@@ -78,3 +78,15 @@ CREATE OPERATOR public.= (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = publ
 CREATE OPERATOR public.<> (LEFTARG = integer, RIGHTARG = boolean, FUNCTION = public.tsql_bit_ne);
 -- stored procedures (CREATE PROCEDURE): their T-SQL parameters and body, run by the stand-in when called
 CREATE TABLE IF NOT EXISTS public.tsql_procedure (proc_name citext PRIMARY KEY, proc_parameters text NOT NULL, proc_body text NOT NULL);
+-- a string compared with a number converts to the number, as in SQL Server: CATTARIF = N'1', BT_Num = 1
+CREATE OR REPLACE FUNCTION public.tsql_str_num_eq(citext, smallint) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$ SELECT $1::text::numeric = $2 $f$;
+CREATE OR REPLACE FUNCTION public.tsql_str_num_eq(smallint, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$ SELECT $1 = $2::text::numeric $f$;
+CREATE OR REPLACE FUNCTION public.tsql_str_num_eq(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$ SELECT $1::text::numeric = $2 $f$;
+CREATE OR REPLACE FUNCTION public.tsql_str_num_eq(integer, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$ SELECT $1 = $2::text::numeric $f$;
+CREATE OPERATOR public.= (LEFTARG = citext, RIGHTARG = smallint, FUNCTION = public.tsql_str_num_eq);
+CREATE OPERATOR public.= (LEFTARG = smallint, RIGHTARG = citext, FUNCTION = public.tsql_str_num_eq);
+CREATE OPERATOR public.= (LEFTARG = citext, RIGHTARG = integer, FUNCTION = public.tsql_str_num_eq);
+CREATE OPERATOR public.= (LEFTARG = integer, RIGHTARG = citext, FUNCTION = public.tsql_str_num_eq);
+-- ISNULL takes the type of its first argument (ISNULL(MAX(smallint column), 0) stays smallint), unlike COALESCE
+CREATE OR REPLACE FUNCTION public.tsql_isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS $f$ SELECT COALESCE($1, $2) $f$;
+CREATE OR REPLACE FUNCTION public.tsql_isnull(smallint, integer) RETURNS smallint LANGUAGE sql IMMUTABLE AS $f$ SELECT COALESCE($1, $2::smallint) $f$;

@@ -54,11 +54,11 @@ namespace Veldevo.SageFramework.Tests
             var items = NewRepository().GetByCriteria(new CriteriaComparison("FA_CodeFamille", ComparisonOperator.Equals, "BAGUES"),
                 new List<Order> { new Order("AR_Ref") });
 
-            Assert.Equal(new[] { "BAAR01", "BAOR01" }, items.Select(o => o.AR_Ref).ToArray());
-            Assert.Equal("Bague argent solitaire", items[0].AR_Design);
-            Assert.Equal(90m, items[0].AR_PrixVen);
-            Assert.Equal((short)2, items[0].AR_SuiviStock);
-            Assert.True(items[0].cbMarq > 0);
+            Assert.Equal(new[] { "ALLIANCE", "BAAR01", "BAOR01", "CHOR45", "COFBAAR01" }, items.Select(o => o.AR_Ref).ToArray());
+            Assert.Equal("Bague argent solitaire", items[1].AR_Design);
+            Assert.Equal(90m, items[1].AR_PrixVen);
+            Assert.Equal((short)2, items[1].AR_SuiviStock);
+            Assert.True(items[1].cbMarq > 0);
         }
 
         [Fact]

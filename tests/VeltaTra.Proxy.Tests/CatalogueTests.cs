@@ -49,8 +49,9 @@ namespace VeltaTra.Proxy.Tests
             configuration.SaveConfigSage(null, new ConfigSage
             {
                 Title = "Demo", SageVersion = VersionSage.V100C_V12_10, AuthenticationType = AuthenticationType.SqlServer,
-                DbServerName = "127.0.0.1", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
+                DbServerName = "127.0.0.1", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true, Folder = _folder
             });
+            Directory.CreateDirectory(Path.Combine(_folder, "Multimedia"));
             AddSageUser("F_PROTECTIONCPTA");
             AddSageUser("F_PROTECTIONCIAL");
             configuration.SaveConfigSageService("Demo", configuration.GetDefaultListConfigSageService()
@@ -124,6 +125,21 @@ namespace VeltaTra.Proxy.Tests
                 var s = new TiersService(a, t);
                 Assert.Equal("Carat SA", s.GetList(Eq("NumeroTiers", "CARAT"), null, 1, 10).Single().Intitule);
                 Assert.Null(s.GetTiers("INCONNU"));
+                // a supplier sent without calendar gets Sage's default calendar 2, which must exist
+                var f = (Fournisseur)s.Insert(new Fournisseur { NumeroTiers = "FECRINS", Intitule = "Écrins de Paris", CompteCollectif = "401000", Ville = "Paris" }, U);
+                Assert.Equal(2, f.IdCalendrier);
+                f.Ville = "Pantin";
+                Assert.Equal("Pantin", s.Update(f).Ville);
+                Assert.Equal("Pantin", s.GetTiers("FECRINS").Ville);
+                f.IdCalendrier = 9;
+                Assert.Contains("n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Update(f)).Message);
+                Assert.True(s.Delete("FECRINS"));
+                Assert.Null(s.GetTiers("FECRINS"));
+                // a client sent without collective account takes the one of the third-party parameters
+                Assert.Equal("411000", s.Insert(new Client { NumeroTiers = "SCINTILLE", Intitule = "Scintille", Ville = "Annecy" }, U).CompteCollectif);
+                Assert.True(s.Delete("SCINTILLE"));
+                Assert.Contains("déjà", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new Client { NumeroTiers = "CARAT", Intitule = "Double", CompteCollectif = "411000" }, U)).Message);
+                Assert.Equal(TypeTiers.Fournisseur, s.GetTypeTiersByNumCompteGeneral("401000"));
             },
             ["AdresseLivraison"] = a =>
             {
@@ -132,7 +148,9 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal("Lyon", s.GetAdresseLivraison("CARAT", ad.Id).Ville);
                 ad.Ville = "Villeurbanne";
                 Assert.Equal("Villeurbanne", s.Update(ad).Ville);
+                Assert.Equal("Villeurbanne", s.GetList(Eq("NumeroTiers", "CARAT"), null, 1, 10).Single().Ville);
                 Assert.True(s.Delete("CARAT", ad.Id));
+                Assert.Contains("INCONNU", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new AdresseLivraison { NumeroTiers = "INCONNU", Intitule = "X" }, U)).Message);
             },
             ["ContactTiers"] = a =>
             {
@@ -142,79 +160,406 @@ namespace VeltaTra.Proxy.Tests
                 s.Update(c);
                 Assert.Equal("Acheteur", s.GetContactTiers("BIJOUXPLUS", c.Id).Fonction);
                 Assert.True(s.Delete("BIJOUXPLUS", c.Id));
+                Assert.Contains("Nom", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new ContactTiers { NumeroTiers = "BIJOUXPLUS", Nom = "" }, U)).Message);
             },
-            ["Famille"] = a => Assert.Equal("Bagues", new FamilleService(a, t).GetFamille("BAGUES").Intitule),
-            ["Article"] = a => Assert.Equal(new[] { "MOCUIR01", "MOSPORT01" },
-                new ArticleService(a, t).GetList(Eq("CodeFamille", "MONTRES"), null, 1, 10).Select(o => o.Reference).OrderBy(o => o)),
-            ["Tarif"] = a => Assert.Empty(new TarifService(a, t).GetListTarifClient("CARAT")),
-            ["Stock"] = a => Assert.Equal(20m, new StockService(a, t).GetStockByRefArticle("BAAR01", 1).QteStock),
+            ["Famille"] = a =>
+            {
+                var s = new FamilleService(a, t);
+                Assert.Equal("MONTRES", s.GetList(Eq("Intitule", "Montres"), null, 1, 10).Single().CodeFamille);
+                Assert.Equal(new[] { "ZDIVERS" }, s.Familles(2, 2).Select(o => o.CodeFamille));
+                Assert.Null(s.GetFamille("INCONNU"));
+            },
+            ["Article"] = a =>
+            {
+                var s = new ArticleService(a, t);
+                Assert.Equal(new[] { "MOCUIR01", "MOSPORT01" },
+                    s.GetList(Eq("CodeFamille", "MONTRES"), null, 1, 10).Select(o => o.Reference).OrderBy(o => o));
+                Assert.IsType<ArticleGamme>(s.GetArticle("ALLIANCE"));
+                var n = s.Insert(new ArticleStandard { Reference = "COLAR01", Intitule = "Collier argent maille forçat", CodeFamille = "ZDIVERS", IdUniteVente = 1,
+                    PrixAchat = 30, PrixVente = 65, Coefficient = 2, InfosLibres = new ListInfoLibre { new InfoLibre { Name = "Matière", Value = "Argent 925" } } }, true, U);
+                n.PrixVente = 69;
+                Assert.Equal(69m, s.Update(n, U).PrixVente);
+                Assert.Equal("Argent 925", s.GetArticle("COLAR01").InfosLibres.Single(o => o.Name == "Matière").Value);
+                Assert.True(s.Delete("COLAR01"));
+                Assert.Null(s.GetArticle("COLAR01"));
+                NoBacking(() => s.Delete("INCONNU"));
+            },
+            ["Tarif"] = a =>
+            {
+                var s = new TarifService(a, t);
+                Assert.Equal(399m, s.GetTarifClient("BAOR01", "CARAT").PrixVente);
+                Assert.True(s.InsertOrUpdateTarifArticle(new TarifArticle { RefArticle = "BAOR01", IdCategorieTarifaire = 2, PrixVente = 380, Coefficient = 1.8m }, U));
+                Assert.Equal(380m, s.GetTarifArticle("BAOR01", 2).PrixVente);
+                Assert.True(s.DeleteTarifArticle(new TarifArticle { RefArticle = "BAOR01", IdCategorieTarifaire = 2 }));
+                Assert.Equal(420m, s.GetTarifArticle("BAOR01", 2).PrixVente);
+                NoBacking(() => s.InsertOrUpdateTarifClient(new TarifClient { RefArticle = "BAOR01", NumeroTiers = "INCONNU", PrixVente = 1 }, U));
+            },
+            ["Stock"] = a =>
+            {
+                var s = new StockService(a, t);
+                Assert.Equal(new[] { 1, 2 }, s.GetListStock(Eq("RefArticle", "BAAR01"), null, 1, 10).Select(o => o.IdDepot).OrderBy(o => o));
+                Assert.Equal(8m, s.GetStockEmplacement("BAAR01", 1, 2).QteStock);
+                Assert.Equal(new[] { "LOT2601", "LOT2602" }, s.GetListLotSerieDisponible("CHOR45", 1).Select(o => o.NumLotSerie));
+                Assert.Null(s.GetStockByRefArticle("INCONNU", 1));
+            },
             ["Collaborateur"] = a =>
             {
                 var s = new CollaborateurService(a, t);
                 var c = s.Insert(new Collaborateur { Nom = "Lefort", Prenom = "Anne", EstVendeur = true }, U);
-                Assert.Equal("Lefort", s.GetCollaborateur(c.Id).Nom);
+                c.Telephone = "0478000010";
+                s.Update(c);
+                Assert.Equal("0478000010", s.GetList(Eq("Nom", "Lefort"), null, 1, 10).Single().Telephone);
                 Assert.True(s.Delete(c.Id));
+                Assert.Null(s.GetCollaborateur(c.Id));
             },
-            ["Document"] = a => Assert.Equal(2, new DocumentService(a, t).GetListLigneDocument(TypeDocument.FactureVente, "FA00001").Count),
-            ["DocumentPeppol"] = a => Assert.Empty(new DocumentPeppolService(a, t).GetDocumentsInvoicesPeppol(new InvoicePeppolParameters
+            ["Document"] = a =>
             {
-                StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 12, 31), StatusSelected = new List<SageDocumentStatus>(),
-                FieldPeppolId = "CT_Siret", DocumentReferenceField = "DO_Ref", FieldStatus = "DO_Statut"
-            })),
-            ["Abonnement"] = a => Assert.Empty(new AbonnementService(a, t).GetAbonnementList(null, null, 1, 10)),
+                var s = new DocumentService(a, t);
+                Assert.Equal(2, s.GetListLigneDocument(TypeDocument.FactureVente, "FA00001").Count);
+                Assert.Equal("FA00002", s.GetList(Eq("NumeroTiers", "ORLIANE"), null, 1, 10).Single().NumeroDocument);
+                // a quote written through SQL (no UseOM), its header field updated, then deleted; each step read back
+                var num = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.DevisVente) { NumeroTiers = "BIJOUXPLUS", Date = new DateTime(2026, 5, 4), Reference = "DEVIS BIJOUX", IdDepot = 1 },
+                    new List<LigneDocument> { new LigneArticle(TypeDocument.DevisVente) { RefArticle = "BAAR01", Quantite = 2, PrixUnitaire = 90 } }, true, U);
+                Assert.StartsWith("DE", num);
+                Assert.True(((LigneArticle)s.GetListLigneDocument(TypeDocument.DevisVente, num).Single()).Id > 0);
+                Assert.True(s.UpdateChampsDocument(TypeDocument.DevisVente, num, ChampsDocumentUpdate.Reference, "DEVIS MODIFIE", U));
+                Assert.Equal("DEVIS MODIFIE", s.GetDocument(TypeDocument.DevisVente, num).Reference);
+                Assert.True(s.DeleteDocument(TypeDocument.DevisVente, num, U));
+                Assert.Null(s.GetDocument(TypeDocument.DevisVente, num));
+                Assert.Contains("n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.UpdateChampsDocument(TypeDocument.DevisVente, "XX99999", ChampsDocumentUpdate.Reference, "X", U)).Message);
+                Assert.Contains("Objets Métiers", Assert.Throws<FaultException<ExceptionDetail>>(() => s.TransformeDocument(new TransformationDocumentInfos
+                {
+                    InformationsDocumentDestination = new InformationsDocumentDestinationTransformation { TypeDocument = TypeDocument.BonDeCommandeVente, Date = new DateTime(2026, 5, 5) },
+                    InformationsDocumentsOrigines = new InformationsDocumentsOrigines { InformationsDocumentOrigineList = new List<InfoDocumentOrigineTransformation> { new InfoDocumentOrigineTransformation { TypeDocument = TypeDocument.FactureVente, NumeroDocument = "FA00001" } } },
+                    GuidCreateur = U
+                })).Message);
+                NoBacking(() => s.GetFacturationElectroniqueInfoByCriteria(null, null, 1, 10));
+            },
+            ["DocumentPeppol"] = a =>
+            {
+                var s = new DocumentPeppolService(a, t);
+                InvoicePeppolParameters Invoices(params SageDocumentStatus[] statuses) => new InvoicePeppolParameters
+                {
+                    StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 12, 31), StatusSelected = statuses.ToList(),
+                    FieldPeppolId = "CT_Identifiant", DocumentReferenceField = "DO_Ref", FieldStatus = "DO_Statut"
+                };
+                var invoice = s.GetDocumentsInvoicesPeppol(Invoices()).Single();
+                Assert.Equal(new[] { "FA00002", "FACT ORLIANE", "Orliane SARL" }, new[] { invoice.InvoiceNumber, invoice.InvoiceReference, invoice.PayerName });
+                Assert.Equal("FA00002", s.ChangeInvoicesStatus(new ChangeStatusParameters(new List<string> { "FA00002" }, SageDocumentStatus.Sended, "DO_Statut")).Succes.Single());
+                Assert.Equal(SageDocumentStatus.Sended, s.GetDocumentsInvoicesPeppol(Invoices(SageDocumentStatus.Sended)).Single().DocumentStatus);
+                s.ApplyTranmissionResult(new ApplyTransmissionParameters("FA00002", SageDocumentStatus.None, null, "DO_Statut", null));
+                Assert.Empty(s.GetDocumentsInvoicesPeppol(Invoices(SageDocumentStatus.Sended)));
+                Assert.Contains("n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetDocumentInvoicePeppol(TypeDocument.FactureVente, "FA09999", new ParametresLectureDocumentPeppol())).Message);
+            },
+            ["Abonnement"] = a =>
+            {
+                var s = new AbonnementService(a, t);
+                int id = s.Insert(new Abonnement
+                {
+                    AbonnementTypeTiers = AbonnementTypeTiers.Client, AbonnementType = AbonnementType.Abonnement, NumeroTiers = "BIJOUXPLUS", Intitule = "Entretien vitrines",
+                    Contrat = "CT-2026-01", Duree = 12, TypeDureeAbonnement = AbonnementTypeDuree.Mois, DateDebut = new DateTime(2026, 5, 1), TypeReconduction = AbonnementReconduction.Tacite,
+                    Periodicite = 1, TypePeriodicite = AbonnementTypePeriodicite.Mois, TypePieceGeneree = 6
+                }, new AbonnementEntete { Reference = "ENTRETIEN", IdDepot = 1, NumeroTiersPayeur = "BIJOUXPLUS", IdCategorieTarifaire = 1, IdCategorieComptable = 1, NbFactures = 1 },
+                   new List<AbonnementLigne> { new AbonnementLigneArticle { RefArticle = "EMBALLAGE", Designation = "Écrin cadeau", Quantite = 10, PrixUnitaire = 5 } }, U, null);
+                var abonnement = s.GetAbonnementList(Eq("NumeroTiers", "BIJOUXPLUS"), null, 1, 10).Single(o => o.Id == id);
+                Assert.Equal(new DateTime(2027, 4, 30), abonnement.DateFin);
+                abonnement.Intitule = "Entretien vitrines et écrins";
+                s.Update(abonnement, null);
+                Assert.Equal("Entretien vitrines et écrins", s.GetAbonnementById(id).Intitule);
+                Assert.Equal(12, s.GetHistoriqueByIdAbonnement(id).Count);
+                // the lines are found by their key AL_No
+                s.DeleteLignesAbonnement(s.GetListAbonnementLigneByIdAbonnement(id).Select(o => o.Id).ToList(), U);
+                Assert.Empty(s.GetListAbonnementLigneByIdAbonnement(id));
+                Assert.Null(s.GetAbonnementById(9999));
+            },
             ["CompteGeneral"] = a =>
             {
                 var s = new CompteGeneralService(a, t);
                 Assert.Equal("Clients", s.GetCompteGeneral("411000").Intitule);
-                NoBacking(() => s.Delete("411000"));
+                Assert.Equal("707300", s.Insert(new CompteGeneral { NumeroCompte = "707300", Intitule = "Ventes bijoux argent", TypeCompte = TypeCompte.Detail }, true, U).NumeroCompte);
+                Assert.True(s.Update(new CompteGeneral { NumeroCompte = "707300", Intitule = "Ventes argent 925", TypeCompte = TypeCompte.Detail, EstAnalytique = true }).EstAnalytique);
+                Assert.Equal("Ventes argent 925", s.GetCompteGeneral("707300").Intitule);
+                Assert.True(s.Delete("707300"));
+                Assert.Null(s.GetCompteGeneral("707300"));
+                Assert.Contains("n'existe pas", Assert.ThrowsAny<FaultException>(() => s.Delete("707300")).Message);
             },
-            ["CompteAnalytique"] = a => Assert.Empty(new CompteAnalytiqueService(a, t).GetList(null, null, 1, 10)),
-            ["Journal"] = a => Assert.Equal("Journal des ventes", new JournalService(a, t).GetJournal("VTE").Intitule),
-            ["Taxe"] = a => Assert.Equal("C20", new TaxeService(a, t).GetList(Eq("SensTaxe", 1), null, 1, 10).Single().CodeTaxe),
-            ["ModeReglement"] = a => Assert.NotNull(new ModeReglementService(a, t).GetList()),
-            ["Ecriture"] = a => Assert.Equal(3, new EcritureService(a, t).GetListEcritures(Eq("NumeroFacture", "FA00001"), null, 1, 10, false).Count(o => o.CodeJournal == "VTE")),
+            ["CompteAnalytique"] = a =>
+            {
+                var s = new CompteAnalytiqueService(a, t);
+                Assert.Equal(new[] { "LYON", "MARS" }, s.GetList(Eq("IdPlanAnalytique", 1), null, 1, 10).Select(o => o.Section));
+                s.Insert(new CompteAnalytique { IdPlanAnalytique = 1, Section = "PARIS", Intitule = "Boutique Paris", NiveauAnalyse = 1 }, U);
+                var c = s.GetCompteAnalytique(1, "PARIS");
+                c.Intitule = "Boutique Paris Vendôme";
+                Assert.Equal("Boutique Paris Vendôme", s.Update(c).Intitule);
+                Assert.Contains("existe déjà", Assert.ThrowsAny<FaultException>(() => s.Insert(new CompteAnalytique { IdPlanAnalytique = 1, Section = "LYON", Intitule = "x" }, U)).Message);
+            },
+            ["Journal"] = a =>
+            {
+                var s = new JournalService(a, t);
+                Assert.Equal("BQ", s.GetList(Eq("TypeJournal", 2), null, 1, 10).Single().CodeJournal);
+                Assert.Equal(new DateTime(2026, 4, 1), s.GetPeriodesJournalList(Eq("CodeJournal", "BQ"), null, 1, 10).Single().MoisAnnee);
+                Assert.Null(s.GetJournal("XXX"));
+            },
+            ["Taxe"] = a =>
+            {
+                var s = new TaxeService(a, t);
+                Assert.Equal("C20", s.GetList(Eq("SensTaxe", 1), null, 1, 10).Single().CodeTaxe);
+                Assert.Equal("445660", s.GetByCode("D20").CompteGeneral);
+                Assert.Equal("VATEX-EU-IC", s.GetMentionExonerationTaxeById(1).CodeMotif);
+                Assert.Contains("code", Assert.ThrowsAny<FaultException>(() => s.GetByCode("")).Message);
+            },
+            ["ModeReglement"] = a =>
+            {
+                var s = new ModeReglementService(a, t);
+                Assert.Equal(2, s.GetByName("Virement").Id);
+                // every lookup carries the EDI code, not only GetByIndice
+                Assert.Equal("48", s.GetList().Single(o => o.Code == "CB").CodeEDI);
+                Assert.Contains("name", Assert.ThrowsAny<FaultException>(() => s.GetByName("")).Message);
+            },
+            ["Ecriture"] = a =>
+            {
+                var s = new EcritureService(a, t);
+                Assert.Equal(3, s.GetListEcritures(Eq("NumeroFacture", "FA00001"), null, 1, 10, false).Count(o => o.CodeJournal == "VTE"));
+                Assert.Equal("LYON", s.GetEcriture(2, true).EcrituresAnalytiques.Single().Section);
+                Assert.True(s.UpdateModeReglement(new DataMajModeReglement { Criteria = Eq("Id", 8), IdReglement = 2 }).IsSuccess);
+                Assert.True(s.LettrerEcritures(new List<Ecriture> { s.GetEcriture(8, false), s.GetEcriture(9, false) }));
+                Assert.True(s.GetEcriture(9, false).EstLettree);
+                Assert.Contains("déjà lettrées", Assert.ThrowsAny<FaultException>(() => s.LettrerEcritures(new List<Ecriture> { s.GetEcriture(1, false), s.GetEcriture(5, false) })).Message);
+            },
             ["Banque"] = a =>
             {
                 var s = new BanqueService(a, t);
+                Assert.Equal("BNP Paribas Lyon Bellecour", s.GetList(Eq("Abrege", "BNP"), null, 1, 10).Single().Intitule);
                 var b = s.Insert(new Banque { Abrege = "LCL", Intitule = "Crédit Lyonnais", Ville = "Lyon" }, false, U);
-                Assert.Equal("Crédit Lyonnais", s.GetByAbrege("LCL").Intitule);
+                b.Telephone = "04 78 11 22 33";
+                s.Update(b);
+                Assert.Equal("04 78 11 22 33", s.GetByAbrege("LCL").Telephone);
                 Assert.True(s.DeleteById(b.Id));
+                Assert.Null(s.GetById(b.Id));
+                Assert.Contains("abrégé", Assert.ThrowsAny<FaultException>(() => s.Insert(new Banque { Intitule = "Sans abrégé" }, true, U)).Message);
             },
-            ["BanqueTiers"] = a => Assert.Empty(new BanqueTiersService(a, t).GetListBanqueTiers("CARAT")),
-            ["CompteBancaire"] = a => Assert.Empty(new CompteBancaireService(a, t).GetList(null, null, 1, 10)),
-            ["ContactBanque"] = a => Assert.Empty(new ContactBanqueService(a, t).GetList(null, null, 1, 10)),
-            ["StructureCompte"] = a => Assert.Empty(new StructureCompteService(a, t).GetAll()),
-            ["RegistreRevision"] = a => Assert.Empty(new RegistreRevisionService(a, t).GetList(null, null, 1, 10)),
-            ["Sql"] = a => Assert.Equal(5, new SqlService(a, t).GetData("SELECT CT_Num FROM F_COMPTET").Rows.Count),
-            ["User"] = a => Assert.False(new UserService(a, t).CheckUserPassword(TypeApplicationSage.Comptabilite, "<Administrateur>", "faux")),
+            ["BanqueTiers"] = a =>
+            {
+                // Delete is left out: its mandate check (F_MANDAT.BT_Num = @btNum) fails on the SQL stand-in
+                var s = new BanqueTiersService(a, t);
+                Assert.Contains("devise", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new BanqueTiers { NumeroTiers = "CARAT", Intitule = "LCL Lyon" }, U)).Message);
+                Assert.Contains("RIB", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new BanqueTiers { NumeroTiers = "CARAT", Intitule = "LCL Lyon", IdDevise = 1, Banque = "30002", Guichet = "00550", NumeroCompte = "0000157841Z", Cle = "26" }, U)).Message);
+                Assert.Empty(s.GetListBanqueTiers("CARAT"));
+            },
+            ["CompteBancaire"] = a =>
+            {
+                var s = new CompteBancaireService(a, t);
+                Assert.Equal("FR7630004008280001012345691", s.GetByAbrege("BNP01").Iban);
+                var c = s.Insert(new CompteBancaire { IdBanque = 1, Abrege = "BNP02", Banque = "30004", Guichet = "00828", NumeroCompte = "00010765432", Cle = "01", CodeJournalBanque = "BQ", NomPays = "France" }, U);
+                // the account number comes from the database on insert
+                Assert.Equal(2, c.Id);
+                c.AgenceVille = "Lyon";
+                s.Update(c, U);
+                Assert.Equal("Lyon", s.GetById(2).AgenceVille);
+                Assert.True(s.Delete(2, U));
+                Assert.Null(s.GetByAbrege("BNP02"));
+                Assert.Contains("RIB", Assert.ThrowsAny<FaultException>(() => s.Insert(new CompteBancaire { IdBanque = 1, Abrege = "BNP03", Banque = "30004", Guichet = "00828", NumeroCompte = "00010765432", Cle = "02", CodeJournalBanque = "BQ" }, U)).Message);
+            },
+            ["ContactBanque"] = a =>
+            {
+                var s = new ContactBanqueService(a, t);
+                Assert.Equal("Martin", s.GetList(Eq("IdBanque", 1), null, 1, 10).Single().Nom);
+                var c = s.Insert(new ContactBanque { IdBanque = 1, Nom = "Roux", Prenom = "Claire", IdTypeContact = 1, IdServiceContact = 1 }, U);
+                Assert.Equal(2, c.Id);
+                c.Telephone = "04 72 00 00 09";
+                s.Update(c);
+                Assert.Equal("04 72 00 00 09", s.GetContactBanque(2).Telephone);
+                Assert.True(s.Delete(2));
+                Assert.Null(s.GetContactBanque(2));
+                Assert.Contains("idContact", Assert.ThrowsAny<FaultException>(() => s.Delete(0)).Message);
+            },
+            ["StructureCompte"] = a =>
+            {
+                var s = new StructureCompteService(a, t);
+                Assert.Equal(4, s.GetAll().Count);
+                Assert.Equal(34, s.Get(StructureCompteBancaire.IBAN).LongueurChampNumeroCompte);
+            },
+            ["RegistreRevision"] = a =>
+            {
+                var s = new RegistreRevisionService(a, t);
+                s.Insert(new RegistreRevision { IdEcriture = 10, Debut = new DateTime(2026, 4, 1), Fin = new DateTime(2026, 4, 30), Reviseur = "Proxy", Commentaire = "Rapprochement bancaire avril" }, U);
+                Assert.Equal("Rapprochement bancaire avril", s.GetList(Eq("IdEcriture", 10), null, 1, 10).Single().Commentaire);
+                Assert.True(s.Delete(10));
+                Assert.Null(s.RegistreRevisionByIdEcriture(10));
+                Assert.Contains("[999]", Assert.ThrowsAny<FaultException>(() => s.Delete(999)).Message);
+            },
+            ["Sql"] = a =>
+            {
+                var s = new SqlService(a, t);
+                Func<string, object, WebSqlParameter> p = (n, v) => new WebSqlParameter { ParameterName = n, Direction = System.Data.ParameterDirection.Input, SqlDbType = System.Data.DbType.String, Value = v };
+                Assert.Equal(1, s.ExecuteQueryReturningCountChanges("UPDATE F_COMPTET SET CT_Commentaire = @c WHERE CT_Num = @n", new List<WebSqlParameter> { p("@c", "Client fidèle"), p("@n", "CARAT") }));
+                Assert.Equal("Client fidèle", s.GetData("SELECT CT_Commentaire FROM F_COMPTET WHERE CT_Num = @n", new List<WebSqlParameter> { p("@n", "CARAT") }).Rows[0][0]);
+                s.ExecuteQueryReturningCountChanges("UPDATE F_COMPTET SET CT_Commentaire = '' WHERE CT_Num = @n", new List<WebSqlParameter> { p("@n", "CARAT") });
+                Assert.Contains("n'est pas supportée", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetData("DELETE FROM F_COMPTET")).Message);
+            },
+            ["User"] = a =>
+            {
+                var s = new UserService(a, t);
+                Assert.Equal("Claire Martin, vendeuse", s.ConnectUser(TypeApplicationSage.GestionCommerciale, "Vendeur", "Saphir2026").Nom);
+                Assert.False(s.CheckUserPassword(TypeApplicationSage.Comptabilite, "Vendeur", "faux"));
+                s.ChangeUserPassword(TypeApplicationSage.Comptabilite, "Vendeur", "Saphir2026", "Rubis2027");
+                Assert.True(s.CheckUserPassword(TypeApplicationSage.Comptabilite, "Vendeur", "Rubis2027"));
+                s.ChangeUserPassword(TypeApplicationSage.Comptabilite, "Vendeur", "Rubis2027", "Saphir2026");
+                Assert.Contains("incorrect", Assert.Throws<FaultException<ExceptionDetail>>(() => s.ChangeUserPassword(TypeApplicationSage.GestionCommerciale, "Vendeur", "faux", "x")).Message);
+            },
             ["Utilities"] = a =>
             {
                 var s = new UtilitiesService(a, t);
                 Assert.False(s.IsTiersInUse("CARAT"));
+                Assert.False(s.IsJournalSaisieInUse("BQ", 3, 2026));
                 Assert.Contains("n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.IsTiersInUse("INCONNU")).Message);
+                Assert.Contains("mois invalide", Assert.Throws<FaultException<ExceptionDetail>>(() => s.IsJournalSaisieInUse("BQ", 13, 2026)).Message);
             },
-            ["File"] = a => Assert.Empty(new FileService(a, t).GetFichiersLiesArticle("BAAR01")),
+            ["File"] = a =>
+            {
+                var s = new FileService(a, t);
+                var pdf = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 fiche");
+                Assert.True(s.AddArticleFichier("BAAR01", "fiche-baar01.pdf", pdf, "Fiche technique", U));
+                var f = s.GetFichiersLiesArticle("BAAR01").Single();
+                var copy = new MemoryStream();
+                s.GetArticleFichier(f.Id).CopyTo(copy);
+                Assert.Equal(pdf, copy.ToArray());
+                Assert.True(s.DeleteArticleFichier(f.Id));
+                Assert.Empty(s.GetFichiersLiesArticle("BAAR01"));
+                NoBacking(() => s.AddArticleImage("BAOR01", "notes.txt", pdf));
+            },
             ["DatabaseStructure"] = a => Assert.True(new DatabaseStructureService(a, t).HaveGescomInstalled()),
-            ["Calendrier"] = a => Assert.Empty(new CalendrierService(a, t).GetList(null, null, 1, 10)),
-            ["Statistique"] = a => Assert.Empty(new StatistiqueService(a, t).GetList()),
-            ["StatistiqueTiers"] = a => Assert.Empty(new StatistiqueTiersService(a, t).GetList()),
-            ["NiveauAnalyse"] = a => Assert.Empty(new NiveauAnalyseService(a, t).GetList(null, null, 1, 10)),
+            ["Calendrier"] = a =>
+            {
+                var s = new CalendrierService(a, t);
+                Assert.Equal(2, s.GetList(Eq("Intitule", "Calendrier standard"), null, 1, 10).Single().Id);
+                Assert.False(s.GetCalendrier(2).JoursOuvres.Samedi);
+                Assert.Null(s.GetCalendrier(9));
+            },
+            ["Statistique"] = a =>
+            {
+                var s = new StatistiqueService(a, t);
+                Assert.Equal(new[] { "Bagues", "Colliers" }, s.GetList().Where(o => o.Id == 2).Select(o => o.Intitule).Take(2));
+                var st = s.Insert(new Statistique { Id = 3, Intitule = "Boucles d'oreilles" }, U);
+                Assert.Equal("Proxy", st.UtilisateurCreateur);
+                Assert.Equal(3, s.GetByName("Boucles d'oreilles").Id);
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(null, U));
+            },
+            ["StatistiqueTiers"] = a =>
+            {
+                var s = new StatistiqueTiersService(a, t);
+                Assert.Equal(new[] { "Métal", "Gamme" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal(2, s.GetByIntitule("Gamme").Indice);
+            },
+            ["NiveauAnalyse"] = a => Assert.Equal("Gamme", new NiveauAnalyseService(a, t).NiveauAnalyseById(2).Intitule),
             ["Pays"] = a => Assert.Equal(new[] { "Belgique", "France" }, new PaysService(a, t).GetList().Select(o => o.Intitule).OrderBy(o => o)),
-            ["ModeleReglement"] = a => Assert.Empty(new ModeleReglementService(a, t).GetList()),
-            ["InfoLibre"] = a => Assert.NotNull(new InfoLibreService(a, t).GetInfosLibresTiers()),
-            ["CategorieComptable"] = a => Assert.NotNull(new CategorieComptableService(a, t).GetListVente()),
-            ["CategorieTarifaire"] = a => Assert.NotNull(new CategorieTarifaireService(a, t).GetList()),
-            ["ConditionLivraison"] = a => Assert.NotNull(new ConditionLivraisonService(a, t).GetList()),
-            ["ModeExpedition"] = a => Assert.NotNull(new ModeExpeditionService(a, t).GetList()),
-            ["TypeContact"] = a => Assert.NotNull(new TypeContactService(a, t).GetList()),
-            ["ServiceContact"] = a => Assert.NotNull(new ServiceContactService(a, t).GetList()),
-            ["Gamme"] = a => Assert.Empty(new GammeService(a, t).GetListGamme1ByRefArticle("BAAR01")),
-            ["Dossier"] = a => Assert.Equal(new DateTime(2026, 1, 1), new DossierService(a, t).GetExerciceByDate(new DateTime(2026, 6, 1)).Debut),
-            ["Devise"] = a => Assert.NotNull(new DeviseService(a, t).GetList()),
-            ["PlanAnalytique"] = a => Assert.NotNull(new PlanAnalytiqueService(a, t).GetList()),
-            ["Souche"] = a => Assert.NotNull(new SoucheService(a, t).GetSoucheVenteList()),
-            ["Risque"] = a => Assert.NotNull(new RisqueService(a, t).GetList()),
-            ["Periodicite"] = a => Assert.NotNull(new PeriodiciteService(a, t).GetList()),
+            ["ModeleReglement"] = a =>
+            {
+                var s = new ModeleReglementService(a, t);
+                Assert.Equal(new[] { "Comptant", "30 jours fin de mois" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal(1, s.GetByName("Comptant").Id);
+                Assert.Contains("indice", Assert.ThrowsAny<FaultException>(() => s.ModelesReglementIndice("abc")).Message);
+            },
+            ["InfoLibre"] = a =>
+            {
+                var s = new InfoLibreService(a, t);
+                Assert.Equal(new[] { "Matière", "Poids métal" }, s.GetInfosLibresArticle().Select(o => o.Name));
+                Assert.Equal(new[] { "Argent 925", "Or 750", "Acier" }, s.GetListIntituleInfoLibreTypeTableArticle("Matière"));
+                NoBacking(() => s.GetListIntituleInfoLibreTypeTableArticle("Poids métal"));
+            },
+            ["CategorieComptable"] = a =>
+            {
+                var s = new CategorieComptableService(a, t);
+                Assert.Equal(new[] { "Achats France", "Achats UE" }, s.GetListAchat().Select(o => o.Intitule));
+                Assert.True(s.GetByIndiceVente(2).TaxationHorsFrance);
+                Assert.Equal("Stock bijoux", s.GetListStock().Single().Intitule);
+                Assert.Contains("name", Assert.ThrowsAny<FaultException>(() => s.GetByNameStock("")).Message);
+            },
+            ["CategorieTarifaire"] = a =>
+            {
+                var s = new CategorieTarifaireService(a, t);
+                Assert.Equal(new[] { "Détaillants", "Grossistes", "Export" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal(2, s.GetByName("Grossistes").Id);
+                Assert.Null(s.GetByIndice(9));
+                NoBacking(() => s.GetByName(""));
+            },
+            ["ConditionLivraison"] = a =>
+            {
+                var s = new ConditionLivraisonService(a, t);
+                Assert.Equal(new[] { "Franco de port", "Départ atelier" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal("EXW", s.GetByName("Départ atelier").Code);
+                Assert.Contains("indice", Assert.Throws<FaultException<ExceptionDetail>>(() => s.ConditionsLivraisonIndice("x")).Message);
+            },
+            ["ModeExpedition"] = a =>
+            {
+                var s = new ModeExpeditionService(a, t);
+                Assert.Equal("Transporteur sécurisé", s.GetByIndice(2).Intitule);
+                Assert.Equal("COL", s.GetByNameV2(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"name\":\"Colissimo suivi\"}"))).Code);
+                Assert.Null(s.GetByIndice(9));
+            },
+            ["TypeContact"] = a =>
+            {
+                var s = new TypeContactService(a, t);
+                Assert.Equal("Commercial", s.GetByIndice(2).Intitule);
+                Assert.Null(s.GetByIndice(9));
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.TypesContact("x"));
+            },
+            ["ServiceContact"] = a =>
+            {
+                var s = new ServiceContactService(a, t);
+                Assert.Equal("CPT", s.GetByName("Comptabilité").Abrege);
+                Assert.Equal(3, s.GetList().Count);
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetByName(" "));
+            },
+            ["Gamme"] = a =>
+            {
+                var s = new GammeService(a, t);
+                Assert.Equal(new[] { "52", "54", "56" }, s.GetListGamme1ByRefArticle("ALLIANCE").Select(o => o.Intitule));
+                Assert.Equal("ALLIANCE-54B", s.GetCombinaisonGammeList(Eq("IntituleGamme2", "Or blanc"), null, 1, 10).Single().Reference);
+                NoBacking(() => s.GetListGamme1ByRefArticle(""));
+            },
+            ["Dossier"] = a =>
+            {
+                var s = new DossierService(a, t);
+                Assert.Equal(new DateTime(2026, 1, 1), s.GetExerciceByDate(new DateTime(2026, 6, 1)).Debut);
+                Assert.Null(s.GetExerciceByDate(new DateTime(2030, 1, 1)));
+                Assert.Equal("EUR", s.GetDeviseDossier().CodeIso); // P_DEVISE row of G1's seed, P_DOSSIER.N_DeviseCompte of G4's
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.ExercicesDate("pas une date"));
+            },
+            ["Devise"] = a =>
+            {
+                var s = new DeviseService(a, t);
+                Assert.Equal("EUR", s.GetByIndice(1).CodeIso);
+                Assert.Contains("id", Assert.ThrowsAny<FaultException>(() => s.DevisesById("40000")).Message);
+            },
+            ["PlanAnalytique"] = a =>
+            {
+                var s = new PlanAnalytiqueService(a, t);
+                Assert.Equal(new[] { "Boutiques", "Collections" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal(2, s.GetByName("Collections").Id);
+            },
+            ["Souche"] = a =>
+            {
+                var s = new SoucheService(a, t);
+                Assert.Equal("VTE", s.GetSoucheVenteList().Single().CodeJournal);
+                Assert.Equal("ACH", s.GetSoucheAchatByIndice(1).CodeJournal);
+                Assert.Equal(1, s.GetSoucheInterneByName("N° Pièce").Id);
+                Assert.Null(s.GetSoucheVenteByIndice(9));
+            },
+            ["Risque"] = a =>
+            {
+                var s = new RisqueService(a, t);
+                Assert.Equal(ActionRisque.ABloquer, s.GetByIndice(3).Action);
+                Assert.Null(s.GetByIndice(9));
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetByIndice(0));
+            },
+            ["Periodicite"] = a =>
+            {
+                var s = new PeriodiciteService(a, t);
+                Assert.Equal(new[] { "Mensuelle", "Trimestrielle", "Annuelle" }, s.GetList().Select(o => o.Intitule));
+                Assert.Equal("Trimestrielle", s.GetByIndice(2).Intitule);
+                Assert.Contains("indice", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetByIndice(0)).Message);
+            },
             ["Preferences"] = a => Assert.Equal(UnitePoids.Kilogramme, new PreferencesService(a, t).GetPreferences().UnitePoids),
         };
 

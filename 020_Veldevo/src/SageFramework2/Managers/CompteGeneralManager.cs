@@ -91,6 +91,23 @@ namespace SageFramework2.Managers
             }
         }
 
+        /// <summary>
+        /// Passes through the older layer whatever UseOM says: no Objets Métiers actor updates or
+        /// deletes a general account.
+        /// </summary>
+        public void Update(CompteGeneral compte)
+        {
+            if (compte == null) { throw new ArgumentNullException("compte"); }
+
+            CheckEnumsValueValidity(compte);
+            compteGeneralManager1.Update(compte);
+        }
+
+        public void Delete(string numeroCompte)
+        {
+            compteGeneralManager1.Delete(numeroCompte);
+        }
+
         #endregion Public Methods
 
         #region Private Methods

@@ -42,4 +42,16 @@ public interface ICompteGeneralManager
     /// <param name="numeroCompte">Numéro du compte général à mettre à jour.</param>
     /// <param name="infoLibreList">Liste des infos libres du compte général à mettre à jour.</param>
     void UpdateInfosLibres(string numeroCompte, List<InfoLibre> infoLibreList);
+
+    /// <summary>
+    /// Met à jour le compte général de même numéro que le compte spécifié.
+    /// </summary>
+    /// <param name="compte">Compte général à mettre à jour.</param>
+    void Update(CompteGeneral compte);
+
+    /// <summary>
+    /// Supprime le compte général spécifié.
+    /// </summary>
+    /// <param name="numeroCompte">Numéro du compte général à supprimer.</param>
+    void Delete(string numeroCompte);
 }

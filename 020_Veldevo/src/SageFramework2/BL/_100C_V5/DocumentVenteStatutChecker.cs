@@ -50,7 +50,6 @@ namespace SageFramework2.BL._100C_V5
                 { TypeDocument.BonDeLivraisonVente, 3 },
                 { TypeDocument.BonAvoirVente, 4 },
                 { TypeDocument.BonDeRetourVente, 5 },
-                { TypeDocument.BonDeRetourVente, 6 },
                 { TypeDocument.PreparationDeLivraisonVente, 7 },
                 { TypeDocument.FactureVente, 11 }
             };

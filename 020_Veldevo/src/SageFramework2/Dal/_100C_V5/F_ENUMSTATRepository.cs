@@ -45,6 +45,8 @@ namespace SageFramework2.Dal._100C_V5
             obj.ES_Intitule= dataRow["ES_Intitule"] != DBNull.Value ? (string)dataRow["ES_Intitule"] : null ;
             obj.cbCreateur= dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null ;
             if(dataRow["cbModification"] == DBNull.Value) { obj.cbModification = null; } else { obj.cbModification= (DateTime?)dataRow["cbModification"]; }
+            if(dataRow["cbCreation"] == DBNull.Value) { obj.cbCreation = null; } else { obj.cbCreation= (DateTime?)dataRow["cbCreation"]; }
+            if(dataRow["cbCreationUser"] == DBNull.Value) { obj.cbCreationUser = null; } else { obj.cbCreationUser= (Guid?)dataRow["cbCreationUser"]; }
             // The flag is cleared after the last column is assigned, just before the object is
             // returned.
             obj.IsInitializing= false;

@@ -235,7 +235,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var genericRepository = new GenericRepository(Context);
 
             // Recherche les lignes correspondantes
-            var criteria = new CriteriaIn("Id", true, ligneAbonnementIdCollection.ToArray());
+            var criteria = new CriteriaIn("AL_No", true, ligneAbonnementIdCollection.ToArray());
 
             // On va supprimer les lignes d'abonnement et on crée à ce moment là le trackingHelper
             var trackingHelper = GetNewTrackingHelper();

@@ -80,6 +80,37 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
         }
 
         /// <summary>
+        /// Met à jour le compte général de même numéro ; l'enregistrement existant garde ses champs de création.
+        /// </summary>
+        public void Update(CompteGeneral compte)
+        {
+            if (compte == null)
+                throw new ArgumentNullException();
+            CompteGeneralHelper helper = GetNewCompteGeneralHelper();
+            F_COMPTEGRepository repository = GetNewF_COMPTEGRepository();
+            helper.CheckInfosCompteGeneral(compte);
+            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte)).FirstOrDefault();
+            if (existing == null)
+                throw new Exception(string.Format("Le compte général '{0}' n'existe pas !", compte.NumeroCompte));
+            repository.Update(helper.Map(compte, null, existing, false));
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(existing.CG_Num, OperationType.MiseAJour);
+        }
+
+        /// <summary>
+        /// Supprime le compte général spécifié.
+        /// </summary>
+        public void Delete(string numeroCompte)
+        {
+            if (string.IsNullOrWhiteSpace(numeroCompte))
+                throw new ArgumentException("Aucun numéro de compte général fourni !");
+            F_COMPTEGRepository repository = GetNewF_COMPTEGRepository();
+            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, numeroCompte)).FirstOrDefault();
+            if (existing == null)
+                throw new Exception(string.Format("Le compte général '{0}' n'existe pas !", numeroCompte));
+            repository.Delete(existing);
+        }
+
+        /// <summary>
         /// Throws on a blank number; the lookup, field writes and update share one transaction.
         /// </summary>
         public void UpdateInfosLibres(string numeroCompte, List<InfoLibre> infoLibreList)

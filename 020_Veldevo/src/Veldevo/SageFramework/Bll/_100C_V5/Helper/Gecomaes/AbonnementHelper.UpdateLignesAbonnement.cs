@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var gRepository = new GenericRepository(Context);
             // The id array is wrapped in an object array so that the whole list is passed as a
             // single IN argument.
-            Criteria aboIdCrit = new CriteriaIn("Id", true, new object[] { ligneAbonnementIdCollection.ToArray() });
+            Criteria aboIdCrit = new CriteriaIn("AL_No", true, new object[] { ligneAbonnementIdCollection.ToArray() });
             var trackingHelper = GetNewTrackingHelper();
 
             ExecuteInTransaction(() =>

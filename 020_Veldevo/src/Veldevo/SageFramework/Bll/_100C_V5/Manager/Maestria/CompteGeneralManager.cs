@@ -125,6 +125,37 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
         }
 
         /// <summary>
+        /// Met à jour le compte général de même numéro ; l'enregistrement existant garde ses champs de création.
+        /// </summary>
+        public void Update(CompteGeneral compte)
+        {
+            if (compte == null)
+                throw new ArgumentNullException();
+            CompteGeneralHelper helper = GetNewCompteGeneralHelper();
+            F_COMPTEGRepository repository = GetNewF_COMPTEGRepository();
+            helper.CheckInfosCompteGeneral(compte);
+            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, compte.NumeroCompte)).FirstOrDefault();
+            if (existing == null)
+                throw new Exception(string.Format("Le compte général '{0}' n'existe pas !", compte.NumeroCompte));
+            repository.Update(helper.Map(compte, null, existing, false));
+            Manager.CommonManager.UtilitiesManager.RefreshSageCompteGeneralDisplay(existing.CG_Num, OperationType.MiseAJour);
+        }
+
+        /// <summary>
+        /// Supprime le compte général spécifié.
+        /// </summary>
+        public void Delete(string numeroCompte)
+        {
+            if (string.IsNullOrWhiteSpace(numeroCompte))
+                throw new ArgumentException("Aucun numéro de compte général fourni !");
+            F_COMPTEGRepository repository = GetNewF_COMPTEGRepository();
+            F_COMPTEG existing = repository.GetByCriteria(new CriteriaComparison("CG_Num", ComparisonOperator.Equals, numeroCompte)).FirstOrDefault();
+            if (existing == null)
+                throw new Exception(string.Format("Le compte général '{0}' n'existe pas !", numeroCompte));
+            repository.Delete(existing);
+        }
+
+        /// <summary>
         /// Met à jour les informations compteGene dans un objet Sage uniquement pour les champs libres.<para/>
         /// Elles doivent préalablement exister dans le dossier Sage pour être modifiées
         /// </summary>

@@ -43,7 +43,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             // in GetByName and GetList.
             if (!string.IsNullOrEmpty(par.R_Intitule))
             {
-                // Only this lookup fills CodeEDI. GetByName and GetList leave it unset.
                 return new ModeReglement() { Id = par.cbIndice.GetValueOrDefault(), Intitule = par.R_Intitule, Code = par.R_Code, CodeEDI = par.R_EdiCode };
             }
             else { return null; }
@@ -66,7 +65,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             if (par is null) { return null; }
             if (!string.IsNullOrEmpty(par.R_Intitule))
             {
-                return new ModeReglement() { Id = par.cbIndice.GetValueOrDefault(), Intitule = par.R_Intitule, Code = par.R_Code };
+                return new ModeReglement() { Id = par.cbIndice.GetValueOrDefault(), Intitule = par.R_Intitule, Code = par.R_Code, CodeEDI = par.R_EdiCode };
             }
             else { return null; }
         }
@@ -87,7 +86,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
                     // Rows with an empty label are skipped, so the list can be shorter than the
                     // table.
                     if (!string.IsNullOrEmpty(o.R_Intitule))
-                        data.Add(new ModeReglement() { Id = o.cbIndice.GetValueOrDefault(), Intitule = o.R_Intitule, Code = o.R_Code });
+                        data.Add(new ModeReglement() { Id = o.cbIndice.GetValueOrDefault(), Intitule = o.R_Intitule, Code = o.R_Code, CodeEDI = o.R_EdiCode });
                 });
 
 

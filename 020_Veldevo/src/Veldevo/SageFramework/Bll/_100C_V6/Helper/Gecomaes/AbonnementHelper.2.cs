@@ -201,7 +201,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             new GenericRepository(Context);
             // The lines are selected by an IN list on the ids. Ids that match no row are ignored
             // rather than reported.
-            Criteria keyCriteria = new CriteriaIn("Id", true, ligneAbonnementIdCollection.ToArray());
+            Criteria keyCriteria = new CriteriaIn("AL_No", true, ligneAbonnementIdCollection.ToArray());
 
             TrackingHelper trackingHelper = GetNewTrackingHelper();
             ExecuteInTransaction(() =>
