@@ -613,6 +613,7 @@ namespace VeltaTra.ServiceContracts.ServiceContract
         /// </summary>
         /// <param name="data"></param>
         /// <returns>True si l'exécution de la méthode s'est bien déroulée</returns>
+        [OperationContract]
         [WebInvoke(Method = "DELETE", UriTemplate = "DeleteLignesDocumentV2")]
         bool DeleteLignesDocumentV2(string data);
 

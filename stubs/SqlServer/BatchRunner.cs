@@ -1,6 +1,7 @@
 // Stands in for SQL Server's batch execution: runs the translated statements on PostgreSQL,
 // keeps T-SQL variables (DECLARE/SET/SELECT @x =), runs IF/ELSE, maps transactions and errors,
-// and turns the PostgreSQL results into TDS result sets with SQL Server's column types.
+// turns the PostgreSQL results into TDS result sets with SQL Server's column types, and inserts
+// SqlBulkCopy's rows (insert bulk + BulkLoad message).
 using System.Text;
 using Npgsql;
 using NpgsqlTypes;
@@ -61,6 +62,8 @@ sealed class BatchRunner : IDisposable
     TdsWriter output;
     bool rpc;
     List<(int Ordinal, string Name)> outputs = new();
+    bool fmtOnly;          // SET FMTONLY ON: result sets carry their columns only
+    List<Tok> bulkTarget;  // the table of the last "insert bulk": the next BulkLoad message's rows go there
 
     public BatchRunner(NpgsqlConnection pg, NameMap names)
     {
@@ -75,6 +78,7 @@ sealed class BatchRunner : IDisposable
     {
         if (tx != null) { try { tx.Rollback(); } catch { } tx = null; }
         try { Exec("DISCARD TEMP"); } catch { }
+        fmtOnly = false;
     }
 
     byte[] TxDescriptor => BitConverter.GetBytes(txId);
@@ -211,6 +215,7 @@ sealed class BatchRunner : IDisposable
     {
         vars = variables;
         vars["@@ROWCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = 0 };
+        vars["@@TRANCOUNT"] = new Variable { Type = NpgsqlDbType.Integer, Value = tx != null ? 1 : 0 };
         output = new TdsWriter();
         bool savepoint = tx != null;
         try
@@ -297,6 +302,7 @@ sealed class BatchRunner : IDisposable
                 expr.AddRange(t.Skip(3));
                 Assign(t[1].Text, Scalar(expr));
             }
+            if (t.Count > 2 && t[1].Is("FMTONLY")) fmtOnly = t[2].Is("ON");
             return; // SET NOCOUNT, SET TRANSACTION ISOLATION LEVEL, ...: session options
         }
         if (first.Is("BEGIN") && t.Count > 1) { Begin(2, output); return; }
@@ -313,6 +319,9 @@ sealed class BatchRunner : IDisposable
         }
         // Sage's record lock and unlock (CB_LockRecord, CB_UnlockRecord): granted, as no other Sage application runs here
         if ((first.Is("EXEC") || first.Is("EXECUTE")) && t.Any(x => x.Is("CB_LockRecord") || x.Is("CB_UnlockRecord"))) return;
+        // SqlBulkCopy: "insert bulk table (col type, ...)", its rows follow in a BulkLoad message
+        if (first.Is("INSERT") && t.Count > 2 && t[1].Is("BULK")) { bulkTarget = t.Skip(2).TakeWhile(k => !k.Is("(")).ToList(); return; }
+        if ((first.Is("EXEC") || first.Is("EXECUTE")) && t.Any(x => x.Is("sp_tablecollations_100"))) { TableCollations(t[t.Count - 1].Text); return; }
         if (first.Is("EXEC") || first.Is("EXECUTE")) { CallProcedure(t, 1, Procedure(t, 1)); return; }
         if (first.Is("CREATE") && (t[1].Is("PROCEDURE") || t[1].Is("PROC"))) { CreateProcedure(t); return; }
         // a procedure called without EXEC (first statement of the batch)
@@ -534,6 +543,102 @@ sealed class BatchRunner : IDisposable
         return cmd;
     }
 
+    /// <summary>sp_tablecollations_100 N'schema.[table]', SqlBulkCopy's probe: colid, name, tds_collation_100, collation_name per column.</summary>
+    void TableCollations(string target)
+    {
+        string table = target.Substring(target.LastIndexOf('.') + 1).Trim('[', ']');
+        using var cmd = new NpgsqlCommand(@"SELECT a.attnum::int, a.attname::text, CASE WHEN t.typcategory = 'S' THEN 'SQL_Latin1_General_CP1_CI_AS' END
+FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid
+WHERE a.attrelid = to_regclass($1) AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum", pg, tx);
+        cmd.Parameters.Add(new NpgsqlParameter { Value = "\"" + names.Canonical(table).Replace("\"", "\"\"") + "\"" });
+        var cols = new List<ColumnInfo>
+        {
+            new() { Name = "colid", Type = ColType.Int }, new() { Name = "name", Type = ColType.NVarChar },
+            new() { Name = "tds_collation_100", Type = ColType.VarBinary }, new() { Name = "collation_name", Type = ColType.NVarChar },
+        };
+        var rows = new List<object[]>();
+        using (var r = cmd.ExecuteReader())
+            while (r.Read()) rows.Add(new object[] { r.GetInt32(0), r.GetString(1), r.IsDBNull(2) ? null : TdsWriter.Collation, r.IsDBNull(2) ? null : r.GetString(2) });
+        if (rows.Count == 0) throw new TSqlException(208, $"Invalid object name '{table}'.");
+        output.ColMetadata(cols);
+        foreach (var row in rows) output.Row(cols, row);
+        output.Done(0xFD, (ushort)(TdsWriter.DoneMore | TdsWriter.DoneCount), 0xC1, rows.Count);
+    }
+
+    /// <summary>
+    /// SqlBulkCopy's BulkLoad message (after "insert bulk"): COLMETADATA, ROW tokens, DONE. Each row is
+    /// inserted into the "insert bulk" table. Column types: those SqlClient sends back for the stand-in's
+    /// own COLMETADATA of a smallint, int or nvarchar column (INTN, NVARCHAR).
+    /// </summary>
+    public TdsWriter BulkLoad(byte[] m)
+    {
+        var w = new TdsWriter();
+        int count = 0;
+        try
+        {
+            if (bulkTarget == null) throw new TSqlException(4804, "A BulkLoad message came without an \"insert bulk\" statement.");
+            var r = new TdsReader(m, 0);
+            if (r.Byte() != 0x81) throw new TSqlException(4804, "The BulkLoad message does not start with COLMETADATA.");
+            int n = r.UShort();
+            var cols = new List<(byte Type, int Len, string Name)>();
+            for (int i = 0; i < n; i++)
+            {
+                r.Int(); r.UShort(); // user type, flags
+                byte type = r.Byte();
+                int len = type switch
+                {
+                    0x26 => r.Byte(),
+                    0xE7 => r.UShort(),
+                    _ => throw new TSqlException(4816, $"Invalid column type 0x{type:X2} in the BulkLoad message."),
+                };
+                if (type == 0xE7) r.Take(5); // collation
+                cols.Add((type, len, r.Chars(r.Byte())));
+            }
+            var insert = new List<Tok> { new(TokKind.Word, "INSERT"), new(TokKind.Word, "INTO") };
+            insert.AddRange(bulkTarget);
+            insert.Add(new Tok(TokKind.Op, "("));
+            for (int i = 0; i < n; i++) { if (i > 0) insert.Add(new Tok(TokKind.Op, ",")); insert.Add(new Tok(TokKind.QIdent, cols[i].Name)); }
+            insert.AddRange(new[] { new Tok(TokKind.Op, ")"), new Tok(TokKind.Word, "VALUES"), new Tok(TokKind.Op, "(") });
+            for (int i = 0; i < n; i++) { if (i > 0) insert.Add(new Tok(TokKind.Op, ",")); insert.Add(new Tok(TokKind.Var, "@bulk" + i)); }
+            insert.Add(new Tok(TokKind.Op, ")"));
+            vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
+            while (!r.End && r.Peek() == 0xD1)
+            {
+                r.Byte();
+                for (int i = 0; i < n; i++)
+                {
+                    if (cols[i].Type == 0x26)
+                    {
+                        int len = r.Byte();
+                        vars["@bulk" + i] = len switch
+                        {
+                            0 => new Variable { Type = cols[i].Len == 2 ? NpgsqlDbType.Smallint : NpgsqlDbType.Integer },
+                            2 => new Variable { Type = NpgsqlDbType.Smallint, Value = (short)r.UShort() },
+                            _ => new Variable { Type = NpgsqlDbType.Integer, Value = r.Int() },
+                        };
+                    }
+                    else
+                    {
+                        int len = r.UShort();
+                        vars["@bulk" + i] = new Variable { Value = len == 0xFFFF ? null : Encoding.Unicode.GetString(r.Take(len)) };
+                    }
+                }
+                using var cmd = Command(insert, out _);
+                cmd.ExecuteNonQuery();
+                count++;
+            }
+            w.Done(0xFD, TdsWriter.DoneCount, 0, count);
+        }
+        catch (Exception ex)
+        {
+            Console.Error.WriteLine($"error: {ex.Message}\n  in: BulkLoad into {TSqlTranslator.ToText(bulkTarget ?? new List<Tok>())}");
+            WriteError(w, ex);
+            w.Done(0xFD, TdsWriter.DoneError, 0, count);
+        }
+        bulkTarget = null;
+        return w;
+    }
+
     void Query(List<Tok> t)
     {
         using var cmd = Command(t, out string sql);
@@ -552,7 +657,7 @@ sealed class BatchRunner : IDisposable
         }
         var schema = r.GetColumnSchema();
         var rows = new List<object[]>();
-        while (r.Read())
+        while (!fmtOnly && r.Read())
         {
             var row = new object[r.FieldCount];
             for (int i = 0; i < row.Length; i++)

@@ -1,5 +1,5 @@
 // Stands in for one SQL Server client session: reads TDS packets (PRELOGIN, LOGIN7, SQL batch,
-// RPC sp_executesql, transaction manager requests, attention) and answers them, handing the
+// RPC sp_executesql, SqlBulkCopy's bulk load, transaction manager requests, attention) and answers them, handing the
 // statements to BatchRunner (PostgreSQL through Npgsql).
 using System.Net.Sockets;
 using System.Text;
@@ -9,7 +9,7 @@ namespace SqlServerStandIn;
 
 sealed class TdsSession
 {
-    const byte PktBatch = 0x01, PktRpc = 0x03, PktAttention = 0x06, PktTransMgr = 0x0E, PktLogin7 = 0x10, PktPrelogin = 0x12;
+    const byte PktBatch = 0x01, PktRpc = 0x03, PktAttention = 0x06, PktBulkLoad = 0x07, PktTransMgr = 0x0E, PktLogin7 = 0x10, PktPrelogin = 0x12;
 
     readonly NetworkStream stream;
     readonly Settings settings;
@@ -41,6 +41,7 @@ sealed class TdsSession
                     case PktLogin7: if (!Login(msg)) return; break;
                     case PktBatch: Send(runner.Batch(Encoding.Unicode.GetString(msg, SkipHeaders(msg), msg.Length - SkipHeaders(msg)))); break;
                     case PktRpc: Send(runner.Rpc(msg, SkipHeaders(msg))); break;
+                    case PktBulkLoad: Send(runner.BulkLoad(msg)); break;
                     case PktTransMgr: Send(runner.TransactionManager(msg, SkipHeaders(msg))); break;
                     case PktAttention:
                         var w = new TdsWriter(); w.Done(0xFD, TdsWriter.DoneAttn, 0, 0); Send(w); break;

@@ -4976,6 +4976,20 @@ CREATE TABLE dbo."F_FINANCIER" (
   "cbHashOrder" integer
 );
 
+-- Sage's FileTable of the invoice files (F_DOCENTETE.DO_FactureFile, F_ECRITUREC.EC_FactureFile name its
+-- stream_id), with the columns DocumentFilesMapper reads; the file's bytes are a plain varbinary(max).
+CREATE TABLE dbo."DocumentFiles" (
+  "stream_id" uuid PRIMARY KEY,
+  "file_stream" bytea,
+  "name" citext NOT NULL,
+  "file_type" citext,
+  "cached_file_size" bigint,
+  "creation_time" timestamptz NOT NULL,
+  "last_write_time" timestamptz NOT NULL,
+  "is_directory" boolean NOT NULL DEFAULT false,
+  "is_archive" boolean NOT NULL DEFAULT false
+);
+
 -- the named schema of the SPC case: the same tables
 CREATE SCHEMA IF NOT EXISTS "SPC";
 -- Sage numbers these keys itself on insert (its insert triggers): the next number when the row comes with 0 or NULL.
@@ -4999,6 +5013,7 @@ CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_DOCLIGNE" FOR EACH ROW EXECU
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_DOCREGL" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('DR_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABONNEMENT" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AB_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABOLIGNE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AL_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ECRITUREC" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('EC_No');
 -- Sage's file-lock probe (no record is ever locked here).
 CREATE FUNCTION dbo.cb_fntisfilelock(cbfile citext, cbtype integer) RETURNS integer LANGUAGE sql AS 'SELECT 0';
 DO $$ DECLARE t record; BEGIN

@@ -8,8 +8,8 @@ INSERT INTO "F_PAYS" ("PA_Intitule","PA_Code","PA_CodeISO2") VALUES ('France','F
 
 INSERT INTO "F_COMPTEG" ("CG_Num","CG_Type","CG_Intitule","N_Nature","CG_Tiers","CG_Lettrage") VALUES
 ('401000',0,'Fournisseurs',2,1,1), ('411000',0,'Clients',1,1,1), ('445710',0,'TVA collectée',0,0,0),
-('445660',0,'TVA déductible',0,0,0), ('512000',0,'Banque',6,0,0), ('607000',0,'Achats de marchandises',4,0,0),
-('707000',0,'Ventes de marchandises',5,0,0);
+('445660',0,'TVA déductible',0,0,0), ('512000',0,'Banque',4,0,0), ('607000',0,'Achats de marchandises',8,0,0),
+('707000',0,'Ventes de marchandises',9,0,0);
 
 INSERT INTO "F_TAXE" ("TA_Intitule","TA_TTaux","TA_Taux","TA_Type","CG_Num","TA_No","TA_Code","TA_Sens") VALUES
 ('TVA collectée 20%',0,20,0,'445710',1,'C20',1), ('TVA déductible 20%',0,20,0,'445660',2,'D20',0);
@@ -68,6 +68,13 @@ INSERT INTO "F_ECRITUREC" ("JO_Num","EC_No","JM_Date","EC_Jour","EC_Date","EC_Pi
 ('VTE',3,'2026-03-01',10,'2026-03-10','1','FA00001','445710',NULL,'Facture FA00001',0,NULL,1,102,0,0,'',0,'C20'),
 ('BQ',4,'2026-04-01',10,'2026-04-10','1','FA00001','512000',NULL,'Règlement CARAT',0,NULL,0,612,0,0,'',0,NULL),
 ('BQ',5,'2026-04-01',10,'2026-04-10','1','FA00001','411000','CARAT','Règlement CARAT',0,NULL,1,612,0,1,'AA',1,NULL);
+
+-- the PDF of invoice FA00001 in the FileTable, named by the invoice and by its customer entry
+INSERT INTO "DocumentFiles" ("stream_id","file_stream","name","file_type","cached_file_size","creation_time","last_write_time","is_directory","is_archive") VALUES
+('6a0f3c52-8d1e-4b7a-9c2f-0000fa000001', convert_to(E'%PDF-1.4\n1 0 obj << /Type /Catalog >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n', 'UTF8'),
+ 'FA00001.pdf','pdf',77,'2026-03-10 09:00:00+00','2026-03-10 09:00:00+00',false,true);
+UPDATE "F_DOCENTETE" SET "DO_FactureFile" = '6a0f3c52-8d1e-4b7a-9c2f-0000fa000001' WHERE "DO_Type" = 6 AND "DO_Piece" = 'FA00001';
+UPDATE "F_ECRITUREC" SET "EC_FactureFile" = '6a0f3c52-8d1e-4b7a-9c2f-0000fa000001' WHERE "EC_No" = 1;
 
 -- The dossier's preferences (one row in every Sage company).
 INSERT INTO "P_PREFERENCES" ("PR_UnitePoids","PR_StockNeg","PR_ChoixRemise") VALUES (2,0,0);

@@ -53,8 +53,9 @@ namespace SqlServerStandIn.Tests
 
                 var page = Fill(conn, null, "SELECT * FROM (SELECT ROW_NUMBER() OVER (ORDER BY [AR_Ref] ASC) AS NUMBER, * FROM [dbo].F_ARTICLE WITH (NOLOCK) WHERE ([FA_CodeFamille] = @FA)) AS T WHERE NUMBER BETWEEN 2 AND 3",
                     new SqlParameter("@FA", SqlDbType.VarChar) { Value = "bagues" });
-                Assert.Equal(1, page.Rows.Count);
-                Assert.Equal("BAOR01", page.Rows[0]["AR_Ref"]);
+                Assert.Equal(2, page.Rows.Count);
+                Assert.Equal("BAAR01", page.Rows[0]["AR_Ref"]);
+                Assert.Equal("BAOR01", page.Rows[1]["AR_Ref"]);
 
                 var probe = Fill(conn, null, "IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_DOCLIGNE' AND TABLE_SCHEMA=@schemaName) SELECT TOP 1 1 FROM [dbo].F_DOCLIGNE WHERE AR_Ref = @AR_Ref",
                     new SqlParameter("@schemaName", "dbo"), new SqlParameter("@AR_Ref", "BAAR01"));
@@ -92,6 +93,33 @@ namespace SqlServerStandIn.Tests
                 Assert.Equal(before, Convert.ToInt32(Fill(conn, null, "SELECT COUNT(*) FROM [dbo].F_FAMILLE").Rows[0][0]));
                 var error = Assert.Throws<SqlException>(() => Fill(conn, null, "SELECT * FROM [dbo].F_NOTATABLE"));
                 Assert.Equal(208, error.Number);
+            }
+        }
+
+        [Fact]
+        public void Bulk_copies_keys_into_a_temp_table_and_joins_them()
+        {
+            // GenericRepository.GetDataWithBulkInsert as DocumentFilesMapper calls it
+            using (var conn = new SqlConnection(ConnectionString))
+            {
+                conn.Open();
+                Fill(conn, null, "CREATE TABLE #DocumentsKeys (DO_Type SMALLINT NOT NULL, DO_Piece NVARCHAR(50) NOT NULL);");
+                var keys = new DataTable();
+                keys.Columns.Add("DO_Type", typeof(short));
+                keys.Columns.Add("DO_Piece", typeof(string));
+                keys.Rows.Add((short)6, "FA00001");
+                keys.Rows.Add((short)6, "FA99999");
+                using (var bcp = new SqlBulkCopy(conn))
+                {
+                    bcp.DestinationTableName = "#DocumentsKeys";
+                    bcp.WriteToServer(keys);
+                }
+
+                var rows = Fill(conn, null, "SELECT e.DO_Piece, dk.DO_Type FROM F_DOCENTETE e INNER JOIN #DocumentsKeys dk ON dk.DO_Type = e.DO_Type AND dk.DO_Piece = e.DO_Piece");
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Equal("FA00001", rows.Rows[0]["DO_Piece"]);
+                Assert.Equal((short)6, rows.Rows[0]["DO_Type"]);
+                Fill(conn, null, "DROP TABLE #DocumentsKeys");
             }
         }
 

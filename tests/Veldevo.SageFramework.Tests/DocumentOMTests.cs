@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using Xunit;
@@ -8,7 +9,9 @@ namespace Veldevo.SageFramework.Tests
 {
     // The sales document path with UseOM, as a SageManager of the environment runs it: a quote inserted through the
     // Objets Métiers stand-in (the status rules of the sales documents, the ids of the written lines), then turned
-    // into an order. The server is "localhost": TorveVia cuts the server name at its first dot.
+    // into an order (a destination number given: TorveVia then creates its header with the date asked for; ending in letters,
+    // it does not lead the numbering of the next orders). The lines the OM wrote are read back through the framework.
+    // The server is "localhost": TorveVia cuts the server name at its first dot.
     public class DocumentOMTests
     {
         [Fact]
@@ -29,10 +32,14 @@ namespace Veldevo.SageFramework.Tests
                 Assert.True(ligne.Id > 0);
                 string commande = manager.Gecomaes.TransformationDocumentManager.TransformeDocument(new TransformationDocumentInfos
                 {
-                    InformationsDocumentDestination = new InformationsDocumentDestinationTransformation { TypeDocument = TypeDocument.BonDeCommandeVente, Date = new DateTime(2026, 5, 5) },
+                    InformationsDocumentDestination = new InformationsDocumentDestinationTransformation { TypeDocument = TypeDocument.BonDeCommandeVente, Date = new DateTime(2026, 5, 5), NumeroDocument = "BC" + DateTime.Now.ToString("HHmmssff") + "OM" },
                     InformationsDocumentsOrigines = new InformationsDocumentsOrigines { InformationsDocumentOrigineList = new List<InfoDocumentOrigineTransformation> { new InfoDocumentOrigineTransformation { TypeDocument = TypeDocument.DevisVente, NumeroDocument = devis } } }
                 }, Guid.NewGuid());
                 Assert.Equal(2, documents.GetCountLigneDocument(TypeDocument.BonDeCommandeVente, commande));
+                Assert.Equal(new[] { "BAAR01", "BAOR01" }, documents.GetListLigneDocument(TypeDocument.BonDeCommandeVente, commande).Select(l => ((LigneArticle)l).RefArticle).OrderBy(r => r));
+                Assert.Equal(new DateTime(2026, 5, 5), documents.GetDocument(TypeDocument.BonDeCommandeVente, commande).Date);
+                documents.UpdateChampsDocument(TypeDocument.BonDeCommandeVente, commande, ChampsDocumentUpdate.Reference, "CDE OM", null);
+                Assert.Equal("CDE OM", documents.GetDocument(TypeDocument.BonDeCommandeVente, commande).Reference);
                 Assert.Null(documents.GetDocument(TypeDocument.DevisVente, devis));
             }
         }

@@ -321,6 +321,19 @@ namespace VeltaTra.Proxy.Tests
                 var s = new EcritureService(a, t);
                 Assert.Equal(3, s.GetListEcritures(Eq("NumeroFacture", "FA00001"), null, 1, 10, false).Count(o => o.CodeJournal == "VTE"));
                 Assert.Equal("LYON", s.GetEcriture(2, true).EcrituresAnalytiques.Single().Section);
+                var d = new DateTime(2026, 5, 12);
+                var ins = s.InsertEcritures(new List<Ecriture>
+                {
+                    new Ecriture { CodeJournal = "VTE", DateEcriture = d, NumeroFacture = "FA00002", Intitule = "Facture FA00002", CompteGeneral = "411000", NumeroTiers = "CARAT", Montant = 240, Sens = SensEcriture.Debit, DateEcheance = d.AddDays(30) },
+                    new Ecriture { CodeJournal = "VTE", DateEcriture = d, NumeroFacture = "FA00002", Intitule = "Facture FA00002", CompteGeneral = "707000", Montant = 200, Sens = SensEcriture.Credit,
+                        EcrituresAnalytiques = new List<EcritureAnalytique> { new EcritureAnalytique { IdPlanAnalytique = 1, Section = "MARS", Montant = 200 } } },
+                    new Ecriture { CodeJournal = "VTE", DateEcriture = d, NumeroFacture = "FA00002", Intitule = "Facture FA00002", CompteGeneral = "445710", Montant = 40, Sens = SensEcriture.Credit, CodeTaxe = "C20" },
+                }, null, U);
+                var vente = ins.Single(o => o.CompteGeneral == "707000");
+                Assert.Equal("MARS", vente.EcrituresAnalytiques.Single().Section);
+                Assert.Equal(200m, s.GetEcriture(vente.Id, false).Montant);
+                Assert.True(s.InsertAnalytiques(new List<EcritureAnalytique> { new EcritureAnalytique { IdEcriture = vente.Id, IdPlanAnalytique = 2, Section = "OR18", Montant = 200 } }, U));
+                Assert.Equal(new[] { "MARS", "OR18" }, s.GetEcriture(vente.Id, true).EcrituresAnalytiques.Select(o => o.Section).OrderBy(o => o));
                 Assert.True(s.UpdateModeReglement(new DataMajModeReglement { Criteria = Eq("Id", 8), IdReglement = 2 }).IsSuccess);
                 Assert.True(s.LettrerEcritures(new List<Ecriture> { s.GetEcriture(8, false), s.GetEcriture(9, false) }));
                 Assert.True(s.GetEcriture(9, false).EstLettree);
@@ -340,10 +353,16 @@ namespace VeltaTra.Proxy.Tests
             },
             ["BanqueTiers"] = a =>
             {
-                // Delete is left out: its mandate check (F_MANDAT.BT_Num = @btNum) fails on the SQL stand-in
                 var s = new BanqueTiersService(a, t);
                 Assert.Contains("devise", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new BanqueTiers { NumeroTiers = "CARAT", Intitule = "LCL Lyon" }, U)).Message);
-                Assert.Contains("RIB", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new BanqueTiers { NumeroTiers = "CARAT", Intitule = "LCL Lyon", IdDevise = 1, Banque = "30002", Guichet = "00550", NumeroCompte = "0000157841Z", Cle = "26" }, U)).Message);
+                var rib = new BanqueTiers { NumeroTiers = "CARAT", Intitule = "LCL Lyon", IdDevise = 1, Banque = "30002", Guichet = "00550", NumeroCompte = "0000157841Z", Cle = "26" };
+                Assert.Contains("RIB", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(rib, U)).Message);
+                rib.Cle = "25";
+                var b = s.Insert(rib, U);
+                Assert.Equal("0000157841Z", s.GetById(b.Id).NumeroCompte);
+                Assert.Equal(b.Id, s.GetListBanqueTiers("CARAT").Single().Id);
+                Assert.True(s.Delete(b.Id, false, U));
+                Assert.Null(s.GetById(b.Id));
                 Assert.Empty(s.GetListBanqueTiers("CARAT"));
             },
             ["CompteBancaire"] = a =>
@@ -427,6 +446,11 @@ namespace VeltaTra.Proxy.Tests
                 Assert.True(s.DeleteArticleFichier(f.Id));
                 Assert.Empty(s.GetFichiersLiesArticle("BAAR01"));
                 NoBacking(() => s.AddArticleImage("BAOR01", "notes.txt", pdf));
+                // the invoice's PDF in the FileTable (seed): by the document, then by its customer entry
+                var facture = s.GetFactureFileStreamFromDocument("FactureVente", "FA00001");
+                Assert.Equal("FA00001.pdf", facture.Nom);
+                Assert.Equal("%PDF-1.4", System.Text.Encoding.ASCII.GetString(facture.Donnees, 0, 8));
+                Assert.Equal(facture.Donnees, s.GetFactureFileStreamFromEcriture("1").Donnees);
             },
             ["DatabaseStructure"] = a => Assert.True(new DatabaseStructureService(a, t).HaveGescomInstalled()),
             ["Calendrier"] = a =>

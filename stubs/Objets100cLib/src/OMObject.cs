@@ -503,11 +503,17 @@ namespace Objets100cLib
                 if (columns.ContainsKey(column) && !string.Equals(column, "cbMarq", StringComparison.OrdinalIgnoreCase) && Values.TryGetValue(column, out var value) && !(Of(value) != null))
                 {
                     row[column] = ToDb(value);
-                    if (row[column] is DBNull && (columns[column].IsPrimitive || columns[column] == typeof(decimal) || columns[column] == typeof(DateTime)))
-                    {
-                        // Sage keeps no NULL in its numeric columns (an unset link is 0); a NULL parameter has no type for the server.
-                        row[column] = columns[column] == typeof(DateTime) ? (object)new DateTime(1900, 1, 1) : Convert.ChangeType(0, columns[column]);
-                    }
+                }
+            }
+
+            // Sage keeps no NULL in its numeric and text columns (an unset link is 0, an unset text ''), nor in a date it was
+            // given (an unset one is its empty date); a new row gets them for every column not set. A NULL parameter has no type for the server.
+            foreach (var column in columns.Keys.Where(c => (IsPersisted ? row.ContainsKey(c) : !string.Equals(c, "cbMarq", StringComparison.OrdinalIgnoreCase)) && (!row.TryGetValue(c, out var v) || v is DBNull)).ToList())
+            {
+                var type = columns[column];
+                if (type == typeof(string) || (type.IsPrimitive && type != typeof(bool)) || type == typeof(decimal) || (type == typeof(DateTime) && row.ContainsKey(column)))
+                {
+                    row[column] = type == typeof(string) ? string.Empty : type == typeof(DateTime) ? (object)new DateTime(1900, 1, 1) : Convert.ChangeType(0, type);
                 }
             }
 

@@ -43,9 +43,9 @@ namespace SageFramework2.BL.I7_70
                 List<EcritureAnalytique> list2 = new List<EcritureAnalytique>();
                 foreach (IEnumerable<int> item2 in enumerable)
                 {
-                    // Analytic lines are filtered on "Id" using the entry numbers; they are then
-                    // grouped by IdEcriture.
-                    Criteria criteria2 = new CriteriaIn("Id", isIn: true, item2.Cast<object>());
+                    // Analytic lines are filtered on their entry number; they are then grouped by
+                    // IdEcriture.
+                    Criteria criteria2 = new CriteriaIn("IdEcriture", isIn: true, item2.Cast<object>());
                     IEnumerable<EcritureAnalytique> byCriteria2 = ecritureAnalytiqueMapper.GetByCriteria(criteria2, null, 0, 0);
                     list2.AddRange(byCriteria2);
                 }
