@@ -116,7 +116,7 @@ namespace VeltaTra.Proxy.Tests
 
         private static Criteria Eq(string field, object value) => new CriteriaComparison(field, ComparisonOperator.Equals, value);
 
-        private static void NoBacking(Action call) => Assert.Throws<FaultException<ExceptionDetail>>(call);
+        private static void AnswersAFault(Action call) => Assert.Throws<FaultException<ExceptionDetail>>(call);
 
         private static readonly Dictionary<string, Action<string>> Calls = new Dictionary<string, Action<string>>
         {
@@ -182,7 +182,7 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal("Argent 925", s.GetArticle("COLAR01").InfosLibres.Single(o => o.Name == "Matière").Value);
                 Assert.True(s.Delete("COLAR01"));
                 Assert.Null(s.GetArticle("COLAR01"));
-                NoBacking(() => s.Delete("INCONNU"));
+                AnswersAFault(() => s.Delete("INCONNU"));
             },
             ["Tarif"] = a =>
             {
@@ -192,7 +192,7 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal(380m, s.GetTarifArticle("BAOR01", 2).PrixVente);
                 Assert.True(s.DeleteTarifArticle(new TarifArticle { RefArticle = "BAOR01", IdCategorieTarifaire = 2 }));
                 Assert.Equal(420m, s.GetTarifArticle("BAOR01", 2).PrixVente);
-                NoBacking(() => s.InsertOrUpdateTarifClient(new TarifClient { RefArticle = "BAOR01", NumeroTiers = "INCONNU", PrixVente = 1 }, U));
+                AnswersAFault(() => s.InsertOrUpdateTarifClient(new TarifClient { RefArticle = "BAOR01", NumeroTiers = "INCONNU", PrixVente = 1 }, U));
             },
             ["Stock"] = a =>
             {
@@ -233,7 +233,7 @@ namespace VeltaTra.Proxy.Tests
                     InformationsDocumentsOrigines = new InformationsDocumentsOrigines { InformationsDocumentOrigineList = new List<InfoDocumentOrigineTransformation> { new InfoDocumentOrigineTransformation { TypeDocument = TypeDocument.FactureVente, NumeroDocument = "FA00001" } } },
                     GuidCreateur = U
                 })).Message);
-                NoBacking(() => s.GetFacturationElectroniqueInfoByCriteria(null, null, 1, 10));
+                AnswersAFault(() => s.GetFacturationElectroniqueInfoByCriteria(null, null, 1, 10));
             },
             ["DocumentPeppol"] = a =>
             {
@@ -445,7 +445,7 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal(pdf, copy.ToArray());
                 Assert.True(s.DeleteArticleFichier(f.Id));
                 Assert.Empty(s.GetFichiersLiesArticle("BAAR01"));
-                NoBacking(() => s.AddArticleImage("BAOR01", "notes.txt", pdf));
+                AnswersAFault(() => s.AddArticleImage("BAOR01", "notes.txt", pdf));
                 // the invoice's PDF in the FileTable (seed): by the document, then by its customer entry
                 var facture = s.GetFactureFileStreamFromDocument("FactureVente", "FA00001");
                 Assert.Equal("FA00001.pdf", facture.Nom);
@@ -489,7 +489,7 @@ namespace VeltaTra.Proxy.Tests
                 var s = new InfoLibreService(a, t);
                 Assert.Equal(new[] { "Matière", "Poids métal" }, s.GetInfosLibresArticle().Select(o => o.Name));
                 Assert.Equal(new[] { "Argent 925", "Or 750", "Acier" }, s.GetListIntituleInfoLibreTypeTableArticle("Matière"));
-                NoBacking(() => s.GetListIntituleInfoLibreTypeTableArticle("Poids métal"));
+                AnswersAFault(() => s.GetListIntituleInfoLibreTypeTableArticle("Poids métal"));
             },
             ["CategorieComptable"] = a =>
             {
@@ -505,7 +505,7 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal(new[] { "Détaillants", "Grossistes", "Export" }, s.GetList().Select(o => o.Intitule));
                 Assert.Equal(2, s.GetByName("Grossistes").Id);
                 Assert.Null(s.GetByIndice(9));
-                NoBacking(() => s.GetByName(""));
+                AnswersAFault(() => s.GetByName(""));
             },
             ["ConditionLivraison"] = a =>
             {
@@ -540,14 +540,14 @@ namespace VeltaTra.Proxy.Tests
                 var s = new GammeService(a, t);
                 Assert.Equal(new[] { "52", "54", "56" }, s.GetListGamme1ByRefArticle("ALLIANCE").Select(o => o.Intitule));
                 Assert.Equal("ALLIANCE-54B", s.GetCombinaisonGammeList(Eq("IntituleGamme2", "Or blanc"), null, 1, 10).Single().Reference);
-                NoBacking(() => s.GetListGamme1ByRefArticle(""));
+                AnswersAFault(() => s.GetListGamme1ByRefArticle(""));
             },
             ["Dossier"] = a =>
             {
                 var s = new DossierService(a, t);
                 Assert.Equal(new DateTime(2026, 1, 1), s.GetExerciceByDate(new DateTime(2026, 6, 1)).Debut);
                 Assert.Null(s.GetExerciceByDate(new DateTime(2030, 1, 1)));
-                Assert.Equal("EUR", s.GetDeviseDossier().CodeIso); // P_DEVISE row of G1's seed, P_DOSSIER.N_DeviseCompte of G4's
+                Assert.Equal("EUR", s.GetDeviseDossier().CodeIso); // the seed's P_DEVISE row, named by P_DOSSIER.N_DeviseCompte
                 Assert.Throws<FaultException<ExceptionDetail>>(() => s.ExercicesDate("pas une date"));
             },
             ["Devise"] = a =>
