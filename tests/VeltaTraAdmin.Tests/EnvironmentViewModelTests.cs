@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using VeltaTra.Admin.Common;
 using VeltaTra.Admin.ViewModel;
 using VeltaTra.Core.Configuration;
 using VeltaTra.Model.DataContract;
@@ -38,6 +39,24 @@ namespace VeltaTraAdmin.Tests
             reloaded.SelectedConfigSage = reloaded.ListConfigSage.Single(c => c.Title == title);
             Assert.Equal(2, reloaded.ListConfigSageService.Count(s => s.IsChecked));
             Assert.Null(reloaded.ItemsChecked);
+        }
+
+        [Fact]
+        public void CloneAndDelete_TheServicesTabFollowsTheEnvironments()
+        {
+            var title = NewTitle();
+            Service.SaveConfigSage(title, new ConfigSage { Title = title, DbServerName = "127.0.0.1", DbName = "SAGE100", SageVersion = VersionSage.V100C_V11 });
+
+            // As the main window joins them: the environments tab and the services tab on the same store.
+            var environments = new ConnStringViewModel(Service);
+            var services = new EnvironmentViewModel(Service);
+
+            var clone = NewTitle();
+            Assert.True(environments.CloneDataSource(Service.GetConfigSageByTitle(title), clone));
+            Assert.Contains(services.ListConfigSage, c => c.Title == clone);
+
+            Assert.True(environments.DeleteDataSource(new DataSourceViewModel(Service.GetConfigSageByTitle(title), environments)));
+            Assert.DoesNotContain(services.ListConfigSage, c => c.Title == title);
         }
     }
 }

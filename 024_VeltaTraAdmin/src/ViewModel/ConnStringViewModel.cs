@@ -229,6 +229,7 @@ namespace VeltaTra.Admin.ViewModel
                 // Deletes by the stored title (GetOldData), not by the title being edited, so an
                 // unsaved rename does not miss the entry.
                 _configurationService.DeleteConfigSage(data.GetOldData().Title);
+                WeakReferenceMessenger.Default.Send("REFRESH_DATASOURCE");
                 return true;
             }
             catch (Exception ex)
@@ -273,6 +274,7 @@ namespace VeltaTra.Admin.ViewModel
 
                 _configurationService.SaveConfigSage(clonedConfigSage.Title, clonedConfigSage);
                 _configurationService.SaveConfigSageService(clonedConfigSage.Title, configSageServices);
+                WeakReferenceMessenger.Default.Send("REFRESH_DATASOURCE");
 
                 return true;
             }
