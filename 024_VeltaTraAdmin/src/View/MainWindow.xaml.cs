@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using MeldeBex.WPF.Tools;
 using VeltaTra.Admin.ViewModel;
@@ -35,6 +36,17 @@ namespace VeltaTra.Admin.View
 
             if (_connStringViewModel.DeleteDataSource(selected))
                 _connStringViewModel.Load.Execute(null);
+        }
+
+        private void OnCheckAllClick(object sender, RoutedEventArgs e)
+        {
+            // The click has already toggled the box, and a box shown mixed (null) toggles to false:
+            // the state before the click decides, so a click from the mixed state checks all.
+            var checkBox = (CheckBox)sender;
+            var environment = (EnvironmentViewModel)checkBox.DataContext;
+            var checkAll = environment.ItemsChecked != true;
+            checkBox.SetCurrentValue(CheckBox.IsCheckedProperty, checkAll);
+            environment.CheckUnCheckAllCommand.Execute(checkAll);
         }
 
         private void OnCloneClick(object sender, RoutedEventArgs e)
