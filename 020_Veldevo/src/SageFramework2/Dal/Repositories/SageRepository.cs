@@ -174,9 +174,7 @@ namespace SageFramework2.Dal.Repositories
                             int paramIndex = 1;
                             foreach (var freeField in freeFields)
                             {
-                                // Here the InfoLibre object itself is formatted, not its Name as
-                                // in Insert, so the column text comes from its ToString.
-                                setFields = setFields.AppendFormat("[{0}]=@{1},", freeField, paramIndex);
+                                setFields = setFields.AppendFormat("[{0}]=@{1},", freeField.Name, paramIndex);
                                 command.Parameters.Add(GetSqlParameter(freeField, paramIndex));
                                 paramIndex++;
                             }
