@@ -250,6 +250,23 @@ INSERT INTO "F_DOCENTETE" ("DO_Domaine","DO_Type","DO_Piece","DO_Date","DO_Ref",
 (0,6,'FA00002','2026-04-15','FACT ORLIANE','ORLIANE','ORLIANE','411000',2,0,0,0,1,0,0,1,2,216,216,259.2,259.2,1,2);
 INSERT INTO "F_DOCLIGNE" ("DO_Domaine","DO_Type","CT_Num","DO_Piece","DO_Date","DL_Ligne","AR_Ref","DL_Design","DL_Qte","DL_QteBC","DL_QteBL","DL_PrixUnitaire","DL_Taxe1","DL_MontantHT","DL_MontantTTC","DE_No","DL_No","DL_MvtStock","DL_Valorise") VALUES
 (0,6,'ORLIANE','FA00002','2026-04-15',1000,'MOCUIR01','Montre bracelet cuir',2,2,2,108,20,216,259.2,2,5,3,1);
+-- the e-invoice of FA00002: the customer free fields that hold its Peppol participant ID and scheme (Sage adds the columns to
+-- F_COMPTET), the document header free field of the payment terms (a column of the document and subscription headers alike,
+-- N_File 35 for both), its payment row, the bank journal of the commercial settings (P_Journal03 names the journal of the
+-- company's bank account) and the EDI codes of its article and sale unit
+ALTER TABLE "F_COMPTET" ADD COLUMN "PeppolID" citext, ADD COLUMN "Schéma Peppol" citext;
+ALTER TABLE "F_DOCENTETE" ADD COLUMN "Conditions de paiement" citext;
+ALTER TABLE "F_ABOENTETE" ADD COLUMN "Conditions de paiement" citext;
+INSERT INTO "cbSysLibre" ("CB_File","CB_Name","CB_Type","CB_Len","CB_Pos","CB_Flag") VALUES
+('F_COMPTET','PeppolID',9,36,1,0), ('F_COMPTET','Schéma Peppol',9,5,2,0), ('F_DOCENTETE','Conditions de paiement',9,70,1,0),
+('F_ABOENTETE','Conditions de paiement',9,70,1,0);
+UPDATE "F_COMPTET" SET "PeppolID" = '0412345678', "Schéma Peppol" = '0208' WHERE "CT_Num" = 'ORLIANE';
+UPDATE "F_DOCENTETE" SET "Conditions de paiement" = 'Virement à 30 jours' WHERE "DO_Type" = 6 AND "DO_Piece" = 'FA00002';
+INSERT INTO "F_DOCREGL" ("DR_No","DO_Domaine","DO_Type","DO_Piece","DR_TypeRegl","DR_Date","DR_Libelle","DR_Pourcent","DR_Montant","DR_MontantDev","DR_Equil","DR_Regle","N_Reglement") VALUES
+(3,0,6,'FA00002',2,'2026-05-15','Virement 30 jours',0,259.2,0,1,0,2);
+UPDATE "P_PARAMETRECIAL" SET "P_Journal03" = 'BQ';
+UPDATE "F_ARTICLE" SET "AR_EdiCode" = "AR_CodeBarre" WHERE "AR_Ref" = 'MOCUIR01';
+UPDATE "P_UNITE" SET "U_EdiCode" = 'H87' WHERE "cbIndice" = 1;
 -- Sage keeps no NULL in its numeric and text columns: zero / empty for what the rows above leave out
 DO $$ DECLARE c record; BEGIN
   FOR c IN SELECT col.table_name, col.column_name, col.data_type FROM information_schema.columns col

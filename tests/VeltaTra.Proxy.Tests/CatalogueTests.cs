@@ -249,6 +249,14 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal(SageDocumentStatus.Sended, s.GetDocumentsInvoicesPeppol(Invoices(SageDocumentStatus.Sended)).Single().DocumentStatus);
                 s.ApplyTranmissionResult(new ApplyTransmissionParameters("FA00002", SageDocumentStatus.None, null, "DO_Statut", null));
                 Assert.Empty(s.GetDocumentsInvoicesPeppol(Invoices(SageDocumentStatus.Sended)));
+                // the e-invoice read: the buyer's Peppol ID from a customer free field, the document's payment terms from a document free field
+                var lecture = new ParametresLectureDocumentPeppol { NomChampPeppolIDTiers = "PeppolID", NomChampConditionPaiementDocument = "Conditions de paiement" };
+                var facture = s.GetDocumentInvoicePeppol(TypeDocument.FactureVente, "FA00002", lecture);
+                Assert.Equal(new[] { "BNP Paribas Lyon Bellecour", "Orliane SARL", "0412345678", "MOCUIR01" },
+                    new[] { facture.IntituleBanque, facture.IntituleTiers, facture.CompagnyID, facture.LignesDocumentPeppol.Single().Item.ReferenceArticle });
+                Assert.Equal(new[] { 216m, 43.2m, 20m, 259.2m }, new[] { facture.TotalHT, facture.TaxTotal.TaxAmount, facture.TaxTotal.TaxSubTotal.Single().TaxCategory.Percent, facture.TotalTTC });
+                lecture.NomChampPeppolIDTiers = "PeppolInconnu";
+                Assert.Contains("L'infolibre de Tiers 'PeppolInconnu' n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetDocumentInvoicePeppol(TypeDocument.FactureVente, "FA00002", lecture)).Message);
                 Assert.Contains("n'existe pas", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetDocumentInvoicePeppol(TypeDocument.FactureVente, "FA09999", new ParametresLectureDocumentPeppol())).Message);
             },
             ["Abonnement"] = a =>
