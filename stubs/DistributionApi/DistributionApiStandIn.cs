@@ -1,5 +1,6 @@
 // Stand-in for the central distribution API (RFC-W02-AGENT): GET /v1/update-check answers one
-// update offer, GET /packages/<version>.msi serves its package. The package is a stand-in MSI
+// update offer (with the versions to purge and the maintenance window it is given), GET
+// /packages/<version>.msi serves its package. The package is a stand-in MSI
 // (WixToolset.Dtf.WindowsInstaller.StandInPackage) signed with a certificate whose subject is the
 // pinned signer; its VeltaTraService.exe is a small script that answers the WS100 version
 // endpoint (GET / → {"Version": ...}) on the loopback port.
@@ -22,16 +23,23 @@ public sealed class DistributionApiStandIn : IDisposable
     private readonly string _packagePath;
     private readonly string _sha256;
     private readonly bool _urgent;
+    private readonly string[] _purgeVersions;
+    private readonly (string Start, string End)? _window;
 
     /// <param name="offer">Version offered.</param>
     /// <param name="answersVersion">Version the packaged service reports (differs to simulate a bad build).</param>
+    /// <param name="purgeVersions">Versions the agent is told to purge.</param>
+    /// <param name="window">Daily maintenance window (HH:mm, machine time); none: the agent takes its default.</param>
     public DistributionApiStandIn(int port, string folder, string offer, string answersVersion, string upgradeCode,
-        int ws100Port, bool urgent)
+        int ws100Port, bool urgent, string[]? purgeVersions = null, (string Start, string End)? window = null)
     {
         _offer = offer;
         _urgent = urgent;
+        _purgeVersions = purgeVersions ?? [];
+        _window = window;
         Directory.CreateDirectory(folder);
         _packagePath = Path.Combine(folder, offer + ".msi");
+        File.Delete(_packagePath); // a restart signs its package anew
         using var key = RSA.Create(2048);
         var request = new CertificateRequest(SignerSubject, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
         using var signer = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
@@ -90,7 +98,8 @@ public sealed class DistributionApiStandIn : IDisposable
                         sha256 = _sha256,
                         sizeBytes = new FileInfo(_packagePath).Length,
                     } : null,
-                    flags = new { killSwitch = false, excluded = false, urgent = _urgent, purgeVersions = Array.Empty<string>() },
+                    maintenanceWindow = _window is { } window ? new { start = window.Start, end = window.End } : null,
+                    flags = new { killSwitch = false, excluded = false, urgent = _urgent, purgeVersions = _purgeVersions },
                     polling = new { intervalSeconds = 600, jitterSeconds = 0, activeIntervalSeconds = 60 },
                 });
                 response.ContentType = "application/json";
