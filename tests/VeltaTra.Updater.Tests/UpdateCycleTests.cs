@@ -6,6 +6,7 @@ using Microsoft.Data.Sqlite;
 using VeltaTra.Updater.Domain;
 using VeltaTra.Updater.Infrastructure.Windows;
 using VeltaTra.Updater.Services;
+using WixToolset.Dtf.WindowsInstaller;
 using Xunit;
 using ZALVOTRA.WS100.Environments;
 
@@ -20,7 +21,7 @@ public class UpdateCycleTests
     [Fact]
     public async Task Offer_is_downloaded_verified_installed_switched_and_committed()
     {
-        var (cycle, current, answered) = await RunCycleAsync(offer: "1.1.0.0", answers: "1.1.0.0");
+        var (cycle, current, answered, _) = await RunCycleAsync(offer: "1.1.0.0", answers: "1.1.0.0");
         Assert.Equal(AgentState.Committed, cycle.State);
         Assert.Equal("1.0.0.0", cycle.Previous!.Version);
         Assert.Equal("1.1.0.0", current);
@@ -30,7 +31,7 @@ public class UpdateCycleTests
     [Fact]
     public async Task Wrong_version_after_the_switch_rolls_back_to_the_previous_one()
     {
-        var (cycle, current, answered) = await RunCycleAsync(offer: "1.2.0.0", answers: "9.9.9.9");
+        var (cycle, current, answered, _) = await RunCycleAsync(offer: "1.2.0.0", answers: "9.9.9.9");
         Assert.Equal(AgentState.RolledBack, cycle.State);
         Assert.Equal(AgentErrors.HealthWrongVersion, cycle.LastError);
         Assert.Equal("rev-1.2.0.0", cycle.RollbackDoneForRevision);
@@ -38,7 +39,17 @@ public class UpdateCycleTests
         Assert.Equal("1.0.0.0", answered);
     }
 
-    private static async Task<(UpdateCycle Cycle, string? Current, string? Answered)> RunCycleAsync(string offer, string answers)
+    [Fact]
+    public async Task Offered_purge_uninstalls_the_version_left_behind()
+    {
+        var (cycle, _, _, installed) = await RunCycleAsync(offer: "1.3.0.0", answers: "1.3.0.0", purge: ["1.0.0.0"]);
+        Assert.Equal(AgentState.Committed, cycle.State);
+        Assert.Equal(["1.3.0.0", "1.3.0.0"], installed);
+    }
+
+    /// <summary>Installed: the version folders left, then the versions registered.</summary>
+    private static async Task<(UpdateCycle Cycle, string? Current, string? Answered, string?[] Installed)> RunCycleAsync(
+        string offer, string answers, string[]? purge = null)
     {
         using var root = new TestRoot();
         int wsPort = FreePort(), apiPort = FreePort();
@@ -47,6 +58,7 @@ public class UpdateCycleTests
         var v1 = Path.Combine(root.Installs, "1.0.0.0");
         Directory.CreateDirectory(v1);
         File.WriteAllText(Path.Combine(v1, "VeltaTraService.exe"), DistributionApiStandIn.ServiceScript("1.0.0.0", wsPort));
+        ProductDatabase.Register(new(Guid.NewGuid().ToString("B"), Ws100Environment.UpgradeCode, "1.0.0.0", v1));
         Directory.CreateSymbolicLink(root.Current, v1);
         var configDb = Path.Combine(root.Path, "Configuration.sqlite");
         using (var connection = new SqliteConnection($"Data Source={configDb};Pooling=False"))
@@ -65,7 +77,7 @@ public class UpdateCycleTests
         {
             await WaitListeningAsync(wsPort);
             using var api = new DistributionApiStandIn(apiPort, Path.Combine(root.Path, "dist"), offer, answers,
-                Ws100Environment.UpgradeCode, wsPort, urgent: true);
+                Ws100Environment.UpgradeCode, wsPort, urgent: true, purge);
             using var host = root.BuildHost(new()
             {
                 ["Agent:DistributionBaseUrl"] = $"http://127.0.0.1:{apiPort}",
@@ -79,7 +91,8 @@ public class UpdateCycleTests
             using var http = new HttpClient();
             var answered = System.Text.Json.JsonDocument.Parse(await http.GetStringAsync($"http://127.0.0.1:{wsPort}/"))
                 .RootElement.GetProperty("Version").GetString();
-            return (cycle, current, answered);
+            return (cycle, current, answered, [.. Directory.GetDirectories(root.Installs).Select(Path.GetFileName),
+                .. ProductDatabase.All().Select(r => r.ProductVersion)]);
         }
         finally
         {
