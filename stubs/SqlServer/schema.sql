@@ -5014,6 +5014,8 @@ CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_DOCREGL" FOR EACH ROW EXECUT
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABONNEMENT" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AB_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ABOLIGNE" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AL_No');
 CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ECRITUREC" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('EC_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_COMPTETFACTRECEPTION" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('CFAR_No');
+CREATE TRIGGER sage_next_no BEFORE INSERT ON dbo."F_ARTGAMME" FOR EACH ROW EXECUTE FUNCTION dbo.sage_next_no('AG_No');
 -- Sage's file-lock probe (no record is ever locked here).
 CREATE FUNCTION dbo.cb_fntisfilelock(cbfile citext, cbtype integer) RETURNS integer LANGUAGE sql AS 'SELECT 0';
 DO $$ DECLARE t record; BEGIN

@@ -11,8 +11,8 @@ INSERT INTO "F_COMPTEG" ("CG_Num","CG_Type","CG_Intitule","N_Nature","CG_Tiers",
 ('445660',0,'TVA déductible',0,0,0), ('512000',0,'Banque',4,0,0), ('607000',0,'Achats de marchandises',8,0,0),
 ('707000',0,'Ventes de marchandises',9,0,0);
 
-INSERT INTO "F_TAXE" ("TA_Intitule","TA_TTaux","TA_Taux","TA_Type","CG_Num","TA_No","TA_Code","TA_Sens") VALUES
-('TVA collectée 20%',0,20,0,'445710',1,'C20',1), ('TVA déductible 20%',0,20,0,'445660',2,'D20',0);
+INSERT INTO "F_TAXE" ("TA_Intitule","TA_TTaux","TA_Taux","TA_Type","CG_Num","TA_No","TA_Code","TA_Sens","TA_Regroup") VALUES
+('TVA collectée 20%',0,20,0,'445710',1,'C20',1,'01'), ('TVA déductible 20%',0,20,0,'445660',2,'D20',0,'02');
 
 INSERT INTO "F_JOURNAUX" ("JO_Num","JO_Intitule","CG_Num","JO_Type","JO_NumPiece","JO_Sommeil") VALUES
 ('ACH','Journal des achats',NULL,0,1,0), ('VTE','Journal des ventes',NULL,1,1,0), ('BQ','Banque',  '512000',2,1,0), ('OD','Opérations diverses',NULL,3,1,0);
@@ -29,6 +29,12 @@ INSERT INTO "F_COMPTET" ("CT_Num","CT_Intitule","CT_Type","CG_NumPrinc","CT_Adre
 
 INSERT INTO "F_FAMILLE" ("FA_CodeFamille","FA_Type","FA_Intitule","FA_UniteVen","FA_Coef","FA_SuiviStock","FA_Central") VALUES
 ('BAGUES',0,'Bagues',1,2,2,0), ('MONTRES',0,'Montres',1,1.8,2,0), ('ZDIVERS',0,'Divers',1,1,0,0);
+-- each family's account and tax per accounting category (FCP_Type 0 sales, 1 purchases; FCP_Champ the P_CATCOMPTA slot:
+-- 1 France, with VAT; 2 EU, without French VAT)
+INSERT INTO "F_FAMCOMPTA" ("FA_CodeFamille","FCP_Type","FCP_Champ","FCP_ComptaCPT_CompteG","FCP_ComptaCPT_Taxe1") VALUES
+('BAGUES',0,1,'707000','C20'), ('BAGUES',0,2,'707000',NULL), ('BAGUES',1,1,'607000','D20'), ('BAGUES',1,2,'607000',NULL),
+('MONTRES',0,1,'707000','C20'), ('MONTRES',0,2,'707000',NULL), ('MONTRES',1,1,'607000','D20'), ('MONTRES',1,2,'607000',NULL),
+('ZDIVERS',0,1,'707000','C20'), ('ZDIVERS',0,2,'707000',NULL), ('ZDIVERS',1,1,'607000','D20'), ('ZDIVERS',1,2,'607000',NULL);
 
 INSERT INTO "F_ARTICLE" ("AR_Ref","AR_Design","FA_CodeFamille","AR_UniteVen","AR_PrixAch","AR_Coef","AR_PrixVen","AR_SuiviStock","AR_Sommeil","AR_Type","AR_Nature","AR_CodeBarre","AR_DateCreation") VALUES
 ('BAAR01','Bague argent solitaire','BAGUES',1,45,2,90,2,0,0,0,'3700000000011','2026-01-05'),
@@ -250,10 +256,13 @@ INSERT INTO "F_DOCENTETE" ("DO_Domaine","DO_Type","DO_Piece","DO_Date","DO_Ref",
 (0,6,'FA00002','2026-04-15','FACT ORLIANE','ORLIANE','ORLIANE','411000',2,0,0,0,1,0,0,1,2,216,216,259.2,259.2,1,2);
 INSERT INTO "F_DOCLIGNE" ("DO_Domaine","DO_Type","CT_Num","DO_Piece","DO_Date","DL_Ligne","AR_Ref","DL_Design","DL_Qte","DL_QteBC","DL_QteBL","DL_PrixUnitaire","DL_Taxe1","DL_MontantHT","DL_MontantTTC","DE_No","DL_No","DL_MvtStock","DL_Valorise") VALUES
 (0,6,'ORLIANE','FA00002','2026-04-15',1000,'MOCUIR01','Montre bracelet cuir',2,2,2,108,20,216,259.2,2,5,3,1);
--- Sage keeps no NULL in its numeric and text columns: zero / empty for what the rows above leave out
+-- Sage keeps no NULL in its numeric and text columns: zero / empty for what the rows above leave out; but a column that
+-- names a third party is NULL when it names none (the CT_Num of a category price in F_ARTCLIENT, the CT_NumCentrale of a
+-- customer without central buyer)
 DO $$ DECLARE c record; BEGIN
   FOR c IN SELECT col.table_name, col.column_name, col.data_type FROM information_schema.columns col
            WHERE col.table_schema = 'dbo' AND col.table_name LIKE ANY (ARRAY['F\_%','P\_%']) AND col.column_name <> 'cbMarq'
+             AND col.column_name NOT LIKE 'CT\_Num%'
              AND col.data_type IN ('smallint','integer','numeric','USER-DEFINED') LOOP
     EXECUTE format('UPDATE dbo.%I SET %I = %s WHERE %I IS NULL', c.table_name, c.column_name,
                    CASE WHEN c.data_type = 'USER-DEFINED' THEN '''''' ELSE '0' END, c.column_name);
