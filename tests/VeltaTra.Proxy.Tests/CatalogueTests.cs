@@ -140,6 +140,12 @@ namespace VeltaTra.Proxy.Tests
                 Assert.True(s.Delete("SCINTILLE"));
                 Assert.Contains("déjà", Assert.Throws<FaultException<ExceptionDetail>>(() => s.Insert(new Client { NumeroTiers = "CARAT", Intitule = "Double", CompteCollectif = "411000" }, U)).Message);
                 Assert.Equal(TypeTiers.Fournisseur, s.GetTypeTiersByNumCompteGeneral("401000"));
+                // a routing replace leaves only the new routings (each row has its own CFAR_No)
+                Func<string, RoutageReceptionFactureElectroniqueInsertToNumTiersCollectionData> routages = c => new RoutageReceptionFactureElectroniqueInsertToNumTiersCollectionData { NumeroTiers = "CARAT", GuidCreateur = U,
+                    RoutageReceptionFactureElectroniqueCollection = c.Split(',').Select(o => new RoutageReceptionFactureElectroniqueInsertDataLight { Type = TypeCodeRoutage.CodeService, CodeRoutage = o, Intitule = o, EstActif = true }).ToList() };
+                s.InsertRoutageReceptionFactureElectroniqueCollectionAuTiersNumero(routages("ACHATS,COMPTA"));
+                s.ReplaceRoutageReceptionFactureElectroniqueCollectionAuTiersNumero(routages("SIEGE"));
+                Assert.Equal(new[] { "SIEGE" }, s.GetRoutageReceptionFactureElectroniqueListDuNumeroTiers("CARAT").Select(o => o.CodeRoutage));
             },
             ["AdresseLivraison"] = a =>
             {
@@ -188,6 +194,9 @@ namespace VeltaTra.Proxy.Tests
             {
                 var s = new TarifService(a, t);
                 Assert.Equal(399m, s.GetTarifClient("BAOR01", "CARAT").PrixVente);
+                // the wholesale category's price (an F_ARTCLIENT row without customer), also for a customer of that category
+                Assert.Equal(125m, s.GetTarifArticle("MOSPORT01", 2).PrixVente);
+                Assert.Equal(125m, s.GetPrixUnitaireLigneArticle(new PrixUnitaireLigneArticleParams { TypeDocument = TypeDocument.BonDeCommandeVente, ReferenceArticle = "MOSPORT01", Quantite = 1, NumeroTiers = "ORLIANE" }).Prix);
                 Assert.True(s.InsertOrUpdateTarifArticle(new TarifArticle { RefArticle = "BAOR01", IdCategorieTarifaire = 2, PrixVente = 380, Coefficient = 1.8m }, U));
                 Assert.Equal(380m, s.GetTarifArticle("BAOR01", 2).PrixVente);
                 Assert.True(s.DeleteTarifArticle(new TarifArticle { RefArticle = "BAOR01", IdCategorieTarifaire = 2 }));
@@ -330,6 +339,10 @@ namespace VeltaTra.Proxy.Tests
                     new Ecriture { CodeJournal = "VTE", DateEcriture = d, NumeroFacture = "FA00002", Intitule = "Facture FA00002", CompteGeneral = "445710", Montant = 40, Sens = SensEcriture.Credit, CodeTaxe = "C20" },
                 }, null, U);
                 var vente = ins.Single(o => o.CompteGeneral == "707000");
+                // a piece with C20: the customer pays the tax, and D20 (another tax group) takes no part
+                var piece = s.InsertPiece(new Ecriture { CodeJournal = "VTE", DateEcriture = d, NumeroFacture = "FA00003", Intitule = "Facture FA00003", NumeroTiers = "CARAT", CompteGeneralContrepartie = "707000",
+                    Montant = 200, Sens = SensEcriture.Debit, CodeTaxe = "C20", DateEcheance = d.AddDays(30) }, true, U);
+                Assert.Equal(new[] { "411000 240", "445710 40", "707000 200" }, piece.Select(o => o.CompteGeneral + " " + o.Montant.ToString("0")).OrderBy(o => o));
                 Assert.Equal("MARS", vente.EcrituresAnalytiques.Single().Section);
                 Assert.Equal(200m, s.GetEcriture(vente.Id, false).Montant);
                 Assert.True(s.InsertAnalytiques(new List<EcritureAnalytique> { new EcritureAnalytique { IdEcriture = vente.Id, IdPlanAnalytique = 2, Section = "OR18", Montant = 200 } }, U));
@@ -541,6 +554,10 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal(new[] { "52", "54", "56" }, s.GetListGamme1ByRefArticle("ALLIANCE").Select(o => o.Intitule));
                 Assert.Equal("ALLIANCE-54B", s.GetCombinaisonGammeList(Eq("IntituleGamme2", "Or blanc"), null, 1, 10).Single().Reference);
                 AnswersAFault(() => s.GetListGamme1ByRefArticle(""));
+                // a new variant item's values each get their own AG_No
+                new ArticleService(a, t).Insert(new ArticleGamme { Reference = "BAGOR02", Intitule = "Bague or gravée", CodeFamille = "BAGUES", IdUniteVente = 1, PrixAchat = 100, PrixVente = 200, Coefficient = 2, IdGamme1 = 2 }, true, U);
+                Assert.Equal(2, s.GetListGamme1ByRefArticle("BAGOR02").Select(o => o.Id).Distinct().Count());
+                Assert.True(new ArticleService(a, t).Delete("BAGOR02"));
             },
             ["Dossier"] = a =>
             {
