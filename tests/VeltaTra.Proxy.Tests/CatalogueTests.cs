@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.ServiceModel;
 using LicenceServer;
 using VeltaTra.Core.Configuration;
@@ -21,7 +22,8 @@ namespace VeltaTra.Proxy.Tests
 {
     /// <summary>
     /// WebService100Core started in-process with one environment on the seeded company (SAGEDEMO on the SQL Server
-    /// stand-in, 127.0.0.1:1433) and the whole default catalogue active.
+    /// stand-in, 127.0.0.1:1433) and the whole default catalogue active, and a second one on the same company through
+    /// the Objets Métiers stand-in (UseOM) with the document service.
     /// </summary>
     public sealed class ServiceFixture : IDisposable
     {
@@ -35,6 +37,7 @@ namespace VeltaTra.Proxy.Tests
         private readonly WebService100Core _core = new WebService100Core();
 
         public string Adresse { get; }
+        public string AdresseOM { get; }
 
         public ServiceFixture()
         {
@@ -56,8 +59,21 @@ namespace VeltaTra.Proxy.Tests
             AddSageUser("F_PROTECTIONCIAL");
             configuration.SaveConfigSageService("Demo", configuration.GetDefaultListConfigSageService()
                 .Select(o => new ConfigSageService("Demo", o.ServiceInterface, o.ServiceType, o.ServiceName, o.Category)).ToList());
-            _core.Start();
+            // UseOM: TorveVia keeps the server name up to its first dot
+            configuration.SaveConfigSage(null, new ConfigSage
+            {
+                Title = "OM", SageVersion = VersionSage.V100C_V12, AuthenticationType = AuthenticationType.SqlServer, UseOM = true,
+                DbServerName = "localhost", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
+            });
+            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService")
+                .Select(o => new ConfigSageService("OM", o.ServiceInterface, o.ServiceType, o.ServiceName, o.Category)).ToList());
+            InstallObjetsMetiers();
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = _folder;
+            try { _core.Start(); }
+            finally { Environment.CurrentDirectory = directory; }
             Adresse = $"http://127.0.0.1:{port}/VeltaTra/Demo/";
+            AdresseOM = $"http://127.0.0.1:{port}/VeltaTra/OM/";
         }
 
         public void Dispose()
@@ -92,6 +108,23 @@ namespace VeltaTra.Proxy.Tests
             }
         }
 
+        /// <summary>
+        /// The business objects where start-up looks for them: Sage's path, which Mono reads relative to the working
+        /// directory, a file of that name; MONO_IOMAP turns the backslashes of its full path into folders, so the
+        /// stand-in sits there and the file of that name (made by libc, which MONO_IOMAP does not remap) links to it.
+        /// </summary>
+        private void InstallObjetsMetiers()
+        {
+            const string path = @"C:\Program Files (x86)\Common Files\Sage\Objets métiers\objets100c.dll";
+            string folders = Path.Combine(_folder, path.Replace('\\', '/'));
+            Directory.CreateDirectory(Path.GetDirectoryName(folders));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Objets100cLib.dll"), folders);
+            Assert.Equal(0, symlink(folders, Path.Combine(_folder, path)));
+        }
+
+        [DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -110,7 +143,9 @@ namespace VeltaTra.Proxy.Tests
         private readonly string a;
         private const string t = ServiceFixture.Token;
 
-        public CatalogueTests(ServiceFixture fixture) { a = fixture.Adresse; }
+        private readonly string om;
+
+        public CatalogueTests(ServiceFixture fixture) { a = fixture.Adresse; om = fixture.AdresseOM; }
 
         private static Guid U => ServiceFixture.UserGuid;
 
@@ -595,6 +630,30 @@ namespace VeltaTra.Proxy.Tests
         {
             try { Calls[service](a); }
             catch (FaultException<ExceptionDetail> e) { throw new Exception(e.Detail.Message + e.Detail.StackTrace, e); }
+        }
+
+        /// <summary>
+        /// With UseOM the order is written by the business objects and transformed by them into a delivery note
+        /// that takes its lines; the stand-in's transformation takes the delivered lines off the order, and the
+        /// transformator deletes the order left without lines.
+        /// </summary>
+        [Fact]
+        public void OrderTransformedIntoDeliveryNoteThroughTheBusinessObjects()
+        {
+            var s = new DocumentService(om, t);
+            string commande = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.BonDeCommandeVente) { NumeroTiers = "BIJOUXPLUS", Date = new DateTime(2026, 5, 4), Reference = "CDE OM", IdDepot = 1 },
+                new List<LigneDocument> { new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = "BAAR01", Quantite = 2, PrixUnitaire = 90, IdDepot = 1 },
+                    new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = "BAOR01", Quantite = 1, PrixUnitaire = 420, IdDepot = 1 } }, true, U);
+            Assert.Equal(2, s.GetListLigneDocument(TypeDocument.BonDeCommandeVente, commande).Count);
+            string livraison = s.TransformeDocument(new TransformationDocumentInfos
+            {
+                InformationsDocumentDestination = new InformationsDocumentDestinationTransformation { TypeDocument = TypeDocument.BonDeLivraisonVente, Date = new DateTime(2026, 5, 6) },
+                InformationsDocumentsOrigines = new InformationsDocumentsOrigines { InformationsDocumentOrigineList = new List<InfoDocumentOrigineTransformation> { new InfoDocumentOrigineTransformation { TypeDocument = TypeDocument.BonDeCommandeVente, NumeroDocument = commande } } },
+                GuidCreateur = U
+            });
+            Assert.Equal("CDE OM", s.GetDocument(TypeDocument.BonDeLivraisonVente, livraison).Reference);
+            Assert.Equal(new[] { "BAAR01 2", "BAOR01 1" }, s.GetListLigneDocument(TypeDocument.BonDeLivraisonVente, livraison).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.Quantite:0}").OrderBy(o => o));
+            Assert.Null(s.GetDocument(TypeDocument.BonDeCommandeVente, commande));
         }
 
         [Fact]
