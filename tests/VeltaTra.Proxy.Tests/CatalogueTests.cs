@@ -597,6 +597,33 @@ namespace VeltaTra.Proxy.Tests
             catch (FaultException<ExceptionDetail> e) { throw new Exception(e.Detail.Message + e.Detail.StackTrace, e); }
         }
 
+        private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>
+            new LigneArticle(type) { RefArticle = refArticle, Quantite = quantite, PrixUnitaire = prix, CodeTaxe1 = codeTaxe, EstValorise = true };
+
+        [Fact]
+        public void SalesOrderLinesCarryTheirVat()
+        {
+            var s = new DocumentService(a, t);
+            var num = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.BonDeCommandeVente) { NumeroTiers = "CARAT", Date = new DateTime(2026, 5, 4), Reference = "CDE TVA", IdDepot = 1 },
+                new List<LigneDocument> { Ligne(TypeDocument.BonDeCommandeVente, "BAAR01", 2, 90, "C20"), Ligne(TypeDocument.BonDeCommandeVente, "MOCUIR01", 2, 110, "C20") }, true, U);
+            var lignes = s.GetListLigneDocument(TypeDocument.BonDeCommandeVente, num).Cast<LigneArticle>().ToList();
+            Assert.Equal(new[] { 216m, 264m }, lignes.Select(o => o.MontantTTC).OrderBy(o => o));
+            Assert.All(lignes, o => Assert.Equal(("C20", 20m), (o.CodeTaxe1, o.Taux1)));
+            var document = s.GetDocument(TypeDocument.BonDeCommandeVente, num);
+            Assert.Equal((400m, 480m), (document.MontantHT, document.TotalTTC));
+        }
+
+        [Fact]
+        public void PurchaseOrderTakesItsLines()
+        {
+            var s = new DocumentService(a, t);
+            var num = s.InsertDocumentEtLignes(new DocumentAchat(TypeDocument.BonDeCommandeAchat) { NumeroTiers = "FARGENT", Date = new DateTime(2026, 5, 4), Reference = "CDE ARGENT", IdDepot = 1 },
+                new List<LigneDocument> { Ligne(TypeDocument.BonDeCommandeAchat, "BAAR01", 5, 45, "D20"), Ligne(TypeDocument.BonDeCommandeAchat, "BAOR01", 1, 210, "D20") }, true, U);
+            Assert.Equal(new[] { "BAAR01", "BAOR01" }, s.GetListLigneDocument(TypeDocument.BonDeCommandeAchat, num).Select(o => ((LigneArticle)o).RefArticle).OrderBy(o => o));
+            var document = s.GetDocument(TypeDocument.BonDeCommandeAchat, num);
+            Assert.Equal(("FARGENT", 435m, 522m), (document.NumeroTiers, document.MontantHT, document.TotalTTC));
+        }
+
         [Fact]
         public void WrongTokenIsRefused() =>
             Assert.ThrowsAny<CommunicationException>(() => new PaysService(a, "faux").GetList());

@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
 		{
-			if (typeDocument == TypeDocument.FactureAchat || typeDocument == TypeDocument.BonAvoirAchat)
+			if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
 			{
 				throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
 			}
@@ -418,10 +418,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				return;
 			}
 			List<StockEmplacement> list = null;
-			// Transfers, production orders, purchase orders and stock entries or exits of the
-			// given origins take the first transit location when one exists, or the default
+			// Sales returns, return invoices, purchase deliveries, normal purchase invoices and
+			// stock entries take the first transit location when one exists, or the default
 			// location otherwise.
-			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
+			if (document.TypeDocument == TypeDocument.BonDeRetourVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) || document.TypeDocument == TypeDocument.MouvementEntreeStock)
 			{
 				list = (from o in this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
 				where o.TypeEmplacement == TypeEmplacement.Transit
@@ -704,16 +704,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			Document document = this.CacheHelper.GetDocument(typeDocument, numeroDocument);
 			DomaineDocument domaine = document.Domaine;
-			// Domains after Stock in the enum are rejected, except ADesignation, which is
+			// Domains after Stock in the enum are rejected, except DocumentInterne, which is
 			// accepted.
 			if (domaine > DomaineDocument.Stock && domaine != DomaineDocument.DocumentInterne)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents du domaine '{0}' n'est pas prise en charge dans cette version du framework !", document.Domaine));
 			}
 			TypeDocument typeDocument2 = document.TypeDocument;
-			// Rejects the five consecutive document types starting at BonCommandeEnlevement, plus
-			// CommandeVerre.
-			if ((typeDocument2 >= TypeDocument.BonDeCommandeAchat && typeDocument2 - TypeDocument.BonDeCommandeAchat <= 4) || typeDocument2 == TypeDocument.BonDeCommandeAchat)
+			// Rejects the five consecutive document types starting at DepreciationDeStock, plus
+			// SaisieDuRealise.
+			if ((typeDocument2 >= TypeDocument.DepreciationDeStock && typeDocument2 - TypeDocument.DepreciationDeStock <= 4) || typeDocument2 == TypeDocument.SaisieDuRealise)
 			{
 				throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
 			}
@@ -797,7 +797,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			int idEmplacementDefaut = this.CacheHelper.GetIdEmplacementDefaut(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
 			this.CheckOrInitializeEmplacement(ligneArticle, document, this.CacheHelper.GestionPrioriteDestockage, idEmplacementDefaut);
 			this.InitializeIfEmptyRefFournisseur(ligneArticle, document);
-			if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeVente || document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.DemandeAchat))
+			if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.DemandeAchat))
 			{
 				throw new ArgumentException(string.Format("Il n'est pas possible d'inclure l'article '{0}' dont la propriété {1} est cochée dans un document de type {2} !", article.Reference, "InterdireCommande", document.TypeDocument));
 			}
@@ -983,7 +983,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 			case DomaineDocument.Stock:
 			{
-				// In the stock domain, the price is only derived for inventory entries.
+				// In the stock domain, the price is only derived for stock exits.
+				if (document.TypeDocument != TypeDocument.MouvementDeSortieStock)
 				{
 					return;
 				}
@@ -1094,7 +1095,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
 		{
-			// Discounts are reset to 0% only on inventory entries; useSageProcess is not read.
+			// Discounts are reset to 0% only on stock exits; useSageProcess is not read.
+			if (typeDocument != TypeDocument.MouvementDeSortieStock)
 			{
 				return;
 			}

@@ -257,6 +257,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
                     var tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, document.NumeroTiers,
                         idGamme1, idGamme2);
                     if (tarifClient != null)
@@ -526,10 +527,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle,
             IEnumerable<F_DOCLIGNE> fDocligneNomenclatureList)
         {
-            // Only sales and retail lines depend on the kit type; every other domain gets a valued
+            // Only sales and internal lines depend on the kit type; every other domain gets a valued
             // line without a composed reference.
             if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente ||
-                fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente)
+                fDocLigneArticle.DO_Domaine == (int)DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
@@ -581,7 +582,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         /// <summary>
         /// Sales lines take the customer's own article reference for the article and ranges;
-        /// purchase and stock lines clear it. On sales and retail lines the supplier reference is
+        /// purchase and stock lines clear it. On sales and internal lines the supplier reference is
         /// copied only when the line is not inside a composed container.
         /// </summary>
         private void MapReferencesArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, Document document,
@@ -606,13 +607,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
+                case DomaineDocument.DocumentInterne:
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
+
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
             }
         }
 
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
-            // Stock and retail lines keep their tax fields untouched.
-            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.Vente)
+            // Stock and internal lines keep their tax fields untouched.
+            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 return;
             }
