@@ -35,11 +35,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         throw new ArgumentException("La valeur de type de pièce générée pour les abonnements interne doit être comprise entre 0 et 6 !");
                     }
-                    // The internal document type is derived by offsetting from DEVIS. For example,
-                    // TypePieceGeneree 3 looks up DEVIS + 3, and an unknown internal document type
-                    // throws. The range check above runs first, so the offset is already known to
-                    // be between 0 and 6.
-                    GetDocumentInterneInfoThrowArgumentExceptionIfNull(TypeDocument.DemandeAchat + abonnement.TypePieceGeneree);
+                    // The internal document type is derived by offsetting from DocumentInterne1. For
+                    // example, TypePieceGeneree 3 looks up DocumentInterne1 + 3, and an unknown
+                    // internal document type throws. The range check above runs first, so the
+                    // offset is already known to be between 0 and 6.
+                    GetDocumentInterneInfoThrowArgumentExceptionIfNull(TypeDocument.DocumentInterne1 + abonnement.TypePieceGeneree);
                     break;
             }
         }

@@ -475,13 +475,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         private DomaineDocument GetDomaineFromAbonnementTypeTiers(AbonnementTypeTiers aboTypeTiers)
         {
-            // A supplier subscription maps to the combined sale and purchase domain, not to
-            // purchase; only a central buyer maps to purchase. Any other tiers type throws.
+            // A supplier subscription maps to purchases and an internal one to internal documents.
+            // Any other tiers type throws.
             return aboTypeTiers switch
             {
                 AbonnementTypeTiers.Fournisseur => DomaineDocument.Achat,
                 AbonnementTypeTiers.Client => DomaineDocument.Vente,
-                AbonnementTypeTiers.Interne => DomaineDocument.Achat,
+                AbonnementTypeTiers.Interne => DomaineDocument.DocumentInterne,
                 _ => throw new Exception($"Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {aboTypeTiers} !"),
             };
         }

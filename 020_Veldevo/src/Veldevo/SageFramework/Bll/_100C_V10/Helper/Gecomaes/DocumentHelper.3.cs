@@ -460,9 +460,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <returns>True si l'affaire peut être mise à jour, sinon False.</returns>
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            // The provenance parameter is not used in this rule; only BL and invoices refuse the
+            // The provenance parameter is not used in this rule; only posted invoices refuse the
             // change.
-            if (typeDocument == TypeDocument.BonDeLivraisonVente || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -480,9 +480,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
             }
 
@@ -499,22 +502,38 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
 
                     return false;
 
-                // A transformed order keeps its depot only when it was generated; any other
-                // provenance may change it.
-                case TypeDocument.BonDeCommandeVente:
+                // A purchase invoice from a return keeps its depot; any other provenance may
+                // change it.
+                case TypeDocument.FactureAchat:
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
 
                     return true;
 
-                case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // For internal stock entries and exits, the depot rule depends on the movement
                     // type. An unknown internal type throws instead of defaulting to allowed.
                     var documentInterneInfo = Manager.Gecomaes.DocumentManager.GetDocumentInterneInfo(typeDocument);
@@ -543,9 +562,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
 
@@ -562,11 +585,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return false;
             }
 
@@ -581,7 +609,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <returns>True si la référence peut être mise à jour, sinon False.</returns>
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonDeLivraisonVente || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -599,9 +627,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureVente:
-                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
 
@@ -618,10 +650,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
             }
 

@@ -414,18 +414,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             dto.DO_Domaine = (short)document.Domaine;
             dto.DO_Type = (short)document.TypeDocument;
-            // A provenance is kept only on a posted delivery note and only when it is not Logiciel
-            // or Autre; every other case stores 0.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+            // A provenance is kept only on an invoice; every other case stores 0.
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
             else
             {
                 dto.DO_Provenance = 0;
-                // Rewriting the caller's document to Manuelle is what lets the nested switch below
-                // pick the 21/11 pair for a posted delivery note whose provenance was Logiciel or
-                // Autre.
+                // The caller's document is rewritten to Normale as well.
                 document.Provenance = ProvenanceDocument.Normale;
             }
             dto.DO_Cloture = 0;
@@ -451,21 +448,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                // Quotes, orders, preparations, deliveries and posted invoices share one customs
+                // regime/transaction pair; returns and credit notes below use the other pair.
                 case TypeDocument.BonDeLivraisonVente:
-                // Quotes, orders, deliveries, invoices and received returns share one customs
-                // regime/transaction pair; the credit-type documents below use the other pair.
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     dto.DO_Regime = 21;
                     dto.DO_Transaction = 11;
                     break;
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
-                    // Only Manuelle, Retour and Avoir set regime and transaction here; any other
+                case TypeDocument.FactureVente:
+                    // Only Normale, FactureDeRetour and FactureAvoir set regime and transaction here; any other
                     // provenance leaves both at the values GetNewF_DOCENTETE gave them.
                     switch (document.Provenance)
                     {
@@ -541,7 +538,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // 2. A value of 0 or less keeps the default 0.
                 dto.DO_Souche = (short)(document.IdSouche - 1);
             }
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 dto.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -637,9 +634,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             dto.DO_Domaine = (short)document.Domaine;
             dto.DO_Type = (short)document.TypeDocument;
             // This is the same provenance rule as for sales, but the caller's document is not
-            // rewritten. A purchase received note with Logiciel or Autre provenance therefore
-            // matches no inner case and keeps the default regime and transaction.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+            // rewritten.
+            if (document.TypeDocument == TypeDocument.FactureAchat)
             {
                 dto.DO_Provenance = (short)document.Provenance;
             }
@@ -671,16 +667,31 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     dto.DO_Regime = 11;
                     dto.DO_Transaction = 11;
                     break;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     dto.DO_Regime = 25;
                     dto.DO_Transaction = 21;
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            dto.DO_Regime = 11;
+                            dto.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            dto.DO_Regime = 25;
+                            dto.DO_Transaction = 21;
+                            break;
+                    }
                     break;
             }
 
@@ -831,9 +842,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 dto.DO_Tiers = document.NumeroTiers;
             }
 
-            // Only entry, exit and consumption documents get a delivery date; other stock types
-            // keep the default.
-            if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.DepreciationDeStock)
+            // Only manufacturing preparations, orders and notes get a delivery date; other stock
+            // types keep the default.
+            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock || document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 dto.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

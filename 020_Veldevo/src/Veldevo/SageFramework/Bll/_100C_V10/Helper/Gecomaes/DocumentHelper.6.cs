@@ -301,8 +301,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
     /// <summary>
     /// Maps a document type to its one-based counter index within its domain. Invoices are split by
-    /// provenance, so normal, posted and externally posted invoices each get their own counter (7,
-    /// 8, 9). Any domain other than sales, purchase or stock is treated as the last group. A type
+    /// provenance, so normal, return and credit-note invoices each get their own counter (7, 8,
+    /// 9). Any domain other than sales, purchase or stock is treated as the last group. A type
     /// or provenance not listed gives 0.
     /// </summary>
     private int GetIndiceOrga(TypeDocument type, DomaineDocument domaine, ProvenanceDocument provenance)
@@ -334,6 +334,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
               case ProvenanceDocument.Normale:
                 return 7;
+
+              case ProvenanceDocument.FactureDeRetour:
+                return 8;
+
+              case ProvenanceDocument.FactureAvoir:
+                return 9;
             }
 
             // An invoice with any other provenance falls through to 0.
@@ -359,7 +365,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
           case TypeDocument.BonDeLivraisonAchat:
             return 4;
 
-          case TypeDocument.BonDeRetourVente:
+          case TypeDocument.BonDeRetourAchat:
             return 5;
 
           case TypeDocument.BonAvoirAchat:
@@ -370,6 +376,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
               case ProvenanceDocument.Normale:
                 return 7;
+
+              case ProvenanceDocument.FactureDeRetour:
+                return 8;
+
+              case ProvenanceDocument.FactureAvoir:
+                return 9;
             }
 
             break;
@@ -408,6 +420,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       {
         switch (type)
         {
+          case TypeDocument.DocumentInterne1:
+            return 1;
+
+          case TypeDocument.DocumentInterne2:
+            return 2;
+
+          case TypeDocument.DocumentInterne3:
+            return 3;
+
+          case TypeDocument.DocumentInterne4:
+            return 4;
+
+          case TypeDocument.DocumentInterne5:
+            return 5;
+
+          case TypeDocument.DocumentInterne6:
+            return 6;
+
+          case TypeDocument.SaisieDuRealise:
+            return 7;
         }
       }
 

@@ -51,7 +51,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Virement de dépôt à dépôt", TypeDocument = TypeDocument.VirementDeDepotDepotStock });
-            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeLivraisonVente });
+            listDocument.Add(new DocumentTypeLibelle() { Libelle = "Préparation de fabrication", TypeDocument = TypeDocument.PreparationDeFabricationStock });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Ordre de fabrication", TypeDocument = TypeDocument.OrdreDeFabricationStock });
             listDocument.Add(new DocumentTypeLibelle() { Libelle = "Bon de fabrication", TypeDocument = TypeDocument.BonDeFabricationStock });
 
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne1 });
                         break;
                     case 2:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DevisVente });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne2 });
                         break;
                     case 3:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne3 });
@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne5 });
                         break;
                     case 6:
-                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.BonDeLivraisonVente });
+                        listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.DocumentInterne6 });
                         break;
                     case 7:
                         listDocument.Add(new DocumentTypeLibelle() { Libelle = pInterne.D_Intitule, TypeDocument = TypeDocument.SaisieDuRealise });

@@ -32,6 +32,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             // PrixRU=0
                             fDocLigne.DL_PrixRU = 0;
@@ -114,6 +115,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
@@ -125,17 +127,107 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     DefinePrixRU(fDocLigne, prixUnitaireAvecFraisArticle, ligneArticle.PrixRevientUnitaire);
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    // The whole line amount is stored, not a per-unit value.
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // On a credit-note purchase invoice, an untracked article gets
+                                    // the negated unit price.
+                                    fDocLigne.DL_PrixRU = -pUDocLigne;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    // PrixRU=0
+                                    fDocLigne.DL_PrixRU = 0;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.Normale:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    DefinePrixRU(fDocLigne, pRDocLigne, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // PrixRU=PrixUnitaire
+                                    DefinePrixRU(fDocLigne, pUDocLigne, ligneArticle.PrixRevientUnitaire);
+                                    fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = pRDocLigne;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = pUDocLigne;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    break;
+                            }
+                            break;
+                        // Any other origin falls back to the cost that is not based on CMUP,
+                        // except for CMUP articles.
+                        default:
+                            if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                            {
+                                fDocLigne.DL_PrixRU = pRDocLigne;
+                            }
+                            else
+                            {
+                                fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
+                                    ligneArticle.IdGamme2);
+                            }
+                            break;
+                    }
                     break;
                 case TypeDocument.BonDeRetourAchat:
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Aucun:
+                        case TypeSuiviStock.CMUP:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                            break;
+                    }
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.CMUP:
+                            fDocLigne.DL_PrixRU = pRDocLigne;
+                            break;
+                        case TypeSuiviStock.Aucun:
+                            fDocLigne.DL_PrixRU = pUDocLigne;
+                            break;
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
+                            // PrixRU=0
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        default:
+                            fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
+                                ligneArticle.IdGamme2);
                             break;
                     }
                     break;
@@ -145,17 +237,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (article.TypeSuiviStock)
                     {
                         case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = pRDocLigne;
                             break;
                     }
                     break;
                 // Only tracked articles are matched; an untracked article keeps its previous
-                // PrixRU. A Number article takes the price given on the line, not the document's
+                // PrixRU. A CMUP article takes the price given on the line, not the document's
                 // CMUP.
                 case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.CMUP:
+                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
+                            break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.ParLot:
                             fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
@@ -181,7 +277,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // Every tracking type listed here takes the CMUP. Only other types use
                             // the cost that is not based on CMUP, looked up by the article and its
                             // two range ids.
-                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun || article.TypeSuiviStock == TypeSuiviStock.Serialise
+                                || article.TypeSuiviStock == TypeSuiviStock.CMUP || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                             {
                                 fDocLigne.DL_PrixRU = pRDocLigne;
                             }
@@ -195,6 +292,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.CMUP:
                                     fDocLigne.DL_PrixRU = pRDocLigne;
                                     break;
                                 case TypeSuiviStock.Serialise:
@@ -212,7 +310,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                     break;
                             }
                             break;
-                        // Transfers and depreciations keep the line's CMUP whatever the tracking
+                        // Depreciations keep the line's CMUP whatever the tracking
                         // type.
                         case TypeMouvementStockDocInterne.PerteFinanciere:
                             fDocLigne.DL_PrixRU = pRDocLigne;
@@ -228,6 +326,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     else
                     {
+                        if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                        {
+                            fDocLigne.DL_PrixRU = pRDocLigne;
+                        }
+                        else
                         {
                             fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);

@@ -35,41 +35,140 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonAvoirVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
 
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirVente:
+                    cmup = 0;
+                    break;
+
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, ignoreGamme: true);
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            cmup = 0;
+                            break;
+                    }
+
+                    break;
+
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                // These document types keep a unit cost of 0.
+                case TypeDocument.BonDeCommandeAchat:
+                    break;
+
+                case TypeDocument.BonDeLivraisonAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
+                            break;
+
+                        case TypeSuiviStock.Aucun:
+                            cmup = 0;
+                            break;
+                    }
+
+                    break;
+
+                case TypeDocument.BonAvoirAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Aucun:
+                            cmup = 0;
+                            break;
+
+                        default:
+                            // The whole line amount is kept here, not a unit amount, which is why
+                            // GetNbDecimalArrondis uses the amount decimals for this document
+                            // type.
+                            cmup = montantHT;
+                            break;
+                    }
+
+                    break;
+
+                case TypeDocument.BonDeRetourAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Aucun:
+                            cmup = montantHT / qteFinal;
+                            break;
+
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
 
                     break;
 
-                case TypeDocument.BonDeLivraisonVente:
-                    break;
-
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
+                                case TypeSuiviStock.Serialise:
                                 case TypeSuiviStock.CMUP:
-                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.ParLot:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, qteFinal);
                                     break;
 
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
+                                    break;
+                            }
+
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+
+                                default:
+                                    // Same as above: the full amount is stored, so rounding uses
+                                    // the amount decimals for this provenance.
+                                    cmup = montantHT;
+                                    break;
+                            }
+
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+
+                                case TypeSuiviStock.Aucun:
+                                    // Negative of the unit amount: an amount of 120 over a
+                                    // quantity of 4 gives -30.
+                                    cmup = -montantHT / qteFinal;
                                     break;
                             }
 
@@ -83,23 +182,27 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     break;
 
                 // Only the three tracked modes get a value; any other mode leaves 0.
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.ParLot:
                             cmup = montantHT / qteFinal;
                             break;
                     }
 
                     break;
 
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
-
                         case TypeSuiviStock.CMUP:
-                        case TypeSuiviStock.FIFO:
+                            cmup = montantHT / qteFinal;
+                            break;
+
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
@@ -168,9 +271,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var arrondis = CacheHelper.Arrondis;
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonAvoirAchat:
+                    return arrondis.NombreDecimalesMontant;
 
-                case TypeDocument.MouvementDeSortieStock:
-                    return arrondis.NombreDecimalesPrix;
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                        return arrondis.NombreDecimalesMontant;
+                    else
+                        return arrondis.NombreDecimalesPrix;
 
                 default:
                     return arrondis.NombreDecimalesPrix;
@@ -204,8 +312,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// </summary>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.DemandeAchat ||
-                false)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock ||
+                document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -289,7 +397,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // not get the unit price written here.
             bool isNomenclature = article.TypeNomenclature != TypeNomenclature.Aucune;
             bool isTypeDocSatisfactionCommerciale = ligneArticle.Domaine == DomaineDocument.DocumentInterne ||
-                                                    ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat;
+                                                    ligneArticle.TypeDocument == TypeDocument.MouvementDeSortieStock;
             if (!isNomenclature && !isTypeDocSatisfactionCommerciale)
             {
                 short nbDecimalsPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -435,8 +543,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 return;
             }
 
-            if (ligneArticle.TypeDocument == TypeDocument.PreparationDeCommandeAchat
-                || ligneArticle.TypeDocument == TypeDocument.DemandeAchat)
+            if (ligneArticle.TypeDocument == TypeDocument.MouvementDeSortieStock
+                || ligneArticle.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 fDocLigne.DL_PUBC = 0;
             }

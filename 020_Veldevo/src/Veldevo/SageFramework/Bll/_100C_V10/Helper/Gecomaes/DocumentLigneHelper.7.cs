@@ -87,12 +87,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Only customer and supplier invoices carry a provenance type: Retour gives 1, Avoir 2,
-        /// Refacturation 3. Every other document type, and any other provenance, gives 0.
+        /// Only customer and supplier invoices carry a provenance type: FactureDeRetour gives 1,
+        /// FactureAvoir 2, Rectificatif 3. Every other document type, and any other provenance, gives 0.
         /// </summary>
         private short GetTypePL(Document document)
         {
-            if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
@@ -100,6 +100,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
+                    case ProvenanceDocument.Rectificatif:
+                        return 3;
                     default:
                         return 0;
                 }
@@ -387,15 +389,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
                 default:
@@ -408,12 +417,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.BonDeCommandeAchat:
                     fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     break;
                 default:
@@ -429,14 +443,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
@@ -623,8 +637,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:

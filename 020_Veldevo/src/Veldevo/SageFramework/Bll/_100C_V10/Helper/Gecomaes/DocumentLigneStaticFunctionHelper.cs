@@ -25,22 +25,36 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (typeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                    // Preparation lines for lot/serial or assembly articles need no location at
+                    // this stage. Every other tracking type on a preparation needs one.
+                    if (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
+                        return false;
+                    else 
+                        return true;
+
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         // Internal document types get their stock behaviour from cached settings
                         // and not from a fixed rule.
@@ -103,14 +117,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
 
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
+                    return false;
+
+                case TypeDocument.BonDeRetourAchat:
+                    return quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.BonDeLivraisonVente:
                     return quantitePositive && stockNegatifInterdit;
 
                 case TypeDocument.MouvementDeSortieStock:
@@ -124,21 +146,49 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // even when negative stock is allowed.
                     return true;
 
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
 
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifInterdit;
 
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
 
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            // On a purchase document with FactureDeRetour provenance the check ignores the
+                            // sign of the quantity and depends only on the negative-stock
+                            // preference.
+                            return stockNegatifInterdit;
+
+                        case ProvenanceDocument.Normale:
+                            // On Normale purchase documents and on receptions, only a negative
+                            // quantity takes stock out, so only that case is checked.
+                            return !quantitePositive && stockNegatifInterdit;
+
+                        case ProvenanceDocument.FactureAvoir:
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.BonDeLivraisonAchat:
+                    return !quantitePositive && stockNegatifInterdit;
+
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -148,6 +198,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             return true;
 
                         case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.Aucun:
                         default:
                             return false;
                     }
@@ -165,23 +216,45 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     return false;
 
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
                     return true;
 
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
+
+                        default:
+                            return false;
+                    }
+
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
 
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
 
                         default:
@@ -189,12 +262,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
 
                 //Analyser les TypeMouvementStockDocInterne
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return true;
 
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
@@ -215,24 +293,32 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 //////////////Types internes////////////////
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -257,6 +343,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
@@ -265,22 +353,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     return true;
 
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.Normale:
                             return true;
 
+                        case ProvenanceDocument.FactureAvoir:
                         default:
                             return false;
                     }
 
                 //Documents internes
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -304,29 +396,36 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.Normale:
                             return true;
 
+                        case ProvenanceDocument.FactureAvoir:
                         default:
                             return false;
                     }
 
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = helper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -350,6 +449,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
@@ -358,15 +459,17 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     return true;
 
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
-                    return false
+                    return document.Provenance == ProvenanceDocument.FactureDeRetour
                         || document.Provenance == ProvenanceDocument.Normale;
 
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -385,7 +488,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <summary>
         /// Tells whether a lot/serial line brings new stock in, which depends on both the document
         /// and the sign of the quantity. For example, a delivery with -1 is a return into stock,
-        /// and a reception with 1 is a receipt. A BonDEntree is always an entry, even with a zero
+        /// and a reception with 1 is a receipt. A MouvementEntreeStock is always an entry, even with a zero
         /// or negative quantity.
         /// </summary>
         internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
@@ -395,28 +498,38 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
 
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                    return quantite < 0;
+
+                case TypeDocument.BonDeRetourVente:
                     return quantite > 0;
 
                 case TypeDocument.MouvementEntreeStock:
                     return true;
 
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     return documentInterneInfo.TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
 
                 case TypeDocument.FactureAchat:
+                    return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
+
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            // A Normal invoice brings stock in only when its quantity is negative,
-                            // and a Client invoice only when it is positive, which mirrors the
+                            // A Normale invoice brings stock in only when its quantity is negative,
+                            // and a FactureDeRetour invoice only when it is positive, which mirrors the
                             // directions in GetTypeMouvementStock.
                             return quantite < 0;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantite > 0;
 
                         default:
                             return false;
@@ -436,24 +549,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                     return true;
 
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     // Invoices and purchase documents forbid lot/serial numbers only with
-                    // Fournisseur provenance. Client and Normal provenance require them instead.
+                    // FactureAvoir provenance. FactureDeRetour and Normale provenance require them instead.
                     return document.Provenance == ProvenanceDocument.FactureAvoir;
                 ///Types internes////////////////////////////////////////////////
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DocumentInterne6:
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -471,7 +588,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         }
 
         /// <summary>
-        /// For invoices and purchase documents with Client or Fournisseur provenance, the entered
+        /// For invoices and purchase documents with FactureDeRetour or FactureAvoir provenance, the entered
         /// quantity is negated. For example, 5 becomes -5 and -2 becomes 2. Every other document
         /// type and provenance returns the quantity unchanged.
         /// </summary>
@@ -480,9 +597,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             decimal quantiteEffective = quantite;
             switch (document.TypeDocument)
             {
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            quantiteEffective = -quantiteEffective;
+                            break;
                     }
                     break;
             }
@@ -492,7 +614,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// <summary>
         /// Maps a line to the direction its stock moves. The same document type can give opposite
         /// directions depending on the sign of the entered quantity. Articles without stock
-        /// tracking always get INDEFINI, whatever the document.
+        /// tracking always get Aucun, whatever the document.
         /// </summary>
         internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, bool quantiteSaisiePositive, ICacheHelper cacheHelper)
         {
@@ -503,25 +625,53 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.MouvementEntreeStock:
                     // On receiving documents a positive quantity adds to stock and a negative one
                     // removes from it.
                     return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.SaisieDuRealise:
                     // On delivery and issue documents the direction is reversed: a positive
                     // quantity removes stock.
                     return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            // An invoice with FactureDeRetour provenance moves stock in the opposite
+                            // direction to a Normale invoice.
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
+                        case ProvenanceDocument.Rectificatif:
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            // Purchase documents with FactureAvoir provenance, and value credit
+                            // notes, move only value (SortieFrancs/EntreeFrancs) and not
+                            // quantity.
+                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
+
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return TypeMouvement.Aucun;
                     }
@@ -529,13 +679,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
 
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // For internal documents the direction comes from the configured movement type
-                    // of that document type. Any type other than Entree or Sortie gives INDEFINI.
+                    // of that document type. Any type other than Entree or Sortie gives Aucun.
                     DocumentInterneInfo documentInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
                     switch (documentInterneInfo.TypeMouvementStockDocInterne)
                     {
@@ -555,7 +706,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         /// <summary>
         /// Returns the factor that turns one unit of the given weight unit into grams, signed by
-        /// provenance. For Client or Fournisseur provenance the factor is negative, so Kilogramme
+        /// provenance. For FactureDeRetour or FactureAvoir provenance the factor is negative, so Kilogramme
         /// gives -1000 and Tonne gives -1000000. This matches the sign flip in GetQuantiteEffective
         /// for the same provenances. An unlisted unit keeps the default factor of 1, the same as
         /// Gramme.
@@ -563,6 +714,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
+            if(provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
+            {
+                signe = -1;
+            }
 
             decimal ret = 1;
             switch(unitePoids)
@@ -629,23 +784,23 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
         /// <summary>
         /// Tells whether shipping costs may be filled from the delivery mode. Only sales documents
-        /// up to delivery and Normal invoices qualify; returns and financial credit notes never do.
+        /// up to delivery and Normale invoices qualify; returns and financial credit notes never do.
         /// </summary>
         internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
         {
             switch(typeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
 
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
 
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Normale)
                         return false;
 

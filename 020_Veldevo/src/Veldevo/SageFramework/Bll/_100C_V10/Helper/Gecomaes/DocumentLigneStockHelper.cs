@@ -178,7 +178,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Réservées
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     {
                         fartStock.AS_QteRes += quantite;
                     }
@@ -190,13 +190,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
                 // Mouvement Qte & Montant Stockés
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                     {
                         fartStock.AS_QteSto -= quantite;
                         fartStock.AS_MontSto -= montant;
                     }
                     break;
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
                     {
                         fartStock.AS_QteSto += quantite;
                         fartStock.AS_MontSto += montant;
@@ -204,19 +204,45 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     {
-                        // An invoice from any other origin changes nothing. Only the ERP origin
+                        // An invoice from any other origin changes nothing. Only the FactureDeRetour origin
                         // also lowers the quantity to be checked in a packing zone.
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fartStock.AS_QteSto -= quantite;
+                                fartStock.AS_MontSto -= montant;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fartStock.AS_QteSto -= quantite;
+                                fartStock.AS_MontSto -= montant;
+                                if(typeEmplacement == TypeEmplacement.Contrôle)
+                                    fartStock.AS_QteAControler -= quantite;
+                                break;
                         }
                     }
                     break;
                 // Mouvement Qte Commandées
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fartStock.AS_QteCom += quantite;
+                    }
+                    break;
+                case TypeDocument.BonDeLivraisonAchat:
+                    {
+                        fartStock.AS_QteSto += quantite;
+                        fartStock.AS_MontSto += montant;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                            fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.BonDeRetourAchat:
+                    {
+                        fartStock.AS_QteSto -= quantite;
+                        fartStock.AS_MontSto -= montant;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
@@ -227,9 +253,33 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fartStock.AS_MontSto -= signeQte * montantHT;
                     }
                     break;
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
                     {
-                        // An incoming transfer is valued at the line's pre-tax amount, not at the
+                        case ProvenanceDocument.Normale:
+                            // Cost times quantity times its sign is always positive or zero, and
+                            // unlike the shared amount it is not rounded here; CreateOrUpdate
+                            // rounds the total later.
+                            montant = cmup * quantite * signeQte;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fartStock.AS_QteAControler += quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            // For this origin only the stock value moves, by the pre-tax amount of
+                            // the line; quantities stay unchanged.
+                            fartStock.AS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
+                case TypeDocument.MouvementEntreeStock:
+                    {
+                        // A stock entry is valued at the line's pre-tax amount, not at the
                         // average cost.
                         fartStock.AS_MontSto += signeQte * montantHT;
                         fartStock.AS_QteSto += quantite;
@@ -238,6 +288,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             fartStock.AS_QteAControler += quantite;
                     }
                     break;
+                case TypeDocument.MouvementDeSortieStock:
+                    {
+                        // A stock exit uses the average-cost amount here, while the range
+                        // stock uses the pre-tax amount, so the two tables can carry different
+                        // values for the same line.
+                        fartStock.AS_MontSto -= signeQte * montant;
+                        fartStock.AS_QteSto -= quantite;
+                    }
+                    break;
+                // Prise en compte des documents internes
                 default:
                     {
                         // Any other document type outside the internal-document range leaves the
@@ -436,7 +496,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Qte Réservées
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     {
                         fGamStock.GS_QteRes += quantite;
                     }
@@ -448,7 +508,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     }
                     break;
                 // Mouvement Qte & Montant Stockés
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 // A supplier return removes quantity and value in the same way as a delivery.
                 case TypeDocument.BonDeRetourAchat:
                     {
@@ -456,9 +516,65 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fGamStock.GS_MontSto -= montant;
                     }
                     break;
+                case TypeDocument.BonDeRetourVente:
+                // A reception adds quantity and value in the same way as a customer return,
+                // including the packing-zone count.
+                case TypeDocument.BonDeLivraisonAchat:
+                    {
+                        fGamStock.GS_QteSto += quantite;
+                        fGamStock.GS_MontSto += montant;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                            fGamStock.GS_QteAControler += quantite; // Gestion Emballage
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // Mouvement Qte & Montant Stockés
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Mouvement Qte & Montant Stockés
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fGamStock.GS_QteAControler -= quantite;// Gestion Emballage
+                            break;
+                    }
+                    break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            // The unit price is rebuilt from the line total and rounded to the
+                            // price precision before it is multiplied back, so the stored amount
+                            // can differ slightly from the line total: 100 / 3 at 2 decimals gives
+                            // 33.33, and 33.33 * 3 = 99.99. A quantity of 0 throws on this
+                            // division.
+                            decimal montantHTUnitaire = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix);
+                            // Multiplying by the sign makes the product positive for either sign
+                            // of quantity: -3 units at 33.33 give 33.33 * -3 * -1 = 99.99. A
+                            // cancelled line therefore still adds value.
+                            montant = montantHTUnitaire * quantite * signeQte;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fGamStock.GS_QteAControler += quantite; // Gestion Emballage
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Mouvement Qte & Montant Stockés
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            // Mouvement Montant Stocké
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
@@ -468,19 +584,26 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     break;
                 // Mouvement Qte Commandées
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fGamStock.GS_QteCom += quantite;
                     }
                     break;
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementEntreeStock:
                     {
-                        // Both transfer directions use the signed pre-tax amount for the range
+                        // Both stock entries and exits use the signed pre-tax amount for the range
                         // stock.
                         fGamStock.GS_MontSto += signeQte * montantHT;
                         fGamStock.GS_QteSto += quantite;
 
                         if (typeEmplacement == TypeEmplacement.Contrôle)
                             fGamStock.GS_QteAControler += quantite; // Gestion Emballage
+                    }
+                    break;
+                case TypeDocument.MouvementDeSortieStock:
+                    {
+                        fGamStock.GS_MontSto -= signeQte * montantHT;
+                        fGamStock.GS_QteSto -= quantite;
                     }
                     break;
                 default:
@@ -601,25 +724,58 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fArtStockEmpl.AE_QtePrepa += quantite;
                     }
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                     {
                         fArtStockEmpl.AE_QteSto -= quantite;
                     }
                     break;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fArtStockEmpl.AE_QteSto -= quantite;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fArtStockEmpl.AE_QteSto -= quantite;
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                    fArtStockEmpl.AE_QteAControler -= quantite;
+                                break;
                         }
                     }
                     break;
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                // A stock entry adds to the location, and in a packing zone also to the
+                // quantity to be checked.
+                case TypeDocument.MouvementEntreeStock:
                     {
                         // Mouvement Qte Stockée
                         fArtStockEmpl.AE_QteSto += quantite;
                         if (typeEmplacement == TypeEmplacement.Contrôle)
                             fArtStockEmpl.AE_QteAControler += quantite; // Gestion Emballage
+                    }
+                    break;
+                case TypeDocument.MouvementDeSortieStock:
+                    {
+                        fArtStockEmpl.AE_QteSto -= quantite;
+
+                    }
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // Mouvement Qte Stockée
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fArtStockEmpl.AE_QteAControler += quantite;// Gestion Emballage
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Mouvement Qte Stockée
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:
@@ -732,8 +888,39 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         fGamStockEmpl.GE_QtePrepa += quantite;
                     }
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
+                    {
+                        // Mouvement Qte Stockée
+                        fGamStockEmpl.GE_QteSto -= quantite;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // Mouvement Qte Stockée
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Mouvement Qte Stockée
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fGamStockEmpl.GE_QteAControler -= quantite;// Gestion Emballage
+                            break;
+                    }
+                    break;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
+                    {
+                        // Mouvement Qte Stockée
+                        fGamStockEmpl.GE_QteSto += quantite;
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                            fGamStockEmpl.GE_QteAControler += quantite; // Gestion Emballage
+                    }
+                    break;
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         // Mouvement Qte Stockée
                         fGamStockEmpl.GE_QteSto -= quantite;
@@ -742,14 +929,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                    }
-                    break;
-                case TypeDocument.VirementDeDepotDepotStock:
-                    {
-                        // Mouvement Qte Stockée
-                        fGamStockEmpl.GE_QteSto += quantite;
-                        if (typeEmplacement == TypeEmplacement.Contrôle)
-                            fGamStockEmpl.GE_QteAControler += quantite; // Gestion Emballage
+                        case ProvenanceDocument.Normale:
+                            // Mouvement Qte Stockée
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                                fGamStockEmpl.GE_QteAControler += quantite;// Gestion Emballage
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Mouvement Qte Stockée
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:
@@ -1160,15 +1349,30 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         if (dlQteAbsolue < 0)
                         {
                             // Mouvement IN / Sortie / Transfert
+                            if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                            {
+                                if (document.TypeDocument == TypeDocument.FactureAchat)
+                                {
+                                    SortirLotSerieStock(fDocLigne.AR_Ref,
+                                    fDocLigneAdditionalData.NumLotSerie, idDepot,
+                                    dlMvtStock, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
+                                }
+
+                                if (document.TypeDocument == TypeDocument.FactureVente)// Particularité ajout lot/serie
+                                {
+                                    EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
+                                }
+                            }
+                            else
                             {
                                 // Mouvement de stock reception
-                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale))
                                 {
                                     EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQteAbsolue), fLotSerieRepository, guidCreateur);
                                 }
 
                                 // Mouvement de stock exp.
-                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                                if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale))
                                 {
                                     SortirLotSerieStock(fDocLigne.AR_Ref,
                                     fDocLigneAdditionalData.NumLotSerie, idDepot,
@@ -1178,6 +1382,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         }
                         else
                         {
+                            if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                            {
+                                // A non-negative quantity with FactureDeRetour provenance is rejected with no
+                                // message.
+                                throw new ApplicationException();
+                            }
 
                             switch (fDocLigne.DL_MvtStock)
                             {

@@ -369,7 +369,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
         {
             // Only the seven internal types are accepted. Any other type throws before the list is
             // read.
-            if (!new List<TypeDocument>() { TypeDocument.DocumentInterne1, TypeDocument.DocumentInterne2, TypeDocument.DocumentInterne3, TypeDocument.DocumentInterne4, TypeDocument.DocumentInterne5, TypeDocument.DocumentInterne6 }.Any(o => o == typeDocument))
+            if (!new List<TypeDocument>() { TypeDocument.DocumentInterne1, TypeDocument.DocumentInterne2, TypeDocument.DocumentInterne3, TypeDocument.DocumentInterne4, TypeDocument.DocumentInterne5, TypeDocument.DocumentInterne6, TypeDocument.SaisieDuRealise }.Any(o => o == typeDocument))
             {
                 string typeDocumentTxt = typeDocument.ToString();
                 throw new ArgumentException(string.Format("Le type de document '{0}' n'est pas un type de document interne !", typeDocumentTxt));
