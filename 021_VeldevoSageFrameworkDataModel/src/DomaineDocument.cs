@@ -10,7 +10,7 @@ namespace Veldevo.SageFramework.DataModel
     // DocumentInterne <- DocIntern, DocInterne, INTERNE, Inter, Interne, Internes
     // Stock <- DocumentStock, Mouvements, STOCK, Stocks, stock
     // Vente <- BonVente, Client, CommandeVente, DevisVente, DocumentVente, DomaineVente, VENTE, VenteComptoir,
-    //     VenteRetail, Ventes, vente
+    //     Ventes, vente
     // 53 other names (164 references) were not mapped by the first pass (see the lines below).
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Achat <- Commercial (in _100C_V6/), GP, VenteAchat (in _100C_V10/), VenteCentraleAchats
@@ -22,6 +22,10 @@ namespace Veldevo.SageFramework.DataModel
     //     Logistique, Production, ReservationRessources, Stocke
     // Vente <- ClientFournisseur, Commercial, GC, None, VenteAchat
     // 9 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
+    // DocumentInterne <- VenteRetail (in DocumentLigneHelper.6), Achat (in AbonnementHelper.9, the internal
+    //     subscription's domain)
     public enum DomaineDocument
     {
         Vente = 0,

@@ -22,6 +22,17 @@ namespace Veldevo.SageFramework.DataModel
     // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // Issue 9/10 (GetQuantiteEffective, as the twins): FactureDeRetour <- eCommerce300 (in I8_01/), Achat (in _100C_V2/);
     //     FactureAvoir <- Internet (in I8_01/), Import (in _100C_V2/)
+    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
+    // Normale <- Classique (DocumentLigneHelper.5), Gecomaes (DocumentLigneCheckerHelper), Normal
+    //     (DocumentLigneStaticFunctionHelper), Utilisateur (DocumentLigneStockHelper)
+    // FactureDeRetour <- Client (DocumentLigneStaticFunctionHelper), Comptabilise (DocumentHelper.6), ErpOrigine
+    //     (DocumentLigneStockHelper), Gecomaee (DocumentLigneCheckerHelper), Generee (DocumentHelper.3), Intersite
+    //     (DocumentLigneHelper.5)
+    // FactureAvoir <- ApsOrigine (DocumentLigneStockHelper), AuPoid (DocumentLigneHelper.5), ComptabiliseExterne
+    //     (DocumentHelper.6), Fournisseur (DocumentLigneStaticFunctionHelper)
+    // Rectificatif <- Refacturation (DocumentLigneHelper.7), supprime_OutilTransformation
+    //     (DocumentLigneStaticFunctionHelper)
     public enum ProvenanceDocument
     {
         Normale = 0,

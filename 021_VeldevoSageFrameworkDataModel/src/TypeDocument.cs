@@ -426,6 +426,61 @@ namespace Veldevo.SageFramework.DataModel
     //     BonDeLivraisonAchat <- ReglementImmediat; BonDeRetourVente <- Depot; OrdreDeFabricationStock <- Chantier;
     //     BonDeFabricationStock <- ChantierSuivi
     // Issue 9/10: VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.8)
+    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
+    // DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- Bl; FactureComptabiliseeAchat <- Facture;
+    //     MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock <-
+    //     FactureAcompte, FactureComptabilisee, FactureFraisAnnexes, FactureRegroupee;
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
+    //     TransfertRefactorisationStock, TransfertStockNonValorise, TransfertStockValorise; SaisieDuRealise <-
+    //     Tickets; FactureAchat <- CommandeTransformee; DocumentInterne1..6 <- EntreeDivers, EntreeStockNonValorise,
+    //     EntreeStockValorise, SortieDivers, SortieStockNonValorise, SortieStockValorise; BonDeLivraisonVente,
+    //     FactureVente, BonDeLivraisonAchat, BonDeRetourAchat <- Preparation, DispatchAchat, DispatchVente,
+    //     ReservationStock (one case group, the twin's set)
+    // DocumentHelper.4 (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- LivraisonVente; BonDeLivraisonVente <-
+    //     FactureVente; BonDeRetourVente <- BonRetour; FactureVente <- BonLivraisonComptabilisee;
+    //     FactureComptabiliseeVente <- ReceptionRetourVente; PreparationDeCommandeAchat <- CommandeAchat;
+    //     BonDeCommandeAchat <- CommandeTransfert; BonDeRetourAchat <- FactureAchat; BonAvoirAchat <- BonRetourAchat;
+    //     FactureAchat <- BonReceptionComptabilisee; FactureComptabiliseeAchat <- ReceptionRetourAchat;
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- EntreeStock, SortieStock,
+    //     ConsommationStock
+    // DocumentHelper.6 (GetIndiceOrga): BonDeRetourAchat <- Bon_retour; DocumentInterne1..6, SaisieDuRealise <-
+    //     Pr_Heures, Pr_Km, Pr_Kg, Pr_Colis, Pr_Autres, Pr_Poids, Pr_Volume
+    // DocumentHelper.7: PreparationDeFabricationStock <- PreparationDeFabrrication; DocumentInterne2 <-
+    //     RelanceDeDevis; DocumentInterne6 <- AvisDeLivraison
+    // DocumentLigneCheckerHelper: FactureComptabiliseeVente <- Facture; FactureComptabiliseeAchat <- Avoir;
+    //     BonDeRetourVente <- Transfert; FactureVente <- EntreeStock; BonDeLivraisonAchat <- CommandeAchat;
+    //     FactureAchat <- SortieStock; MouvementEntreeStock <- OrdreFabrication; BonDeCommandeAchat <- CommandeVente;
+    //     MouvementDeSortieStock <- EntreeInventaire; DepreciationDeStock <- BonCommandeEnlevement (the first of the
+    //     five consecutive types 22-26); SaisieDuRealise <- CommandeVerre
+    // DocumentLigneHelper.4 (CalculPrixRU): DevisVente <- DevisV; BonDeCommandeVente <- CommandeV;
+    //     PreparationDeLivraisonVente <- BonPreparation; BonAvoirVente <- Avoir; FactureVente <- FactureCommerciale;
+    //     BonDeLivraisonAchat <- BonReceptionAchat; PreparationDeCommandeAchat <- PreparationCommandeA;
+    //     BonDeCommandeAchat <- CommandeA; FactureAchat <- FactureA; BonAvoirAchat <- AvoirA; MouvementEntreeStock <-
+    //     Entree; MouvementDeSortieStock <- Sortie (BonDeLivraison, BonRetour: the Vente members)
+    // DocumentLigneHelper.5 (CalculCMUP and its neighbours): DevisVente <- DevisStty; BonDeCommandeVente <-
+    //     CommandeStty; PreparationDeLivraisonVente <- BonAvoirFinancierVente; BonDeLivraisonVente <- BonDeRetourVente;
+    //     BonDeRetourVente <- PreparationLivraison; BonAvoirVente <- ProformaVente; FactureVente <- BonReceptionTransit;
+    //     DemandeAchat <- BonLivraisonOu; PreparationDeCommandeAchat <- BonLivraisonIn; BonDeCommandeAchat <-
+    //     BonDeRetourInterne; BonDeLivraisonAchat <- BonLivraisonIntersite; BonAvoirAchat <- BonReceptionInterne;
+    //     BonDeRetourAchat <- EntreeNonValorisee; FactureAchat <- BonSortieMagasin; MouvementEntreeStock <-
+    //     DemandeDocumentExterne; MouvementDeSortieStock <- BonPreparationCommande; OrdreDeFabricationStock <-
+    //     DemandeTransformation; BonDeFabricationStock <- OrdreTransformation
+    // DocumentLigneHelper.7 and DocumentLigneStockHelper: the names without a domain (Devis, BonCommande, Commande,
+    //     PreparationLivraison, BonLivraison, Livraison, BonRetour, BonAvoir, Facture, FactureComptabilisee) are the
+    //     Vente members; BonDeCommandeAchat <- CdeFournisseur; BonDeLivraisonAchat <- Reception; BonDeRetourAchat <-
+    //     RetourFournisseur; BonAvoirAchat <- AvoirFournisseur; MouvementEntreeStock <- TransfertEntrant;
+    //     MouvementDeSortieStock <- TransfertSortant
+    // DocumentLigneStaticFunctionHelper: DevisVente <- Devis; BonDeCommandeVente <- BonDeCommande;
+    //     PreparationDeLivraisonVente <- BonDePreparation; BonDeLivraisonVente <- BonDeLivraison; BonDeRetourVente <-
+    //     RetourDuBonDeLivraison; BonAvoirVente <- AvoirFinancier; FactureVente <- Facture; PreparationDeCommandeAchat
+    //     <- PreparationDPR; BonDeCommandeAchat <- CommandeDPR; BonDeLivraisonAchat <- BonDeReception;
+    //     BonDeRetourAchat <- BonDeRetourDPR; BonAvoirAchat <- AvoirValeurPrestation; FactureAchat <- DocumentAchat;
+    //     MouvementEntreeStock <- BonDEntree; MouvementDeSortieStock <- BonDeSortie; VirementDeDepotDepotStock <-
+    //     BonDeTransfert; BonDeFabricationStock <- BonDeProduction; SaisieDuRealise <- BonDeRetourAuFabricant;
+    //     DocumentInterne1..6 <- DemandeDInterventionTechnique, CommandeDInterventionTechnique, BonDeSaisieTemps,
+    //     BonDIntervention, BonDeControleQualite, BonInventaireTournant
+    // AbonnementHelper.5: DocumentInterne1 <- DEVIS (the base the internal subscription's piece type is added to)
     public enum TypeDocument
     {
         DevisVente = 0,

@@ -16,6 +16,9 @@ namespace Veldevo.SageFramework.DataModel
     // PerteFinanciere <- Depreciation, Minoration
     // SortieStock <- DebitStock, Negatif, SortieDeStock
     // 54 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
+    // Aucun <- EntreeMemeDocument (DocumentLigneStaticFunctionHelper)
     public enum TypeMouvementStockDocInterne
     {
         Aucun = 0,

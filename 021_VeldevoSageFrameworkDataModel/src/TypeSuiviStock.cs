@@ -35,6 +35,11 @@ namespace Veldevo.SageFramework.DataModel
     // 29 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // In Bll/Common/Helper/PrixUnitaireHelper (issue 10): Aucun <- INTERDIT; Serialise|ParLot <- NUMERO; CMUP <- LOTPMPA
     // Issue 9/10: Aucun <- Nomenclature (in _100C_V6/Helper/Gecomaes/DocumentLigneHelper.8)
+    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
+    // Aucun <- AucunSuivi (DocumentLigneHelper.5), None (DocumentLigneHelper.4); CMUP <- DernierPrixEntree
+    //     (DocumentLigneHelper.5), Number (DocumentLigneHelper.4); Serialise, ParLot <- PMP, FIFO (always together, in
+    //     DocumentLigneHelper.5)
     public enum TypeSuiviStock
     {
         Aucun = 0,
