@@ -236,8 +236,8 @@ INSERT INTO "P_SOUCHEINTERNE" ("S_Intitule","S_Valide","cbIndice") VALUES ('N° 
 -- the commercial settings record every Sage company has (read when a document line is checked: stock priority, multi-location, lots)
 INSERT INTO "P_PARAMETRECIAL" ("P_GestionMulti","P_Priorite","P_ChpAnalDoc","P_ValSerie01","P_ValSerie02","P_Quantite","P_Arrondi") VALUES (0,0,0,0,0,2,2);
 
--- the next numbers of the sales documents (souche 0): quotes, orders, delivery notes, invoices (FA00002 is below)
-INSERT INTO "F_DOCCURRENTPIECE" ("DC_Domaine","DC_IdCol","DC_Souche","DC_Piece") VALUES (0,0,0,'DE00001'), (0,1,0,'BC00002'), (0,3,0,'BL00001'), (0,6,0,'FA00003');
+-- the next numbers of the documents (souche 0): sales quotes, orders, delivery notes, invoices (FA00002 is below); purchase orders
+INSERT INTO "F_DOCCURRENTPIECE" ("DC_Domaine","DC_IdCol","DC_Souche","DC_Piece") VALUES (0,0,0,'DE00001'), (0,1,0,'BC00002'), (0,3,0,'BL00001'), (0,6,0,'FA00003'), (1,2,0,'CF00002');
 
 -- the sales documents' validation circuit (one row per sales document type, cbIndice as Sage's organisation index):
 -- entered, confirmed and accepted statuses allowed, quotes can be lost; series 0 by default
