@@ -684,12 +684,13 @@ namespace VeltaTra.Proxy.Tests
         private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>
             new LigneArticle(type) { RefArticle = refArticle, Quantite = quantite, PrixUnitaire = prix, CodeTaxe1 = codeTaxe, EstValorise = true };
 
+        /// <summary>A line sent without a tax code takes its item family's (F_FAMCOMPTA).</summary>
         [Fact]
         public void SalesOrderLinesCarryTheirVat()
         {
             var s = new DocumentService(a, t);
             var num = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.BonDeCommandeVente) { NumeroTiers = "CARAT", Date = new DateTime(2026, 5, 4), Reference = "CDE TVA", IdDepot = 1 },
-                new List<LigneDocument> { Ligne(TypeDocument.BonDeCommandeVente, "BAAR01", 2, 90, "C20"), Ligne(TypeDocument.BonDeCommandeVente, "MOCUIR01", 2, 110, "C20") }, true, U);
+                new List<LigneDocument> { Ligne(TypeDocument.BonDeCommandeVente, "BAAR01", 2, 90, "C20"), Ligne(TypeDocument.BonDeCommandeVente, "MOCUIR01", 2, 110, null) }, true, U);
             var lignes = s.GetListLigneDocument(TypeDocument.BonDeCommandeVente, num).Cast<LigneArticle>().ToList();
             Assert.Equal(new[] { 216m, 264m }, lignes.Select(o => o.MontantTTC).OrderBy(o => o));
             Assert.All(lignes, o => Assert.Equal(("C20", 20m), (o.CodeTaxe1, o.Taux1)));
