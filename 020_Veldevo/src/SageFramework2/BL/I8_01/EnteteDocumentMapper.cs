@@ -191,24 +191,29 @@ namespace SageFramework2.BL.I8_01
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                 case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
                     // Unlike the other branches, the transfer class gets no type argument, so the
                     // four transfer kinds lose their exact DO_Type in the business object.
                     result = new DocumentDepotDepot();
                     break;
-                case (short)TypeDocument.MouvementEntreeStock:
-                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
                     result = new DocumentStock((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
                 case (short)TypeDocument.DocumentInterne1:
                 case (short)TypeDocument.DocumentInterne2:
                 case (short)TypeDocument.DocumentInterne3:
-                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.DocumentInterne4:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne6:
                 case (short)TypeDocument.SaisieDuRealise:

@@ -182,12 +182,33 @@ namespace SageFramework2.BL._100C_V2
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                     blObject = new DocumentVente((TypeDocument)dbObject.DO_Type.Value);
+                    break;
+
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourAchat:
+                case (short)TypeDocument.BonAvoirAchat:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
+                    blObject = new DocumentAchat((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
+                    // Depot-to-depot slips keep no type in the constructor, unlike the other
+                    // families.
+                    blObject = new DocumentDepotDepot();
+                    break;
+
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
                     blObject = new DocumentStock((TypeDocument)dbObject.DO_Type.Value);
                     break;
 

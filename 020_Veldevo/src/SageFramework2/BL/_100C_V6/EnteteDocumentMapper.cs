@@ -179,7 +179,10 @@ namespace SageFramework2.BL._100C_V6
                 case (short)TypeDocument.DemandeAchat:
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
                 case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.BonDeRetourAchat:
                 case (short)TypeDocument.BonAvoirAchat:
                     document = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
@@ -187,23 +190,32 @@ namespace SageFramework2.BL._100C_V6
                 case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                 case (short)TypeDocument.BonAvoirVente:
                     document = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 // Depot-to-depot types build a DocumentDepotDepot without passing the type, unlike
                 // the other branches.
                 case (short)TypeDocument.VirementDeDepotDepotStock:
-                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
                     document = new DocumentDepotDepot();
                     break;
-                case (short)TypeDocument.MouvementDeSortieStock:
-                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 case (short)TypeDocument.DocumentInterne1:
+                case (short)TypeDocument.DocumentInterne2:
+                case (short)TypeDocument.DocumentInterne3:
+                case (short)TypeDocument.DocumentInterne4:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne6:
+                case (short)TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne((TypeDocument)(dbObject.DO_Type ?? 0));
                     break;
                 default:
