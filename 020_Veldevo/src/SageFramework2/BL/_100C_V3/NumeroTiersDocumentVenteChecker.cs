@@ -20,7 +20,7 @@ namespace SageFramework2.BL._100C_V3
         #region methods
         /// <summary>
         /// Only clients may be placed on a sales document, and a prospect only on the type
-        /// TypeDocument.DocumentVente.
+        /// TypeDocument.DevisVente.
         /// </summary>
         public void Check(Tiers tiers, TypeDocument typeDocument)
         {
@@ -30,7 +30,8 @@ namespace SageFramework2.BL._100C_V3
             }
 
             // A non-prospect client passes for any document type.
-            if (tiers.EstProspect)
+            if (tiers.EstProspect &&
+                typeDocument != TypeDocument.DevisVente)
             {
                 throw new ArgumentException($"Le client '{tiers.NumeroTiers}' est un prospect mais il n'est pas possible d'affecter un prospect à un document de type '{typeDocument}' !");
             }

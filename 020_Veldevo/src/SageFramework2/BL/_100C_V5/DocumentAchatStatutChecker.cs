@@ -57,7 +57,9 @@ namespace SageFramework2.BL._100C_V5
                 {TypeDocument.BonDeLivraisonAchat, 4},
                 {TypeDocument.FactureAchat, 5},
                 {TypeDocument.BonDeRetourAchat, 6},
-                {TypeDocument.BonAvoirAchat, 7}            };
+                {TypeDocument.BonAvoirAchat, 7},
+                {TypeDocument.FactureComptabiliseeAchat, 10 }
+            };
         }
 
         #endregion

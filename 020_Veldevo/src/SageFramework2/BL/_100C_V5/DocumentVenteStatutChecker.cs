@@ -50,6 +50,7 @@ namespace SageFramework2.BL._100C_V5
                 { TypeDocument.BonDeLivraisonVente, 3 },
                 { TypeDocument.BonAvoirVente, 4 },
                 { TypeDocument.BonDeRetourVente, 5 },
+                { TypeDocument.FactureComptabiliseeVente, 6 },
                 { TypeDocument.PreparationDeLivraisonVente, 7 },
                 { TypeDocument.FactureVente, 11 }
             };

@@ -132,7 +132,7 @@ namespace SageFramework2.BL._100C_V5
 				switch (dbObject.JM_Cloture.GetValueOrDefault())
 				{
 					case (short)0 : { journal.TypeCloture = TypeClotureJournal.NonCloture; break; }
-					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
+					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Partiellement; break; }
 					case (short)2 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
 				}
 			}
@@ -150,7 +150,8 @@ namespace SageFramework2.BL._100C_V5
 			switch (blObject.TypeCloture)
 			{
 				case TypeClotureJournal.NonCloture		: { dbObject.JM_Cloture = (short)0; break; }
-				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = (short)1; break; }
+				case TypeClotureJournal.Partiellement	: { dbObject.JM_Cloture = (short)1; break; }
+				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = (short)2; break; }
 			}
 		}
 	}

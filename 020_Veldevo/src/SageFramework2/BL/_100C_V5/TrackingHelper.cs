@@ -85,12 +85,13 @@ namespace SageFramework2.BL._100C_V5
         {
             switch (document.TypeDocument)
             {
-                // Sales and purchase delivery notes share one label, e.g. "Bon de livraison
+                // Sales delivery and return notes share one label, e.g. "Bon de livraison
                 // BL00012".
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeRetourVente:
                     return $"Bon de livraison {document.NumeroDocument}";
-                case TypeDocument.FactureVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.FactureAvoir:

@@ -1252,10 +1252,10 @@ WHERE
         private static int GetMultiplicator(ProvenanceDocument provenance)
         {
 
-            // Credit notes and SPC documents get -1 so that their amounts and quantities go out
+            // Credit notes and return invoices get -1 so that their amounts and quantities go out
             // negative. Every other provenance keeps 1. Header totals and line amounts both use
             // this factor.
-            return (provenance == ProvenanceDocument.FactureAvoir) ? -1 : 1;
+            return (provenance == ProvenanceDocument.FactureAvoir || provenance == ProvenanceDocument.FactureDeRetour) ? -1 : 1;
         }
     }
 }
