@@ -16,9 +16,17 @@ namespace SageFramework2.BL.I7_70
             if(article == null)
                 throw new System.ArgumentNullException(nameof(article));
 
-            // Only hard-coded-delay auto-calculated nomenclatures keep a manufacturing delay,
+            // Only Fabrication nomenclatures keep a manufacturing delay,
             // limited to 0..999. Out-of-range values reset to 0, and every other type is forced to
             // 0.
+            if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+            {
+                if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
+                {
+                     article.DelaiFabrication = 0;
+                }
+            }
+            else
             {
                 article.DelaiFabrication = 0;
             }

@@ -16,8 +16,16 @@ namespace SageFramework2.BL.I7_70
             if (article == null)
                 throw new System.ArgumentNullException(nameof(article));
 
-            // Only hard-coded-delay auto-calculated nomenclatures keep a shelf-life delay, limited
+            // Only Fabrication nomenclatures keep a shelf-life delay, limited
             // to 0..999. Out-of-range values reset to 0, and every other type is forced to 0.
+            if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+            {
+                if (article.DelaiPeremption < 0 || article.DelaiPeremption > 999)
+                {
+                    article.DelaiPeremption = 0;
+                }
+            }
+            else
             {
                 article.DelaiPeremption = 0;
             }

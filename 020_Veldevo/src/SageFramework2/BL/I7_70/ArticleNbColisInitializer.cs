@@ -25,8 +25,9 @@ namespace SageFramework2.BL.I7_70
                 throw new ArgumentNullException(nameof(article));
             }
 
-            // The package count is kept only for phantom-managed items within 0 to 9999; otherwise
+            // The package count is kept only for Fabrication items within 0 to 9999; otherwise
             // it is forced to 0.
+            if (article.TypeNomenclature != TypeNomenclature.Fabrication || article.NombreColis < 0 || article.NombreColis > 9999)
             {
                 article.NombreColis = 0;
             }

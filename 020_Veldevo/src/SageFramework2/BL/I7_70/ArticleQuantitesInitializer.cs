@@ -27,14 +27,23 @@ namespace SageFramework2.BL.I7_70
                 throw new ArgumentNullException(nameof(article));
             }
 
-            // Outside the phantom type the composed quantity is always 1; for phantom items a
+            // Outside the Fabrication type the composed quantity is always 1; for Fabrication items a
             // missing or negative value becomes 1, while 0 is kept.
+            if (article.TypeNomenclature != TypeNomenclature.Fabrication || !article.QuantiteCompose.HasValue || article.QuantiteCompose < 0)
             {
                 article.QuantiteCompose = defaultValue;
             }
 
-            // Phantom items default a missing or negative operating quantity to 1; every other
+            // Fabrication items default a missing or negative operating quantity to 1; every other
             // type forces it to 0.
+            if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+            {
+                if (!article.QuantiteOperatoire.HasValue || article.QuantiteOperatoire < 0)
+                {
+                    article.QuantiteOperatoire = defaultValue;
+                }
+            }
+            else
             {
                 article.QuantiteOperatoire = 0.0M;
             }

@@ -37,14 +37,17 @@ namespace SageFramework2.BL.I7_70
             {
                 { TypeDocument.BonDeCommandeAchat, 2 },
                 { TypeDocument.BonDeLivraisonAchat, 3 },
+                { TypeDocument.PreparationDeCommandeAchat, 4 },
                 { TypeDocument.FactureComptabiliseeAchat, 5 },
                 { TypeDocument.FactureAchat, 6 },
-                { TypeDocument.BonAvoirAchat, 7 }            };
+                { TypeDocument.BonAvoirAchat, 7 },
+                { TypeDocument.BonDeRetourAchat, 10 }
+            };
         }
         
         /// <summary>
         /// A type outside the map, for example a sales type, raises an error. The status must be
-        /// enabled by the matching P_ORGAACH row: Saisie, Confirmation and Validation read their
+        /// enabled by the matching P_ORGAACH row: Saisie, Confirme and Accepte read their
         /// own column.
         /// </summary>
         public void Check(TypeDocument typeDocument, StatutDocument statutDocument)
@@ -81,6 +84,12 @@ namespace SageFramework2.BL.I7_70
                 case StatutDocument.Accepte:
                     cbValeur = Convert.ToBoolean(row.D_Valide);
                     break;
+
+                // Statuses not listed in the switch leave the flag false, so they are rejected
+                // below as not allowed.
+                case StatutDocument.Perdu:   
+                case StatutDocument.Archive:
+                    throw new Exception(string.Format("Le statut '{0}' n'est pas géré dans cette version de Sage !", statutDocument));
             }
 
             if (!cbValeur)

@@ -6,7 +6,7 @@ namespace SageFramework2.BL.I7_70
 {
     /// <summary>
     /// Shared rules that map a document type, and for invoices its provenance, to stock behaviour.
-    /// Every method returns false or None for types it does not list, so a newly added document
+    /// Every method returns false or Aucun for types it does not list, so a newly added document
     /// type gets no stock handling until it is added to each switch.
     /// </summary>
     internal static class DocumentLigneStaticFunctionHelper
@@ -71,7 +71,7 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    // Entry and exit movements take a location. Transfer and location-complement
+                    // Entry and exit movements take a location. Aucun and location-complement
                     // do not, and neither does any other movement kind.
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(typeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
@@ -79,6 +79,8 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return false;
                     }
                     //// Pour le cas où aucun switch case ne correspond.
                     return false;
@@ -159,21 +161,33 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.BonDeFabricationStock:
                     return true;
 
-                // A customer invoice moves stock out like a delivery. Internal and supplier
+                // A customer invoice moves stock out like a delivery. FactureDeRetour and FactureAvoir
                 // invoices are not checked here.
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                            return !quantiteEstNegative && stockEstNegatif;
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
 
-                // On a purchase invoice the sign rule is reversed. A client provenance is checked
-                // only for negative quantities, and an internal provenance whenever negative stock
+                // On a purchase invoice the sign rule is reversed. A Normale provenance is checked
+                // only for negative quantities, and a FactureDeRetour provenance whenever negative stock
                 // is forbidden, whatever the sign.
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return stockEstNegatif;
+                        case ProvenanceDocument.Normale:
+                            return quantiteEstNegative && stockEstNegatif;
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                         default:
                             return false;
                     }
@@ -197,6 +211,7 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.Aucun:
                             return false;
                         default:
                             return false;
@@ -254,6 +269,12 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                            return !quantiteEstNegative && stockNegatifInterdit;
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
@@ -261,6 +282,15 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return stockNegatifInterdit;
+                        case ProvenanceDocument.Normale:
+                            // Reversed sign rule for purchase invoices. An example: a
+                            // Normale-provenance line with quantity -3 is checked when
+                            // stockNegatifInterdit is true, and a line with quantity +3 is not.
+                            return quantiteEstNegative && stockNegatifInterdit;
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                         default:
                             return false;
                     }
@@ -280,6 +310,7 @@ namespace SageFramework2.BL.I7_70
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
                         case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.Aucun:
                             return false;
                         default:
                             return false;
@@ -320,14 +351,24 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
                     }
 
-                    // Reached for any provenance not listed above, such as transport.
+                    // Reached for any provenance not listed above, such as Rectificatif.
                     return false;
 
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
                     }
 
                     return false;
@@ -341,6 +382,8 @@ namespace SageFramework2.BL.I7_70
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return true;
                         default:
                             return false;
                     }
@@ -403,8 +446,8 @@ namespace SageFramework2.BL.I7_70
         }
 
         /// <summary>
-        /// Types that post FIFO/LIFO stock entries. Invoices count only for internal or client
-        /// provenance. A supplier-provenance invoice breaks out of the switch and returns false.
+        /// Types that post FIFO/LIFO stock entries. Invoices count only for FactureDeRetour or Normale
+        /// provenance. A FactureAvoir-provenance invoice breaks out of the switch and returns false.
         /// </summary>
         internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, IExistenceChecker existenceChecker)
         {
@@ -424,6 +467,9 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.Normale:
+                            return true;
                     }
 
                     break;
@@ -471,6 +517,9 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.Normale:
+                            return true;
                     }
 
                     break;
@@ -517,6 +566,9 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.Normale:
+                            return true;
                     }
 
                     break;
@@ -570,13 +622,18 @@ namespace SageFramework2.BL.I7_70
                     return existenceChecker.GetDocumentInterneInfoThrowExceptionIfNotExist(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock;
 
                 case TypeDocument.FactureAchat:
-                    // A purchase invoice counts as an entry only for client provenance with a
+                    // A purchase invoice counts as an entry only for Normale provenance with a
                     // positive quantity.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            return quantite < decimal.Zero;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantite > decimal.Zero;
                     }
 
                     break;
@@ -604,7 +661,7 @@ namespace SageFramework2.BL.I7_70
 
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
-                    // Supplier-provenance invoices forbid lot or serial entry. Every other
+                    // FactureAvoir-provenance invoices forbid lot or serial entry. Every other
                     // provenance returns false here.
                     return document.Provenance == ProvenanceDocument.FactureAvoir;
 
@@ -629,7 +686,7 @@ namespace SageFramework2.BL.I7_70
         }
 
         /// <summary>
-        /// Invoices of internal or supplier provenance reverse the sign. For example, 5 becomes -5
+        /// Invoices of FactureDeRetour or FactureAvoir provenance reverse the sign. For example, 5 becomes -5
         /// and -2 becomes 2. Every other document returns the quantity unchanged.
         /// </summary>
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
@@ -639,6 +696,10 @@ namespace SageFramework2.BL.I7_70
             {
                 switch (document.Provenance)
                 {
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
+                        quantiteEffective = -quantiteEffective;
+                        break;
                 }
             }
 
@@ -646,8 +707,8 @@ namespace SageFramework2.BL.I7_70
         }
 
         /// <summary>
-        /// Returns None for articles without stock tracking, whatever the document type. Supplier
-        /// purchase invoices and purchase credit notes give Avoir rather than an entry or an exit.
+        /// Returns Aucun for articles without stock tracking, whatever the document type. FactureAvoir-provenance
+        /// purchase invoices and purchase credit notes give SortieFrancs rather than an entry or an exit.
         /// </summary>
         internal static TypeMouvement GetTypeMouvementStock(Document document, Article article, ICacheHelper cacheHelper)
         {
@@ -672,6 +733,13 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        // A sales invoice of FactureDeRetour provenance is an entry, while a purchase
+                        // invoice of FactureDeRetour provenance is an exit. These are mirrored on
+                        // purpose, so do not merge the two switches.
+                        case ProvenanceDocument.FactureDeRetour:
+                            return TypeMouvement.EntreeQuantite;
+                        case ProvenanceDocument.Normale:
+                            return TypeMouvement.SortieQuantite;
                     }
 
                     break;
@@ -679,6 +747,12 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return TypeMouvement.SortieQuantite;
+                        case ProvenanceDocument.FactureAvoir:
+                            return TypeMouvement.SortieFrancs;
+                        case ProvenanceDocument.Normale:
+                            return TypeMouvement.EntreeQuantite;
                     }
 
                     break;
@@ -692,8 +766,8 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    // Only entry and exit kinds produce a movement. Transfers and other kinds fall
-                    // through to None.
+                    // Only entry and exit kinds produce a movement. Aucun and other kinds fall
+                    // through to Aucun.
                     TypeMouvementStockDocInterne typeMouvementStockInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockInterne)
                     {
@@ -711,11 +785,15 @@ namespace SageFramework2.BL.I7_70
 
         /// <summary>
         /// Returns the grams-per-unit factor signed by provenance. For example, Kilogramme gives
-        /// 1000, or -1000 for internal or supplier provenance. An unlisted unit keeps the factor 1.
+        /// 1000, or -1000 for FactureDeRetour or FactureAvoir provenance. An unlisted unit keeps the factor 1.
         /// </summary>
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int multiplicatorSigne = 1;
+            if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
+            {
+                multiplicatorSigne = -1;
+            }
 
             decimal unitePoidsDossier = decimal.One;
             switch (unitePoids)
@@ -785,7 +863,7 @@ namespace SageFramework2.BL.I7_70
         internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
         {
             // Only sales documents can derive shipping costs from the shipping mode. Invoices
-            // qualify only when the provenance is client, and every purchase, stock or internal
+            // qualify only when the provenance is Normale, and every purchase, stock or internal
             // type returns false.
             switch (typeDocument)
             {
@@ -800,6 +878,10 @@ namespace SageFramework2.BL.I7_70
                     return false;
 
                 case TypeDocument.FactureVente:
+                    if (provenanceDocument == ProvenanceDocument.Normale)
+                    {
+                        return true;
+                    }
 
                     return false;
 

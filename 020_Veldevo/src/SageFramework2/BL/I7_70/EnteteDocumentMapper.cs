@@ -199,24 +199,30 @@ namespace SageFramework2.BL.I7_70
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.BonDeLivraisonAchat:
                 case (short)TypeDocument.BonDeRetourAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
                 case (short)TypeDocument.BonAvoirAchat:
                     result = new DocumentAchat((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 
                 case (short)TypeDocument.DevisVente:
                 case (short)TypeDocument.BonDeCommandeVente:
-                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                 case (short)TypeDocument.BonAvoirVente:
                     result = new DocumentVente((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 
                 // For depot-to-depot transfers DE_No holds the origin depot and DO_Tiers holds the
                 // destination depot number.
-                case (short)TypeDocument.PreparationDeLivraisonVente:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
+                case (short)TypeDocument.VirementDeDepotDepotStock:
                     {
                         result = new DocumentDepotDepot();
                         var trResult = result as DocumentDepotDepot;
@@ -225,6 +231,12 @@ namespace SageFramework2.BL.I7_70
                         // text, and returns 0 when it is null.
                         trResult.IdDepotDestination = Convert.ToInt32(dbObject.DO_Tiers);
                     }
+                    break;
+
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
+                    result = new DocumentStock((TypeDocument)(dbObject.DO_Type ?? default));
                     break;
 
                 case (short)TypeDocument.DocumentInterne2:

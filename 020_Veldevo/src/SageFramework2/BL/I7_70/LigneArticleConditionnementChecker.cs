@@ -41,6 +41,7 @@ namespace SageFramework2.BL.I7_70
 				switch (document.Domaine)
 				{
 					case DomaineDocument.Vente:
+					case DomaineDocument.DocumentInterne:
 						var articleStandard = article as ArticleStandard;
 						// An IdConditionnement above zero marks a standard item that uses
 						// packagings; any other item kind never takes this path.
@@ -122,7 +123,7 @@ namespace SageFramework2.BL.I7_70
 						}
 
 						break;
-					// Cash sales accept only the item's sales unit, whatever the item kind or
+					// Stock documents accept only the item's sales unit, whatever the item kind or
 					// debit flag.
 					case DomaineDocument.Stock:
 						

@@ -136,7 +136,9 @@ namespace SageFramework2.BL.I7_70
 
                 // This check runs last in the iteration, so the lines of a rejected article have
                 // already been modified when the exception is thrown.
-                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat))
+                if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat ||
+                                                  document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                                                  document.TypeDocument == TypeDocument.DemandeAchat))
                     throw new ArgumentException(
                         $"Il n'est pas possible d'inclure l'article '{article.Reference}' dont la propriété '{nameof(article.InterdireCommande)}' est cochée dans un document de type '{document.TypeDocument}' !");
             }
@@ -260,6 +262,21 @@ namespace SageFramework2.BL.I7_70
 
         private void InitializeRemises(List<LigneArticle> lignesArticle, TypeDocument typeDocument)
         {
+            // Stock exits never carry line discounts. All three discounts are reset to a zero
+            // percentage, so a value sent in is discarded.
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
+            {
+                foreach (LigneArticle la in lignesArticle)
+                {
+                    la.RemiseValeur1 = decimal.Zero;
+                    la.RemiseValeur2 = decimal.Zero;
+                    la.RemiseValeur3 = decimal.Zero;
+
+                    la.RemiseType1 = RemiseTypeLigne.Pourcentage;
+                    la.RemiseType2 = RemiseTypeLigne.Pourcentage;
+                    la.RemiseType3 = RemiseTypeLigne.Pourcentage;
+                }
+            }
         }
 
         private void CheckOrInitializeCollaborateur(List<LigneArticle> lignesArticles, int idCollaborateur)
@@ -351,10 +368,17 @@ namespace SageFramework2.BL.I7_70
                     {
                         List<StockEmplacement> stockEmplacements = null;
 
-                        // For delivery-type documents, the first transit location holding this
+                        // For sales returns, return invoices, purchase deliveries, normal purchase
+                        // invoices and stock entries, the first transit location holding this
                         // article is preferred, whatever its quantity. Otherwise the default
                         // location is used.
-                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                        if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
+                            (document.TypeDocument == TypeDocument.FactureVente &&
+                             document.Provenance == ProvenanceDocument.FactureDeRetour) ||
+                            document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                            (document.TypeDocument == TypeDocument.FactureAchat &&
+                             document.Provenance == ProvenanceDocument.Normale) ||
+                            document.TypeDocument == TypeDocument.MouvementEntreeStock)
                         {
                             // On force l'emplacement de transit de bon de livraison
 

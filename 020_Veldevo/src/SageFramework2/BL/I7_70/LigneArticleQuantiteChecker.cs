@@ -131,7 +131,8 @@ namespace SageFramework2.BL.I7_70
             ProvenanceDocument provenanceDocument = document.Provenance;
             TypeDocument typeDocument = document.TypeDocument;
 
-            return (typeDocument == TypeDocument.BonDeRetourAchat || typeDocument == TypeDocument.BonAvoirAchat);
+            return (provenanceDocument == ProvenanceDocument.FactureDeRetour || provenanceDocument == ProvenanceDocument.FactureAvoir) &&
+                   (typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.FactureAchat);
         }
 
         /// <summary>

@@ -51,9 +51,9 @@ namespace SageFramework2.BL.I7_70
         }
         /// <summary>
         /// The parent must carry one of the three nomenclature types accepted by
-        /// IsArticleParentCompatibleNomenclature. Among those, the "incompatible" type is still
-        /// refused, and the personalisable and complete-fixed types are refused when editing during
-        /// entry is not allowed.
+        /// IsArticleParentCompatibleNomenclature. Among those, the ArticleLie type is still
+        /// refused, and the CommercialeComposant and CommercialeCompose types are refused when editing
+        /// during entry is not allowed.
         /// </summary>
         private void CheckArticleParentCompatibleNomenclature(string refArticle)
         {
@@ -68,10 +68,22 @@ namespace SageFramework2.BL.I7_70
                     "L'article '" + refArticle + "' ne peut pas être associé à une ligne de type LigneArticleInsertNomenclature !");
             }
 
+            // This type passes the compatibility check above, so it needs its own refusal with a
+            // clearer message.
+            if (typeNomenclatureMetaData == TypeNomenclature.ArticleLie)
+            {
+                throw new Exception(
+                    "Il est impossible de définir une nomenclature manuellement sur un article lié ! Utiliser le type LigneArticle !");
+            }
+
             if (!articleParent.AutorisationModificationNomenclatureEnSaisie)
             {
                 switch (articleParent.TypeNomenclature)
                 {
+                    case TypeNomenclature.CommercialeComposant:
+                    case TypeNomenclature.CommercialeCompose:
+                        throw new Exception(
+                            "La modification en saisie n’est pas autorisée pour l'article '" + refArticle + "'. L’utilisation d’une ligne de type LigneArticleInsertNomenclature est donc impossible !");
                 }
             }
         }
@@ -114,6 +126,10 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.CommercialeCompose:
+                case TypeNomenclature.ArticleLie:
+                case TypeNomenclature.CommercialeComposant:
+                    return false;
             }
 
             return true;
@@ -123,6 +139,10 @@ namespace SageFramework2.BL.I7_70
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.CommercialeCompose:
+                case TypeNomenclature.ArticleLie:
+                case TypeNomenclature.CommercialeComposant:
+                    return true;
             }
 
             return false;

@@ -57,19 +57,25 @@ namespace SageFramework2.BL.I7_70
                 case TypeDocument.MouvementDeSortieStock:
                     return new Tuple<bool, string>(false, string.Format("les documents de type {0}", document.TypeDocument));
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
                     return new Tuple<bool, string>(true, string.Empty);
 
-                // For invoices the answer depends on where the invoice came from: direct or linked
-                // invoices accept negatives, invoices built from a preparation do not, and any
+                // For invoices the answer depends on where the invoice came from: Normale or FactureAvoir
+                // invoices accept negatives, FactureDeRetour invoices do not, and any
                 // other origin throws.
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
                             return new Tuple<bool, string>(true, string.Empty);
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return new Tuple<bool, string>(false, string.Format("les documents de type {0} de provenance {1}", document.TypeDocument, document.Provenance));
 
                         default:
                             throw new ApplicationException(
@@ -100,10 +106,14 @@ namespace SageFramework2.BL.I7_70
 
             switch (docInterneInfo.TypeMouvementStockDocInterne)
             {
-                case TypeMouvementStockDocInterne.Aucun:
                 case TypeMouvementStockDocInterne.EntreeStock:
                 case TypeMouvementStockDocInterne.SortieStock:
                     return new Tuple<bool, string>(false, string.Format("les documents interne de type {0}", docInterneInfo.TypeMouvementStockDocInterne));
+
+                // Aucun is the only internal movement that accepts negative
+                // quantities.
+                case TypeMouvementStockDocInterne.Aucun:
+                    return new Tuple<bool, string>(true, string.Empty);
 
                 default:
                     throw new ApplicationException(
