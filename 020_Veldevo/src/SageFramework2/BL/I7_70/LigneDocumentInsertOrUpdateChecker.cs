@@ -73,8 +73,8 @@ namespace SageFramework2.BL.I7_70
 
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            // Both posted invoices and posted credit notes are refused.
-            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.BonAvoirVente)
+            // Both posted sales invoices and posted purchase invoices are refused.
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
