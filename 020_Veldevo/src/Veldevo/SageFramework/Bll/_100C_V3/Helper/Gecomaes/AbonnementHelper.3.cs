@@ -24,7 +24,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 throw new ArgumentException(
                     String.Format("Seuls les abonnements de type {0} sont pris en charge dans cette version du framework !",
-                        "VENTE"
+                        AbonnementType.Abonnement
                     )
                 );
             }

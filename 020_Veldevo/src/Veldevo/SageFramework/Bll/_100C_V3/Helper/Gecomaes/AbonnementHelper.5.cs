@@ -77,6 +77,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 // Whole-month periods are aligned on the first of the start month, so a start on
                 // 15 March gives a first period of 1 to 31 March.
+                case DataModel100C.AbonnementTypePeriodicite.MoisCivil:
+                    debutPeriodeCourante = new DateTime(abonnement.DateDebut.Year, abonnement.DateDebut.Month, 1);
+                    break;
+
+                // Whole-year periods are aligned on 1 January of the start year, so the first
+                // period can begin before DateDebut.
+                case DataModel100C.AbonnementTypePeriodicite.AnneeCivile:
+                    debutPeriodeCourante = new DateTime(abonnement.DateDebut.Year, 1, 1); // la periode doit tjs commencer le 1er jour d'annee.
+                    break;
             }
 
 
@@ -125,6 +134,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typePeriodicite)
             {
+                case DataModel100C.AbonnementTypePeriodicite.Jours:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(periodicite);
+                    break;
+
+                case DataModel100C.AbonnementTypePeriodicite.Semaine:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddDays(7 * periodicite);
+                    break;
+
+                case DataModel100C.AbonnementTypePeriodicite.Mois:
+                case DataModel100C.AbonnementTypePeriodicite.MoisCivil:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddMonths(periodicite);
+                    break;
+
+                case DataModel100C.AbonnementTypePeriodicite.Annee:
+                case DataModel100C.AbonnementTypePeriodicite.AnneeCivile:
+                    dateDebutPeriodeSuivante = dateDebutPeriode.AddYears(periodicite);
+                    break;
             }
 
             return dateDebutPeriodeSuivante;
@@ -141,6 +167,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typeDateReference)
             {
+                case DataModel100C.AbonnementDateReference.DateDebut:
+                    dateReference = dateDebutPeriode;
+                    break;
+
+                case DataModel100C.AbonnementDateReference.DateFin:
+                    dateReference = dateFinPeriode;
+                    break;
             }
 
             // Je recule de nbJours
@@ -548,6 +581,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnement.AbonnementTypeTiers)
             {
                 case DataModel100C.AbonnementTypeTiers.Client:
+                case DataModel100C.AbonnementTypeTiers.Interne:
                     if (collaborateur.EstVendeur == false)
                         throw new ArgumentException($"Seul les collaborateurs 'vendeur' peuvent être utilisés sur des abonnements {abonnement.AbonnementTypeTiers}. " +
                             $"Le profil du collaborateur {collaborateur.Nom} {collaborateur.Prenom} n'est pas de type vendeur !");

@@ -414,6 +414,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Fournisseur:
                     return DomaineDocument.Achat;
+                case Veldevo.SageFramework.DataModel.AbonnementTypeTiers.Interne:
+                    return DomaineDocument.DocumentInterne;
                 default:
                     throw new Exception(string.Format("Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {0} !", aboTypeTiers));
             }
