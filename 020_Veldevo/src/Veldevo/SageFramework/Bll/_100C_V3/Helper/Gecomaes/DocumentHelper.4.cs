@@ -346,8 +346,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            // Bon de reception (code 7) and Bon de retour fournisseur (code 17) 
-            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
+            // Facture comptabilisée vente (code 7) and Facture comptabilisée achat (code 17) 
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -357,10 +357,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            // Bon de reception (code 7), Bon de retour fournisseur (code 17) et codes 20 à 23
-            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat ||
-                typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat ||
-                typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
+            // Facture comptabilisée vente (code 7), Facture comptabilisée achat (code 17) et codes 20 à 23
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat ||
+                typeDocument == TypeDocument.MouvementEntreeStock || typeDocument == TypeDocument.MouvementDeSortieStock ||
+                typeDocument == TypeDocument.DepreciationDeStock || typeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 return false;
             }
@@ -373,14 +373,32 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Exclusion des codes 3, 6, 7, 13, 14, 17 et 20 à 26
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:                  // code 3
-                case TypeDocument.BonDeLivraisonAchat:                         // code 6
+                case TypeDocument.BonDeLivraisonVente:                  // code 3
+                case TypeDocument.FactureVente:                         // code 6
+                case TypeDocument.FactureComptabiliseeVente:              // code 7
+                case TypeDocument.BonDeLivraisonAchat:              // code 13
                 case TypeDocument.BonDeRetourAchat:               // code 14
-                case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.FactureComptabiliseeAchat:                 // code 17
+                case TypeDocument.MouvementEntreeStock:           // code 20
+                case TypeDocument.MouvementDeSortieStock:              // code 21
+                case TypeDocument.DepreciationDeStock:        // code 22
+                case TypeDocument.VirementDeDepotDepotStock:           // code 23
+                case TypeDocument.PreparationDeFabricationStock:                   // code 24
+                case TypeDocument.OrdreDeFabricationStock:          // code 25
+                case TypeDocument.BonDeFabricationStock:                        // code 26
                     return false;
 
-                case TypeDocument.PreparationDeCommandeAchat:                // code 4
-                case TypeDocument.BonDeRetourVente:                         // code 8
+                // FactureAchat is the one type where provenance matters. The depot is refused only
+                // when the document came from FactureDeRetour and is allowed for any other provenance.
+                case TypeDocument.FactureAchat:          // Cas spécifique pour FactureAchat (code 16)
+                    return provenance != ProvenanceDocument.FactureDeRetour;  // Retourne false si Provenance = FactureDeRetour
+
+                case TypeDocument.BonDeRetourVente:                // code 4
+                case TypeDocument.BonAvoirVente:                               // code 5
+                case TypeDocument.DemandeAchat:                   // code 10
+                case TypeDocument.PreparationDeCommandeAchat:                 // code 11
+                case TypeDocument.BonDeCommandeAchat:                     // code 12
+                case TypeDocument.BonAvoirAchat:                    // code 15
                     return true;
 
                 // Any type not listed above lands here. Only values 40 to 45 fall through to the
@@ -422,9 +440,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.MouvementEntreeStock:           // code 20
+                case TypeDocument.MouvementDeSortieStock:              // code 21
+                case TypeDocument.DepreciationDeStock:        // code 22
+                case TypeDocument.VirementDeDepotDepotStock:           // code 23
+                case TypeDocument.PreparationDeFabricationStock:                   // code 24
+                case TypeDocument.OrdreDeFabricationStock:          // code 25
+                case TypeDocument.BonDeFabricationStock:                        // code 26
                     return false;
 
                 default:
@@ -438,18 +460,25 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             // Exclusion des codes 7 et 17
-            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
 
             // Exclusion des codes 20 à 26
-            if (typeDocument == TypeDocument.BonDeLivraisonAchat ||
-                typeDocument == TypeDocument.BonDeRetourAchat ||
-                typeDocument == TypeDocument.BonDeLivraisonAchat ||
-                typeDocument == TypeDocument.BonDeRetourAchat ||
+            if (typeDocument == TypeDocument.MouvementEntreeStock ||
+                typeDocument == TypeDocument.MouvementDeSortieStock ||
+                typeDocument == TypeDocument.DepreciationDeStock ||
                 typeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                false)
+                typeDocument == TypeDocument.PreparationDeFabricationStock ||
+                typeDocument == TypeDocument.OrdreDeFabricationStock ||
+                typeDocument == TypeDocument.BonDeFabricationStock)
+            {
+                return false;
+            }
+
+            // Exclusion du document de type SaisieDuRealise (code 46)
+            if (typeDocument == TypeDocument.SaisieDuRealise)
             {
                 return false;
             }
@@ -459,8 +488,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            // Bon de reception (code 7) et Retour fournisseur (code 17)
-            if (typeDocument == TypeDocument.BonDeLivraisonAchat || typeDocument == TypeDocument.BonDeRetourAchat)
+            // Facture comptabilisée vente (code 7) et Facture comptabilisée achat (code 17)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -473,9 +502,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonAchat:           // code 20
-                case TypeDocument.BonDeRetourAchat:              // code 21
-                case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.MouvementEntreeStock:           // code 20
+                case TypeDocument.MouvementDeSortieStock:              // code 21
+                case TypeDocument.DepreciationDeStock:        // code 22
+                case TypeDocument.VirementDeDepotDepotStock:           // code 23
+                case TypeDocument.PreparationDeFabricationStock:                   // code 24
+                case TypeDocument.OrdreDeFabricationStock:          // code 25
+                case TypeDocument.BonDeFabricationStock:                        // code 26
                     return false;
 
                 default:
@@ -490,9 +523,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeLivraisonAchat:              // code 7
-                case TypeDocument.BonDeRetourAchat:                 // code 17
-                case TypeDocument.VirementDeDepotDepotStock:          // code 25
+                case TypeDocument.FactureComptabiliseeVente:              // code 7
+                case TypeDocument.FactureComptabiliseeAchat:                 // code 17
+                case TypeDocument.MouvementEntreeStock:           // code 20
+                case TypeDocument.MouvementDeSortieStock:              // code 21
+                case TypeDocument.DepreciationDeStock:        // code 22
+                case TypeDocument.VirementDeDepotDepotStock:           // code 23
+                case TypeDocument.PreparationDeFabricationStock:                   // code 24
+                case TypeDocument.OrdreDeFabricationStock:          // code 25
+                case TypeDocument.BonDeFabricationStock:                        // code 26
                     return false;
 
                 default:

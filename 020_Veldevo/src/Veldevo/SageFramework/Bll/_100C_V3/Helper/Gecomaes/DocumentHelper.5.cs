@@ -145,11 +145,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
 
-            // Only AvoirRglt keeps the caller's provenance, and only when it is not one of the two
-            // prestation provenances. Every other case stores 0 and also rewrites
-            // document.Provenance to ManuelDocument. The nested switch below, and any caller that
+            // Only FactureVente keeps the caller's provenance. Every other case stores 0 and also rewrites
+            // document.Provenance to Normale. The nested switch below, and any caller that
             // reads the document afterwards, see that rewritten value.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
+            if (document.TypeDocument == DataModel.TypeDocument.FactureVente)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -180,17 +179,36 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // keep the DO_Regime and DO_Transaction set by GetNewF_DOCENTETE.
             switch (document.TypeDocument)
             {
-                case DataModel.TypeDocument.FactureAchat:
-                case DataModel.TypeDocument.DemandeAchat:
+                case DataModel.TypeDocument.DevisVente:
                 case DataModel.TypeDocument.BonDeCommandeVente:
-                case DataModel.TypeDocument.BonDeCommandeAchat:
+                case DataModel.TypeDocument.PreparationDeLivraisonVente:
+                case DataModel.TypeDocument.BonDeLivraisonVente:
+                case DataModel.TypeDocument.FactureComptabiliseeVente:
                     fDocEnTete.DO_Regime = (short)TransactionVentePro.AchatVentePro;
                     fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                     break;
 
-                case DataModel.TypeDocument.BonAvoirAchat:
+                case DataModel.TypeDocument.BonDeRetourVente:
+                case DataModel.TypeDocument.BonAvoirVente:
+                    fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                    fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
+                    break;
+
+                case DataModel.TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case DataModel.ProvenanceDocument.Normale:
+                            fDocEnTete.DO_Regime = (short)TransactionVentePro.AchatVentePro;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
+                            break;
+                        case DataModel.ProvenanceDocument.FactureDeRetour:
+                            fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
+                            break;						
+						case DataModel.ProvenanceDocument.FactureAvoir:
+                            fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
+                        break;
                     }
                     break;
             }
@@ -269,9 +287,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 fDocEnTete.DO_Souche = (short)(document.IdSouche - 1);
             }
 
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
+            if (document.TypeDocument == DataModel.TypeDocument.FactureVente)
             {
-                // The realised delivery date is set only for AvoirRglt, with the same invalid-date
+                // The realised delivery date is set only for FactureVente, with the same invalid-date
                 // handling as DO_DateLivr.
                 fDocEnTete.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -355,10 +373,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Domaine = (short)document.Domaine;
             fDocEnTete.DO_Type = (short)document.TypeDocument;
 
-            // Unlike the sales builder, the other cases store the ManuelDocument value and leave
+            // Unlike the sales builder, the other cases store the Normale value and leave
             // document.Provenance untouched. The nested switch below therefore sees the caller's
             // provenance.
-            if (document.TypeDocument == DataModel.TypeDocument.BonAvoirAchat)
+            if (document.TypeDocument == DataModel.TypeDocument.FactureAchat)
             {
                 fDocEnTete.DO_Provenance = (short)document.Provenance;
             }
@@ -389,19 +407,41 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case DataModel.TypeDocument.FactureAchat:
+                case DataModel.TypeDocument.DemandeAchat:
+                case DataModel.TypeDocument.PreparationDeCommandeAchat:
                 case DataModel.TypeDocument.BonDeCommandeAchat:
+                case DataModel.TypeDocument.BonDeLivraisonAchat:
+                case DataModel.TypeDocument.FactureComptabiliseeAchat:
                     // The regime is written as the literal 11 rather than through an enum member.
                     fDocEnTete.DO_Regime = (short)11;
                     fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                     break;
 
-                case DataModel.TypeDocument.BonDeLivraisonAchat:
+                case DataModel.TypeDocument.BonDeRetourAchat:
                 case DataModel.TypeDocument.BonAvoirAchat:
                     fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
                     fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
                     break;
 
+                case DataModel.TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case DataModel.ProvenanceDocument.Normale:
+                            fDocEnTete.DO_Regime = (short)11;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
+                            break;
+
+                        case DataModel.ProvenanceDocument.FactureDeRetour:
+                            fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
+                            break;						
+
+                        case DataModel.ProvenanceDocument.FactureAvoir:
+                            fDocEnTete.DO_Regime = (short)TransactionVentePro.VenteConsoParticulier;
+                            fDocEnTete.DO_Transaction = (short)TypeTransaction.Vente;
+                            break;
+                    }
+                    break;
             }
 
             /* En-tête du document */
@@ -567,7 +607,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Only these three types receive a delivery date. Other stock types keep the value set
             // by GetNewF_DOCENTETE.
-            if (document.TypeDocument == DataModel.TypeDocument.MouvementEntreeStock || document.TypeDocument == DataModel.TypeDocument.MouvementDeSortieStock || document.TypeDocument == DataModel.TypeDocument.DepreciationDeStock)
+            if (document.TypeDocument == DataModel.TypeDocument.PreparationDeFabricationStock || document.TypeDocument == DataModel.TypeDocument.OrdreDeFabricationStock || document.TypeDocument == DataModel.TypeDocument.BonDeFabricationStock)
             {
                 fDocEnTete.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
@@ -627,9 +667,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Contact = document.Contact;
 
 
-            if (document.TypeDocument != DataModel.TypeDocument.BonDeLivraisonAchat)
+            if (document.TypeDocument != DataModel.TypeDocument.SaisieDuRealise)
             {
-                // Skipped for ReceptionNonLivraison. GetAdressePrincipale below is still called
+                // Skipped for SaisieDuRealise. GetAdressePrincipale below is still called
                 // with NumeroTiers for that type, but its result is reset to 0 further down.
                 this.MapInfoFromF_COMPTET(fDocEnTete, document.NumeroTiers);
             }
@@ -724,8 +764,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // This block must stay after every override above. It clears whatever the document
             // supplied for tiers, payer, collaborator, address, shipping, condition and tariff on
-            // ReceptionNonLivraison.
-            if (document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
+            // SaisieDuRealise.
+            if (document.TypeDocument == DataModel.TypeDocument.SaisieDuRealise)
             {
                 fDocEnTete.DO_NbFacture = (short)0;
                 fDocEnTete.CG_Num = null;

@@ -179,6 +179,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                             default:
                                 break;
                         }
@@ -210,6 +214,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                             default:
                                 break;
                         }
