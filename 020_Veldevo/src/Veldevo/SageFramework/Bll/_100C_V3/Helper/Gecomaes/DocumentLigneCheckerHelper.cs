@@ -270,6 +270,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     case DataModel.DomaineDocument.Stock:
                         ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
+                    case DataModel.DomaineDocument.DocumentInterne:
+                        ligneArticle.RefFournisseur = this.CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                        break;
                 }
             }
         }
@@ -286,6 +289,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var hasConditionnementOnLigne = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
             switch (document.Domaine)
             {
+                case DataModel.DomaineDocument.DocumentInterne:
                 case DataModel.DomaineDocument.Vente:
 
                     DataModel.ArticleStandard articleStandard = article as DataModel.ArticleStandard;
@@ -481,10 +485,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             IList<DataModel.StockEmplacement> listeEmplacement = null;
 
-            // These types bring stock in: reception, sales invoice returns, purchase delivery
+            // These types bring stock in: sales returns, sales invoice returns, purchase delivery
             // notes, normal purchase invoices and location entry notes. Incoming goods are placed
             // on the first reception location found for the article, if there is one.
-            if ((document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
+            if ((document.TypeDocument == DataModel.TypeDocument.BonDeRetourVente)
                 || ((document.TypeDocument == DataModel.TypeDocument.FactureVente) && (document.Provenance == DataModel.ProvenanceDocument.FactureDeRetour))
                 || (document.TypeDocument == DataModel.TypeDocument.BonDeLivraisonAchat)
                 || ((document.TypeDocument == DataModel.TypeDocument.FactureAchat) && (document.Provenance == DataModel.ProvenanceDocument.Normale))
@@ -509,8 +513,56 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
-                        // No location is assigned under this priority; IdEmplacement keeps its
-                        // incoming value of 0.
+                        case DataModel.PrioriteDestockage.EmplacementNonPrincipal:
+                            // Only standard locations that currently hold stock are candidates,
+                            // ordered from the largest stock down.
+                            listeEmplacement =
+                                                        this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
+                                                            .Where(o => o.QteStock > 0 && o.TypeEmplacement == DataModel.TypeEmplacement.Standard)
+                                                            .OrderByDescending(o => o.QteStock).ToList();
+
+                            if (listeEmplacement != null && listeEmplacement.Count > 0)
+                            {
+                                // The largest location that is not the default and can cover the
+                                // whole line comes first. This keeps the default location for when
+                                // nothing else fits.
+                                var emplacement =
+                                    listeEmplacement.FirstOrDefault(
+                                        o => (o.IdEmplacement != idEmplacementDefaut) && (o.QteStock >= ligneArticle.Quantite));
+                                if (emplacement == null)
+                                {
+                                    // Second pass: the smallest location able to cover the line,
+                                    // and here the default may be chosen. Example: stocks 10, 4
+                                    // and 2 with the default holding 10, and quantity 3. The first
+                                    // pass picks the non-default 4. For quantity 5 it finds
+                                    // nothing, and the second pass returns the default, with 10.
+                                    emplacement =
+                                                            listeEmplacement.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                                }
+
+                                // No single location covers the quantity, so the default is used.
+                                // The stock check may still reject the line later.
+                                if (emplacement == null)
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = emplacement.IdEmplacement;
+                                }
+                            }
+                            else
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            }
+
+                            break;
+                        case DataModel.PrioriteDestockage.EmplacementPrincipal:
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+
+                            break;
+                        case DataModel.PrioriteDestockage.ZoneEmplacement:
+                            throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                     }
                 }
                 else
@@ -807,7 +859,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             DataModel.TypeDocument typeDocumentDatadocBase = document.TypeDocument;
-            if ((typeDocumentDatadocBase == DataModel.TypeDocument.BonAvoirAchat))
+            if ((typeDocumentDatadocBase == DataModel.TypeDocument.DepreciationDeStock)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.VirementDeDepotDepotStock)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.PreparationDeFabricationStock)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.OrdreDeFabricationStock)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.BonDeFabricationStock)
+                || (typeDocumentDatadocBase == DataModel.TypeDocument.SaisieDuRealise))
             {
                 throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
@@ -953,6 +1010,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (document.Domaine)
             {
+                case DataModel.DomaineDocument.DocumentInterne:
                 case DataModel.DomaineDocument.Vente:
 
                     if (hasConditionnementOnArticle)
@@ -1151,6 +1209,47 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var domaine = document.Domaine;
             switch (domaine)
             {
+                case DataModel.DomaineDocument.Stock:
+                    if (document.TypeDocument == DataModel.TypeDocument.MouvementDeSortieStock)
+                    {
+                        var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
+                        if ((article.TypeSuiviStock == DataModel.TypeSuiviStock.ParLot) || (article.TypeSuiviStock == DataModel.TypeSuiviStock.Serialise))
+                        {
+                            if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                            {
+                                break;
+                            }
+
+                            // For a lot/serial article, the price is copied from the line that
+                            // brought that lot into stock, so the transformed item keeps its entry
+                            // cost.
+                            var idLigneDocInformationSortie = new DocumentLigneStockHelper(this.Manager, this.CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
+
+                            var ligneDocInformationSortie = this.Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneDocInformationSortie) as DataModel.LigneArticle;
+                            if (ligneDocInformationSortie == null)
+                            {
+                                break;
+                            }
+
+                            ligneArticle.PrixUnitaire = ligneDocInformationSortie.PrixUnitaire;
+                        }
+                        else
+                        {
+                            var stockDepot = this.GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            // With no stock or zero quantity, the average cannot be computed
+                            // without dividing by zero, so the price is left as given.
+                            if ((stockDepot == null) || (stockDepot.QteStock == 0))
+                            {
+                                break;
+                            }
+
+                            // Depot average cost. Example: MontantStock 150 and QteStock 12 give
+                            // 12.50 with 2 decimals.
+                            ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, this.CacheHelper.Arrondis.NombreDecimalesPrix);
+                        }
+                    }
+
+                    break;
                 case DataModel.DomaineDocument.Vente:
                 case DataModel.DomaineDocument.Achat:
                     // A price the caller supplied that is not zero is never recalculated.
@@ -1238,7 +1337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
 
                     break;
-                case DataModel.DomaineDocument.Stock:
+                case DataModel.DomaineDocument.DocumentInterne:
                     ligneArticle.PrixUnitaire = 0;
                     break;
             }
@@ -1361,6 +1460,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             switch (typeNomenclature)
             {
+                case DataModel.TypeNomenclature.CommercialeComposant:
+                    articleType = "composant";
+                    break;
                 case DataModel.TypeNomenclature.ArticleLie:
                     articleType = "lié";
                     break;

@@ -175,8 +175,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 						// they are checked unconditionally.
 						case TypeMouvementStockDocInterne.SortieStock:
 							return true;
-						case TypeMouvementStockDocInterne.Aucun:
 						case TypeMouvementStockDocInterne.EntreeStock:
+						case TypeMouvementStockDocInterne.Aucun:
 						default:
 							return false;
 					}
@@ -249,6 +249,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 						case TypeMouvementStockDocInterne.SortieStock:
 							return false;
 						case TypeMouvementStockDocInterne.Aucun:
+							return true;
 						default:
 							return false;
 					}
