@@ -433,6 +433,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonAvoirVente:
                 case (short)TypeDocument.FactureVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                 case (short)TypeDocument.DemandeAchat:
                 case (short)TypeDocument.PreparationDeCommandeAchat:
                 case (short)TypeDocument.BonDeCommandeAchat:
@@ -440,6 +441,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case (short)TypeDocument.BonDeRetourAchat:
                 case (short)TypeDocument.BonAvoirAchat:
                 case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.DepreciationDeStock:
@@ -1162,6 +1164,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             }
 
                             break;
+                        case ProvenanceDocument.FactureAvoir:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
 
@@ -1227,6 +1236,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = -prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = 0;
+                                    break;
+                            }
+
+                            break;
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
@@ -1239,6 +1264,22 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
 
@@ -1335,6 +1376,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                     break;
                             }
 
+                            break;
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
 
@@ -1457,6 +1501,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
                         default:
                             result = 0;
                             break;
@@ -1528,6 +1576,39 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.ParLot:
                                     result = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHT, quantite);
+                                    break;
+                                default:
+                                    result = 0;
+                                    break;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.ParLot:
+                                    result = montantHT;
+                                    break;
+                                default:
+                                    result = 0;
+                                    break;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    result = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    result = -montantHT / quantite;
                                     break;
                                 default:
                                     result = 0;
@@ -1617,6 +1698,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                    {
+                        return arrondis.NombreDecimalesMontant;
+                    }
+                    else
                     {
                         return arrondis.NombreDecimalesPrix;
                     }
@@ -1914,7 +2000,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // parent line carries the value instead (see MapValoriseAndRefCompose). Every
                 // other nomenclature type values its components.
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant
                                                    || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
@@ -1984,7 +2070,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant
                                                    || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
@@ -2461,6 +2547,18 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             }
                         }
                         break;
+                    case TypeNomenclature.CommercialeComposant:
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        // A composed article needs a non-null component list here. MapInsert
+                        // always passes one.
+                        foreach (F_DOCLIGNE composant in FDocligneNomenclatureList)
+                        {
+                            composant.AR_RefCompose = article.Reference;
+                        }
+
+                        break;
                 }
             }
             else
@@ -2624,6 +2722,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return 1;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            return 2;
+
+                        case ProvenanceDocument.Rectificatif:
+                            return 3;
 
                         default:
                             return 0;
@@ -2800,6 +2906,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
@@ -2807,6 +2914,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -2821,11 +2929,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     break;
 
@@ -2862,6 +2972,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                             break;
                     }
@@ -2898,6 +3010,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     switch (provenenceDocument)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             mapQuantite = true;
                             break;
                     }
@@ -3126,6 +3240,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     switch (provenanceDocument)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             mapQuantite = true;
                             break;
                     }
@@ -3257,8 +3373,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             TypeDocument typeDocument = document.TypeDocument;
 
-            if (typeDocument == TypeDocument.FactureAchat
-                || typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeAchat
+                || typeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
             }
