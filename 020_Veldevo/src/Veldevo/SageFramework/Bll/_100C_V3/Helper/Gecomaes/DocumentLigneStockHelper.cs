@@ -226,11 +226,30 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // return or entry sign reversal is taken from the absolute value.
                 if (dlQuantity < 0)
                 {
+                    if (document.Provenance == ProvenanceDocument.FactureDeRetour)
                     {
+                        if (document.TypeDocument == TypeDocument.FactureAchat) // Facture achat
+                        {
+                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
+                        }
 
-                        // With a negative quantity, a supplier return or an accounting-side stock
-                        // exit takes the batch out of stock.
-                        if (document.TypeDocument == TypeDocument.BonDeRetourVente) // Retour Fournisseur
+                        if (document.TypeDocument == TypeDocument.FactureVente) // Facture vente
+                        {
+                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
+                        }
+                    }
+                    else
+                    {
+                        // With a negative quantity, a sales delivery note or a Normale sales
+                        // invoice puts the batch back into stock.
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale)) // Bon de livraison vente
+                        {
+                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
+                        }
+
+                        // With a negative quantity, a purchase delivery note or a Normale purchase
+                        // invoice takes the batch out of stock.
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale)) // Bon de livraison achat
                         {
                             SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, idDocLigne, Math.Abs(dlQuantity), repository, guidCreateur);
                         }
@@ -238,6 +257,12 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 }
                 else
                 {
+                    // FactureDeRetour documents are only allowed to carry a negative batch
+                    // quantity; a zero or positive one throws.
+                    if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        throw new ApplicationException();
+                    }
                     // Positive or zero quantities follow the line's stock movement code: 1 is an
                     // entry; 0, 2 and 3 are exits, and a missing code writes nothing.
                     switch (fDocLigne.DL_MvtStock)
@@ -374,23 +399,84 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
                     return;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            // Quantity awaiting inspection only moves when the location is of the
+                            // Contrôle type, so it tracks the subset of stock held in such
+                            // locations.
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+                case TypeDocument.OrdreDeFabricationStock:
+                    break;
+                case TypeDocument.BonDeCommandeVente:
+                    fartStock.AS_QteRes += quantite;
+                    break;
+                case TypeDocument.PreparationDeLivraisonVente:
+                    fartStock.AS_QtePrepa += quantite;
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    // The HT amount is applied with the quantity's sign and not the CMUP value; a
+                    // line of -4 for 20 HT raises the stock value by 20 while quantities stay
+                    // unchanged.
+                    fartStock.AS_MontSto -= signeQuantite * montantHT;
+                    break;
+                case TypeDocument.BonDeFabricationStock:
+                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourAchat:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
                     break;
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            break;
+                        case ProvenanceDocument.Normale:
+                            // For this provenance the value is recomputed without rounding and
+                            // multiplied by the sign, so a negative quantity still adds a positive
+                            // amount; quantity -2 and CMUP 5 give -2 * 5 * -1 = +10, while the
+                            // quantity itself drops by 2.
+                            montantStock = cmup * quantite * signeQuantite;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            fartStock.AS_MontSto += montantHT;
+                            break;
+                    }
                     break;
-                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -398,7 +484,21 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fartStock.AS_QteSto += quantite;
+                    fartStock.AS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                    fartStock.AS_QteCom += quantite;
+                    break;
+                case TypeDocument.BonDeCommandeAchat:
+                    fartStock.AS_QteCom += quantite;
+                    break;
+                case TypeDocument.MouvementEntreeStock:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fartStock.AS_MontSto += signeQuantite * montantHT;
@@ -408,6 +508,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fartStock.AS_QteAControler += quantite;
                     }
                     break;
+                case TypeDocument.MouvementDeSortieStock:
+                    // Here the already signed CMUP value is multiplied by the sign again, so a
+                    // negative quantity still lowers the value; quantity -2 at CMUP 5 gives
+                    // montantStock -10 and the value drops by 10 while the quantity rises by 2.
+                    fartStock.AS_MontSto -= signeQuantite * montantStock;
+                    fartStock.AS_QteSto -= quantite;
+                    break;
+                // Any type not listed is treated as an internal document whose entry or exit
+                // direction comes from its cached configuration; other directions leave the row
+                // unchanged.
                 default:
                     {
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
@@ -535,23 +645,73 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return;
+                case TypeDocument.BonDeCommandeVente:
+                    fGamStock.GS_QteRes += quantite;
+                    break;
+                case TypeDocument.PreparationDeLivraisonVente:
+                    fGamStock.GS_QtePrepa += quantite;
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourAchat:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            break;
+                        case ProvenanceDocument.Normale:
+                            // For this provenance the unit price is rebuilt from the HT amount,
+                            // rounded to price precision, then multiplied back by the quantity and
+                            // its sign; 100 HT over 3 units at 2 decimals gives 33.33 * 3 = 99.99.
+                            // A negative quantity yields a positive amount.
+                            montantStock = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * signeQuantite;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
+                    }
                     break;
-                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeRetourVente:
                     fGamStock.GS_QteSto += quantite;
                     fGamStock.GS_MontSto += montantStock;
                     if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -559,7 +719,27 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fGamStock.GS_QteSto += quantite;
+                    fGamStock.GS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    // The HT amount is applied with the quantity's sign and not the CMUP value; a
+                    // line of -4 for 20 HT raises the stock value by 20 while quantities stay
+                    // unchanged.
+                    fGamStock.GS_MontSto -= signeQuantite * montantHT;
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                    fGamStock.GS_QteCom += quantite;
+                    break;
+                case TypeDocument.BonDeCommandeAchat:
+                    fGamStock.GS_QteCom += quantite;
+                    break;
+                case TypeDocument.MouvementEntreeStock:
                     // Value comes from the HT amount taken with the quantity's sign, while the
                     // stored quantity moves by the raw signed quantity.
                     fGamStock.GS_MontSto += signeQuantite * montantHT;
@@ -569,6 +749,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStock.GS_QteAControler += quantite;
                     }
                     break;
+                case TypeDocument.MouvementDeSortieStock:
+                    // For variants the HT amount is used with the quantity's sign rather than the
+                    // CMUP value used for the same document type on the article row.
+                    fGamStock.GS_MontSto -= signeQuantite * montantHT;
+                    fGamStock.GS_QteSto -= quantite;
+                    break;
+                // Any type not listed is treated as an internal document whose entry or exit
+                // direction comes from its cached configuration; other directions leave the row
+                // unchanged.
                 default:
                     {
                         var docInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
@@ -680,17 +869,80 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // article and variant rows.
             switch (document.TypeDocument)
             {
+                case TypeDocument.PreparationDeLivraisonVente:
+                    fArtStockEmpl.AE_QtePrepa += quantite;
+                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
                     }
                     break;
                 case TypeDocument.BonDeRetourVente:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
                     break;
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                    break;
+                case TypeDocument.DepreciationDeStock:
+                    break;
+                case TypeDocument.BonDeCommandeAchat:
+                    break;
+                case TypeDocument.DevisVente:
+                    break;
+                case TypeDocument.BonDeRetourAchat:
+                    fArtStockEmpl.AE_QteSto -= quantite;
+                    break;
+                case TypeDocument.FactureComptabiliseeAchat:
+                    break;
+                case TypeDocument.VirementDeDepotDepotStock:
+                    break;
+                case TypeDocument.FactureComptabiliseeVente:
+                    break;
+                case TypeDocument.OrdreDeFabricationStock:
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    break;
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
@@ -699,26 +951,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fArtStockEmpl.AE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.BonAvoirVente:
-                    switch (document.Provenance)
-                    {
-                    }
-                    break;
-                case TypeDocument.DevisVente:
-                    break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.MouvementDeSortieStock:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeFabricationStock:
                     break;
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeFabricationStock:
+                    break;
+                case TypeDocument.BonAvoirVente:
                     break;
                 case TypeDocument.DemandeAchat:
-                    fArtStockEmpl.AE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Contrôle)
-                    {
-                        fArtStockEmpl.AE_QteAControler += quantite;
-                    }
                     break;
                 // Types not listed are internal documents whose configured direction decides
                 // whether the location quantity goes up or down.
@@ -825,17 +1067,80 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // article and variant rows.
             switch (document.TypeDocument)
             {
+                case TypeDocument.PreparationDeLivraisonVente:
+                    fGamStockEmpl.GE_QtePrepa += quantite;
+                    break;
                 case TypeDocument.BonDeLivraisonVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
                     }
                     break;
                 case TypeDocument.BonDeRetourVente:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
                     break;
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                    break;
+                case TypeDocument.DepreciationDeStock:
+                    break;
+                case TypeDocument.BonDeCommandeAchat:
+                    break;
+                case TypeDocument.DevisVente:
+                    break;
+                case TypeDocument.BonDeRetourAchat:
+                    fGamStockEmpl.GE_QteSto -= quantite;
+                    break;
+                case TypeDocument.FactureComptabiliseeAchat:
+                    break;
+                case TypeDocument.VirementDeDepotDepotStock:
+                    break;
+                case TypeDocument.FactureComptabiliseeVente:
+                    break;
+                case TypeDocument.OrdreDeFabricationStock:
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    break;
+                case TypeDocument.BonDeCommandeVente:
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
@@ -844,26 +1149,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         fGamStockEmpl.GE_QteAControler += quantite;
                     }
                     break;
-                case TypeDocument.BonAvoirVente:
-                    switch (document.Provenance)
-                    {
-                    }
-                    break;
-                case TypeDocument.DevisVente:
-                    break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.MouvementDeSortieStock:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeFabricationStock:
                     break;
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeFabricationStock:
+                    break;
+                case TypeDocument.BonAvoirVente:
                     break;
                 case TypeDocument.DemandeAchat:
-                    fGamStockEmpl.GE_QteSto += quantite;
-                    if (typeEmplacement == TypeEmplacement.Contrôle)
-                    {
-                        fGamStockEmpl.GE_QteAControler += quantite;
-                    }
                     break;
                 // Types not listed are internal documents whose configured direction decides
                 // whether the location quantity goes up or down.
