@@ -193,15 +193,29 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             // Types not listed in either group return null rather than throwing.
             switch (typeDocument)
             {
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.BonAvoirAchat:
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 case TypeDocument.DocumentInterne1:
@@ -522,9 +536,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
         /// <param name="guidUtilisateur">L'utilisateur qui réalise l'action.</param>
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
-            // Only customer quotes (DevisEnCours) and supplier quotes (DevisFournisseur) may be
+            // Only customer quotes (DevisVente) and supplier quotes (DemandeAchat) may be
             // deleted. Any other type throws.
-            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -809,21 +823,35 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             Document doc = null;
             switch (type)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     doc = new DocumentVente(type);
                     break;
 
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     doc = new DocumentAchat(type);
                     break;
 
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     doc = new DocumentStock(type);
                     break;
 
@@ -860,7 +888,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
             // Posted invoices are always refused here, whichever public overload calls this
             // method.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1024,7 +1052,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, additionalData, fDocLigne.DL_Qte.Value, nbDecimalQ, guidCreateurChecked);
 
                 // $180208.1$ S'il y a lieu, mise à jour du prix standard.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     PrixAchatHelper helper = new PrixAchatHelper(this.Manager);
                     Article article = this.Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
