@@ -356,17 +356,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 if (p_interne.cbIndice.GetValueOrDefault() != 0)
                 {
                     // Indices 1-7 map to the seven internal types. Any other non-zero index keeps
-                    // the default Bl instead of throwing.
-                    var typeDoc = TypeDocument.BonDeLivraisonVente;
+                    // the default DocumentInterne1 instead of throwing.
+                    var typeDoc = TypeDocument.DocumentInterne1;
 
                     switch (p_interne.cbIndice.GetValueOrDefault())
                     {
                         case 1:
-                            typeDoc = TypeDocument.BonDeLivraisonVente;
+                            typeDoc = TypeDocument.DocumentInterne1;
                             break;
 
                         case 2:
-                            typeDoc = TypeDocument.BonDeCommandeVente;
+                            typeDoc = TypeDocument.DocumentInterne2;
                             break;
 
                         case 3:

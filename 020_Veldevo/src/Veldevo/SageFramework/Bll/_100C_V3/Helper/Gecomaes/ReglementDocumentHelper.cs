@@ -312,14 +312,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Only invoices and credit notes are refused here. Every other document type passes.
+        /// Only posted sales and purchase invoices are refused here. Every other document type passes.
         /// </summary>
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             switch (typeDocument)
             {
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                     throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
         }
