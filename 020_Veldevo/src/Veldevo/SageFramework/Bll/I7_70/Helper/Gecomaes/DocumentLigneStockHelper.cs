@@ -169,12 +169,24 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					// absolute quantity is always used.
 					if (dlQuantite < decimal.Zero)
 					{
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
 						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+							if (document.TypeDocument == TypeDocument.FactureAchat)
+							{
+								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
+							}
+							if (document.TypeDocument == TypeDocument.FactureVente)
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+						}
+						else
+						{
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale))
+							{
+								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
+							}
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale))
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(dlQuantite), repository, guidCreateur);
 							}
@@ -182,6 +194,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					else
 					{
+						// Positive quantities are not accepted for documents from this origin.
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+						{
+							throw new ApplicationException();
+						}
 
 						// The movement kind on the line decides the direction: an entry creates a
 						// lot record, while the other two kinds consume from an existing lot.
@@ -282,17 +299,29 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeCommandeVente:
 					fartStock.AS_QteRes += quantite;
 					break;
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QtePrepa += quantite;
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonVente:
+					fartStock.AS_QteSto -= quantite;
+					fartStock.AS_MontSto -= montant;
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fartStock.AS_QteSto += quantite;
+					fartStock.AS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -303,6 +332,44 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// This branch recomputes the value without rounding and multiplies by
+							// the sign. For -2 at 10.00 it gives (-20.00) × (-1) = +20.00, so the
+							// value always rises while the quantity follows the sign.
+							montant = (cmup * quantite) * coefficient;
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							break;
+						case ProvenanceDocument.FactureAvoir:
+							// An invoice of the FactureAvoir origin changes only the stock value, using the
+							// line's net amount; the quantity is left as is.
+							fartStock.AS_MontSto += montantHT;
+							break;
+					}
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
@@ -310,11 +377,23 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					// so a positive quantity lowers the value and a negative one raises it.
 					fartStock.AS_MontSto -= (coefficient * montantHT);
 					break;
+				case TypeDocument.PreparationDeCommandeAchat:
+					fartStock.AS_QteCom += quantite;
+					break;
 				case TypeDocument.BonDeCommandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.DemandeAchat:
-					fartStock.AS_QteCom += quantite;
+				case TypeDocument.MouvementEntreeStock:
+					fartStock.AS_MontSto += (coefficient * montantHT);
+					fartStock.AS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
+					fartStock.AS_MontSto -= (coefficient * montant);
+					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -405,17 +484,29 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeCommandeVente:
 					fGamStock.GS_QteRes += quantite;
 					break;
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonVente:
+					fGamStock.GS_QteSto -= quantite;
+					fGamStock.GS_MontSto -= montant;
+					break;
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStock.GS_QteSto += quantite;
+					fGamStock.GS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += montant;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -426,16 +517,67 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// For variants, an invoice of the Normale origin derives the unit price from the
+							// net amount, rounded to price precision, and then signs it. For
+							// example, 100.00 / 3 at 2 decimals gives 33.33, then × 3 × 1 gives
+							// 99.99.
+							montant = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * coefficient;
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							break;
+						case ProvenanceDocument.FactureAvoir:
+							fGamStock.GS_MontSto += montantHT;
+							break;
+					}
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
 				case TypeDocument.BonAvoirAchat:
 					fGamStock.GS_MontSto -= (coefficient * montantHT);
 					break;
+				case TypeDocument.PreparationDeCommandeAchat:
+					fGamStock.GS_QteCom += quantite;
+					break;
 				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
-				case TypeDocument.DemandeAchat:
-					fGamStock.GS_QteCom += quantite;
+				case TypeDocument.MouvementEntreeStock:
+					fGamStock.GS_MontSto += (coefficient * montantHT);
+					fGamStock.GS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
+					// Unlike the item-level overload, which uses the cost-based value here, the
+					// variant value for this document type is moved by the signed net amount.
+					fGamStock.GS_MontSto -= (coefficient * montantHT);
+					fGamStock.GS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
 				case TypeDocument.DocumentInterne2:
@@ -522,29 +664,71 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fArtStockEmpl.AE_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonAchat:
 					fArtStockEmpl.AE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.BonDeCommandeAchat:
-				case TypeDocument.DemandeAchat:
+				case TypeDocument.BonDeRetourVente:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fArtStockEmpl.AE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fArtStockEmpl.AE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fArtStockEmpl.AE_QteSto += quantite;
+							break;
+					}
+					break;
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					fArtStockEmpl.AE_QteSto -= quantite;
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
@@ -618,29 +802,71 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStockEmpl.GE_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonAchat:
 					fGamStockEmpl.GE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonAvoirAchat:
-				case TypeDocument.BonDeCommandeAchat:
-				case TypeDocument.DemandeAchat:
+				case TypeDocument.BonDeRetourVente:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fGamStockEmpl.GE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStockEmpl.GE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStockEmpl.GE_QteSto += quantite;
+							break;
+					}
+					break;
+				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.BonDeRetourAchat:
+					fGamStockEmpl.GE_QteSto -= quantite;
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
