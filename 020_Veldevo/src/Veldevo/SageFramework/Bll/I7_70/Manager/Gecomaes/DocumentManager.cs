@@ -159,7 +159,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         {
             // Both sales and purchase posted-invoice types are excluded, so "en cours" means every
             // document of the domain except posted invoices.
-            var critFactureComptaVente = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            var critFactureComptaVente = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeVente);
             var critFactureComptaAchat = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, critFactureComptaVente, critFactureComptaAchat);
             // The domain filter is ANDed onto the invoice exclusions.
@@ -284,17 +284,28 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             // in the internal labels. DemandeAchat throws, and any other value returns null.
             switch (typeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     // FirstOrDefault returns null if the label list has no entry for the type.
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
                 case TypeDocument.DocumentInterne1:
@@ -305,6 +316,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 case TypeDocument.DocumentInterne6:
                 case TypeDocument.SaisieDuRealise:
                     return documentHelper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+                case TypeDocument.DemandeAchat:
+                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I7 de Sage !");
                 default:
                     return null;
             }
@@ -340,7 +353,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             // Only the seven internal document types are accepted, and any other type throws
             // before the lookup.
             if (!new List<TypeDocument>()
-                {
+                { TypeDocument.DocumentInterne1,
+                  TypeDocument.DocumentInterne2,
+                  TypeDocument.DocumentInterne3,
+                  TypeDocument.DocumentInterne4,
+                  TypeDocument.DocumentInterne5,
+                  TypeDocument.DocumentInterne6,
                   TypeDocument.SaisieDuRealise }.Any(o => o == typeDocument))
             {
                 var libelleDocumentType = typeDocument.ToString();
@@ -596,8 +614,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         /// <param name="guidUtilisateur">Guid de l'utilisateur pour de la sécurité des actions</param>
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
-            // Only TypeDocument.DemandeAchat and TypeDocument.DemandeAchat pass this guard.
-            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
+            // Only TypeDocument.DevisVente and TypeDocument.DemandeAchat pass this guard.
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -880,21 +898,32 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             Document document = null;
             switch (type)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                    document = new DocumentVente(type);
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                    document = new DocumentVente(type);
-                    break;
-                case TypeDocument.FactureAchat:
                     document = new DocumentAchat(type);
                     break;
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -924,8 +953,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
         private string InsertEntetePrivate(Document document, Guid? guidCreateurChecked, bool useSageProcess = true)
         {
             if (document == null) throw new ArgumentNullException();
-            // Only TypeDocument.FactureComptabiliseeAchat is refused at this point.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            // Only TypeDocument.FactureComptabiliseeVente is refused at this point.
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1092,7 +1121,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 documentLigneHelper.GestionStock(ligneDto, additionalData, ligneDto.DL_Qte.Value, indiceMvt,guidCreateurChecked);
                 // The article's purchase price is updated only for supplier receipt notes and
                 // purchase notes. No other document type touches it.
-                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.FactureAchat)
                 {
                     var prixAchatHelper = new Veldevo.SageFramework.Bll.I7_70.Helper.PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
