@@ -259,7 +259,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case DomaineDocument.DocumentInterne:
                     ArticleStandard articleStandard = article as ArticleStandard;
                     bool isConditionnementArticle = articleStandard != null && articleStandard.IdConditionnement > 0;
-                    // Sales and till: an article with packagings accepts one of its packaging
+                    // Sales and internal: an article with packagings accepts one of its packaging
                     // names or, when it has no main packaging, its sales unit. An article without
                     // packagings and without VenteAuDebit accepts only its sales unit.
                     if (conditionnementIsNotEmpty)
@@ -394,9 +394,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     CheckEmplacement(ligneArticle.IdDepot, ligneArticle.IdEmplacement);
                 }
-                else if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat
-                      || document.TypeDocument == TypeDocument.BonDeRetourVente
-                      || document.TypeDocument == TypeDocument.BonAvoirAchat)
+                else if (document.TypeDocument == TypeDocument.BonDeRetourVente
+                      || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour)
+                      || document.TypeDocument == TypeDocument.BonDeLivraisonAchat
+                      || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale)
+                      || document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     // Receptions and returns go to the first transit location of the depot when
                     // there is one, and otherwise to the default location.
@@ -668,12 +670,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             DocumentLigneStockHelper documentLigneStockHelper = new DocumentLigneStockHelper(Manager, CacheHelper);
             // Batch and serial lines must not have been consumed by an exit before they can be
-            // deleted. Montant lines need enough stock to remove their quantity.
+            // deleted. CMUP lines need enough stock to remove their quantity.
             switch (article.TypeSuiviStock)
             {
                 case TypeSuiviStock.ParLot:
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
+                    break;
+                case TypeSuiviStock.CMUP:
+                    CheckStockSuffisantSuppression(f_DOCLIGNE);
                     break;
             }
         }
@@ -681,7 +686,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckDocumentTraiteParFramework(TypeDocument typeDocument, string numeroDocument)
         {
             Document document = CacheHelper.GetDocument(typeDocument, numeroDocument);
-            // Only the sales, purchase, stock and till domains are handled. The document types
+            // Only the sales, purchase, stock and internal domains are handled. The document types
             // listed below are refused even within those domains.
             switch (document.Domaine)
             {
@@ -696,7 +701,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception(String.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -1267,6 +1277,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             }
                         }
                     }                    
+                }
+
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                {
+                    string typeArticleText = String.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
+                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);
+                    if (idEmplacement != 0)
+                    {
+                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
+                    }
                 }
             }
         }

@@ -57,6 +57,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 
 				case TypeDocument.DocumentInterne1:
@@ -278,6 +279,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
+						case TypeMouvementStockDocInterne.Aucun:
+							return true;
 
 						default:
 							return false;
@@ -313,6 +316,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.PreparationDeFabricationStock:
 				case TypeDocument.OrdreDeFabricationStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 				
 				case TypeDocument.DocumentInterne1:
@@ -338,7 +342,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 		}
 
 		/// <summary>
-		/// Ticket is absent here but present in EstDocumentAGestionStockNumeroLotSerie, so
+		/// SaisieDuRealise is absent here but present in EstDocumentAGestionStockNumeroLotSerie, so
 		/// FIFO/LIFO and lot/serial handling differ for receipts.
 		/// </summary>
 		internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
@@ -401,6 +405,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 				case TypeDocument.VirementDeDepotDepotStock:
 				case TypeDocument.BonDeFabricationStock:
+				case TypeDocument.SaisieDuRealise:
 					return true;
 				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
@@ -636,6 +641,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.MouvementDeSortieStock:
+				case TypeDocument.SaisieDuRealise:
 					// Outgoing documents: a negative quantity turns the exit into an entry.
 					if (!quantiteSaisiePositive)
 						return TypeMouvement.EntreeQuantite;
