@@ -248,6 +248,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // Must run after the components are built, because it also sets DL_Valorise
                     // and AR_RefCompose on the component rows.
                     MapValoriseAndRefCompose(article, fDocLigneArticle, FDocligneNomenclatureList);
+
+                    // The price is recomputed from the components only for an editable CommercialeComposant article
+                    // whose components differ from the default bill. An unchanged default bill
+                    // keeps the price already mapped on the article line.
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    {
+                        CalculPrixArticleCompose(fDocLigneArticle, FDocligneNomenclatureList);
+                    }
                 }
             }
 
@@ -1067,6 +1075,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     break;
                             }
                             break;
+                        case ProvenanceDocument.FactureAvoir:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            DefinePrixRU(fDocLigne, cmup, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
                 case TypeDocument.PreparationDeCommandeAchat:
@@ -1120,6 +1135,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = -prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = 0;
+                                    break;
+                            }
+                            break;
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
@@ -1132,6 +1162,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaire, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
                             break;
@@ -1179,6 +1224,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     // that document type.
                     switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             switch (article.TypeSuiviStock)
                             {
@@ -1212,6 +1260,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                             }
+                            break;
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = cmup;
                             break;
                     }
                     break;
@@ -1334,6 +1385,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            cmup = 0;
+                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
@@ -1362,6 +1419,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             break;
                         case TypeSuiviStock.Serialise:
                         case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.LIFO:
                         case TypeSuiviStock.ParLot:
                             // This case and the matching AchatFacture duplication case use the
                             // whole line amount, not a unit cost. They are also rounded with the
@@ -1396,6 +1455,36 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     cmup = 0;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.FIFO:
+                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = montantHT;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // Negated for a transformed purchase invoice. Example: an HT
+                                    // amount of 50 over 5 units gives -10.
+                                    cmup = -montantHT / quantite;
                                     break;
                             }
                             break;
@@ -1434,6 +1523,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     switch (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            cmup = 0;
+                            break;
                         default:
                             // For internal documents, a cost given on the line replaces the
                             // computed CMUP.
@@ -1468,6 +1560,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonAvoirAchat:
                     return arrondi.NombreDecimalesMontant;
                 case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                    {
+                        return arrondi.NombreDecimalesMontant;
+                    }
                     return arrondi.NombreDecimalesPrix;
             }
 
@@ -1573,9 +1669,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             fDocLigne.DL_Escompte = (short)(article.TypeEscompte == TypeEscompte.Soumis ? 0 : 1);
 
-            // Assemblages, BonsTravail lines and stock issues do not store the given unit price
+            // CommercialeComposant articles, DocumentInterne lines and stock issues do not store the given unit price
             // here.
-            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 Int16 arrondi = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondi);
@@ -1788,15 +1884,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // Any type other than Kit counts as a composed container.
+                // Any type other than CommercialeCompose counts as a composed container.
                 bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                // Request parameters are used for an editable non-virtual bill or for a virtual
+                // Request parameters are used for an editable non-ArticleLie bill or for an ArticleLie
                 // bill.
-                if (article.AutorisationModificationNomenclatureEnSaisie)
+                if (article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     CleParametreNomenclatureDico cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1846,11 +1942,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 bool articleConteneurTypeCompose = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant;
+                bool ligneValorisee = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                if (article.AutorisationModificationNomenclatureEnSaisie)
+                if (article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     CheckNomenclatureEnCascade(tupleNomenclatureList);
@@ -2238,8 +2334,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Outside sales, the line is always valued and not tied to a composed article. For a kit,
-        /// the parent line is valued and the components are not; for an assemblage it is the other
+        /// Outside sales, the line is always valued and not tied to a composed article. For a CommercialeCompose kit,
+        /// the parent line is valued and the components are not; for a CommercialeComposant assemblage it is the other
         /// way round. Both kinds tag the components with the parent reference.
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
@@ -2254,8 +2350,35 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             switch (article.TypeNomenclature)
             {
                 case TypeNomenclature.Aucune:
+                case TypeNomenclature.Fabrication:
+                case TypeNomenclature.ArticleLie:
                     fDocLigneArticle.DL_Valorise = 1;
                     fDocLigneArticle.AR_RefCompose = null;
+                    break;
+                case TypeNomenclature.CommercialeCompose:
+                    fDocLigneArticle.DL_Valorise = 1;
+                    fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                    if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                    {
+                        foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
+                        {
+                            fDocLigneNomenclature.DL_Valorise = 0;
+                            fDocLigneNomenclature.AR_RefCompose = article.Reference;
+                        }
+                    }
+
+                    break;
+                case TypeNomenclature.CommercialeComposant:
+                    fDocLigneArticle.DL_Valorise = 0;
+                    fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                    // This branch iterates without a null check, which the CommercialeCompose branch has.
+                    foreach (var fDocLigneNomenclature in FDocligneNomenclatureList)
+                    {
+                        fDocLigneNomenclature.AR_RefCompose = article.Reference;
+                    }
+
                     break;
             }
         }
@@ -2406,6 +2529,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return 1;
+                        case ProvenanceDocument.FactureAvoir:
+                            return 2;
+                        case ProvenanceDocument.Rectificatif:
+                            return 3;
                         case ProvenanceDocument.Normale:
                         default:
                             return 0;
@@ -2594,9 +2723,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    // For internal documents, the BL quantity is set unless the movement is Ecart
-                    // or Entree.
-                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
+                    // For internal documents, the BL quantity is set unless the movement is Aucun
+                    // or EntreeStock.
+                    if (typeMouvementStockDocInterne != TypeMouvementStockDocInterne.Aucun && typeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }
@@ -2619,6 +2748,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_QtePL = Decimal.Round(quantite, arrondiQuantite);
                             break;
                     }
