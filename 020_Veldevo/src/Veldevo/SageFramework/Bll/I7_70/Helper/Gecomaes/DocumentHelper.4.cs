@@ -178,12 +178,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 criterias.Add(criteria);
             }
 
-            var critereActivite = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.PreparationDeCommandeAchat);
-            criterias.Add(critereActivite);
-
-            var critereSql = new CriteriaComparison("DO_Type", ComparisonOperator.LessThan, (int)TypeDocument.BonDeLivraisonAchat);
-            criterias.Add(critereSql);
-
             var result = new CriteriaLogical(LogicalOperator.And, criterias);
 
             return result;
@@ -342,12 +336,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Invoices and credit notes keep their project code. The provenance is not used by this
+        /// Posted invoices keep their project code. The provenance is not used by this
         /// rule.
         /// </summary>
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonAvoirAchat || typeDocument == TypeDocument.FactureAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -359,8 +353,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonAvoirAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                     return false;
 
                 default:
@@ -372,17 +370,42 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
-                case TypeDocument.PreparationDeCommandeAchat:
+                // A FactureAchat whose provenance is FactureDeRetour keeps its depot. Every other
+                // provenance allows the change.
+                case TypeDocument.FactureAchat:
+                    {
+                        if (provenance == ProvenanceDocument.FactureDeRetour)
+                        { return false; }
+
+                        else
+                        { return true; }
+                    }
+
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
                     return true;
 
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
@@ -398,6 +421,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
 
                         var typeMvt = infoDocInterne.TypeMouvementStockDocInterne;
+                        // Documents whose movement type is EntreeStock or SortieStock keep
+                        // their depot.
+                        if (typeMvt == TypeMouvementStockDocInterne.EntreeStock || typeMvt == TypeMouvementStockDocInterne.SortieStock)
+                        {
+                            return false;
+                        }
 
                         return true;
                     }
@@ -412,7 +441,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return false;
 
                 default:
@@ -424,8 +459,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return false;
 
                 default:
@@ -435,7 +478,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonAvoirAchat || typeDocument == TypeDocument.FactureAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -447,7 +490,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return false;
 
                 default:
@@ -459,8 +508,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonAvoirAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
                 default:
