@@ -113,14 +113,27 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         switch (data.Champ)
                         {
+                            case DataModel.ChampsDocumentUpdate.Statut:
+                                ConvertToStatutMotifDevis(data.Value);
+                                break;
                             case DataModel.ChampsDocumentUpdate.DateLivraison:
                                 CheckDateLivraison(data.Value);
+                                break;
+                            case DataModel.ChampsDocumentUpdate.Affaire:
+                                CheckSectionAnalytique(data.Value);
+                                break;
+                            case DataModel.ChampsDocumentUpdate.Expedition:
+                                CheckModeExpedition(data.Value);
                                 break;
                             case DataModel.ChampsDocumentUpdate.Representant:
                                 CheckRepresentant(data.Value);
                                 break;
                             // These fields are accepted with no value check here.
-                            case DataModel.ChampsDocumentUpdate.Affaire:
+                            case DataModel.ChampsDocumentUpdate.Reference:
+                            case DataModel.ChampsDocumentUpdate.Entete1:
+                            case DataModel.ChampsDocumentUpdate.Entete2:
+                            case DataModel.ChampsDocumentUpdate.Entete3:
+                            case DataModel.ChampsDocumentUpdate.Entete4:
                                 break;
                             case DataModel.ChampsDocumentUpdate.Depot:
                                 CheckDepot(data.Value);

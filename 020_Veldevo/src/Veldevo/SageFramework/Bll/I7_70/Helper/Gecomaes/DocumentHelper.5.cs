@@ -35,10 +35,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Throws for Ouvert and Livre. Every other status passes through unchanged.
+        /// Throws for Perdu and Confirme. Every other status passes through unchanged.
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
         {
+            if (statutDocument == StatutDocument.Perdu || statutDocument == StatutDocument.Confirme)
+            {
+                throw new ArgumentException($@"Le statut {statutDocument} n'existe pas dans la version {VersionSageString} de Sage !");
+            }
         }
 
         /// <summary>
@@ -150,14 +154,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
             else
             {
                 entity.DO_Provenance = (short)0;
-                // The model is also rewritten to VenteClassique, so the provenance switch below
+                // The model is also rewritten to Normale, so the provenance switch below
                 // takes case 0 and later readers of the document see the same value as
                 // DO_Provenance.
                 document.Provenance = ProvenanceDocument.Normale;
@@ -182,18 +186,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // whatever GetNewF_DOCENTETE put there.
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     entity.DO_Regime = (short)21;
                     entity.DO_Transaction = (short)11;
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureVente:
                     // A provenance other than 0, 1 or 2 leaves both fields unset.
                     switch ((int)document.Provenance)
                     {
@@ -277,7 +283,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 entity.DO_Souche = (short)(document.IdSouche - 1);
             }
 
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 entity.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -366,7 +372,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
             // Gestion du N° provenance
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureAchat)
             {
                 entity.DO_Provenance = (short)document.Provenance;
             }
@@ -400,14 +406,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     entity.DO_Regime = (short)11;
                     entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     entity.DO_Regime = (short)25;
                     entity.DO_Transaction = (short)21;
                     break;
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureAchat:
                     // A provenance other than 0, 1 or 2 leaves DO_Regime and DO_Transaction unset.
                     switch ((int)document.Provenance)
                     {
@@ -586,11 +594,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 entity.DO_Tiers = document.NumeroTiers;
             }
 
-            // Only transfers, withdrawal slips and entry slips get a delivery date. Other types
+            // Only manufacturing preparations, orders and notes get a delivery date. Other types
             // keep the unset value from GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock ||
-                document.TypeDocument == TypeDocument.MouvementDeSortieStock ||
-                document.TypeDocument == TypeDocument.MouvementEntreeStock)
+            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock ||
+                document.TypeDocument == TypeDocument.OrdreDeFabricationStock ||
+                document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 entity.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
@@ -644,8 +652,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.DO_Coord04 = document.Donnee4;
             entity.DO_Imprim = (short)(document.EstImprime ? 1 : 0);
             entity.DO_Contact = document.Contact;
-            // A production output slip has no third party, so no customer data is loaded.
-            if (document.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            // A SaisieDuRealise document has no third party, so no customer data is loaded.
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 MapInfoFromF_COMPTET(entity, document.NumeroTiers);
             }
@@ -738,8 +746,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             entity.DO_Piece = document.NumeroDocument;
             // This block runs last so that it overrides anything the document supplied for these
-            // fields on a production output slip.
-            if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
+            // fields on a SaisieDuRealise document.
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 entity.DO_NbFacture = 0;
                 entity.CG_Num = null;

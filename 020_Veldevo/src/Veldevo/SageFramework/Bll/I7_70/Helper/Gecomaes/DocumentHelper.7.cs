@@ -173,6 +173,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeVente:
@@ -199,6 +203,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                         }
                         break;
                     case TypeDocument.FactureComptabiliseeAchat:
