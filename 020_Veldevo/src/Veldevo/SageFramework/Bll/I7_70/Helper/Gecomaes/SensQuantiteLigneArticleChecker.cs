@@ -54,14 +54,34 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                    return new Tuple<bool, string>(false, string.Format(@"les documents de type {0}", document.TypeDocument));
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.VirementDeDepotDepotStock:
-                    return new Tuple<bool, string>(false, string.Format(@"les documents de type {0}", document.TypeDocument));
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
                     return new Tuple<bool, string>(true, string.Empty);
+                // For these two types the answer depends on where the document came from: a FactureDeRetour
+                // origin forbids negatives, and an origin not listed throws.
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return new Tuple<bool, string>(true, string.Empty);
+                        case ProvenanceDocument.FactureDeRetour:
+                            return new Tuple<bool, string>(false, string.Format(@"les documents de type {0} de provenance {1}", document.TypeDocument, document.Provenance));
+                        default:
+                            throw new ApplicationException(string.Format(@"La détermination de la possibilite de quantité négative n'est pas implémentée pour les {0} de provenance {1} !", document.TypeDocument, document.Provenance));
+                    }
                 // Internal documents fall through to a rule based on their stock movement type,
                 // read from the cache.
                 case TypeDocument.DocumentInterne1:
@@ -77,14 +97,18 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             var documentInterneInfo = CacheHelper.GetDocumentInterneInfo(document.TypeDocument);
 
-            // Only manufacturing creation allows negatives; every other known movement, including
+            // Only SaisieDuRealise allows negatives; every other known movement, including
             // none, forbids them.
             switch (documentInterneInfo.TypeMouvementStockDocInterne)
             {
                 case TypeMouvementStockDocInterne.Aucun:
                 case TypeMouvementStockDocInterne.EntreeStock:
                 case TypeMouvementStockDocInterne.SortieStock:
+                case TypeMouvementStockDocInterne.GainFinancier:
+                case TypeMouvementStockDocInterne.PerteFinanciere:
                     return new Tuple<bool, string>(false, string.Format(@"les documents interne de type {0}", documentInterneInfo.TypeMouvementStockDocInterne));
+                case TypeMouvementStockDocInterne.SaisieDuRealise:
+                    return new Tuple<bool, string>(true, string.Empty);
                 default:
                     throw new ApplicationException(string.Format(@"La détermination de la possibilité de quantité négative n'est pas implémentée pour le type de document interne '{0}' !", documentInterneInfo.TypeMouvementStockDocInterne));
             }

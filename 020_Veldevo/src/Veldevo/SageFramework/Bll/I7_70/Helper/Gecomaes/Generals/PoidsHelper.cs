@@ -7,8 +7,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
     internal class PoidsHelper : AbstractSageManagerable
     {
         /// <summary>
-        /// Builds the factor to turn a weight in the given unit into grams, negated for delivery
-        /// notes and invoices.
+        /// Builds the factor to turn a weight in the given unit into grams, negated for return
+        /// and credit-note origins.
         /// </summary>
         public PoidsHelper(ISageManager manager) : base(manager)  { }
 
@@ -21,6 +21,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
         {
             decimal unitePoid = 1;
             int signe = 1;
+
+            // Return and credit-note origins get a negative sign so the weight is subtracted.
+            if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
+            {
+                signe = -1;
+            }
 
             switch (unitePoids)
             {
