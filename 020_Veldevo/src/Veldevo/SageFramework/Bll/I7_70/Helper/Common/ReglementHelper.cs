@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
         public ReglementHelper(ISageManager manager) : base(manager)
         {
             // Application types whose users are looked up when resolving creator names.
-            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite };
+            _typeApplicationSageCollection = new List<TypeApplicationSage> { TypeApplicationSage.Comptabilite, TypeApplicationSage.GestionCommerciale };
         }
 
         #region Properties
@@ -73,6 +73,21 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             DateTime dtEcheance = date.Date;
             switch (reglement.TypeConditionReglement)
             {
+                case TypeConditionReglement.JourNet:
+                    dtEcheance = dtEcheance.AddDays(reglement.NbJour).Date;
+                    break;
+                case TypeConditionReglement.FinMoisCivil:
+                    dtEcheance = dtEcheance.GetEndOfMonth().Date;
+                    // Days are rounded up to whole months from the end of the start month, e.g. 45
+                    // days gives 2 months, so 10 March becomes 31 May.
+                    int nbMois = reglement.NbJour / 30;
+                    if (reglement.NbJour % 30 > 0)
+                    {
+                        nbMois++;
+                    }
+
+                    dtEcheance = dtEcheance.AddMonths(nbMois).GetEndOfMonth().Date;
+                    break;
                 case TypeConditionReglement.FinMois:
                     // Adds days then goes to the end of that month, e.g. 30 days from 15 January
                     // gives 28 or 29 February.

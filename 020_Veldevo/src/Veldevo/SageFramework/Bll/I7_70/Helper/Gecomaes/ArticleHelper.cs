@@ -198,6 +198,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         throw new ArgumentException(string.Format("Le type de nomenclature {0} ne permet pas la modification de la composition de la nomenclature en saisie !", article.TypeNomenclature));
       }
 
+      // Nomenclature
+      if (article.TypeNomenclature == TypeNomenclature.Aucune && article.SaisieVariable)
+      {
+        throw new Exception(string.Format("La saisie variable n'est utilisable que dans le cas d'un article à nomenclature."));
+      }
+
       // Only Composant articles keep their manufacturing fields, checked against 0–999 (0–9999 for
       // the number of parcels). Every other type has them reset, with QuantiteCompose set to 1.
       if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant)
@@ -245,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
     {
       if (article.VenteAuDebit)
       {
-        if (article.TypeSuiviStock == TypeSuiviStock.ParLot)
+        if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
         {
           throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
         }
@@ -1042,7 +1048,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
       }
 
-      if (articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
+      if (articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot || articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise)
       {
         throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
       }
@@ -1876,7 +1882,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
     {
       if (idConditionnement != 0)
       {
-        if (typeSuiviStock == TypeSuiviStock.ParLot)
+        if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Serialise)
         {
           throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.ParLot, TypeSuiviStock.Serialise));
         }

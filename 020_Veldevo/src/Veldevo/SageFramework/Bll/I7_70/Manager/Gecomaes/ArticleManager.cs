@@ -369,8 +369,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
 
             TypeNomenclature typeNomenclature = (TypeNomenclature)fArticle.AR_Nomencl.Value;
 
-            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.CMUP || typeSuiviStock == TypeSuiviStock.ParLot))
+            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
                 throw new Exception($"Le type de suivi de stock '{typeSuiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
+
+            if (typeSuiviStock != TypeSuiviStock.Aucun && (typeNomenclature == TypeNomenclature.CommercialeComposant || typeNomenclature == TypeNomenclature.CommercialeCompose))
+                throw new Exception($"Le type de suivi de stock '{typeSuiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
 
 
             if (string.IsNullOrWhiteSpace(fArticle.AR_CodeBarre))
