@@ -445,10 +445,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     return DomaineDocument.Vente;
                 case AbonnementTypeTiers.Fournisseur: // FOURNISSEUR
                     return DomaineDocument.Achat;
-                case AbonnementTypeTiers.Interne: // CENTRALE D'ACHAT
-                    return DomaineDocument.Achat;
+                case AbonnementTypeTiers.Interne: // INTERNE
+                    return DomaineDocument.DocumentInterne;
                 default:
-                    // Any tiers type other than client, supplier or purchasing centre stops the
+                    // Any tiers type other than client, supplier or internal stops the
                     // insert here.
                     throw new Exception(String.Format("Impossibilité de déterminer le Domaine de document à partir du Type de tiers d'abonnement {0} !", aboTypeTiers));
             }

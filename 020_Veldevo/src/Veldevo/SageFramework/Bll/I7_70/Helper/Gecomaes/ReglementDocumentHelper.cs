@@ -361,7 +361,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             // The two posted invoice types cannot receive a payment schedule, so they are rejected
             // before any database work.
-            if ((typeDocument == TypeDocument.FactureVente) || (typeDocument == TypeDocument.FactureVente))
+            if ((typeDocument == TypeDocument.FactureComptabiliseeVente) || (typeDocument == TypeDocument.FactureComptabiliseeAchat))
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
