@@ -45,14 +45,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         return true;
                     }
 
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -134,11 +140,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                     return false;
 
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                     return false;
 
                 // The check applies only to positive quantities, and only when negative stock is
@@ -146,13 +153,48 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeRetourAchat:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                    return !isQuantiteNegative && isGestionStockNegatifInterdite;
+
+                case TypeDocument.MouvementDeSortieStock:
                     return !isQuantiteNegative && isGestionStockNegatifInterdite;
 
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                            return !isQuantiteNegative && isGestionStockNegatifInterdite;
+                        default:
+                            return false;
+                    }
+
+                // For this type the sign condition depends on the origin. FactureDeRetour checks
+                // regardless of sign, Normale checks only negative quantities, and FactureAvoir never
+                // checks.
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.Normale:
+                            return isQuantiteNegative && isGestionStockNegatifInterdite;
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        default:
+                            return false;
+                    }
+
+                // Here only negative quantities are checked, the opposite of BonDeLivraisonVente.
+                case TypeDocument.BonDeLivraisonAchat:
+                    return isQuantiteNegative && isGestionStockNegatifInterdite;
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -166,6 +208,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     {
                         case TypeMouvementStockDocInterne.SortieStock:
                             return true;
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return false;
                         case TypeMouvementStockDocInterne.EntreeStock:
                             return false;
                         default:
@@ -189,18 +233,45 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     return false;
 
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return true;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
+                        default:
+                            return false;
+                    }
 
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
+                        default:
+                            return false;
+                    }
+
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DevisVente:
                 case TypeDocument.DepreciationDeStock:
                     return false;
 
@@ -210,9 +281,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                 case TypeDocument.DocumentInterne2:
-                    // Among internal documents, only the inventory movement accepts negative
+                    // Among internal documents, only the Aucun movement accepts negative
                     // quantities.
                     TypeMouvementStockDocInterne typeMouvementDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                    if (typeMouvementDocInterne == TypeMouvementStockDocInterne.Aucun)
+                    {
+                        return true;
+                    }
+                    else
                     {
                         {
                             return false;
@@ -235,13 +311,20 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.SaisieDuRealise:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -264,20 +347,33 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         }
 
         /// <summary>
-        /// For subcontractor invoices, FIFO/LIFO applies only to the Sage and Internet origins,
-        /// never to eCommerce300.
+        /// For invoices, FIFO/LIFO applies only to the Normale and FactureDeRetour origins,
+        /// never to FactureAvoir.
         /// </summary>
         internal static bool EstDocumentAGestionStockFIFOLIFO(Document document, ICacheHelper helper)
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
+
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+                        default:
+                            return false;
+                    }
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -305,15 +401,29 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.SaisieDuRealise:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
 
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                     return true;
+
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+                        default:
+                            return false;
+                    }
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -342,14 +452,27 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
 
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.VirementDeDepotDepotStock:
                     return true;
+
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+                        default:
+                            return false;
+                    }
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -381,12 +504,17 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonAchat:
+                    return quantite > decimal.Zero;
 
                 // On a delivery note, a negative quantity is a return into stock.
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeRetourVente:
+                    return quantite > decimal.Zero;
+
+                case TypeDocument.MouvementEntreeStock:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -407,6 +535,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
+                // The sign that counts as an entry is reversed between the Normale and FactureDeRetour
+                // origins.
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            return quantite < decimal.Zero;
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantite > decimal.Zero;
+                        default:
+                            return false;
+                    }
+
                 default:
                     return false;
             }
@@ -419,14 +560,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                     return true;
+
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureAchat:
+                    // For invoices, only the FactureAvoir origin forbids lot/serial
+                    // numbers.
+                    return document.Provenance == ProvenanceDocument.FactureAvoir;
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -450,10 +598,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Returns the quantity as stock sees it. Subcontractor purchase invoices coming from
-        /// eCommerce300 or Internet carry the opposite sign to stock, so they are negated. Every
-        /// other document and origin is returned unchanged, for example 5 stays 5 on a Sage invoice
-        /// but becomes -5 from Internet.
+        /// Returns the quantity as stock sees it. Sales and purchase invoices coming from
+        /// FactureAvoir or FactureDeRetour carry the opposite sign to stock, so they are negated. Every
+        /// other document and origin is returned unchanged, for example 5 stays 5 on a Normale invoice
+        /// but becomes -5 from FactureDeRetour.
         /// </summary>
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
@@ -461,9 +609,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Only these two document types are reversed. Adding another online document type here
             // changes the sign of all of its quantities.
-            if (document.TypeDocument == TypeDocument.FactureAchat || document.TypeDocument == TypeDocument.FactureAchat)
+            if (document.TypeDocument == TypeDocument.FactureVente || document.TypeDocument == TypeDocument.FactureAchat)
             {
-                if (document.Provenance == ProvenanceDocument.FactureDeRetour || document.Provenance == ProvenanceDocument.FactureAvoir)
+                if (document.Provenance == ProvenanceDocument.FactureAvoir || document.Provenance == ProvenanceDocument.FactureDeRetour)
                 {
                     quantiteEffective = -quantiteEffective;
                 }
@@ -491,7 +639,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 // On these documents a positive quantity is an entry and a negative one is an
                 // exit, both forced.
-                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     if (!quantiteSaisiePositive)
                     {
                         return TypeMouvement.SortieQuantite;
@@ -501,15 +651,94 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                 // On these documents a positive quantity is an exit and a negative one an entry,
                 // the reverse of the group above.
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.SaisieDuRealise:
                     if (!quantiteSaisiePositive)
                     {
                         return TypeMouvement.EntreeQuantite;
                     }
 
                     return TypeMouvement.SortieQuantite;
+
+                // FactureDeRetour and Normale origins move stock in opposite directions for the same sign.
+                // Any other origin produces no movement.
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieQuantite;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeQuantite;
+                            }
+
+                        case ProvenanceDocument.Normale:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeQuantite;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieQuantite;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeQuantite;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieQuantite;
+                            }
+
+                        // This origin yields the value movements (EntreeFrancs, SortieFrancs) rather than the
+                        // quantity ones, as does BonAvoirAchat below.
+                        case ProvenanceDocument.FactureAvoir:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.EntreeFrancs;
+                            }
+                            else
+                            {
+                                return TypeMouvement.SortieFrancs;
+                            }
+
+                        case ProvenanceDocument.Normale:
+                            if (!quantiteSaisiePositive)
+                            {
+                                return TypeMouvement.SortieQuantite;
+                            }
+                            else
+                            {
+                                return TypeMouvement.EntreeQuantite;
+                            }
+
+                        default:
+                            return TypeMouvement.Aucun;
+                    }
+
+                case TypeDocument.BonAvoirAchat:
+                    if (!quantiteSaisiePositive)
+                    {
+                        return TypeMouvement.EntreeFrancs;
+                    }
+                    else
+                    {
+                        return TypeMouvement.SortieFrancs;
+                    }
 
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne3:
@@ -554,15 +783,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         /// <summary>
         /// Returns the factor that turns one unit of the given weight unit into grams. The sign
-        /// follows the document's origin: eCommerce300 and Internet documents get a negative
+        /// follows the document's origin: FactureAvoir and FactureDeRetour documents get a negative
         /// factor, the same reversal that GetQuantiteEffective applies to their quantities. For
-        /// example, Kilo from Internet gives -1000 and Kilo from Sage gives 1000.
+        /// example, Kilo from FactureDeRetour gives -1000 and Kilo from Normale gives 1000.
         /// </summary>
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             // The sign is held apart from the magnitude so the unit switch below stays the same
             // for every origin. The two are only combined in the return.
             int multi = 1;
+
+            if (provenance == ProvenanceDocument.FactureAvoir
+                || provenance == ProvenanceDocument.FactureDeRetour)
+            {
+                multi = -1;
+            }
 
             // An unknown unit keeps this factor of 1, so it is treated as grams rather than
             // rejected. With a negative origin the result is then -1.
@@ -590,7 +825,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // The int sign is widened to decimal, so the product keeps the exact decimal factor.
-            // For example, Milligramme from eCommerce300 gives -0.001.
+            // For example, Milligramme from FactureAvoir gives -0.001.
             return multi * conversion;
         }
 
@@ -631,23 +866,25 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Tells whether shipping costs can come from the shipping mode. A subcontractor TTC
-        /// invoice allows this only when it comes from Sage.
+        /// Tells whether shipping costs can come from the shipping mode. A sales invoice
+        /// allows this only when its origin is Normale.
         /// </summary>
         internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
         {
             switch (typeDocument)
             {
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
 
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
 
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
+                    if (provenanceDocument != ProvenanceDocument.Normale)
                     {
                         return false;
                     }

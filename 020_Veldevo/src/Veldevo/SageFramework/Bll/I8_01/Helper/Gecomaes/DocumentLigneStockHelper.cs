@@ -196,19 +196,44 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 // then booked as an entry or an exit, depending on document type and origin.
                 if (dlQuantite < 0)
                 {
+                    if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                    { //provenance FactureDeRetour est toujours en sortie
+                        if (document.TypeDocument == TypeDocument.FactureAchat)
+                        {
+                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
+                        }
+                        if (document.TypeDocument == TypeDocument.FactureVente)
+                        {
+                            EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
+                        }
+                    }
+                    else
                     {
                         // && binds tighter than ||. A delivery note always re-enters stock here,
                         // whatever its origin, while a customer invoice does so only when its
-                        // origin is Gecom.
+                        // origin is Normale.
                         if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || document.TypeDocument == TypeDocument.FactureVente &&
-                            false)
+                            document.Provenance == ProvenanceDocument.Normale)
                         {
                             EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, deNo, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
+                        }
+                        // The same precedence applies: a purchase receipt always takes stock out
+                        // here, while a supplier invoice does so only when its origin is Normale.
+                        if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.FactureAchat &&
+                                  document.Provenance == ProvenanceDocument.Normale)
+                        {
+                            SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, deNo, dlMvtStock, dlNo, Math.Abs(dlQuantite), f_LOTSERIERepository, guidCreateur);
                         }
                     }
                 }
                 else
                 {
+                    if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                    { //provenance FactureDeRetour est toujours en sortie
+                        // With a zero or positive quantity, a document of FactureDeRetour origin is refused
+                        // with an exception that carries no message.
+                        throw new ApplicationException();
+                    }
                     // An exit takes dlQte as it is, with its sign, while an entry takes its
                     // absolute value. A DL_MvtStock value not listed here records no lot movement.
                     switch (fDocLigne.DL_MvtStock)
@@ -332,6 +357,53 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montant;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montant;
+                            // Only customer invoices of FactureDeRetour origin release quarantine counts on
+                            // the way out. A Normale customer invoice never touches
+                            // AS_QteAControler.
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // A Normale supplier invoice recomputes the value without rounding and
+                            // multiplied by sens, so a negative quantite still adds a positive
+                            // value. For example -2 at 10 gives 10 * -2 * -1 = 20 while the
+                            // quantity drops by 2. The rounding is applied later in
+                            // CreateOrUpdate.
+                            montant = cmup * quantite * sens;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            // Receipts into a quarantine location also count as quantity waiting
+                            // for control. Issues from quarantine must subtract it the same way,
+                            // so the two sides stay balanced.
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            // A FactureAvoir supplier invoice changes only the stock value, by the
+                            // raw line total; the quantity is left as it is.
+                            fartStock.AS_MontSto += montantHT;
+                            break;
                     }
                     break;
                 case TypeDocument.BonDeCommandeVente:
@@ -342,15 +414,28 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     fartStock.AS_QtePrepa += quantite;
                     break;
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                     // A supplier credit note changes only the value: sens times the line total is
                     // subtracted, and the quantity does not move.
                     fartStock.AS_MontSto -= sens * montantHT;
                     break;
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montant;
+                    break;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fartStock.AS_QteSto += quantite;
+                    fartStock.AS_MontSto += montant;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                    fartStock.AS_QteCom += quantite;
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     // A stock entry slip values the stock with the line total times sens, not with
@@ -489,20 +574,73 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                     fGamStock.GS_QtePrepa += quantite;
                     break;
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montant;
                     break;
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                    fGamStock.GS_QteSto += quantite;
+                    fGamStock.GS_MontSto += montant;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montant;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // For variants the supplier invoice value is rebuilt from the line
+                            // total. The unit price is rounded to the price precision, then
+                            // multiplied by quantite and sens. For example 100 / 3 = 33.3333 at 4
+                            // decimals, times 3, gives 99.9999. A zero quantite would already have
+                            // thrown at the sens computation.
+                            montant = (decimal.Round((montantHT / quantite), (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite) * sens;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montant;
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            // A FactureAvoir supplier invoice changes only the variant stock value,
+                            // by the raw line total; the quantity is left as it is.
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
+                case TypeDocument.BonAvoirAchat:
                     // A supplier credit note changes only the variant value, by sens times the
                     // line total; the quantity does not move.
                     fGamStock.GS_MontSto -= sens * montantHT;
+                    break;
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                    fGamStock.GS_QteCom += quantite;
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     // The variant stock entry slip is also valued with the line total times sens.
@@ -627,20 +765,47 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fArtStockEmpl.AE_QtePrepa += quantite;
                     break;
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:
@@ -744,20 +909,47 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     fGamStockEmpl.GE_QtePrepa += quantite;
                     break;
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler -= quantite;
+                            }
+                            break;
                     }
                     break;
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto += quantite;
                     if (typeEmplacement == TypeEmplacement.Contrôle)
                     {
                         fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler += quantite;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
                     }
                     break;
                 default:
