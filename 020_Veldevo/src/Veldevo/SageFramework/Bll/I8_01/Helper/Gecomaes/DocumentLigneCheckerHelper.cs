@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         /// <summary>
         /// Filled only when empty. Purchases use the document supplier's reference, the other
-        /// domains the main supplier's, and AchatAutomatique leaves it empty.
+        /// domains the main supplier's (AchatAutomatique, which left it empty, names no defined domain).
         /// </summary>
         private void InitializeIfEmptyRefFournisseur(LigneArticle ligneArticle, Document document)
         {
@@ -307,13 +307,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
                             break;
                         }
-                    case DomaineDocument.Achat:
-                        {
-                            break;
-                        }
                     case DomaineDocument.Vente:
                         {
                             ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        }
+                    case DomaineDocument.Achat:
+                        {
+                            ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseur(ligneArticle.RefArticle, document.NumeroTiers, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                         }
                     case DomaineDocument.DocumentInterne:
@@ -329,7 +330,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         #region Conditionnement
 
         /// <summary>
-        /// Validates or defaults the conditionnement per domain. Vente/Planning accept a
+        /// Validates or defaults the conditionnement per domain. Vente/DocumentInterne accept a
         /// conditionnement of the article, or else the sales unit name. Achat expects the supplier
         /// price unit when there is one, otherwise the sales unit. Stock accepts only the sales
         /// unit. An empty value is then filled from idUniteVente, or with an empty string when that
@@ -540,7 +541,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             List<StockEmplacement> stockEmplacementOrdonnees = null;
             // These document types take stock from a transit location when one holds this article,
             // otherwise the default location.
-            if ((document.TypeDocument == TypeDocument.BonDeLivraisonVente && document.Provenance == ProvenanceDocument.Normale))
+            if (document.TypeDocument == TypeDocument.BonDeRetourVente
+                || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour)
+                || document.TypeDocument == TypeDocument.BonDeLivraisonAchat
+                || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale)
+                || document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
                                                                                .Where(o => o.TypeEmplacement == TypeEmplacement.Transit)
@@ -567,6 +572,48 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
             switch (prioriteDestockage)
             {
+                case PrioriteDestockage.EmplacementNonPrincipal:
+                    {
+                        stockEmplacementOrdonnees = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
+                                                                               .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
+                                                                               .OrderByDescending(o => o.QteStock)
+                                                                               .ToList();
+
+                        if (stockEmplacementOrdonnees != null && stockEmplacementOrdonnees.Count > 0)
+                        {
+                            // Maximum-stock priority: first choose a non-default location that
+                            // covers the whole quantity, largest stock first. Otherwise choose the
+                            // smallest location that still covers it, default included. Failing
+                            // both, use the default location.
+                            var stockEmplacement = stockEmplacementOrdonnees.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+
+                            if (stockEmplacement == null)
+                            {
+                                stockEmplacement = stockEmplacementOrdonnees.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                            }
+
+                            if (stockEmplacement == null)
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            }
+                            else
+                            {
+                                ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
+                            }
+                        }
+                        else
+                        {
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+                        }
+
+                        break;
+                    }
+                case PrioriteDestockage.EmplacementPrincipal:
+                    {
+                        //On laisse le process Sage gérer le choix de l'emplacement
+                        ligneArticle.IdEmplacement = idEmplacementDefaut;
+                        break;
+                    }
                 case PrioriteDestockage.ZoneEmplacement:
                     {
                         throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
@@ -665,7 +712,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                 }
 
-                if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
+                if (article.TypeSuiviStock == TypeSuiviStock.Serialise)
                 {
                     // A serial number identifies a single unit, so a line of more than one unit
                     // cannot keep it.
@@ -830,18 +877,21 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.ParLot:
-                case TypeSuiviStock.FIFO:
-                case TypeSuiviStock.LIFO:
                     {
                         stockHelper.CheckLotInNonSortie(ligneArticle.Id);
+                        break;
+                    }
+                case TypeSuiviStock.CMUP:
+                    {
+                        CheckStockSuffisantSuppression(f_DOCLIGNE);
                         break;
                     }
             }
         }
 
         /// <summary>
-        /// Only Achat, Planning, Vente and Stock documents are handled, and the listed tariff,
-        /// conditionnement and production types are refused even within those domains.
+        /// Only Achat, DocumentInterne, Vente and Stock documents are handled, and the listed stock
+        /// types 22-26 and SaisieDuRealise are refused even within those domains.
         /// </summary>
         private void CheckDocumentTraiteParFramework(TypeDocument typeDocument, string numeroDocument)
         {
@@ -860,9 +910,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception(string.Format("Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !", document.TypeDocument));
             }
         }
@@ -1239,9 +1292,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         #region Check Prix et remise
 
         /// <summary>
-        /// Price defaults per domain. Stock: only EntreeProduit lines are priced, from the original
+        /// Price defaults per domain. Stock: only MouvementDeSortieStock lines are priced, from the original
         /// lot entry or from the depot's average value. Vente/Achat: only a zero price is filled
-        /// in. Planning: always forced to 0.
+        /// in. DocumentInterne: always forced to 0.
         /// </summary>
         private void CheckOrInitializePrixUnitaire(LigneArticle ligneArticle, Document document)
         {
@@ -1249,7 +1302,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case DomaineDocument.Stock:
                     {
-                        // For EntreeProduit the price is always overwritten when a source exists,
+                        // For MouvementDeSortieStock the price is always overwritten when a source exists,
                         // even if the caller supplied one.
                         if (document.TypeDocument != TypeDocument.MouvementDeSortieStock)
                         {
@@ -1257,7 +1310,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         }
 
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
-                        if ((article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) || (article.TypeSuiviStock == TypeSuiviStock.FIFO || article.TypeSuiviStock == TypeSuiviStock.LIFO))
+                        if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
                         {
                             if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie)) break;
 
@@ -1377,7 +1430,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         }
 
         /// <summary>
-        /// EntreeProduit lines never carry discounts; all three are cleared. On other documents
+        /// MouvementDeSortieStock lines never carry discounts; all three are cleared. On other documents
         /// negative discounts are refused, and the error message gives the discount number (1 to
         /// 3).
         /// </summary>
@@ -1619,6 +1672,27 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                                         numeroLotSerie + "' de l'article '" + article.Reference +
                                                         "' sur le dépot " + depot.Intitule + " !");
                         }
+                    }
+                }
+
+                // Quantity-tracked articles are checked against depot stock, and also against the
+                // location stock when a location is given.
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                {
+                    var typeArticleText = string.IsNullOrWhiteSpace(typeArticle)
+                                             ? string.Empty
+                                             : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
+
+                    CheckStockArticle(quantite,
+                                       article,
+                                       idGamme1,
+                                       idGamme2,
+                                       idDepot,
+                                       typeArticleText);
+
+                    if (idEmplacement != 0)
+                    {
+                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
                     }
                 }
                 #endregion

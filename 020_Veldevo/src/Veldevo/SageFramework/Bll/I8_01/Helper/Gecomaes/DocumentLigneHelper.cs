@@ -216,6 +216,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -1450,6 +1451,50 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = 0;
                             break;
+
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = cmup;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    // Without a lot or serial number, the cost is left at its
+                                    // current value.
+                                    if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                                    {
+                                        fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    }
+
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = cmup;
+                            break;
                     }
 
                     break;
@@ -1801,7 +1846,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// <param name="document">Le document de départ</param>
         private static short GetDlTNomenclature(Article article, Document document)
         {
-            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.OrdreDeFabricationStock)
+            if (document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 throw new Exception("La gestion de fabrication n'est pas implémenté dans cette version du framework !");
             }
@@ -2378,6 +2423,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     return 0;
                 case DomaineDocument.Achat:
+                case DomaineDocument.Stock:
                 default:
                     throw new NotImplementedException(string.Format("L'obtention du prix unitaire pour le domaine '{0}' n'est pas gérée dans cette version du framework !", document.Domaine));
             }
@@ -2700,7 +2746,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private void MapTaxeArticle(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle, bool useSageProcess)
         {
             // Stock and miscellaneous documents carry no tax on their lines.
-            if (new[] { DomaineDocument.Stock }.Contains(ligneArticle.Domaine))
+            if (new[] { DomaineDocument.Stock, DomaineDocument.DocumentInterne }.Contains(ligneArticle.Domaine))
             {
                 return;
             }
@@ -3023,6 +3069,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     switch (cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
+                        case TypeMouvementStockDocInterne.EntreeStock:
                             break;
                         default:
                             fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
@@ -3276,6 +3323,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     var typeMouvementStockDocInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            fDocLigne.DL_DateBL = document.Date;
+                            break;
                         default:
                             break;
                     }
