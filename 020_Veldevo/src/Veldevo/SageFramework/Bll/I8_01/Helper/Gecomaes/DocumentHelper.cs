@@ -81,30 +81,43 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     document = new DocumentVente(typeDocument);
                     break;
 
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     document = new DocumentAchat(typeDocument);
-                    break;
-
-                case TypeDocument.VirementDeDepotDepotStock:
-                    document = new DocumentStock(typeDocument);
                     break;
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                    document = new DocumentStock(typeDocument);
+                    break;
+
+                case TypeDocument.VirementDeDepotDepotStock:
+                    document = new DocumentDepotDepot();
+                    break;
+
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     document = new DocumentInterne(typeDocument);
                     break;
 
@@ -337,29 +350,29 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     continue;
                 }
 
-                TypeDocument typeDocument = TypeDocument.MouvementEntreeStock;
+                TypeDocument typeDocument = TypeDocument.DocumentInterne1;
                 switch (item.cbIndice ?? 0)
                 {
                     case 1:
-                        typeDocument = TypeDocument.MouvementEntreeStock;
+                        typeDocument = TypeDocument.DocumentInterne1;
                         break;
                     case 2:
-                        typeDocument = TypeDocument.MouvementDeSortieStock;
+                        typeDocument = TypeDocument.DocumentInterne2;
                         break;
                     case 3:
-                        typeDocument = TypeDocument.VirementDeDepotDepotStock;
+                        typeDocument = TypeDocument.DocumentInterne3;
                         break;
                     case 4:
                         typeDocument = TypeDocument.DocumentInterne4;
                         break;
                     case 5:
-                        typeDocument = TypeDocument.PreparationDeLivraisonVente;
+                        typeDocument = TypeDocument.DocumentInterne5;
                         break;
                     case 6:
                         typeDocument = TypeDocument.DocumentInterne6;
                         break;
                     case 7:
-                        typeDocument = TypeDocument.VirementDeDepotDepotStock;
+                        typeDocument = TypeDocument.SaisieDuRealise;
                         break;
                     default:
                         break;

@@ -128,7 +128,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // An open document is any document in the domain that is neither a posted sales
             // invoice nor a posted supplier invoice.
             string propTypeDocument = "TypeDocument";
-            Criteria crit1 = new CriteriaComparison(propTypeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            Criteria crit1 = new CriteriaComparison(propTypeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeVente);
             Criteria crit2 = new CriteriaComparison(propTypeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             Criteria criropTforPreparation = new CriteriaLogical(LogicalOperator.And, crit1, crit2);
 
@@ -223,16 +223,28 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             // type not listed returns null.
             switch (typeDocument)
             {
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 case TypeDocument.DocumentInterne1:
@@ -243,6 +255,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 case TypeDocument.DocumentInterne6:
                 case TypeDocument.SaisieDuRealise:
                     return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.DemandeAchat:
+                    throw new ArgumentException("Le type de document Demande d'achat n'existe pas dans la version I8 de Sage !");
 
                 default:
                     return null;
@@ -511,7 +526,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
             //Seul les types 0 et DemandeAchat (càd devis vente et devis achat), seront autorisés pour la suppression de devis
-            if (typeDocument != TypeDocument.DemandeAchat &&
+            if (typeDocument != TypeDocument.DevisVente &&
                 typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
@@ -772,22 +787,34 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             switch (type)
             {
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                    document = new DocumentVente(type);
+                    break;
+
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                    document = new DocumentVente(type);
-                    break;
-
-                case TypeDocument.PreparationDeCommandeAchat:
                     document = new DocumentAchat(type);
                     break;
 
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
                     break;
 
@@ -820,7 +847,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // Only a posted sales invoice is refused here. A posted supplier invoice reaches
             // CheckInfosDocument.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
