@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -361,11 +361,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                || typeDocument == TypeDocument.FactureVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
                 || typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
-                || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.OrdreDeFabricationStock)
+                || typeDocument == TypeDocument.DepreciationDeStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 return false;
             }
@@ -374,27 +374,41 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Checked in order: types that are always refused, then BonAvoir, which depends on origin,
+        /// Checked in order: types that are always refused, then FactureAchat, which depends on origin,
         /// then types always allowed, then internal documents, which depend on their stock
         /// movement. Any other type is allowed.
         /// </summary>
         private bool CanUpdateChampsDepot(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureVente
-                || typeDocument == TypeDocument.BonDeRetourAchat
-                || typeDocument == TypeDocument.PreparationDeCommandeAchat
+            if (typeDocument == TypeDocument.BonDeLivraisonVente
+                || typeDocument == TypeDocument.FactureVente
                 || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.FactureVente)
+                || typeDocument == TypeDocument.BonDeRetourAchat
+                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
+                || typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.DepreciationDeStock
+                || typeDocument == TypeDocument.BonDeFabricationStock
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.PreparationDeFabricationStock)
             {
                 return false;
             }
-            else if (typeDocument == TypeDocument.BonAvoirVente)
+            else if (typeDocument == TypeDocument.FactureAchat)
             {
+                // A FactureAchat keeps its depot only when its origin is FactureDeRetour. From any other
+                // origin the depot can be changed.
+                if (provenance == ProvenanceDocument.FactureDeRetour)
+                {
+                    return false;
+                }
                 return true;
             }
-            else if (typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.MouvementDeSortieStock ||
-                     typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente ||
-                     typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonDeRetourAchat)
+            else if (typeDocument == TypeDocument.DevisVente || typeDocument == TypeDocument.BonDeCommandeVente || typeDocument == TypeDocument.PreparationDeLivraisonVente || typeDocument == TypeDocument.BonDeRetourVente ||
+                     typeDocument == TypeDocument.BonAvoirVente || typeDocument == TypeDocument.DemandeAchat || typeDocument == TypeDocument.PreparationDeCommandeAchat ||
+                     typeDocument == TypeDocument.BonDeCommandeAchat || typeDocument == TypeDocument.BonAvoirAchat || typeDocument == TypeDocument.SaisieDuRealise)
             {
                 return true;
             }
@@ -424,6 +438,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
+            if (typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.DepreciationDeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock)
+            {
+                return false;
+            }
 
             return true;
         }
@@ -431,14 +455,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                || typeDocument == TypeDocument.FactureVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
                 || typeDocument == TypeDocument.MouvementEntreeStock
-                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.DepreciationDeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.BonDeRetourVente
-                || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
                 || typeDocument == TypeDocument.DemandeAchat)
             {
                 return false;
@@ -449,7 +473,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -459,13 +483,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private bool CanUpdateChampsRepresentant(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
+            if (typeDocument == TypeDocument.MouvementEntreeStock
+                || typeDocument == TypeDocument.DepreciationDeStock
+                || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
+                || typeDocument == TypeDocument.OrdreDeFabricationStock
+                || typeDocument == TypeDocument.BonDeFabricationStock)
+            {
+                return false;
+            }
 
             return true;
         }
 
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente ||
+                typeDocument == TypeDocument.FactureComptabiliseeAchat ||
+                typeDocument == TypeDocument.MouvementEntreeStock ||
+                typeDocument == TypeDocument.DepreciationDeStock ||
+                typeDocument == TypeDocument.MouvementDeSortieStock ||
+                typeDocument == TypeDocument.BonDeFabricationStock ||
+                typeDocument == TypeDocument.OrdreDeFabricationStock ||
+                typeDocument == TypeDocument.VirementDeDepotDepotStock ||
+                typeDocument == TypeDocument.PreparationDeFabricationStock)
             {
                 return false;
             }

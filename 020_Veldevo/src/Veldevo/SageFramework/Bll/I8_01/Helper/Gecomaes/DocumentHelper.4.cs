@@ -44,6 +44,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, Int32 idMotifPerteDevis)
         {
+            // Only Perdu is rejected, whatever the document type or loss reason (the first
+            // commit's second status, ENCOURSDOCTYPDIF, names no defined status).
+            // Every other status is passed on to SetStatutDocument.
+            if (statutDocument == StatutDocument.Perdu)
+            {
+                throw new ArgumentException(String.Format("Le statut {0} n'existe pas dans la version {1} de Sage !", statutDocument, VersionSageString));
+            }
         }
 
         //Ticket 2017-3663: API - Impossible de basculer un document en statut "Traité"
@@ -151,14 +158,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
             if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
-                // The caller's provenance is kept only for direct invoices that are not from the
-                // two excluded origins. Every other sales header is stored with provenance 0.
+                // The caller's provenance is kept only for FactureVente (the two excluded origins
+                // of the first commit name no defined provenance). Every other sales header is
+                // stored with provenance 0.
                 F_DOCENTETE.DO_Provenance = (Int16)document.Provenance;
             }
             else
             {
                 F_DOCENTETE.DO_Provenance = 0;                              // local (valeur par défaut si autre provenance)
-                // The caller's document is also reset to provenance 0. The FactureDirect
+                // The caller's document is also reset to provenance 0. The FactureVente
                 // provenance switch below reads this reset value, not the original one.
                 document.Provenance = 0;                                    // Cf ticket 2015-10259 : Sage API - Code provenance des documents
             }
@@ -182,15 +190,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_NoWeb = string.Empty;
 
             // Regime and transaction are set as a pair. Returns and financial credit notes share
-            // one pair and the other sales types share another. A direct invoice takes its pair
+            // one pair and the other sales types share another. A FactureVente takes its pair
             // from provenance, and any provenance not listed leaves both fields as
             // GetNewF_DOCENTETE set them.
             switch ((TypeDocument)document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     F_DOCENTETE.DO_Regime = (Int16)21;
                     F_DOCENTETE.DO_Transaction = 11;
                     break;
@@ -202,6 +211,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            F_DOCENTETE.DO_Regime = (Int16)21;
+                            F_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -425,6 +439,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            F_DOCENTETE.DO_Regime = (Int16)11;
+                            F_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
                             F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
@@ -607,11 +626,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 F_DOCENTETE.DO_Tiers = document.NumeroTiers;
             }
 
-            if ((TypeDocument)document.TypeDocument == TypeDocument.PreparationDeLivraisonVente || 
-                (TypeDocument)document.TypeDocument == TypeDocument.MouvementEntreeStock || 
-                (TypeDocument)document.TypeDocument == TypeDocument.MouvementDeSortieStock)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.PreparationDeFabricationStock || 
+                (TypeDocument)document.TypeDocument == TypeDocument.OrdreDeFabricationStock || 
+                (TypeDocument)document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
-                // Only adjustment documents get a delivery date. Other stock documents keep the
+                // Only manufacturing preparations, orders and notes get a delivery date. Other stock documents keep the
                 // value from GetNewF_DOCENTETE.
                 F_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }

@@ -176,13 +176,14 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                case TypeDocument.BonAvoirVente:
                   return 6;
 
-               // For an invoice, the origin picks the column: normal is 7, credit note is 8 and
-               // down payment is 9. Any other origin falls through to 0.
+               // For an invoice, the origin picks the column: Normale is 7, FactureDeRetour is 8 and
+               // FactureAvoir is 9. Any other origin falls through to 0.
                case TypeDocument.FactureVente:
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
-                     case ProvenanceDocument.FactureAvoir: return 8;
+                     case ProvenanceDocument.FactureDeRetour: return 8;
+                     case ProvenanceDocument.FactureAvoir: return 9;
                      default: break;
                   }
                   break;
@@ -218,7 +219,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                   switch (provenance)
                   {
                      case ProvenanceDocument.Normale: return 7;
-                     case ProvenanceDocument.FactureAvoir: return 8;
+                     case ProvenanceDocument.FactureDeRetour: return 8;
+                     case ProvenanceDocument.FactureAvoir: return 9;
                      default: break;
                   }
                   break;
