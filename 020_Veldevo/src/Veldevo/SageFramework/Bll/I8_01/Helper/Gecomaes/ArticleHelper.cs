@@ -275,6 +275,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
 
             // 2019-01-02 - Initialisation en fonction du type Plan de charge V10 / V100
+            if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+            {
+                // All four limits are inclusive. For example, 999 passes and 1000 fails for the
+                // manufacturing delay.
+                if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
+                {
+                    throw new Exception("La valeur de DelaiFabrication doit être comprise entre 0 et 999.");
+                }
+
+                if (article.NombreColis < 0 || article.NombreColis > 9999)
+                {
+                    throw new Exception("La valeur de NombreColis doit être comprise entre 0 et 9999.");
+                }
+
+                if (article.DelaiPeremption < 0 || article.DelaiPeremption > 999)
+                {
+                    throw new Exception("La valeur de DelaiPeremption doit être comprise entre 0 et 999.");
+                }
+
+                if (article.DelaiSecurite < 0 || article.DelaiSecurite > 999)
+                {
+                    throw new Exception("La valeur de DelaiSecurite doit être comprise entre 0 et 999.");
+                }
+            }
+            else
             {
                 // Any other bill-of-materials type discards the caller's load-plan values.
                 // Composed quantity is forced to 1 and operating quantity to 0.

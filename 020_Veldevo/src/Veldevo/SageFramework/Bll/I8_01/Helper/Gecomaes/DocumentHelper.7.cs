@@ -595,8 +595,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
             }
 
-            if (document.TypeDocument == TypeDocument.FactureAchat
-                || document.TypeDocument == TypeDocument.FactureVente)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat
+                || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
             }

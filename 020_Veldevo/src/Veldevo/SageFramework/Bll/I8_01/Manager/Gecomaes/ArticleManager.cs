@@ -411,10 +411,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // AR_VteDebit has already been clamped to 0 or 1 above, so this test sees the
             // normalised value. Debit sale cannot be combined with serialised stock tracking or
-            // PasLot tracking.
+            // ParLot tracking.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Serialise)
+                if (suiviStock == TypeSuiviStock.Serialise || suiviStock == TypeSuiviStock.ParLot)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
@@ -424,12 +424,12 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             TypeNomenclature typeNomenclature = (TypeNomenclature)fArticle.AR_Nomencl.Value;
 
             // Any stock-tracked article must have a bill-of-materials type other than
-            // AucuneNomenclature and NomenclatureVariables; this is the same rule the thrown
+            // CommercialeComposant and CommercialeCompose; this is the same rule the thrown
             // message reports. AR_Nomencl must have a value, for the same reason as AR_SuiviStock
             // above.
             if (suiviStock != TypeSuiviStock.Aucun)
             {
-                if (typeNomenclature == TypeNomenclature.Aucune)
+                if (typeNomenclature == TypeNomenclature.CommercialeComposant || typeNomenclature == TypeNomenclature.CommercialeCompose)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock}' est incompatible avec le type de nomenclature '{typeNomenclature}' !");
                 }
