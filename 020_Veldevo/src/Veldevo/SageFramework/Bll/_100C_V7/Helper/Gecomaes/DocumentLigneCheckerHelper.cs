@@ -56,11 +56,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Return documents of both domains are refused for inserting or deleting lines.
+        /// Posted invoices of both domains are refused for inserting or deleting lines.
         /// </summary>
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.BonDeRetourVente || typeDocument == TypeDocument.BonDeRetourAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -235,6 +235,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                         break;
                     }
+                case DomaineDocument.DocumentInterne:
+                    {
+                       ligneArticle.RefFournisseur = CacheHelper.GetRefArticleFournisseurPrincipal(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                    }
+                    break;
             }
         }
 
@@ -250,6 +255,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
                     {
                         ArticleStandard articleStandard = article as ArticleStandard;
                         // An article counts as packaged only when it is an ArticleStandard with an
@@ -390,7 +396,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             List<StockEmplacement> list = null;
             // These document types put goods in, so an entry location is preferred over a stock
             // location.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+            if (document.TypeDocument == TypeDocument.BonDeRetourVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour) || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) || document.TypeDocument == TypeDocument.MouvementEntreeStock)
             {
                 list = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where((StockEmplacement o) => o.TypeEmplacement == TypeEmplacement.Transit).ToList();
                 if (list != null && list.Count > 0)
@@ -697,16 +703,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                 case DomaineDocument.Achat:
                 case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
                     break;
             }
             switch (document.TypeDocument)
             {
                 default:
-                    if (document.TypeDocument != TypeDocument.BonDeCommandeAchat)
+                    if (document.TypeDocument != TypeDocument.SaisieDuRealise)
                     {
                         return;
                     }
                     break;
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     break;
             }
@@ -797,7 +808,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             InitializeIfEmptyRefFournisseur(ligneArticle, document);
             // This article flag blocks only the three order-type documents listed. It is tested
             // last, after the line has already been filled in.
-            if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.BonDeCommandeAchat))
+            if (article.InterdireCommande && (document.TypeDocument == TypeDocument.BonDeCommandeAchat || document.TypeDocument == TypeDocument.BonDeLivraisonAchat || document.TypeDocument == TypeDocument.DemandeAchat))
             {
                 throw new ArgumentException(string.Format("Il n'est pas possible d'inclure l'article '{0}' dont la propriété {1} est cochée dans un document de type {2} !", article.Reference, "InterdireCommande", document.TypeDocument));
             }
@@ -827,6 +838,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
+                case DomaineDocument.DocumentInterne:
                     {
                         if (!flag)
                         {
@@ -1036,13 +1048,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     ligneArticle.PrixUnitaire = prixUnitaireLigneArticle.Prix;
                                 }
                                 // When the tariff gives no currency price, it is derived from the
-                                // base price and rounded to the currency's own decimals. Indirect
-                                // quotation multiplies by the rate and direct quotation divides by
-                                // it. For example, 10 at a rate of 1.1 gives 11 (indirect) or 9.09
-                                // (direct).
+                                // base price and rounded to the currency's own decimals. Certain
+                                // quotation multiplies by the rate and uncertain quotation divides by
+                                // it. For example, 10 at a rate of 1.1 gives 11 (certain) or 9.09
+                                // (uncertain).
                                 if (document.IdDevise != 0 && ligneArticle.PrixUnitaireDevise == 0m)
                                 {
-                                    if (devise.Cotation == CotationDevise.Incertain)
+                                    if (devise.Cotation == CotationDevise.Certain)
                                     {
                                         ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
                                     }
@@ -1056,7 +1068,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             {
                                 Arrondis arrondis = CacheHelper.Arrondis;
                                 Devise devise2 = CacheHelper.GetDevise(document.IdDevise);
-                                if (devise2.Cotation == CotationDevise.Incertain)
+                                if (devise2.Cotation == CotationDevise.Certain)
                                 {
                                     ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
                                 }
@@ -1070,7 +1082,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                 case DomaineDocument.Stock:
                     {
-                        // On a stock compensation the price is reset to the average cost, stock
+                        // On a stock exit the price is reset to the average cost, stock
                         // amount divided by stock quantity. For example, 1000 / 40 gives 25. Lots
                         // copy the price of their entry line.
                         if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
@@ -1096,11 +1108,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                         break;
                     }
+                case DomaineDocument.DocumentInterne:
+                    {
+                        // Internal documents always carry a zero unit price.
+                        ligneArticle.PrixUnitaire = 0m;
+                        break;
+                    }
             }
         }
 
         /// <summary>
-        /// Only stock compensation lines are changed: their discounts are cleared to zero percent.
+        /// Only stock exit lines are changed: their discounts are cleared to zero percent.
         /// useSageProcess has no effect here.
         /// </summary>
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
