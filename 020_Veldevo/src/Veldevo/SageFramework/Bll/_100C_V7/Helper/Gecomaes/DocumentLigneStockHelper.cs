@@ -227,18 +227,32 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // origin instead of on DL_MvtStock.
                     if (quantite < 0) // Appel généré par le DoitEmplacement
                     {
-                        // For accessory documents, a transfer request takes the batch out and a
-                        // purchase return puts it back.
+                        // For return invoices, a purchase invoice takes the batch out and a
+                        // sales invoice puts it back.
+                        if (document.Provenance == ProvenanceDocument.FactureDeRetour)
                         {
-                            // A delivery note or an automatic purchase return line with a negative
-                            // quantity puts the batch back into stock.
-                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
+                            if (document.TypeDocument == TypeDocument.FactureAchat)
+                            {
+                                // Quantities are passed as absolute values because the direction
+                                // is chosen by which method is called.
+                                SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                            if (document.TypeDocument == TypeDocument.FactureVente)
                             {
                                 EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
-                            // A credit note or an automatic transfer request with a negative
+                        }
+                        else
+                        {
+                            // A delivery note or a normal sales invoice line with a negative
+                            // quantity puts the batch back into stock.
+                            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale))
+                            {
+                                EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(quantite), repository, guidCreateur);
+                            }
+                            // A purchase delivery note or a normal purchase invoice with a negative
                             // quantity takes the batch out of stock.
-                            if (document.TypeDocument == TypeDocument.BonAvoirVente)
+                            if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale))
                             {
                                 SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(quantite), repository, guidCreateur);
                             }
@@ -246,6 +260,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                     else // L'appel viens forcement de l'utilisateur
                     {
+                        // A positive quantity on a return invoice is not accepted and stops
+                        // the line with an exception.
+                        if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+                        {
+                            throw new System.ApplicationException();
+                        }
 
                         // For user lines the stock movement type of the line chooses the
                         // direction: 1 is an entry, 0 and 3 are exits. Other values record no
@@ -374,21 +394,73 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 // Mouvement Sortie
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureVente:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
+
+                                // Quantities awaiting control follow the stock only when the bin
+                                // is a control bin.
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
                     }
 
                 // Mouvement Entrée
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
+                            // A credit-note purchase invoice only adds value; its quantity is not
+                            // posted to stock at this level.
+                            case ProvenanceDocument.FactureAvoir:
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montantHT;
+
+                                break;
+                            case ProvenanceDocument.Normale:
+                                // The unit cost is the net amount divided by the quantity, rounded
+                                // to the price precision; a zero quantity would already have
+                                // thrown when signe was computed.
+                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
+                                montant = cmup * quantite * signe;
+
+                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                                fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+
+                                break;
                         }
+
+                        break;
+                    }
+
+                // A sales order only adds to the reserved quantity; stock and value are
+                // unchanged.
+                case TypeDocument.BonDeCommandeVente:
+                    {
+                        fartStock.AS_QteRes = fartStock.AS_QteRes + quantite;
 
                         break;
                     }
@@ -400,8 +472,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
+                // Moins de stock value
+                case TypeDocument.BonAvoirAchat:
+                    {
+                        // A supplier credit note only revalues the stock: the quantity is left untouched and
+                        // the value moves against the sign of the line, so a positive line lowers
+                        // the value by the net amount and a negative line raises it.
+                        fartStock.AS_MontSto = fartStock.AS_MontSto - (signe * montantHT);
+
+                        break;
+                    }
+
                 // Sortir du stock
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
@@ -419,7 +502,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourVente:
+                    {
+                        fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
+                        fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                        {
+                            fartStock.AS_QteAControler = fartStock.AS_QteAControler + quantite;
+                        }
+
+                        break;
+                    }
+
+                // Entrer en stock
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                         fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
@@ -434,16 +531,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 // Both order types add to the ordered quantity only.
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fartStock.AS_QteCom = fartStock.AS_QteCom + quantite;
 
                         break;
                     }
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     {
-                        // Purchase receipts value the stock at the line's net amount rather than
+                        // Stock entries value the stock at the line's net amount rather than
                         // at the average cost, and signe makes a negative line take that amount
                         // back out.
                         fartStock.AS_MontSto = fartStock.AS_MontSto + (signe * montantHT);
@@ -586,6 +683,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeCommandeVente:
+                    {
+                        fGamStock.GS_QteRes = fGamStock.GS_QteRes + quantite;
+
+                        break;
+                    }
 
                 case TypeDocument.PreparationDeLivraisonVente:
                     {
@@ -595,7 +698,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Sortir du stock
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeRetourAchat:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
@@ -611,26 +714,76 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureVente:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto - quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto - montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
                     }
 
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.FactureAchat:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                // The unit cost is taken from the line's net amount divided by the
+                                // quantity and rounded to the price precision; for example 100.00
+                                // / 3 with 4 decimals gives 33.3333. A zero quantity makes this
+                                // division throw.
+                                decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
+                                // The amount is rebuilt from the rounded unit cost, so it can
+                                // differ slightly from the net amount; with the example above,
+                                // 33.3333 × 3 gives 99.9999.
+                                montant = cmupUnitaire * quantite * signe;
+
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+
+                                break;
+                            case ProvenanceDocument.FactureAvoir:
+                                fGamStock.GS_MontSto = fGamStock.GS_MontSto + montantHT;
+
+                                break;
                         }
+
+                        break;
+                    }
+
+                case TypeDocument.BonAvoirAchat:
+                    {
+                        fGamStock.GS_MontSto = fGamStock.GS_MontSto - (signe * montantHT);
 
                         break;
                     }
 
                 case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeCommandeAchat:
                     {
                         fGamStock.GS_QteCom = fGamStock.GS_QteCom + quantite;
 
@@ -638,7 +791,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 // Entrer en stock
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourVente:
                     {
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
@@ -651,7 +804,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         break;
                     }
 
+                // Entrer en stock
                 case TypeDocument.BonDeLivraisonAchat:
+                    {
+                        fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
+                        fGamStock.GS_MontSto = fGamStock.GS_MontSto + montant;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                        {
+                            fGamStock.GS_QteAControler = fGamStock.GS_QteAControler + quantite;
+                        }
+
+                        break;
+                    }
+
+                case TypeDocument.MouvementEntreeStock:
                     {
                         fGamStock.GS_MontSto = fGamStock.GS_MontSto + (signe * montantHT);
                         fGamStock.GS_QteSto = fGamStock.GS_QteSto + quantite;
@@ -785,28 +952,29 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureVente:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
                     }
 
-                case TypeDocument.BonAvoirVente:
-                    {
-                        fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
-
-                        if (typeEmplacement == TypeEmplacement.Contrôle)
-                        {
-                            fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
-                        }
-
-                        break;
-                    }
-
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
@@ -819,11 +987,45 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 case TypeDocument.BonDeRetourVente:
+                    {
+                        fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                        {
+                            fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
+                        }
+
+                        break;
+                    }
+
+                case TypeDocument.BonDeRetourAchat:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
+                    {
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Normale:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fArtStockEmpl.AE_QteAControler = fArtStockEmpl.AE_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
+
+                                break;
+                        }
+
+                        break;
+                    }
+
+                case TypeDocument.MouvementEntreeStock:
                     fArtStockEmpl.AE_QteSto = fArtStockEmpl.AE_QteSto + quantite;
 
                     if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -938,28 +1140,29 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureVente:
                     {
                         switch (document.Provenance)
                         {
+                            case ProvenanceDocument.Normale:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler - quantite;
+                                }
+
+                                break;
                         }
 
                         break;
                     }
 
-                case TypeDocument.BonAvoirVente:
-                    {
-                        fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
-
-                        if (typeEmplacement == TypeEmplacement.Contrôle)
-                        {
-                            fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
-                        }
-
-                        break;
-                    }
-
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeLivraisonAchat:
                     {
                         fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
@@ -972,11 +1175,45 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                 case TypeDocument.BonDeRetourVente:
+                    {
+                        fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+
+                        if (typeEmplacement == TypeEmplacement.Contrôle)
+                        {
+                            fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
+                        }
+
+                        break;
+                    }
+
+                case TypeDocument.BonDeRetourAchat:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto - quantite;
 
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureAchat:
+                    {
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Normale:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+
+                                if (typeEmplacement == TypeEmplacement.Contrôle)
+                                {
+                                    fGamStockEmpl.GE_QteAControler = fGamStockEmpl.GE_QteAControler + quantite;
+                                }
+
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
+
+                                break;
+                        }
+
+                        break;
+                    }
+
+                case TypeDocument.MouvementEntreeStock:
                     fGamStockEmpl.GE_QteSto = fGamStockEmpl.GE_QteSto + quantite;
 
                     if (typeEmplacement == TypeEmplacement.Contrôle)
