@@ -10,7 +10,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
     internal static class DocumentLigneStaticFunctionHelper
     {
         /// <summary>
-        /// True only for the three Long nomenclature types; every other value returns false.
+        /// True only for the Fabrication nomenclature type; every other value returns false.
         /// </summary>
         internal static bool EstTypeNomenclatureANomenclature(TypeNomenclature typeNomenclature)
         {
@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Location stock applies only when the file manages locations. For
-        /// PreparationBonLivraison, articles tracked as Lot or LotSerieEmplacement are left out.
+        /// PreparationDeLivraisonVente, articles tracked as ParLot or Serialise are left out.
         /// </summary>
         internal static bool DoitGererStockEmplacement(TypeDocument typeDocument, TypeSuiviStock typeSuiviStock, ICacheHelper helper)
         {
@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.PreparationDeLivraisonVente:
-                    if (typeSuiviStock == TypeSuiviStock.ParLot || (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
+                    if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Serialise)
                     {
                         return false;
                     }
@@ -60,10 +60,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         default:
                             return false;
                     }
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
@@ -77,16 +81,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Lists every tracking mode treated as tracked. GetTypeMouvementStock returns Standard for
+        /// Lists every tracking mode treated as tracked. GetTypeMouvementStock returns Aucun for
         /// any mode not listed here.
         /// </summary>
         internal static bool EstArticleASuiviStock(TypeSuiviStock typeSuiviStock)
         {
             return typeSuiviStock == TypeSuiviStock.ParLot ||
-                          typeSuiviStock == TypeSuiviStock.Serialise ||
+                          typeSuiviStock == TypeSuiviStock.CMUP ||
                           typeSuiviStock == TypeSuiviStock.FIFO ||
                           typeSuiviStock == TypeSuiviStock.LIFO ||
-                          (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot);
+                          typeSuiviStock == TypeSuiviStock.Serialise;
         }
 
         internal static bool EstArticleEnSuiviFIFOLIFO(Article article)
@@ -96,11 +100,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Groups Lot with LotSerieEmplacement; NumeroSerie alone is not included.
+        /// Groups ParLot with Serialise; CMUP alone is not included.
         /// </summary>
         internal static bool EstArticleEnSuiviStockLotSerie(Article article)
         {
-            return (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot) ||
+            return article.TypeSuiviStock == TypeSuiviStock.Serialise ||
                          article.TypeSuiviStock == TypeSuiviStock.ParLot;
         }
 
@@ -124,13 +128,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
+                    return false;
+                case TypeDocument.BonDeRetourAchat:
+                    // On these outgoing documents a positive quantity takes stock away, so that is
+                    // the case that is checked. A negative quantity puts stock back.
+                    return quantitePositive && stockNegatifAutorise;
+                case TypeDocument.BonDeLivraisonVente:
                     return quantitePositive && stockNegatifAutorise;
                 case TypeDocument.MouvementDeSortieStock:
                     return quantitePositive && stockNegatifAutorise;
@@ -141,14 +152,37 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // Transfers and manufacturing documents always need a stock check, regardless
                     // of sign or preferences.
                     return true;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                         case ProvenanceDocument.Normale:
                             return quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.Rectificatif:
                         default:
                             return false;
                     }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            // FactureDeRetour supplier invoices are checked whatever the sign of the
+                            // quantity.
+                            return stockNegatifAutorise;
+                        case ProvenanceDocument.Normale:
+                            // On purchase-side documents the negative quantity is the one that
+                            // removes stock. That is why this sign test is the reverse of the one
+                            // on sales documents.
+                            return !quantitePositive && stockNegatifAutorise;
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        default:
+                            return false;
+                    }
+                case TypeDocument.BonDeLivraisonAchat:
+                    return !quantitePositive && stockNegatifAutorise;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -170,27 +204,45 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Decides whether a line may carry a negative quantity. Internal documents allow one only
-        /// when configured as ConsultationStock, never when they actually move stock.
+        /// when configured as Aucun, never when they actually move stock.
         /// </summary>
         internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                     return false;
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
                     return true;
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
+                        default:
+                            return false;
+                    }
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:
                             return false;
@@ -207,6 +259,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return true;
                         default:
                             return false;
                     }
@@ -216,20 +270,24 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Decides whether the document type affects stock at all. Types not listed, such as Devis,
-        /// Avoir and Depreciation, return false.
+        /// Decides whether the document type affects stock at all. Types not listed, such as DevisVente,
+        /// BonAvoirVente and DepreciationDeStock, return false.
         /// </summary>
         internal static bool EstDocumentAGestionDeStock(Document document, ICacheHelper helper)
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
@@ -266,6 +324,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
@@ -273,11 +333,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     var provenance = document.Provenance;
                     switch (provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default:
                             return false;
@@ -303,21 +365,25 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Same rules as EstDocumentAGestionStockFIFOLIFO, except that ProductionSuivi also returns
+        /// Same rules as EstDocumentAGestionStockFIFOLIFO, except that SaisieDuRealise also returns
         /// true here.
         /// </summary>
         internal static bool EstDocumentAGestionStockNumeroLotSerie(Document document, ICacheHelper helper)
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default:
                             return false;
                     }
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
@@ -350,6 +416,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementEntreeStock:
@@ -357,10 +425,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
                     return true;
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default:
                             return false;
@@ -387,8 +457,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Decides whether a lot or serial line brings stock in. The answer depends on the document
-        /// type and the sign of the quantity. Example: -2 on a BonLivraison returns true and +2
-        /// returns false. A zero quantity gives false everywhere except ApportExterieur and
+        /// type and the sign of the quantity. Example: -2 on a BonDeLivraisonVente returns true and +2
+        /// returns false. A zero quantity gives false everywhere except MouvementEntreeStock and
         /// internal documents configured to raise stock.
         /// </summary>
         internal static bool EstTypeDocumentPermettantEntreeEnStockLotSerie(Document document, decimal quantite, ICacheHelper cacheHelper)
@@ -397,7 +467,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 case TypeDocument.BonDeLivraisonAchat:
                     return quantite > 0;
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                    return quantite < 0;
+                case TypeDocument.BonDeRetourVente:
                     return quantite > 0;
                 case TypeDocument.MouvementEntreeStock:
                     return true;
@@ -416,9 +488,22 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             return false;
                     }
                 case TypeDocument.FactureAchat:
-                    // Only Standard supplier invoices with a positive quantity count as entries;
-                    // Externe and Interne ones never do.
+                    // Only Normale supplier invoices with a positive quantity count as entries;
+                    // FactureDeRetour and FactureAvoir ones never do.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > 0;
+                case TypeDocument.FactureVente:
+                    // Normale customer invoices bring stock in only with a negative quantity, and
+                    // FactureDeRetour ones only with a positive one. This matches the directions in
+                    // GetTypeMouvementStock.
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantite > 0;
+                        case ProvenanceDocument.Normale:
+                            return quantite < 0;
+                        default:
+                            return false;
+                    }
                 default:
                     return false;
             }
@@ -433,14 +518,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonAvoirVente:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                     return true;
+                case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
+                    // Only FactureAvoir invoices forbid numbers; Normale, FactureDeRetour and other
+                    // provenances do not.
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                    {
+                        return true;
+                    }
 
                     return false;
                 case TypeDocument.DocumentInterne1:
@@ -464,19 +558,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Externe and Interne invoices, customer or supplier, use the quantity with its sign
-        /// reversed. Every other document returns the quantity unchanged. Example: 5 on an Externe
-        /// Facture gives -5.
+        /// FactureDeRetour and FactureAvoir invoices, customer or supplier, use the quantity with its sign
+        /// reversed. Every other document returns the quantity unchanged. Example: 5 on a FactureDeRetour
+        /// FactureVente gives -5.
         /// </summary>
         internal static decimal GetQuantiteEffective(decimal quantite, Document document)
         {
             var quantiteEffective = quantite;
 
-            if (document.TypeDocument == TypeDocument.FactureAchat ||
+            if (document.TypeDocument == TypeDocument.FactureVente ||
             document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
                 {
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
+                        quantiteEffective = -quantiteEffective;
+                        break;
                 }
             }
             return quantiteEffective;
@@ -484,7 +582,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Returns the stock movement for a line of a tracked article; untracked articles always
-        /// get Standard. The sign entered sets the direction. On a BonLivraison, entering 3 gives a
+        /// get Aucun. The sign entered sets the direction. On a BonDeLivraisonVente, entering 3 gives a
         /// real exit and entering -3 gives a real entry.
         /// </summary>
         internal static TypeMouvement GetTypeMouvementStock(Document document, Article article,
@@ -496,21 +594,39 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.MouvementEntreeStock:
                     return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.SaisieDuRealise:
                     return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                         case ProvenanceDocument.Normale:
                             return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
-                            // A Facture with Interne, Magasinier or any other unlisted provenance
+                            // A FactureVente with FactureAvoir, Rectificatif or any other unlisted provenance
                             // moves no tracked stock.
+                            return TypeMouvement.Aucun;
+                    }
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+                        case ProvenanceDocument.FactureAvoir:
+                            // FactureAvoir supplier invoices give value movements instead of quantity
+                            // ones, and so do BonAvoirAchat lines below.
+                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                        default:
                             return TypeMouvement.Aucun;
                     }
                 case TypeDocument.BonAvoirAchat:
@@ -539,12 +655,17 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Returns the factor that converts one unit of unitePoids to grams. The factor is negated
-        /// for Externe and Interne provenance, the same sign rule as GetQuantiteEffective. Example:
-        /// KG on an Externe document gives -1000. An unlisted unit keeps the factor 1.
+        /// for FactureDeRetour and FactureAvoir provenance, the same sign rule as GetQuantiteEffective. Example:
+        /// KG on a FactureDeRetour document gives -1000. An unlisted unit keeps the factor 1.
         /// </summary>
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             var signe = 1;
+            if (provenance == ProvenanceDocument.FactureDeRetour ||
+                provenance == ProvenanceDocument.FactureAvoir)
+            {
+                signe = -1;
+            }
 
             decimal valeur = 1;
             switch (unitePoids)
@@ -602,23 +723,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Shipping costs come from the shipping method only on Devis, Commande,
-        /// PreparationBonLivraison and BonLivraison, and on a Facture of Standard provenance. Every
+        /// Shipping costs come from the shipping method only on DevisVente, BonDeCommandeVente,
+        /// PreparationDeLivraisonVente and BonDeLivraisonVente, and on a FactureVente of Normale provenance. Every
         /// other type returns false.
         /// </summary>
         internal static bool EstDocumentAFraisDePortDefinissableDepuisModeExpedition(TypeDocument typeDocument, ProvenanceDocument provenanceDocument)
         {
             switch (typeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
                     return true;
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                     if (provenanceDocument != ProvenanceDocument.Normale)
                     {
                         return false;
