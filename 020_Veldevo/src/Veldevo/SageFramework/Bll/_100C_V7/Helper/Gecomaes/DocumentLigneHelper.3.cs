@@ -294,12 +294,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
                 }
             } else {
-                // Documents whose fee cannot come from a shipping method: manual ones keep the
-                // stored value, financial and periodic credit notes take it negated, any other
+                // Documents whose fee cannot come from a shipping method: normal ones keep the
+                // stored value, return and credit-note invoices take it negated, any other
                 // origin gets 0.
                 switch (provDocument) {
-                    case ProvenanceDocument.FactureAvoir:
-                    {
+                    case ProvenanceDocument.Normale:
+                        montantHTFraisPort = valFraisPort;
+                        break;
+                    case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir: {
                             montantHTFraisPort = -valFraisPort;
                             break;
                         }

@@ -318,6 +318,106 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                     break;
 
+                case TypeDocument.MouvementEntreeStock:
+                    // Untracked articles are not listed, so their DL_PrixRU is left as it was on a
+                    // stock entry.
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            fDocLigne.DL_PrixRU = prixCMUP;
+                            break;
+                    }
+
+                    break;
+
+                case TypeDocument.MouvementDeSortieStock:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.CMUP:
+                            // On a stock exit, Cmup articles take the line's own unit price, not
+                            // the computed average.
+                            fDocLigne.DL_PrixRU = ligneArticle.PrixUnitaire;
+                            break;
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
+                            fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+
+                            break;
+                    }
+
+                    break;
+
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    // The stock movement kind is read from the cache using the line's document
+                    // type, not the header's, and it decides how the cost is derived.
+                    var docInterneInfo = this.CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument);
+
+                    switch (docInterneInfo.TypeMouvementStockDocInterne)
+                    {
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = prixCMUP;
+
+                            break;
+
+                        // Documents without stock movement carry no cost price.
+                        case TypeMouvementStockDocInterne.Aucun:
+                            fDocLigne.DL_PrixRU = 0;
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = prixCMUP;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU = this.GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixCMUP;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    // With no lot or serial number there is no entry line to look
+                                    // up, so DL_PrixRU is left unchanged.
+                                    if (string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                                    {
+                                        break;
+                                    }
+
+                                    fDocLigne.DL_PrixRU = this.GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+
+                                    break;
+
+                                default:
+                                    fDocLigne.DL_PrixRU = this.GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                            }
+
+                            break;
+                    }
+
+                    break;
+
                 default:
                     // For other document types, a non-zero cost on the line wins. Zero means not
                     // specified, and the cost then comes from the average or the non-CMUP unit
