@@ -355,9 +355,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             #region [...] Affecte les colonnes concernant les Prix
 
-            // Composite bill-of-materials parents, Tirage-domain lines and stock exits keep their
+            // Composite bill-of-materials parents, internal-domain lines and stock exits keep their
             // prices unset here. The prices still come from the mapping further down.
             if (
+                article.TypeNomenclature != TypeNomenclature.CommercialeComposant &&
                 ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock
                 )
@@ -623,16 +624,16 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var retour = new List<Tuple<F_DOCLIGNE, int, FDocLigneAdditionalData>>();
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // Stratified parents are still treated as composite, but their container line may
+                // CommercialeCompose parents are still treated as composite, but their container line may
                 // not be modified.
                 var modificationArticleConteneurPossible = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                var ArticleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature ==TypeNomenclature.CommercialeCompose;
                 
                 IList< Tuple < NomenclatureArticle, DetailParametreNomenclature>> listeNomenclatureArticle = null;
 
-                // Kits always use the components supplied by the caller. Other types use them only
+                // Linked articles always use the components supplied by the caller. Other types use them only
                 // when editing during entry is allowed.
-                if ((article.AutorisationModificationNomenclatureEnSaisie))
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     var cle = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
 

@@ -33,22 +33,23 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Si l'article est de type nomenclature
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // For a Conteneur the component lines are built as not valued, so the price stays
+                // For a CommercialeCompose kit the component lines are built as not valued, so the price stays
                 // on the parent line. For every other kit type the components are valued.
                 var isContenuable =
-                    true;
+                    article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
 
                 // Both container kinds are flagged, so MapReferencesArticle leaves AF_RefFourniss
-                // untouched on their component lines in sales and transfer documents.
+                // untouched on their component lines in sales and internal documents.
                 var articleConteneurTypeCompose =
-                    article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                    article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 // récupération de la liste des composants
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
-                // Components come from the line's own nomenclature only for Standard articles, or
+                // Components come from the line's own nomenclature only for ArticleLie articles, or
                 // for other kit types that allow the nomenclature to be changed during entry. In
                 // every other case the list stays null and no component line is built.
-                if ((article.AutorisationModificationNomenclatureEnSaisie))
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie)
+                    || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
                     // Every component is checked before any line is mapped, so a nested kit makes
@@ -513,18 +514,53 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
-            // The valued flag and the kit reference are decided only for sales and transfer
+            // The valued flag and the kit reference are decided only for sales and internal
             // documents. Every other domain gives a valued line with no kit reference.
             if (fDocLigneArticle.DO_Domaine == (int)DomaineDocument.Vente ||
-                false)
+                fDocLigneArticle.DO_Domaine == (int)DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
                     // These kinds are sold as plain articles, so the line is valued and carries no
                     // kit reference.
-                    case TypeNomenclature.CommercialeComposant:
+                    case TypeNomenclature.ArticleLie:
+                    case TypeNomenclature.Aucune:
+                    case TypeNomenclature.Fabrication:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
+                        break;
+
+                    // A CommercialeCompose kit carries the price on the parent line. Its components are marked
+                    // not valued and are linked to the parent through AR_RefCompose.
+                    case TypeNomenclature.CommercialeCompose:
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        // The component list can be empty when the nomenclature could not be
+                        // changed during entry.
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var item in FDocligneNomenclatureList)
+                            {
+                                item.DL_Valorise = 0;
+                                item.AR_RefCompose = article.Reference;
+                            }
+                        }
+
+                        break;
+
+                    // A CommercialeComposant kit does the reverse. The parent is not valued and the
+                    // components keep their own valued flag, while all of them get the kit
+                    // reference.
+                    case TypeNomenclature.CommercialeComposant:
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        foreach (var item in FDocligneNomenclatureList)
+                        {
+                            item.AR_RefCompose = article.Reference;
+                        }
+
                         break;
                 }
             }

@@ -177,7 +177,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     // Prices are recalculated from the components only for a composite article
                     // that allows its bill of materials to be edited during entry, and only when
                     // the component lines differ from the default bill of materials.
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeCompose && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
                     {
                         //contient Montant HT / Montand TTC /  Remise
                         CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureList);
