@@ -247,11 +247,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             fDocEntete.DO_Domaine = (short)document.Domaine;
             fDocEntete.DO_Type = (short)document.TypeDocument;
-            // Only invoices keep their origin, except return-note and material-order-costing
-            // origins, which are reset.
-            if (document.TypeDocument == DataModel.TypeDocument.FactureVente &&
-                document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                document.Provenance != DataModel.ProvenanceDocument.FactureAvoir)
+            // Only invoices keep their origin; the two origins the first commit excluded here name
+            // no ProvenanceDocument member.
+            if (document.TypeDocument == DataModel.TypeDocument.FactureVente)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -436,11 +434,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             fDocEntete.DO_Domaine = (short)document.Domaine;
             fDocEntete.DO_Type = (short)document.TypeDocument;
-            // Only direct purchase notes keep their origin; unlike the sales path,
+            // Only purchase invoices keep their origin; unlike the sales path,
             // document.Provenance itself is not reset.
-            if (document.TypeDocument == DataModel.TypeDocument.FactureAchat &&
-                document.Provenance != DataModel.ProvenanceDocument.FactureDeRetour &&
-                document.Provenance != DataModel.ProvenanceDocument.FactureAvoir)
+            if (document.TypeDocument == DataModel.TypeDocument.FactureAchat)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
             }
@@ -629,6 +625,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             else
             {
                 fDocEntete.DO_Tiers = document.NumeroTiers;
+            }
+            // Only manufacturing preparations, orders and notes keep a delivery date.
+            if (document.TypeDocument == DataModel.TypeDocument.PreparationDeFabricationStock ||
+                document.TypeDocument == DataModel.TypeDocument.OrdreDeFabricationStock ||
+                document.TypeDocument == DataModel.TypeDocument.BonDeFabricationStock)
+            {
+                fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
 
             fDocEntete.DO_Date = document.Date.GetStartOfDay();

@@ -350,7 +350,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -361,11 +361,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
                 || typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
-                || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat)
+                || typeDocument == TypeDocument.DepreciationDeStock
+                || typeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 return false;
             }
@@ -383,17 +383,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                     return false;
+                // A purchase invoice keeps an editable depot unless its provenance is
+                // FactureDeRetour.
+                case TypeDocument.FactureAchat:
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
+
+                    return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
@@ -427,9 +438,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             if (typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.DepreciationDeStock
                 || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock)
             {
@@ -442,15 +453,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private bool CanUpdateChampsExpedition(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
                 || typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.DepreciationDeStock
                 || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock
-                || typeDocument == TypeDocument.FactureComptabiliseeAchat)
+                || typeDocument == TypeDocument.SaisieDuRealise)
             {
                 return false;
             }
@@ -460,7 +471,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         private bool CanUpdateChampsReference(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -472,9 +483,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             if (typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.DepreciationDeStock
                 || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock)
             {
@@ -487,12 +498,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private bool CanUpdateChampsStatut(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                || typeDocument == TypeDocument.FactureComptabiliseeVente
+                || typeDocument == TypeDocument.FactureComptabiliseeAchat
                 || typeDocument == TypeDocument.MouvementEntreeStock
                 || typeDocument == TypeDocument.MouvementDeSortieStock
+                || typeDocument == TypeDocument.DepreciationDeStock
                 || typeDocument == TypeDocument.VirementDeDepotDepotStock
-                || typeDocument == TypeDocument.BonDeLivraisonAchat
-                || typeDocument == TypeDocument.BonDeRetourVente
+                || typeDocument == TypeDocument.PreparationDeFabricationStock
                 || typeDocument == TypeDocument.OrdreDeFabricationStock
                 || typeDocument == TypeDocument.BonDeFabricationStock)
             {

@@ -233,13 +233,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonDeRetourVente:
-                    lstTypeDoc.Add(TypeDocument.BonDeRetourVente);
+                case TypeDocument.FactureComptabiliseeVente:
+                    lstTypeDoc.Add(TypeDocument.FactureComptabiliseeVente);
                     lstTypeDoc.Add(TypeDocument.FactureVente);
                     break;
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonDeRetourAchat:
-                    lstTypeDoc.Add(TypeDocument.BonDeRetourAchat);
+                case TypeDocument.FactureComptabiliseeAchat:
+                    lstTypeDoc.Add(TypeDocument.FactureComptabiliseeAchat);
                     lstTypeDoc.Add(TypeDocument.FactureAchat);
                     break;
                 default:
@@ -312,9 +312,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
 
             // The value is the 1-based column for the type inside its domain; callers subtract 1
-            // to get DC_IdCol. For example, a sales invoice of provenance Magasin gives 8, so
+            // to get DC_IdCol. For example, a sales invoice of provenance FactureDeRetour gives 8, so
             // column 7. A pair not listed, including an invoice with a provenance other than
-            // Normal, Magasin or Transfert, gives 0, which callers turn into column -1.
+            // Normale, FactureDeRetour or FactureAvoir, gives 0, which callers turn into column -1.
             if (domaine == DomaineDocument.Vente)
             {
                 switch (type)
@@ -324,17 +324,25 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     case TypeDocument.BonDeCommandeVente:
                         return 2;
                     case TypeDocument.PreparationDeLivraisonVente:
-                        return 4;
+                        return 3;
                     case TypeDocument.BonDeLivraisonVente:
+                        return 4;
+                    case TypeDocument.BonDeRetourVente:
                         return 5;
+                    case TypeDocument.BonAvoirVente:
+                        return 6;
                     case TypeDocument.FactureVente:
                         switch (provenance)
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                         }
                         break;
-                    case TypeDocument.BonDeRetourVente:
+                    case TypeDocument.FactureComptabiliseeVente:
                         return 10;
                 }
             }
@@ -344,20 +352,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     case TypeDocument.DemandeAchat:
                         return 1;
-                    case TypeDocument.BonDeCommandeAchat:
-                        return 2;
                     case TypeDocument.PreparationDeCommandeAchat:
-                        return 4;
+                        return 2;
+                    case TypeDocument.BonDeCommandeAchat:
+                        return 3;
                     case TypeDocument.BonDeLivraisonAchat:
+                        return 4;
+                    case TypeDocument.BonDeRetourAchat:
                         return 5;
+                    case TypeDocument.BonAvoirAchat:
+                        return 6;
                     case TypeDocument.FactureAchat:
                         switch (provenance)
                         {
                             case ProvenanceDocument.Normale:
                                 return 7;
+                            case ProvenanceDocument.FactureDeRetour:
+                                return 8;
+                            case ProvenanceDocument.FactureAvoir:
+                                return 9;
                         }
                         break;
-                    case TypeDocument.BonDeRetourAchat:
+                    case TypeDocument.FactureComptabiliseeAchat:
                         return 10;
                 }
             }
@@ -365,18 +381,40 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 switch (type)
                 {
+                    case TypeDocument.MouvementEntreeStock:
+                        return 1;
+                    case TypeDocument.MouvementDeSortieStock:
+                        return 2;
+                    case TypeDocument.DepreciationDeStock:
+                        return 3;
                     case TypeDocument.VirementDeDepotDepotStock:
+                        return 4;
+                    case TypeDocument.PreparationDeFabricationStock:
                         return 5;
+                    case TypeDocument.OrdreDeFabricationStock:
+                        return 6;
+                    case TypeDocument.BonDeFabricationStock:
+                        return 7;
                 }
             }
             else
             {
                 switch (type)
                 {
-                    case TypeDocument.BonDeCommandeVente:
+                    case TypeDocument.DocumentInterne1:
+                        return 1;
+                    case TypeDocument.DocumentInterne2:
                         return 2;
-                    case TypeDocument.PreparationDeLivraisonVente:
+                    case TypeDocument.DocumentInterne3:
+                        return 3;
+                    case TypeDocument.DocumentInterne4:
                         return 4;
+                    case TypeDocument.DocumentInterne5:
+                        return 5;
+                    case TypeDocument.DocumentInterne6:
+                        return 6;
+                    case TypeDocument.SaisieDuRealise:
+                        return 7;
                 }
             }
             return 0;

@@ -29,7 +29,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BonDeRetourVente},
                 new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirVente},
                 new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureVente},
-                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureVente},
+                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureComptabiliseeVente},
 
                 //Domaine = Document d'achat
                 new DocumentTypeLibelle(){Libelle = "Demande d'achat",TypeDocument=TypeDocument.DemandeAchat},
@@ -37,9 +37,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 new DocumentTypeLibelle(){Libelle = "Bon de Commande",TypeDocument=TypeDocument.BonDeCommandeAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon de livraison",TypeDocument=TypeDocument.BonDeLivraisonAchat},
                 new DocumentTypeLibelle(){Libelle = "Bon de retour",TypeDocument=TypeDocument.BonDeRetourAchat},
-                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirVente},
+                new DocumentTypeLibelle(){Libelle = "Bon d’avoir",TypeDocument=TypeDocument.BonAvoirAchat},
                 new DocumentTypeLibelle(){Libelle = "Facture",TypeDocument=TypeDocument.FactureAchat},
-                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureVente},
+                new DocumentTypeLibelle(){Libelle = "Facture comptabilisée",TypeDocument=TypeDocument.FactureComptabiliseeAchat},
 
                 //Domaine = Document de stock
                 new DocumentTypeLibelle(){Libelle = "Mouvement d’entrée",TypeDocument=TypeDocument.MouvementEntreeStock},

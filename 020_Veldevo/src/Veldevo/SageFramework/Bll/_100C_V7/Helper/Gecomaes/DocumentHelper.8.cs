@@ -181,7 +181,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
             }
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
             }
