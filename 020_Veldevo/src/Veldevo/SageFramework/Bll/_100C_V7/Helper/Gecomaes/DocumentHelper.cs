@@ -150,25 +150,37 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             switch (objet.DO_Type)
             {
                 case (short)TypeDocument.BonDeLivraisonAchat:
-                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonDeRetourAchat:
                 case (short)TypeDocument.BonDeCommandeAchat:
                 case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
                 case (short)TypeDocument.BonAvoirAchat:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
                     result = new DocumentAchat((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.BonDeLivraisonVente:
+                case (short)TypeDocument.BonDeRetourVente:
                 case (short)TypeDocument.BonDeCommandeVente:
                 case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.FactureComptabiliseeVente:
                 case (short)TypeDocument.FactureVente:
                 case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
                     result = new DocumentVente((TypeDocument)objet.DO_Type);
                     break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.DepreciationDeStock:
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.BonDeFabricationStock:
                     result = new DocumentStock((TypeDocument)objet.DO_Type);
                     break;
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                    result = new DocumentDepotDepot();
+                    break;
+                case (short)TypeDocument.DocumentInterne6:
                 case (short)TypeDocument.DocumentInterne2:
                 case (short)TypeDocument.DocumentInterne5:
                 case (short)TypeDocument.DocumentInterne3:
@@ -493,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             internes.Add(new DocumentInterneInfo
                             {
                                 Libelle = entete.D_Intitule,
-                                TypeDocument = TypeDocument.DocumentInterne2,
+                                TypeDocument = TypeDocument.DocumentInterne6,
                                 TypeMouvementStockDocInterne = (TypeMouvementStockDocInterne)entete.D_MvtStock.Value,
                                 IdDepot = entete.DE_No.GetValueOrDefault()
                             });

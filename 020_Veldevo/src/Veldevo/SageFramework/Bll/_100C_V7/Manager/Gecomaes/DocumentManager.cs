@@ -87,7 +87,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             // Open documents are those whose type is neither of the two posted-invoice types,
             // limited to the requested domain.
             var documentEnCoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
-            var boncoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeVente);
+            var boncoursCriteria = new CriteriaComparison("TypeDocument", ComparisonOperator.NotEqualTo, TypeDocument.FactureComptabiliseeAchat);
             Criteria typeDocumentCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { documentEnCoursCriteria, boncoursCriteria });
             typeDocumentCriteria = GetCriteriaByDomaineDocument(typeDocumentCriteria, domaine);
 
@@ -188,13 +188,22 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return
                         helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -202,7 +211,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne6:
                     return
                         helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
@@ -235,9 +246,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 TypeDocument.DocumentInterne1,
                 TypeDocument.DocumentInterne2,
                 TypeDocument.DocumentInterne3,
-                TypeDocument.DemandeAchat,
+                TypeDocument.DocumentInterne5,
                 TypeDocument.DocumentInterne4,
-                TypeDocument.BonDeLivraisonAchat
+                TypeDocument.DocumentInterne6
             };
 
             // Only the seven internal document types are accepted here; any other type throws.
@@ -709,24 +720,35 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     result = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureAchat:
                     result = new DocumentAchat(type);
                     break;
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     result = new DocumentStock(type);
                     break;
                 case TypeDocument.SaisieDuRealise:
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
                 case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne6:
                     result = new DocumentInterne(type);
                     break;
                 default:
@@ -907,7 +929,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
                 // Only reception invoices and reception notes push the line's unit cost price back
                 // to the article's purchase price.
-                if (ligneArticle.TypeDocument == TypeDocument.FactureVente || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixAchatHelper = new PrixAchatHelper(Manager);
 
