@@ -1965,6 +1965,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			// type, an empty string is returned.
 			switch (journal.TypeNumerotationPiece)
 			{
+				case TypeNumerotationPieceJournal.Manuelle:
+					return string.Empty;
 				case TypeNumerotationPieceJournal.ContinueJournal:
 					return GetLastPieceContinueJournal(codeJournal, date);
 				case TypeNumerotationPieceJournal.ContinueFichier:
