@@ -205,13 +205,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // decide whether the lot comes in or goes out, always with the absolute quantity.
             if (fDocLigne.DL_Qte.GetValueOrDefault() < 0)
             {
+                if (doc.Provenance == ProvenanceDocument.FactureDeRetour)
                 {
-                    if (doc.TypeDocument == TypeDocument.BonAvoirVente)
+                    if (doc.TypeDocument == TypeDocument.FactureAchat)
+                    {
+                        SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
+                    }
+
+                    if (doc.TypeDocument == TypeDocument.FactureVente)
+                    {
+                        EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
+                    }
+                }
+                else
+                {
+                    if (doc.TypeDocument == TypeDocument.BonDeLivraisonVente || (doc.TypeDocument == TypeDocument.FactureVente && doc.Provenance == ProvenanceDocument.Normale))
                     {
                         EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
 
-                    if (doc.TypeDocument == TypeDocument.BonDeRetourVente)
+                    if (doc.TypeDocument == TypeDocument.BonDeLivraisonAchat || (doc.TypeDocument == TypeDocument.FactureAchat && doc.Provenance == ProvenanceDocument.Normale))
                     {
                         SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, fDocLigne.DE_No.GetValueOrDefault(), fDocLigne.DL_MvtStock.GetValueOrDefault(), fDocLigne.DL_No.Value, Math.Abs(fDocLigne.DL_Qte.GetValueOrDefault()), fLotSerieRepository, guidCreateur);
                     }
@@ -220,6 +233,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             }
             else
             {
+                if (doc.Provenance == ProvenanceDocument.FactureDeRetour)
+                {
+                    // FactureDeRetour documents are only handled for negative quantities. A
+                    // positive line from such a document is rejected with an exception that
+                    // carries no message.
+                    throw new ApplicationException();
+                }
 
                 // For a positive quantity the stock movement type of the line decides the
                 // direction. A line without a movement type matches no case and records no lot at
@@ -337,6 +357,74 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.BonDeLivraisonAchat:
+                    fartStock.AS_QteSto += quantite;
+                    fartStock.AS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // This overwrites the rounded value with an unrounded one, and the
+                            // quantity is multiplied by its own sign. For example, quantity -2 at
+                            // CMUP 5 gives 5 * -2 * -1 = +10, so the value still rises when the
+                            // quantity falls. CreateOrUpdate rounds the total afterwards.
+                            montantStock = cmup * quantite * signe;
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto += quantite;
+                            fartStock.AS_MontSto += montantStock;
+                            break;
+
+                        // For the FactureAvoir origin, only the value excluding tax is added. The
+                        // quantity stays unchanged.
+                        case ProvenanceDocument.FactureAvoir:
+                            fartStock.AS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fartStock.AS_QteSto -= quantite;
+                            fartStock.AS_MontSto -= montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fartStock.AS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.BonDeLivraisonVente:
+                    fartStock.AS_QteSto -= quantite;
+                    fartStock.AS_MontSto -= montantStock;
+                    break;
+
+                case TypeDocument.MouvementDeSortieStock:
+                    fartStock.AS_MontSto -= signe * montantStock;
+                    fartStock.AS_QteSto -= quantite;
+                    break;
+
                 case TypeDocument.BonDeRetourVente:
                     fartStock.AS_QteSto += quantite;
                     fartStock.AS_MontSto += montantStock;
@@ -346,43 +434,52 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonAvoirVente:
-                    fartStock.AS_QteSto -= quantite;
-                    fartStock.AS_MontSto -= montantStock;
-                    break;
-
-                case TypeDocument.BonAvoirAchat:
-                    fartStock.AS_MontSto -= signe * montantStock;
-                    fartStock.AS_QteSto -= quantite;
-                    break;
-
-                // Order preparation only changes the reserved quantity, and a quote only changes
-                // the prepared quantity. The stock on hand and its value stay untouched.
-                case TypeDocument.PreparationDeCommandeAchat:
+                // A sales order only changes the reserved quantity, and a delivery preparation only
+                // changes the prepared quantity. The stock on hand and its value stay untouched.
+                case TypeDocument.BonDeCommandeVente:
                     fartStock.AS_QteRes += quantite;
                     break;
 
-                case TypeDocument.DevisVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fartStock.AS_QtePrepa += quantite;
                     break;
 
                 // Only the stock value moves here, by the absolute amount excluding tax. The
                 // quantity on hand does not change.
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonAvoirAchat:
+                    fartStock.AS_MontSto -= signe * montantHT;
+                    break;
+
+                // BonDeRetourAchat, BonDeLivraisonVente and MouvementDeSortieStock subtract the
+                // quantity, so the caller's sign decides the direction of the stock change.
+                case TypeDocument.BonDeRetourAchat:
                     fartStock.AS_QteSto -= quantite;
                     fartStock.AS_MontSto -= montantStock;
+                    break;
+
+                case TypeDocument.PreparationDeCommandeAchat:
+                    fartStock.AS_QteCom += quantite;
                     break;
 
                 case TypeDocument.BonDeCommandeAchat:
                     fartStock.AS_QteCom += quantite;
                     break;
 
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.MouvementEntreeStock:
+                    fartStock.AS_MontSto += signe * montantHT;
+                    fartStock.AS_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fartStock.AS_QteAControler += quantite;
+                    }
                     break;
 
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     // For internal documents, the direction (entry or exit) is read from the
                     // configuration of each document type. Any other direction changes nothing.
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
@@ -402,7 +499,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.FactureAchat:
                     break;
             }
         }
@@ -480,20 +576,20 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                     fGamStock.GS_QteRes += quantite;
                     break;
 
-                case TypeDocument.DevisVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fGamStock.GS_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
 
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStock.GS_QteSto -= quantite;
                     fGamStock.GS_MontSto -= montantStock;
                     break;
@@ -507,16 +603,95 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
+                case TypeDocument.BonDeLivraisonAchat:
+                    fGamStock.GS_QteSto += quantite;
+                    fGamStock.GS_MontSto += montantStock;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto -= quantite;
+                            fGamStock.GS_MontSto -= montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler -= quantite;
+                            }
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            // The variant value comes from the unit price rounded to the price
+                            // decimals, then multiplied back by the quantity and the sign. For
+                            // example, an amount of 10.00 for 3 units with 2 price decimals gives
+                            // 3.33 * 3 * 1 = 9.99, not 10.00. A zero quantity has already thrown
+                            // at the sign computation.
+                            montantStock = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * signe;
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStock.GS_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStock.GS_QteSto += quantite;
+                            fGamStock.GS_MontSto += montantStock;
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            fGamStock.GS_MontSto += montantHT;
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.PreparationDeCommandeAchat:
+                    fGamStock.GS_QteCom += quantite;
+                    break;
+
                 case TypeDocument.BonDeCommandeAchat:
                     fGamStock.GS_QteCom += quantite;
                     break;
 
                 case TypeDocument.BonAvoirAchat:
                     fGamStock.GS_MontSto -= signe * montantHT;
+                    break;
+
+                case TypeDocument.MouvementEntreeStock:
+                    fGamStock.GS_MontSto += signe * montantHT;
+                    fGamStock.GS_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStock.GS_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.MouvementDeSortieStock:
+                    fGamStock.GS_MontSto -= signe * montantHT;
                     fGamStock.GS_QteSto -= quantite;
                     break;
 
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)
@@ -534,10 +709,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 case TypeDocument.DemandeAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonDeCommandeVente:
                     break;
             }
         }
@@ -606,12 +777,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fArtStockEmpl.AE_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonVente:
                     fArtStockEmpl.AE_QteSto -= quantite;
+                    break;
+
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler -= quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.BonDeLivraisonAchat:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
                     break;
 
                 case TypeDocument.BonDeRetourVente:
@@ -622,20 +821,51 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                    fArtStockEmpl.AE_QteSto -= quantite;
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fArtStockEmpl.AE_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fArtStockEmpl.AE_QteSto += quantite;
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.MouvementEntreeStock:
+                    fArtStockEmpl.AE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fArtStockEmpl.AE_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.MouvementDeSortieStock:
                     fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
                 case TypeDocument.BonAvoirAchat:
-                    fArtStockEmpl.AE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.FactureAchat:
-                    break;
-
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)
@@ -706,12 +936,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     fGamStockEmpl.GE_QtePrepa += quantite;
                     break;
 
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonVente:
                     fGamStockEmpl.GE_QteSto -= quantite;
+                    break;
+
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto -= quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler -= quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.BonDeLivraisonAchat:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
                     break;
 
                 case TypeDocument.BonDeRetourVente:
@@ -722,20 +980,51 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                     break;
 
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                    fGamStockEmpl.GE_QteSto -= quantite;
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            if (typeEmplacement == TypeEmplacement.Contrôle)
+                            {
+                                fGamStockEmpl.GE_QteAControler += quantite;
+                            }
+                            break;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            fGamStockEmpl.GE_QteSto += quantite;
+                            break;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.MouvementEntreeStock:
+                    fGamStockEmpl.GE_QteSto += quantite;
+                    if (typeEmplacement == TypeEmplacement.Contrôle)
+                    {
+                        fGamStockEmpl.GE_QteAControler += quantite;
+                    }
+                    break;
+
+                case TypeDocument.MouvementDeSortieStock:
                     fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
                 case TypeDocument.BonAvoirAchat:
-                    fGamStockEmpl.GE_QteSto -= quantite;
                     break;
 
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.FactureAchat:
-                    break;
-
-                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     var typeMovementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 
                     switch (typeMovementStockDocInterne)
