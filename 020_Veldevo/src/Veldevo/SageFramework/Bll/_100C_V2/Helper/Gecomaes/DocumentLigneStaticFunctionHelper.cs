@@ -13,6 +13,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeNomenclature)
             {
+                case TypeNomenclature.Fabrication:
+                    return true;
                 default:
                     return false;
             }
@@ -46,17 +48,32 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             .TypeMouvementStockDocInterne;
                     return typeMouvement == TypeMouvementStockDocInterne.SortieStock
                            || typeMouvement == TypeMouvementStockDocInterne.EntreeStock;
-
-                case TypeDocument.BonDeCommandeVente:
+                // PreparationDeLivraisonVente manages bins except for lot- or serial-tracked articles.
                 case TypeDocument.PreparationDeLivraisonVente:
+                    if (typeSuiviStock == TypeSuiviStock.ParLot
+                        || typeSuiviStock == TypeSuiviStock.Serialise)
+                    {
+                        return false;
+                    }
+                    else
+                    {
+                        return true;
+                    }
+
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 default:
@@ -76,6 +93,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                 case TypeSuiviStock.FIFO:
                 case TypeSuiviStock.LIFO:
+                case TypeSuiviStock.CMUP:
                     return true;
 
                 case TypeSuiviStock.Aucun:
@@ -119,28 +137,33 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     return false;
                 case TypeDocument.BonAvoirAchat:
                     return false;
 
-                case TypeDocument.BonDeLivraisonAchat:
-                    // Reception, Commande and TransfertAVenir are checked only for a positive
-                    // quantity, because a negative quantity on these types brings stock back in
-                    // (see GetTypeMouvementStock).
+                case TypeDocument.BonDeRetourAchat:
+                    // BonDeRetourAchat, BonDeLivraisonVente and MouvementDeSortieStock are checked only
+                    // for a positive quantity, because a negative quantity on these types brings stock
+                    // back in (see GetTypeMouvementStock).
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                    return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
+
+                case TypeDocument.MouvementDeSortieStock:
                     return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
                 case TypeDocument.VirementDeDepotDepotStock:
-                    return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
-
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
                     // These platform and transfer documents are always checked, even when negative
                     // stock is allowed.
                     return true;
@@ -148,6 +171,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                            return !quantiteSaisieNegative && gestionStockNegatifDesactivee;
                     }
 
                     break;
@@ -155,11 +183,22 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            // A FactureDeRetour FactureAchat is checked whatever the sign of the quantity.
+                            return gestionStockNegatifDesactivee;
+
+                        case ProvenanceDocument.Normale:
+                            // A Normale FactureAchat and a BonDeLivraisonAchat remove stock only when
+                            // the quantity is negative, so only a negative quantity is checked.
+                            return quantiteSaisieNegative && gestionStockNegatifDesactivee;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                     }
 
                     break;
 
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantiteSaisieNegative && gestionStockNegatifDesactivee;
 
                 case TypeDocument.DocumentInterne1:
@@ -192,25 +231,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
-                    return false;
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                    return false;
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonAvoirAchat:
                     return true;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
                     }
 
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return false;
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
+                            return true;
                     }
 
                     break;
@@ -224,10 +278,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
-                        case TypeMouvementStockDocInterne.Aucun:
                         case TypeMouvementStockDocInterne.EntreeStock:
                         case TypeMouvementStockDocInterne.SortieStock:
                             return false;
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return true;
                     }
 
                     break;
@@ -244,19 +299,24 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -292,6 +352,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                     }
 
                     break;
@@ -314,13 +379,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             return false;
                     }
 
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
             }
 
@@ -336,13 +402,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 case TypeDocument.FactureVente:
@@ -350,6 +418,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     ProvenanceDocument provenanceDocument = document.Provenance;
                     switch (provenanceDocument)
                     {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                     }
 
                     break;
@@ -387,19 +461,26 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeFabricationStock:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
                     ProvenanceDocument provenance = document.Provenance;
                     switch (provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                            return true;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            return false;
                     }
 
                     break;
@@ -442,15 +523,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     return quantite > decimal.Zero;
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.BonDeLivraisonVente:
                     return quantite < decimal.Zero;
 
-                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     return quantite > decimal.Zero;
 
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.MouvementEntreeStock:
                     return true;
 
                 case TypeDocument.DocumentInterne1:
@@ -471,13 +552,18 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
 
                 case TypeDocument.FactureAchat:
-                    // A BonAppro counts only on the sales side, so a purchase or import BonAppro
-                    // is never an entry here.
+                    // A FactureAchat counts only with Normale provenance, so a FactureDeRetour or
+                    // FactureAvoir FactureAchat is never an entry here.
                     return document.Provenance == ProvenanceDocument.Normale && quantite > decimal.Zero;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            return quantite < decimal.Zero;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantite > decimal.Zero;
                     }
 
                     break;
@@ -496,7 +582,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.DepreciationDeStock:
                 case TypeDocument.PreparationDeFabricationStock:
@@ -504,6 +592,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                    {
+                        return true;
+                    }
 
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -573,24 +665,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.DemandeAchat:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
                     return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
 
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.SaisieDuRealise:
                     return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
 
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
                     }
 
                     break;
 
-                // TransformationEnVente gives return movements and never Entree or Sortie.
+                // BonAvoirAchat gives return movements and never Entree or Sortie.
                 case TypeDocument.BonAvoirAchat:
                     return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
                 case TypeDocument.DocumentInterne1:
@@ -611,11 +709,19 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
 
                     break;
-                // For BonAppro the direction runs opposite to Facture: a sale is an entry and a
-                // purchase is a removal. Import gives return movements.
+                // For FactureAchat the direction runs opposite to FactureVente: Normale is an entry and
+                // FactureDeRetour is a removal. FactureAvoir gives return movements.
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.Normale:
+                            return quantiteSaisiePositive ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+
+                        case ProvenanceDocument.FactureDeRetour:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
+
+                        case ProvenanceDocument.FactureAvoir:
+                            return quantiteSaisiePositive ? TypeMouvement.SortieFrancs : TypeMouvement.EntreeFrancs;
                     }
 
                     break;
@@ -637,6 +743,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Purchase and import documents get a negative factor, so the weight follows the same
             // sign as the quantity.
             var facteur = 1;
+            if (provenance == ProvenanceDocument.FactureDeRetour || provenance == ProvenanceDocument.FactureAvoir)
+            {
+                facteur = -1;
+            }
 
             decimal poids = decimal.One;
             switch (unitePoids)
@@ -674,13 +784,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                    return true;
+                case TypeDocument.DevisVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                    return true;
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     return false;
                 case TypeDocument.FactureVente:
+                    if (provenanceDocument != ProvenanceDocument.Normale)
                     {
                         return false;
                     }
