@@ -216,6 +216,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     tupleList.AddRange(tuplefDocligneNomenclatureList);
                     IEnumerable<F_DOCLIGNE> fDocLignesNomenclature = tuplefDocligneNomenclatureList != null ? tuplefDocligneNomenclatureList.Select(o => o.Item1) : null;
                     MapValoriseAndRefCompose(article, fDocLigne, fDocLignesNomenclature);
+
+                    // For editable CommercialeComposant bills of materials whose components differ
+                    // from the stored default, the compound's amounts are rebuilt from its components.
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant && !IsDefaultNomenclature(ligneArticle.RefArticle, tuplefDocligneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    {
+                        CalculPrixArticleCompose(fDocLigne, fDocLignesNomenclature);
+                    }
                 }
             }
 
@@ -1047,6 +1054,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                             }
                             break;
+                        case ProvenanceDocument.FactureAvoir:
+                            fDocLigne.DL_PrixRU = 0m;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            DefinePrixRU(fDocLigne, montantUnitaire, ligneArticle.PrixRevientUnitaire);
+                            fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                            break;
                     }
                     break;
                 case TypeDocument.DemandeAchat:
@@ -1103,6 +1117,21 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = decimal.Zero;
+                                    break;
+                            }
+                            break;
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
@@ -1115,6 +1144,21 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 case TypeSuiviStock.Aucun:
                                     DefinePrixRU(fDocLigne, prixUnitaireCalcule, ligneArticle.PrixRevientUnitaire);
                                     fDocLigne.DL_CMUP = fDocLigne.DL_PrixRU;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = montantUnitaire;
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    fDocLigne.DL_PrixRU = prixUnitaireCalcule;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    fDocLigne.DL_PrixRU = GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
                                     break;
                             }
                             break;
@@ -1200,6 +1244,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     fDocLigne.DL_PrixRU = GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                                     break;
                             }
+                            break;
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = montantUnitaire;
                             break;
                     }
                     break;
@@ -1322,6 +1369,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            cmup = decimal.Zero;
+                            break;
                     }
                     break;
 
@@ -1380,6 +1433,30 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     cmup = decimal.Zero;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    cmup = decimal.Zero;
+                                    break;
+                                default:
+                                    cmup = montantArticleHT;
+                                    break;
+                            }
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    cmup = -montantArticleHT / quantite;
                                     break;
                             }
                             break;
@@ -1461,6 +1538,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     nbArrondis = arrondis.NombreDecimalesMontant;
                     break;
                 case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                    {
+                        nbArrondis = arrondis.NombreDecimalesMontant;
+                    }
+                    else
                     {
                         nbArrondis = arrondis.NombreDecimalesPrix;
                     }
@@ -1564,7 +1646,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // non-cumulative bills of materials, outside the manufacturing domain, and outside
             // internal exit slips. Otherwise DL_PrixUnitaire keeps the zero from GetNewF_DOCLIGNE
             // until MapMontants sets it.
-            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 short arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 fDocLigne.DL_PrixUnitaire = Decimal.Round(ligneArticle.PrixUnitaire, arrondiPrix);
@@ -1777,14 +1859,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 // Component lines are valued except for Multiple bills of materials.
                 // MapValoriseAndRefCompose later adjusts DL_Valorise per type.
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
                 // This condition reduces to: any Composee article, or any other article type that
                 // allows editing its bill of materials while keying. Only those may take
                 // components from the caller's parameters.
-                if ((article.TypeNomenclature != TypeNomenclature.CommercialeCompose && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     CleParametreNomenclatureDico cleParametreNomenclature = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     List<DetailParametreNomenclature> detailParametreNomenclatureList = null;
@@ -1835,12 +1917,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticleList = null;
 
-                if ((article.TypeNomenclature != TypeNomenclature.CommercialeCompose && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie) || article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     // Components come straight from the line's own Nomenclature list. An empty or
                     // null list yields no component lines, and MapInsert then falls back to
@@ -2258,10 +2340,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (article.TypeNomenclature)
                 {
-                    case TypeNomenclature.CommercialeCompose:
+                    case TypeNomenclature.Aucune:
+                    case TypeNomenclature.Fabrication:
+                    case TypeNomenclature.ArticleLie:
 
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
+                        break;
+
+                    case TypeNomenclature.CommercialeCompose:
+
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var fDocLigne in FDocligneNomenclatureList)
+                            {
+                                fDocLigne.DL_Valorise = 0;
+                                fDocLigne.AR_RefCompose = article.Reference;
+                            }
+                        }
+
+                        break;
+
+                    case TypeNomenclature.CommercialeComposant:
+
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        // The list is enumerated without a null check. In MapInsert it is built
+                        // from a non-null result whenever this domain applies.
+                        foreach (var fDocLigne in FDocligneNomenclatureList)
+                        {
+                            fDocLigne.AR_RefCompose = article.Reference;
+                        }
+
                         break;
                 }
             }
@@ -2293,8 +2405,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
 
-                case DomaineDocument.DocumentInterne:
+                case DomaineDocument.Stock:
                     fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    fDocLigne.AC_RefClient = string.Empty;
+                    break;
+
+                case DomaineDocument.DocumentInterne:
+                    if (!articleConteneurTypeCompose)
+                    {
+                        fDocLigne.AF_RefFourniss = ligneArticle.RefFournisseur;
+                    }
                     fDocLigne.AC_RefClient = string.Empty;
                     break;
             }
@@ -2304,7 +2424,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             // Internal and manufacturing lines carry no taxes. The tax columns keep the defaults
             // from GetNewF_DOCLIGNE.
-            if (ligneArticle.Domaine == DomaineDocument.DocumentInterne || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
+            if (ligneArticle.Domaine == DomaineDocument.Stock || ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 return;
             }
@@ -2395,6 +2515,12 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 switch (document.Provenance)
                 {
+                    case ProvenanceDocument.FactureDeRetour:
+                        return 1;
+                    case ProvenanceDocument.FactureAvoir:
+                        return 2;
+                    case ProvenanceDocument.Rectificatif:
+                        return 3;
                 }
             }
             return 0;
@@ -2622,6 +2748,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                             break;
                     }
@@ -2657,6 +2785,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             calcul = true;
                             break;
                     }
@@ -2851,6 +2981,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
                             calcul = true;
                             break;
                     }
@@ -2966,7 +3098,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         private void ThrowExceptionIFDomaineNotValideForExpedition(Document document)
         {
             DomaineDocument domaine = document.Domaine;
-            if (domaine == DomaineDocument.DocumentInterne || domaine == DomaineDocument.DocumentInterne)
+            if (domaine == DomaineDocument.Stock || domaine == DomaineDocument.DocumentInterne)
             {
                 throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine " + domaine.ToString() + " !");
             }
