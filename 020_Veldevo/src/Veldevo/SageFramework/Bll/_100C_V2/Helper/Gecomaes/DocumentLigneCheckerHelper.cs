@@ -494,6 +494,40 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
+                        case PrioriteDestockage.EmplacementNonPrincipal:
+                            {
+                                // With quantity priority, classic locations holding stock are
+                                // tried in descending stock order. The first one other than the
+                                // default location that covers the quantity is picked; failing
+                                // that, the smallest one that covers it. Otherwise the default
+                                // location is used.
+                                listStockEmplacement = this.Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
+                                if(listStockEmplacement != null && listStockEmplacement.Count > 0)
+                                {
+                                    var stockEmplacement = listStockEmplacement.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+                                    if (stockEmplacement is null)
+                                    {
+                                        stockEmplacement = listStockEmplacement.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                                    }
+
+                                    if(stockEmplacement is null)
+                                    {
+                                        ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                    }
+                                    else
+                                    {
+                                        ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
+                                    }
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                }
+                                break;
+                            }
+                        case PrioriteDestockage.EmplacementPrincipal:
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            break;
                         case PrioriteDestockage.ZoneEmplacement:
                             // Zone priority is refused outright instead of falling back to the
                             // default location.
@@ -755,6 +789,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 case TypeSuiviStock.ParLot:
                 case TypeSuiviStock.Serialise:
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
+                    break;
+                case TypeSuiviStock.CMUP:
+
+                    this.CheckStockSuffisantSuppression(fDocLigne);
+
                     break;
                 default:
                     break;
@@ -1127,6 +1166,43 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (domaine)
             {
                 case DomaineDocument.Stock:
+                    if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
+                    {
+                        var article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
+
+                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot
+                            || article.TypeSuiviStock == TypeSuiviStock.Serialise)
+                        {
+                            if (!String.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                            {
+                                var idLigneEntree = new DocumentLigneStockHelper(Manager, this.CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
+
+                                var ligneEntree = Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneEntree);
+
+                                if (ligneEntree != null)
+                                {
+                                    var ligneArticleEntree = ligneEntree as LigneArticle;
+
+                                    if (ligneArticleEntree != null)
+                                    {
+                                        ligneArticle.PrixUnitaire = ligneArticleEntree.PrixUnitaire;
+                                    }
+                                }
+                            }
+                        }
+                        else
+                        {
+                            var stockDepot = GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+
+                            if (stockDepot != null)
+                            {
+                                if (stockDepot.QteStock != decimal.Zero)
+                                {
+                                    ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, this.CacheHelper.Arrondis.NombreDecimalesPrix);
+                                }
+                            }
+                        }
+                    }
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
@@ -1216,6 +1292,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         LigneArticle ligneArticle,
         TypeDocument typeDocument, bool useSageProcess)
         {
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
+            {
+                ligneArticle.RemiseValeur1 = decimal.Zero;
+                ligneArticle.RemiseValeur2 = decimal.Zero;
+                ligneArticle.RemiseValeur3 = decimal.Zero;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
+            }
         }
         #endregion
 
@@ -1316,7 +1401,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             string texteTypeArticle = String.Empty;
             switch (article.TypeNomenclature)
             {
-                case TypeNomenclature.CommercialeCompose:
+                case TypeNomenclature.CommercialeComposant:
                     texteTypeArticle = "composant";
                     break;
                 case TypeNomenclature.ArticleLie:
@@ -1439,6 +1524,17 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 throw new ArgumentException("Il n'y a pas de stock suffisant sur le lot/Série '" + numeroLotSerie + "' de l'article '" + article.Reference + "' sur le dépot " + depot.Intitule + " !");
                             }
                         }
+                    }
+                }
+
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                {
+                    string descriptionArticle = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
+                    this.CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, descriptionArticle);
+
+                    if (idEmplacement != 0)
+                    {
+                        this.CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, descriptionArticle);
                     }
                 }
             }
