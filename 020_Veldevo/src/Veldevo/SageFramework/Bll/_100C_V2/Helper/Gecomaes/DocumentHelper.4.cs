@@ -369,9 +369,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 }
 
                 // A purchase invoice allows a change of depot unless it came in through
-                // Interchange.
+                // FactureDeRetour.
                 case TypeDocument.FactureAchat:
                 {
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
                     return true;
                 }
 

@@ -253,6 +253,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                 f_DOCENTETE.DO_Regime = 21;
                                 f_DOCENTETE.DO_Transaction = 11;
                                 break;
+                            case ProvenanceDocument.FactureDeRetour:
+                            case ProvenanceDocument.FactureAvoir:
+                                f_DOCENTETE.DO_Regime = 25;
+                                f_DOCENTETE.DO_Transaction = 21;
+                                break;
                     }
                     break;
             }
@@ -435,7 +440,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     f_DOCENTETE.DO_Transaction = 11;
                     break;
 
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
                     f_DOCENTETE.DO_Regime = 25;
                     f_DOCENTETE.DO_Transaction = 21;
                     break;
@@ -447,6 +453,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         case ProvenanceDocument.Normale:
                             f_DOCENTETE.DO_Regime = 11;
                             f_DOCENTETE.DO_Transaction = 11;
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                        case ProvenanceDocument.FactureAvoir:
+                            f_DOCENTETE.DO_Regime = 25;
+                            f_DOCENTETE.DO_Transaction = 21;
                             break;
                     }
                     break;
@@ -607,9 +618,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Only these stock types carry a delivery date. Others keep the value from
             // GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente
-                || document.TypeDocument == TypeDocument.MouvementEntreeStock
-                || document.TypeDocument == TypeDocument.MouvementDeSortieStock)
+            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock
+                || document.TypeDocument == TypeDocument.OrdreDeFabricationStock
+                || document.TypeDocument == TypeDocument.BonDeFabricationStock)
                 f_DOCENTETE.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 
             f_DOCENTETE.DO_Date = document.Date.GetStartOfDay();

@@ -61,11 +61,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			switch (typeDocument)
 			{
 				case TypeDocument.FactureAchat:
-					existTypeList.Add(TypeDocument.FactureAchat);
+				case TypeDocument.FactureComptabiliseeAchat:
+					existTypeList.Add(TypeDocument.FactureComptabiliseeAchat);
 					existTypeList.Add(TypeDocument.FactureAchat);
 					break;
 				case TypeDocument.FactureVente:
-					existTypeList.Add(TypeDocument.FactureVente);
+				case TypeDocument.FactureComptabiliseeVente:
+					existTypeList.Add(TypeDocument.FactureComptabiliseeVente);
 					existTypeList.Add(TypeDocument.FactureVente);
 					break;
 				default:
@@ -170,10 +172,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
+							case ProvenanceDocument.FactureDeRetour: return 8;
+							case ProvenanceDocument.FactureAvoir: return 9;
 						}
 						// An invoice origin outside the three listed values leaves the switch and
 						// returns 0.
 						break;
+					case TypeDocument.FactureComptabiliseeVente: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Achat)
@@ -190,8 +195,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 						switch (provenance)
 						{
 							case ProvenanceDocument.Normale: return 7;
+							case ProvenanceDocument.FactureDeRetour: return 8;
+							case ProvenanceDocument.FactureAvoir: return 9;
 						}
 						break;
+					case TypeDocument.FactureComptabiliseeAchat: return 10;
 				}
 			}
 			else if (domaine == DomaineDocument.Stock)
@@ -468,7 +476,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourVente },
 				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirVente },
 				new DocumentTypeLibelle{ Libelle = "Facture", TypeDocument = TypeDocument.FactureVente },
-				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureVente },
+				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeVente },
 				new DocumentTypeLibelle{ Libelle = "Demande d'achat", TypeDocument = TypeDocument.DemandeAchat },
 				new DocumentTypeLibelle{ Libelle = "Préparation de Commande", TypeDocument = TypeDocument.PreparationDeCommandeAchat },
 				new DocumentTypeLibelle{ Libelle = "Bon de Commande", TypeDocument = TypeDocument.BonDeCommandeAchat },
@@ -476,7 +484,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 				new DocumentTypeLibelle{ Libelle = "Bon de retour", TypeDocument = TypeDocument.BonDeRetourAchat },
 				new DocumentTypeLibelle{ Libelle = "Bon d’avoir", TypeDocument = TypeDocument.BonAvoirAchat },
 				new DocumentTypeLibelle{ Libelle = "Facture", TypeDocument = TypeDocument.FactureAchat },
-				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureAchat },
+				new DocumentTypeLibelle{ Libelle = "Facture comptabilisée", TypeDocument = TypeDocument.FactureComptabiliseeAchat },
 				new DocumentTypeLibelle{ Libelle = "Mouvement d’entrée", TypeDocument = TypeDocument.MouvementEntreeStock },
 				new DocumentTypeLibelle{ Libelle = "Mouvement de sortie", TypeDocument = TypeDocument.MouvementDeSortieStock },
 				new DocumentTypeLibelle{ Libelle = "Dépréciation de stock", TypeDocument = TypeDocument.DepreciationDeStock },

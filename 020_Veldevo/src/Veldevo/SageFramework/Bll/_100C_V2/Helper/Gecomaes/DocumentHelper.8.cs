@@ -519,7 +519,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			if (document.Domaine != DomaineDocument.Achat && document.Domaine != DomaineDocument.Vente)
 				throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
 
-			if ((document.TypeDocument == TypeDocument.FactureComptabiliseeVente) || (document.TypeDocument == TypeDocument.BonDeLivraisonVente))
+			if ((document.TypeDocument == TypeDocument.FactureComptabiliseeAchat) || (document.TypeDocument == TypeDocument.FactureComptabiliseeVente))
 				throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
 
 			if (document.EstValide)

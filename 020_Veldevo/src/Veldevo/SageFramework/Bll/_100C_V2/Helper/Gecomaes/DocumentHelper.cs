@@ -70,21 +70,35 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             var typeDocument = (short?)objet.DO_Type ?? 0;
             switch (typeDocument)
             {
-                case (short)TypeDocument.BonAvoirVente:
-                case (short)TypeDocument.FactureVente:
-                case (short)TypeDocument.BonDeRetourVente:
-                case (short)TypeDocument.BonDeLivraisonAchat:  
-                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.DemandeAchat:
+                case (short)TypeDocument.PreparationDeCommandeAchat:
+                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.BonDeLivraisonAchat:
+                case (short)TypeDocument.BonDeRetourAchat:  
+                case (short)TypeDocument.BonAvoirAchat:
+                case (short)TypeDocument.FactureAchat:
+                case (short)TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat((TypeDocument)typeDocument); 
                     break;
                 case (short)TypeDocument.DevisVente:
+                case (short)TypeDocument.BonDeCommandeVente:
+                case (short)TypeDocument.PreparationDeLivraisonVente:
                 case (short)TypeDocument.BonDeLivraisonVente:
-                case (short)TypeDocument.BonDeCommandeAchat:
+                case (short)TypeDocument.BonDeRetourVente:
+                case (short)TypeDocument.BonAvoirVente:
+                case (short)TypeDocument.FactureVente:
                     document = new DocumentVente((TypeDocument)typeDocument); 
                     break;
-                case (short)TypeDocument.PreparationDeLivraisonVente:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
+                case (short)TypeDocument.PreparationDeFabricationStock:
+                case (short)TypeDocument.OrdreDeFabricationStock:
+                case (short)TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock((TypeDocument)typeDocument);
+                    break;
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                    document = new DocumentDepotDepot();
                     break;
                 case (short)TypeDocument.DocumentInterne1:
                 case (short)TypeDocument.DocumentInterne2:

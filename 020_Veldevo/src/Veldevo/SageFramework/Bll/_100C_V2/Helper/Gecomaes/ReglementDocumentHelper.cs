@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.FactureVente || typeDocument == TypeDocument.BonAvoirVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
