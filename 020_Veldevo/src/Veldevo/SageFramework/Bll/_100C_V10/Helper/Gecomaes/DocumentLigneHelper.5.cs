@@ -607,7 +607,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Components of every kit type except semi-dynamic are mapped with
                 // quantiteNegative set.
                 bool quantiteNegative = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool composantForceStd = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                bool composantForceStd = article.TypeNomenclature == TypeNomenclature.CommercialeComposant ||
+                                         article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclatureArticles = null;
                 // Per-entry component parameters are only looked up for multi-nomenclature

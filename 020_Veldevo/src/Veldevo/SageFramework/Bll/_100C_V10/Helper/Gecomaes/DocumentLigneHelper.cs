@@ -241,7 +241,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // null. This means the null-conditional operator here never changes the result.
             IEnumerable<F_DOCLIGNE> fDocLignesNomenclature = fDocLignesNomenclatureTuple?.Select(o => o.Item1);
             MapValoriseAndRefCompose(article, f_DOCLIGNE, fDocLignesNomenclature);
-            if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeCompose
+            if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant
                 && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLignesNomenclatureTuple, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
             {
                 CalculPrixArticleCompose(f_DOCLIGNE, fDocLignesNomenclature);

@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     MapValoriseAndRefCompose(article, fDocLigneParentCompose, fDocligneList);
 
                     // Calcul du prix unitaire de l'article compose
-                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
+                    if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature == TypeNomenclature.CommercialeComposant)
                     {
                         if (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLignesNomenclature, ligneArticle.IdGamme1,
                             ligneArticle.IdGamme2))
@@ -1801,7 +1801,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Composed articles and stock documents leave the unit price at 0 here. The component
             // sum or the amount calculation fills it later.
-            if (article.TypeNomenclature != TypeNomenclature.CommercialeCompose && ligneArticle.Domaine != DomaineDocument.Stock && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant && ligneArticle.Domaine != DomaineDocument.Stock && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondis = CacheHelper.Arrondis;
                 fDocLigne.DL_PrixUnitaire = Math.Round(ligneArticle.PrixUnitaire, arrondis.NombreDecimalesPrix);
