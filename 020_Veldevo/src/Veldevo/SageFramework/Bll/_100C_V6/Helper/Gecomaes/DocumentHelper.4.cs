@@ -442,7 +442,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
                 case TypeDocument.FactureAchat:
                     // For a purchase invoice, the depot is blocked only when the invoice comes
-                    // from the touch screen source. Any other provenance allows it.
+                    // from a return (FactureDeRetour). Any other provenance allows it.
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
+                    else
                     {
                         return true;
                     }
@@ -464,6 +469,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     TypeMouvementStockDocInterne typeMouvementStockDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
+                    // Stock-entry and stock-exit internal documents tie the depot to their lines, so
+                    // the depot cannot be changed on them.
+                    if (typeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock || typeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
+                    {
+                        return false;
+                    }
 
                     return true;
 

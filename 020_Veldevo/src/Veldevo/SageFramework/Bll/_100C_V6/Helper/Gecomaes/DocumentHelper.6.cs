@@ -206,8 +206,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Retour and FactureCache share one numbering, and so do RetourAchat and
-        /// FactureAchatCache. A search for either type of a pair matches both, so a number is never
+        /// FactureComptabiliseeVente and FactureVente share one numbering, and so do FactureComptabiliseeAchat and
+        /// FactureAchat. A search for either type of a pair matches both, so a number is never
         /// reused across the pair.
         /// </summary>
         private Criteria BuildCriteriaForSearchByTypeExtendedAndNumPiece(TypeDocument typeDocument, string numPiece)
@@ -217,13 +217,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (typeDocument)
             {
                 case TypeDocument.FactureVente:
-                case TypeDocument.BonDeRetourVente:
-                    listeTypeDocument.Add(TypeDocument.BonDeRetourVente);
+                case TypeDocument.FactureComptabiliseeVente:
+                    listeTypeDocument.Add(TypeDocument.FactureComptabiliseeVente);
                     listeTypeDocument.Add(TypeDocument.FactureVente);
                     break;
                 case TypeDocument.FactureAchat:
-                case TypeDocument.BonDeRetourAchat:
-                    listeTypeDocument.Add(TypeDocument.BonDeRetourAchat);
+                case TypeDocument.FactureComptabiliseeAchat:
+                    listeTypeDocument.Add(TypeDocument.FactureComptabiliseeAchat);
                     listeTypeDocument.Add(TypeDocument.FactureAchat);
                     break;
                 default:
@@ -298,8 +298,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         /// <summary>
         /// Returns the 1-based index of the type's numbering series within its domain. The result
-        /// is 0 when the type does not belong to that domain. It is also 0 for a hidden invoice
-        /// whose provenance is not Manuelle, Immo or Contrat. Any domain other than the three named
+        /// is 0 when the type does not belong to that domain. It is also 0 for an invoice
+        /// whose provenance is not Normale, FactureDeRetour or FactureAvoir. Any domain other than the three named
         /// ones falls through to the internal-document list.
         /// </summary>
         private int GetIndiceOrga(TypeDocument type, DomaineDocument domaine, ProvenanceDocument provenance)
@@ -314,15 +314,30 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         retour = 1;
                         break;
                     case TypeDocument.BonDeCommandeVente:
+                        retour = 2;
+                        break;
+                    case TypeDocument.PreparationDeLivraisonVente:
                         retour = 3;
                         break;
                     case TypeDocument.BonDeLivraisonVente:
-                        retour = 5;
-                        break;
-                    case TypeDocument.FactureVente:
-                        retour = 6;
+                        retour = 4;
                         break;
                     case TypeDocument.BonDeRetourVente:
+                        retour = 5;
+                        break;
+                    case TypeDocument.BonAvoirVente:
+                        retour = 6;
+                        break;
+                    case TypeDocument.FactureVente:
+                        // Invoices get a separate series per provenance, numbered 7 to 9.
+                        switch (provenance)
+                        {
+                            case ProvenanceDocument.Normale: retour = 7; break;
+                            case ProvenanceDocument.FactureDeRetour: retour = 8; break;
+                            case ProvenanceDocument.FactureAvoir: retour = 9; break;
+                        }
+                        break;
+                    case TypeDocument.FactureComptabiliseeVente:
                         retour = 10;
                         break;
                 }
@@ -341,26 +356,77 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                         retour = 3;
                         break;
                     case TypeDocument.BonDeLivraisonAchat:
-                        retour = 5;
-                        break;
-                    case TypeDocument.FactureAchat:
-                        retour = 6;
+                        retour = 4;
                         break;
                     case TypeDocument.BonDeRetourAchat:
+                        retour = 5;
+                        break;
+                    case TypeDocument.BonAvoirAchat:
+                        retour = 6;
+                        break;
+                    case TypeDocument.FactureAchat:
+                        switch (provenance)
+                        {
+                            case ProvenanceDocument.Normale: retour = 7; break;
+                            case ProvenanceDocument.FactureDeRetour: retour = 8; break;
+                            case ProvenanceDocument.FactureAvoir: retour = 9; break;
+                        }
+                        break;
+                    case TypeDocument.FactureComptabiliseeAchat:
                         retour = 10;
                         break;
                 }
             }
-            else {
+            else if (domaine == DomaineDocument.Stock)
+            {
                 switch (type)
                 {
-                    case TypeDocument.BonDeFabricationStock:
-                        retour = 4;
-                        break;
-                    case TypeDocument.VirementDeDepotDepotStock:
-                        retour = 5;
+                    case TypeDocument.MouvementEntreeStock:
+                        retour = 1;
                         break;
                     case TypeDocument.MouvementDeSortieStock:
+                        retour = 2;
+                        break;
+                    case TypeDocument.DepreciationDeStock:
+                        retour = 3;
+                        break;
+                    case TypeDocument.VirementDeDepotDepotStock:
+                        retour = 4;
+                        break;
+                    case TypeDocument.PreparationDeFabricationStock:
+                        retour = 5;
+                        break;
+                    case TypeDocument.OrdreDeFabricationStock:
+                        retour = 6;
+                        break;
+                    case TypeDocument.BonDeFabricationStock:
+                        retour = 7;
+                        break;
+                }
+            }
+            else
+            {
+                switch (type)
+                {
+                    case TypeDocument.DocumentInterne1:
+                        retour = 1;
+                        break;
+                    case TypeDocument.DocumentInterne2:
+                        retour = 2;
+                        break;
+                    case TypeDocument.DocumentInterne3:
+                        retour = 3;
+                        break;
+                    case TypeDocument.DocumentInterne4:
+                        retour = 4;
+                        break;
+                    case TypeDocument.DocumentInterne5:
+                        retour = 5;
+                        break;
+                    case TypeDocument.DocumentInterne6:
+                        retour = 6;
+                        break;
+                    case TypeDocument.SaisieDuRealise:
                         retour = 7;
                         break;
                 }
@@ -423,7 +489,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // The existence check also covers the type that shares the series, so a number taken
-            // by a Retour is skipped for a FactureCache, and the reverse.
+            // by a FactureComptabiliseeVente is skipped for a FactureVente, and the reverse.
             while (IsDocumentExistByTypeAndNumPiece(typeDocument, numDoc))
             {
                 numDoc = Veldevo.SageFramework.Common.Helper.SageDataHelper.IncreasePiece(numDoc);
@@ -464,7 +530,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// <summary>
         /// Reserves a number by writing the counter before the document itself is saved. The
         /// returned number is not written to the header here. Existence is checked with GetDocument
-        /// on the exact type only, not on the shared Retour and FactureCache series.
+        /// on the exact type only, not on the shared FactureComptabiliseeVente and FactureVente series.
         /// </summary>
         private string GetNextNumDoc(Dal._100C_V6.Dto.F_DOCENTETE entete)
         {
