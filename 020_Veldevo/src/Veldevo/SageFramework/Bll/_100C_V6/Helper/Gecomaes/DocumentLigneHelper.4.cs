@@ -311,6 +311,52 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     // other LigneArticle subtype throws InvalidCastException here.
                     switch (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            fDocLigne.DL_PrixRU = 0;
+                            break;
+                        case TypeMouvementStockDocInterne.EntreeStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU =
+                                        GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
+                                            ligneArticle.IdGamme2);
+                                    break;
+                            }
+                            break;
+                        case TypeMouvementStockDocInterne.SortieStock:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                case TypeSuiviStock.CMUP:
+                                    fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
+                                    break;
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.ParLot:
+                                    // Without a lot or serial number there is no entry line to
+                                    // look up, so DL_PrixRU keeps its previous value.
+                                    if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                                    {
+                                        fDocLigne.DL_PrixRU =
+                                            GetPrixRULigneEntree(ligneArticle.RefArticle, ligneArticle.NumLotSerie);
+                                    }
+                                    break;
+                                default:
+                                    fDocLigne.DL_PrixRU =
+                                        GetPrixRevientUnitaireNonCMUP(ligneArticle.RefArticle, ligneArticle.IdGamme1,
+                                            ligneArticle.IdGamme2);
+                                    break;
+                            }
+                            break;
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = prixUnitaireHTAvecFrais;
+                            break;
                     }
                     break;
                 default:

@@ -37,15 +37,31 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourVente:
+                    // Sales returns take the computed cost with the gamme ignored, unlike
+                    // quotes, orders and deliveries above, which pass both gamme ids.
+                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                    break;
+                case TypeDocument.BonAvoirVente:
+                    cmup = 0;
+                    break;
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            cmup = 0;
                             break;
                         default:
                             cmup = 0;
@@ -53,23 +69,24 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
 
                     break;
-                case TypeDocument.BonDeRetourAchat:
-                    switch (article.TypeSuiviStock)
-                    {
-                        default:
-                            // For tracking modes ranked strictly above MEMO up to LSE, the stored
-                            // cost is the whole line amount, not a per-unit value, which is why
-                            // this document type rounds with the amount precision.
-                            cmup = article.TypeSuiviStock > TypeSuiviStock.Aucun && article.TypeSuiviStock <= TypeSuiviStock.ParLot ? montantLigneArticle : 0;
-                            break;
-                    }
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                    cmup = 0;
                     break;
-
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
                         case TypeSuiviStock.ParLot:
-                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            // On receipts the cost comes from the line amount and quantity with
+                            // the article's costs added, not from the stock average, because the
+                            // receipt itself sets the incoming cost.
+                            cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantLigneArticle, qteLigneArticle);
+                            break;
+                        case TypeSuiviStock.Aucun:
+                            cmup = 0;
                             break;
                         default:
                             cmup = 0;
@@ -77,13 +94,85 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.BonAvoirAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Aucun:
+                            cmup = 0;
+                            break;
+                        default:
+                            // For tracking modes ranked strictly above Aucun up to ParLot, the stored
+                            // cost is the whole line amount, not a per-unit value, which is why
+                            // this document type rounds with the amount precision.
+                            cmup = article.TypeSuiviStock > TypeSuiviStock.Aucun && article.TypeSuiviStock <= TypeSuiviStock.ParLot ? montantLigneArticle : 0;
+                            break;
+                    }
+                    break;
+
+                case TypeDocument.BonDeRetourAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        case TypeSuiviStock.Aucun:
+                            // An Aucun article has no stock average, so the cost is the line amount
+                            // divided by the quantity, e.g. 120.00 over 4 units gives 30.00.
+                            cmup = montantLigneArticle / qteLigneArticle;
+                            break;
+                        default:
+                            cmup = 0;
+                            break;
+                    }
+                    break;
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
                             switch (article.TypeSuiviStock)
                             {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
                                 case TypeSuiviStock.ParLot:
                                     cmup = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantLigneArticle, qteLigneArticle);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+                                default:
+                                    cmup = 0;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Aucun:
+                                    cmup = 0;
+                                    break;
+                                default:
+                                    // Same rule as supplier credit notes: the whole line amount for
+                                    // tracked articles, matched by the amount precision chosen for
+                                    // this provenance.
+                                    cmup = article.TypeSuiviStock > TypeSuiviStock.Aucun && article.TypeSuiviStock <= TypeSuiviStock.ParLot ? montantLigneArticle : 0;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // The sign is inverted for this provenance, so a positive line
+                                    // amount gives a negative unit cost.
+                                    cmup = -montantLigneArticle / qteLigneArticle;
                                     break;
                                 default:
                                     cmup = 0;
@@ -95,6 +184,62 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
                             break;
                     }
+                    break;
+                case TypeDocument.MouvementEntreeStock:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            cmup = montantLigneArticle / qteLigneArticle;
+                            break;
+                        default:
+                            cmup = 0;
+                            break;
+                    }
+                    break;
+                case TypeDocument.MouvementDeSortieStock:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            break;
+                        // CMUP takes amount over quantity, while Serialise and ParLot take the computed
+                        // stock cost.
+                        case TypeSuiviStock.CMUP:
+                            cmup = montantLigneArticle / qteLigneArticle;
+                            break;
+                        default:
+                            cmup = 0;
+                            break;
+                    }
+                    break;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                    // Internal documents whose settings say they move no stock get no cost.
+                    // Otherwise a cost given on the line wins, and the computed cost, gamme
+                    // ignored, is used only when that cost is 0.
+                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
+                    {
+                        cmup = 0;
+                    }
+                    else
+                    {
+                        if (ligneArticle.PrixRevientUnitaire != 0)
+                        {
+                            cmup = ligneArticle.PrixRevientUnitaire;
+                        }
+                        else
+                        {
+                            cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2, true);
+                        }
+                    }
+
                     break;
                 default:
                     cmup = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
@@ -117,9 +262,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetourAchat:
-                    return arrondis.NombreDecimalesMontant;
                 case TypeDocument.BonAvoirAchat:
+                    return arrondis.NombreDecimalesMontant;
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance == ProvenanceDocument.FactureAvoir)
+                        return arrondis.NombreDecimalesMontant;
 
                     return arrondis.NombreDecimalesPrix;
 
@@ -233,9 +380,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             var prixUnitaire = GetPrixUnitaireEffectifInfo(ligneArticle, loDevise);
 
-            // Kits, transformation lines and situation credit notes keep the prices produced by
+            // Kit components, internal document lines and stock exits keep the prices produced by
             // the later mapping steps rather than the rounded line price.
-            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.BonAvoirAchat)
+            if (loArticle.TypeNomenclature != TypeNomenclature.CommercialeComposant && ligneArticle.Domaine != DomaineDocument.DocumentInterne && ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var nbDecimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
                 loFDocLigne.DL_PrixUnitaire = decimal.Round(ligneArticle.PrixUnitaire, nbDecimalesPrix);
@@ -335,7 +482,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 ligneArticle.IdDepot = loDocument.IdDepot;
             }
 
-            // MEMO articles have no stock, so the line gets no depot number.
+            // Aucun articles have no stock, so the line gets no depot number.
+            if (loArticle.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 loFDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -389,7 +537,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         private void MapPUBC(F_DOCLIGNE fDocLigne, LigneArticle ligneArticle)
         {
-            // Transformation lines and financial credit notes never carry an order unit price.
+            // Internal document lines and stock entries and exits never carry an order unit price.
             if (ligneArticle.Domaine == DomaineDocument.DocumentInterne)
             {
                 fDocLigne.DL_PUBC = 0;
@@ -398,7 +546,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             switch (ligneArticle.TypeDocument)
             {
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     fDocLigne.DL_PUBC = 0;
                     break;
 
@@ -451,13 +600,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // Both flags are passed on unchanged to MapArticleNomenclature for each component.
             var estTypeNonKitDynamique = loArticle.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-            var estTypeKitEtendu = loArticle.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+            var estTypeKitEtendu = loArticle.TypeNomenclature == TypeNomenclature.CommercialeComposant || loArticle.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
             var lstNomenclaturesArticle = (IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>>)null;
-            // The caller's parameter dictionary is used only for plain nomenclatures, or for other
+            // The caller's parameter dictionary is used only for linked articles, or for other
             // types that allow changing the nomenclature during entry. The lookup key is article
             // plus both gamme ids.
-            if ((loArticle.AutorisationModificationNomenclatureEnSaisie))
+            if ((loArticle.TypeNomenclature != TypeNomenclature.ArticleLie && loArticle.AutorisationModificationNomenclatureEnSaisie) ||
+            loArticle.TypeNomenclature == TypeNomenclature.ArticleLie)
             {
                 var descriptionCollectionNomenclature = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                 List<DetailParametreNomenclature> detailParametreNomenclature = null;

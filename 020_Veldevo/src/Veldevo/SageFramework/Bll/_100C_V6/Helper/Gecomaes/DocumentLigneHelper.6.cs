@@ -36,18 +36,20 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // component lines are then passed as not valued (ligneValorisee is the negation).
                 var documentTypeFabrication = articleParent.TypeNomenclature != TypeNomenclature.CommercialeCompose;
 
-                // Only Assemblage and Commerciale parents are treated as composed containers,
+                // Only CommercialeComposant and CommercialeCompose parents are treated as composed containers,
                 // which later stops the supplier reference from being copied onto sale and
-                // fabrication lines.
-                var articleConteneurTypeCompose = articleParent.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                // internal lines.
+                var articleConteneurTypeCompose = articleParent.TypeNomenclature == TypeNomenclature.CommercialeComposant ||
+                                                  articleParent.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                // Si la nomenclature est fictive ou que les articles composants de cette nomenclature sont modifiables alors on rappelle la nomenclature pour les avoir.
-                if ((articleParent.AutorisationModificationNomenclatureEnSaisie) ||
-                    false)
+                // Si la nomenclature est de type ArticleLie ou que les articles composants de cette nomenclature sont modifiables alors on rappelle la nomenclature pour les avoir.
+                if ((articleParent.TypeNomenclature != TypeNomenclature.ArticleLie &&
+                     articleParent.AutorisationModificationNomenclatureEnSaisie) ||
+                    articleParent.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
-                    // The component list stays null unless the nomenclature is Fictive or may be
+                    // The component list stays null unless the nomenclature is ArticleLie or may be
                     // edited during entry. In every other case no component line is produced and
                     // an empty list is returned.
                     tupleNomenclatureList =
@@ -474,19 +476,21 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         #endregion
 
         /// <summary>
-        /// Sale and fabrication lines depend on the nomenclature type. Commerciale values the
-        /// parent line and leaves its components unvalued. Assemblage does the opposite on the
+        /// Sale and internal lines depend on the nomenclature type. CommercialeCompose values the
+        /// parent line and leaves its components unvalued. CommercialeComposant does the opposite on the
         /// parent line and leaves the component valuation unchanged. Both mark the components with
         /// the parent reference. Other domains are always valued and have no composed reference.
         /// </summary>
         private void MapValoriseAndRefCompose(Article article, F_DOCLIGNE fDocLigneArticle, IEnumerable<F_DOCLIGNE> FDocligneNomenclatureList)
         {
             if (fDocLigneArticle.DO_Domaine == (short) DomaineDocument.Vente ||
-                false)
+                fDocLigneArticle.DO_Domaine == (short) DomaineDocument.DocumentInterne)
             {
                 switch (article.TypeNomenclature)
                 {
                     case TypeNomenclature.Aucune:
+                    case TypeNomenclature.Fabrication:
+                    case TypeNomenclature.ArticleLie:
                         fDocLigneArticle.DL_Valorise = (short)OuiNon.Oui;
                         fDocLigneArticle.AR_RefCompose = null;
                         break;
@@ -500,6 +504,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                 item.DL_Valorise = (short)OuiNon.Non;
                                 item.AR_RefCompose = article.Reference;
                             }
+                        }
+                        break;
+                    case TypeNomenclature.CommercialeComposant:
+                        fDocLigneArticle.DL_Valorise = (short)OuiNon.Non;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        // Unlike the CommercialeCompose branch, this loop has no null check, so the
+                        // component list must not be null for CommercialeComposant articles.
+                        foreach (var item in FDocligneNomenclatureList)
+                        {
+                            item.AR_RefCompose = article.Reference;
                         }
                         break;
                     default:

@@ -106,9 +106,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
+                    case TypeDocument.FactureVente:
                     case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                         {
+                        case ProvenanceDocument.FactureDeRetour:
+                            return (short)TypePL.ParReceptionMarchandise;
+                        case ProvenanceDocument.FactureAvoir:
+                            return (short)TypePL.ParPreparationAchatVente;
+                        case ProvenanceDocument.Rectificatif:
+                            return (short)TypePL.ParPreparationPiece;
                         default:
                             return (short)TypePL.Standard;
                     }
@@ -385,17 +392,22 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBC = decimal.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -413,11 +425,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                 case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     fDocLigne.DL_QteBL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
@@ -443,13 +458,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// <summary>
         /// Only sales orders, deliveries, returns, credit notes and certain invoices carry a
         /// prepared quantity. Invoices qualify only for provenances Normale,
-        /// ParReceptionMarchandise and ParPreparationAchatVente.
+        /// FactureDeRetour and FactureAvoir.
         /// </summary>
         private void MapQuantitePL(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite)
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
@@ -457,8 +472,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     break;
 
-                case TypeDocument.FactureAchat:
-                    if (document.Provenance == ProvenanceDocument.Normale)
+                case TypeDocument.FactureVente:
+                    if (document.Provenance == ProvenanceDocument.Normale ||
+                        document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                        document.Provenance == ProvenanceDocument.FactureAvoir)
                     {
                         fDocLigne.DL_QtePL = decimal.Round(quantite, arrondiQuantite);
                     }
@@ -469,7 +486,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// <summary>
         /// DE is set for every sales document, whatever its type. The purchase switch below can
         /// only add to that flag, never clear it. A purchase invoice gets DE only when its
-        /// provenance is Normale, ParReceptionMarchandise or ParPreparationAchatVente. Any other
+        /// provenance is Normale, FactureDeRetour or FactureAvoir. Any other
         /// provenance leaves the flag unchanged.
         /// </summary>
         private void MapQuantiteDE(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite)
@@ -488,10 +505,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                     isDEMapped = true;
+                    break;
+
+                case TypeDocument.FactureAchat:
+                    if (document.Provenance != ProvenanceDocument.Normale &&
+                        document.Provenance != ProvenanceDocument.FactureDeRetour &&
+                        document.Provenance != ProvenanceDocument.FactureAvoir)
+                    {
+                        // This break only leaves the invoice case. isDEMapped keeps the value set
+                        // by the domain switch above.
+                        break;
+                    }
+                    else
+                    {
+                        isDEMapped = true;
+                    }
                     break;
             }
 
@@ -626,14 +658,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
                     fDocLigne.DL_DateBC = document.Date;
                     break;
             }
