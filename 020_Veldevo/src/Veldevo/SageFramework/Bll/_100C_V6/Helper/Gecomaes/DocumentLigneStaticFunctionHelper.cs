@@ -135,11 +135,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
                             return false;
                         case ProvenanceDocument.Normale:
                             // A plain sales invoice is checked only for positive quantities when
-                            // negative stock is forbidden. Credit notes and breakage are never
+                            // negative stock is forbidden. FactureDeRetour and FactureAvoir invoices are never
                             // checked.
                             return quantitePositive && gestionDeStockNegatifAutorisee;
                         default: return false;
@@ -147,14 +148,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.FactureAvoir:
-                            // Purchase credit notes take goods out whatever the sign, so only the
+                        case ProvenanceDocument.FactureDeRetour:
+                            // Purchase invoices from a return take goods out whatever the sign, so only the
                             // preference decides.
                             return gestionDeStockNegatifAutorisee;
                         case ProvenanceDocument.Normale:
                             // On a purchase invoice only a negative quantity removes stock, so
                             // only that case is checked.
                             return !quantitePositive && gestionDeStockNegatifAutorisee;
+                        case ProvenanceDocument.FactureAvoir:
                         default:
                             return false;
                     }
@@ -183,7 +185,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         /// <summary>
         /// Tells whether a line may hold a negative quantity. Internal documents allow it only when
-        /// they are set for inventory valuation.
+        /// they are set with no stock movement (Aucun).
         /// </summary>
         internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
         {
@@ -207,9 +209,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
+                        // A Normale invoice and a FactureAvoir invoice accept negative quantities, but
+                        // a FactureDeRetour invoice does not.
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:
                             return false;
@@ -217,9 +222,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return false;
                         case ProvenanceDocument.Normale:
+                        case ProvenanceDocument.FactureAvoir:
                             return true;
                         default:
                             return false;
@@ -233,6 +239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     TypeMouvementStockDocInterne typeMouvement = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvement)
                     {
+                        case TypeMouvementStockDocInterne.Aucun: return true;
                         default:
                             return false;
                         
@@ -298,10 +305,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        // Invoices from a credit note also move goods, so they follow FIFO/LIFO.
-                        // Breakage does not.
+                        // Invoices from a return (FactureDeRetour) also move goods, so they follow FIFO/LIFO.
+                        // FactureAvoir does not.
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default: return false;
                     }
@@ -340,7 +347,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default:return false;
                     }
@@ -379,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return true;
                         default: return false;
                     }
@@ -416,7 +423,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     {
                         case ProvenanceDocument.Normale:
                             return quantite < decimal.Zero;
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return quantite > decimal.Zero;
                         default: return false;
                     }
@@ -486,8 +493,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
+                        case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
-                            //si facture sous forme d'avoir ou casse la quantité se lit en négatif
+                            //si facture de retour (FactureDeRetour) ou d'avoir (FactureAvoir) la quantité se lit en négatif
                             quantiteEffective = -quantiteEffective;
                             break;
                     }
@@ -519,8 +527,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.FactureAvoir:
-                            // A sales credit note brings goods back, so a positive entry is an
+                        case ProvenanceDocument.FactureDeRetour:
+                            // A FactureDeRetour sales invoice brings goods back, so a positive entry is an
                             // Entree.
                             return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         case ProvenanceDocument.Normale:
@@ -531,8 +539,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
-                        case ProvenanceDocument.FactureAvoir:
+                        case ProvenanceDocument.FactureDeRetour:
                             return (!quantiteSaisiePositive) ? TypeMouvement.EntreeQuantite : TypeMouvement.SortieQuantite;
+                        case ProvenanceDocument.FactureAvoir:
+                            // A FactureAvoir purchase invoice gives a stock value debit or credit instead
+                            // of an in or out movement.
+                            return (!quantiteSaisiePositive) ? TypeMouvement.EntreeFrancs : TypeMouvement.SortieFrancs;
                         case ProvenanceDocument.Normale:
                             return (!quantiteSaisiePositive) ? TypeMouvement.SortieQuantite : TypeMouvement.EntreeQuantite;
                         default:
@@ -564,13 +576,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         /// <summary>
         /// Returns a signed factor that turns one unit of unitePoids into grams. Example: Kg with
-        /// provenance Avoir gives -1000, so 2.5 kg becomes -2500 g. The sign follows the credit or
-        /// breakage reading of the line, as in GetQuantiteEffective.
+        /// provenance FactureDeRetour gives -1000, so 2.5 kg becomes -2500 g. The sign follows the return or
+        /// credit-note reading of the line, as in GetQuantiteEffective.
         /// </summary>
         internal static decimal ConvertToGrammes(ProvenanceDocument provenance, UnitePoids unitePoids)
         {
             int signe = 1;
-            if (provenance == ProvenanceDocument.FactureAvoir)
+            if (provenance == ProvenanceDocument.FactureAvoir || provenance == ProvenanceDocument.FactureDeRetour)
                 signe = -1;
             decimal valeur = decimal.One;
             // An unlisted unit keeps the factor 1, so its weight is taken as already in grams.
