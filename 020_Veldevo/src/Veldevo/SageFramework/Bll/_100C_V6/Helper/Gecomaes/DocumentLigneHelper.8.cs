@@ -45,21 +45,26 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.FactureVente:
                 case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                     {
                         fDocLigne.DL_DateBL = document.Date;
                         break;
                     }
-                case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
                     {
                         // Internal stock documents get the delivery date only when the cached
                         // settings for their type say the stock moves in or out. For any other
@@ -81,10 +86,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
                     {
                         fDocLigne.DL_DatePL = document.Date;
                         break;
@@ -108,24 +114,26 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             #region TypeDocument
             switch (document.TypeDocument)
             {
-                case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonVente:
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.FactureVente:
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                     {
                         isApplicable = true;
                         break;
                     }
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.FactureAchat:
                     {
-                        // An order takes the date only for the three provenances listed here. Any
+                        // A purchase invoice takes the date only for the three provenances listed here. Any
                         // other provenance leaves DL_DateDE unchanged unless the document is in
                         // the sales domain.
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
+                            case ProvenanceDocument.FactureDeRetour:
+                            case ProvenanceDocument.FactureAvoir:
                                 {
                                     isApplicable = true;
                                     break;
@@ -147,9 +155,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             if (document.Domaine == DomaineDocument.Achat ||
                 document.Domaine == DomaineDocument.Vente ||
-                false)
+                document.Domaine == DomaineDocument.DocumentInterne)
             {
-                // On purchase, sale and after-sales documents, a nomenclature article gets depot 0
+                // On purchase, sale and internal documents, an untracked (Aucun) article gets depot 0
                 // and every other article gets the header's depot.
                 fDocLigne.DE_No = article.TypeSuiviStock == TypeSuiviStock.Aucun ? 0 : document.IdDepot;
             }
@@ -276,7 +284,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         /// <summary>
         /// throw exception if :
-        /// type of document : BonRetour OR SortieStock;
+        /// type of document : FactureComptabiliseeAchat OR FactureComptabiliseeVente;
         /// </summary>
         private void ThrowExceptionIfDocumentComptabilise(Document document)
         {
@@ -284,8 +292,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // this check.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeRetourVente:
-                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
                     {
                         throw new ApplicationException("Il n'est pas possible de modifier un document comptabilisé !");
                     }

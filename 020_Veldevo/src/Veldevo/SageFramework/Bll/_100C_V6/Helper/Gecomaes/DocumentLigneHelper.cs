@@ -232,6 +232,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                     data.AddRange(fDocLigneNomenclatureList);
                     var fDocLigneNomenclatureCollection = fDocLigneNomenclatureList?.Select(o => o.Item1);
                     MapValoriseAndRefCompose(article, fDocLigne, fDocLigneNomenclatureCollection);
+                    // The composed line's amounts are only recomputed from its components when all
+                    // three hold: entry-time editing of the bill of materials is allowed, prices
+                    // come from the components, and the components actually sent differ from the
+                    // article's default bill of materials.
+                    if (article.AutorisationModificationNomenclatureEnSaisie
+                        && article.TypeNomenclature == TypeNomenclature.CommercialeComposant
+                        && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    {
+                        CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureCollection);
+                    }
                 }
             }
             return data;

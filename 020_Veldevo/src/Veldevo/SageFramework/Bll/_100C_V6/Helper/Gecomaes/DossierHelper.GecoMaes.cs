@@ -270,15 +270,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
             else
             {
-                // Any sales type other than a delivery note, and a delivery note coming from
-                // subcontracting or make-to-order, is stored with provenance 0. The caller's
-                // document is also reset to Normal, so the BonLivraison switch below sees Normal
+                // Any sales type other than an invoice is stored with provenance 0. The caller's
+                // document is also reset to Normale, so the FactureVente switch below sees Normale
                 // and picks regime 21 and transaction 11.
                 result.DO_Provenance = 0;
                 document.Provenance = ProvenanceDocument.Normale;
@@ -302,22 +301,24 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_NoWeb = string.Empty;
 
             // Types not listed here leave DO_Regime and DO_Transaction at whatever
-            // GetNewF_DOCENTETE set. The same applies to a delivery note whose provenance is
-            // neither Normal, Retour nor Avoir.
+            // GetNewF_DOCENTETE set. The same applies to an invoice whose provenance is
+            // neither Normale, FactureDeRetour nor FactureAvoir.
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.FactureVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.DevisVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     result.DO_Regime = (Int16)21;
                     result.DO_Transaction = (Int16)11;
                     break;
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
                     result.DO_Regime = (Int16)25;
                     result.DO_Transaction = (Int16)21;
                     break;
-                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
@@ -397,7 +398,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 result.DO_Souche = (Int16)(document.IdSouche - (short)1);
             }
 
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
+            if (document.TypeDocument == TypeDocument.FactureVente)
             {
                 result.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -495,15 +496,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             var result = this.GetNewF_DOCENTETE();
             result.DO_Domaine = (Int16)document.Domaine;
             result.DO_Type = (Int16)document.TypeDocument;
-            if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
+            if (document.TypeDocument == TypeDocument.FactureAchat)
             {
                 result.DO_Provenance = (Int16)document.Provenance;
             }
             else
             {
-                // Unlike the sales version, document.Provenance is not reset here. A return note
-                // coming from subcontracting or make-to-order therefore keeps its provenance, and
-                // falls into the default branch of the BonRetourFourn switch below.
+                // Unlike the sales version, document.Provenance is not reset here; only a
+                // FactureAchat reaches the provenance switch below.
                 result.DO_Provenance = 0;
             }
 
@@ -530,16 +530,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (document.TypeDocument)
             {
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     result.DO_Regime = (Int16)11;
                     result.DO_Transaction = (Int16)11;
                     break;
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                     result.DO_Regime = (Int16)25;
                     result.DO_Transaction = (Int16)21;
                     break;
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
@@ -700,10 +703,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_Regime = 0;
             result.DO_Transaction = 0;
 
-            // For a preparation transfer the two fields swap roles. NumeroTiers holds the depot
+            // For a depot-to-depot transfer the two fields swap roles. NumeroTiers holds the depot
             // number and goes to DE_No, while IdDepot goes to DO_Tiers as text. Convert.ToInt32
             // throws if NumeroTiers is not numeric.
-            if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
+            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 result.DE_No = Convert.ToInt32(document.NumeroTiers);
                 result.DO_Tiers = document.IdDepot.ToString();
@@ -714,9 +717,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
 
             // Other stock types keep the delivery date set by GetNewF_DOCENTETE.
-            if (document.TypeDocument == TypeDocument.MouvementEntreeStock ||
-                document.TypeDocument == TypeDocument.MouvementDeSortieStock ||
-                document.TypeDocument == TypeDocument.PreparationDeFabricationStock)
+            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock ||
+                document.TypeDocument == TypeDocument.OrdreDeFabricationStock ||
+                document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 result.DO_DateLivr = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
             }
