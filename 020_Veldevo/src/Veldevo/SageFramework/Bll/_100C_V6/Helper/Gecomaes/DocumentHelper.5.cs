@@ -483,7 +483,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         /// <summary>
         /// The status requested on the document is only applied if the document settings for this
-        /// type, domain and origin allow it. Otherwise the header falls back to waiting.
+        /// type, domain and origin allow it. Otherwise the header falls back to Accepte.
         /// </summary>
         private void SetStatutDocument(Dal._100C_V6.Dto.F_DOCENTETE entete, int statut, bool setSouche = true)
         {
@@ -524,8 +524,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 else
                 {
                     // Without a settings row, the series is left unchanged and the status is
-                    // forced to waiting.
-                    entete.DO_Statut = (short)(StatutDocument.Archive);
+                    // forced to Accepte.
+                    entete.DO_Statut = (short)(StatutDocument.Accepte);
                     return;
                 }
             }
@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)(StatutDocument.Archive);
+                    entete.DO_Statut = (short)(StatutDocument.Accepte);
                     return;
                 }
             }
@@ -567,7 +567,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)(StatutDocument.Archive);
+                    entete.DO_Statut = (short)(StatutDocument.Accepte);
                     return;
                 }
             }
@@ -592,7 +592,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             bool statutConfirme)
         {
             // An entered status that the settings do not allow becomes validated if confirmation
-            // is allowed, and waiting otherwise.
+            // is allowed, and Accepte otherwise.
             if (statut == (int)StatutDocument.Saisie)
             {
                 if (statutSaisie)
@@ -605,7 +605,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == (int)StatutDocument.Confirme)
@@ -616,14 +616,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else
             {
-                // Any status other than entered or validated is stored as waiting for purchase and
+                // Any status other than entered or validated is stored as Accepte for purchase and
                 // internal documents.
-                entete.DO_Statut = (short)StatutDocument.Archive;
+                entete.DO_Statut = (short)StatutDocument.Accepte;
             }
         }
 
@@ -647,7 +647,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == (int)StatutDocument.Confirme)
@@ -658,7 +658,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == (int)StatutDocument.Perdu)
@@ -669,7 +669,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else if (statut == (int)StatutDocument.Archive)
@@ -680,12 +680,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = (short)StatutDocument.Archive;
+                    entete.DO_Statut = (short)StatutDocument.Accepte;
                 }
             }
             else
             {
-                entete.DO_Statut = (short)StatutDocument.Archive;
+                entete.DO_Statut = (short)StatutDocument.Accepte;
             }
         }
 

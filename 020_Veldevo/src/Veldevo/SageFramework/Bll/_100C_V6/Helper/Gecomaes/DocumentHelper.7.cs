@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture comptabilisée",
-                    TypeDocument = TypeDocument.FactureVente
+                    TypeDocument = TypeDocument.FactureComptabiliseeVente
                 },
                 new DocumentTypeLibelle()
                 {
@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 new DocumentTypeLibelle()
                 {
                     Libelle = "Facture comptabilisée",
-                    TypeDocument = TypeDocument.FactureVente
+                    TypeDocument = TypeDocument.FactureComptabiliseeAchat
                 },
                 new DocumentTypeLibelle()
                 {

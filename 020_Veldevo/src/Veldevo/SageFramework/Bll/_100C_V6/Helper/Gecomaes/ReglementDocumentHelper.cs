@@ -304,7 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             if (typeDocument == TypeDocument.FactureComptabiliseeVente
-                    || typeDocument == TypeDocument.BonAvoirVente)
+                    || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
