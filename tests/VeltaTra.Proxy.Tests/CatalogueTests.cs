@@ -658,6 +658,21 @@ namespace VeltaTra.Proxy.Tests
         }
 
         /// <summary>
+        /// A return note and a delivery preparation are priced as sales documents (the customer's category price), a
+        /// purchase preparation as a purchase one (the supplier's price).
+        /// </summary>
+        [Fact]
+        public void UnitPriceOfReturnNotesAndPreparations()
+        {
+            var s = new TarifService(a, t);
+            decimal? Prix(TypeDocument type, string tiers) =>
+                s.GetPrixUnitaireLigneArticle(new PrixUnitaireLigneArticleParams { TypeDocument = type, ReferenceArticle = "MOSPORT01", Quantite = 1, NumeroTiers = tiers })?.Prix;
+            Assert.Equal(125m, Prix(TypeDocument.BonDeRetourVente, "ORLIANE"));
+            Assert.Equal(125m, Prix(TypeDocument.PreparationDeLivraisonVente, "ORLIANE"));
+            Assert.Equal(80m, Prix(TypeDocument.PreparationDeCommandeAchat, "FARGENT"));
+        }
+
+        /// <summary>
         /// With UseOM the order is written by the business objects and transformed by them into a delivery note
         /// that takes its lines; the stand-in's transformation takes the delivered lines off the order, and the
         /// transformator deletes the order left without lines.

@@ -36,10 +36,12 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.FactureVente:
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                     value = DeterminePrixArticleDocumentVente(parameters, article);
                     break;
                 case TypeDocument.DemandeAchat:
@@ -49,6 +51,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                     value = DeterminePrixArticleDocumentAchat(parameters, article);
                     break;
                 case TypeDocument.MouvementEntreeStock:
