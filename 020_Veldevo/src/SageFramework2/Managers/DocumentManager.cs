@@ -268,15 +268,42 @@ namespace SageFramework2.Managers
          {
             case TypeDocument.DevisVente:
             case TypeDocument.BonDeCommandeVente:
+            case TypeDocument.PreparationDeLivraisonVente:
             case TypeDocument.BonDeLivraisonVente:
+            case TypeDocument.BonDeRetourVente:
+            case TypeDocument.BonAvoirVente:
             case TypeDocument.FactureVente:
+            case TypeDocument.FactureComptabiliseeVente:
                doc = new DocumentVente(type);
                break;
             case TypeDocument.DemandeAchat:
+            case TypeDocument.PreparationDeCommandeAchat:
+            case TypeDocument.BonDeCommandeAchat:
+            case TypeDocument.BonDeLivraisonAchat:
+            case TypeDocument.BonDeRetourAchat:
+            case TypeDocument.BonAvoirAchat:
+            case TypeDocument.FactureAchat:
                doc = new DocumentAchat(type);
                break;
+            case TypeDocument.MouvementEntreeStock:
+            case TypeDocument.MouvementDeSortieStock:
+            case TypeDocument.DepreciationDeStock:
             case TypeDocument.VirementDeDepotDepotStock:
                doc = new DocumentDepotDepot();
+               break;
+            case TypeDocument.PreparationDeFabricationStock:
+            case TypeDocument.OrdreDeFabricationStock:
+            case TypeDocument.BonDeFabricationStock:
+               doc = new DocumentStock(type);
+               break;
+            case TypeDocument.DocumentInterne1:
+            case TypeDocument.DocumentInterne2:
+            case TypeDocument.DocumentInterne3:
+            case TypeDocument.DocumentInterne4:
+            case TypeDocument.DocumentInterne5:
+            case TypeDocument.DocumentInterne6:
+            case TypeDocument.SaisieDuRealise:
+               doc = new DocumentInterne(type);
                break;
             // Any type not listed throws, and the message includes the Sage version.
             default:
@@ -481,6 +508,10 @@ namespace SageFramework2.Managers
       /// <param name="guidCreateur">Guid de l'utilisateur ayant cr?? le document.</param>
       public string InsertEntete(TypeDocument typeDocument, DateTime date, string numeroDocument, string numeroTiers, Guid? guidCreateur)
       {
+         // VirementDeDepotDepotStock headers cannot be created by this type, date and number overload; they
+         // must be inserted through the Document overloads.
+         if (typeDocument == TypeDocument.VirementDeDepotDepotStock)
+         { throw new Exception(string.Format("Il n'est pas possible d'ins?rer un document de type '{0}' avec cet endpoint !", TypeDocument.VirementDeDepotDepotStock)); }
 
          return this.documentManagerV1.InsertEntete(typeDocument, date, numeroDocument, numeroTiers, guidCreateur);
       }
@@ -755,24 +786,26 @@ namespace SageFramework2.Managers
 
       /// <summary>
       /// A document goes through the business objects only if it is a depot-to-depot document, a
-      /// BonResto, or belongs to the Vente domain; every other document goes through the older data
+      /// PreparationDeCommandeAchat, or belongs to the Vente domain; every other document goes through the older data
       /// layer. This rule must stay the same as the line overload below, or the mixed-path checks
       /// would disagree with the routing.
       /// </summary>
       private static bool EstInserableViaOM(Document document)
       {
          return document is DocumentDepotDepot || 
+                document.TypeDocument == TypeDocument.PreparationDeCommandeAchat || 
                 document.Domaine == DomaineDocument.Vente;
       }
       
       /// <summary>
-      /// This mirrors the document rule for a line: a LigneDepotDepot, a BonResto line or a Vente
+      /// This mirrors the document rule for a line: a LigneDepotDepot, a PreparationDeCommandeAchat line or a Vente
       /// line. Changing one overload without the other would let a header and its lines take
       /// different paths.
       /// </summary>
       private static bool EstInserableViaOM(LigneDocument ligneDocument)
       {
          return ligneDocument is LigneDepotDepot   || 
+                ligneDocument.TypeDocument == TypeDocument.PreparationDeCommandeAchat   || 
                 ligneDocument.Domaine     == DomaineDocument.Vente;
       }
 

@@ -27,7 +27,7 @@ namespace SageFramework2.BL.I7_70
                     echeance = echeance.AddDays(reglement.NbJour).Date;
                     break;
 
-                case TypeConditionReglement.FinMois:
+                case TypeConditionReglement.FinMoisCivil:
                     echeance = echeance.GetEndOfMonth().Date;
                     // Day counts round up to whole months: 45 days gives 2 months, 60 gives 2, 0
                     // gives 0.
@@ -39,6 +39,10 @@ namespace SageFramework2.BL.I7_70
                     // End of month is taken again after adding months, because AddMonths from the
                     // 30th of April lands on the 30th of May, not the 31st.
                     echeance = echeance.AddMonths(moisCount).GetEndOfMonth().Date;
+                    break;
+
+                case TypeConditionReglement.FinMois:
+                    echeance = echeance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
                     break;
             }
             // Allowed due days are read only when the first one is set; later slots are ignored if

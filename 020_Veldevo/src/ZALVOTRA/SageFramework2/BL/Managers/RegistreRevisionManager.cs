@@ -8,12 +8,12 @@ using SageFramework2.Common;
 namespace SageFramework2.BL.Managers
 {
     /// <summary>
-    /// Manager for revision-register records, bound to the Commercial application; every operation
+    /// Manager for revision-register records, bound to the Comptabilite application; every operation
     /// runs through ExecuteOnHelperHolder.
     /// </summary>
     internal class RegistreRevisionManager : AbstractSageManagerable, IRegistreRevisionManager
     {
-        public RegistreRevisionManager(ISageManager manager) : base(manager, new[] { TypeApplicationSage.GestionCommerciale }) { }
+        public RegistreRevisionManager(ISageManager manager) : base(manager, new[] { TypeApplicationSage.Comptabilite }) { }
 
         /// <summary>
         /// guidUtilisateur is accepted but never passed on; deletion is by entry id only.
