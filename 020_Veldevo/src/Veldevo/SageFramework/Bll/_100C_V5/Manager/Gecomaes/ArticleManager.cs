@@ -642,7 +642,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             TypeSuiviStock typeSuiviStock = (TypeSuiviStock)fArticle.AR_SuiviStock.Value;
             // Sale on debit is checked only after AR_VteDebit has been forced into 0 or 1. Any
             // out-of-range value has already become 0 here and cannot trigger the exception.
-            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.Aucun))
+            if (fArticle.AR_VteDebit == 1 && (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot))
             {
                 throw new Exception(string.Format(
                     "Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !",
@@ -651,11 +651,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             }
 
             // AR_Nomencl is also read with .Value and must be non-null on entry. The check throws
-            // unless stock tracking is Interdit for both manufacturing nomenclature types.
+            // unless stock tracking is Aucun for both commercial (component and compound) nomenclature types.
             TypeNomenclature typeNomenclature = (TypeNomenclature)fArticle.AR_Nomencl.Value;
             if (typeSuiviStock != TypeSuiviStock.Aucun &&
-                (typeNomenclature == TypeNomenclature.Fabrication
-                || typeNomenclature == TypeNomenclature.Fabrication))
+                (typeNomenclature == TypeNomenclature.CommercialeComposant
+                || typeNomenclature == TypeNomenclature.CommercialeCompose))
             {
                 throw new Exception(string.Format(
                     "Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !",

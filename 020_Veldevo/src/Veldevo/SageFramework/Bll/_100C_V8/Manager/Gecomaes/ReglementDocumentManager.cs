@@ -45,9 +45,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
         /// </summary>
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
-            // Only users of the I100C application type count as valid creators here.
+            // Only users of the GestionCommerciale application type count as valid creators here.
             return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new DataModel.TypeApplicationSage[]
             {
+                DataModel.TypeApplicationSage.GestionCommerciale
             });
         }
         private Helper.Gecomaes.ReglementDocumentHelper GetNewReglementDocumentHelper() =>
