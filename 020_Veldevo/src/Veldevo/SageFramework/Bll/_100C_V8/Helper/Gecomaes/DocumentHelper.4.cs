@@ -458,9 +458,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
                     TypeMouvementStockDocInterne typeMvtStock = docInterneInfo.TypeMouvementStockDocInterne;
 
-                    // Ecart and Sortie internal documents lock the depot. Every other movement
+                    // EntreeStock and SortieStock internal documents lock the depot. Every other movement
                     // type keeps it editable.
-                    if(typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
+                    if(typeMvtStock == TypeMouvementStockDocInterne.EntreeStock || typeMvtStock == TypeMouvementStockDocInterne.SortieStock)
                     {
                         canUpdate = false;
                     }

@@ -334,14 +334,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			fDocentete.DO_Domaine = (short)document.Domaine;
 			fDocentete.DO_Type = (short)document.TypeDocument;
-			// A provenance is kept only on a FactureDivers and never as QteSan or Expedition;
-			// every other case stores 0.
-			if (document.TypeDocument == TypeDocument.FactureAchat)
+			// A provenance is kept only on a FactureVente; every other case stores 0.
+			if (document.TypeDocument == TypeDocument.FactureVente)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 			{
 				fDocentete.DO_Provenance = 0;
-				// The business object is reset to Aucune too, so the provenance switch below and
+				// The business object is reset to Normale too, so the provenance switch below and
 				// callers see the same value as the header.
 				document.Provenance = ProvenanceDocument.Normale; //on le remet derrière pour la cohérence de l'objet métier validé sur lequel peut se baser les appelants de la fonction
 			}
@@ -365,14 +364,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.DevisVente:
-				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.BonDeCommandeVente:
-				case TypeDocument.PreparationDeCommandeAchat:
-				case TypeDocument.DemandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonVente:
+				case TypeDocument.FactureComptabiliseeVente:
 					fDocentete.DO_Regime = 21;
 					fDocentete.DO_Transaction = 11;
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonAvoirVente:
+					fDocentete.DO_Regime = 25;
+					fDocentete.DO_Transaction = 21;
+					break;
+				case TypeDocument.FactureVente:
 					// Provenances not listed here leave DO_Regime and DO_Transaction at the values
 					// GetNewF_DOCENTETE sets.
 					switch (document.Provenance)
@@ -380,6 +384,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 						case ProvenanceDocument.Normale:
 							fDocentete.DO_Regime = 21;
 							fDocentete.DO_Transaction = 11;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
+							fDocentete.DO_Regime = 25;
+							fDocentete.DO_Transaction = 21;
 							break;
 						default:
 							break;
@@ -432,7 +441,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			if (document.IdSouche > 0)
 				fDocentete.DO_Souche = (short)(document.IdSouche - 1);
 
-			if (document.TypeDocument == TypeDocument.FactureAchat)
+			if (document.TypeDocument == TypeDocument.FactureVente)
 				fDocentete.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
 
 			if (!string.IsNullOrWhiteSpace(document.SectionAnalytique))
@@ -501,8 +510,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			fDocentete.DO_Domaine = (short)document.Domaine;
 			fDocentete.DO_Type = (short)document.TypeDocument;
 			// Unlike the sales builder, the document's Provenance is not reset here, so the
-			// AvoirFournisseur switch below still reads QteSan or Expedition and falls to default.
-			if (document.TypeDocument == TypeDocument.BonAvoirAchat)
+			// FactureAchat switch below still reads the caller's provenance.
+			if (document.TypeDocument == TypeDocument.FactureAchat)
 				fDocentete.DO_Provenance = (short)document.Provenance;
 			else
 				fDocentete.DO_Provenance = 0;
@@ -528,18 +537,29 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 			switch (document.TypeDocument)
 			{
 				case TypeDocument.DemandeAchat:
-				case TypeDocument.BonDeCommandeVente:
+				case TypeDocument.PreparationDeCommandeAchat:
 				case TypeDocument.BonDeCommandeAchat:
 				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.FactureComptabiliseeAchat:
 					fDocentete.DO_Regime = 11;
 					fDocentete.DO_Transaction = 11;
 					break;
+				case TypeDocument.BonDeRetourAchat:
 				case TypeDocument.BonAvoirAchat:
+					fDocentete.DO_Regime = 25;
+					fDocentete.DO_Transaction = 21;
+					break;
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
 							fDocentete.DO_Regime = 11;
 							fDocentete.DO_Transaction = 11;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+						case ProvenanceDocument.FactureAvoir:
+							fDocentete.DO_Regime = 25;
+							fDocentete.DO_Transaction = 21;
 							break;
 						default:
 							break;
@@ -679,10 +699,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 				fDocentete.DO_Tiers = document.NumeroTiers;
 			}
 
-			// Only these request types carry a delivery date; other stock documents keep the
+			// Only these manufacturing types carry a delivery date; other stock documents keep the
 			// DO_DateLivr set by GetNewF_DOCENTETE.
-			if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock || document.TypeDocument == TypeDocument.DemandeAchat ||
-					document.TypeDocument == TypeDocument.DemandeAchat)
+			if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock || document.TypeDocument == TypeDocument.OrdreDeFabricationStock ||
+					document.TypeDocument == TypeDocument.BonDeFabricationStock)
 			{
 				fDocentete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
 			}

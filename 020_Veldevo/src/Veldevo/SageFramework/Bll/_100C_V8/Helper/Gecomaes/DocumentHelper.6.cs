@@ -163,7 +163,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             newEntete.DO_Piece = document.NumeroDocument;
 
-            // For AZEC the tiers mapping was skipped, but the earlier steps may still have set
+            // For SaisieDuRealise the tiers mapping was skipped, but the earlier steps may still have set
             // payer, address, collaborator, tariff and shipping fields. They are all reset here so
             // that no third-party data is left on the header.
             if (document.TypeDocument == TypeDocument.SaisieDuRealise)

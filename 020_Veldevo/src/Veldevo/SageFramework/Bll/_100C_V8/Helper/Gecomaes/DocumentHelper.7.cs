@@ -261,6 +261,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var criteriaTypeDocsExtended = new List<DataModel.TypeDocument>();
             switch (typeDocument)
             {
+                case DataModel.TypeDocument.FactureVente:
+                case DataModel.TypeDocument.FactureComptabiliseeVente:
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeVente);
+                    criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureVente);
+                    break;
                 case DataModel.TypeDocument.FactureAchat:
                 case DataModel.TypeDocument.FactureComptabiliseeAchat:
                     criteriaTypeDocsExtended.Add(DataModel.TypeDocument.FactureComptabiliseeAchat);
@@ -334,7 +339,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         /// <summary>
         /// Maps a domain and a type to the counter column, numbered from 1 within each domain.
-        /// Invoices split by provenance: normal 7, subscription 8, interfaced lines 9, and
+        /// Invoices split by provenance: Normale 7, FactureDeRetour 8, FactureAvoir 9, and
         /// accounted invoices take 10. Any pair not listed returns 0, which callers turn into
         /// column -1.
         /// </summary>
@@ -346,36 +351,42 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case DataModel.TypeDocument.DemandeAchat:
+                    case DataModel.TypeDocument.DevisVente:
                         indice = 1;
                         break;
-                    case DataModel.TypeDocument.BonDeCommandeAchat:
+                    case DataModel.TypeDocument.BonDeCommandeVente:
                         indice = 2;
                         break;
                     case DataModel.TypeDocument.PreparationDeLivraisonVente:
                         indice = 3;
                         break;
-                    case DataModel.TypeDocument.BonDeLivraisonAchat:
+                    case DataModel.TypeDocument.BonDeLivraisonVente:
                         indice = 4;
                         break;
-                    case DataModel.TypeDocument.BonDeRetourAchat:
+                    case DataModel.TypeDocument.BonDeRetourVente:
                         indice = 5;
                         break;
-                    case DataModel.TypeDocument.BonAvoirAchat:
+                    case DataModel.TypeDocument.BonAvoirVente:
                         indice = 6;
                         break;
-                    case DataModel.TypeDocument.FactureAchat:
+                    case DataModel.TypeDocument.FactureVente:
                         switch (provenance)
                         {
                             case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
+                                break;
+                            case DataModel.ProvenanceDocument.FactureDeRetour:
+                                indice = 8;
+                                break;
+                            case DataModel.ProvenanceDocument.FactureAvoir:
+                                indice = 9;
                                 break;
                             default:
                                 break;
                         }
 
                         break;
-                    case DataModel.TypeDocument.FactureComptabiliseeAchat:
+                    case DataModel.TypeDocument.FactureComptabiliseeVente:
                         indice = 10;
                         break;
                     default:
@@ -386,7 +397,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
+                    case DataModel.TypeDocument.DemandeAchat:
+                        indice = 1;
+                        break;
                     case DataModel.TypeDocument.PreparationDeCommandeAchat:
+                        indice = 2;
+                        break;
+                    case DataModel.TypeDocument.BonDeCommandeAchat:
                         indice = 3;
                         break;
                     case DataModel.TypeDocument.BonDeLivraisonAchat:
@@ -403,6 +420,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         {
                             case DataModel.ProvenanceDocument.Normale:
                                 indice = 7;
+                                break;
+                            case DataModel.ProvenanceDocument.FactureDeRetour:
+                                indice = 8;
+                                break;
+                            case DataModel.ProvenanceDocument.FactureAvoir:
+                                indice = 9;
                                 break;
                             default:
                                 break;
@@ -419,15 +442,28 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 switch (type)
                 {
-                    case DataModel.TypeDocument.VirementDeDepotDepotStock:
+                    case DataModel.TypeDocument.MouvementEntreeStock:
                         indice = 1;
                         break;
-                    case DataModel.TypeDocument.MouvementEntreeStock:
+                    case DataModel.TypeDocument.MouvementDeSortieStock:
+                        indice = 2;
+                        break;
+                    case DataModel.TypeDocument.DepreciationDeStock:
+                        indice = 3;
+                        break;
+                    case DataModel.TypeDocument.VirementDeDepotDepotStock:
+                        indice = 4;
+                        break;
+                    case DataModel.TypeDocument.PreparationDeFabricationStock:
                         indice = 5;
                         break;
-                    case DataModel.TypeDocument.MouvementDeSortieStock:
+                    case DataModel.TypeDocument.OrdreDeFabricationStock:
                         indice = 6;
                         break;
+                    case DataModel.TypeDocument.BonDeFabricationStock:
+                        indice = 7;
+                        break;
+
                     default:
                         break;
                 }
@@ -454,6 +490,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     case DataModel.TypeDocument.DocumentInterne6:
                         indice = 6;
                         break;
+                    case DataModel.TypeDocument.SaisieDuRealise:
+                        indice = 7;
+                        break;
+
                     default:
                         break;
                 }

@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                  new DocumentTypeLibelle (){Libelle="Devis", TypeDocument=TypeDocument.DevisVente},
                  new DocumentTypeLibelle (){Libelle="Bon de commande", TypeDocument=TypeDocument.BonDeCommandeVente},
-                 new DocumentTypeLibelle (){Libelle="Préparation de livraison", TypeDocument=TypeDocument.BonDeLivraisonVente},
+                 new DocumentTypeLibelle (){Libelle="Préparation de livraison", TypeDocument=TypeDocument.PreparationDeLivraisonVente},
                  new DocumentTypeLibelle (){Libelle="Bon de livraison", TypeDocument=TypeDocument.BonDeLivraisonVente},
                  new DocumentTypeLibelle (){Libelle="Bon de retour", TypeDocument=TypeDocument.BonDeRetourVente},
                  new DocumentTypeLibelle (){Libelle="Bon d’avoir", TypeDocument=TypeDocument.BonAvoirVente},
