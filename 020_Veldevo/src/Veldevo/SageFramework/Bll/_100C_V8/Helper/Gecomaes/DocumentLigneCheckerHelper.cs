@@ -466,6 +466,37 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
+                        case PrioriteDestockage.EmplacementNonPrincipal:
+                            eplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2).Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard).OrderByDescending(o => o.QteStock).ToList();
+                            if (eplacements != null && eplacements.Count > 0)
+                            {
+                                // Among standard locations, sorted by stock descending, the
+                                // first non-default one that covers the full quantity wins.
+                                // Failing that, the smallest one covering it, which may be the
+                                // default, is taken. If none covers it, the default is used.
+                                // Example: stocks 50 (default), 20, 8 with quantity 10 give 20.
+                                StockEmplacement stockEmplacement = eplacements.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+                                if (stockEmplacement == null)
+                                {
+                                    stockEmplacement = eplacements.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                                }
+                                if (stockEmplacement == null)
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
+                                }
+                            }
+                            else
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            }
+                            break;
+                        case PrioriteDestockage.EmplacementPrincipal:
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            break;
                         case PrioriteDestockage.ZoneEmplacement:
                             // Zone priority is refused outright, not defaulted.
                             throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
@@ -701,6 +732,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     documentLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
                 case TypeSuiviStock.Aucun:
+                    break;
+                case TypeSuiviStock.CMUP:
+                    CheckStockSuffisantSuppression(fDocLigne);
                     break;
             }
         }
@@ -1309,6 +1343,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             Depot _depot = CacheHelper.GetDepot(idDepot);
                             throw new ArgumentException("Il n'y a pas de stock suffisant sur le lot/Série '" + numeroLotSerie + "' de l'article '" + article.Reference + "' sur le dépot " + _depot.Intitule + " !");
                         }
+                    }
+                }
+
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                {
+                    string composeText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : string.Format(" '{0}' de l'article '{1}'", typeArticle, refArticleCompose);
+                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, composeText);
+                    if (idEmplacement != 0)
+                    {
+                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, composeText);
                     }
                 }
             }

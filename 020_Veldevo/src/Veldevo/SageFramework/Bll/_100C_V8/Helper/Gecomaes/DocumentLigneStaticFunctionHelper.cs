@@ -52,6 +52,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     // Falls through to the final return true after the switch.
                     break;
                 #endregion
@@ -276,11 +277,13 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
-                    // For internal documents, only depot-to-depot transfers accept negative
-                    // quantities; entry and exit kinds do not.
+                    // For internal documents, only documents with no stock movement (Aucun)
+                    // accept negative quantities; entry and exit kinds do not.
                     var typeMouvementStock = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
                     switch (typeMouvementStock)
                     {
+                        case TypeMouvementStockDocInterne.Aucun:
+                            return true;
                         default:
                             return false;
                     }
@@ -316,6 +319,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
@@ -386,8 +390,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.BonDeFabricationStock:
-                // Unlike the FIFO/LIFO rule, the exit voucher also handles lot and serial numbers
+                // Unlike the FIFO/LIFO rule, SaisieDuRealise also handles lot and serial numbers
                 // here.
+                case TypeDocument.SaisieDuRealise:
                     return true;
                 case TypeDocument.FactureVente:
                 case TypeDocument.FactureAchat:
@@ -589,6 +594,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.SaisieDuRealise:
                     typeMouvementStock = quantiteSaisiePositive ? Veldevo.SageFramework.DataModel.TypeMouvement.SortieQuantite : Veldevo.SageFramework.DataModel.TypeMouvement.EntreeQuantite;
                     break;
                 case TypeDocument.FactureVente:
