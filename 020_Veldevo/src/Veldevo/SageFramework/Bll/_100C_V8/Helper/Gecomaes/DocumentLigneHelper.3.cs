@@ -164,6 +164,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         break;
 
                     case ProvenanceDocument.FactureDeRetour:
+                    case ProvenanceDocument.FactureAvoir:
                         fraisExpedition = -valFrais;
                         break;
 

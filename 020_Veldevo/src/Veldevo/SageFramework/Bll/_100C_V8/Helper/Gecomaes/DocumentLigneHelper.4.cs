@@ -312,6 +312,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                             }
 
                             break;
+                        case TypeMouvementStockDocInterne.PerteFinanciere:
+                            fDocLigne.DL_PrixRU = prixRevientUnitaireDefini;
+                            break;
                     }
 
                     break;

@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             Article article = GetArticle(ligneArticle.RefArticle);
 
             // The fallback is 0 for any type/provenance/tracking combination not matched below,
-            // e.g. Reliquat with another provenance or BeStandard with SuiviParEmplacementFrn.
+            // e.g. FactureVente with another provenance or MouvementEntreeStock with Aucun.
             decimal cmupCalcule = 0;
             // A zero quantity is replaced by 1 so the per-unit divisions below never divide by
             // zero; with Quantite 0 and MontantHT 50 the unit value is 50.
@@ -40,13 +40,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.PreparationDeLivraisonVente:
                     cmupCalcule = GetCMUPCalcule(
                         article: article,
                         idDepot: ligneArticle.IdDepot,
                         idGamme1: ligneArticle.IdGamme1,
                         idGamme2: ligneArticle.IdGamme2);
                     break;
-                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeRetourVente:
                     cmupCalcule = GetCMUPCalcule(
                         article: article,
                         idDepot: ligneArticle.IdDepot,
@@ -57,18 +58,177 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.BonAvoirVente:
                     cmupCalcule = 0;
                     break;
-                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.FactureVente:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2,
+                                ignoreGamme: true);
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            cmupCalcule = 0;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                     cmupCalcule = 0;
+                    break;
+                case TypeDocument.BonDeLivraisonAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
+                                article: article,
+                                montantHT: montantHT,
+                                quantite: quantitePivot);
+                            break;
+                        case TypeSuiviStock.Aucun:
+                            cmupCalcule = 0;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.BonDeRetourAchat:
+                    switch (article.TypeSuiviStock)
+                    {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2
+                            );
+                            break;
+                        case TypeSuiviStock.Aucun:
+                            // Per-unit value from the line amount, e.g. 120 over a quantity of 4
+                            // gives 30.
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
+                    }
+
+                    break;
+                case TypeDocument.BonAvoirAchat:
+                    // Only this branch and the FactureAvoir one store the whole line amount
+                    // rather than a unit value, which is why GetNbDecimalArrondis rounds them with
+                    // the amount decimals.
+                    if (article.TypeSuiviStock == TypeSuiviStock.Aucun)
+                    {
+                        cmupCalcule = 0;
+                    }
+                    else if (article.TypeSuiviStock >= TypeSuiviStock.Serialise &&
+                             article.TypeSuiviStock <= TypeSuiviStock.ParLot)
+                    {
+                        cmupCalcule = montantHT;
+                    }
+
+                    break;
+                case TypeDocument.FactureAchat:
+                    switch (document.Provenance)
+                    {
+                        case ProvenanceDocument.Normale:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(
+                                        article: article,
+                                        montantHT: montantHT,
+                                        quantite: quantitePivot);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    cmupCalcule = 0;
+                                    break;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureAvoir:
+                            if (article.TypeSuiviStock == TypeSuiviStock.Aucun)
+                            {
+                                cmupCalcule = 0;
+                            }
+                            else if (article.TypeSuiviStock >= TypeSuiviStock.Serialise &&
+                                     article.TypeSuiviStock <= TypeSuiviStock.ParLot)
+                            {
+                                cmupCalcule = montantHT;
+                            }
+
+                            break;
+                        case ProvenanceDocument.FactureDeRetour:
+                            switch (article.TypeSuiviStock)
+                            {
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
+                                    cmupCalcule = GetCMUPCalcule(
+                                        article: article,
+                                        idDepot: ligneArticle.IdDepot,
+                                        idGamme1: ligneArticle.IdGamme1,
+                                        idGamme2: ligneArticle.IdGamme2);
+                                    break;
+                                case TypeSuiviStock.Aucun:
+                                    // The amount is negated here, e.g. MontantHT 100 and quantity
+                                    // 4 give -25.
+                                    cmupCalcule = -montantHT / quantitePivot;
+                                    break;
+                            }
+
+                            break;
+                        default:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
+                    }
+
                     break;
                 case TypeDocument.MouvementEntreeStock:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
+                        case TypeSuiviStock.CMUP:
+                            // Stock entries value each unit at the amount divided by the quantity,
+                            // e.g. 90 over 3 gives 30.
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
                     }
 
                     break;
                 case TypeDocument.MouvementDeSortieStock:
                     switch (article.TypeSuiviStock)
                     {
+                        case TypeSuiviStock.CMUP:
+                            cmupCalcule = montantHT / quantitePivot;
+                            break;
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
+                            cmupCalcule = GetCMUPCalcule(
+                                article: article,
+                                idDepot: ligneArticle.IdDepot,
+                                idGamme1: ligneArticle.IdGamme1,
+                                idGamme2: ligneArticle.IdGamme2);
+                            break;
                     }
 
                     break;
@@ -129,8 +289,12 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 // These two cases must stay in step with the branches of CalculCMUP that store
                 // MontantHT as-is.
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                     return arrondis.NombreDecimalesMontant;
+                case TypeDocument.FactureAchat:
+                    return document.Provenance == ProvenanceDocument.FactureAvoir
+                        ? arrondis.NombreDecimalesMontant
+                        : arrondis.NombreDecimalesPrix;
             }
 
             // Every other type, the default included, rounds with the price decimals.
@@ -289,7 +453,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             //*****
             // Calcul du prix unitaire 
             //*****
-            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant &&
+                ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 short decimalesPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -458,7 +623,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 ligneArticle.IdDepot = parentDocument.IdDepot;
             }
 
-            // Articles tracked by SuiviParEmplacementFrn get no warehouse number on the line.
+            // Articles with no stock tracking (Aucun) get no warehouse number on the line.
+            if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
             {
                 fDocLigne.DE_No = ligneArticle.IdDepot;
             }
@@ -633,15 +799,18 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 //*****
                 // On vérifie si l'article contenant la nomenclature doit être inséré
                 //*****
-                bool isArticleConteneurTypeCompose = (article.TypeNomenclature != TypeNomenclature.CommercialeComposant);
+                bool isArticleConteneurTypeCompose = (article.TypeNomenclature != TypeNomenclature.CommercialeCompose);
 
-                bool nomenclatureComposantEstAssemblage = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant);
+                bool nomenclatureComposantEstAssemblage = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant ||
+                                                           article.TypeNomenclature == TypeNomenclature.CommercialeCompose);
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclature = null;
 
-                // This test reduces to: implicit nomenclatures, or others that allow editing
+                // This test reduces to: Fabrication nomenclatures, or others that allow editing
                 // during entry; only they read the parameter dictionary.
-                if ((article.AutorisationModificationNomenclatureEnSaisie))
+                if ((article.TypeNomenclature != TypeNomenclature.Fabrication &&
+                     article.AutorisationModificationNomenclatureEnSaisie)
+                    || article.TypeNomenclature == TypeNomenclature.Fabrication)
                 {
                     //*****
                     // On regarde dans le dictionnaire s'il y a des informations complémentaires

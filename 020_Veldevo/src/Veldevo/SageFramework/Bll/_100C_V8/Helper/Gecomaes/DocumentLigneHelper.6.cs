@@ -24,16 +24,16 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // Only a kit whose type is "modification of the component sale prices" is treated
+                // Only a CommercialeCompose kit is treated
                 // as not being a kit line. Lines are valued for the two types tied to component
-                // sale prices.
+                // sale prices (CommercialeComposant and CommercialeCompose).
                 var estNomenclature = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                var ligneValorisee = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant);
+                var ligneValorisee = (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose);
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> nomenclaturesList = null;
-                // A component list is taken from the input only for a dynamic sales article, or
+                // A component list is taken from the input only for a Fabrication article, or
                 // for another kit type whose component list may be changed during entry. In every
                 // other case the list stays null and no component line is produced.
-                if ((article.AutorisationModificationNomenclatureEnSaisie == true))
+                if ((article.TypeNomenclature != TypeNomenclature.Fabrication && article.AutorisationModificationNomenclatureEnSaisie == true) || article.TypeNomenclature == TypeNomenclature.Fabrication)
                 {
                     // On vérifie que les nomenclatures sélectionnées par l'utilisateur ne contiennent pas d'articles avec une gestion nomenclature autre que Non Nomenclature ou pack
                     nomenclaturesList = this.ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
@@ -458,8 +458,25 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
                     // Non nomenclaturé
                     case TypeNomenclature.Aucune:
+                    // Article pack
+                    case TypeNomenclature.ArticleLie:
+                    // Article commercial dynamique vente
+                    case TypeNomenclature.Fabrication:
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
+                        break;
+                    // Article commercial maitre des prix de vente des composants
+                    case TypeNomenclature.CommercialeCompose:
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (var docLigneNomenclatureComposant in FDocligneNomenclatureList)
+                            {
+                                docLigneNomenclatureComposant.DL_Valorise = 0;
+                                docLigneNomenclatureComposant.AR_RefCompose = article.Reference;
+                            }
+                        }
                         break;
                     // Article commercial esclave des prix de vente des composants
                     case TypeNomenclature.CommercialeComposant:

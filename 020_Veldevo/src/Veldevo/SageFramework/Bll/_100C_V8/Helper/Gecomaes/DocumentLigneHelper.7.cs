@@ -444,10 +444,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     // Reads the internal-document settings for this type, so the result depends on
                     // how that type is configured.
                     var documentInterne = cacheHelper.GetDocumentInterneInfo(document.TypeDocument);
-                    // For internal documents, outgoing and inventory movements leave the delivered
+                    // For internal documents, SortieStock and EntreeStock movements leave the delivered
                     // quantity unset; every other movement type gets it.
                     if (documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.SortieStock &&
-                        true)
+                        documentInterne.TypeMouvementStockDocInterne != TypeMouvementStockDocInterne.EntreeStock)
                     {
                         fDocLigne.DL_QteBL = Decimal.Round(quantite, arrondiQuantite);
                     }

@@ -63,6 +63,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     {
                         var qTypeMouvStkDocI = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+                        if (qTypeMouvStkDocI == TypeMouvementStockDocInterne.EntreeStock ||
+                            qTypeMouvStkDocI == TypeMouvementStockDocInterne.SortieStock)
+                        {
+                            fDocLigne.DL_DateBL = document.Date;
+                        }
                         break;
                     }
                 default:
@@ -90,8 +95,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         }
         /// <summary>
         /// Every sales document gets DL_DateDE. Purchase documents up to the financial credit note
-        /// get it too. A purchase invoice gets it only when its provenance is Normal, Gecobi or
-        /// Service. Stock and internal documents never get it.
+        /// get it too. A purchase invoice gets it only when its provenance is Normale, FactureDeRetour or
+        /// FactureAvoir. Stock and internal documents never get it.
         /// </summary>
         private void MapDateDE(F_DOCLIGNE fDocLigne, Document document)
         {
@@ -117,6 +122,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
+                            case ProvenanceDocument.FactureDeRetour:
+                            case ProvenanceDocument.FactureAvoir:
                                 {
                                     domainePiece = true;
                                     break;

@@ -248,6 +248,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     IEnumerable<F_DOCLIGNE> fDocLigneComposantCollection = fDocLigneNomenclatureList?.Select(o => o.Item1);
 
                     this.MapValoriseAndRefCompose(article, fDocligne, fDocLigneComposantCollection);
+
+                    // Les composants ont été insérés avec des valeurs correspondant à Référence 'Composant'. De ce fait il faut re-caclculer le prix de l'article composé.
+                    if ((article.AutorisationModificationNomenclatureEnSaisie) &&
+                        (article.TypeNomenclature == TypeNomenclature.CommercialeCompose) &&
+                        (!IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureList, ligneArticle.IdGamme1, ligneArticle.IdGamme2)))
+                    {
+                        this.CalculPrixArticleCompose(fDocligne, fDocLigneComposantCollection);
+                    }
                 }
             }
 
