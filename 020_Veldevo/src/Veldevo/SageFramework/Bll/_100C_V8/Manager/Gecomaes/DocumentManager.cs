@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 
             // Both accounted invoice types, sales and purchase, are excluded whatever the domain.
             // A document is kept only if its type differs from both.
-            Criteria docTypeNonComptabiliseVente = new CriteriaComparison(typeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            Criteria docTypeNonComptabiliseVente = new CriteriaComparison(typeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeVente);
             Criteria docTypeNonComptabiliseAchat = new CriteriaComparison(typeDocument, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
 
             Criteria criteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { docTypeNonComptabiliseVente, docTypeNonComptabiliseAchat });
@@ -297,18 +297,24 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirVente:
+                case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.MouvementEntreeStock:
-                case TypeDocument.BonAvoirAchat:
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
@@ -1036,22 +1042,28 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
                     document = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat(type);
                     break;
-                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
                 case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
                 case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
@@ -1091,7 +1103,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
 
             // An accounted invoice cannot be created through this path. It is rejected before any
             // lookup.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
@@ -1278,7 +1290,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 documentLigneHelper.GestionStock(fDocLigne, fDocLigneAdditionalData, fDocLigne.DL_Qte.Value, compNoLink, guidCreateurChecked);
 
                 //Ancien template permet de mettre le prix de revient de l'article
-                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.MouvementEntreeStock)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     PrixAchatHelper prixAchatHelper = new PrixAchatHelper(Manager);
                     Article article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
