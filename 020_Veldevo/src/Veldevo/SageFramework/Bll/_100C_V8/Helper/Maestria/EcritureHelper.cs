@@ -1862,6 +1862,10 @@ ORDER BY
             // unknown mode, gives an empty string.
             switch (journal.TypeNumerotationPiece)
             {
+                case TypeNumerotationPieceJournal.Manuelle:
+                    return string.Empty;
+                case TypeNumerotationPieceJournal.ContinueJournal:
+                    return GetLastPieceContinueJournal(codeJournal, date);
                 case TypeNumerotationPieceJournal.ContinueFichier:
                     return GetLastPieceContinueFichier(date);
                 case TypeNumerotationPieceJournal.Mensuelle:
