@@ -338,7 +338,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// <param name="typeDocument">Type de document à tester</param>
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if ((typeDocument == TypeDocument.FactureComptabiliseeVente) || (typeDocument == TypeDocument.FactureComptabiliseeAchat))
+            if ((typeDocument == TypeDocument.FactureComptabiliseeVente) || (typeDocument == TypeDocument.FactureComptabiliseeVente))
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
