@@ -190,19 +190,35 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				case TypeSuiviStock.ParLot:
 					if (qteLigne < decimal.Zero)
 					{
-						// A negative line quantity reverses the usual direction. For CblPeriode
-						// documents, a negative reception takes lots out and a negative delivery
+						// A negative line quantity reverses the usual direction. For FactureDeRetour
+						// documents, a negative purchase invoice takes lots out and a negative sales invoice
 						// puts them back. For other sources, the mapping below is used instead.
 						// Math.Abs is applied because lot rows always hold positive quantities.
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
 						{
-							if (document.TypeDocument == TypeDocument.FactureAchat
-								|| (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Normale))
+							if (document.TypeDocument == TypeDocument.FactureAchat)
+							{
+								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, mvtStock, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
+							}
+
+							// A negative-quantity sales invoice from a FactureDeRetour source brings the lot
+							// back into stock as a new entry row, mirroring the purchase invoice case
+							// just above.
+							if (document.TypeDocument == TypeDocument.FactureVente)
+							{
+								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
+							}
+						}
+						else
+						{
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonVente
+								|| (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale))
 							{
 								EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
 
-							if (document.TypeDocument == TypeDocument.FactureAchat
-								|| (document.TypeDocument == TypeDocument.BonDeLivraisonAchat && document.Provenance == ProvenanceDocument.Normale))
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat
+								|| (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale))
 							{
 								SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, mvtStock, dlNo, Math.Abs(qteLigne), fLotSerieRepository, guidCreateur);
 							}
@@ -210,6 +226,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					}
 					else
 					{
+						// With a zero or positive quantity, a FactureDeRetour document is not accepted
+						// here and always throws.
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+						{
+							throw new ApplicationException();
+						}
 
 						// DL_MvtStock decides the direction: 1 enters a new lot row, and 0 or 3
 						// take stock from an existing lot. Any other value changes no lot row.
@@ -317,26 +339,72 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			decimal totalmontantHT = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.FactureVente:
 					switch (document.Provenance)
 					{
                         case ProvenanceDocument.Normale:
                             fartStock.AS_QteSto -= quantite;
                             fartStock.AS_MontSto -= totalmontantHT;
                             break;
+                        case ProvenanceDocument.FactureDeRetour:
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= totalmontantHT;
+							// For a FactureDeRetour sales invoice, the to-control quantity is decreased only
+							// when the location is a control zone.
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler -= quantite;
+							}
+							break;
 					}
 					break;
-				case TypeDocument.DemandeAchat:
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						// A FactureAvoir-origin purchase invoice changes only the stock value, by the line's
+						// HT amount. The quantity is left unchanged.
+						case ProvenanceDocument.FactureAvoir:
+							fartStock.AS_MontSto += montantHT;
+							break;
+						case ProvenanceDocument.Normale:
+							// Here the value uses cmup × quantite × sign, so it is always added as
+							// a positive amount. For example, qte -2 at cmup 5 gives 5 × -2 × -1 =
+							// 10, which is added to the stock value even as the quantity drops by
+							// 2.
+							totalmontantHT = cmup * quantite * QteSign;
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += totalmontantHT;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += totalmontantHT;
+							break;
+					}
+					break;
+				case TypeDocument.BonDeCommandeVente:
 					fartStock.AS_QteRes += quantite;
 					break;
-				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QtePrepa += quantite;
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.BonAvoirAchat:
+					// BonAvoirAchat and MouvementEntreeStock move the value by the line's HT amount multiplied by
+					// the sign of the quantity, not by the average cost.
+					fartStock.AS_MontSto -= QteSign * montantHT;
+					break;
+				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+					fartStock.AS_QteSto -= quantite;
+					fartStock.AS_MontSto -= totalmontantHT;
+					break;
+				case TypeDocument.BonDeRetourVente:
 					fartStock.AS_QteSto += quantite;
 					fartStock.AS_MontSto += totalmontantHT;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -344,12 +412,56 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						fartStock.AS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonAchat:
+					fartStock.AS_QteSto += quantite;
+					fartStock.AS_MontSto += totalmontantHT;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
 					fartStock.AS_QteCom += quantite;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeCommandeAchat:
+					fartStock.AS_QteCom += quantite;
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fartStock.AS_MontSto += QteSign * montantHT;
+					fartStock.AS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fartStock.AS_MontSto -= QteSign * totalmontantHT;
 					fartStock.AS_QteSto -= quantite;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
+					// Internal document types take their direction from the cached
+					// internal-document settings. An EntreeStock movement adds, a SortieStock removes, and any
+					// other type changes nothing.
+					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					switch (typeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+							fartStock.AS_MontSto += totalmontantHT;
+							fartStock.AS_QteSto += quantite;
+							break;
+						case TypeMouvementStockDocInterne.SortieStock:
+							fartStock.AS_MontSto -= totalmontantHT;
+							fartStock.AS_QteSto -= quantite;
+							break;
+						default:
+							break;
+					}
+
 					break;
 			}
 		}
@@ -430,21 +542,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.DemandeAchat:
+				case TypeDocument.BonDeCommandeVente:
 					fGamStock.GS_QteRes += quantite;
 					break;
-				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= totalmontantHT;
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeRetourVente:
 					fGamStock.GS_QteSto += quantite;
 					fGamStock.GS_MontSto += totalmontantHT;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -452,12 +564,99 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						fGamStock.GS_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.PreparationDeLivraisonVente:
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStock.GS_QteSto += quantite;
+					fGamStock.GS_MontSto += totalmontantHT;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= totalmontantHT;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= totalmontantHT;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.FactureAchat:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.FactureAvoir:
+							fGamStock.GS_MontSto += montantHT;
+							break;
+						case ProvenanceDocument.Normale:
+							// The variant purchase invoice first works out a unit price rounded to the
+							// price decimals, then multiplies it back. For example, 100 / 3 with 2
+							// decimals gives 33.33, and × 3 gives 99.99 rather than 100. The sign
+							// factor again makes the added value positive for negative quantities,
+							// and a zero quantity throws here.
+							decimal unformatedMontantHT = decimal.Round((montantHT / quantite), CacheHelper.Arrondis.NombreDecimalesPrix);
+							totalmontantHT = unformatedMontantHT * quantite * QteSign;
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += totalmontantHT;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += totalmontantHT;
+							break;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeCommandeAchat:
+					fGamStock.GS_QteCom += quantite;
+					break;
+				case TypeDocument.BonAvoirAchat:
+					fGamStock.GS_MontSto -= QteSign * montantHT;
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fGamStock.GS_MontSto += QteSign * montantHT;
+					fGamStock.GS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fGamStock.GS_MontSto -= QteSign * montantHT;
 					fGamStock.GS_QteSto -= quantite;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
+					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					switch (typeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+							fGamStock.GS_MontSto += totalmontantHT;
+							fGamStock.GS_QteSto += quantite;
+							break;
+						case TypeMouvementStockDocInterne.SortieStock:
+							fGamStock.GS_MontSto -= totalmontantHT;
+							fGamStock.GS_QteSto -= quantite;
+							break;
+						default:
+							break;
+					}
 					break;
 			}
 		}
@@ -525,10 +724,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
@@ -538,20 +737,75 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 								fArtStockEmpl.AE_QteAControler += quantite;
 							}
 							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fArtStockEmpl.AE_QteSto += quantite;
+							break;
 					}
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+					fArtStockEmpl.AE_QteSto -= quantite;
+					break;
+				case TypeDocument.BonDeRetourVente:
 					fArtStockEmpl.AE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fArtStockEmpl.AE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fArtStockEmpl.AE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fArtStockEmpl.AE_QteSto -= quantite;
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
+					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					switch (typeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+							fArtStockEmpl.AE_QteSto += quantite;
+							break;
+						case TypeMouvementStockDocInterne.SortieStock:
+							fArtStockEmpl.AE_QteSto -= quantite;
+							break;
+						default:
+							break;
+					}
+
 					break;
 			}
 		}
@@ -611,10 +865,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
@@ -624,20 +878,74 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 								fGamStockEmpl.GE_QteAControler += quantite;
 							}
 							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStockEmpl.GE_QteSto += quantite;
+							break;
 					}
 					break;
-				case TypeDocument.FactureAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeLivraisonVente:
+					fGamStockEmpl.GE_QteSto -= quantite;
+					break;
+				case TypeDocument.BonDeRetourVente:
 					fGamStockEmpl.GE_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
 						fGamStockEmpl.GE_QteAControler += quantite;
 					}
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStockEmpl.GE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.MouvementDeSortieStock:
 					fGamStockEmpl.GE_QteSto -= quantite;
+					break;
+				case TypeDocument.MouvementEntreeStock:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
+					TypeMouvementStockDocInterne typeMouvementStockDocInterne = CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
+					switch (typeMouvementStockDocInterne)
+					{
+						case TypeMouvementStockDocInterne.EntreeStock:
+							fGamStockEmpl.GE_QteSto += quantite;
+							break;
+						case TypeMouvementStockDocInterne.SortieStock:
+							fGamStockEmpl.GE_QteSto -= quantite;
+							break;
+						default:
+							break;
+					}
 					break;
             }
 		}
