@@ -193,17 +193,32 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureAchat:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return helper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
+
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
+                    return helper.GetDocumentTypeInterneLibelle().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 default:
                     return null;
@@ -227,9 +242,14 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // than returning null.
             var typeDocInterneList = new List<TypeDocument>
             {
-                TypeDocument.BonDeRetourVente,
-                TypeDocument.DemandeAchat,
-                TypeDocument.DemandeAchat            };
+                TypeDocument.DocumentInterne1,
+                TypeDocument.DocumentInterne2,
+                TypeDocument.DocumentInterne3,
+                TypeDocument.DocumentInterne4,
+                TypeDocument.DocumentInterne5,
+                TypeDocument.DocumentInterne6,
+                TypeDocument.SaisieDuRealise
+            };
 
             if (!typeDocInterneList.Any(o => o == typeDocument))
             {
@@ -626,21 +646,36 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 case TypeDocument.BonAvoirVente:
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.PreparationDeLivraisonVente:
                     document = new DocumentVente(type);
                     break;
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureAchat:
                     document = new DocumentAchat(type);
                     break;
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock(type);
+                    break;
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
+                    document = new DocumentInterne(type);
                     break;
                 default:
                     // The message includes the configured version string for context.
@@ -790,10 +825,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
                 documentLigneHelper.GestionStock(f_LigneDoc, additionalData, f_LigneDoc.DL_Qte.Value
                     , idStockReception, guidCreateurChecked);
 
-                // Only supplier receipts and supplier delivery notes update the article's purchase
+                // Only purchase invoices and supplier delivery notes update the article's purchase
                 // price. Articles with ranges (gammes) update the price for their two range ids,
                 // and all other articles use 0 and 0.
-                if (ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+                if (ligneArticle.TypeDocument == TypeDocument.FactureAchat || ligneArticle.TypeDocument == TypeDocument.BonDeLivraisonAchat)
                 {
                     var prixHelper = new PrixAchatHelper(Manager);
                     var article = Manager.Gecomaes.ArticleManager.GetArticle(ligneArticle.RefArticle);
