@@ -110,14 +110,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
-            // Only a delivery note keeps its own provenance, and only when it is neither Evolution
-            // nor Automatique; every other case is forced to Neutre.
-            if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
+            // Only a sales invoice keeps its own provenance; every other case is forced to
+            // Normale.
+            if (document.TypeDocument == TypeDocument.FactureVente)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
                 _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
-                // Writing Neutre back to the document matters because the delivery-note switch
+                // Writing Normale back to the document matters because the invoice switch
                 // below branches on document.Provenance, and it also changes the caller's object.
                 document.Provenance = ProvenanceDocument.Normale;
             }
@@ -145,18 +145,29 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     case TypeDocument.DevisVente:
                     case TypeDocument.BonDeCommandeVente:
-                    case TypeDocument.DemandeAchat:
+                    case TypeDocument.PreparationDeLivraisonVente:
+                    case TypeDocument.BonDeLivraisonVente:
+                    case TypeDocument.FactureComptabiliseeVente:
                         _fDocEntete.DO_Regime = (short)21;
                         _fDocEntete.DO_Transaction = (short)11;
                         break;
-                    case TypeDocument.BonDeLivraisonVente:
-                        // The Acquisition and Avoir provenances share one set of codes; any other
+                    case TypeDocument.BonDeRetourVente:
+                    case TypeDocument.BonAvoirVente:
+                        _fDocEntete.DO_Regime = (short)25;
+                        _fDocEntete.DO_Transaction = (short)21;
+                        break;
+                    case TypeDocument.FactureVente:
+                        // The FactureDeRetour and FactureAvoir provenances share one set of codes; any other
                         // provenance leaves the codes untouched.
                         switch(document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
                                 _fDocEntete.DO_Regime = (short)21;
                                 _fDocEntete.DO_Transaction = (short)11;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                             case ProvenanceDocument.FactureAvoir:
                                 _fDocEntete.DO_Regime = (short)25;
@@ -214,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 if (document.IdSouche > 0)
                     _fDocEntete.DO_Souche = (short)(document.IdSouche - 1);
 
-                if (document.TypeDocument == TypeDocument.BonDeLivraisonVente)
+                if (document.TypeDocument == TypeDocument.FactureVente)
                     _fDocEntete.DO_DateLivrRealisee = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
                 if (!string.IsNullOrWhiteSpace(document.SectionAnalytique))
                     _fDocEntete.CA_Num = document.SectionAnalytique;
@@ -264,10 +275,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
-            // Only a reservation invoice keeps its own provenance here. The document's Provenance
-            // is not reset, so the switch below sees the original value, and an Evolution or
-            // Automatique provenance gets no regime or transaction codes.
-            if (document.TypeDocument == TypeDocument.FactureVente)
+            // Only a purchase invoice keeps its own provenance here. The document's Provenance
+            // is not reset, so the switch below sees the original value, and a provenance other
+            // than Normale, FactureDeRetour or FactureAvoir gets no regime or transaction codes.
+            if (document.TypeDocument == TypeDocument.FactureAchat)
                 _fDocEntete.DO_Provenance = (short)document.Provenance;
             else
             {
@@ -296,16 +307,35 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 switch (document.TypeDocument)
                 {
-                    case TypeDocument.FactureVente:
-                    case TypeDocument.DevisVente:
-                    case TypeDocument.PreparationDeLivraisonVente:
+                    case TypeDocument.DemandeAchat:
                     case TypeDocument.PreparationDeCommandeAchat:
+                    case TypeDocument.BonDeCommandeAchat:
+                    case TypeDocument.BonDeLivraisonAchat:
+                    case TypeDocument.FactureComptabiliseeAchat:
                         _fDocEntete.DO_Regime = (short)11;
                         _fDocEntete.DO_Transaction = (short)11;
                         break;
-                    case TypeDocument.BonDeRetourVente:
+                    case TypeDocument.BonDeRetourAchat:
+                    case TypeDocument.BonAvoirAchat:
                         _fDocEntete.DO_Regime = (short)25;
                         _fDocEntete.DO_Transaction = (short)21;
+                        break;
+                    case TypeDocument.FactureAchat:
+                        switch (document.Provenance)
+                        {
+                            case ProvenanceDocument.Normale:
+                                _fDocEntete.DO_Regime = (short)11;
+                                _fDocEntete.DO_Transaction = (short)11;
+                                break;
+                            case ProvenanceDocument.FactureDeRetour:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
+                                break;
+                            case ProvenanceDocument.FactureAvoir:
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
+                                break;
+                        }
                         break;
                 }
                 _fDocEntete.DO_Date = document.Date.GetStartOfDay();
@@ -419,7 +449,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // For this type the two values swap roles: NumeroTiers holds the depot number and
                 // IdDepot goes into the third-party field. Convert.ToInt32 throws if NumeroTiers
                 // is not numeric, and a null becomes depot 0.
-                if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
+                if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
                 {
                     _fDocEntete.DE_No = Convert.ToInt32(document.NumeroTiers);
                     _fDocEntete.DO_Tiers = document.IdDepot.ToString();
@@ -427,8 +457,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 else
                     _fDocEntete.DO_Tiers = document.NumeroTiers;
 
-                // Only entry, exit and transfer slips carry a delivery date.
-                if (document.TypeDocument == TypeDocument.MouvementEntreeStock || document.TypeDocument == TypeDocument.MouvementDeSortieStock || document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+                // Only manufacturing preparations, orders and notes carry a delivery date.
+                if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock || document.TypeDocument == TypeDocument.OrdreDeFabricationStock || document.TypeDocument == TypeDocument.BonDeFabricationStock)
                 {
                     _fDocEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
                 }
@@ -480,9 +510,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 _fDocEntete.DO_Imprim = (short)(document.EstImprime ? 1 : 0);
                 _fDocEntete.DO_Contact = document.Contact;
 
-                // Offsite preparations have no customer, so the customer-record lookup is skipped
+                // SaisieDuRealise documents have no customer, so the customer-record lookup is skipped
                 // for them.
-                if(document.TypeDocument != TypeDocument.PreparationDeLivraisonVente)
+                if(document.TypeDocument != TypeDocument.SaisieDuRealise)
                 {
                     MapInfoFromF_COMPTET(_fDocEntete, document.NumeroTiers);
                 }
@@ -495,7 +525,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     _fDocEntete.N_CatCompta = document.IdCategorieComptable;
                 if (document.NbFactures >= 1)
                     _fDocEntete.DO_NbFacture = document.NbFactures;
-                // GetAdressePrincipale still runs for offsite preparations; its result is then
+                // GetAdressePrincipale still runs for SaisieDuRealise documents; its result is then
                 // cleared in the block below.
                 if (document.IdAdresseLivraison == 0)
                     _fDocEntete.LI_No = GetAdressePrincipale(document.NumeroTiers);
@@ -535,9 +565,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 _fDocEntete.DO_Piece = document.NumeroDocument;
 
-                // Applied last so that offsite preparations drop every customer-related value
+                // Applied last so that SaisieDuRealise documents drop every customer-related value
                 // assigned above, including the payer and the address.
-                if (document.TypeDocument == TypeDocument.PreparationDeLivraisonVente)
+                if (document.TypeDocument == TypeDocument.SaisieDuRealise)
                 {
                     _fDocEntete.DO_NbFacture = (short)0;
                     _fDocEntete.CG_Num = null;
