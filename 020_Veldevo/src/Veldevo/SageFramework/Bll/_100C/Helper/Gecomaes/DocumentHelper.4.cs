@@ -400,9 +400,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.BonDeFabricationStock:
                     return false;
 
-                // A purchase invoice is locked only when it comes from the web. Other provenances
+                // A purchase invoice is locked only when it comes from a return (FactureDeRetour). Other provenances
                 // allow the change.
                 case TypeDocument.FactureAchat:
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
                     return true;
 
                 case TypeDocument.DocumentInterne1:

@@ -160,6 +160,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
+                                case ProvenanceDocument.FactureDeRetour:
+                                    return 8;
+                                case ProvenanceDocument.FactureAvoir:
+                                    return 9;
                             }
                             break;
                         case TypeDocument.FactureComptabiliseeVente:
@@ -186,6 +190,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 case ProvenanceDocument.Normale:
                                     return 7;
+                                case ProvenanceDocument.FactureDeRetour:
+                                    return 8;
+                                case ProvenanceDocument.FactureAvoir:
+                                    return 9;
                             }
                             break;
                         case TypeDocument.FactureComptabiliseeAchat:
@@ -217,15 +225,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 default:
                     switch (type)
                     {
-                        case TypeDocument.MouvementEntreeStock:
+                        case TypeDocument.DocumentInterne1:
                             return 1;
-                        case TypeDocument.MouvementDeSortieStock:
+                        case TypeDocument.DocumentInterne2:
                             return 2;
-                        case TypeDocument.VirementDeDepotDepotStock:
+                        case TypeDocument.DocumentInterne3:
                             return 3;
-                        case TypeDocument.BonDeFabricationStock:
+                        case TypeDocument.DocumentInterne4:
+                            return 4;
+                        case TypeDocument.DocumentInterne5:
+                            return 5;
+                        case TypeDocument.DocumentInterne6:
                             return 6;
-                        case TypeDocument.BonDeRetourVente:
+                        case TypeDocument.SaisieDuRealise:
                             return 7;
                     }
                     break;
@@ -577,21 +589,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.MouvementEntreeStock
+                            TypeDocument = TypeDocument.DocumentInterne1
                         });
                         break;
                     case 2:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.MouvementDeSortieStock
+                            TypeDocument = TypeDocument.DocumentInterne2
                         });
                         break;
                     case 3:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.VirementDeDepotDepotStock
+                            TypeDocument = TypeDocument.DocumentInterne3
                         });
                         break;
                     case 4:
@@ -612,14 +624,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.BonDeFabricationStock
+                            TypeDocument = TypeDocument.DocumentInterne6
                         });
                         break;
                     case 7:
                         listTypeDocumentLibelle.Add(new DocumentTypeLibelle()
                         {
                             Libelle = intern.D_Intitule,
-                            TypeDocument = TypeDocument.BonDeRetourVente
+                            TypeDocument = TypeDocument.SaisieDuRealise
                         });
                         break;
                 }

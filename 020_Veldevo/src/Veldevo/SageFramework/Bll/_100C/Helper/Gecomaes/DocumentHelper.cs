@@ -341,7 +341,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             {
                 var iIndice = item.cbIndice ?? 0;
 
-                // Index 0 is skipped, and an index above 7 keeps the default Consommation type.
+                // Index 0 is skipped, and an index above 7 keeps the default DocumentInterne1 type.
                 if (iIndice != 0)
                 {
                     var typeDocument = TypeDocument.DocumentInterne1;
@@ -358,13 +358,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             typeDocument = TypeDocument.DocumentInterne3;
                             break;
                         case 4:
-                            typeDocument = TypeDocument.PreparationDeLivraisonVente;
+                            typeDocument = TypeDocument.DocumentInterne4;
                             break;
                         case 5:
-                            typeDocument = TypeDocument.VirementDeDepotDepotStock;
+                            typeDocument = TypeDocument.DocumentInterne5;
                             break;
                         case 6:
-                            typeDocument = TypeDocument.PreparationDeLivraisonVente;
+                            typeDocument = TypeDocument.DocumentInterne6;
                             break;
                         case 7:
                             typeDocument = TypeDocument.SaisieDuRealise;
