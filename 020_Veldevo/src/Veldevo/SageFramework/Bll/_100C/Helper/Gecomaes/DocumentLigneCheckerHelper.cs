@@ -62,9 +62,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            // Lines of posted invoices and posted credit notes can be neither inserted nor
+            // Lines of posted sales and purchase invoices can be neither inserted nor
             // deleted.
-            if (typeDocument == TypeDocument.FactureComptabiliseeAchat || typeDocument == TypeDocument.BonAvoirAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -388,12 +388,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             else
             {
                 List<StockEmplacement> lstStockEmpl = null;
-                // Receipt-type documents place the line on the first quarantine location found for
+                // Receipt-type documents place the line on the first transit location found for
                 // the article, and fall back to the default location if there is none. Those
-                // documents are Bon, purchase BR that comes from a delivery, purchase invoice,
-                // sales invoice that comes from posting, and credit note on a sales invoice.
-                if (document.TypeDocument == TypeDocument.FactureAchat ||
-                    document.TypeDocument == TypeDocument.BonAvoirVente)
+                // documents are sales returns, sales invoices from a return (FactureDeRetour),
+                // purchase deliveries, Normale purchase invoices and stock entries.
+                if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
+                    document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour ||
+                    document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
+                    document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale ||
+                    document.TypeDocument == TypeDocument.MouvementEntreeStock)
                 {
                     lstStockEmpl =
                         Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot,
@@ -414,6 +417,49 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
+                        case PrioriteDestockage.EmplacementNonPrincipal:
+                            lstStockEmpl =
+                                Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle,
+                                    ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
+                                    .Where(o => o.QteStock > 0 && o.TypeEmplacement == TypeEmplacement.Standard)
+                                    .OrderByDescending(o => o.QteStock)
+                                    .ToList();
+
+                            if (lstStockEmpl != null && lstStockEmpl.Count > 0)
+                            {
+                                // The first choice is the non-default location with the most stock
+                                // that covers the whole quantity. Failing that, the location with
+                                // the smallest stock that still covers it, which can be the
+                                // default. If none covers it, the default location is used.
+                                var stockToSet = lstStockEmpl
+                                                     .FirstOrDefault(
+                                                         o => o.IdEmplacement != idEmplacementDefaut &&
+                                                              o.QteStock >= ligneArticle.Quantite)
+                                                 ??
+                                                 lstStockEmpl
+                                                     .OrderBy(o => o.QteStock)
+                                                     .FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+
+                                if (stockToSet == null)
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = stockToSet.IdEmplacement;
+                                }
+                            }
+                            else
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            }
+                            break;
+                        case PrioriteDestockage.EmplacementPrincipal:
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            break;
+                        // Destocking by zone is rejected explicitly. Any other priority value
+                        // leaves IdEmplacement at 0.
                         case PrioriteDestockage.ZoneEmplacement:
                             throw new Exception(
                                 "La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
@@ -662,15 +708,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         document.Domaine));
             }
 
-            // Exchange documents are refused even when their domain is supported.
+            // Stock types 22 to 26 and SaisieDuRealise are refused even when their domain is supported.
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.FactureAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception(string.Format(
                         @"Le traitement de lignes dans les documents de type '{0}' n'est pas prise en charge dans cette version du framework !",
                         document.TypeDocument));
@@ -965,7 +1011,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
-                    if (document.TypeDocument == TypeDocument.BonDeRetourAchat)
+                    if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
                     {
                         var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
                         if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
