@@ -1274,6 +1274,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 									break;
 							}
 							break;
+						case TypeMouvementStockDocInterne.PerteFinanciere:
+							fDocLigne.DL_PrixRU = cmupDocument;
+							break;
 					}
 					break;
 				default:
@@ -2560,6 +2563,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							return 1;
 						case ProvenanceDocument.FactureAvoir:
 							return 2;
+						case ProvenanceDocument.Rectificatif:
+							return 3;
 						case ProvenanceDocument.Normale:
 						default:
 							return 0;

@@ -182,7 +182,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         }
         /// <summary>
         /// Tells whether a line may carry a negative quantity. For internal documents 1 to 6 this
-        /// is true only for inventory types, and document 7 is never allowed.
+        /// is true only for those with no stock movement (Aucun), and document 7 is never allowed.
         /// </summary>
         internal static bool EstDocumentAutorisantQuantiteNegative(Document document, ICacheHelper cacheHelper)
         {
@@ -231,7 +231,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
                     TypeMouvementStockDocInterne matchDocInterneInfo = cacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
-                    return false; // Inventaire names no TypeMouvementStockDocInterne member (another version).
+                    return matchDocInterneInfo == TypeMouvementStockDocInterne.Aucun;
             }
 
             return false;
