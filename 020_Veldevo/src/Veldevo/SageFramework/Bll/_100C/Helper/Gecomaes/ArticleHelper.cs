@@ -198,11 +198,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			CheckCompatibiliteVenteAuDebit(article, useSageProcess);
 			// Stock tracking must be 0 (none) for commercial-component and kit bills of materials.
 			// Editing the composition during entry is allowed only for those two types.
-			if (article.TypeSuiviStock != 0 && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant))
+			if (article.TypeSuiviStock != 0 && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose))
 			{
 				throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
 			}
-			if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature != TypeNomenclature.CommercialeComposant)
+			if (article.AutorisationModificationNomenclatureEnSaisie && article.TypeNomenclature != TypeNomenclature.CommercialeComposant && article.TypeNomenclature != TypeNomenclature.CommercialeCompose)
 			{
 				throw new ArgumentException($"Le type de nomenclature {article.TypeNomenclature} ne permet pas la modification de la composition de la nomenclature en saisie !");
 			}
@@ -214,6 +214,26 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// Manufacturing fields are range-checked only for manufactured articles. For every
 			// other type they are reset, and QuantiteCompose is forced back to 1, so any values
 			// the caller sent are discarded.
+			if (article.TypeNomenclature == TypeNomenclature.Fabrication)
+			{
+				if (article.DelaiFabrication < 0 || article.DelaiFabrication > 999)
+				{
+					throw new Exception("La valeur de DelaiFabrication doit être comprise entre 0 et 999.");
+				}
+				if (article.NombreColis < 0 || article.NombreColis > 9999)
+				{
+					throw new Exception("La valeur de NombreColis doit être comprise entre 0 et 9999.");
+				}
+				if (article.DelaiPeremption < 0 || article.DelaiPeremption > 999)
+				{
+					throw new Exception("La valeur de DelaiPeremption doit être comprise entre 0 et 999.");
+				}
+				if (article.DelaiSecurite < 0 || article.DelaiSecurite > 999)
+				{
+					throw new Exception("La valeur de DelaiSecurite doit être comprise entre 0 et 999.");
+				}
+			}
+			else
 			{
 				article.DelaiFabrication = 0;
 				article.NombreColis = 0;
@@ -234,7 +254,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			// This check comes before the range and packaging checks, so an article that breaks
 			// several rules reports this message first.
-			if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.ParLot))
+			if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
 			{
 				throw new Exception($"Le type de suivi de stock '{article.TypeSuiviStock}' de l'article '{article.Reference}' est incompatible avec la vente au débit !");
 			}
@@ -1030,7 +1050,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			{
 				throw new Exception($"L'article '{((Article)articleGamme).Reference}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !");
 			}
-			if (((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.ParLot)
+			if (((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.Serialise || ((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.ParLot)
 			{
 				throw new Exception($"Le type de suivi de stock '{((Article)articleGamme).TypeSuiviStock}' de l'article '{((Article)articleGamme).Reference}' est incompatible avec un article à gamme !");
 			}
@@ -1832,7 +1852,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			if (idConditionnement != 0)
 			{
-				if (typeSuiviStock == TypeSuiviStock.ParLot)
+				if (typeSuiviStock == TypeSuiviStock.Serialise || typeSuiviStock == TypeSuiviStock.ParLot)
 				{
 					throw new ArgumentException($"Un article dont le type de suivi de stock est égal à {TypeSuiviStock.Serialise} ou {TypeSuiviStock.ParLot} ne peut pas avoir de conditionnement !");
 				}

@@ -606,11 +606,11 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             // values.
             var suiviStock = (TypeSuiviStock)fArticle.AR_SuiviStock.Value;
 
-            // Debit sales require some form of stock tracking. With no tracking or with
-            // non-inventoried serial tracking, the insert is refused, not corrected.
+            // Debit sales cannot be combined with serial or lot tracking (Serialise, ParLot); such
+            // an insert is refused, not corrected.
             if (fArticle.AR_VteDebit == 1)
             {
-                if (suiviStock == TypeSuiviStock.Aucun)
+                if (suiviStock == TypeSuiviStock.Serialise || suiviStock == TypeSuiviStock.ParLot)
                 {
                     throw new Exception($"Le type de suivi de stock '{suiviStock.ToString()}' de l'article '{fArticle.AR_Ref}' est incompatible avec la vente au débit !");
                 }
