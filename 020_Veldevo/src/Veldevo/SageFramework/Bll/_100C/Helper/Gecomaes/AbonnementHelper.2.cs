@@ -494,7 +494,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             List<ReglementTiers> listReglement = Manager.CommonManager.ModeleReglementManager
                 .GetListReglementByModele(paramInsert.IdModeleReglement).ToList();
             foreach (ReglementTiers reglement in listReglement.Where(r =>
-                true))
+                r.TypeRepartition != TypeRepartitionReglement.Equilibre))
             {
                 F_ABOREGLEMENT aboReglement = CreateF_ABOREGLFromF_ABONNEMENT(reglement, abonnement.IdAbonnement, guidCreateur);
                 abonnementReglementList.Add(aboReglement);

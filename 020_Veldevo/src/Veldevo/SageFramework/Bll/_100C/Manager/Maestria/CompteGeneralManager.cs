@@ -177,7 +177,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
         private Guid? CheckGuidCreateur(Guid? guidCreateur)
         {
             // Insert accepts OL and Basic creators, while the review register accepts only OL.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new[] { TypeApplicationSage.Comptabilite });
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new[] { TypeApplicationSage.Comptabilite, TypeApplicationSage.Comptabilite });
         }
 
         private CompteGeneralHelper GetNewCompteGeneralHelper()
