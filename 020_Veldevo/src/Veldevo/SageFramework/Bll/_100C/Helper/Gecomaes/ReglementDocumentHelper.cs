@@ -307,8 +307,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         #region Autres méthodes
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            // Posted invoices and credit notes cannot have their payment lines replaced.
-            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.BonAvoirVente)
+            // Posted sales and purchase invoices cannot have their payment lines replaced.
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
