@@ -59,8 +59,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         internal void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
             // Posted invoices can take no line insertions or deletions.
-            if (typeDocument == TypeDocument.FactureAchat ||
-                typeDocument == TypeDocument.FactureAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente ||
+                typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer ou supprimer des lignes dans une facture comptabilisée !");
             }
@@ -398,9 +398,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             if (ligneArticle.IdEmplacement == 0)
             {
                 List<StockEmplacement> stockEmplacements = null;
-                // Receipt-type documents go to the first location of the status type, or to the
+                // Receipt-type documents go to the first location of the transit type, or to the
                 // default location when there is none.
                 if (document.TypeDocument == TypeDocument.BonDeRetourVente ||
+                    (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.FactureDeRetour) ||
                     document.TypeDocument == TypeDocument.BonDeLivraisonAchat ||
                     (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale) ||
                     document.TypeDocument == TypeDocument.MouvementEntreeStock)
@@ -421,6 +422,40 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (prioriteDestockage)
                     {
+                        case PrioriteDestockage.EmplacementNonPrincipal:
+                            stockEmplacements = Manager.Gecomaes.StockManager.GetListStockEmplacement(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2)
+                               .Where(o => o.QteStock > decimal.Zero && o.TypeEmplacement == TypeEmplacement.Standard)
+                               .OrderByDescending(o => o.QteStock).ToList();
+                            if (stockEmplacements != null && stockEmplacements.Count > 0)
+                            {
+                                // Locations are ordered by descending stock. The first one other
+                                // than the default location that can cover the whole quantity
+                                // wins; failing that, the smallest location that covers it is
+                                // chosen, and otherwise the default location.
+                                var stockEmplacement = stockEmplacements.FirstOrDefault(o => o.IdEmplacement != idEmplacementDefaut && o.QteStock >= ligneArticle.Quantite);
+
+                                if (stockEmplacement == null)
+                                {
+                                    stockEmplacement = stockEmplacements.OrderBy(o => o.QteStock).FirstOrDefault(o => o.QteStock >= ligneArticle.Quantite);
+                                }
+
+                                if (stockEmplacement == null)
+                                {
+                                    ligneArticle.IdEmplacement = idEmplacementDefaut;
+                                }
+                                else
+                                {
+                                    ligneArticle.IdEmplacement = stockEmplacement.IdEmplacement;
+                                }
+                            }
+                            else
+                            {
+                                ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            }
+                            break;
+                        case PrioriteDestockage.EmplacementPrincipal:
+                            ligneArticle.IdEmplacement = idEmplacementDefaut;
+                            break;
                         case PrioriteDestockage.ZoneEmplacement:
                             throw new Exception("La gestion du stock par zone d'emplacement n'est pas géré dans cette version du framework !");
                         default:
@@ -644,6 +679,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case TypeSuiviStock.Serialise:
                     docLigneStockHelper.CheckLotInNonSortie(ligneArticle.Id);
                     break;
+                case TypeSuiviStock.CMUP:
+                    CheckStockSuffisantSuppression(fDocLigne);
+                    break;
                 default:
                     break;
             }
@@ -668,10 +706,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             switch (document.TypeDocument)
             {
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
                 case TypeDocument.OrdreDeFabricationStock:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.FactureAchat:
                 case TypeDocument.BonDeFabricationStock:
+                case TypeDocument.SaisieDuRealise:
                     throw new Exception($"Le traitement de lignes dans les documents de type '{document.TypeDocument}' n'est pas prise en charge dans cette version du framework !");
                 default:
                     break;
@@ -688,7 +728,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckOrInitializeHistoriqueDates(LigneDocument ligneDocument, Document document)
         {
-            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateDE = d, (l, n) => l.NumeroDocumentDE = n, (l) => l.NumeroDocumentDE, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.DemandeAchat });
+            CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateDE = d, (l, n) => l.NumeroDocumentDE = n, (l) => l.NumeroDocumentDE, new HashSet<TypeDocument>() { TypeDocument.DemandeAchat, TypeDocument.DevisVente });
             CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBC = d, (l, n) => l.NumeroDocumentBC = n, (l) => l.NumeroDocumentBC, new HashSet<TypeDocument>() { TypeDocument.BonDeCommandeAchat, TypeDocument.BonDeCommandeVente });
             CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DatePL = d, (l, n) => l.NumeroDocumentPL = n, (l) => l.NumeroDocumentPL, new HashSet<TypeDocument>() { TypeDocument.PreparationDeLivraisonVente });
             CheckOrInitializeHistoriqueDate(ligneDocument, document, (l, d) => l.DateBL = d, (l, n) => l.NumeroDocumentBL = n, (l) => l.NumeroDocumentBL, new HashSet<TypeDocument>() { TypeDocument.BonDeLivraisonAchat, TypeDocument.BonDeLivraisonVente });
@@ -947,6 +987,33 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (document.Domaine)
             {
                 case DomaineDocument.Stock:
+                    if (document.TypeDocument == TypeDocument.MouvementDeSortieStock)
+                    {
+                        var article = CacheHelper.GetArticle(ligneArticle.RefArticle);
+                        if (article.TypeSuiviStock == TypeSuiviStock.ParLot || article.TypeSuiviStock == TypeSuiviStock.Serialise)
+                        {
+                            if (!string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie))
+                            {
+                                var idLigneEntreeLotSerie = new DocumentLigneStockHelper(Manager, CacheHelper).GetIdLigneEntreeArticleLotSerie(article.Reference, ligneArticle.NumLotSerie);
+                                var ligneEntreeLotSerie = Manager.Gecomaes.DocumentManager.GetLigneDocument(idLigneEntreeLotSerie) as LigneArticle;
+                                if (ligneEntreeLotSerie != null)
+                                {
+                                    ligneArticle.PrixUnitaire = ligneEntreeLotSerie.PrixUnitaire;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            var stockDepot = GetStockDepot(ligneArticle.RefArticle, ligneArticle.IdDepot, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
+                            if (stockDepot != null && stockDepot.QteStock != decimal.Zero)
+                            {
+                                // The price is the average stock cost of the warehouse, rounded to
+                                // the price precision. A stock amount of 100 for 8 units gives
+                                // 12.50. A zero stock quantity leaves the price unchanged.
+                                ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, CacheHelper.Arrondis.NombreDecimalesPrix);
+                            }
+                        }
+                    }
                     break;
                 case DomaineDocument.Vente:
                 case DomaineDocument.Achat:
@@ -1037,6 +1104,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckOrInitializeRemises(LigneArticle ligneArticle, TypeDocument typeDocument, bool useSageProcess)
         {
+            // Stock exit lines carry no discounts, so all three are reset to zero amounts.
+            if (typeDocument == TypeDocument.MouvementDeSortieStock)
+            {
+                ligneArticle.RemiseValeur1 = decimal.Zero;
+                ligneArticle.RemiseValeur2 = decimal.Zero;
+                ligneArticle.RemiseValeur3 = decimal.Zero;
+                ligneArticle.RemiseType1 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType2 = RemiseTypeLigne.Montant;
+                ligneArticle.RemiseType3 = RemiseTypeLigne.Montant;
+            }
         }
 
         private void CheckSectionAnalytique(string sectionAnalytique)
@@ -1108,6 +1185,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var descriptionTypeArticle = string.Empty;
             switch (article.TypeNomenclature)
             {
+                case TypeNomenclature.CommercialeComposant:
+                    descriptionTypeArticle = "composant";
+                    break;
                 case TypeNomenclature.ArticleLie:
                     descriptionTypeArticle = "lié";
                     break;
@@ -1200,6 +1280,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             var depot = CacheHelper.GetDepot(idDepot);
                             throw new ArgumentException("Il n'y a pas de stock suffisant sur le lot/Série '" + numeroLotSerie + "' de l'article '" + article.Reference + "' sur le dépot " + depot.Intitule + " !");
                         }
+                    }
+                }
+
+                if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
+                {
+                    var typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : $" '{typeArticle}' de l'article '{refArticleCompose}'";
+                    CheckStockArticle(quantite, article, idGamme1, idGamme2, idDepot, typeArticleText);
+
+                    if (idEmplacement != 0)
+                    {
+                        CheckStockEmplacement(quantite, article, idGamme1, idGamme2, idDepot, idEmplacement, typeArticleText);
                     }
                 }
             }
