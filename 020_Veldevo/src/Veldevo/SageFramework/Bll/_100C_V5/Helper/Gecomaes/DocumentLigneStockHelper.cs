@@ -182,16 +182,40 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					if (qte < 0)
 					{
 						// Dans le cas d'une quantité négative, on regarde si le mouvement est cohérent
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
 						{
-							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat)
+							if (document.TypeDocument == TypeDocument.FactureAchat)
 							{
-								// Pour les livraisons et les avoirs fournisseurs, on refait un entrée de stock (annulation de la sortie).
+								// Pour les factures d'achat de retour, on fait une sortie de stock (annulation de l'entrée)
+								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
+							}
+							else if (document.TypeDocument == TypeDocument.FactureVente)
+							{
+								// Pour les factures de vente de retour, on refait un entrée de stock (annulation de la sortie).
 								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
+							}
+						}
+						else
+						{
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonVente || (document.TypeDocument == TypeDocument.FactureVente && document.Provenance == ProvenanceDocument.Normale))
+							{
+								// Pour les livraisons et les factures de vente, on refait un entrée de stock (annulation de la sortie).
+								this.EntrerLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData, idDepot, dlNo, Math.Abs(qte), repository, guidCreateur);
+							}
+							if (document.TypeDocument == TypeDocument.BonDeLivraisonAchat || (document.TypeDocument == TypeDocument.FactureAchat && document.Provenance == ProvenanceDocument.Normale))
+							{
+								// Pour les réceptions et les factures d'achat, on fait une sortie de stock (annulation de l'entrée).
+								this.SortirLotSerieStock(fDocLigne.AR_Ref, fDocLigneAdditionalData.NumLotSerie, idDepot, typeMouvementStock, dlNo, Math.Abs(qte), repository, guidCreateur);
 							}
 						}
 					}
 					else
 					{
+						// A positive quantity on a FactureDeRetour-origin document is rejected outright.
+						if (document.Provenance == ProvenanceDocument.FactureDeRetour)
+						{
+							throw new ApplicationException();
+						}
 
 						// A positive line follows its stock movement code: 1 creates a lot entry,
 						// while 0 or 3 creates an exit with that same code. Any other code, or no
@@ -304,34 +328,108 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// RCC
+							montant = cmup * quantite * (decimal)sign;
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// RLC
+							fartStock.AS_QteSto += quantite;
+							fartStock.AS_MontSto += montant;
+							break;
+						case ProvenanceDocument.FactureAvoir:
+							// RPC
+							fartStock.AS_MontSto += montantHT;
+							break;
 					}
 					break;
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeVente:
+					fartStock.AS_QteRes += quantite;
+					break;
+				case TypeDocument.PreparationDeLivraisonVente:
 					fartStock.AS_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeCommandeAchat:
-					// Orders touch only the stock value, using the line's net amount with the
-					// quantity's sign. The ordered quantity is not updated in this branch.
+				case TypeDocument.BonAvoirAchat:
+					// Supplier credit notes touch only the stock value, using the line's net amount with the
+					// quantity's sign. The quantity is not updated in this branch.
 					decimal montantAvecSign = (decimal)sign * montantHT;
 					fartStock.AS_MontSto -= montantAvecSign;
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fartStock.AS_QteSto -= quantite;
 					fartStock.AS_MontSto -= montant;
+					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							// AFC
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// AFT
+							fartStock.AS_QteSto -= quantite;
+							fartStock.AS_MontSto -= montant;
+							if(typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fartStock.AS_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+					fartStock.AS_QteSto += quantite;
+					fartStock.AS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeAchat:
+					fartStock.AS_QteCom += quantite;
 					break;
 				case TypeDocument.DemandeAchat:
 					// NOTHING
 					break;
 				case TypeDocument.MouvementEntreeStock:
+					// Uses the net amount with the quantity's sign instead of the CMUP-based
+					// amount.
+					fartStock.AS_MontSto += (decimal)sign * montantHT;
+					fartStock.AS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fartStock.AS_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.VirementDeDepotDepotStock:
+					// Unlike the variant version, the value here is the rounded CMUP amount times
+					// the sign. Because that amount already carries the quantity's sign, it always
+					// subtracts a non-negative value.
+					fartStock.AS_MontSto -= (decimal)sign * montant;
+					fartStock.AS_QteSto -= quantite;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					// Internal documents take their direction (in or out) from the cached document
 					// settings. Any other direction leaves the stock unchanged.
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
@@ -408,28 +506,100 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.BonDeCommandeVente:
+					fGamStock.GS_QteRes += quantite;
+					break;
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStock.GS_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// RCC
+							montant = decimal.Round((montantHT / quantite), (int)this.CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * (decimal)sign;
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// RLC
+							fGamStock.GS_QteSto += quantite;
+							fGamStock.GS_MontSto += montant;
+							break;
+						case ProvenanceDocument.FactureAvoir:
+							// RPC
+							fGamStock.GS_MontSto += montantHT;
+							break;
 					}
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStock.GS_QteSto -= quantite;
 					fGamStock.GS_MontSto -= montant;
 					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							// AFC
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// AFT
+							fGamStock.GS_QteSto -= quantite;
+							fGamStock.GS_MontSto -= montant;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStock.GS_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+					fGamStock.GS_QteSto += quantite;
+					fGamStock.GS_MontSto += montant;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
+				case TypeDocument.PreparationDeCommandeAchat:
 				case TypeDocument.BonDeCommandeAchat:
 					fGamStock.GS_QteCom += quantite;
 					break;
 				case TypeDocument.MouvementEntreeStock:
+					fGamStock.GS_MontSto += (decimal)sign * montantHT;
+					fGamStock.GS_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStock.GS_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.VirementDeDepotDepotStock:
+					// Unlike the article version, the value comes from the signed net amount
+					// rather than the CMUP amount.
+					fGamStock.GS_MontSto -= (decimal)sign * montantHT;
+					fGamStock.GS_QteSto -= quantite;
+					break;
+				case TypeDocument.BonAvoirAchat:
+					decimal montantAvecSign = (decimal)sign * montantHT;
+					fGamStock.GS_MontSto -= montantAvecSign;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -503,23 +673,68 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			{
 				// At location level only the prepared and on-hand quantities are tracked.
 				// Reservations, orders and stock values are ignored.
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fArtStockEmpl.AE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// RCC
+							fArtStockEmpl.AE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fArtStockEmpl.AE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// RLC
+							fArtStockEmpl.AE_QteSto += quantite;
+							break;
 					}
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fArtStockEmpl.AE_QteSto -= quantite;
 					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							// AFC
+							fArtStockEmpl.AE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// AFT
+							fArtStockEmpl.AE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fArtStockEmpl.AE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
+				// Unlike the article level, MouvementEntreeStock is handled the same way as a receipt.
 				case TypeDocument.MouvementEntreeStock:
+					fArtStockEmpl.AE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fArtStockEmpl.AE_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.VirementDeDepotDepotStock:
+					fArtStockEmpl.AE_QteSto -= quantite;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					switch (this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne)
 					{
 						case TypeMouvementStockDocInterne.EntreeStock:
@@ -578,23 +793,67 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		{
 			switch (document.TypeDocument)
 			{
-				case TypeDocument.PreparationDeCommandeAchat:
+				case TypeDocument.PreparationDeLivraisonVente:
 					fGamStockEmpl.GE_QtePrepa += quantite;
 					break;
-				case TypeDocument.BonDeLivraisonAchat:
+				case TypeDocument.BonDeLivraisonVente:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
-				case TypeDocument.BonDeRetourAchat:
+				case TypeDocument.FactureAchat:
 					switch (document.Provenance)
 					{
+						case ProvenanceDocument.Normale:
+							// RCC
+							fGamStockEmpl.GE_QteSto += quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStockEmpl.GE_QteAControler += quantite;
+							}
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// RLC
+							fGamStockEmpl.GE_QteSto += quantite;
+							break;
 					}
 					break;
-				case TypeDocument.BonAvoirAchat:
+				case TypeDocument.BonDeRetourAchat:
 					fGamStockEmpl.GE_QteSto -= quantite;
 					break;
+				case TypeDocument.FactureVente:
+					switch (document.Provenance)
+					{
+						case ProvenanceDocument.Normale:
+							// AFC
+							fGamStockEmpl.GE_QteSto -= quantite;
+							break;
+						case ProvenanceDocument.FactureDeRetour:
+							// AFT
+							fGamStockEmpl.GE_QteSto -= quantite;
+							if (typeEmplacement == TypeEmplacement.Contrôle)
+							{
+								fGamStockEmpl.GE_QteAControler -= quantite;
+							}
+							break;
+					}
+					break;
+				case TypeDocument.BonDeRetourVente:
+				case TypeDocument.BonDeLivraisonAchat:
 				case TypeDocument.MouvementEntreeStock:
+					fGamStockEmpl.GE_QteSto += quantite;
+					if (typeEmplacement == TypeEmplacement.Contrôle)
+					{
+						fGamStockEmpl.GE_QteAControler += quantite;
+					}
+					break;
 				case TypeDocument.MouvementDeSortieStock:
-				case TypeDocument.VirementDeDepotDepotStock:
+					fGamStockEmpl.GE_QteSto -= quantite;
+					break;
+				case TypeDocument.DocumentInterne1:
+				case TypeDocument.DocumentInterne2:
+				case TypeDocument.DocumentInterne3:
+				case TypeDocument.DocumentInterne4:
+				case TypeDocument.DocumentInterne5:
+				case TypeDocument.DocumentInterne6:
 					TypeMouvementStockDocInterne typeMouvementStockDocInterne = this.CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne;
 					switch (typeMouvementStockDocInterne)
 					{
