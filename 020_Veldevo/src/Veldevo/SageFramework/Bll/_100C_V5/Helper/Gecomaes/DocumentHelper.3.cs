@@ -368,13 +368,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 
         /// <summary>
-        /// Provenance is not used: the business-case field is blocked only for BonCommande and
-        /// BonReservation.
+        /// Provenance is not used: the business-case field is blocked only for FactureComptabiliseeVente and
+        /// FactureComptabiliseeAchat.
         /// </summary>
         private bool CanUpdateChampsAffaire(TypeDocument typeDocument, ProvenanceDocument provenance)
 
         {
-            if (typeDocument == TypeDocument.BonDeCommandeAchat)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 return false;
             }
@@ -384,11 +384,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private bool CanUpdateChampsDateLivraison(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
-            if (typeDocument == TypeDocument.BonDeCommandeAchat ||
-                typeDocument == TypeDocument.BonDeCommandeVente ||
-                typeDocument == TypeDocument.BonDeCommandeVente ||
-                typeDocument == TypeDocument.BonDeCommandeAchat ||
-                typeDocument == TypeDocument.BonDeCommandeAchat
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || 
+                typeDocument == TypeDocument.FactureComptabiliseeAchat ||
+                typeDocument == TypeDocument.MouvementEntreeStock ||
+                typeDocument == TypeDocument.MouvementDeSortieStock ||
+                typeDocument == TypeDocument.DepreciationDeStock ||
+                typeDocument == TypeDocument.VirementDeDepotDepotStock
                 )
             {
                 return false;
@@ -405,21 +406,40 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.FactureVente:
                 case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
 
-                case TypeDocument.BonDeRetourAchat:
+                case TypeDocument.FactureAchat:
+                    // For FactureAchat, the depot is locked only when the document comes from
+                    // a return (FactureDeRetour).
+                    if (provenance == ProvenanceDocument.FactureDeRetour)
+                    {
+                        return false;
+                    }
                     return true;
 
                 case TypeDocument.DevisVente:
-                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeVente:
+                case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                case TypeDocument.FactureAchat:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonAvoirAchat:
+                case TypeDocument.SaisieDuRealise:
                     return true;
 
                 default:
@@ -433,20 +453,32 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     TypeMouvementStockDocInterne domaineDocInterne = documentInterneInfo.TypeMouvementStockDocInterne;
 
+                    // Internal documents whose movement is a stock entry or exit (EntreeStock,
+                    // SortieStock) keep their depot, as the explicit stock types
+                    // (OrdreDeFabricationStock, BonDeFabricationStock) do.
+                    if (domaineDocInterne == TypeMouvementStockDocInterne.EntreeStock || domaineDocInterne == TypeMouvementStockDocInterne.SortieStock)
+                    {
+                        return false;
+                    }
+
                     return true;
             }
         }
 
         /// <summary>
-        /// One rule covers all four header item fields, RubriqueEntete1 to RubriqueEntete4.
+        /// One rule covers all four header item fields, Entete1 to Entete4.
         /// </summary>
         private bool CanUpdateChampsEntete(TypeDocument typeDocument, ProvenanceDocument provenance)
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;
@@ -458,11 +490,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 // FactureCirconstancielle nécessaire pour les interfaces (recherche de numéro facture circonstancielle)
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                // Unlike the other field rules, expedition also refuses CommandeRetourFournisseur.
-                case TypeDocument.BonDeRetourAchat: 
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                // Unlike the other field rules, expedition also refuses SaisieDuRealise.
+                case TypeDocument.SaisieDuRealise: 
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;
@@ -473,7 +511,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
                     return false;
                 default:
                     return true;
@@ -484,9 +523,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;
@@ -497,9 +540,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (typeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
-                case TypeDocument.BonDeCommandeVente:
-                case TypeDocument.BonDeLivraisonAchat:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.FactureComptabiliseeAchat:
+                case TypeDocument.MouvementEntreeStock:
+                case TypeDocument.MouvementDeSortieStock:
+                case TypeDocument.DepreciationDeStock:
+                case TypeDocument.VirementDeDepotDepotStock:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
+                case TypeDocument.BonDeFabricationStock:
                     return false;
                 default:
                     return true;

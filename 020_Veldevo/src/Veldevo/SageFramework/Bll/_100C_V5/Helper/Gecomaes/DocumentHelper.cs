@@ -152,11 +152,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             switch (typeDocument)
             {
                 case (short) TypeDocument.BonDeCommandeAchat:
+                case (short) TypeDocument.PreparationDeCommandeAchat:
                 case (short) TypeDocument.BonDeRetourAchat:
                 case (short) TypeDocument.BonDeLivraisonAchat:
                 case (short) TypeDocument.DemandeAchat:
                 case (short) TypeDocument.FactureAchat:
                 case (short) TypeDocument.BonAvoirAchat:
+                case (short) TypeDocument.FactureComptabiliseeAchat:
                     document = new DocumentAchat((TypeDocument) typeDocument);
                     break;
                 case (short) TypeDocument.DevisVente:
@@ -166,12 +168,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 case (short) TypeDocument.PreparationDeLivraisonVente:
                 case (short) TypeDocument.FactureVente:
                 case (short) TypeDocument.BonAvoirVente:
+                case (short) TypeDocument.FactureComptabiliseeVente:
                     document = new DocumentVente((TypeDocument)typeDocument);
                     break;
-                case (short) TypeDocument.VirementDeDepotDepotStock:
+                case (short) TypeDocument.DepreciationDeStock:
                 case (short) TypeDocument.MouvementEntreeStock:
                 case (short) TypeDocument.MouvementDeSortieStock:
+                case (short) TypeDocument.PreparationDeFabricationStock:
+                case (short) TypeDocument.OrdreDeFabricationStock:
+                case (short) TypeDocument.BonDeFabricationStock:
                     document = new DocumentStock((TypeDocument) typeDocument);
+                    break;
+                case (short) TypeDocument.VirementDeDepotDepotStock:
+                    document = new DocumentDepotDepot();
                     break;
                 case (short) TypeDocument.DocumentInterne1:
                 case (short) TypeDocument.DocumentInterne2:
