@@ -144,7 +144,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         public IList<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0)
         {
             const string PROPERTY_NAME = "TypeDocument";
-            var critFactureComptabilisee = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
+            var critFactureComptabilisee = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeVente);
             var critFactureComptabiliseeFournisseur = new CriteriaComparison(PROPERTY_NAME, ComparisonOperator.NotEqualTo, (int)TypeDocument.FactureComptabiliseeAchat);
             // Both kinds of posted invoice, customer and supplier, are excluded before the domain
             // filter is added.
@@ -266,16 +266,23 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             switch (typeDocument)
             {
                 // documents de vente, d'achat et de stock
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-
-                case TypeDocument.PreparationDeCommandeAchat:
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
@@ -287,7 +294,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
                     return documentHelper.GetDocumentTypeLibelleBase().Where(o => o.TypeDocument == typeDocument).FirstOrDefault();
 
                 //documents internes
+                case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:                  // Bon de Livraison
+                case TypeDocument.DocumentInterne3:                      // Accusé de réception
                 case TypeDocument.DocumentInterne4:               // Retour de Livraison
                 case TypeDocument.DocumentInterne5:                // Avoir financier
                 case TypeDocument.DocumentInterne6:                       // Facture 
@@ -322,9 +331,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         {
             var listTypeTypeDocumentInterne = new List<TypeDocument>()
             {
-                TypeDocument.BonDeCommandeAchat,
+                TypeDocument.DocumentInterne1,
                 TypeDocument.DocumentInterne2,
-                TypeDocument.BonDeLivraisonAchat,
+                TypeDocument.DocumentInterne3,
                 TypeDocument.DocumentInterne4,
                 TypeDocument.DocumentInterne5,
                 TypeDocument.DocumentInterne6,
@@ -459,7 +468,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
         /// <summary>
         /// Met à jour les données de l'entête du document
-        /// Attention : cette méthode ne doit pas être utilisée avec des documents de type Facture Comptabilisée (TypeDocument.FactureComptabiliseeAchat) !
+        /// Attention : cette méthode ne doit pas être utilisée avec des documents de type Facture Comptabilisée (TypeDocument.FactureComptabiliseeVente) !
         /// </summary>
         /// <param name="typeDocument">Type du document à mettre à jour</param>
         /// <param name="numeroDocument">Numéro du document à mettre à jour</param>
@@ -623,7 +632,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
         public void DeleteDocument(TypeDocument typeDocument, string numeroDocument, Guid? guidUtilisateur)
         {
             // Only customer quotes and supplier quotes can be deleted.
-            if (typeDocument != TypeDocument.DemandeAchat && typeDocument != TypeDocument.DemandeAchat)
+            if (typeDocument != TypeDocument.DevisVente && typeDocument != TypeDocument.DemandeAchat)
             {
                 throw new ArgumentException("La suppression de devis n'est possible que pour les devis client et fournisseur.");
             }
@@ -923,18 +932,25 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             switch (type)
             {
                 //documents de vente
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                    result = new DocumentVente(type);
+                    break;
+
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                    result = new DocumentVente(type);
-                    break;
-
-                case TypeDocument.PreparationDeCommandeAchat:
                     result = new DocumentAchat(type);
                     break;
 
@@ -950,7 +966,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
 
 
                 //documents internes
+                case TypeDocument.DocumentInterne1:
                 case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
                 case TypeDocument.DocumentInterne4:
                 case TypeDocument.DocumentInterne5:
                 case TypeDocument.DocumentInterne6:
@@ -977,7 +995,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             }
 
             // Posted invoices can never be created through this path.
-            if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat)
+            if (document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
             {
                 throw new Exception("On ne peut pas insérer une facture comptabilisée !");
             }
