@@ -49,7 +49,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             entete.DO_Coord04 = document.Donnee4;
             entete.DO_Imprim = (short)(document.EstImprime == true ? 1 : 0);
             entete.DO_Contact = document.Contact;
-            if (document.TypeDocument != TypeDocument.FactureVente)
+            if (document.TypeDocument != TypeDocument.SaisieDuRealise)
             {
                 // GESTION DES INFORMATIONS REMONTEES PAR COMPTET
                 MapInfoFromF_COMPTET(entete, document.NumeroTiers);
@@ -133,7 +133,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             entete.DO_Piece = document.NumeroDocument;
 
-            if (document.TypeDocument == TypeDocument.FactureVente)
+            if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
                 entete.DO_NbFacture = 0;
                 entete.CG_Num = null;
@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 entete.DO_Colisage = 1;
             }
 
-            if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) && entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.FactureVente)
+            if ((entete.DO_Domaine == (int)DomaineDocument.Vente || entete.DO_Domaine == (int)DomaineDocument.Achat || entete.DO_Domaine == (int)DomaineDocument.DocumentInterne) && entete.DO_NbFacture == 0 && entete.DO_Type != (int)TypeDocument.SaisieDuRealise)
             {
                 entete.DO_NbFacture = 1;
             }
