@@ -107,8 +107,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.FIFO:
-                        case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                         {
                             cmupCalcule = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
                             break;
@@ -146,8 +147,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.FIFO:
-                        case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -172,8 +174,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.FIFO:
-                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                 {
                                     cmupCalcule =
                                         GetPrixUnitaireAvecFraisArticleSurMontantHT(article, montantHt, quantite);
@@ -209,8 +212,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         {
                             switch (article.TypeSuiviStock)
                             {
-                                case TypeSuiviStock.FIFO:
-                                case TypeSuiviStock.LIFO:
+                                case TypeSuiviStock.Serialise:
+                                case TypeSuiviStock.CMUP:
+                                case TypeSuiviStock.ParLot:
                                 {
                                     cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                         ligneArticle.IdGamme2);
@@ -245,8 +249,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        case TypeSuiviStock.FIFO:
-                        case TypeSuiviStock.LIFO:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.CMUP:
+                        case TypeSuiviStock.ParLot:
                         {
                             cmupCalcule = montantHt / quantite;
                             break;
@@ -261,14 +266,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     switch (article.TypeSuiviStock)
                     {
-                        // Only LIFO exits take the line's unit price; FIFO and manufacturing-lot
-                        // exits read the stored cost instead.
-                        case TypeSuiviStock.LIFO:
+                        // Only CMUP exits take the line's unit price; serial and lot exits read
+                        // the stored cost instead.
+                        case TypeSuiviStock.CMUP:
                         {
                             cmupCalcule = montantHt / quantite;
                             break;
                         }
-                        case TypeSuiviStock.FIFO:
+                        case TypeSuiviStock.Serialise:
+                        case TypeSuiviStock.ParLot:
                         {
                             cmupCalcule = GetCMUPCalcule(article, ligneArticle.IdDepot, ligneArticle.IdGamme1,
                                 ligneArticle.IdGamme2);
@@ -292,6 +298,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     // Internal documents that move stock without value always carry a zero cost,
                     // whatever the line says.
+                    if (CacheHelper.GetDocumentInterneInfo(document.TypeDocument).TypeMouvementStockDocInterne ==
+                        TypeMouvementStockDocInterne.Aucun)
+                    {
+                        cmupCalcule = decimal.Zero;
+                    }
+                    else
                     {
                         // A unit cost price set on the line takes precedence; otherwise the stored
                         // cost is read ignoring the gamme split.
@@ -448,9 +460,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             fDocLigne.DL_Escompte = Convert.ToInt16(article.TypeEscompte != TypeEscompte.Soumis ? 1 : 0);
             var dlControle = Convert.ToInt16(ligneArticle.EstValorise ? 1 : 0);
-            // Unit prices are set only for articles that are not nomenclatures and for lines
-            // outside manufacturing and stock exits; those lines keep the record's default price.
-            if (ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
+            // Unit prices are set only for articles that are not CommercialeComposant and for lines
+            // outside internal documents and stock exits; those lines keep the record's default price.
+            if (article.TypeNomenclature != TypeNomenclature.CommercialeComposant &&
+                ligneArticle.Domaine != DomaineDocument.DocumentInterne &&
                 ligneArticle.TypeDocument != TypeDocument.MouvementDeSortieStock)
             {
                 var arrondiPrix = CacheHelper.Arrondis.NombreDecimalesPrix;
@@ -665,18 +678,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // Prices outside the nomenclature are kept only for variants; component costs are
-                // ignored for nomenclatures and variants.
+                // Prices outside the nomenclature are kept only for CommercialeCompose; component
+                // costs are ignored for CommercialeComposant and CommercialeCompose.
                 var ignorePrixHorsNomenclature = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
 
                 var ignoreFraisArticleComposant =
+                    article.TypeNomenclature == TypeNomenclature.CommercialeComposant ||
                     article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> lstNomenclature = null;
-                // Kits always take caller-supplied components; other types take them only when the
-                // article allows editing the nomenclature during entry.
-                if (article.AutorisationModificationNomenclatureEnSaisie ||
-                    false)
+                // ArticleLie always takes caller-supplied components; other types take them only
+                // when the article allows editing the nomenclature during entry.
+                if (article.TypeNomenclature != TypeNomenclature.ArticleLie &&
+                    article.AutorisationModificationNomenclatureEnSaisie ||
+                    article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     var key = new CleParametreNomenclatureDico(refArticle, idGamme1, idGamme2);
                     var lst = new  List<DetailParametreNomenclature>();

@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private short GetTypePL(Document document)
         {
-            if (document.TypeDocument == TypeDocument.FactureAchat ||
+            if (document.TypeDocument == TypeDocument.FactureVente ||
                 document.TypeDocument == TypeDocument.FactureAchat)
             {
                 switch (document.Provenance)
@@ -130,6 +130,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         return 1;
                     case ProvenanceDocument.FactureAvoir:
                         return 2;
+                    case ProvenanceDocument.Rectificatif:
+                        return 3;
                 }
             }
 
@@ -427,15 +429,22 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             switch (document.TypeDocument)
             {
-                case TypeDocument.DemandeAchat:
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.DevisVente:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.DemandeAchat:
+                case TypeDocument.PreparationDeCommandeAchat:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.PreparationDeCommandeAchat:
                     fDocLigne.DL_QteBC = Math.Round(quantite, arrondiQuantite);
                     break;
             }
@@ -452,12 +461,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 (document.TypeDocument) // Les entrées et sorties de stock ne doivent pas impacter les quantités livrées
             {
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.FactureComptabiliseeVente:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
                 case TypeDocument.FactureAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                case TypeDocument.BonDeCommandeAchat:
                     fDocLigne.DL_QteBL = Math.Round(quantite, arrondiQuantite);
                     break;
                 case TypeDocument.DocumentInterne1:
@@ -482,17 +496,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void MapQuantitePL(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite)
         {
             // Sales invoices set the prepared quantity only for Normale, Retour and Avoir
-            // provenances. Other provenances, such as Refacturation, leave DL_QtePL untouched.
+            // provenances. Other provenances, such as Rectificatif, leave DL_QtePL untouched.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
-                case TypeDocument.BonDeLivraisonAchat:
-                case TypeDocument.BonDeRetourAchat:
-                case TypeDocument.BonAvoirAchat:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
                     fDocLigne.DL_QtePL = Math.Round(quantite, arrondiQuantite);
                     break;
-                case TypeDocument.FactureAchat:
+                case TypeDocument.FactureVente:
                 {
                     if (!(document.Provenance == ProvenanceDocument.Normale ||
                           document.Provenance == ProvenanceDocument.FactureDeRetour ||
@@ -663,8 +677,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // their DL_DateBC is left unchanged.
             switch (document.TypeDocument)
             {
-                case TypeDocument.BonDeCommandeAchat:
+                case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
+                case TypeDocument.BonDeLivraisonVente:
+                case TypeDocument.BonDeRetourVente:
+                case TypeDocument.BonAvoirVente:
+                case TypeDocument.FactureVente:
+                case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
