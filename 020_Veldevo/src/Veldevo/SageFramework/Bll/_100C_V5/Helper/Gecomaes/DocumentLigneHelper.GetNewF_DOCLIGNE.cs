@@ -26,17 +26,19 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(article.TypeNomenclature))
             {
-                // Only advised kits produce non-valued component lines; advised and mandatory kits
-                // both mark their components as belonging to a composed container article.
+                // Only CommercialeCompose kits produce non-valued component lines; CommercialeCompose
+                // and CommercialeComposant both mark their components as belonging to a composed
+                // container article.
                 bool ligneValorisee = article.TypeNomenclature != TypeNomenclature.CommercialeCompose;
-                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose;
+                bool articleConteneurTypeCompose = article.TypeNomenclature == TypeNomenclature.CommercialeCompose || article.TypeNomenclature == TypeNomenclature.CommercialeComposant;
 
                 IList<Tuple<NomenclatureArticle, DetailParametreNomenclature>> tupleNomenclatureList = null;
 
-                // The component list is read from the caller's data only for valued kits, or for
+                // The component list is read from the caller's data only for ArticleLie, or for
                 // other kit types that allow editing in entry; otherwise the result stays empty
                 // and no component lines are produced.
-                if ((article.AutorisationModificationNomenclatureEnSaisie))
+                if ((article.TypeNomenclature != TypeNomenclature.ArticleLie && article.AutorisationModificationNomenclatureEnSaisie) ||
+                    article.TypeNomenclature == TypeNomenclature.ArticleLie)
                 {
                     tupleNomenclatureList = ConvertToNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.Nomenclature);
 
@@ -263,6 +265,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     return decimal.Zero;
 
                 case (DomaineDocument.Achat):
+                case (DomaineDocument.Stock):
                 default:
                     throw new NotImplementedException("L'obtention du prix unitaire pour le domaine '" + document.Domaine + "' n'est pas gérée dans cette version du framework !");
             }
@@ -480,9 +483,40 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 switch (article.TypeNomenclature)
                 {
+                    case (TypeNomenclature.Aucune):
                     case (TypeNomenclature.Fabrication):
+                    case (TypeNomenclature.ArticleLie):
                         fDocLigneArticle.DL_Valorise = 1;
                         fDocLigneArticle.AR_RefCompose = null;
+                        break;
+
+                    // En gestion (Enfant Conseillée) Valorisée à 1 et AR_RefCompose prend la réf de l'article
+                    case (TypeNomenclature.CommercialeCompose):
+                        fDocLigneArticle.DL_Valorise = 1;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        //Report de l'information AR_RefCompose
+                        if (FDocligneNomenclatureList != null && FDocligneNomenclatureList.Count() > 0)
+                        {
+                            foreach (F_DOCLIGNE docLigneNomenclature in FDocligneNomenclatureList)
+                            {
+                                docLigneNomenclature.DL_Valorise = 0;
+                                docLigneNomenclature.AR_RefCompose = article.Reference;
+                            }
+                        }
+                        break;
+
+                    //En gestion (Enfant Obligatoire) Valorisée à 0 et AR_RefCompose prend la réf de l'article
+                    case (TypeNomenclature.CommercialeComposant):
+                        fDocLigneArticle.DL_Valorise = 0;
+                        fDocLigneArticle.AR_RefCompose = article.Reference;
+
+                        //Report de l'information AR_RefCompose
+                        foreach (F_DOCLIGNE fDocligneNomenclature in FDocligneNomenclatureList)
+                        {
+                            fDocligneNomenclature.AR_RefCompose = article.Reference;
+                        }
+
                         break;
 
                     default:

@@ -241,6 +241,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // ignore the depot and additional data in each tuple.
                     fDocLigneNomenclatureCollectionWithoutTuple = (fDocLigneNomenclatureCollection != null) ? fDocLigneNomenclatureCollection.Select(o => o.Item1) : null;
                     MapValoriseAndRefCompose(article, fDocLigne, fDocLigneNomenclatureCollectionWithoutTuple);
+
+                    // The composite price is recomputed from its components only for a CommercialeComposant
+                    // bill of materials that may be edited during entry and whose components differ
+                    // from the default one. Otherwise the price set on the main line is kept.
+                    if (article.AutorisationModificationNomenclatureEnSaisie
+                        && article.TypeNomenclature == TypeNomenclature.CommercialeComposant
+                        && !IsDefaultNomenclature(ligneArticle.RefArticle, fDocLigneNomenclatureCollection, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
+                    {
+                        CalculPrixArticleCompose(fDocLigne, fDocLigneNomenclatureCollectionWithoutTuple);
+                    }
                 }
             }
 
