@@ -93,7 +93,7 @@ internal partial class AbonnementHelper
     /// <summary>
     /// Customer subscriptions take the article's net unit price. Supplier subscriptions use the
     /// line's own cost price when it is nonzero, otherwise the HT amount per unit plus the
-    /// article's three fixed costs. For an unknown tiers type with no line cost price the result
+    /// article's three fixed costs. For an internal tiers type with no line cost price the result
     /// stays 0.
     /// </summary>
     private void CalculAndMapPrixRevientUnitaire(DataModel.AbonnementLigneArticle abonnementLigneArticle, Dto.F_ABOLIGNE fAboLigne)
@@ -105,6 +105,7 @@ internal partial class AbonnementHelper
         case DataModel.AbonnementTypeTiers.Client:
           pur = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle).PrixUnitaireNet;
           break;
+        case DataModel.AbonnementTypeTiers.Interne:
         case DataModel.AbonnementTypeTiers.Fournisseur:
           if (abonnementLigneArticle.PrixRevientUnitaire != decimal.Zero)
             pur = abonnementLigneArticle.PrixRevientUnitaire;
@@ -268,10 +269,11 @@ internal partial class AbonnementHelper
       var cmup = 0M;
       switch (abonnement.AbonnementTypeTiers)
       {
-        // Supplier subscriptions return 0 at once, without rounding. Customer and unknown types
+        // Supplier subscriptions return 0 at once, without rounding. Customer and internal types
         // use the weighted average cost for the line's depot and ranges.
         case DataModel.AbonnementTypeTiers.Fournisseur:
           return decimal.Zero;
+        case DataModel.AbonnementTypeTiers.Interne:
         case DataModel.AbonnementTypeTiers.Client:
           cmup = GetCMUPCalcule(article, aboLigneArticle.IdDepot, aboLigneArticle.IdGamme1, aboLigneArticle.IdGamme2);
           break;

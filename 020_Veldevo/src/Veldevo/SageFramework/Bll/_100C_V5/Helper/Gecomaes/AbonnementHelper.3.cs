@@ -351,12 +351,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     break;
                 // Goes to the end of the month before the month reached. For example, 2024-01-15
                 // with a duration of 1 gives 2024-02-15, then 2024-02-01, then 2024-01-31.
+                case AbonnementTypeDuree.MoisCivil:
+                    DateTime vCurrentDate = dateDebut.AddMonths(duree);
+                    vCurrentDate = new DateTime(vCurrentDate.Year, vCurrentDate.Month, 1);
+                    dateFin = vCurrentDate.AddDays(-1);
+                    break;
                 case AbonnementTypeDuree.Annee:
                     dateFin = dateDebut.AddYears(duree).AddDays(-1);
                     break;
                 // For example, 2024-03-10 with a duration of 1 gives 2025-01-01, then 2024-12-31.
                 case AbonnementTypeDuree.AnneeCivile:
-                    DateTime vCurrentDate = dateDebut.AddYears(duree);
+                    vCurrentDate = dateDebut.AddYears(duree);
                     vCurrentDate = new DateTime(vCurrentDate.Year, 1, 1);
                     dateFin = vCurrentDate.AddDays(-1);
                     break;

@@ -427,14 +427,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Les énumérations Sage peuvent contenir des valeurs qui ne sont pas présente dans l'énumération, on les recherche ici
             CheckEnumsValueValidity(abonnement);
 
-            // Check Consistency of Abonnement Type: ModeleInterne cohérent seulement si Type Abonnement ModeleOuSerie
+            // Check Consistency of Abonnement Type: Interne cohérent seulement si Type Abonnement Modele
             if (abonnement.AbonnementType != AbonnementType.Modele && abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Interne)
             {
-                // An internal template (ModeleInterne) is only allowed on a subscription whose
-                // type is ModeleOuSerie; any other combination is rejected before the
+                // An internal template (Interne) is only allowed on a subscription whose
+                // type is Modele; any other combination is rejected before the
                 // type-specific checks run.
                 throw new ArgumentException(string.Format("Un abonnement avec la propriété {0} = {1} doit être un abonnement modèle [{2} = {3}] !", 
-                    "AbonnementTypeTiers", "AbonnementType", AbonnementType.Modele));
+                    "AbonnementTypeTiers", AbonnementTypeTiers.Interne, "AbonnementType", AbonnementType.Modele));
             }
 
             // Internal templates and ordinary subscriptions follow separate validation paths.
