@@ -1897,6 +1897,12 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
             // file for the fiscal year. A journal with no numbering gets an empty piece number.
             switch (firstJournal.TypeNumerotationPiece)
             {
+                case TypeNumerotationPieceJournal.Manuelle:
+                    return string.Empty;
+                case TypeNumerotationPieceJournal.ContinueJournal:
+                    return GetLastPieceContinueJournal(codeJournal, date);
+                case TypeNumerotationPieceJournal.ContinueFichier:
+                    return GetLastPieceContinueFichier(date);
                 case TypeNumerotationPieceJournal.Mensuelle:
                     return GetLastPieceMensuelle(codeJournal, date);
                 default:
