@@ -62,7 +62,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
             var NextEcheance = date.Date;
 
             switch (reglement.TypeConditionReglement) {
-                case TypeConditionReglement.FinMois:
+                case TypeConditionReglement.JourNet:
+                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).Date;
+                    break;
+
+                case TypeConditionReglement.FinMoisCivil:
                     NextEcheance = NextEcheance.GetEndOfMonth().Date;
                     // Days are rounded up to whole 30-day months: 30 gives 1 month, 31 gives 2, 0
                     // gives 0.
@@ -73,6 +77,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Common
                     // End of month is taken again after adding months, because AddMonths on 31
                     // January lands on 28 or 29 February and not on the month's last day.
                     NextEcheance = NextEcheance.AddMonths(month).GetEndOfMonth().Date;
+                    break;
+
+                case TypeConditionReglement.FinMois:
+                    NextEcheance = NextEcheance.AddDays(reglement.NbJour).GetEndOfMonth().Date;
                     break;
             }
 
