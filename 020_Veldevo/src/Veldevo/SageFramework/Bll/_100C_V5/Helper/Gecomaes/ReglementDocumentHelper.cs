@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// </summary>
         private void CheckTypeDocumentNonComptabilise(TypeDocument typeDocument)
         {
-            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeVente)
+            if (typeDocument == TypeDocument.FactureComptabiliseeVente || typeDocument == TypeDocument.FactureComptabiliseeAchat)
             {
                 throw new Exception("Il est impossible d'insérer des lignes dans une facture comptabilisée !");
             }
