@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckCompatibiliteVenteAuDebit(Article article, bool useSageProcess)
         {
-            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot))
+            if (article.VenteAuDebit && (article.TypeSuiviStock == TypeSuiviStock.Serialise))
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec la vente au débit !", article.TypeSuiviStock.ToString(), article.Reference));
             }
@@ -1159,7 +1159,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !", articleGamme.Reference));
             }
 
-            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
+            if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise)
             {
                 throw new Exception(string.Format("Le type de suivi de stock '{0}' de l'article '{1}' est incompatible avec un article à gamme !", articleGamme.TypeSuiviStock, articleGamme.Reference));
             }
@@ -2222,7 +2222,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             if (idConditionnement != 0)
             {
-                if (typeSuiviStock == TypeSuiviStock.ParLot || typeSuiviStock == TypeSuiviStock.Serialise)
+                if (typeSuiviStock == TypeSuiviStock.Serialise)
                 {
                     throw new ArgumentException(string.Format("Un article dont le type de suivi de stock est égal à {0} ou {1} ne peut pas avoir de conditionnement !", TypeSuiviStock.Serialise, TypeSuiviStock.ParLot));
                 }
