@@ -18,6 +18,7 @@ namespace Veldevo.SageFramework.DataModel
     //     TiersAvecPrixStock, Type4, Typologie
     // Resiliation <- AbonnementContrat, AbonnementFacturation, REGULARISATION, Resilie
     // Issue 9/10: Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.7), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.9)
+    // Issue 32, Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.3: Abonnement <- VENTE (also in the message)
     public enum AbonnementType
     {
         Proposition = 0,

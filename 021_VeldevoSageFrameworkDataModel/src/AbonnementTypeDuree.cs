@@ -11,6 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // AnneeCivile <- DureeAnnee, EndOfYear, FinAnnee, TypeAnneePleineMilieu
     // MoisCivil <- DureeMois, FinMois
+    // Issue 32, Bll/_100C_V5/Helper/Gecomaes/AbonnementHelper.3: MoisCivil <- EndOfMonth (CalculDateFin)
     public enum AbonnementTypeDuree
     {
         Jours = 0,

@@ -18,6 +18,9 @@ namespace Veldevo.SageFramework.DataModel
     //     FournisseurRefCli, Internal, Internet, MarcheOuvert, Mixte, ModeleInterne, None, PROSPECT, Prospect,
     //     ProspectClient, SansTiers, TIERS, TRANSFERT, TiersAbonnementFicheInverse, TiersClientProspect,
     //     TiersLibre, Transaction, UtilisateurInterne, VenteCaisse
+    // Issue 32, Bll/_100C_V3/Helper/Gecomaes: Interne <- AcquitFacture (AbonnementHelper.5), AutreTiers (AbonnementHelper.7)
+    // Issue 32, Bll/_100C_V5/Helper/Gecomaes: Interne <- Inconnu (AbonnementHelper+Private, cost price and CMUP, as the
+    //     _100C_V6/I7_70/_100C_V3 twins), ModeleInterne (AbonnementHelper, message argument)
     public enum AbonnementTypeTiers
     {
         Client = 0,

@@ -11,6 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Certain <- CoursMultiplicateur, Division, Multiplicateur, Multiplication, Multiplie
     // Certain <- UneUnite (in Bll/Common/Helper/PrixUnitaireHelper, issue 10: the opposite of Incertain there)
+    // Certain <- Indirecte (in _100C_V7/Helper/Gecomaes/DocumentLigneCheckerHelper: the multiplying quotation, as every twin)
     public enum CotationDevise
     {
         Certain = 0,

@@ -13,6 +13,19 @@ namespace Veldevo.SageFramework.DataModel
     // EmplacementPrincipal <- NaturelPreference, NePasGererStockEmplacement, PlusGrandeQuantiteEnStock,
     //     UniEmplacement
     // ZoneEmplacement <- NaturelSeulement, QuantiteEmplacementMaximale
+    // Issue 32, Bll/I8_01/Helper/Gecomaes/DocumentLigneCheckerHelper (as the _100C_V10/I7_70 twins):
+    // EmplacementNonPrincipal <- PrioriteStockMaximum; EmplacementPrincipal <- PrioriteFIFO_LIFO; ZoneEmplacement <- GestionParZone
+    // Issue 32, Bll/_100C/Helper/Gecomaes/DocumentLigneCheckerHelper: EmplacementNonPrincipal <- Quantite;
+    //     EmplacementPrincipal <- Emplacement; ZoneEmplacement <- Zone
+    // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentLigneCheckerHelper (as V10): EmplacementNonPrincipal <- Quantite;
+    //     EmplacementPrincipal <- Emplacement; ZoneEmplacement <- Zone
+    // Issue 32, Bll/_100C_V3/Helper/Gecomaes/DocumentLigneCheckerHelper: EmplacementNonPrincipal <- Premier_emplacement_non_vide;
+    //     EmplacementPrincipal <- Premier_emplacement_prevu_en_picking; ZoneEmplacement <- Zone_description_inventaire;
+    //     Dernier_prix_de_revient (the twin's default): dropped
+    // Issue 32, Bll/_100C_V5/Helper/Gecomaes/DocumentLigneCheckerHelper: EmplacementNonPrincipal <- AlimentationParStockDesc;
+    //     EmplacementPrincipal <- AlimentationParEmplacementUnique
+    // Issue 32, Bll/_100C_V8/Helper/Gecomaes/DocumentLigneCheckerHelper (as the V10 twin): EmplacementNonPrincipal <-
+    //     DecroissanteQuantite; EmplacementPrincipal <- Aucune
     public enum PrioriteDestockage
     {
         EmplacementNonPrincipal = 0,

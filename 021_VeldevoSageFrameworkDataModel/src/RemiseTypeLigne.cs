@@ -12,6 +12,8 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Montant <- Aucune, LigneENeuf, None, RemiseSurMontant
     // Quantite <- MontantOuPrix, MontantRemisTotal
+    // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentLigneCheckerHelper: Montant <- Valeur (the line above; the _100C/V3/V5/I7_70/
+    //     I8_01 twins give Montant, the V7/V8/V10 twins Pourcentage)
     public enum RemiseTypeLigne
     {
         Montant = 0,

@@ -24,6 +24,16 @@ namespace Veldevo.SageFramework.DataModel
     // Perdu <- PerduPartiellement, PerduTotalement
     // Saisie <- Aucun, DocumentNonAbouti, EnCours
     // 6 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
+    // Issue 31, SageFramework2/BL/I7_70/DocumentAchatStatutChecker (the two statuses the _100C_V5 twin reads from
+    //     D_Perdu/D_Archive, absent from the I7 P_ORGAACH): Perdu <- Facturation; Archive <- Encaissement
+    // Issue 32: Perdu <- Ouvert, Confirme <- Livre (in I7_70/Helper/Gecomaes/DocumentHelper.5 CheckStatutPerduMotif, as the
+    //     _100C twin)
+    // Issue 32, Bll/I8_01/Helper/Gecomaes/DocumentHelper.4 (CheckStatutPerduMotif, as the _100C/_100C_V2/_100C_V3 twins):
+    // Perdu <- ENCOURSVALIDATION. Dropped: ENCOURSDOCTYPDIF (only _100C has a member there, Confirme, which I8's own status
+    //     list accepts)
+    // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentHelper.5: Gagne stays dropped (no twin has a second status there)
+    // Issue 32, Bll/_100C_V6/Helper/Gecomaes/DocumentHelper.5 (status rules, the fallback as the _100C_V10/_100C_V7/_100C_V8
+    //     twins; the first commit names Archive apart): Accepte <- Attente (overrides Archive <- Attente there)
     public enum StatutDocument
     {
         Saisie = 0,

@@ -14,6 +14,9 @@ namespace Veldevo.SageFramework.DataModel
     // Standard <- ARTICLE, AR_Article, EnUnite, Neutre, ProduitBase, STANDARDISE, TypeArticleSimple
     // 2 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // Gamme <- ChargeParRef (in Bll/Common/Helper/PrixUnitaireHelper, issue 10: its branch prices by gamme)
+    // Issue 31: Commentaire (_100C_V5, _100C_V7 ArticleMapper) and ArticleRessourceIndispensableCommePrerequis (I8_01
+    //     ArticleMapper) stay dropped: the twins (SageFramework2 _100C and I7_70 ArticleMapper, Bll I8_01/_100C_V5
+    //     ArticleManager) test the raw value 2 (or LessThan 2), no TypeArticle member.
     public enum TypeArticle
     {
         Standard = 0,

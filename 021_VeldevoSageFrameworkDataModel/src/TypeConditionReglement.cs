@@ -10,6 +10,14 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // FinMois <- DateFacture, JoursFinDeMois
     // FinMoisCivil <- Comptant
+    // Issue 31, ZALVOTRA/SageFramework2/BL/I7_70/NextEcheanceReglementHelper (GetNextEcheance, its three cases in member
+    //     order as the ReglementHelper twins of Bll/I7_70 and Bll/_100C_V5): JourNet <- Jours; FinMoisCivil <- MoisFinDeMois
+    //     (end of month, then whole months); FinMois <- DateFacture (days, then end of month). Overrides issue 10's
+    //     "FinMois <- MoisFinDeMois" there.
+    // Issue 32, in I7_70/Helper/Common/ReglementHelper (value order, bodies as the _100C_V5 twin): JourNet <- Connexe;
+    //     FinMoisCivil <- Décadaire
+    // Issue 32, Bll/_100C_V5/Helper/Common/ReglementHelper (value order, as the I7_70 twin): JourNet <- JoursDate;
+    //     FinMoisCivil <- FinDeMois (overrides FinMois <- FinDeMois there); FinMois <- JoursFinDeMois
     public enum TypeConditionReglement
     {
         JourNet = 0,

@@ -481,6 +481,571 @@ namespace Veldevo.SageFramework.DataModel
     //     DocumentInterne1..6 <- DemandeDInterventionTechnique, CommandeDInterventionTechnique, BonDeSaisieTemps,
     //     BonDIntervention, BonDeControleQualite, BonInventaireTournant
     // AbonnementHelper.5: DocumentInterne1 <- DEVIS (the base the internal subscription's piece type is added to)
+    // Issue 31, what V100C_V12 runs outside the _100C_V10 helpers, read by position (these files' own names; they override
+    //     the lines above there):
+    // Bll/Common/Helper/PrixUnitaireHelper (DetermineTarifDefautArticle; each case group holds its whole domain, as the
+    //     sales and purchase groups of the GetDocumentByType twins): PreparationDeLivraisonVente <- LIVRAISON;
+    //     BonDeLivraisonVente <- BONDELIVRAISON; BonDeRetourVente <- TICKET; PreparationDeCommandeAchat <-
+    //     FACTURECOMPTABLEAVOIRFOURNISSEUR (the group's missing members; the other labels as issue 10 read them).
+    //     INVENTAIRE, TRANSFERTENTREE, TRANSFERTRECU (stock-entry group) stay dropped: the group is not a whole domain and
+    //     no twin of this switch exists (the line of issue 10 for TICKET no longer holds; INVENTAIRE still does).
+    // SageFramework2/Managers/DocumentManager (GetDocumentByType as the numeric SF2 EnteteDocumentMapper twins of
+    //     BL/_100C, _100C_V5, _100C_V10: 0-7 DocumentVente, 10-17 DocumentAchat, 20-23 DocumentDepotDepot, 24-26
+    //     DocumentStock, 40-46 DocumentInterne, in order): DevisVente <- Vente; BonDeCommandeVente <- Devis;
+    //     PreparationDeLivraisonVente <- Cde_Ve; BonDeLivraisonVente <- Bl; BonDeRetourVente <- Bl_Repris; BonAvoirVente <-
+    //     Facture; FactureVente <- Fact_Echus; FactureComptabiliseeVente <- A_Facturer; DemandeAchat <- Achat;
+    //     PreparationDeCommandeAchat <- BonResto (also both EstInserableViaOM overloads); BonDeCommandeAchat <- DemandePrix;
+    //     BonDeLivraisonAchat <- Cdea; BonDeRetourAchat <- Ba; BonAvoirAchat <- Fafa; FactureAchat <- Fafa_Echu (seven names,
+    //     FactureComptabiliseeAchat has none); MouvementEntreeStock <- Depot_Souhait; MouvementDeSortieStock <- Depot_Sortie;
+    //     DepreciationDeStock <- Depot_Transfert; VirementDeDepotDepotStock <- Depot_Entree (also the InsertEntete
+    //     refusal); PreparationDeFabricationStock <- InventaireNegatif; OrdreDeFabricationStock <- InventairePositif;
+    //     BonDeFabricationStock <- BonTransformation; DocumentInterne1..6, SaisieDuRealise <- ProformaDepense,
+    //     ProformaRecette, Budget_Fournisseur, Depense, Recette, Budget_Client, Budget_SynthC
+    // Bll/_100C_V8/Helper/Gecomaes/ReglementDocumentHelper (CheckTypeDocumentNonComptabilise, as the posted-invoice pair of
+    //     the DocumentLigneCheckerHelper twins): FactureComptabiliseeAchat <- AvoirFactureComptabilisee
+    // Issue 31, SageFramework2/BL (not I7_70) read by position (these files' own names; they override the lines above
+    // there, path under 020_Veldevo/src/SageFramework2/BL). The EnteteDocumentMapper switches are read against the
+    // numeric _100C/_100C_V5/_100C_V10 twins: sales 0-7, purchases 10-17, DocumentDepotDepot 20-23, DocumentStock 24-26,
+    // internal 40-46; within a group a name with a plain meaning takes that member, the others follow in order.
+    // _100C_V2/EnteteDocumentMapper: DevisVente <- DEVISVENTE; BonDeCommandeVente <- COMMANDEVENTE;
+    //     PreparationDeLivraisonVente <- BONPREPARATIONVENTE; BonDeLivraisonVente <- BONLIVRAISONVENTE; BonDeRetourVente <-
+    //     BONRETOURVENTE; BonAvoirVente <- FACTUREDONNEEAVOIRVENTE; FactureVente <- FACTUREDONNEEDIRECTVENTE;
+    //     FactureComptabiliseeVente <- FACTUREGLOBALEVENTEDEPRECIE; DemandeAchat <- DEVISACHAT; BonDeCommandeAchat <-
+    //     COMMANDEACHAT; PreparationDeCommandeAchat <- BONPREPARATIONACHAT; BonDeLivraisonAchat <- BONLIVRAISONACHAT;
+    //     BonDeRetourAchat <- BONRETOURACHAT; BonAvoirAchat <- FACTUREDONNEEAVOIRACHAT; FactureAchat <-
+    //     FACTUREDONNEEDIRECTACHAT; FactureComptabiliseeAchat <- FACTUREGLOBALEACHATDEPRECIE; MouvementEntreeStock,
+    //     MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock <- BORDEREAUDEPOTLIVRAISONDEPOTDEPOT,
+    //     BORDEREAUDEPOTPREPARATIONDEPOTDEPOT, BORDEREAUDEPOTFACTUREDEPOTDEPOT, BORDEREAUDEPOTRETOURDEPOTDEPOT;
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BONENTREE, BONSORTIE, BONTRANSFERT;
+    //     DocumentInterne1..6, SaisieDuRealise <- BORDEREAUFABRICATIONCOMMANDE, BORDEREAUFABRICATIONDISPONIBILITE,
+    //     BORDEREAUFABRICATIONDESTOCKAGE, BORDEREAUFABRICATIONDESTRUCTION, BORDEREAUFABRICATIONFABRICATION,
+    //     BORDEREAUFABRICATIONTRANSFERT, BORDEREAUFABRICATIONEPARGNE
+    // _100C_V6/EnteteDocumentMapper: DemandeAchat <- DevisAchat; BonDeCommandeAchat <- CommandeAchat;
+    //     FactureComptabiliseeAchat <- FactureComptaAchat; BonDeLivraisonAchat <- BLAchat; PreparationDeCommandeAchat <-
+    //     BLAchatAuto; BonDeRetourAchat <- BLAchatComptant; BonAvoirAchat <- AvoirAchat; DevisVente <- Devis;
+    //     BonDeCommandeVente <- BonCommande; PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <-
+    //     BonLivraison; BonDeRetourVente <- BonLivraisonComptant; FactureVente <- Facture; FactureComptabiliseeVente <-
+    //     FactureComptaVente; BonAvoirVente <- AvoirVente; VirementDeDepotDepotStock <- BonTransfert; MouvementEntreeStock
+    //     <- BonTransfertValorise; MouvementDeSortieStock <- BonReception; DepreciationDeStock <- BonRetour;
+    //     PreparationDeFabricationStock <- Inventaire; OrdreDeFabricationStock <- BonSortie; BonDeFabricationStock <-
+    //     BonEntree; DocumentInterne1..6, SaisieDuRealise <- CommandeInterne, DemandeTransfert, DemandeEntree,
+    //     DemandeSortie, Consignation, Deconsignation, DemandeConge
+    // I8_01/EnteteDocumentMapper: DemandeAchat <- DevisAchat; BonDeCommandeAchat <- CommandeAchat; BonDeLivraisonAchat <-
+    //     BonReceptionAchat; BonDeRetourAchat <- BonRetourAchat; BonAvoirAchat <- AvoirAchat; DevisVente <- Devis;
+    //     BonDeCommandeVente <- CommandeClient; PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <-
+    //     BonLivraison; BonDeRetourVente <- BonRetourClient; FactureVente <- FactureSurBL; FactureComptabiliseeVente <-
+    //     FactureDirecte; BonAvoirVente <- AvoirFinancier; MouvementEntreeStock <- BonTransfertFuturStockEntree;
+    //     MouvementDeSortieStock <- BonTransfertFuturStockSortie; DepreciationDeStock <- TransfertEntreDepotsDemande;
+    //     VirementDeDepotDepotStock <- TransfertEntreDepots; PreparationDeFabricationStock <- BonEntree;
+    //     OrdreDeFabricationStock <- BonSortie; BonDeFabricationStock <- InventaireStock; DocumentInterne1..6,
+    //     SaisieDuRealise <- OperationInterne, NonValorise, BesoinInterne, OF, ProjetEnCours, ClientEnAttente,
+    //     ListeQuantitative (OF is DocumentInterne4 here, not OrdreDeFabricationStock; ListeQuantitative as already listed)
+    // _100C_V5/DocumentAchatStatutChecker: DemandeAchat <- DevisAchat; BonDeCommandeAchat <- BonCommande;
+    //     BonDeLivraisonAchat <- BonReception; BonDeRetourAchat <- BonRetour; BonAvoirAchat <- AvoirAchat;
+    //     FactureComptabiliseeAchat <- Atrage (P_ORGAACH index 10, as cbIndice 10 in the Bll GetIndiceOrga twins)
+    // _100C_V5/DocumentVenteStatutChecker: DevisVente <- Devis; BonDeCommandeVente <- CommandeClient;
+    //     BonDeLivraisonVente <- BonLivraison; BonAvoirVente <- Avoir; BonDeRetourVente <- Retour (index 5, as the Bll
+    //     twins); FactureComptabiliseeVente <- BonRetour (index 6: the eighth sales name, the one sales member left);
+    //     PreparationDeLivraisonVente <- BonPreparation; FactureVente <- Facture
+    // _100C_V3/NumeroTiersDocumentVenteChecker: DevisVente <- DocumentVente (the prospect rule of the Bll DocumentHelper
+    //     twins, _100C_V3.._100C_V10)
+    // _100C_V5/TrackingHelper: BonDeLivraisonVente <- BLClient; BonDeRetourVente <- BRECommande; BonAvoirVente <-
+    //     FARECommande; FactureComptabiliseeVente <- FactClient (the Bll _100C_V5 Helper/Common/TrackingHelper twin)
+    // Issue 31, SageFramework2/BL/I7_70 read by position against its twins (these files' own names; path under
+    // SageFramework2/BL/I7_70; they override the lines above there):
+    // EnteteDocumentMapper (DO_Type groups as the numeric _100C/_100C_V5/_100C_V10 twins: 10-17, 0-7, 20-23, 24-26, 40-46):
+    //     PreparationDeCommandeAchat <- BonAchatComptant (I7 has no DemandeAchat, Bll/I7_70 DocumentManager);
+    //     FactureComptabiliseeAchat <- FactureComptableAchat; PreparationDeLivraisonVente <- PrepaCommandeClient;
+    //     FactureComptabiliseeVente <- FactureComptableVentes; MouvementEntreeStock, MouvementDeSortieStock,
+    //     DepreciationDeStock, VirementDeDepotDepotStock <- DepotDepotDevis, DepotDepotDbtPrepa, DepotDepotDbtValE,
+    //     DepotDepotDbtValS (in that order); PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- EntreeInventaire, SortieInventaire, ImmobilisationStock (in that order);
+    //     BonCommandeVente stays dropped (all eight sales members taken)
+    // LigneArticleInsertOrUpdateChecker: InterdireCommande (V8/V10 twins) BonDeCommandeAchat <- Commande,
+    //     BonDeLivraisonAchat <- BonReservation, DemandeAchat <- AcompteClient; transit location (V2/V8/V10 twins)
+    //     BonDeRetourVente <- BonLivraison, FactureVente <- ReportDevis, BonDeLivraisonAchat <- BonReservation,
+    //     FactureAchat <- BonretourFournisseur, MouvementEntreeStock <- Vente; stock-exit discounts (all
+    //     CheckOrInitializeRemises twins) MouvementDeSortieStock <- BonCaisse; Achat (lot check) stays dropped, no twin
+    // LigneArticleQuantiteChecker.DoitInverserQuantite (GetQuantiteEffective twins, _100C_V3 shape): FactureVente <-
+    //     BonRetour; FactureAchat <- AvoirBonRetour
+    // SensQuantiteLigneArticleChecker (EstDocumentAutorisantQuantiteNegative twins): BonDeLivraisonVente <- Livraison;
+    //     FactureVente <- Facture; FactureAchat <- FactureFournisseur
+    // DocumentAchatStatutChecker: PreparationDeCommandeAchat <- DocumentAchatBCl; BonDeRetourAchat <- DocumentAchatTR
+    // LigneDocumentInsertOrUpdateChecker.CheckTypeDocumentNonComptabilise (I8_01/V8/V10 twins):
+    //     FactureComptabiliseeAchat <- AvoirComptabilise
+    // Issue 32, Bll/I7_70 read by position against its twins (these files' own names; path under Bll/I7_70; they override
+    //     the lines above there):
+    // Helper/Gecomaes/DocumentLigneStockHelper (_100C_V10/I8_01 twins): BonDeCommandeVente <- BonLivraison;
+    //     PreparationDeLivraisonVente <- BonPreparation; BonDeLivraisonVente <- Bl; BonDeRetourVente <- CommandeRetour;
+    //     FactureVente <- Facture; PreparationDeCommandeAchat <- BonCommande; BonDeCommandeAchat <- DevisFournisseur;
+    //     BonDeLivraisonAchat <- Reception; BonDeRetourAchat <- PreparationLivraison; BonAvoirAchat <- AvoirFinancier;
+    //     FactureAchat <- RetourSav; MouvementEntreeStock <- AbonnementIntervention; MouvementDeSortieStock <- PreparationCommande
+    // Manager/Gecomaes/DocumentManager (the document-kind switch's order, sales 0-7 / purchases 11-17 / stock 20-26 /
+    //     internal 40-46): DevisVente <- Devis; BonDeCommandeVente <- BonCommande; PreparationDeLivraisonVente <- Commande;
+    //     BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <- BonRetour; BonAvoirVente <- BonAvoir; FactureVente <-
+    //     AvoirCommercial; FactureComptabiliseeVente <- FactureComptabilisée; PreparationDeCommandeAchat <- CommandeFournisseur;
+    //     BonDeCommandeAchat <- FactureFournisseur; BonDeLivraisonAchat <- BonReceptionFournisseur; BonDeRetourAchat <-
+    //     BonRetourFournisseur; BonAvoirAchat <- BonAvoirFournisseur; FactureAchat <- BonAchat (the purchase-price update tests
+    //     FactureAchat || BonDeLivraisonAchat as every twin); FactureComptabiliseeAchat <- FactureComptabiliseeFournisseur;
+    //     MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonEntree, Préparation,
+    //     DemandeTransfert, BonSortie, Transfert, Inventaire, Ajustement; DocumentInterne1..6, SaisieDuRealise <- DevisInterne,
+    //     CommandeInterne, BonLivraisonInterne, BonRetourInterne, AvoirCommercialInterne, FactureComptabiliseInterne,
+    //     BonAvoirInterne
+    // Helper/Gecomaes/DocumentLigneCheckerHelper (_100C_V10/_100C_V8/_100C_V2 twins): BonDeRetourVente <- AchatReception;
+    //     FactureVente <- VenteLivraison; BonDeLivraisonAchat <- VenteLivraisonRetour; FactureAchat <- AchatAvoirDepreciation;
+    //     MouvementEntreeStock <- AchatAvoirDepreciationRetour; DepreciationDeStock, VirementDeDepotDepotStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock, SaisieDuRealise <-
+    //     AchatRetourFacComptabilisee, AchatRetourFacComptabilisee2, AchatRetourFacNonComptabilisee,
+    //     AchatRetourFacNonComptabilisee2, AchatLigneReassort, TrEntreeTemporaire
+    // Helper/Gecomaes/DocumentLigneStaticFunctionHelper (_100C_V10 twin): SaisieDuRealise <- Ticket
+    // Helper/Gecomaes/DocumentHelper.4 (CanUpdateChamps*, _100C_V10/_100C_V3 twins; the depot rule lists its types in value
+    //     order): FactureComptabiliseeVente <- Avoir; FactureComptabiliseeAchat <- Facture; BonDeLivraisonVente <- BalanceEntree;
+    //     FactureVente <- BalanceSortie; BonDeLivraisonAchat <- BonRetour; BonDeRetourAchat <- BonRetourSaisie; FactureAchat <-
+    //     FactureSaisie; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- ChequeorEspece, FactureDirecte,
+    //     FactureComptaTiers, FactureMsgSansPreReservation, PropositionCommerciale, Proforma, Regul; SaisieDuRealise <-
+    //     InterneArchive; BonDeRetourVente <- BonRetourEnCours; BonAvoirVente <- BonRetourClos; DemandeAchat <- BonRetourRetire;
+    //     PreparationDeCommandeAchat <- BonRetourRetireSaisie; BonDeCommandeAchat <- BonRetourRetireEnCours; BonAvoirAchat <-
+    //     BonRetourRetireClos; DocumentInterne1..6 <- BonCommande, BonLivraison, Externe, Interne, PrixRevient, Inventaire
+    // Helper/Gecomaes/DocumentHelper.5 (header builders, _100C_V10/_100C_V5 twins): DevisVente <- Devis; BonDeCommandeVente <-
+    //     BonAPreparer; PreparationDeLivraisonVente <- BonAccordClient; BonDeLivraisonVente <- Commande;
+    //     FactureComptabiliseeVente <- FactureProForma; BonDeRetourVente <- BonCommande; BonAvoirVente <- BonLivraison;
+    //     FactureVente <- FactureComptabilisee; BonDeCommandeAchat <- CommandeFournisseur; BonDeLivraisonAchat <- BonReception;
+    //     FactureComptabiliseeAchat <- DemandePrix; BonDeRetourAchat <- RetourFournisseur; BonAvoirAchat <- MarchandiseARecevoir;
+    //     FactureAchat <- FactureNonComptabilisee; PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock
+    //     <- TransfertStock, BonRetrait, BonEntree; SaisieDuRealise <- BonSortieProduction
+    // Helper/Gecomaes/SensQuantiteLigneArticleChecker (the SageFramework2/BL/I7_70 twin): DevisVente <- Devis;
+    //     BonDeCommandeVente <- Commande; PreparationDeLivraisonVente <- Bl; BonDeRetourVente <- Avoir; DemandeAchat <-
+    //     Inventaire; PreparationDeCommandeAchat <- Regularisation; BonDeCommandeAchat <- Consommation; BonDeRetourAchat <-
+    //     Valorisation; MouvementEntreeStock <- Transert; MouvementDeSortieStock <- Reserve; BonDeLivraisonVente <- Facture;
+    //     BonAvoirVente <- Retour; BonDeLivraisonAchat <- BonSortie; BonAvoirAchat <- TicketDeCaisse; FactureVente <- BonRetour;
+    //     FactureAchat <- BonLivraison
+    // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeVente <- FactureCom; FactureComptabiliseeAchat <-
+    //     FactureResultat (the two posted invoice types, as the line checker)
+    // Stay dropped (archive/ticket types no member defines; the _100C_V2/V6/V8 twins exclude VenteArchive, AchatArchive,
+    //     StockArchive, Ticket, InterneArchive at that place): PreparationCommande, RegulationPasUtilisePreventEcrituresDoublons,
+    //     RapportReceptionFournisseur, SaisieTemps, FeuilleTemps (DocumentHelper.4 GetCriteriaCompletedWithIgnoreDocumentTypes),
+    //     PreparationCommande, BonRetourStocke, RegulationPasUtilisePreventEcrituresDoublons, DemandeOrdre (the codes 8, 9, 18,
+    //     19 of the _100C_V3 twin's depot rule)
+    // Issue 32, Bll/I8_01 read by position against the _100C_V10 twin (and the I7_70/_100C/_100C_V2/_100C_V8 twins where
+    // named); these files' own names, path under Bll/I8_01; they override the by-look lines above there.
+    // Helper/Gecomaes/DocumentLigneStockHelper: BonDeCommandeVente <- F_DocCdeCli; PreparationDeLivraisonVente <-
+    //     F_DocPreparationCli; BonDeLivraisonVente <- F_DocBonLivraison; BonDeRetourVente <- F_DocRetourCli; FactureVente <-
+    //     F_DocFactureCli; PreparationDeCommandeAchat <- F_DocPreparationFrs; BonDeCommandeAchat <- F_DocCdeFrs;
+    //     BonDeLivraisonAchat <- F_DocBonAchat; BonDeRetourAchat <- F_DocRetourFrs; BonAvoirAchat <- F_DocAvoirFrs;
+    //     FactureAchat <- F_DocFactureFrs; MouvementEntreeStock <- F_DocBonEntree; MouvementDeSortieStock <- F_DocBonSortie
+    // Helper/Gecomaes/DocumentLigneStaticFunctionHelper (one reading holds for every method of the file):
+    //     DevisVente <- DemandedePrix; BonDeCommandeVente <- BCAReapproStock; PreparationDeLivraisonVente <-
+    //     BonPreparationLivraison; BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <- Inventaire; BonAvoirVente <-
+    //     BonDeRetourClient; FactureVente <- FactureAchatTTCSousTraitant; PreparationDeCommandeAchat <- AchatDivers;
+    //     BonDeCommandeAchat <- BCFReapproStock; BonDeLivraisonAchat <- BonRelevé; BonDeRetourAchat <- BonRetourFournisseur;
+    //     BonAvoirAchat <- FactureAchatTTC; FactureAchat <- FactureAchatSousTraitant; MouvementEntreeStock <- OrdreFabrication;
+    //     MouvementDeSortieStock <- FacturezAchatniTTC; DepreciationDeStock <- EvenementFidelite; VirementDeDepotDepotStock <-
+    //     BonTransporteur; PreparationDeFabricationStock <- BonMainOeuvre; OrdreDeFabricationStock <- CodageLot;
+    //     BonDeFabricationStock <- InventaireEmplacement; SaisieDuRealise <- BonRetourFournisseurBonEntree;
+    //     DocumentInterne1..6 <- DocumentInterne, DocumentInterne2, DocumentInterneEntree, DocumentInterneEntreeCout,
+    //     DocumentInterneSortie, DocumentInterneSortieCout (one case group)
+    // Helper/Gecomaes/DocumentLigneCheckerHelper: FactureComptabiliseeVente <- VenteEcommerce; FactureComptabiliseeAchat <-
+    //     VenteEcommerceTransformee; BonDeRetourVente <- SortieProduit; FactureVente <- LivraisonVente; BonDeLivraisonAchat <-
+    //     FabricationEpCompose; FactureAchat <- LivraisonClient; MouvementEntreeStock <- Contremarque (transit location);
+    //     MouvementDeSortieStock <- EntreeProduit; DepreciationDeStock, VirementDeDepotDepotStock, PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock, SaisieDuRealise <- TarifClient, TarifFournisseur,
+    //     ConditionnementArticle, CommandeProduction, OrdreFabrication, BonFabrication (one case group, the twins' set)
+    // Helper/Gecomaes/DocumentLigneHelper: OrdreDeFabricationStock <- OrdreFabrication; BonDeFabricationStock <-
+    //     OrdreFabricationComptabilise (MapLigne and GetDlTNomenclature, as the I7_70/V10 twins)
+    // Helper/Gecomaes/DocumentHelper (MapEntete, one group per domain; first commit leaves 7 and 17 out):
+    //     DevisVente..FactureVente (0-6) <- DEVIS, COMMANDE, BON_LIVRAISON, FACTURE_PRO_FORMA, FACTURE, AVOIR_CLIENT,
+    //     BON_RETOUR_CLIENT; PreparationDeCommandeAchat..FactureAchat (11-16) <- DEMANDE_PRIX, BON_COMMANDE, BON_RECEPTION,
+    //     FACTURE_FOURNISSEUR, AVOIR_FOURNISSEUR, BON_RETOUR_FOURNISSEUR; MouvementEntreeStock, MouvementDeSortieStock,
+    //     DepreciationDeStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
+    //     BON_RECEPTION_DEPOT, BON_EXPEDITION_DEPOT, BON_TRANSFERT_DEPOT, BON_VALORISATION, INV, CONTRE_MARQUE;
+    //     VirementDeDepotDepotStock <- TRANSFERT_ENTRE_DEPOTS; DocumentInterne1..6, SaisieDuRealise <- BON_ENTREE, BON_SORTIE,
+    //     BON_DE_TRANSFERT, BON_INVENTAIRE, BON_PREPARATION, PRODUCTION, DEMANDE_DE_TRANSFERT (also the cbIndice 1-7 rows)
+    // Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- Don; FactureComptabiliseeAchat <-
+    //     FactureProFormaCombustible; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
+    //     VirementDeDepotDepotStock <- Commercant, ArticleLocation, Consignation, Chantier; PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock <- ChantierSuivi, Depot, ReglementImmediat; BonDeLivraisonVente,
+    //     FactureVente, BonDeLivraisonAchat, BonDeRetourAchat <- FactureComptant, RetourFournisseurComptant,
+    //     PreparationCommande, BonReception (one group, the twin's set); FactureAchat <- BonAvoir; DevisVente,
+    //     BonDeCommandeVente, PreparationDeLivraisonVente, BonDeRetourVente, BonAvoirVente, DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonAvoirAchat, SaisieDuRealise <- AvoirVente, RetourClientFacture,
+    //     BonSortiePourCorrectionComptable, TypeRecette, FactureVenteExportation, BonRetourPourAvoir, TypeDepenseGeneral,
+    //     RetourClientNonFacture, FactureVenteInternationalisee, BonRetourFournisseur (the "allowed" group: the remaining types)
+    //     (this overrides the issue 9/10 I8_01 DocumentHelper.3 line above, read against _100C_V7)
+    // Helper/Gecomaes/DocumentHelper.4 (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- PreparationCommande;
+    //     FactureComptabiliseeVente <- ArticleCommande; FactureVente <- FactureDirect; PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock <- BonPreparationAjustement, BonEntreeAjustement, BonSortieAjustement
+    // Helper/Gecomaes/DocumentHelper.7 (CheckValiditeConditionReglement, as every twin): FactureComptabiliseeAchat <-
+    //     FactureCptAchat; FactureComptabiliseeVente <- FactureCptVente
+    // Manager/Gecomaes/DocumentManager (one group per domain each time, the twin's order): DevisVente..FactureComptabiliseeVente
+    //     (0-7) <- Devis, BonCommande, BonLivraison, BonRetour, BonAvoir, Facture, FactureCreditee, FactureComptabilisee;
+    //     PreparationDeCommandeAchat..FactureComptabiliseeAchat (11-17) <- PreparationAchat, CommandeAchat, BonReception,
+    //     BonRetourFournisseur, BonAvoirFournisseur, FactureFournisseur, FactureFournisseurComptabilisee; MouvementEntreeStock..
+    //     BonDeFabricationStock (20-26) <- BonFabrication, BonMontage, BonDemontage, BonCasse, BonTransfert, BonRetourstockage,
+    //     BonValorisation; DocumentInterne1..6, SaisieDuRealise <- InterneMinimum, InterneComptabilise, InterneInitial,
+    //     InterneComplet, InterneFifo, InterneLifo, InterneCmup. Devis alone (DeleteDocument) is DevisVente,
+    //     FactureComptabilisee alone (InsertEntetePrivate) is FactureComptabiliseeVente.
+    // Issue 32, Bll/_100C read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // above there, path under Bll/_100C):
+    // Helper/Gecomaes/DocumentLigneStockHelper (the four stock switches and GestionLotSerieInsert, one reading for the
+    //     file): BonDeCommandeVente <- DevisAchat; PreparationDeLivraisonVente <- CommandeAchat; BonDeLivraisonVente <-
+    //     FactureFournisseur (the lot/serial place: negative sales deliveries bring lots back); BonDeRetourVente <- Avoir;
+    //     FactureVente <- Livraison; PreparationDeCommandeAchat <- PreparationLivraison; BonDeCommandeAchat <- Commande;
+    //     BonDeLivraisonAchat <- FactureComptant; BonDeRetourAchat <- BonLivraison; BonAvoirAchat <- Dossier; FactureAchat <-
+    //     BonDeReception; MouvementEntreeStock <- Document; MouvementDeSortieStock <- BonDeRetour; DocumentInterne1..6 <-
+    //     ProFormaAchat, FactureAchat, AvoirAchat, ReconditionnementEntree, ReconditionnementSortie, MontageDemontage (the
+    //     internal group read by its settings; FactureAchat there is the second internal type, not the purchase invoice)
+    // Manager/Gecomaes/DocumentManager (GetTypeDocumentLibelle, GetDocumentInterneInfo, GetDocumentByType; each group holds
+    //     its domain): DevisVente, BonDeCommandeVente, BonDeLivraisonVente, FactureVente, BonAvoirVente, BonDeRetourVente,
+    //     FactureComptabiliseeVente, PreparationDeLivraisonVente <- DevisClient, BonCommandeClient, BonLivraisonClient,
+    //     FactureClient, FactureAvoirClient, BonRetourClient, FactureComptabiliseeClient, BonReceptionClient; DemandeAchat,
+    //     BonDeCommandeAchat, BonDeLivraisonAchat, PreparationDeCommandeAchat, BonAvoirAchat, BonDeRetourAchat,
+    //     FactureComptabiliseeAchat, FactureAchat <- DevisFournisseur, BonCommandeFournisseur,
+    //     BonLivraisonFournisseur_A_Partir_15, FactureFournisseur, FactureAvoirFournisseur, BonRetourFournisseur,
+    //     FactureComptabiliseeFournisseur, BonReceptionFournisseur (the purchase-price update reads BonReceptionFournisseur ||
+    //     BonLivraisonFournisseur_A_Partir_15 as FactureAchat || BonDeLivraisonAchat, the invoice-then-delivery order of the
+    //     I8_01/_100C_V5/_100C_V6/_100C_V8 twins); DepreciationDeStock, VirementDeDepotDepotStock, MouvementDeSortieStock,
+    //     MouvementEntreeStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
+    //     Mouvements_Stock, BonTransfert, Sortie_depot, Entree_depot, Entree_libre, Sortie_libre, Prevision_sortie_du_Depot;
+    //     DocumentInterne1..6, SaisieDuRealise <- BonTravailRealise, BonTravailResultat, BonTravailPrevisionnel, FicheRetour,
+    //     BonDemandePrix, BonDemandePrixReponse, FicheInstallation (the order of GetDocumentInterneInfo's list)
+    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    //     BonDeLivraisonVente, FactureComptabiliseeVente <- Cotisation, DevisPersonel, Devis, CommandePersonel, DemandePrix;
+    //     BonDeRetourVente, BonAvoirVente <- Commande, CommandeDirect; FactureVente <- BonLivraison; DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, FactureComptabiliseeAchat <- FacturePiedPage,
+    //     DevisPrix, BonPreparation, DevisPrixD, CommandePreparation; BonDeRetourAchat, BonAvoirAchat <- BonRetour,
+    //     RetourMarchandise; FactureAchat <- FactureResevation; VirementDeDepotDepotStock <- TransfertPreparation;
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonEntree, BonSortie, BonTransfert
+    //     (delivery date, as the _100C_V10/_100C_V2/_100C_V3/I7_70/I8_01 twins); SaisieDuRealise <- PreparationDelocalise
+    //     (internal header without tiers)
+    // Helper/Gecomaes/DocumentHelper.7 (GetIndiceOrga's internal branch and GetDocumentTypeInterneLibelle, P_INTERNE index
+    //     1-7): DocumentInterne1..6, SaisieDuRealise <- pieceStandardBonEntree, pieceStandardBonSortie,
+    //     pieceStandardBonTransfert, pieceStandardBonAchat, pieceStandardBonVente, pieceStandardBonFabrication,
+    //     pieceStandardBonRetour
+    // Helper/Gecomaes/DocumentHelper (GetListDocumentInterneInfo, index 4-6): DocumentInterne4, DocumentInterne5,
+    //     DocumentInterne6 <- BonPreparationLivraison, BonTransfert, BonPreparationExpedition
+    // Helper/Gecomaes/DocumentLigneCheckerHelper: FactureComptabiliseeVente <- FactureComptabilisation;
+    //     FactureComptabiliseeAchat <- AvoirComptabilisation; transit location: BonDeRetourVente <- Bon; FactureVente <-
+    //     BRAchat; BonDeLivraisonAchat <- FactureAchat; FactureAchat <- FactureVente; MouvementEntreeStock <-
+    //     AvoirSurFactureVente (the twins' five operands in order); refused types: DepreciationDeStock,
+    //     VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock,
+    //     SaisieDuRealise <- DevisEchange, CommandeEchange, PreparationEchange, LivraisonEchange, FactureEchange, AvoirEchange;
+    //     MouvementDeSortieStock <- Retour (stock-exit price in the stock domain)
+    // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeVente <- FactureComptabilisee; FactureComptabiliseeAchat
+    //     <- AvoirComptabilise
+    // Dropped (no member, every twin dropped or filters numbers): Helper/Gecomaes/DocumentHelper.4 ArchiveDocVente,
+    //     ArchiveDocAchat, ArchiveDocStock, TicketCaisse, ArchiveDocInterne (the list filter)
+    // Issue 32, Bll/_100C_V2 read by position against its twins (these files' own names; they override the lines
+    // above there; path under Bll/_100C_V2/Helper/Gecomaes):
+    // DocumentLigneStockHelper (stock movements by type, as _100C_V10/I8_01): BonDeCommandeVente <- PreparationCommande;
+    //     PreparationDeLivraisonVente <- Devis; BonDeLivraisonVente <- Avoir; BonDeRetourVente <- BonAchat; FactureVente <-
+    //     Prelevement; PreparationDeCommandeAchat <- CommandeAchat; BonDeCommandeAchat <- CommandeAchatPrealable;
+    //     BonDeLivraisonAchat <- BonRetour; BonDeRetourAchat <- ReceptionAchat; BonAvoirAchat <- PreparationCommandeAchat;
+    //     FactureAchat <- StockMouvement; MouvementEntreeStock <- Inventaire; MouvementDeSortieStock <- AvoirAchat;
+    //     DocumentInterne1..6 <- Fabrication, DemontageMontage, Invendus, Perte, Cession, PartieInventaire. The no-op labels
+    //     (BonLivraison, FactureVenteForce, CommandeVente, FactureVente, EtatChiffrage, FactureAchat, FactureAchatForce) name
+    //     no member: no twin has a case there (their default leaves the stock); DemandePrix keeps DemandeAchat.
+    // DocumentLigneStaticFunctionHelper (as _100C_V10): DevisVente <- DevisDprov; BonDeCommandeVente <- Devis;
+    //     PreparationDeLivraisonVente <- OrdreDePrise; BonDeLivraisonVente <- Commande; BonDeRetourVente <- PreparationLivraison;
+    //     BonAvoirVente <- RetourReception; FactureVente <- Facture; DemandeAchat <- InventairePhysique (the I7_70/_100C/V3/V5/
+    //     V6/V8 twins); PreparationDeCommandeAchat <- SousTraitanceExterne; BonDeCommandeAchat <- ReleveProduction;
+    //     BonDeLivraisonAchat <- CommandeAchatARecevoir; BonDeRetourAchat <- Reception; BonAvoirAchat <- TransformationEnVente;
+    //     FactureAchat <- BonAppro; MouvementEntreeStock <- DemandePrix; MouvementDeSortieStock <- TransfertAVenir;
+    //     DepreciationDeStock <- ProductionAutomatique; VirementDeDepotDepotStock <- ReceptionPickingTransfert;
+    //     PreparationDeFabricationStock <- DepartDePlateforme; OrdreDeFabricationStock <- ArriveeSurPlateforme;
+    //     BonDeFabricationStock <- PreparationAchat; SaisieDuRealise <- CommandeClient; DocumentInterne1..6 <- DocumentInterne,
+    //     EcritureDocInterne, FicheFabrication, FicheSAV, MouvementIcone, BonInterne
+    // DocumentLigneCheckerHelper: MouvementDeSortieStock <- DocumentStockOperationDiverses (stock-exit price and discounts)
+    // DocumentHelper.cs (MapEntete, in the 10-17 / 0-7 / 20-26 / 23 order of the numeric twins): DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, BonDeRetourAchat, BonAvoirAchat, FactureAchat,
+    //     FactureComptabiliseeAchat <- Avoir, Facture, BonAvoir, BonRetour, BonReception, BonReceptionRetour, BonCommande,
+    //     PrixRevientAchat; DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente, BonDeLivraisonVente, BonDeRetourVente,
+    //     BonAvoirVente, FactureVente <- Devis, Bl, Bc, Apre, FactureAcompte, PrixRevientVente, CdeAchatSrv (seven names for
+    //     eight sales types: FactureComptabiliseeVente has no label, as in the first commit); MouvementEntreeStock,
+    //     MouvementDeSortieStock, DepreciationDeStock, PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- Ainv, Preparation, BonEchange, Transfert, Bct, PrixRevientStock; VirementDeDepotDepotStock <-
+    //     Transaction
+    // DocumentHelper.5: BonDeRetourAchat, BonAvoirAchat <- AchAvoirComptable, AchAvoirFinancier (regime 25, as the V10 twin);
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- Preparation, EntreeDivers, SortieDivers
+    //     (stock delivery date, as the V5/V10 twins; the lines above for Pl, EntreeDivers, SortieDivers do not apply here)
+    // DocumentHelper.7: FactureComptabiliseeVente <- FactureCompteeVente; FactureComptabiliseeAchat <- FactureCompteeAchat
+    // DocumentHelper.8 (CheckValiditeConditionReglement, as the V5/V6/V8/V10 twins): FactureComptabiliseeAchat <-
+    //     FactureComptabilise; FactureComptabiliseeVente <- LivraisonComptabilise
+    // ReglementDocumentHelper (CheckTypeDocumentNonComptabilise, the posted invoices as the checker twins):
+    //     FactureComptabiliseeVente <- FactureReglee; FactureComptabiliseeAchat <- AvoirTTC
+    // Dropped (no member, no twin has one): DocumentHelper.4 VenteArchive, AchatArchive, StockArchive, Ticket, InterneArchive
+    //     (the archive/ticket DO_Type filters; the V10 twin filters 8, 18, 27, 30, 47 as numbers)
+    // Issue 32, Bll/_100C_V3 read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // above there, path under Bll/_100C_V3):
+    // Helper/Gecomaes/DocumentHelper.4 (CanUpdateChamps*, by the Sage codes of its comments): BonDeLivraisonVente <-
+    //     CommandeFournisseur (3); BonDeRetourVente <- BonPreparationCommand (4); BonAvoirVente <- Export (5); FactureVente <-
+    //     BonLivraison (6); FactureComptabiliseeVente <- BonReceptionFournisseur (7); DemandeAchat <- ConsignationClient (10);
+    //     PreparationDeCommandeAchat <- DeconsignationClient (11); BonDeCommandeAchat <- BonPrepaCommande (12);
+    //     BonDeLivraisonAchat <- BonLivraisonFournisseur (13); BonDeRetourAchat <- RetourDepotFournisseur (14); BonAvoirAchat <-
+    //     BonTransfertStock (15); FactureAchat <- BonReception (16); FactureComptabiliseeAchat <- BonRetourFournisseur (17);
+    //     MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonReceptionFournisseurGaz,
+    //     BonRetourFournisseurGaz, BonReceptionFournisseurDistri, BonRetourFournisseurDistri, SoucheVenteGlobale,
+    //     SoucheTransfertStockGlobale, SoucheGlobale (20-26); SaisieDuRealise <- EcartInventaire (46); RetourClient (8),
+    //     BonRetourClient (9), BonTransfertDepot (18), BonTransfertInterne (19) name no Sage type: dropped
+    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    //     BonDeLivraisonVente, FactureComptabiliseeVente <- FacturePro, Devis, CdeVente, ListeDePrestation, CommandePresta;
+    //     BonDeRetourVente, BonAvoirVente <- Bon, Facture; FactureVente <- AvoirRglt; DemandeAchat, PreparationDeCommandeAchat,
+    //     BonDeCommandeAchat, BonDeLivraisonAchat, FactureComptabiliseeAchat <- FactureFournisseur, Estimation, CdeAchat,
+    //     BonFourn, Receipted; BonDeRetourAchat, BonAvoirAchat <- BLFourn, AvoirFNour; FactureAchat <- AvoirRgltFournisseur;
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- EntreeEnStock, SortieDeStock,
+    //     DepreciationDeStock (delivery date, as the V5/V10 twins); SaisieDuRealise <- ReceptionNonLivraison (internal header)
+    // Helper/Gecomaes/DocumentHelper (GetListDocumentInterneInfo): DocumentInterne1 <- Bl; DocumentInterne2 <- Bc
+    // Helper/Gecomaes/DocumentLigneCheckerHelper: BonDeRetourVente <- Reception (transit location); MouvementEntreeStock <-
+    //     BonEntreeEmplacement; DepreciationDeStock, VirementDeDepotDepotStock, PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock, SaisieDuRealise <- TicketCaisse, EncaissementCaisse,
+    //     AvoirTicketCaisse, VenteEnDepotCaisse, ConsigneCaisse, ProFormaReservation (refused types); MouvementDeSortieStock <-
+    //     DocInterformationEntree
+    // Helper/Gecomaes/DocumentLigneHelper: FactureComptabiliseeVente <- FactureComptaVente; FactureComptabiliseeAchat <-
+    //     FactureComptaAchat (type lists and the posted-document guard)
+    // Helper/Gecomaes/DocumentLigneStockHelper (the four stock switches): BonDeCommandeVente <- BONCOLLECTELIV;
+    //     PreparationDeLivraisonVente <- BONCOLLECTEART; BonDeLivraisonVente <- BONLIVRAISON; BonDeRetourVente <- RETOUCLIENT;
+    //     FactureVente <- BONAVOIR; PreparationDeCommandeAchat <- BONPRET; BonDeCommandeAchat <- BONRESERVATION;
+    //     BonDeLivraisonAchat <- ENTREESTOCK; BonDeRetourAchat <- FACTURE; BonAvoirAchat <- ANOMALIEINVENT; FactureAchat <-
+    //     RECEPTION; MouvementEntreeStock <- DEMANDEREAPPRO; MouvementDeSortieStock <- DEMANDETRANSFORMATION; the no-op types
+    //     in first-switch order: DevisVente, BonAvoirVente, FactureComptabiliseeVente, DemandeAchat, FactureComptabiliseeAchat,
+    //     DepreciationDeStock, VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- DEVIS, BONCOMMANDE, BONRECEPTION, INVENTAIRE, PREPARATION, BONRETOUR, AVOIRRETOUR, PANIER,
+    //     AVOIR, ARTICLE; COMMANDE, INVENTAIREINTER, INVENTAIRE_PHYSIQUE, REJET, RETOURFRN, SORTIESTOCK: no member left, dropped.
+    //     In GestionLotSerieInsert: FactureAchat <- SORTIESTOCK; FactureVente <- RECEPTION; BonDeLivraisonVente <- RETOUCLIENT;
+    //     BonDeLivraisonAchat <- RETOURFRN
+    // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeVente, FactureComptabiliseeAchat <- EntFac, EntAvoir
+    // Manager/Gecomaes/DocumentManager (the 23 base types in enum order, as GetDocumentByType's groups): DevisVente <-
+    //     DevisEnCours; BonDeCommandeVente <- CommandeEnCours; PreparationDeLivraisonVente <- Commande; BonDeLivraisonVente <-
+    //     BonLivraison; BonDeRetourVente <- BonRetour; BonAvoirVente <- BonCommandeConfirme; FactureVente <- Facture;
+    //     FactureComptabiliseeVente <- FactureComptabilise; DemandeAchat <- DevisFournisseur; PreparationDeCommandeAchat <-
+    //     CommandeFournisseur; BonDeCommandeAchat <- BCFSoldeFournisseur; BonDeLivraisonAchat <- BAPBAF; BonDeRetourAchat <-
+    //     AchatComptabilise; BonAvoirAchat <- FactureAcomptEx; FactureAchat <- FactureEx; FactureComptabiliseeAchat <-
+    //     AvoirRetourMarchandiseEx; MouvementEntreeStock <- PreparationLivraison; MouvementDeSortieStock <- PreparationRetour;
+    //     DepreciationDeStock <- BonDeReception; VirementDeDepotDepotStock <- BonDeRetourFournisseur;
+    //     PreparationDeFabricationStock <- BonDesactivationSousTraitance; OrdreDeFabricationStock <- BonDeSortieARepartir;
+    //     BonDeFabricationStock <- BonDeCession
+    // Issue 32, Bll/_100C_V5 read by position against its twins (these files' own names; they override the lines above
+    // there, path under Bll/_100C_V5):
+    // Helper/Gecomaes/DocumentLigneCheckerHelper: FactureComptabiliseeVente <- FactureArticle; FactureComptabiliseeAchat <-
+    //     FactureComptable (CheckTypeDocumentNonComptabilise, as the I8_01/V8/V10 twins); FactureVente <- VenteFacture (with
+    //     ProvenanceDocument.Bdc, transit location); DepreciationDeStock, VirementDeDepotDepotStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock, SaisieDuRealise <- Contrat,
+    //     OrdreFabrication, DemandePrix, FactureImmo, AchatMatiereGrappe, BonFabrication (refused types, the V8/V2 order
+    //     22-26, 46); DevisVente <- Devis (DE history, beside DemandeAchat <- AchatDemande); MouvementDeSortieStock <-
+    //     InventairePhysique (stock-domain price and discount reset, as the V10 twin)
+    // Helper/Gecomaes/DocumentLigneStockHelper (the four stock switches and the lot/serial insert): BonDeCommandeVente <-
+    //     BonReservation; PreparationDeLivraisonVente <- BonDePreparation; BonDeLivraisonVente <- BonLivraison;
+    //     BonDeRetourVente <- Inventaire; FactureVente <- AvoirFournisseur; PreparationDeCommandeAchat <- PreparationAchat;
+    //     BonDeCommandeAchat <- CommandeFournisseur; BonDeLivraisonAchat <- BonReappro; BonDeRetourAchat <- BonAvoir;
+    //     BonAvoirAchat <- Commande (value only); FactureAchat <- Retour; DemandeAchat <- Devis (explicit no-op);
+    //     MouvementEntreeStock <- BonRetour; MouvementDeSortieStock <- AvoirRetour; DocumentInterne1..6 <- EntreeStock,
+    //     SortieStock, BonTransfert, Sondage, Transformation, DemandeTransfert (read the internal-document settings)
+    // Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- BonCommande;
+    //     FactureComptabiliseeAchat <- BonReservation; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
+    //     VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
+    //     CommandeClientConsommationPeriodique, CommandeClientConsommationPeriodiqueGaranties,
+    //     CommandeFournisseurConsommationPeriodique, CommandeFournisseurConsommationPeriodiqueGaranties, Reception,
+    //     Inventaire, IncorporationComposant; SaisieDuRealise <- CommandeRetourFournisseur (expedition); depot rule:
+    //     BonDeLivraisonVente, FactureVente, BonDeLivraisonAchat, BonDeRetourAchat <- BonCommandeGeneratePrepa,
+    //     BonPreparationCommandePonctuel, BonPreparationCommandeGaranties, BonPreparationCommandeAffaire; FactureAchat <-
+    //     RetourLogistique (with ProvenanceDocument.CommandeImmediate); the explicit true set in value order as the I8_01
+    //     twin: DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente, BonDeRetourVente, BonAvoirVente, DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonAvoirAchat, SaisieDuRealise <- DevisClient, CommandeClient,
+    //     BonExpeditionClient, FactureClient, AvoirStandardClient, CommandeFournisseur, BonLivraisonFournisseur,
+    //     BonRetourFournisseur, FactureFournisseur, AvoirStandardFournisseur; BRexcep, BonPreparationGroupe,
+    //     BonPreparationGeneratePrepa, DecompteFraisGeneraux, ArretageCaisse, DeviseForfaitaire: every non-internal type is
+    //     already placed (the default reads the internal settings), dropped
+    // Helper/Gecomaes/DocumentHelper (header classes by domain): PreparationDeCommandeAchat <- BonAchat;
+    //     FactureComptabiliseeAchat <- ContratAchat; FactureComptabiliseeVente <- ContratVente; DepreciationDeStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonTransfert, Inventaire,
+    //     PrixRevientFabrication, PrixRevientLivraison; VirementDeDepotDepotStock <- DepotDepot (DocumentDepotDepot);
+    //     AvoirRetour (a second sales credit note after AvoirFinancier) dropped
+    // Helper/Gecomaes/DocumentHelper.5: SaisieDuRealise <- FactureAcompteEncaissee (no tiers info, no invoice count, as the
+    //     V6/V7/V10 twins)
+    // Helper/Gecomaes/DocumentHelper.7 (base labels, by list position): FactureComptabiliseeVente <- FactureAEcheance;
+    //     DemandeAchat <- DemiDevis; BonAvoirAchat <- AvoirNonConformite
+    // Helper/Gecomaes/DocumentLigneHelper.6: the names without a domain (Devis, BonDeCommande, PreparationLivraison,
+    //     BonDeLivraison, BonDeRetour, BonAvoir, Facture, FactureComptabilisee) are the Vente members;
+    //     PreparationDeCommandeAchat <- PreparationCommande
+    // Helper/Gecomaes/DocumentLigneHelper.5: BonAvoirVente <- BonAvoirFinancier; BonAvoirAchat <- BonAvoirFinancierAchat;
+    //     MouvementEntreeStock <- EntreeDeStock; MouvementDeSortieStock <- SortieDeStock
+    // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeAchat <- FactureComptabiliseeLignesFictives
+    // Manager/Gecomaes/DocumentManager (the 23 base types in enum order, then the internal ones): DevisVente,
+    //     BonDeCommandeVente, PreparationDeLivraisonVente, BonDeLivraisonVente, BonDeRetourVente, BonAvoirVente,
+    //     FactureVente, FactureComptabiliseeVente <- Devis, Commande, PreparationLivraison, BonLivraison, RetourLivraison,
+    //     AvoirFinancier, Facture, FactureComptabilisee; DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat,
+    //     BonDeLivraisonAchat, BonDeRetourAchat, BonAvoirAchat, FactureAchat, FactureComptabiliseeAchat <- DevisFournisseur,
+    //     PreparationCommandeFournisseur, CommandeFournisseur, BonReceptionFournisseur, RetourFournisseur,
+    //     AvoirFinancierFournisseur, FactureFournisseur, FactureComptabiliseeFournisseur; DocumentInterne1..6,
+    //     SaisieDuRealise <- BonCommande, BonLivraisonInterne, AccuseReception, RetourLivraisonInterne,
+    //     AvoirFinancierInterne, FactureInterne, PreparationLivraisonInterne
+    // Issue 32, Bll/_100C_V6 read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // above there, path under Bll/_100C_V6/Helper/Gecomaes):
+    // DocumentHelper.6 (GetIndiceOrga 1-10 / 1-7, as the _100C_V10/_100C_V5/_100C_V3/_100C twins; the same names in
+    //     BuildCriteriaForSearchByTypeExtendedAndNumPiece): DevisVente <- Devis; BonDeCommandeVente <- Bon;
+    //     PreparationDeLivraisonVente <- Precommande; BonDeLivraisonVente <- Commande; BonDeRetourVente <- Bl; BonAvoirVente <-
+    //     Facture; FactureVente <- FactureCache; FactureComptabiliseeVente <- Retour; DemandeAchat <- DevisAchat;
+    //     PreparationDeCommandeAchat <- BonAchat; BonDeCommandeAchat <- PrecommandeAchat; BonDeLivraisonAchat <- CommandeAchat;
+    //     BonDeRetourAchat <- BlAchat; BonAvoirAchat <- FactureAchat (index 6); FactureAchat <- FactureAchatCache;
+    //     FactureComptabiliseeAchat <- RetourAchat; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
+    //     VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- Accompte,
+    //     Borderau, Regularisation, Indemnite, PieceDeCaisse, Avoir, Remboursement; DocumentInterne1..6, SaisieDuRealise <-
+    //     Remise, Maintenance, Interne, Fabrication, Transfert, Inventaire, BonDeSortie
+    // DocumentHelper.7 (GetDocumentTypeLibelleBase, the "Facture comptabilisée" labels): FactureComptabiliseeVente <-
+    //     VenteFactureAcompte; FactureComptabiliseeAchat <- AtachatFactureAcompte
+    // ReglementDocumentHelper (CheckTypeDocumentNonComptabilise): FactureComptabiliseeAchat <- AvoirComptabilise
+    // DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis, the price and PUBC conditions): DevisVente, BonDeCommandeVente,
+    //     PreparationDeLivraisonVente, BonDeLivraisonVente <- Devis, DevisInteractif, Proposition, Commande; BonDeRetourVente <-
+    //     BonCommande; BonAvoirVente <- BonCommandeFournisseur; FactureVente <- BonLivraison; DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat <- Param, Export, Script; BonDeLivraisonAchat <- BonReception;
+    //     BonAvoirAchat <- BonRetourFournisseur; BonDeRetourAchat <- FactureSituation; FactureAchat <- AvoirFinancierAcompte;
+    //     MouvementEntreeStock <- AvoirFinancier; MouvementDeSortieStock <- AvoirFinancierSituation; DocumentInterne1..6 <-
+    //     DemandeTarifaire, PriseCommande, InventairePhysique, InventairePhysiqueGlobal, PrevisionDeVente, FactureAcompte
+    // DocumentLigneHelper.7 (GetTypePL, BC/BL/PL/DE quantities, BC date): DevisVente <- Devis; BonDeCommandeVente <- Commande;
+    //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- LivraisonClient; BonDeRetourVente <-
+    //     RetourClient; BonAvoirVente <- AvoirClient; FactureVente <- Facture; FactureComptabiliseeVente <- FactureComptabilisee;
+    //     PreparationDeCommandeAchat <- PreparationCommandeAchat; BonDeCommandeAchat <- CommandeAchat; BonDeLivraisonAchat <-
+    //     BonReceptionAFacturerAchat; BonDeRetourAchat <- RetourFournisseur; BonAvoirAchat <- AvoirFournisseur;
+    //     FactureComptabiliseeAchat <- FactureAchatComptabilisee
+    // DocumentLigneHelper.8, each method read against its twin (the names do not keep one meaning across methods):
+    //     MapDateBL: BonDeLivraisonVente, BonDeRetourVente, BonAvoirVente, FactureVente, BonDeLivraisonAchat, BonDeRetourAchat,
+    //     BonAvoirAchat, FactureAchat, MouvementEntreeStock, MouvementDeSortieStock <- BonPreparation, BonLivraison, BonRetour,
+    //     BonAchatRetour, BonAchatHorsDouane, AchatLogistique, ReceptionLogistique, BonCommande, FactureComptant, BonAvoir;
+    //     DocumentInterne1..6 <- EntreeStock, TransformationStock, TransfertStock, EntreeStockLogistique, SortieStockLogistique,
+    //     TransformationStockLogistique. MapDatePL: PreparationDeLivraisonVente, BonDeLivraisonVente, BonDeRetourVente,
+    //     BonAvoirVente, FactureVente <- Proforma, BonCommande, PreparationLivraison, BonLivraison, BonRetour. MapDateDE:
+    //     DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, BonDeRetourAchat, BonAvoirAchat <-
+    //     BonPreparation, BonLivraison, BonRetour, BonAchatRetour, FactureComptant, BonAvoir; FactureAchat <- BonCommande.
+    //     ThrowExceptionIfDocumentComptabilise: FactureComptabiliseeAchat <- BonRetour; FactureComptabiliseeVente <- SortieStock
+    // DossierHelper.GecoMaes (header builders): FactureVente <- BonLivraison; BonDeCommandeVente, PreparationDeLivraisonVente,
+    //     BonDeLivraisonVente, FactureComptabiliseeVente <- BonCommande, Facture, AccuseReceptionCommande, BonRemboursement (one
+    //     case group with DevisVente, the twin's set); BonDeRetourVente, BonAvoirVente <- AvoirNonRetourne, AvoirRetourne;
+    //     FactureAchat <- BonRetourFourn; BonDeCommandeAchat, PreparationDeCommandeAchat, DemandeAchat, BonDeLivraisonAchat,
+    //     FactureComptabiliseeAchat <- BonCommandeFourn, FactureFourn, BonReceptionFourn, AccuseReceptionFourn,
+    //     BonRemboursementFourn (one case group, the twin's set); BonDeRetourAchat, BonAvoirAchat <- AvoirNonRetourneFourn,
+    //     AvoirRetourneFourn; VirementDeDepotDepotStock <- TransfertPreparation; PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock <- MouvementStockEntree, MouvementStockSortie, PreparationFabrication
+    //     (delivery date, as the _100C_V10/_100C_V5 twins)
+    // Vente_Archive, Achat_Archive, Stock_Archive, Ticket, Interne_Archive (DocumentHelper.4, the list filter's excluded
+    //     types): no member (the twins compare raw DO_Type codes or nothing), dropped as in I7_70
+    // Issue 32, Bll/_100C_V7 read by position against its twins (these files' own names; path under Bll/_100C_V7/Helper/Gecomaes):
+    // DocumentLigneCheckerHelper: FactureComptabiliseeVente <- DocumentVenteRetour; FactureComptabiliseeAchat <-
+    //     DocumentAchatRetour (CheckTypeDocumentNonComptabilise, as the I8_01/V8/V10 twins); BonDeRetourVente <-
+    //     DocumentChoixFabricant; FactureVente <- DocumentAchat; BonDeLivraisonAchat <- DocumentStockReception;
+    //     FactureAchat <- DocumentStockPrepatation; MouvementEntreeStock <- DocumentStockTransfert (transit location);
+    //     DepreciationDeStock, VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- ValorisationStockGlobale, CompteARebours, ValorisationConsommation, ChargementTransporteur,
+    //     BonDeFabrication; SaisieDuRealise <- BonDeCommande (CheckDocumentTraiteParFramework, as V8/V10);
+    //     BonDeCommandeAchat <- DocumentPublicCommande; DemandeAchat <- DocumentCommande (InterdireCommande);
+    //     MouvementDeSortieStock <- CompensationStock
+    // DocumentLigneStockHelper (stock rows by type, by case body and by the lot/serie branches, as V10):
+    //     BonDeCommandeVente <- BonAchat (reserved); PreparationDeLivraisonVente <- BonPreparation (prepared);
+    //     BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <- DemandeTransfertAccepte; FactureVente <- BonRetourAchat;
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat <- PreparationCommande, BonCommande (ordered); BonDeLivraisonAchat <-
+    //     AvoirFacture; BonDeRetourAchat <- BonRetour; BonAvoirAchat <- Inventaire (value only); FactureAchat <-
+    //     DemandeTransfert; MouvementEntreeStock <- BonReceptionAchat; MouvementDeSortieStock <- MouvementSortie;
+    //     DocumentInterne1..6 <- DocumentInterneSansTva, DocumentInterneTtc, DocumentInterneHt,
+    //     DocumentInterneTtcAvecCaseATicker, DocumentInterneHtAvecCaseATicker, DocumentInterneSansTvaAvecCaseATicker
+    // DocumentLigneStaticFunctionHelper (as V10): DevisVente <- Devis; BonDeCommandeVente <- Commande;
+    //     PreparationDeLivraisonVente <- PreparationBonLivraison; BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <-
+    //     BonRetour; BonAvoirVente <- Avoir; FactureVente <- Facture; PreparationDeCommandeAchat <- PreparationCommande;
+    //     BonDeCommandeAchat <- BonAchat; BonDeLivraisonAchat <- AchatLivraison; BonDeRetourAchat <- BonRetourFournisseur;
+    //     BonAvoirAchat <- AvoirFournisseur; FactureAchat <- FactureFournisseur; MouvementEntreeStock <- ApportExterieur;
+    //     MouvementDeSortieStock <- SortieExterieur; DepreciationDeStock <- Depreciation; VirementDeDepotDepotStock <-
+    //     IntermagMouvement; PreparationDeFabricationStock <- PreparationFabrication; OrdreDeFabricationStock <-
+    //     OrdreFabrication; BonDeFabricationStock <- Fabrication; SaisieDuRealise <- ProductionSuivi; DocumentInterne1..6 <-
+    //     EntreeMagasinJour, SortieMagasinJour, EntreeProduction, SortieProduction, LiberationProduction, ProductionCorrective
+    // DocumentLigneHelper.4 (CalculPrixRU, as V10): MouvementEntreeStock <- EntreeDepot; MouvementDeSortieStock <-
+    //     SortieDepot; DocumentInterne1..6 <- DemandePrix, PreparationSortieStock, DemandePlanApprovisionnement,
+    //     ReceptionRevolution, DocInterne, AutreExploitation (the other names as the earlier pass)
+    // DocumentLigneHelper.7 (quantities and dates, as V10): DevisVente <- Devis; BonDeCommandeVente <- BonCommande;
+    //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <-
+    //     BonRetour; BonAvoirVente <- BonAvoirFinancier; FactureVente <- Facture; FactureComptabiliseeVente <-
+    //     FactureComptabilisee; PreparationDeCommandeAchat <- PreparationCommande; BonDeCommandeAchat <- BonCommandeAchat;
+    //     BonDeLivraisonAchat <- BonReception; BonDeRetourAchat <- BonRetourAchat; BonAvoirAchat <- BonAvoirFinancierAchat
+    // DocumentHelper.4 (CanUpdateChamps*, as V10 DocumentHelper.3): FactureComptabiliseeVente <- FactureAvoirComptabilise;
+    //     FactureComptabiliseeAchat <- FactureComptabilise; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
+    //     VirementDeDepotDepotStock <- MouvementEntreeComptabilise, MouvementSortieComptabilise,
+    //     MouvementTransfertComptabilise, ReceptionComptabilise; PreparationDeFabricationStock <- RetourComptabilise;
+    //     OrdreDeFabricationStock <- OrdreFabrication; BonDeFabricationStock <- BonFabrication; BonDeLivraisonVente <-
+    //     BonLivraison; FactureVente <- Facture; BonDeLivraisonAchat <- BonLivraisonAchat; BonDeRetourAchat <-
+    //     BonRetourAchat; FactureAchat <- BLFactureComptabilise; SaisieDuRealise <- AchatComptabilise
+    // DocumentHelper.6 (GetIndiceOrga, by the returned column, and the invoice/posted-invoice search, as V10):
+    //     BonDeCommandeVente <- VenteCommande; PreparationDeLivraisonVente <- VenteProFormaEnCompte; BonDeLivraisonVente <-
+    //     VentePreparationLivraison; BonDeRetourVente <- VenteLivraison; BonAvoirVente <- VenteLivraisonSurDevis;
+    //     FactureVente <- VenteFacture; FactureComptabiliseeVente <- VenteRetourMarchandise; DemandeAchat <- AchatDevis;
+    //     PreparationDeCommandeAchat <- AchatCommande; BonDeCommandeAchat <- AchatProFormaEnCompte; BonDeLivraisonAchat <-
+    //     AchatPreparationReception; BonDeRetourAchat <- AchatReception; BonAvoirAchat <- AchatReceptionSurDevis;
+    //     FactureAchat <- AchatFacture; FactureComptabiliseeAchat <- AchatRetourMarchandise; MouvementEntreeStock,
+    //     MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock, PreparationDeFabricationStock,
+    //     OrdreDeFabricationStock, BonDeFabricationStock <- SaisieGSAjustementStock, SaisieGSApprovisionnement,
+    //     SaisieGSDemarque, SaisieGSConsommationReel, SaisieGSTransfertMagasin, SaisieGSConsommationEnvisage,
+    //     SaisieGSFondCaisse; DocumentInterne1..6, SaisieDuRealise <- Previsionnel, CommandeReassort, ProFormaMagasin,
+    //     OrdreDePreparation, TicketCaisse, TicketIdentifie, TicketEncaissement
+    // DocumentHelper.7 (type labels): BonAvoirAchat <- BAvoirFour; FactureComptabiliseeVente <- FactureCompClient;
+    //     FactureComptabiliseeAchat <- FactureCompFournis
+    // DocumentHelper.8 (CheckValiditeConditionReglement, as V5/V6/V10): FactureComptabiliseeAchat <- FactureComptabilisee;
+    //     FactureComptabiliseeVente <- FactureComptabiliseeNonLettree
+    // DocumentHelper (document by DO_Type, groups as V10/V8/_100C: sales 0-7, purchases 10-17, stock 20-22/24-26,
+    //     depot-to-depot 23, internal 40-46): BonDeRetourAchat <- BonReceptionRetour; FactureComptabiliseeAchat <-
+    //     FactureComptaAchat; BonAvoirAchat <- FactureAvoirAchat; DemandeAchat <- FactureAvoirComptaAchat;
+    //     PreparationDeCommandeAchat <- PrelevementAchat; BonDeRetourVente <- BonLivraisonRetour; FactureComptabiliseeVente <-
+    //     FactureComptaVente; BonAvoirVente <- FactureAvoirVente; PreparationDeLivraisonVente <- PrelevementClient;
+    //     DepreciationDeStock <- Transfert; PreparationDeFabricationStock <- DepotDepot; OrdreDeFabricationStock <-
+    //     Fabrication; BonDeFabricationStock <- Demontage; VirementDeDepotDepotStock <- DE_Depot; DocumentInterne6 <-
+    //     Precommande, and DepenseInterne at the sixth internal row (P_INTERNE case 6; DepenseInterne is DocumentInterne2
+    //     at case 2); Cotation, FactureAvoirComptaVente stay dropped (a tenth and ninth name for the eight sales members)
+    // Evterio/DocumentHelper (header builders, as V10 DocumentHelper.4): PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- ChargementStock, RechargementStock, ChargementSTockProgrammed (delivery date)
+    // Manager/Gecomaes/DocumentManager (groups as the V10 twin): PreparationDeLivraisonVente <- TicketDeCaisse;
+    //     PreparationDeCommandeAchat <- FactureBorderaux; BonAvoirAchat <- BonRetourFactureReception; FactureAchat <-
+    //     FactureReception (purchase-price update, as V5/V6/I8_01); FactureComptabiliseeAchat <- FactureComptabilise;
+    //     DepreciationDeStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
+    //     ArticlesVendus, BonDInventaire, MouvementStockTransfertSorti, MouvementStockTransfertAcceptationEntree;
+    //     DocumentInterne5 <- DemandeDAchat; DocumentInterne6 <- ReceptionTechnique
+    // Stay dropped: DocumentHelper.4 FactureSituation, AvoirFiscal, CommandeConso, BonAchat, BonEchange (the DO_Type
+    //     exclusions of types Sage 100c does not handle; the siblings exclude archive/ticket types, no member)
+    // Issue 32, Bll/_100C_V8 read by position against its _100C_V10 twins (these files' own names; they override the by-look
+    // lines above there, path under Bll/_100C_V8):
+    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    //     BonDeLivraisonVente, FactureComptabiliseeVente <- DevisVente, CommandeFournisseur, BonCommandeVente,
+    //     BonCommandePreparation, DemandePrixVente (21/11); BonDeRetourVente, BonAvoirVente <- CommandeExterne, BonDecaissement
+    //     (25/21); FactureVente <- FactureDivers (provenance kept, by provenance, realised delivery date); DemandeAchat,
+    //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, FactureComptabiliseeAchat <- DevisAchat,
+    //     CommandeClient, BonCommandeAchat, BonCommandeReception, DemandePrixAchat (11/11); BonDeRetourAchat, BonAvoirAchat <-
+    //     CommandeInterne, BonEncaissement (25/21); FactureAchat <- AvoirFournisseur (provenance kept, by provenance);
+    //     VirementDeDepotDepotStock <- DemandeTransfertStock; PreparationDeFabricationStock, OrdreDeFabricationStock,
+    //     BonDeFabricationStock <- DemandeTransfert, DemandeAppro, DemandeSortieStock (delivery date, as the V10/V3/V5 twins)
+    // Helper/Gecomaes/DocumentHelper.7 (GetIndiceOrga, column n of each domain): DevisVente..BonAvoirVente <- Devis, BonCommande,
+    //     PreparationLivraison, BonLivraison, BonRetour, AvoirFinancier (1-6); FactureVente <- Facture (7-9);
+    //     FactureComptabiliseeVente <- FactureComptabilisee (10); DemandeAchat..BonAvoirAchat <- Cotation, BonAchat,
+    //     PreparationReception, BonReception, RetourMarchandise, AvoirFournisseur (1-6); FactureAchat <- FactureFournisseur;
+    //     FactureComptabiliseeAchat <- FactureFournisseurComptabilisee; MouvementEntreeStock..BonDeFabricationStock (20-26) <-
+    //     DemandeTransfert, BonTransfert, BonReceptionInterne, BonRetourInterne, EntreeStock, SortieStock, InventaireStock (1-7);
+    //     SaisieDuRealise <- DocumentInterne7 (7). BuildCriteriaForSearchByTypeExtendedAndNumPiece: FactureVente,
+    //     FactureComptabiliseeVente <- Facture, FactureComptabilisee; FactureAchat, FactureComptabiliseeAchat <-
+    //     FactureFournisseur, FactureFournisseurComptabilisee
+    // Helper/Gecomaes/DocumentHelper.8 (GetDocumentTypeLibelleBase, enum order): PreparationDeLivraisonVente <- PrepareLivraisonVente
+    // Helper/Gecomaes/DocumentHelper.4: ArchiveVente, ArchiveAchat, ArchiveStock, Ticket, ArchiveInterne (the list filter's
+    //     exclusions, with ComparisonOperator.Different): no member (the twins use the literals 8, 18, 27, 30, 47), dropped
+    // Helper/Gecomaes/DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis): DevisVente, BonDeCommandeVente,
+    //     BonDeLivraisonVente, PreparationDeLivraisonVente <- DevisStandard, CommandeStandard, BonDeLivraisonStandard,
+    //     CommandeConfirmeeStandard; BonDeRetourVente <- FactureStandard (ignoreGamme); BonAvoirVente <- AvoirFinancierStandard;
+    //     FactureVente <- Reliquat (by provenance); DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat <-
+    //     BonDeRetourStandard, BonDeRetourPlateforme, BonDeRetourConsignation; BonDeLivraisonAchat <- AvoirStandard;
+    //     BonDeRetourAchat <- FactureDaccompteStandard; BonAvoirAchat <- AvoirFactureStandard (amount decimals); FactureAchat <-
+    //     AvoirFactureDaccompteStandard (by provenance); MouvementEntreeStock, MouvementDeSortieStock <- BeStandard, BsStandard
+    // Helper/Gecomaes/DocumentLigneStaticFunctionHelper: SaisieDuRealise <- TypeBonSortie (DoitGererStockEmplacement,
+    //     EstDocumentAGestionDeStock, EstDocumentAGestionStockNumeroLotSerie, GetTypeMouvementStock, the twin's last label)
+    // Manager/Gecomaes/DocumentManager (the 23 base types in enum order, as GetDocumentByType's groups): DevisVente..
+    //     FactureComptabiliseeVente (0-7) <- DevisClient, CommandeClient, BonPrepa, BonLivraison, RetourMarchandise, AvoirClient,
+    //     Facture, FactureComptabilisee; DemandeAchat..FactureComptabiliseeAchat (10-17) <- DevisFournisseur,
+    //     PreparationCommandeFournisseur, CommandeFournisseur, BonEntree, RetourMarchandiseFournisseur, AvoirFournisseur,
+    //     FactureFournisseur, FactureComptabiliseeFournisseur; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
+    //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- VirementEntreeStock,
+    //     VirementSortieStock, DepreciationStock, PreparationFabrication, OrdreFabrication, BonFabrication
     public enum TypeDocument
     {
         DevisVente = 0,

@@ -15,6 +15,17 @@ namespace Veldevo.SageFramework.DataModel
     // Standard <- Aucun, Stock, Stockage, Undefined
     // Issue 9/10: Transit <- Quarantaine, Reception, Emplacement_de_reception, Statut, Entree (in Helper/Gecomaes/DocumentLigneCheckerHelper,
     //     as the I7_70/I8_01 twins)
+    // Issue 32: Contrôle <- ControleOuAttente (in I7_70/Helper/Gecomaes/DocumentLigneStockHelper)
+    // Issue 32, Bll/I8_01: Contrôle <- Quarantaine (DocumentLigneStockHelper); Standard <- Normal (DocumentLigneCheckerHelper)
+    // Issue 32, Bll/_100C/Helper/Gecomaes: Standard <- Normal (DocumentLigneCheckerHelper destocking), Stock
+    //     (DocumentLigneStockHelper); Contrôle <- ZoneControle; Transit <- Quarantaine (as the lines above)
+    // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentLigneCheckerHelper (as V10): Standard <- Classique
+    // Issue 32, Bll/_100C_V3/Helper/Gecomaes: Transit <- Emplacement_de_reception; Standard <- Emplacement_standard
+    //     (DocumentLigneCheckerHelper); Contrôle <- ATraiter (DocumentLigneStockHelper)
+    // Issue 32, Bll/_100C_V5/Helper/Gecomaes: Standard <- Stockage (DocumentLigneCheckerHelper); Contrôle <- Controle
+    //     (DocumentLigneStockHelper)
+    // Issue 32, Bll/_100C_V8/Helper/Gecomaes/DocumentLigneCheckerHelper: Standard <- Preparation (the EmplacementNonPrincipal
+    //     body, as the V10 twin)
     public enum TypeEmplacement
     {
         Standard = 0,

@@ -19,6 +19,14 @@ namespace Veldevo.SageFramework.DataModel
     // SortieFrancs <- AvecCMUMP, Avoir, Debit, DebitSurStock, LigneDocumentSortieVirtuelle, RetourVenteAchat,
     //     SortieStockAvoir
     // SortieQuantite <- LigneDocumentSortieReelle, SortieForcee
+    // Issue 31, SageFramework2/BL/I7_70/DocumentLigneStaticFunctionHelper (as the _100C_V10 twin): SortieFrancs <- Avoir
+    //     (FactureAvoir purchase invoices, as BonAvoirAchat)
+    // Issue 32, Bll/I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper (GetTypeMouvementStock, as the _100C_V10 twin):
+    // EntreeQuantite <- EntreeForcee; SortieQuantite <- SortieForcee; EntreeFrancs <- Entree; SortieFrancs <- Sortie (the plain
+    //     names stand where the twin has the value movements: FactureAvoir purchase invoices and BonAvoirAchat)
+    // DocumentLigneStaticFunctionHelper: EntreeQuantite, SortieQuantite, EntreeFrancs, SortieFrancs, Aucun <-
+    //     LigneDocumentEntreeReelle, LigneDocumentSortieReelle, LigneDocumentEntreeVirtuelle, LigneDocumentSortieVirtuelle,
+    //     Standard (as the existing table)
     public enum TypeMouvement
     {
         Aucun = 0, 

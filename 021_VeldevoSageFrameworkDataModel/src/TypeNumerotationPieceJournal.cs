@@ -12,6 +12,11 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 10 (SageFramework2): Manuelle <- Aucune
     // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Manuelle <- AucuneNumerotationPieceJournal, SansNumerotationPiece
+    // Issue 32, Bll/_100C_V5/Helper/Maestria/EcritureHelper: Manuelle <- AucuneNumerotation; ContinueJournal <-
+    //     ContinueJournalExercice; ContinueFichier <- ContinueFichierDossier
+    // Manuelle <- AucuneNumerotation (in _100C_V7/Helper/Maestria/EcritureHelper, as I7_70/I8_01/_100C/V3)
+    // Issue 32, Bll/_100C_V8/Helper/Maestria/EcritureHelper (as the _100C_V7/I8_01/_100C twins): Manuelle <- Aucun;
+    //     ContinueJournal <- NumeroteContinu
     public enum TypeNumerotationPieceJournal
     {
         Manuelle = 0,
