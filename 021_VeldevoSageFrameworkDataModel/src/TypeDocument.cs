@@ -542,7 +542,9 @@ namespace Veldevo.SageFramework.DataModel
     //     ListeQuantitative (OF is DocumentInterne4 here, not OrdreDeFabricationStock; ListeQuantitative as already listed)
     // _100C_V5/DocumentAchatStatutChecker: DemandeAchat <- DevisAchat; BonDeCommandeAchat <- BonCommande;
     //     BonDeLivraisonAchat <- BonReception; BonDeRetourAchat <- BonRetour; BonAvoirAchat <- AvoirAchat;
-    //     FactureComptabiliseeAchat <- Atrage (P_ORGAACH index 10, as cbIndice 10 in the Bll GetIndiceOrga twins)
+    //     PreparationDeCommandeAchat <- Atrage (P_ORGAACH index 10: the one member of the purchase group of SF2
+    //     GetDocumentByType, DemandeAchat..FactureAchat, left; its BonResto, the type EstInserableViaOM sends to the
+    //     business objects and so to this checker, is that member; the I7_70 twin holds it)
     // _100C_V5/DocumentVenteStatutChecker: DevisVente <- Devis; BonDeCommandeVente <- CommandeClient;
     //     BonDeLivraisonVente <- BonLivraison; BonAvoirVente <- Avoir; BonDeRetourVente <- Retour (index 5, as the Bll
     //     twins); FactureComptabiliseeVente <- BonRetour (index 6: the eighth sales name, the one sales member left);

@@ -244,7 +244,12 @@ INSERT INTO "F_DOCCURRENTPIECE" ("DC_Domaine","DC_IdCol","DC_Souche","DC_Piece")
 INSERT INTO "P_ORGAVEN" ("cbIndice","D_Saisie","D_Confirme","D_Valide","D_Perdu","D_Archive","D_Defaut","D_LibelleSaisie","D_LibelleConfirme","D_LibelleValide") VALUES
 (1,1,1,1,1,0,0,'Saisi','Confirmé','Accepté'), (2,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (3,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'),
 (4,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (5,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (6,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'),
-(7,1,1,1,0,0,0,'Saisi','Confirmé','Accepté');
+(7,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (11,1,1,1,0,0,0,'Saisi','Confirmé','Accepté');
+-- the purchase documents' circuit, in the same form (one row per purchase document type)
+INSERT INTO "P_ORGAACH" ("cbIndice","D_Saisie","D_Confirme","D_Valide","D_Perdu","D_Archive","D_Defaut","D_LibelleSaisie","D_LibelleConfirme","D_LibelleValide") VALUES
+(2,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (3,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (4,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'),
+(5,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (6,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'), (7,1,1,1,0,0,0,'Saisi','Confirmé','Accepté'),
+(10,1,1,1,0,0,0,'Saisi','Confirmé','Accepté');
 
 -- the main delivery address of two customers (a subscription and an e-invoice need the customer's delivery address)
 INSERT INTO "F_LIVRAISON" ("LI_No","CT_Num","LI_Intitule","LI_Adresse","LI_CodePostal","LI_Ville","LI_Pays","N_Expedition","N_Condition","LI_Principal","LI_Telephone") VALUES

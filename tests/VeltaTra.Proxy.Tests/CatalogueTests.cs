@@ -696,6 +696,25 @@ namespace VeltaTra.Proxy.Tests
             Assert.Null(s.GetDocument(TypeDocument.BonDeCommandeVente, commande));
         }
 
+        /// <summary>
+        /// With UseOM a sales invoice and a purchase preparation pass their status checkers (P_ORGAVEN row 11,
+        /// P_ORGAACH row 10) and are written by the business objects: neither carries the framework's own creator
+        /// stamp, which its SQL path writes.
+        /// </summary>
+        [Fact]
+        public void InvoiceAndPurchasePreparationWrittenThroughTheBusinessObjects()
+        {
+            var s = new DocumentService(om, t);
+            (string, string) Relu(TypeDocument type, string numero) { var document = s.GetDocument(type, numero); return (document.Reference, document.Createur); }
+            string facture = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.FactureVente) { NumeroTiers = "ORLIANE", Date = new DateTime(2026, 5, 4), Reference = "FACT OM", IdDepot = 1 },
+                new List<LigneDocument> { new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 } }, true, U);
+            Assert.Equal(("FACT OM", ""), Relu(TypeDocument.FactureVente, facture));
+            string preparation = s.InsertDocumentEtLignes(new DocumentAchat(TypeDocument.PreparationDeCommandeAchat) { NumeroTiers = "FARGENT", Date = new DateTime(2026, 5, 4), Reference = "PREPA OM", IdDepot = 1 },
+                new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, IdDepot = 1 } }, true, U);
+            Assert.Equal(("PREPA OM", ""), Relu(TypeDocument.PreparationDeCommandeAchat, preparation));
+            Assert.Equal("BAAR01 3", s.GetListLigneDocument(TypeDocument.PreparationDeCommandeAchat, preparation).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.Quantite:0}").Single());
+        }
+
         private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>
             new LigneArticle(type) { RefArticle = refArticle, Quantite = quantite, PrixUnitaire = prix, CodeTaxe1 = codeTaxe, EstValorise = true };
 

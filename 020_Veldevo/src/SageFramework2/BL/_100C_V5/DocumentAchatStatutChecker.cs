@@ -58,7 +58,7 @@ namespace SageFramework2.BL._100C_V5
                 {TypeDocument.FactureAchat, 5},
                 {TypeDocument.BonDeRetourAchat, 6},
                 {TypeDocument.BonAvoirAchat, 7},
-                {TypeDocument.FactureComptabiliseeAchat, 10 }
+                {TypeDocument.PreparationDeCommandeAchat, 10 }
             };
         }
 
