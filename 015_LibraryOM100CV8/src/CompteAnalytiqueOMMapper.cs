@@ -43,9 +43,9 @@ namespace LibraryOM100CV8
         /// </summary>
         private static readonly Dictionary<DomaineAffaire, CompteADomaineType> _map = new()
         {
-            // another version: the enum has no such member // { DomaineAffaire.General, CompteADomaineType.CompteADomaineGeneral }, //0
-            // another version: the enum has no such member // { DomaineAffaire.Travaux, CompteADomaineType.CompteADomaineTravaux }, //1
-            // another version: the enum has no such member // { DomaineAffaire.Services, CompteADomaineType.CompteADomaineServices }, //2
+            { DomaineAffaire.LesDeux, CompteADomaineType.CompteADomaineGeneral }, //0
+            { DomaineAffaire.Ventes, CompteADomaineType.CompteADomaineTravaux }, //1
+            { DomaineAffaire.Achats, CompteADomaineType.CompteADomaineServices }, //2
         };
     }
 

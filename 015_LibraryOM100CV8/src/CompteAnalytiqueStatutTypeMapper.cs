@@ -14,12 +14,12 @@ namespace LibraryOM100CV8
 	{
 		private static readonly Dictionary<AffaireStatutWs, AffaireStatutOm> _map = new Dictionary<AffaireStatutWs, AffaireStatutOm>
 		{
-			// another version: the enum has no such member // { AffaireStatutWs.NumeroAffaire, AffaireStatutOm.CompteAStatutAffaire },
-			// another version: the enum has no such member // { AffaireStatutWs.Personnel, AffaireStatutOm.CompteAStatutPersonnel },
-			// another version: the enum has no such member // { AffaireStatutWs.Prospection, AffaireStatutOm.CompteAStatutProspection },
-			// another version: the enum has no such member // { AffaireStatutWs.Projet, AffaireStatutOm.CompteAStatutProjet },
-			// another version: the enum has no such member // { AffaireStatutWs.Service, AffaireStatutOm.CompteAStatutService },
-			// another version: the enum has no such member // { AffaireStatutWs.Sommeil, AffaireStatutOm.CompteAStatutSommeil }
+			{ AffaireStatutWs.Proposition, AffaireStatutOm.CompteAStatutAffaire },
+			{ AffaireStatutWs.Accepte, AffaireStatutOm.CompteAStatutPersonnel },
+			{ AffaireStatutWs.Perdu, AffaireStatutOm.CompteAStatutProspection },
+			{ AffaireStatutWs.EnCours, AffaireStatutOm.CompteAStatutProjet },
+			{ AffaireStatutWs.EnAttente, AffaireStatutOm.CompteAStatutService },
+			{ AffaireStatutWs.Termine, AffaireStatutOm.CompteAStatutSommeil }
 		};
 
 		/// <summary>

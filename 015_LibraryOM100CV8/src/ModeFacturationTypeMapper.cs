@@ -14,8 +14,8 @@ namespace LibraryOM100CV8
 	{
 		private static readonly Dictionary<ModeFacturationAffaireWs, ModeFacturationAffaireOm> _map = new Dictionary<ModeFacturationAffaireWs, ModeFacturationAffaireOm>
 		{
-			// another version: the enum has no such member // { ModeFacturationAffaireWs.Standard, ModeFacturationAffaireOm.CompteAFactureStandard },
-			// another version: the enum has no such member // { ModeFacturationAffaireWs.Acompte, ModeFacturationAffaireOm.CompteAFactureAcompte }
+			{ ModeFacturationAffaireWs.Forfaitaire, ModeFacturationAffaireOm.CompteAFactureStandard },
+			{ ModeFacturationAffaireWs.Avancement, ModeFacturationAffaireOm.CompteAFactureAcompte }
 		};
 
 		public static ModeFacturationAffaireOm ConvertWSTypeToOMType(ModeFacturationAffaireWs modeFacturation)

@@ -13,9 +13,9 @@ internal class CompteAnalytiqueDomaineAffaireMapper : EnumMapperWSOM
     // Dictionnaire pour la conversion WS -> OM
     private static readonly Dictionary<DomaineAffaire, CompteADomaineType> _map = new()
     {
-        // another version: the enum has no such member // { DomaineAffaire.Standard, CompteADomaineType.aDomaineStandard },
-        // another version: the enum has no such member // { DomaineAffaire.Litige, CompteADomaineType.aDomaineLitige },
-        // another version: the enum has no such member // { DomaineAffaire.Sinistre, CompteADomaineType.aDomaineSinistre }
+        { DomaineAffaire.LesDeux, CompteADomaineType.aDomaineStandard },
+        { DomaineAffaire.Ventes, CompteADomaineType.aDomaineLitige },
+        { DomaineAffaire.Achats, CompteADomaineType.aDomaineSinistre }
     };
 
     // Conversion WS -> OM

@@ -12,12 +12,12 @@ internal class CompteAnalytiqueStatutTypeMapperMapper : EnumMapperWSOM
     // Dictionnaire pour la conversion WS -> OM
     private static readonly Dictionary<StatutAffaire, CompteAStatutType> _map = new()
     {
-        // another version: the enum has no such member // { StatutAffaire.EnPrepa, CompteAStatutType.aStatutEnPrepa },
-        // another version: the enum has no such member // { StatutAffaire.Cree, CompteAStatutType.aStatutCree },
-        { StatutAffaire.Accepte, CompteAStatutType.aStatutAccepte },
+        { StatutAffaire.Proposition, CompteAStatutType.aStatutEnPrepa },
+        { StatutAffaire.Accepte, CompteAStatutType.aStatutCree },
+        { StatutAffaire.Perdu, CompteAStatutType.aStatutAccepte },
         { StatutAffaire.EnCours, CompteAStatutType.aStatutEncours },
-        // another version: the enum has no such member // { StatutAffaire.Transmis, CompteAStatutType.aStatutTransmis },
-        // another version: the enum has no such member // { StatutAffaire.Cloture, CompteAStatutType.aStatutCloture }
+        { StatutAffaire.EnAttente, CompteAStatutType.aStatutTransmis },
+        { StatutAffaire.Termine, CompteAStatutType.aStatutCloture }
     };
 
     // Conversion WS -> OM

@@ -12,8 +12,8 @@ internal class ModeFacturationTypeMapper : EnumMapperWSOM
     // Dictionnaire pour la conversion WS -> OM
     private static readonly Dictionary<ModeFacturationAffaire, CompteAModeFacturationType> _map = new()
     {
-        // another version: the enum has no such member // { ModeFacturationAffaire.Cout, CompteAModeFacturationType.aModeFacturationCout },
-        // another version: the enum has no such member // { ModeFacturationAffaire.Activity, CompteAModeFacturationType.aModeFacturationActivity }
+        { ModeFacturationAffaire.Forfaitaire, CompteAModeFacturationType.aModeFacturationCout },
+        { ModeFacturationAffaire.Avancement, CompteAModeFacturationType.aModeFacturationActivity }
     };
 
     // Conversion WS -> OM

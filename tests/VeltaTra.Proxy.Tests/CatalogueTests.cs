@@ -23,7 +23,7 @@ namespace VeltaTra.Proxy.Tests
     /// <summary>
     /// WebService100Core started in-process with one environment on the seeded company (SAGEDEMO on the SQL Server
     /// stand-in, 127.0.0.1:1433) and the whole default catalogue active, and a second one on the same company through
-    /// the Objets Métiers stand-in (UseOM) with the document service.
+    /// the Objets Métiers stand-in (UseOM) with the document and analytic account services.
     /// </summary>
     public sealed class ServiceFixture : IDisposable
     {
@@ -65,7 +65,7 @@ namespace VeltaTra.Proxy.Tests
                 Title = "OM", SageVersion = VersionSage.V100C_V12, AuthenticationType = AuthenticationType.SqlServer, UseOM = true,
                 DbServerName = "localhost", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
             });
-            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService")
+            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService" || o.ServiceName == "CompteAnalytiqueService")
                 .Select(o => new ConfigSageService("OM", o.ServiceInterface, o.ServiceType, o.ServiceName, o.Category)).ToList());
             InstallObjetsMetiers();
             string directory = Environment.CurrentDirectory;
@@ -713,6 +713,26 @@ namespace VeltaTra.Proxy.Tests
                 new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, IdDepot = 1 } }, true, U);
             Assert.Equal(("PREPA OM", ""), Relu(TypeDocument.PreparationDeCommandeAchat, preparation));
             Assert.Equal("BAAR01 3", s.GetListLigneDocument(TypeDocument.PreparationDeCommandeAchat, preparation).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.Quantite:0}").Single());
+        }
+
+        /// <summary>
+        /// With UseOM an analytic account is written by the business objects, its domain, status and billing mode
+        /// through their mappers, and read back as the SQL path stores them (the domain checker gives a detail account
+        /// LesDeux); its title and status are then updated.
+        /// </summary>
+        [Fact]
+        public void AnalyticAccountWrittenThroughTheBusinessObjects()
+        {
+            var s = new CompteAnalytiqueService(om, t);
+            s.Insert(new CompteAnalytique { IdPlanAnalytique = 2, Section = "R5OM", Intitule = "Affaire OM", NiveauAnalyse = 2, DomaineAffaire = DomaineAffaire.Ventes,
+                StatutAffaire = StatutAffaire.EnCours, ModeFacturationAffaire = ModeFacturationAffaire.Avancement }, U);
+            var c = s.GetCompteAnalytique(2, "R5OM");
+            Assert.Equal((DomaineAffaire.LesDeux, StatutAffaire.EnCours, ModeFacturationAffaire.Avancement), (c.DomaineAffaire, c.StatutAffaire, c.ModeFacturationAffaire));
+            c.Intitule = "Affaire OM acceptée";
+            c.StatutAffaire = StatutAffaire.Accepte;
+            s.Update(c);
+            c = s.GetCompteAnalytique(2, "R5OM");
+            Assert.Equal(("Affaire OM acceptée", StatutAffaire.Accepte, ModeFacturationAffaire.Avancement), (c.Intitule, c.StatutAffaire, c.ModeFacturationAffaire));
         }
 
         private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>
