@@ -332,42 +332,42 @@ namespace TorveVia
                 rules.Add(new DocumentTransformationRule(TypeDocument.MouvementDeSortieStock, null));
 
                 // Transformation en ajustement
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.Ajustement, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DepreciationDeStock, null));
 
                 // Transformation en virement de dépôt
                 rules.Add(new DocumentTransformationRule(TypeDocument.VirementDeDepotDepotStock, null));
 
                 // Transformation en Of prévisionel
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.DocumentFabricationPrevisionnel, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.PreparationDeFabricationStock, null));
 
                 // Transformation et lancement en OF
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.Fabrication, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel }, true));
+                rules.Add(new DocumentTransformationRule(TypeDocument.OrdreDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.PreparationDeFabricationStock }, true));
 
                 // Transformation en bon de fabrication
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.BonDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.DocumentFabricationPrevisionnel, TypeDocument.Fabrication }, true));
+                rules.Add(new DocumentTransformationRule(TypeDocument.BonDeFabricationStock, new HashSet<TypeDocument>() { TypeDocument.PreparationDeFabricationStock, TypeDocument.OrdreDeFabricationStock }, true));
 
                 // INTERNES
 
                 // Transformation en Plan intervention
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.PlanIntervention, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne1, null));
 
                 // Transformation en Ofs atelier
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervAtelier, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne2, null));
 
                 // Transformation en terrain
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervTerrain, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne3, null));
 
                 // Transformation en téléservice
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervTeleService, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne4, null));
 
                 // Transformation en devis Ofs
-                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // rules.Add(new DocumentTransformationRule(TypeDocument.DevisVente, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne5, null));
 
                 // Transformation en Ofs accepte
-                // another version: the enum has no such member // rules.Add(new DocumentTransformationRule(TypeDocument.IntervForfait, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.DocumentInterne6, null));
 
                 // Transformation en demande
-                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // rules.Add(new DocumentTransformationRule(TypeDocument.DemandeAchat, null));
+                rules.Add(new DocumentTransformationRule(TypeDocument.SaisieDuRealise, null));
 
                 try
                 {
@@ -3653,20 +3653,20 @@ namespace TorveVia
 
                 case TypeDocument.MouvementEntreeStock:
                 case TypeDocument.MouvementDeSortieStock:
-                // another version: the enum has no such member // case TypeDocument.Ajustement:
+                case TypeDocument.DepreciationDeStock:
                 case TypeDocument.VirementDeDepotDepotStock:
-                // another version: the enum has no such member // case TypeDocument.DocumentFabricationPrevisionnel:
-                // another version: the enum has no such member // case TypeDocument.Fabrication:
+                case TypeDocument.PreparationDeFabricationStock:
+                case TypeDocument.OrdreDeFabricationStock:
                 case TypeDocument.BonDeFabricationStock:
                     return DomaineDocument.Stock;
 
-                // another version: the enum has no such member // case TypeDocument.PlanIntervention:
-                // another version: the enum has no such member // case TypeDocument.IntervAtelier:
-                // another version: the enum has no such member // case TypeDocument.IntervTerrain:
-                // another version: the enum has no such member // case TypeDocument.IntervTeleService:
-                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // case TypeDocument.DevisVente:
-                // another version: the enum has no such member // case TypeDocument.IntervForfait:
-                // another version: intervention type (IntervDevis / Demande), repeats a sales/purchase key // case TypeDocument.DemandeAchat:
+                case TypeDocument.DocumentInterne1:
+                case TypeDocument.DocumentInterne2:
+                case TypeDocument.DocumentInterne3:
+                case TypeDocument.DocumentInterne4:
+                case TypeDocument.DocumentInterne5:
+                case TypeDocument.DocumentInterne6:
+                case TypeDocument.SaisieDuRealise:
                     return DomaineDocument.DocumentInterne;
 
                 default:

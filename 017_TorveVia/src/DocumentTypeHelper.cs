@@ -81,8 +81,8 @@ namespace TorveVia
                     return DocumentType.DocumentTypeInterne5;
                 case TypeDocument.DocumentInterne6:
                     return DocumentType.DocumentTypeInterne6;
-                // another version: the enum has no such member // case TypeDocument.INTERNE7:
-                // another version: the enum has no such member //     return DocumentType.DocumentTypeInterne7;
+                case TypeDocument.SaisieDuRealise:
+                    return DocumentType.DocumentTypeInterne7;
                 // The message lists every TypeDocument as "name (number)", for example "DEVIS
                 // (n)", so callers that send numbers can see what is valid.
                 default:
@@ -158,8 +158,8 @@ namespace TorveVia
                     return TypeDocument.DocumentInterne5;
                 case DocumentType.DocumentTypeInterne6:
                     return TypeDocument.DocumentInterne6;
-                // another version: the enum has no such member // case DocumentType.DocumentTypeInterne7:
-                // another version: the enum has no such member //     return TypeDocument.INTERNE7;
+                case DocumentType.DocumentTypeInterne7:
+                    return TypeDocument.SaisieDuRealise;
                 // Unlike the reverse method, this list is joined with "," and no space.
                 default:
                     var typableValues = Enum.GetValues(typeof(DocumentType)).Cast<DocumentType>()

@@ -17,8 +17,8 @@ namespace TorveVia
             {
                 { StatutDocument.Saisie,        DocumentStatutType.DocumentStatutBrouillard },
                 { StatutDocument.Confirme,            DocumentStatutType.DocumentStatutValide },
-                // another version: the enum has no such member // { StatutDocument.Transforme,        DocumentStatutType.DocumentStatutTransforme },
-                // another version: the enum has no such member // { StatutDocument.Associe,           DocumentStatutType.DocumentStatutAssocie },
+                { StatutDocument.Perdu,            DocumentStatutType.DocumentStatutTransforme },
+                { StatutDocument.Archive,           DocumentStatutType.DocumentStatutAssocie },
                 { StatutDocument.Accepte,           DocumentStatutType.DocumentStatutAccepte }
             };
 

@@ -124,6 +124,9 @@ namespace Veldevo.SageFramework.DataModel
     //     Service (DocumentLigneHelper.8), RetourDevisFactorise (DocumentLigneHelper.3; this overrides "FactureDeRetour <-
     //     RetourDevisFactorise" there)
     // QteSan, Expedition (DocumentHelper.5, the != operands of the provenance-kept test): dropped as in the V10/V3/V5 twins
+    // Issue 39, 017_TorveVia/src/ProvenanceDocumentMapper (the stand-in's curDocProv* 0-4): Normale <- DocumentProvenanceVente;
+    //     FactureDeRetour <- DocumentProvenanceAchat; FactureAvoir <- DocumentProvenanceStock; Ticket <- DocumentProvenanceCaisse;
+    //     Rectificatif <- DocumentProvenanceTresorerie: the keys and Sage values of the entries already there, left commented
     public enum ProvenanceDocument
     {
         Normale = 0,

@@ -14,6 +14,7 @@ namespace Veldevo.SageFramework.DataModel
     // Quantite <- MontantOuPrix, MontantRemisTotal
     // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentLigneCheckerHelper: Montant <- Valeur (the line above; the _100C/V3/V5/I7_70/
     //     I8_01 twins give Montant, the V7/V8/V10 twins Pourcentage)
+    // Issue 39, 017_TorveVia/src/RemiseTypeMapper: NonDefini (Remise_NonDefini, 3) stays dropped, no member at 3 (nor in the 015 twin)
     public enum RemiseTypeLigne
     {
         Montant = 0,

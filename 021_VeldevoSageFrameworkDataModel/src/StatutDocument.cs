@@ -34,6 +34,11 @@ namespace Veldevo.SageFramework.DataModel
     // Issue 32, Bll/_100C_V2/Helper/Gecomaes/DocumentHelper.5: Gagne stays dropped (no twin has a second status there)
     // Issue 32, Bll/_100C_V6/Helper/Gecomaes/DocumentHelper.5 (status rules, the fallback as the _100C_V10/_100C_V7/_100C_V8
     //     twins; the first commit names Archive apart): Accepte <- Attente (overrides Archive <- Attente there)
+    // Issue 39, 017_TorveVia/src/StatutMapper by the place of its Sage value (the stand-in's DocumentStatutType): Perdu <-
+    //     Transforme (3); Archive <- Associe (4). 015_LibraryOM100CV8/src/StatutMapper: Attente, Valide, Transforme, LivrePartiel,
+    //     Reappro (paired with DocumentStatutPaye 6, Annule 5, Lettre 7, Rembourse 8, Reappro 9) stay dropped: no member at 5-9;
+    //     read with the 017 twin, Valide is Confirme (mapped there to DocumentStatutValide) and Transforme is Perdu (the twin
+    //     pairs it with DocumentStatutTransforme, not Lettre)
     public enum StatutDocument
     {
         Saisie = 0,

@@ -1048,6 +1048,12 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureFournisseur, FactureComptabiliseeFournisseur; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- VirementEntreeStock,
     //     VirementSortieStock, DepreciationStock, PreparationFabrication, OrdreFabrication, BonFabrication
+    // Issue 39, 017_TorveVia/src/DocumentTransformatorOM (the rules and GetDomaineDocument, stock and internal groups in enum
+    //     order, 20-26 and 40-46): DepreciationDeStock <- Ajustement; PreparationDeFabricationStock <- DocumentFabricationPrevisionnel;
+    //     OrdreDeFabricationStock <- Fabrication; BonDeFabricationStock <- BonFabrication; DocumentInterne1..6 <- PlanIntervention,
+    //     IntervAtelier, IntervTerrain, IntervTeleService, IntervDevis, IntervForfait; SaisieDuRealise <- Demande (IntervDevis and
+    //     Demande override the DevisVente/DemandeAchat lines above there). 017_TorveVia/src/DocumentTypeHelper: SaisieDuRealise <-
+    //     INTERNE7 (DocumentTypeInterne7, 46, after Interne1..6)
     public enum TypeDocument
     {
         DevisVente = 0,
