@@ -699,20 +699,26 @@ namespace VeltaTra.Proxy.Tests
         /// <summary>
         /// With UseOM a sales invoice and a purchase preparation pass their status checkers (P_ORGAVEN row 11,
         /// P_ORGAACH row 10) and are written by the business objects: neither carries the framework's own creator
-        /// stamp, which its SQL path writes.
+        /// stamp, which its SQL path writes. A line takes its item family's tax (F_FAMCOMPTA) or the one it is given,
+        /// and its amounts; a valued line counts in its document's totals.
         /// </summary>
         [Fact]
         public void InvoiceAndPurchasePreparationWrittenThroughTheBusinessObjects()
         {
             var s = new DocumentService(om, t);
             (string, string) Relu(TypeDocument type, string numero) { var document = s.GetDocument(type, numero); return (document.Reference, document.Createur); }
+            (string, decimal, string, decimal, decimal) Lue(TypeDocument type, string numero) =>
+                s.GetListLigneDocument(type, numero).Cast<LigneArticle>().Select(o => (o.RefArticle, o.Quantite, o.CodeTaxe1, o.MontantHT, o.MontantTTC)).Single();
             string facture = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.FactureVente) { NumeroTiers = "ORLIANE", Date = new DateTime(2026, 5, 4), Reference = "FACT OM", IdDepot = 1 },
-                new List<LigneDocument> { new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 } }, true, U);
+                new List<LigneDocument> { new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1, EstValorise = true } }, true, U);
             Assert.Equal(("FACT OM", ""), Relu(TypeDocument.FactureVente, facture));
+            Assert.Equal(("BAAR01", 1m, "C20", 90m, 108m), Lue(TypeDocument.FactureVente, facture));
+            var totaux = s.GetDocument(TypeDocument.FactureVente, facture);
+            Assert.Equal((90m, 108m, 108m), (totaux.MontantHT, totaux.TotalTTC, totaux.NetAPayer));
             string preparation = s.InsertDocumentEtLignes(new DocumentAchat(TypeDocument.PreparationDeCommandeAchat) { NumeroTiers = "FARGENT", Date = new DateTime(2026, 5, 4), Reference = "PREPA OM", IdDepot = 1 },
-                new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, IdDepot = 1 } }, true, U);
+                new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, CodeTaxe1 = "D20", IdDepot = 1 } }, true, U);
             Assert.Equal(("PREPA OM", ""), Relu(TypeDocument.PreparationDeCommandeAchat, preparation));
-            Assert.Equal("BAAR01 3", s.GetListLigneDocument(TypeDocument.PreparationDeCommandeAchat, preparation).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.Quantite:0}").Single());
+            Assert.Equal(("BAAR01", 3m, "D20", 135m, 162m), Lue(TypeDocument.PreparationDeCommandeAchat, preparation));
         }
 
         private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>

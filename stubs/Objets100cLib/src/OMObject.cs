@@ -1,6 +1,8 @@
 // Stands in for the COM objects of Sage's Objets Métiers: one managed proxy (System.Runtime.Remoting RealProxy) answers
 // for every business-object interface. Properties live in a bag keyed by column name; Write() inserts or updates the
 // row of the object's table, Remove() deletes it, and object-valued properties are read back through their key column.
+// A line of a sales or purchase document takes its item's taxes, is valued and moves its depot's stock when written,
+// and its document's totals follow its lines.
 #if OM_V8_05
 namespace Objets100cLibV8_05
 #else
@@ -254,6 +256,9 @@ namespace Objets100cLib
                 case "get_Item":
                     // Remise[i] / Taxe[i] of a document line
                     return _owner.Part(returnType, _path + Convert.ToInt32(args[0]).ToString("00"));
+                case "set_Item" when Interface == typeof(ILigneTaxes):
+                    _owner.SetTaxe(Convert.ToInt32(args[0]), (OMObject)Of(args[1]));
+                    return null;
                 case "set_Item":
                     _owner.Set(_path + Convert.ToInt32(args[0]).ToString("00"), args[1]);
                     return null;
@@ -427,7 +432,55 @@ namespace Objets100cLib
                 {
                     Set("DL_PrixUnitaire", article.Get(EnteteDomaine() == 1 ? "AR_PrixAch" : "AR_PrixVen", typeof(double)));
                 }
+
+                SetTaxesArticle(article);
             }
+        }
+
+        /// <summary>
+        /// The item's taxes for a sales or purchase line, as the framework's SQL path finds them: the item's accounting
+        /// row for the document's domain and accounting category (the third party's when the document has none), else its
+        /// family's; each slot's current code from its change date on, its former code before.
+        /// </summary>
+        private void SetTaxesArticle(OMObject article)
+        {
+            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            int domaine = EnteteDomaine();
+            if (doc == null || domaine > 1)
+            {
+                return;
+            }
+
+            short categorie = (short)doc.Get("N_CatCompta", typeof(short));
+            if (categorie == 0 && Of(doc.Get("Tiers", typeof(IBOTiers3))) is OMObject tiers)
+            {
+                categorie = (short)tiers.Get("N_CatCompta", typeof(short));
+            }
+
+            var compta = Session.Select("F_ARTCOMPTA", Filter("AR_Ref", article.Key, "ACP_Type", (short)domaine, "ACP_Champ", categorie)).FirstOrDefault()
+                ?? Session.Select("F_FAMCOMPTA", Filter("FA_CodeFamille", article.Get("FA_CodeFamille", typeof(string)), "FCP_Type", (short)domaine, "FCP_Champ", categorie)).FirstOrDefault();
+            string prefixe = compta != null && compta.ContainsKey("ACP_Type") ? "ACP" : "FCP";
+            for (int i = 1; compta != null && i <= 3; i++)
+            {
+                object depuis = compta[prefixe + "_ComptaCPT_Date" + i];
+                string code = (depuis == null || (DateTime)doc.Get("DO_Date", typeof(DateTime)) >= Convert.ToDateTime(depuis) ? compta[prefixe + "_ComptaCPT_Taxe" + i] : compta[prefixe + "_ComptaCPT_TaxeAnc" + i]) as string;
+                var taxe = string.IsNullOrEmpty(code) ? null : Session.Select("F_TAXE", Filter("TA_Code", code)).FirstOrDefault();
+                if (taxe != null)
+                {
+                    SetTaxe(i, FromRow(Session, OMEntity.For(typeof(IBOTaxe3)), taxe));
+                }
+            }
+        }
+
+        /// <summary>Taxe[i] of a line: the tax's code, its type columns and its rate, signed as the framework's SQL path signs
+        /// it (a tax collected on a sale or deducted on a purchase counts positive).</summary>
+        private void SetTaxe(int i, OMObject taxe)
+        {
+            bool collectee = (short)taxe.Get("TA_Sens", typeof(short)) == 1;
+            Set("DL_CodeTaxe" + i, taxe.Get("TA_Code", typeof(string)));
+            Set("DL_Taxe" + i, (decimal)taxe.Get("TA_Taux", typeof(decimal)) * (collectee == (EnteteDomaine() == 0) ? 1 : -1));
+            Set("DL_TypeTaux" + i, taxe.Get("TA_TTaux", typeof(short)));
+            Set("DL_TypeTaxe" + i, taxe.Get("TA_Type", typeof(short)));
         }
 
         private OMObject ArticleOfGamme(object gamme)
@@ -496,6 +549,14 @@ namespace Objets100cLib
                 Complete();
             }
 
+            // an item line of a sales or purchase document: its amounts and stock movement, and what it moved before
+            bool ligne = Entity.Table == "F_DOCLIGNE" && OMEntity.DomaineOfType(Convert.ToInt32(Get("DO_Type", typeof(int)))) < 2;
+            var avant = ligne && IsPersisted ? Session.Select(Entity.Table, Filter("cbMarq", CbMarq)).FirstOrDefault() : null;
+            if (ligne && !string.IsNullOrEmpty(Get("AR_Ref", typeof(string)) as string))
+            {
+                Valoriser();
+            }
+
             var columns = Session.Columns(Entity.Table);
             var row = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (var column in IsPersisted ? _dirty : (IEnumerable<string>)Values.Keys)
@@ -529,7 +590,129 @@ namespace Objets100cLib
             }
 
             _dirty.Clear();
+            if (ligne)
+            {
+                Stocker(avant, -1);
+                Stocker(Values, 1);
+                Totaliser();
+            }
+
             AfterWrite();
+        }
+
+        private static decimal Dec(Dictionary<string, object> row, string column) =>
+            row.TryGetValue(column, out var value) && value != null && !(value is DBNull) ? Convert.ToDecimal(value) : 0m;
+
+        /// <summary>A line's taxes on an amount: a rate on the amount, a tax per unit on its quantity, a fixed tax as is.</summary>
+        private static decimal Taxe(Dictionary<string, object> ligne, decimal montant) => Enumerable.Range(1, 3).Sum(i => Dec(ligne, "DL_TypeTaux" + i) == 0
+            ? montant * Dec(ligne, "DL_Taxe" + i) / 100 : Dec(ligne, "DL_TypeTaux" + i) == 2 ? Dec(ligne, "DL_Qte") * Dec(ligne, "DL_Taxe" + i) : Dec(ligne, "DL_Taxe" + i));
+
+        /// <summary>What Write computes on an item line, as the framework's SQL path does: quantity × unit price less its
+        /// discounts, TTC by its taxes (a TTC line's HT from its TTC price), rounded to cents (prices to 6 places); its stock
+        /// movement by its document's type and provenance, and the unit cost it moves the stock at.</summary>
+        private void Valoriser()
+        {
+            decimal qte = Dec(Values, "DL_Qte");
+            bool ttc = Dec(Values, "DL_TTC") != 0;
+            decimal Taxes(decimal montant) => Taxe(Values, montant);
+            decimal Ht(decimal montantTtc) => (montantTtc - Taxes(0)) / (1 + Taxes(1) - Taxes(0));
+            decimal prix = Dec(Values, ttc ? "DL_PUTTC" : "DL_PrixUnitaire");
+            decimal net = prix * qte, signe = net >= 0 ? 1 : -1;
+            for (int i = 1; i <= 3; i++)
+            {
+                decimal remise = Dec(Values, "DL_Remise0" + i + "REM_Valeur");
+                switch ((int)Dec(Values, "DL_Remise0" + i + "REM_Type"))
+                {
+                    case 0: net -= remise * signe; break;
+                    case 1: net -= net * remise / 100; break;
+                    case 2: net -= remise * qte; break;
+                }
+            }
+
+            bool valorisee = prix != 0 && qte != 0;
+            decimal ht = valorisee ? Math.Round(ttc ? Ht(net) : net, 2) : 0;
+            Set(ttc ? "DL_PrixUnitaire" : "DL_PUTTC", valorisee ? Math.Round(ttc ? Ht(prix * qte) / qte : (prix * qte + Taxes(prix * qte)) / qte, ttc ? 6 : 2) : 0m);
+            Set("DL_MontantHT", ht);
+            Set("DL_MontantTTC", valorisee ? Math.Round(ttc ? net : ht + Taxes(ht), 2) : 0m);
+
+            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            bool suivi = Of(Get("Article", typeof(IBOArticle3))) is OMObject article && (short)article.Get("AR_SuiviStock", typeof(short)) != 0;
+            short mvt = suivi && doc != null ? MouvementStock(Convert.ToInt32(Get("DO_Type", typeof(int))), (short)doc.Get("DO_Provenance", typeof(short)), qte >= 0) : (short)0;
+            Set("DL_MvtStock", mvt);
+            if (mvt == 1 && EnteteDomaine() == 1)
+            {
+                Set("DL_CMUP", Math.Round(ht / (qte == 0 ? 1 : qte), 6));
+            }
+            else if ((mvt == 1 || mvt == 3) && Dec(Values, "DL_CMUP") == 0)
+            {
+                var stock = Session.Select("F_ARTSTOCK", Filter("AR_Ref", Get("AR_Ref", typeof(string)), "DE_No", Get("DE_No", typeof(int)))).FirstOrDefault();
+                Set("DL_CMUP", stock != null && Dec(stock, "AS_QteSto") > 0 ? Math.Round(Dec(stock, "AS_MontSto") / Dec(stock, "AS_QteSto"), 6) : Dec(((OMObject)Of(Get("Article", typeof(IBOArticle3)))).Values, "AR_PrixAch"));
+            }
+        }
+
+        /// <summary>DL_MvtStock as the framework's SQL path sets it: 1 quantity in, 2 value in, 3 quantity out, 4 value out,
+        /// by the document's type (an invoice's by its provenance: normal, return, credit) and the quantity's sign.</summary>
+        private static short MouvementStock(int type, short provenance, bool positive)
+        {
+            short entree = (short)(positive ? 1 : 3), sortie = (short)(positive ? 3 : 1), valeur = (short)(positive ? 4 : 2);
+            switch (type)
+            {
+                case 4: case 13: return entree;
+                case 3: case 14: return sortie;
+                case 6: return provenance == 0 ? sortie : provenance == 1 ? entree : (short)0;
+                case 15: return valeur;
+                case 16: return provenance == 0 ? entree : provenance == 1 ? sortie : provenance == 2 ? valeur : (short)0;
+                default: return 0;
+            }
+        }
+
+        /// <summary>What a line moves in its depot's stock (F_ARTSTOCK), made (sens 1) or taken back (sens -1): its quantity
+        /// at its unit cost, in or out; a value movement moves its HT amount only.</summary>
+        private void Stocker(Dictionary<string, object> ligne, int sens)
+        {
+            int mvt = ligne == null ? 0 : OMEntity.Int(ligne, "DL_MvtStock");
+            if (mvt == 0 || OMEntity.DomaineOfType(OMEntity.Int(ligne, "DO_Type")) > 1)
+            {
+                return;
+            }
+
+            decimal qte = mvt == 2 || mvt == 4 ? 0 : Math.Abs(Dec(ligne, "DL_Qte"));
+            decimal valeur = qte == 0 ? Math.Abs(Dec(ligne, "DL_MontantHT")) : Math.Round(qte * Dec(ligne, "DL_CMUP"), 2);
+            sens = mvt <= 2 ? sens : -sens;
+            var row = Session.Select("F_ARTSTOCK", Filter("AR_Ref", ligne["AR_Ref"], "DE_No", OMEntity.Int(ligne, "DE_No"))).FirstOrDefault();
+            var stock = row == null ? new OMObject(typeof(IBOArticleDepot3), Session) : FromRow(Session, OMEntity.For(typeof(IBOArticleDepot3)), row);
+            stock.Set("AR_Ref", ligne["AR_Ref"]);
+            stock.Set("DE_No", OMEntity.Int(ligne, "DE_No"));
+            stock.Set("AS_QteSto", (row == null ? 0 : Dec(row, "AS_QteSto")) + sens * qte);
+            stock.Set("AS_MontSto", (row == null ? 0 : Dec(row, "AS_MontSto")) + sens * valeur);
+            stock.Persist();
+        }
+
+        /// <summary>What Sage keeps on a sales or purchase document's header when its lines change, as the framework's SQL
+        /// path sums it: the HT and TTC of its valued item lines (less the header's discount rate), and the net to pay.</summary>
+        private void Totaliser()
+        {
+            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            if (doc == null || !doc.IsPersisted || OMEntity.DomaineOfType(Convert.ToInt32(doc.Get("DO_Type", typeof(int)))) > 1)
+            {
+                return;
+            }
+
+            var lignes = Session.Select("F_DOCLIGNE", Filter("DO_Type", doc.Get("DO_Type", typeof(short)), "DO_Piece", doc.Get("DO_Piece", typeof(string))), null)
+                .Where(l => OMEntity.Int(l, "DL_Valorise") == 1 && !string.IsNullOrEmpty(l["AR_Ref"] as string)).ToList();
+            decimal escompte = 1 - (decimal)doc.Get("DO_TxEscompte", typeof(decimal)) / 100;
+            decimal ttc = lignes.Sum(l => OMEntity.Int(l, "DL_TTC") == 1 ? Dec(l, "DL_MontantTTC") : Dec(l, "DL_MontantHT") * escompte + Taxe(l, Dec(l, "DL_MontantHT") * escompte));
+            var totaux = new Dictionary<string, object>
+            {
+                { "DO_TotalHT", lignes.Sum(l => Dec(l, "DL_MontantHT")) }, { "DO_TotalHTNet", Math.Round(lignes.Sum(l => Dec(l, "DL_MontantHT")) * escompte, 2) },
+                { "DO_TotalTTC", Math.Round(ttc, 2) }, { "DO_NetAPayer", Math.Round(ttc, 2) },
+            };
+            foreach (var total in totaux)
+            {
+                doc.Values[total.Key] = total.Value;
+            }
+
+            Session.Update("F_DOCENTETE", doc.CbMarq, totaux);
         }
 
         /// <summary>What Sage fills in on a new row: numbers, the document a line belongs to, dates.</summary>
@@ -675,15 +858,27 @@ namespace Objets100cLib
                 return;
             }
 
+            // what the lines moved in stock goes back
+            var lignes = Entity.Table == "F_DOCENTETE" ? Filter("DO_Type", Get("DO_Type", typeof(short)), "DO_Piece", Get("DO_Piece", typeof(string)))
+                : Entity.Table == "F_DOCLIGNE" ? Filter("cbMarq", CbMarq) : null;
+            foreach (var ligne in lignes == null ? new List<Dictionary<string, object>>() : Session.Select("F_DOCLIGNE", lignes))
+            {
+                Stocker(ligne, -1);
+            }
+
             if (Entity.Table == "F_DOCENTETE")
             {
-                Session.Delete("F_DOCLIGNE", Filter("DO_Type", Get("DO_Type", typeof(short)), "DO_Piece", Get("DO_Piece", typeof(string))));
+                Session.Delete("F_DOCLIGNE", lignes);
             }
 
             Session.Delete(Entity.Table, Filter("cbMarq", CbMarq));
             Session.Forget(Entity.Table, CbMarq);
             CbMarq = 0;
             Values.Remove("cbMarq");
+            if (Entity.Table == "F_DOCLIGNE")
+            {
+                Totaliser();
+            }
         }
 
         private void Reload()
