@@ -65,7 +65,7 @@ namespace VeltaTra.Proxy.Tests
                 Title = "OM", SageVersion = VersionSage.V100C_V12, AuthenticationType = AuthenticationType.SqlServer, UseOM = true,
                 DbServerName = "localhost", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
             });
-            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService")
+            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService" || o.ServiceName == "EcritureService")
                 .Select(o => new ConfigSageService("OM", o.ServiceInterface, o.ServiceType, o.ServiceName, o.Category)).ToList());
             InstallObjetsMetiers();
             string directory = Environment.CurrentDirectory;
@@ -719,6 +719,22 @@ namespace VeltaTra.Proxy.Tests
                 new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, CodeTaxe1 = "D20", IdDepot = 1 } }, true, U);
             Assert.Equal(("PREPA OM", ""), Relu(TypeDocument.PreparationDeCommandeAchat, preparation));
             Assert.Equal(("BAAR01", 3m, "D20", 135m, 162m), Lue(TypeDocument.PreparationDeCommandeAchat, preparation));
+        }
+
+        /// <summary>With UseOM a piece goes through the encoder process, which refuses an unbalanced one and writes none of its entries.</summary>
+        [Fact]
+        public void UnbalancedPieceRefusedByTheBusinessObjects()
+        {
+            var s = new EcritureService(om, t);
+            var d = new DateTime(2026, 5, 12);
+            List<Ecriture> Piece(decimal credit) => new List<Ecriture>
+            {
+                new Ecriture { CodeJournal = "OD", DateEcriture = d, NumeroFacture = "OD OM", Intitule = "OD OM", CompteGeneral = "411000", NumeroTiers = "ORLIANE", Montant = 100, Sens = SensEcriture.Debit, DateEcheance = d.AddDays(30) },
+                new Ecriture { CodeJournal = "OD", DateEcriture = d, NumeroFacture = "OD OM", Intitule = "OD OM", CompteGeneral = "707000", Montant = credit, Sens = SensEcriture.Credit },
+            };
+            Assert.Contains("équilibrée", Assert.ThrowsAny<FaultException>(() => s.InsertEcritures(Piece(90), null, U)).Message);
+            Assert.Empty(s.GetListEcritures(Eq("NumeroFacture", "OD OM"), null, 1, 10, false));
+            Assert.Equal(2, s.InsertEcritures(Piece(100), null, U).Count);
         }
 
         private static LigneDocument Ligne(TypeDocument type, string refArticle, decimal quantite, decimal prix, string codeTaxe) =>

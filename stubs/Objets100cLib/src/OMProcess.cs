@@ -1,5 +1,5 @@
 // Stands in for the processes (IPM*) of Sage's Objets Métiers: document entry writes the header then its lines,
-// Encoder writes the journal entries, Lettrer letters balanced entries, DocTransferer writes a depot-to-depot document,
+// Encoder writes a balanced piece's entries, Lettrer letters balanced entries, DocTransferer writes a depot-to-depot document,
 // DocTransformer copies the lines it is given into a document of the next type and takes them off the source.
 #if OM_V8_05
 namespace Objets100cLibV8_05
@@ -69,6 +69,8 @@ namespace Objets100cLib
         private List<string> Check()
         {
             var errors = new List<string>();
+            decimal solde = _entries.Sum(e => ((EcritureSensType)e.Get("EC_Sens", typeof(EcritureSensType)) == EcritureSensType.EcritureSensTypeDebit ? 1 : -1)
+                * Convert.ToDecimal(e.Get("EC_Montant", typeof(double))));
             if (Interface == typeof(IPMLettrer))
             {
                 if (_entries.Count < 2)
@@ -76,12 +78,14 @@ namespace Objets100cLib
                     errors.Add("Le lettrage demande au moins deux écritures !");
                 }
 
-                decimal solde = _entries.Sum(e => ((EcritureSensType)e.Get("EC_Sens", typeof(EcritureSensType)) == EcritureSensType.EcritureSensTypeDebit ? 1 : -1)
-                    * Convert.ToDecimal(e.Get("EC_Montant", typeof(double))));
                 if (Math.Round(solde, 2) != 0)
                 {
                     errors.Add("Les écritures à lettrer ne sont pas équilibrées !");
                 }
+            }
+            else if (Interface == typeof(IPMEncoder) && Math.Round(solde, 2) != 0)
+            {
+                errors.Add("La pièce n'est pas équilibrée : débit et crédit diffèrent de " + Math.Abs(Math.Round(solde, 2)) + " !");
             }
 
             return errors;
