@@ -65,7 +65,7 @@ namespace VeltaTra.Proxy.Tests
                 Title = "OM", SageVersion = VersionSage.V100C_V12, AuthenticationType = AuthenticationType.SqlServer, UseOM = true,
                 DbServerName = "localhost", DbName = "SAGEDEMO", UserName = "sa", Password = "Sage100!", Token = Token, IsActive = true
             });
-            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => o.ServiceName == "DocumentService" || o.ServiceName == "CompteAnalytiqueService")
+            configuration.SaveConfigSageService("OM", configuration.GetDefaultListConfigSageService().Where(o => new[] { "DocumentService", "CompteAnalytiqueService", "EcritureService" }.Contains(o.ServiceName))
                 .Select(o => new ConfigSageService("OM", o.ServiceInterface, o.ServiceType, o.ServiceName, o.Category)).ToList());
             InstallObjetsMetiers();
             string directory = Environment.CurrentDirectory;
@@ -699,20 +699,42 @@ namespace VeltaTra.Proxy.Tests
         /// <summary>
         /// With UseOM a sales invoice and a purchase preparation pass their status checkers (P_ORGAVEN row 11,
         /// P_ORGAACH row 10) and are written by the business objects: neither carries the framework's own creator
-        /// stamp, which its SQL path writes.
+        /// stamp, which its SQL path writes. A line takes its item family's tax (F_FAMCOMPTA) or the one it is given,
+        /// and its amounts; a valued line counts in its document's totals.
         /// </summary>
         [Fact]
         public void InvoiceAndPurchasePreparationWrittenThroughTheBusinessObjects()
         {
             var s = new DocumentService(om, t);
             (string, string) Relu(TypeDocument type, string numero) { var document = s.GetDocument(type, numero); return (document.Reference, document.Createur); }
+            (string, decimal, string, decimal, decimal) Lue(TypeDocument type, string numero) =>
+                s.GetListLigneDocument(type, numero).Cast<LigneArticle>().Select(o => (o.RefArticle, o.Quantite, o.CodeTaxe1, o.MontantHT, o.MontantTTC)).Single();
             string facture = s.InsertDocumentEtLignes(new DocumentVente(TypeDocument.FactureVente) { NumeroTiers = "ORLIANE", Date = new DateTime(2026, 5, 4), Reference = "FACT OM", IdDepot = 1 },
-                new List<LigneDocument> { new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 } }, true, U);
+                new List<LigneDocument> { new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1, EstValorise = true } }, true, U);
             Assert.Equal(("FACT OM", ""), Relu(TypeDocument.FactureVente, facture));
+            Assert.Equal(("BAAR01", 1m, "C20", 90m, 108m), Lue(TypeDocument.FactureVente, facture));
+            var totaux = s.GetDocument(TypeDocument.FactureVente, facture);
+            Assert.Equal((90m, 108m, 108m), (totaux.MontantHT, totaux.TotalTTC, totaux.NetAPayer));
             string preparation = s.InsertDocumentEtLignes(new DocumentAchat(TypeDocument.PreparationDeCommandeAchat) { NumeroTiers = "FARGENT", Date = new DateTime(2026, 5, 4), Reference = "PREPA OM", IdDepot = 1 },
-                new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, IdDepot = 1 } }, true, U);
+                new List<LigneDocument> { new LigneArticle(TypeDocument.PreparationDeCommandeAchat) { RefArticle = "BAAR01", Quantite = 3, PrixUnitaire = 45, CodeTaxe1 = "D20", IdDepot = 1 } }, true, U);
             Assert.Equal(("PREPA OM", ""), Relu(TypeDocument.PreparationDeCommandeAchat, preparation));
-            Assert.Equal("BAAR01 3", s.GetListLigneDocument(TypeDocument.PreparationDeCommandeAchat, preparation).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.Quantite:0}").Single());
+            Assert.Equal(("BAAR01", 3m, "D20", 135m, 162m), Lue(TypeDocument.PreparationDeCommandeAchat, preparation));
+        }
+
+        /// <summary>With UseOM a piece goes through the encoder process, which refuses an unbalanced one and writes none of its entries.</summary>
+        [Fact]
+        public void UnbalancedPieceRefusedByTheBusinessObjects()
+        {
+            var s = new EcritureService(om, t);
+            var d = new DateTime(2026, 5, 12);
+            List<Ecriture> Piece(decimal credit) => new List<Ecriture>
+            {
+                new Ecriture { CodeJournal = "OD", DateEcriture = d, NumeroFacture = "OD OM", Intitule = "OD OM", CompteGeneral = "411000", NumeroTiers = "ORLIANE", Montant = 100, Sens = SensEcriture.Debit, DateEcheance = d.AddDays(30) },
+                new Ecriture { CodeJournal = "OD", DateEcriture = d, NumeroFacture = "OD OM", Intitule = "OD OM", CompteGeneral = "707000", Montant = credit, Sens = SensEcriture.Credit },
+            };
+            Assert.Contains("équilibrée", Assert.ThrowsAny<FaultException>(() => s.InsertEcritures(Piece(90), null, U)).Message);
+            Assert.Empty(s.GetListEcritures(Eq("NumeroFacture", "OD OM"), null, 1, 10, false));
+            Assert.Equal(2, s.InsertEcritures(Piece(100), null, U).Count);
         }
 
         /// <summary>
