@@ -16,9 +16,8 @@ namespace VeltaTra.Model.DataContract
         /// Every new transfer line is tagged as a depot-to-depot stock transfer. Callers that need
         /// another type must overwrite it afterwards.
         /// </summary>
-        public LigneDepotDepot()
+        public LigneDepotDepot() : base(TypeDocument.VirementDeDepotDepotStock)
         {
-            TypeDocument = TypeDocument.VirementDeDepotDepotStock;
         }
 
         /// <summary>
