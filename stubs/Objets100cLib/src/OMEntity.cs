@@ -41,6 +41,9 @@ namespace Objets100cLib
             { "ArticleComposant", new[] { "NO_RefDet" } },
             { "Depot", new[] { "DE_No" } },
             { "DepotStockage", new[] { "DE_No" } },
+            // a transfer's header keeps its origin depot in DE_No and its destination depot's number in DO_Tiers
+            { "DepotOrigine", new[] { "DE_No" } },
+            { "DepotDestination", new[] { "DO_Tiers" } },
             { "DefaultEmplacement", new[] { "DP_NoDefaut" } },
             { "Journal", new[] { "JO_Num" } },
             { "Taxe", new[] { "TA_Code" } },
@@ -87,6 +90,7 @@ namespace Objets100cLib
             { "DateFabrication", new[] { "LS_Fabrication" } },
             { "QteReserved", new[] { "LS_QteRes" } },
             { "Compteur", new[] { "AG_No" } },
+            { "Emplacement_IsMulti", new[] { "P_GestionMulti" } },
         };
 
         private static readonly List<OMEntity> All = new List<OMEntity>
@@ -126,7 +130,8 @@ namespace Objets100cLib
             Param(typeof(IBPAnalyse), "P_ANALYSE", "A"),
             Param(typeof(IBPSoucheVente), "P_SOUCHEVENTE", "S"),
             Param(typeof(IBPSoucheAchat), "P_SOUCHEACHAT", "S"),
-            Param(typeof(IBPDossierParamCial), "P_DOSSIERCIAL", "D"),
+            // the commercial settings the business objects answer from (multi-location: P_GestionMulti, as the framework reads it)
+            Param(typeof(IBPDossierParamCial), "P_PARAMETRECIAL", "P"),
             Param(typeof(IBPParamDocInterne), "P_INTERNE", "D"),
             Param(typeof(IBICategorieCompta), "P_CATCOMPTA", "CA"),
         };

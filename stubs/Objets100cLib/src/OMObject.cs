@@ -374,7 +374,8 @@ namespace Objets100cLib
                 return index >= 1 && index <= items.Count ? items[index - 1].Proxy : null;
             }
 
-            var row = Session.Select(entity.Table, Filter(keyColumn, key)).FirstOrDefault();
+            // a key kept as text (a transfer's destination depot in DO_Tiers) is read back in its key column's type
+            var row = Session.Select(entity.Table, Filter(keyColumn, Session.Columns(entity.Table).TryGetValue(keyColumn, out var keyType) ? To(key, keyType) : key)).FirstOrDefault();
             return row == null ? null : FromRow(Session, entity, row).Proxy;
         }
 
@@ -397,7 +398,7 @@ namespace Objets100cLib
             if (target != null)
             {
                 Values["@" + column] = value;
-                Values[column] = target.Key;
+                Values[column] = Entity != null && Session.Columns(Entity.Table).TryGetValue(column, out var type) && type == typeof(string) ? Convert.ToString(target.Key) : target.Key;
             }
             else
             {

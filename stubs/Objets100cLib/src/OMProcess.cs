@@ -187,7 +187,7 @@ namespace Objets100cLib
             if (Interface == typeof(IPMDocument) || Interface == typeof(IPMDocTransferer))
             {
                 _document?.Persist();
-                _results.AddRange(_lignes);
+                _results.AddRange(Interface == typeof(IPMDocTransferer) ? Transferer() : _lignes);
             }
             else if (Interface == typeof(IPMEncoder))
             {
@@ -222,6 +222,84 @@ namespace Objets100cLib
             else if (Interface == typeof(IPMDocTransformer))
             {
                 Transformer();
+            }
+        }
+
+        /// <summary>
+        /// A transfer's lines, written: each line set on the process leaves the document's origin depot, from the origin
+        /// location given to the process (else the depot's default one), and a line like it enters the destination depot
+        /// at its location; both are valued at the origin's unit cost and move the depot's and the location's stock.
+        /// </summary>
+        private List<object> Transferer()
+        {
+            var document = (IBODocumentStock3)_document.Proxy;
+            var lignes = new List<object>();
+            foreach (var item in _lignes)
+            {
+                var sortie = (OMObject)Of(item);
+                var entree = (OMObject)Of(document.FactoryDocumentLigne.Create());
+                foreach (var pair in sortie.Values.Where(v => !v.Key.StartsWith("@", StringComparison.Ordinal)).ToList())
+                {
+                    entree.Set(pair.Key, pair.Value);
+                }
+
+                var stock = Session.Select("F_ARTSTOCK", Cle(sortie, document.DepotOrigine)).FirstOrDefault();
+                decimal qteSto = stock == null ? 0 : Convert.ToDecimal(stock["AS_QteSto"] ?? 0m);
+                decimal cmup = qteSto > 0 ? Math.Round(Convert.ToDecimal(stock["AS_MontSto"] ?? 0m) / qteSto, 6)
+                    : (decimal)((OMObject)Of(((IBODocumentLigne3)sortie.Proxy).Article)).Get("AR_PrixAch", typeof(decimal));
+                decimal valeur = Math.Round(Convert.ToDecimal(sortie.Get("DL_Qte", typeof(double))) * cmup, 2);
+                Mouvementer(sortie, document.DepotOrigine, Get("DepotEmplOrigine", typeof(IBODepotEmplacement)) as IBODepotEmplacement, 3, -1, cmup, valeur);
+                Mouvementer(entree, document.DepotDestination, Get("DepotEmplDest", typeof(IBODepotEmplacement)) as IBODepotEmplacement, 1, 1, cmup, valeur);
+                lignes.Add(sortie.Proxy);
+                lignes.Add(entree.Proxy);
+            }
+
+            return lignes;
+        }
+
+        /// <summary>A transfer line written in its depot and location, and what it moves there: in (sens 1) or out (-1).</summary>
+        private void Mouvementer(OMObject ligne, IBODepot3 depot, IBODepotEmplacement emplacement, short mouvement, int sens, decimal cmup, decimal valeur)
+        {
+            ligne.Set("Depot", depot);
+            ligne.Set("DL_MvtStock", mouvement);
+            ligne.Set("DL_CMUP", cmup);
+            ligne.Set("DL_PrixUnitaire", cmup);
+            ligne.Set("DL_MontantHT", valeur);
+            ligne.Persist();
+            decimal qte = Convert.ToDecimal(ligne.Get("DL_Qte", typeof(double)));
+            Ajouter("F_ARTSTOCK", Cle(ligne, depot), "AS_QteSto", sens * qte, "AS_MontSto", sens * valeur);
+            if (Of(emplacement ?? depot.DefaultEmplacement) is OMObject empl)
+            {
+                var cle = Cle(ligne, depot);
+                cle.Add(new KeyValuePair<string, object>("DP_No", empl.Key));
+                Ajouter("F_ARTSTOCKEMPL", cle, "AE_QteSto", sens * qte);
+                Session.Insert("F_DOCLIGNEEMPL", new Dictionary<string, object> { { "DL_No", ligne.Get("DL_No", typeof(int)) }, { "DP_No", empl.Key }, { "DL_Qte", qte }, { "DL_QteAControler", 0m } });
+            }
+        }
+
+        private static List<KeyValuePair<string, object>> Cle(OMObject ligne, IBODepot3 depot) => new List<KeyValuePair<string, object>>
+        {
+            new KeyValuePair<string, object>("AR_Ref", ligne.Get("AR_Ref", typeof(string))), new KeyValuePair<string, object>("DE_No", ((OMObject)Of(depot)).Key),
+        };
+
+        /// <summary>Adds to a stock row's quantity (and value); the row is made when the item has none there.</summary>
+        private void Ajouter(string table, List<KeyValuePair<string, object>> cle, string quantite, decimal qte, string montant = null, decimal valeur = 0)
+        {
+            var row = Session.Select(table, cle).FirstOrDefault();
+            var values = row == null ? cle.ToDictionary(p => p.Key, p => p.Value) : new Dictionary<string, object>();
+            values[quantite] = Convert.ToDecimal(row?[quantite] ?? 0m) + qte;
+            if (montant != null)
+            {
+                values[montant] = Convert.ToDecimal(row?[montant] ?? 0m) + valeur;
+            }
+
+            if (row == null)
+            {
+                Session.Insert(table, values);
+            }
+            else
+            {
+                Session.Update(table, Convert.ToInt32(row["cbMarq"]), values);
             }
         }
 
