@@ -743,6 +743,49 @@ namespace VeltaTra.Proxy.Tests
             Assert.Equal(("FARGENT", 435m, 522m), (document.NumeroTiers, document.MontantHT, document.TotalTTC));
         }
 
+        private static DocumentDepotDepot Virement(string reference) => new DocumentDepotDepot(TypeDocument.VirementDeDepotDepotStock)
+            { IdDepotOrigine = 1, IdDepotDestination = 2, IdDepot = 1, NumeroTiers = "2", Date = new DateTime(2026, 5, 4), Reference = reference };
+
+        private static List<LigneDocument> LignesVirement(string refArticle) =>
+            new List<LigneDocument> { new LigneDepotDepot { RefArticle = refArticle, Quantite = 2, IdDepot = 1, IdEmplacementOrigine = 1, IdEmplacementDestination = 3 } };
+
+        private decimal[] StockBaar01() => new[] { 1, 2 }.Select(o => new StockService(a, t).GetStockByRefArticle("BAAR01", o).QteStock).ToArray();
+
+        /// <summary>
+        /// A depot-to-depot transfer line reaches the framework with its stock domain; without the business objects the
+        /// framework's SQL path takes no transfer line (the same answer for an unknown item) and nothing moves.
+        /// </summary>
+        [Fact]
+        public void StockTransferReachesTheSqlPathWithItsStockDomain()
+        {
+            var s = new DocumentService(a, t);
+            var stock = StockBaar01();
+            foreach (var article in new[] { "BAAR01", "INCONNU" })
+                Assert.Equal("Le traitement de lignes dans les documents de type 'VirementDeDepotDepotStock' n'est pas prise en charge dans cette version du framework !",
+                    Assert.Throws<FaultException<ExceptionDetail>>(() => s.InsertDocumentEtLignes(Virement("VIR SQL"), LignesVirement(article), true, U)).Message);
+            Assert.Equal(stock, StockBaar01());
+        }
+
+        /// <summary>
+        /// With UseOM the transfer goes through the business objects' transfer process: the header keeps its destination
+        /// depot, the item leaves depot 1 and enters depot 2, and the stock follows; an unknown item answers the
+        /// framework's message.
+        /// </summary>
+        [Fact]
+        public void StockTransferWrittenThroughTheBusinessObjects()
+        {
+            var s = new DocumentService(om, t);
+            var stock = StockBaar01();
+            string numero = s.InsertDocumentEtLignes(Virement("VIR OM"), LignesVirement("BAAR01"), true, U);
+            var document = (DocumentDepotDepot)s.GetDocument(TypeDocument.VirementDeDepotDepotStock, numero);
+            Assert.Equal(("VIR OM", 1, 2), (document.Reference, document.IdDepotOrigine, document.IdDepotDestination));
+            Assert.Equal(new[] { "BAAR01 1 2", "BAAR01 2 2" },
+                s.GetListLigneDocument(TypeDocument.VirementDeDepotDepotStock, numero).Cast<LigneArticle>().Select(o => $"{o.RefArticle} {o.IdDepot} {o.Quantite:0}").OrderBy(o => o));
+            Assert.Equal(new[] { stock[0] - 2, stock[1] + 2 }, StockBaar01());
+            Assert.Equal("L'article 'INCONNU' n'existe pas !",
+                Assert.Throws<FaultException<ExceptionDetail>>(() => s.InsertDocumentEtLignes(Virement("VIR INCONNU"), LignesVirement("INCONNU"), true, U)).Message);
+        }
+
         [Fact]
         public void WrongTokenIsRefused() =>
             Assert.ThrowsAny<CommunicationException>(() => new PaysService(a, "faux").GetList());
