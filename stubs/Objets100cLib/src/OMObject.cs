@@ -384,6 +384,9 @@ namespace Objets100cLib
             return row == null ? null : FromRow(Session, entity, row).Proxy;
         }
 
+        /// <summary>The document a line belongs to: the one it is created from, else the one its row names.</summary>
+        private OMObject DocumentOfLine() => Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+
         private object ReadDocumentOfLine()
         {
             var row = Session.Select("F_DOCENTETE", Filter("DO_Type", Get("DO_Type", typeof(short)), "DO_Piece", Get("DO_Piece", typeof(string)))).FirstOrDefault();
@@ -445,7 +448,7 @@ namespace Objets100cLib
         /// </summary>
         private void SetTaxesArticle(OMObject article)
         {
-            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            var doc = DocumentOfLine();
             int domaine = EnteteDomaine();
             if (doc == null || domaine > 1)
             {
@@ -636,7 +639,7 @@ namespace Objets100cLib
             Set("DL_MontantHT", ht);
             Set("DL_MontantTTC", valorisee ? Math.Round(ttc ? net : ht + Taxes(ht), 2) : 0m);
 
-            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            var doc = DocumentOfLine();
             bool suivi = Of(Get("Article", typeof(IBOArticle3))) is OMObject article && (short)article.Get("AR_SuiviStock", typeof(short)) != 0;
             short mvt = suivi && doc != null ? MouvementStock(Convert.ToInt32(Get("DO_Type", typeof(int))), (short)doc.Get("DO_Provenance", typeof(short)), qte >= 0) : (short)0;
             Set("DL_MvtStock", mvt);
@@ -646,9 +649,15 @@ namespace Objets100cLib
             }
             else if ((mvt == 1 || mvt == 3) && Dec(Values, "DL_CMUP") == 0)
             {
-                var stock = Session.Select("F_ARTSTOCK", Filter("AR_Ref", Get("AR_Ref", typeof(string)), "DE_No", Get("DE_No", typeof(int)))).FirstOrDefault();
-                Set("DL_CMUP", stock != null && Dec(stock, "AS_QteSto") > 0 ? Math.Round(Dec(stock, "AS_MontSto") / Dec(stock, "AS_QteSto"), 6) : Dec(((OMObject)Of(Get("Article", typeof(IBOArticle3)))).Values, "AR_PrixAch"));
+                Set("DL_CMUP", CoutUnitaire(Get("AR_Ref", typeof(string)), Get("DE_No", typeof(int)), (OMObject)Of(Get("Article", typeof(IBOArticle3)))));
             }
+        }
+
+        /// <summary>The unit cost an item leaves a depot at: the depot's stock value over its quantity, else the item's purchase price.</summary>
+        protected decimal CoutUnitaire(object refArticle, object depot, OMObject article)
+        {
+            var stock = Session.Select("F_ARTSTOCK", Filter("AR_Ref", refArticle, "DE_No", depot)).FirstOrDefault();
+            return stock != null && Dec(stock, "AS_QteSto") > 0 ? Math.Round(Dec(stock, "AS_MontSto") / Dec(stock, "AS_QteSto"), 6) : (decimal)article.Get("AR_PrixAch", typeof(decimal));
         }
 
         /// <summary>DL_MvtStock as the framework's SQL path sets it: 1 quantity in, 2 value in, 3 quantity out, 4 value out,
@@ -680,20 +689,43 @@ namespace Objets100cLib
             decimal qte = mvt == 2 || mvt == 4 ? 0 : Math.Abs(Dec(ligne, "DL_Qte"));
             decimal valeur = qte == 0 ? Math.Abs(Dec(ligne, "DL_MontantHT")) : Math.Round(qte * Dec(ligne, "DL_CMUP"), 2);
             sens = mvt <= 2 ? sens : -sens;
-            var row = Session.Select("F_ARTSTOCK", Filter("AR_Ref", ligne["AR_Ref"], "DE_No", OMEntity.Int(ligne, "DE_No"))).FirstOrDefault();
-            var stock = row == null ? new OMObject(typeof(IBOArticleDepot3), Session) : FromRow(Session, OMEntity.For(typeof(IBOArticleDepot3)), row);
-            stock.Set("AR_Ref", ligne["AR_Ref"]);
-            stock.Set("DE_No", OMEntity.Int(ligne, "DE_No"));
-            stock.Set("AS_QteSto", (row == null ? 0 : Dec(row, "AS_QteSto")) + sens * qte);
-            stock.Set("AS_MontSto", (row == null ? 0 : Dec(row, "AS_MontSto")) + sens * valeur);
-            stock.Persist();
+            Ajouter("F_ARTSTOCK", Filter("AR_Ref", ligne["AR_Ref"], "DE_No", OMEntity.Int(ligne, "DE_No")), "AS_QteSto", sens * qte, "AS_MontSto", sens * valeur);
+        }
+
+        /// <summary>Adds to a stock row's quantity (and value), and to the object read from it; the row is made when the item
+        /// has none there.</summary>
+        protected void Ajouter(string table, List<KeyValuePair<string, object>> cle, string quantite, decimal qte, string montant = null, decimal valeur = 0)
+        {
+            var row = Session.Select(table, cle).FirstOrDefault();
+            var values = row == null ? cle.ToDictionary(p => p.Key, p => p.Value) : new Dictionary<string, object>();
+            values[quantite] = (row == null ? 0 : Dec(row, quantite)) + qte;
+            if (montant != null)
+            {
+                values[montant] = (row == null ? 0 : Dec(row, montant)) + valeur;
+            }
+
+            if (row == null)
+            {
+                Session.Insert(table, values);
+                return;
+            }
+
+            int cbMarq = Convert.ToInt32(row["cbMarq"]);
+            Session.Update(table, cbMarq, values);
+            if (Session.Identity(table, cbMarq) is OMObject known)
+            {
+                foreach (var value in values)
+                {
+                    known.Values[value.Key] = value.Value;
+                }
+            }
         }
 
         /// <summary>What Sage keeps on a sales or purchase document's header when its lines change, as the framework's SQL
         /// path sums it: the HT and TTC of its valued item lines (less the header's discount rate), and the net to pay.</summary>
         private void Totaliser()
         {
-            var doc = Parent as OMObject ?? Of(ReadDocumentOfLine()) as OMObject;
+            var doc = DocumentOfLine();
             if (doc == null || !doc.IsPersisted || OMEntity.DomaineOfType(Convert.ToInt32(doc.Get("DO_Type", typeof(int)))) > 1)
             {
                 return;

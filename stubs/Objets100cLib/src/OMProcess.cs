@@ -247,10 +247,7 @@ namespace Objets100cLib
                     entree.Set(pair.Key, pair.Value);
                 }
 
-                var stock = Session.Select("F_ARTSTOCK", Cle(sortie, document.DepotOrigine)).FirstOrDefault();
-                decimal qteSto = stock == null ? 0 : Convert.ToDecimal(stock["AS_QteSto"] ?? 0m);
-                decimal cmup = qteSto > 0 ? Math.Round(Convert.ToDecimal(stock["AS_MontSto"] ?? 0m) / qteSto, 6)
-                    : (decimal)((OMObject)Of(((IBODocumentLigne3)sortie.Proxy).Article)).Get("AR_PrixAch", typeof(decimal));
+                decimal cmup = CoutUnitaire(sortie.Get("AR_Ref", typeof(string)), ((OMObject)Of(document.DepotOrigine)).Key, (OMObject)Of(((IBODocumentLigne3)sortie.Proxy).Article));
                 decimal valeur = Math.Round(Convert.ToDecimal(sortie.Get("DL_Qte", typeof(double))) * cmup, 2);
                 Mouvementer(sortie, document.DepotOrigine, Get("DepotEmplOrigine", typeof(IBODepotEmplacement)) as IBODepotEmplacement, 3, -1, cmup, valeur);
                 Mouvementer(entree, document.DepotDestination, Get("DepotEmplDest", typeof(IBODepotEmplacement)) as IBODepotEmplacement, 1, 1, cmup, valeur);
@@ -285,27 +282,6 @@ namespace Objets100cLib
         {
             new KeyValuePair<string, object>("AR_Ref", ligne.Get("AR_Ref", typeof(string))), new KeyValuePair<string, object>("DE_No", ((OMObject)Of(depot)).Key),
         };
-
-        /// <summary>Adds to a stock row's quantity (and value); the row is made when the item has none there.</summary>
-        private void Ajouter(string table, List<KeyValuePair<string, object>> cle, string quantite, decimal qte, string montant = null, decimal valeur = 0)
-        {
-            var row = Session.Select(table, cle).FirstOrDefault();
-            var values = row == null ? cle.ToDictionary(p => p.Key, p => p.Value) : new Dictionary<string, object>();
-            values[quantite] = Convert.ToDecimal(row?[quantite] ?? 0m) + qte;
-            if (montant != null)
-            {
-                values[montant] = Convert.ToDecimal(row?[montant] ?? 0m) + valeur;
-            }
-
-            if (row == null)
-            {
-                Session.Insert(table, values);
-            }
-            else
-            {
-                Session.Update(table, Convert.ToInt32(row["cbMarq"]), values);
-            }
-        }
 
         private void Lettrer()
         {
