@@ -144,8 +144,8 @@ namespace SageFramework2.BL.Commons.Mappers
             string comparisonOperator = null;
 
             var value = criteria.Value;
-            // Names missing from FieldDico are used as column names unchanged and are only wrapped
-            // in [ ], never parameterized.
+            // Names missing from FieldDico are used as column names with any ] doubled and are
+            // only wrapped in [ ], never parameterized.
             string fieldDbName = this.GetDbFieldName(criteria.FieldName);
 
             switch (criteria.Operator)
@@ -346,7 +346,7 @@ namespace SageFramework2.BL.Commons.Mappers
             string fieldName = null;
             if (!this.FieldDico.TryGetValue(blFieldName, out fieldName))
             {
-                fieldName = blFieldName;
+                fieldName = blFieldName.Replace("]", "]]");
             }
 
             return fieldName;
