@@ -186,7 +186,7 @@ namespace SageFramework2.BL.Commons.Mappers
             if (dbObject == null) { throw new ArgumentNullException("dbObject", "L'instance de " + typeof(DbObjectType).Name + " n'est pas initialisée pour le processus d'insertion !"); }
 
             // Si Manager est setté: ne pas sauvegarder les champs file dans le métier
-            this.MapToDbObject(blObject, dbObject);
+            this.MapToDbObject(blObject, dbObject, useSageProcess);
 
             this.ManageCreationData(dbObject, guidCreateur);
 
