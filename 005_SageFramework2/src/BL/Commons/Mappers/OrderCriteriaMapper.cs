@@ -47,9 +47,9 @@ namespace SageFramework2.BL.Commons.Mappers
             else if (criteria is CriteriaIn)
             {
                 var mycriteria = (CriteriaIn)criteria;
-                // An empty IN list maps to null, so the parent logical criteria drops it. A null
-                // Values list throws here.
-                if (mycriteria.Values.Count() == 0) { return null; }
+                // An empty NOT IN list maps to null, so the parent logical criteria drops it; an empty
+                // IN list is kept so that it matches nothing. A null NOT IN Values list throws here.
+                if (!mycriteria.IsIn && mycriteria.Values.Count() == 0) { return null; }
                 return new CriteriaIn(GetCriteriaFieldName(mycriteria.FieldName, mapProperties), mycriteria.IsIn, mycriteria.Values, mycriteria.CaseSensitive);
             }
             else if (criteria is CriteriaLogical)
