@@ -125,6 +125,7 @@ namespace SageFramework2.BL.I7_70
             // The title is cut to 35 characters, and CG_Classement is then derived from the
             // already cut title, cut again to 17.
             dbObject.CG_Intitule = StringTool.LimitText(blObject.Intitule,35);
+            dbObject.CG_Analytique = (short)(blObject.EstAnalytique ? 1 : 0);
             dbObject.CG_Sommeil = (short)(blObject.EstEnSommeil ? 1 : 0);
             dbObject.CG_Tiers = (short)(blObject.SaisirCompteTiers ? 1 : 0);
             dbObject.CG_Echeance = (short)(blObject.SaisirDateEcheance ? 1 : 0);
