@@ -184,11 +184,18 @@ namespace SageFramework2.BL.I7_70
         }
 
         /// <summary>
-        /// Returns the mapper's value as it is and raises no exception of its own.
+        /// Goes straight to the mapper and bypasses the article cache. A cbMarq of 0 is treated
+        /// as "not found".
         /// </summary>
         public int GetCbMarqArticleThrowExceptionIfNotExists(string reference)
         {
-            return HelperHolder.ArticleMapper.GetCbMarq(reference);
+            var cbMarq = HelperHolder.ArticleMapper.GetCbMarq(reference);
+            if (cbMarq == 0)
+            {
+                throw new ArgumentException(GetDefaultErrorMessageArticleNotExists(reference));
+            }
+
+            return cbMarq;
         }
 
         #endregion
@@ -1456,6 +1463,7 @@ namespace SageFramework2.BL.I7_70
             ClearAndNull(ref _dicoRisque);
             ClearAndNull(ref _dicoStatistique);
             ClearAndNull(ref _dicoTiers);
+            ClearAndNull(ref _dicoArticle);
             ClearAndNull(ref _userNameByGuidDico);
             ClearAndNull(ref _dicoUniteVente);
         }
