@@ -54,7 +54,7 @@ namespace SageFramework2.BL.I7_70
 			foreach (var item in businessObjectInfoLibres)
 			{
 				var dbInfoLibre = GetInfoLibreByNameThrowExceptionIfNotExistsInList(dbObjectInfosLibres, item.Name, businessObjectTypeName);
-				if (item.Value == null)
+				if (item.Value == null || item.Value == System.DBNull.Value)
 					continue;
 
 				switch (dbInfoLibre.Type)
