@@ -69,9 +69,9 @@ namespace SageFramework2.BL.I7_70
 		/// <returns>instance de la donnée correspondante</returns>
 		protected override F_REGLEMENTT GetDbObjectWithoutFreeFieldsForUpdate(BO.ReglementTiers blObject)
 		{
-			// The update target is found by third-party number alone and only the first row is
-			// kept, even though GetListByTiers shows one third party can own several rows.
-			return GetNewRepository().GetByWhere("CT_NUM = @CT_Num", new List<SqlParameter> { new SqlParameter("@CT_Num", blObject.NumeroTiers) }, null, 0, 0).FirstOrDefault();
+			// The update target is found by third-party number, payment method and day count, the
+			// pair that ConditionReglementChecker keeps unique among a third party's rows.
+			return GetNewRepository().GetByWhere("CT_NUM = @CT_Num AND N_Reglement = @N_Reglement AND RT_NbJour = @RT_NbJour", new List<SqlParameter> { new SqlParameter("@CT_Num", blObject.NumeroTiers), new SqlParameter("@N_Reglement", blObject.IdReglement), new SqlParameter("@RT_NbJour", blObject.NbJour) }, null, 0, 0).FirstOrDefault();
 		}
 		/// <summary>
 		/// Crée une nouvelle instance de classe de la donnée
