@@ -78,7 +78,7 @@ internal class EnumereConditionnementReader : AbstractMapper<EnumereConditionnem
              IdConditionnement = dbObject.EC_Champ ?? default,
              Intitule = dbObject.EC_Enumere ?? string.Empty,
              Quantite = dbObject.EC_Quantite ?? default,
-             CodeEDI = string.Empty,
+             CodeEDI = dbObject.EC_EdiCode ?? string.Empty,
              DateCreation = MinDateValue,
              UtilisateurCreateur = null
            };
