@@ -59,7 +59,9 @@ namespace SageFramework2.BL.ItemActors
                 parameters.Add(new SqlParameter(parameterName, identifiant));
             }
             
-            return new Tuple<string, List<SqlParameter>>(String.Join(",", parametersList), parameters);
+            var query = "DELETE FROM " + Context.SchemaPrefix + "F_COMPTETFACTRECEPTION WHERE cbMarq IN (" + String.Join(",", parametersList) + ")";
+
+            return new Tuple<string, List<SqlParameter>>(query, parameters);
         }
     }
 }
