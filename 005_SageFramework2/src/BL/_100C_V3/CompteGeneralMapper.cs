@@ -115,6 +115,7 @@ namespace SageFramework2.BL._100C_V3
             // Title is cut to 35 characters.
             dbObject.CG_Intitule = blObject.Intitule.LimitText(35);
 
+            dbObject.CG_Analytique = (short)(blObject.EstAnalytique ? 1 : 0);
             dbObject.CG_Sommeil = blObject.EstEnSommeil ? (short)1 : (short)0;
             dbObject.CG_Tiers = (short)(blObject.SaisirCompteTiers ? 1 : 0);
             dbObject.CG_Echeance = (short)(blObject.SaisirDateEcheance ? 1 : 0);
