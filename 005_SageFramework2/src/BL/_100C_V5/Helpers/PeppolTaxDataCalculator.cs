@@ -119,8 +119,8 @@ namespace SageFramework2.BL._100C_V5.Helpers
 
         #region Overridden Methods
         /// <summary>
-        /// Equality ignores case on the tax type but the hash below does not, so two keys differing
-        /// only in case may hash differently and not be merged.
+        /// Equality ignores case on the tax type and so does the hash below, so two keys differing
+        /// only in case are merged.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -137,7 +137,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
         public override int GetHashCode()
         {
             // Throws if TaxType is null.
-            return this.TaxType.GetHashCode() * 109
+            return StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.TaxType) * 109
                 + this.TaxRate.GetHashCode() * 113;
         }
 
