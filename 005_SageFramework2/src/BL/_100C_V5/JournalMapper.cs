@@ -19,12 +19,12 @@ namespace SageFramework2.BL._100C_V5
         { }
 
         /// <summary>
-        /// Uses the Contient operator on the journal code, so it can return the first of several
-        /// matching journals rather than an exact match.
+        /// Uses the Contient operator on the journal code, then keeps only the journal whose code
+        /// equals it, ignoring case.
         /// </summary>
         public Journal GetJournal(string code)
         {
-            return GetByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Contient, code)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Contient, code)).FirstOrDefault(j => string.Equals(j.CodeJournal, code, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
