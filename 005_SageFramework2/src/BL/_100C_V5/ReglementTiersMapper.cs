@@ -178,9 +178,9 @@ namespace SageFramework2.BL._100C_V5
             dbObject.RT_JourTb05 = blObject.JourTombee5;
             dbObject.RT_JourTb06 = blObject.JourTombee6;
             dbObject.RT_TRepart = (short)blObject.TypeRepartition;
-            // The value goes through short before decimal, so any fractional part of
-            // ValeurRepartition is dropped. For example, 33.5 is stored as 33.
-            dbObject.RT_VRepart = (decimal)(short)blObject.ValeurRepartition;
+            // The value is stored as decimal, so any fractional part of
+            // ValeurRepartition is kept. For example, 33.5 is stored as 33.5.
+            dbObject.RT_VRepart = (decimal)blObject.ValeurRepartition;
             // Milliseconds are cut off so the stored stamp matches what a later read returns. This
             // runs on every mapping, so both insert and update record the current time.
             dbObject.cbModification = DateTool.TimeWithoutMilliseconds(System.DateTime.Now);
