@@ -51,9 +51,9 @@ namespace SageFramework2.BL._100C_V5
         /// <returns></returns>
         public Statistique GetByName(string name)
         {
-            // BegWith is a prefix match, so "Fam" also finds "Famille". When several rows match,
+            // The title must match exactly. When several rows match,
             // the first one returned wins.
-            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.BegWith, name), orders: null, pageNumber: 0, rowsPerPage: 0).FirstOrDefault();
+            return GetList(new CriteriaComparison("ES_Intitule", ComparisonOperator.Eq, name), orders: null, pageNumber: 0, rowsPerPage: 0).FirstOrDefault();
         }
 
         /// <summary>
