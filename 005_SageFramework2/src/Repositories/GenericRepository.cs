@@ -109,7 +109,7 @@ namespace SageFramework2.Repositories
                 q = query;
                 if (!string.IsNullOrEmpty(whereClause))
                     q = string.Format("SELECT * FROM ({0}) AS T WHERE ({1})", query, whereClause);
-                if (orders != null)
+                if (orders != null && orders.Count > 0)
                 {
                     StringBuilder sb = new StringBuilder();
                     foreach (var o in orders)
@@ -118,8 +118,8 @@ namespace SageFramework2.Repositories
                     }
                     var sbString = sb.ToString();
 
-                    // Drops the trailing comma. An empty orders list leaves an empty string, so
-                    // Remove(-1) throws.
+                    // Drops the trailing comma. An empty orders list is skipped above, so the
+                    // string is never empty here.
                     q = string.Format("{0} ORDER BY {1}", q, sbString.Remove(sbString.Length - 1));
                 }
             }
@@ -185,7 +185,9 @@ namespace SageFramework2.Repositories
                     using (var cmd = CreateSqlCommand(sqlConnection, query, parameters, schemaVariableName))
                     {
                         // Returns the number of rows affected.
-                        return cmd.ExecuteNonQuery();
+                        var affected = cmd.ExecuteNonQuery();
+                        cmd.Parameters?.Clear();
+                        return affected;
                     }
                 }
                 finally
@@ -253,6 +255,7 @@ namespace SageFramework2.Repositories
                         // Returns the first column of the first row; null when there are no rows,
                         // DBNull.Value when that value is SQL NULL.
                         var result = cmd.ExecuteScalar();
+                        cmd.Parameters?.Clear();
                         return result;
                     }
                 }
