@@ -84,9 +84,9 @@ namespace SageFramework2.Tools
 
             if (splittingPoint == -1)
             {
-                // A '-' is only looked for when there is no '+'; a negative millisecond count
-                // would be cut at its own sign and make long.Parse fail on an empty string.
-                splittingPoint = raw.IndexOf("-");
+                // A '-' is only looked for when there is no '+'; a leading '-' is the sign of a
+                // negative millisecond count, so the search starts after it.
+                splittingPoint = raw.IndexOf("-", Math.Min(1, raw.Length));
             }
             
             if (splittingPoint != -1)
