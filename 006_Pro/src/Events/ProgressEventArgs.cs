@@ -108,7 +108,7 @@ namespace Pro.Events
 
     public Int64 Target
     {
-      get { return (Int32)_target; }
+      get { return _target; }
     }
 
     public Int64 TargetLong
