@@ -43,7 +43,7 @@ namespace Pro.Globalization
     
     public Boolean IsHoliday(DateTime date)
     {
-      return GetHolidays(date.Year).Contains(new Holiday(date));
+      return GetHolidays(date.Year).Contains(new Holiday(date.Date));
     }
     
     private HolidayCollection GetLuxembourgPublicHolidays(Int32 year)
