@@ -38,7 +38,7 @@ namespace Pro.Threading
       {
         if (_mutex != null)
         {
-          if (_isMutexOwned)
+          if (disposing && _isMutexOwned)
           {
             _mutex.ReleaseMutex();
             _mutex.Close();
