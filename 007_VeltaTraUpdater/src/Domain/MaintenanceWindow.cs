@@ -41,9 +41,9 @@ public static class MaintenanceWindowPolicy
     /// </summary>
     public static WindowVerdict Evaluate(MaintenanceWindow? window, DateTimeOffset nowUtc, TimeZoneInfo machineZone)
     {
-        // Only a null window takes the default. A present window with a blank boundary is
-        // unreadable below.
-        window ??= DefaultWindow;
+        // A null window, or one with a blank boundary, takes the default.
+        if (window is null || string.IsNullOrWhiteSpace(window.Start) || string.IsNullOrWhiteSpace(window.End))
+            window = DefaultWindow;
 
         if (!TryParseHour(window.Start, out var start) || !TryParseHour(window.End, out var end))
             return new WindowVerdict(WindowState.Unreadable);
