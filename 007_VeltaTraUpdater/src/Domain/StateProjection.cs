@@ -12,7 +12,7 @@ public static class StateProjection
     public static string ToContractState(AgentState state) => state switch
     {
         AgentState.Idle or AgentState.Committed => "up-to-date",
-        AgentState.RolledBack => "up-to-date",
+        AgentState.RolledBack => "failed",
 
         AgentState.Downloading or AgentState.Verifying or AgentState.Installing
             or AgentState.Staged or AgentState.Switching or AgentState.HealthChecking
