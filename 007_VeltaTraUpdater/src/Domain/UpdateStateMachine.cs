@@ -72,8 +72,11 @@ public static class UpdateStateMachine
 
         // Only a failure recorded for this exact revision counts. A failure of any other revision
         // is dropped, because the new cycle's LastFailure becomes null.
-        var failure = revision is not null && cycle.LastFailure?.Revision == revision
-            ? cycle.LastFailure
+        var lastFailure = cycle.State == AgentState.Failed
+            ? NextFailure(cycle, cycle.LastTransitionUtc, null)
+            : cycle.LastFailure;
+        var failure = revision is not null && lastFailure?.Revision == revision
+            ? lastFailure
             : null;
         if (failure is not null && failure.Permanent)
         {
