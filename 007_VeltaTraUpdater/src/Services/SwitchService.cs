@@ -84,15 +84,27 @@ public sealed class SwitchService
         // The port is waited on only when a restart will follow. A null port skips the wait
         // entirely.
         var listeningPort = leaveRunning ? health.ListeningPort() : null;
-        if (listeningPort is { } listening &&
-            !await portProbe.WaitUntilFreeAsync(listening, _options.PortReleaseTimeout, cancellationToken))
+        bool portHeld;
+        try
+        {
+            portHeld = listeningPort is { } listening &&
+                !await portProbe.WaitUntilFreeAsync(listening, _options.PortReleaseTimeout, cancellationToken);
+        }
+        catch (OperationCanceledException)
+        {
+            // Nothing has been repointed yet, so restarting here brings back the version that was
+            // already in place.
+            await RestartAsync(CancellationToken.None);
+            throw;
+        }
+        if (portHeld)
         {
             logger.LogError(
                 "Le port {Port} est toujours tenu : retour a {From}.",
-                listening, from.Raw);
+                listeningPort, from.Raw);
             // Nothing has been repointed yet, so restarting here brings back the version that was
             // already in place.
-            await RestartAsync(cancellationToken);
+            await RestartAsync(CancellationToken.None);
             return SwitchOutcome.Failed("port-held");
         }
 
@@ -115,7 +127,7 @@ public sealed class SwitchService
             TryRepointBack(from);
             if (leaveRunning)
             {
-                await RestartAsync(cancellationToken);
+                await RestartAsync(CancellationToken.None);
             }
             // The failure reason is the same whether or not the junction could be repaired.
             return SwitchOutcome.Failed("dangling-junction", exception.Message);
