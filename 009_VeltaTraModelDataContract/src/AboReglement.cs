@@ -5,6 +5,7 @@ namespace VeltaTra.Model.DataContract
     /// <summary>
     /// Informations relatives aux règlement du document en entité métier
     /// </summary>
+    [DataContract]
     public class AboReglement : ConditionReglement
     {
         /// <summary>
