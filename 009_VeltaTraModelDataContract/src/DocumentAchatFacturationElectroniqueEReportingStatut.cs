@@ -4,12 +4,12 @@ namespace VeltaTra.Model.DataContract
     [DataContract(Namespace = ServiceContractsInfos.NameSpace)]
     public enum DocumentAchatFacturationElectroniqueEReportingStatut
     {
-        Aucun = 0,
-        Transmis = 1,
-        EnErreur = 2,
-        Synchronise = 3,
-        Accepte = 4,
-        Refuse = 5,
-        Depose = 6
+        [EnumMember] Aucun = 0,
+        [EnumMember] Transmis = 1,
+        [EnumMember] EnErreur = 2,
+        [EnumMember] Synchronise = 3,
+        [EnumMember] Accepte = 4,
+        [EnumMember] Refuse = 5,
+        [EnumMember] Depose = 6
     }
 }
