@@ -3,9 +3,10 @@ using System.Runtime.Serialization;
 namespace VeltaTra.Model.DataContract
 {
     /// <summary>
-    /// Carries no DataContract attribute here; the Order 15 member extends the base type's
+    /// Carries its own DataContract attribute; the Order 15 member extends the base type's
     /// numbering.
     /// </summary>
+    [DataContract]
     public class ReglementTiers : ConditionReglement
     {
         [DataMember(Order = 15)]
