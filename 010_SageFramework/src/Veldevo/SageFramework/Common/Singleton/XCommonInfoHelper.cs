@@ -89,6 +89,7 @@ namespace Veldevo.SageFramework.Common.Singleton
                 };
 
                 var serializer = new XmlSerializer(typeof(XCommonInfo));
+                Directory.CreateDirectory(Path.GetDirectoryName(commonXmlFilePath));
                 // FileMode.Create replaces any file already at that path.
                 using (var fileStream = new FileStream(commonXmlFilePath, FileMode.Create))
                 {
