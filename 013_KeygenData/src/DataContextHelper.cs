@@ -18,15 +18,15 @@ namespace Keygen.Data
 		}
 
 		/// <summary>
-		/// Values are inserted as they are, so a server, database, user or password holding ';' or
-		/// '=' changes the meaning of the string.
+		/// Values are enclosed in double quotes, so a server, database, user or password holding ';'
+		/// or '=' keeps the meaning of the string.
 		/// </summary>
 		private static string GetConnectionString(IDbConnection connection)
 		{
 			StringBuilder cs = new StringBuilder(200);
 
-			cs.AppendFormat("Server={0};", connection.DbServer);
-			cs.AppendFormat("Database={0};", connection.DbDatabase);
+			cs.AppendFormat("Server={0};", QuoteValue(connection.DbServer));
+			cs.AppendFormat("Database={0};", QuoteValue(connection.DbDatabase));
 
 			// If either the user or the password is empty, Windows authentication is used and the
 			// other value is dropped.
@@ -37,8 +37,8 @@ namespace Keygen.Data
 			else
 			{
 				cs.Append(@"Trusted_Connection=False;");
-				cs.AppendFormat("User ID={0};", connection.DbUser);
-				cs.AppendFormat("Password={0};", connection.DbPassword);
+				cs.AppendFormat("User ID={0};", QuoteValue(connection.DbUser));
+				cs.AppendFormat("Password={0};", QuoteValue(connection.DbPassword));
 			}
 
 			// Connection timeout of 30 seconds, independent of the timeout parameter of
@@ -46,6 +46,12 @@ namespace Keygen.Data
 			cs.Append("Connection Timeout=30;");
 
 			return cs.ToString();
+		}
+
+		/// <summary>Encloses a connection string value in double quotes, doubling any inner double quote.</summary>
+		private static string QuoteValue(string value)
+		{
+			return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
 		}
 
 		/// <summary>
