@@ -16,16 +16,13 @@ namespace LibraryOM100CV8
     /// </summary>
     internal class EcritureAnalytiqueInsertorOM : BaseActorOM, IEcritureAnalytiqueInsertor
     {
-        private readonly EcritureAnalytiqueMapper _ecritureAnalytiqueMapper;
+        private EcritureAnalytiqueMapper _ecritureAnalytiqueMapper;
 
         private IBOCompteAFactory3 _compteAFactory => AppCompta.FactoryCompteA;
         private IBPAnalytiqueFactory3 _planAFactory => AppCompta.FactoryAnalytique;
 
         public EcritureAnalytiqueInsertorOM(IHelperHolder helperHolder, OMConnectionParameters omConnectionParameters) : base(helperHolder, omConnectionParameters)
         {
-            // The factories are read from the active context, so this mapper captures whatever
-            // AppCompta is at construction time, which may be null outside a call.
-            _ecritureAnalytiqueMapper = new EcritureAnalytiqueMapper(_planAFactory, _compteAFactory);
         }
 
         public void InsertAnalytiques(List<EcritureAnalytique> ecritureAnalytiqueList, Guid? guidCreateur)
@@ -39,6 +36,9 @@ namespace LibraryOM100CV8
 
         private void InsertPrivate(List<EcritureAnalytique> ecAnalytiques)
         {
+            // The factories are read from the active context, so the mapper is built here,
+            // while the connection for this call is open.
+            _ecritureAnalytiqueMapper = new EcritureAnalytiqueMapper(_planAFactory, _compteAFactory);
             var newEcrituresAnalytiques = new List<IBOEcritureA3>();
             try
             {
