@@ -158,6 +158,7 @@ namespace LibraryOM100CV8
                             RollbackManager?.AddRemoveAction(ligneFille);
                             ligneFille.CompteA = docDepotDepotOM.CompteA;
                             ligneFille.Write();
+                            idsLigneInserted.Add(ligneFille.DL_No);
                         }
                     }
                     else
