@@ -21,6 +21,7 @@ namespace TorveVia
         private IBOTiers3 _tiersDocDestination;
         private IBODocument3 _docDestination;
         private IBODocument3 _docOrigineFirstRead;
+        private bool _processEffectue;
         /// <summary>
         /// Lot assignment state per article reference, compared case-insensitively. It lives for
         /// one TransformeDocument call, so stock given to one line is not offered again to a later
@@ -149,6 +150,9 @@ namespace TorveVia
                     // Reads the account number once, so a null third party fails here, before any
                     // header or line has been written.
                     _ = _tiersDocOrigine.CT_Num;
+                    _docDestination = null;
+                    _tiersDocDestination = null;
+                    _processEffectue = false;
 
                     // Must run before the creation test below. It sets _docDestination when the
                     // destination number already exists, and that prevents a second header with
@@ -222,10 +226,11 @@ namespace TorveVia
                     }
                     catch (System.Exception)
                     {
-                        // Undo order: first restore the split origin lines, then drop a
+                        // Undo order: first restore the split origin lines (only while Process
+                        // has not run; after it they belong to the result), then drop a
                         // destination header left without lines, then forget the lot contexts.
                         // Only after that is the original exception rethrown.
-                        if (contexteSplit != null)
+                        if (contexteSplit != null && !_processEffectue)
                         {
                             RollbackSplitLignes(contexteSplit);
                         }
@@ -859,6 +864,7 @@ namespace TorveVia
             try
             {
                 oPreleverLot = AppGescom.CreateProcess_PreleverLot();
+                oPreleverLot.AddDocumentLigne(ligneDocumentVenteOM);
 
                 if (oPreleverLot.CanProcess)
                 {
@@ -937,6 +943,7 @@ namespace TorveVia
                 IBOArticle3 article = ligneDocumentVenteOM.Article;
                 // Stock is read again on each pass so the lot list reflects the depot of the line.
                 IBOArticleDepot3 artDepot = article.FactoryArticleDepot.ReadDepot(depot);
+                bOk = true;
                 foreach (IBOArticleDepotLot arDepotNoSerie in artDepot.FactoryArticleDepotLot.List)
                 {
                     // A serial must be in stock, not exhausted, and not already given to any line
@@ -975,6 +982,10 @@ namespace TorveVia
                 IBOArticleDepot3 artDepot = article.FactoryArticleDepot.ReadDepot(depot);
                 int i = 0;
                 double QTelot = 0;
+                if (artDepot.FactoryArticleDepotLot.List.Count == 0)
+                {
+                    bOK = true;
+                }
                 foreach (IBOArticleDepotLot arDepotLot in artDepot.FactoryArticleDepotLot.List)
                 {
                     double txtqteLDispo = 0;
@@ -1319,6 +1330,7 @@ namespace TorveVia
                     // From here on, the result documents exist. Later failures are wrapped but do
                     // not undo the Process.
                     docTransformer.Process();
+                    _processEffectue = true;
 
                     // The number is taken before the free fields are mapped, so the additional
                     // lines target this document.
@@ -2333,7 +2345,7 @@ namespace TorveVia
                                 // Remainder = line quantity − sum of every part requested for this
                                 // DL_No across all origin documents. For example, a line of 10
                                 // with parts 3 and 4 gives 10 − 7 = 3.
-                                txtQteLigneOrigine = ligneOriginale.DL_Qte - System.Convert.ToDouble(informationsDocumentsOrigines.InformationsDocumentOrigineList.SelectMany(o => o.Lignes).Where(o => o.Id == ligneOriginale.DL_No).Sum(o => o.Quantite));
+                                txtQteLigneOrigine = ligneOriginale.DL_Qte - System.Convert.ToDouble(informationsDocumentsOrigines.InformationsDocumentOrigineList.Where(o => o.Lignes != null).SelectMany(o => o.Lignes).Where(o => o.Id == ligneOriginale.DL_No).Sum(o => o.Quantite));
 
                                 // Negative means the parts ask for more than the line holds. This
                                 // is checked before anything is written.

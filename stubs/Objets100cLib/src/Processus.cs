@@ -69,6 +69,7 @@ namespace Objets100cLib
 
     public interface IPMPreleverLot : IPMProcess
     {
+        void AddDocumentLigne(IBODocumentLigne3 ligne);
     }
 
     public interface IUserLot
