@@ -57,12 +57,13 @@ namespace TorveVia
                 catch (Exception)
                 {
                     // Only a record that reached WriteDefault is removed, so a failure during
-                    // validation or mapping leaves nothing to undo. The exception is not rethrown,
-                    // so the caller gets no error signal.
+                    // validation or mapping leaves nothing to undo. The exception is then rethrown
+                    // to the caller.
                     if (isWritten && tiersOM != null)
                     {
                         tiersOM.Remove();
                     }
+                    throw;
                 }
             }));
         }
