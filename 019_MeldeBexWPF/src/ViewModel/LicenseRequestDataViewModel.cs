@@ -572,8 +572,8 @@ namespace MeldeBex.WPF.ViewModel
             // even when the form has errors.
             CheckProperties();
 
-            // An empty selection leaves the options already in the data as they are.
-            if(SelectedOptions.Count > 0)
+            // The selection, even when empty, replaces the options already in the data.
+            if(SelectedOptions != null)
                 _dataRequestLicense.SelectedOptions = new List<string>(SelectedOptions);
 
             // DataValidated becomes true only on a send with no errors. Cancelling closes the
