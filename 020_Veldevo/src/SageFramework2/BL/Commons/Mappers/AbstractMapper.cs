@@ -139,7 +139,7 @@ namespace SageFramework2.BL.Commons.Mappers
             if (dbObject is null)
                 throw new ArgumentNullException(nameof(dbObject), $"L'instance de {typeof(DbObjectType).Name} n'est pas initialisée pour le processus d'insertion !");
 
-            MapToDbObject(blObject, dbObject);
+            MapToDbObject(blObject, dbObject, useSageProcess);
             ManageCreationData(dbObject, guidCreateur);
 
             PreInsert(blObject, dbObject, useSageProcess);
