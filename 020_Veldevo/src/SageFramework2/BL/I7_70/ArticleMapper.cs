@@ -579,8 +579,7 @@ namespace SageFramework2.BL.I7_70
 
             // With useSageProcess the family supplies the coefficient, statistics, catalogue ids,
             // fiscal code and the other listed columns, replacing what MapToDbObject set. Without
-            // it, only the five statistics are copied from the item, as they stand and without
-            // truncation.
+            // it, only the five statistics are copied from the item, cut to the column width.
             if (useSageProcess)
             {
                 MapFamille(fArticle, fFamille);
@@ -849,11 +848,11 @@ namespace SageFramework2.BL.I7_70
 
         private void MapStatistiques(Article article, F_ARTICLE fArticle)
         {
-            fArticle.AR_Stat01 = article.Statistique1;
-            fArticle.AR_Stat02 = article.Statistique2;
-            fArticle.AR_Stat03 = article.Statistique3;
-            fArticle.AR_Stat04 = article.Statistique4;
-            fArticle.AR_Stat05 = article.Statistique5;
+            fArticle.AR_Stat01 = TextHelperCommon.LimitText(article.Statistique1 ?? string.Empty, 21);
+            fArticle.AR_Stat02 = TextHelperCommon.LimitText(article.Statistique2 ?? string.Empty, 21);
+            fArticle.AR_Stat03 = TextHelperCommon.LimitText(article.Statistique3 ?? string.Empty, 21);
+            fArticle.AR_Stat04 = TextHelperCommon.LimitText(article.Statistique4 ?? string.Empty, 21);
+            fArticle.AR_Stat05 = TextHelperCommon.LimitText(article.Statistique5 ?? string.Empty, 21);
         }
 
         private void MapInsertFraisFixe(F_ARTICLE fArticle, Article article, FamilleData fFamille)
