@@ -110,10 +110,10 @@ namespace SageFramework2.BL.I7_70
 
             // {0} is substituted with the statistic id, both as the column suffix and as the field
             // index. For example, 3 gives AR_Stat03 and SA_Champ = 3.
-            const string BaseQuery = @"SELECT ESA.*, PIA.*
-                                FROM F_ENUMSTATART AS ESA
-                                JOIN F_ARTICLE AS FA ON ESA.SA_Enumere = FA.AR_Stat0{0} AND ESA.SA_Champ = {0}
-                                JOIN P_INTSTATART AS PIA ON ESA.SA_Champ = PIA.cbIndice
+            string BaseQuery = @"SELECT ESA.*, PIA.*
+                                FROM " + Context.SchemaPrefix + @"F_ENUMSTATART AS ESA
+                                JOIN " + Context.SchemaPrefix + @"F_ARTICLE AS FA ON ESA.SA_Enumere = FA.AR_Stat0{0} AND ESA.SA_Champ = {0}
+                                JOIN " + Context.SchemaPrefix + @"P_INTSTATART AS PIA ON ESA.SA_Champ = PIA.cbIndice
                                 WHERE FA.AR_Ref = @RefParam;";
 
             GenericRepository repository = GetNewRepository();
