@@ -40,9 +40,11 @@ namespace SageFramework2.BL.I7_70
                 {
                     if (parentCatalogueMapped == false)
                     {
-                        // The first id is accepted as it is returned by GetCatalogue; if that is
-                        // null, the next non-zero id throws "inexistant".
+                        // The first id must be returned by GetCatalogue; if that is
+                        // null, this id throws "inexistant".
                         rootCatalogue = catalogueMapper.GetCatalogue(idCatalogue);
+                        if (rootCatalogue == null)
+                            throw new Exception(string.Format("Le catalogue '{0}' est inexistant !", idCatalogue));
                         parentCatalogueMapped = true;
                         continue;
                     }
