@@ -57,7 +57,7 @@ namespace SageFramework2.BL.I7_70
             // Contains gives a substring match, so "Gros" can match "Demi-gros"; the first row
             // returned wins when several match.
             var categorieDbObj = GetNewRepository().GetByConversionResult()
-                                                   .Where(t => t.CT_Intitule.Contains(name))
+                                                   .Where(t => t.CT_Intitule != null && t.CT_Intitule.Contains(name))
                                                    .FirstOrDefault();
 
             if (categorieDbObj == null)
