@@ -60,12 +60,11 @@ namespace SageFramework2.BL.I7_70
             }
         }
         /// <summary>
-        /// Compares to DateTime.MinValue, not to MinDateValue, so a date clamped to MinDateValue
-        /// counts as set here.
+        /// Compares to MinDateValue, so a date clamped to MinDateValue counts as not set here.
         /// </summary>
-        private static bool DateEqualsMinDateValue(DateTime date)
+        private bool DateEqualsMinDateValue(DateTime date)
         {
-            return date == DateTime.MinValue;
+            return date <= MinDateValue;
         }
         private void CheckDateDebutLowerDateFinIfSetted(CompteAnalytique compteAnalytique)
         {
