@@ -374,11 +374,11 @@ namespace SageFramework2.BL.I7_70
 
             // Vérifier la quantité de la ligne doc sur la quantité stockée à l'emplacement origine.
             decimal qteDisponible = stockEmplacement.QteStock - stockEmplacement.StockPrepare;
-            // Only QteStock is compared here, so prepared stock is not deducted at the location
-            // level, unlike the depot check, which tests against QteStock minus StockPrepare.
-            // Example: QteStock 10, StockPrepare 4, line 8 passes here but would fail the depot
+            // As in the depot check, prepared stock is deducted at the location level: the line
+            // is tested against QteStock minus StockPrepare.
+            // Example: QteStock 10, StockPrepare 4, line 8 fails here as it would fail the depot
             // check.
-            if (ligneQte > stockEmplacement.QteStock)
+            if (ligneQte > qteDisponible)
                 throw new Exception(isArticleAGamme
                     ? string.Format("Le stock de l'article '{0}' est insuffisant sur le dépôt '{1}' à l'emplacement '{2}' pour les gammes '{3}' / '{4}'. Quantité en stock : {5}.", refArticle, depotOrigineId, stockEmplacement.IdEmplacement, idGamme1, idGamme2, stockEmplacement.QteStock)
                     : string.Format("Le stock de l'article '{0}' est insuffisant sur le dépôt '{1}' à l'emplacement '{2}'. Quantité en stock : {3}.", refArticle, depotOrigineId, stockEmplacement.IdEmplacement, stockEmplacement.QteStock));
