@@ -29,10 +29,14 @@ namespace SageFramework2.BL.I7_70
             {
                 Dictionary<int, int> dictionary = new Dictionary<int, int>();
                 IEnumerable<int> enumerable = cbMarqCollection.Distinct();
+                if (!enumerable.Any())
+                {
+                    return dictionary;
+                }
                 IGenericRepository newGenericRepository = GetNewGenericRepository();
                 string empty = string.Empty;
-                // The helper gets 500 as a batch size for the IN clause; when the clause comes
-                // back empty, the query has no WHERE and reads every row.
+                // The helper gets 500 as a batch size for the IN clause; an empty input has
+                // returned above, so the clause is not empty here.
                 string inSqlClause = SqlTool.GetInSqlClause("cbMarq", enumerable, 500);
                 if (!string.IsNullOrWhiteSpace(inSqlClause))
                 {
