@@ -187,9 +187,12 @@ namespace SageFramework2.BL.I7_70
 		{
 			dbObject.EC_No = blObject.IdEcriture;
 			dbObject.N_Analytique = blObject.IdPlanAnalytique;
-			// The line number is computed on every mapping, so mapping an existing row again gives
-			// it a new, higher line number.
-			dbObject.EA_Ligne = GetEA_Ligne(blObject);
+			// The line number is computed only for a new row (placeholder 0), so an existing row
+			// keeps its line number.
+			if (dbObject.EA_Ligne == 0)
+			{
+				dbObject.EA_Ligne = GetEA_Ligne(blObject);
+			}
 			dbObject.CA_Num = blObject.Section;
             dbObject.EA_Montant = blObject.Montant;
         }
