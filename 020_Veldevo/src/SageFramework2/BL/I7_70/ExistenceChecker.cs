@@ -257,9 +257,14 @@ namespace SageFramework2.BL.I7_70
 
         public int GetCbMarqArticleThrowExceptionIfNotExists(string reference)
         {
-            // Unlike the tiers and document variants, this returns the mapper's value without
-            // testing it for 0.
-            return HelperHolder.ArticleMapper.GetCbMarq(reference);
+            // As in the tiers and document variants, a value of 0 from the mapper means the
+            // article does not exist.
+            int cbMarqArticle = HelperHolder.ArticleMapper.GetCbMarq(reference);
+
+            if (cbMarqArticle == 0)
+                throw new ArgumentException(GetDefaultErrorMessageArticleNotExists(reference));
+
+            return cbMarqArticle;
         }
 
         private static string GetDefaultErrorMessageArticleNotExists(string reference)
@@ -902,7 +907,7 @@ namespace SageFramework2.BL.I7_70
                 // The cache is looked up with the code as given, but the result is keyed by the
                 // taxe's own CodeTaxe.
                 if (DicoTaxe.TryGetValue(codeTaxe, out caltaxe))
-                    result.Add(caltaxe.CodeTaxe, caltaxe);
+                    result[caltaxe.CodeTaxe] = caltaxe;
                 else
                     taxeNotFound.Add(codeTaxe);
             }
@@ -974,7 +979,7 @@ namespace SageFramework2.BL.I7_70
             {
                 Journal calJournal;
                 if (DicoJournal.TryGetValue(codeJournal, out calJournal))
-                    result.Add(calJournal.CodeJournal, calJournal);
+                    result[calJournal.CodeJournal] = calJournal;
                 else
                     journalNotFound.Add(codeJournal);
             }
@@ -2344,6 +2349,11 @@ namespace SageFramework2.BL.I7_70
             ClearDictionaryAndSetToNull(ref _dicoSoucheInterne);
             ClearDictionaryAndSetToNull(ref _dicoDocInterneInfo);
             ClearDictionaryAndSetToNull(ref _dicoDocument);
+            ClearDictionaryAndSetToNull(ref _dicoArticle);
+            ClearDictionaryAndSetToNull(ref _dicoArteNumRef);
+            ClearDictionaryAndSetToNull(ref _dicoEmplacement);
+            ClearDictionaryAndSetToNull(ref _dicoBanqueById);
+            ClearDictionaryAndSetToNull(ref _dicoBanqueByAbrege);
         }
 
         /// <summary>
