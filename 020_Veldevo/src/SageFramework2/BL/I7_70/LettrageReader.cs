@@ -29,7 +29,7 @@ namespace SageFramework2.BL.I7_70
             // The entry date is rebuilt from the month start plus the day minus one. COMPTE and
             // TIERS go through LIKE, so any wildcards in them widen the match.
             string sql = $@"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE, LEN(ISNULL(EC_Lettrage,'')) AS LONGUEUR
 FROM 
     {Context.SchemaPrefix}F_ECRITUREC
 WHERE 
@@ -39,6 +39,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
             string result = (string) genericRepository.ExecuteScalar(sql, new List<SqlParameter>()
             {
