@@ -215,7 +215,7 @@ namespace SageFramework2.BL.I7_70
                 decimal quantitePreparee = 0;
 
                 StockEmplacement stockEmplacement =
-                    HelperHolder.SageManager.Gecomaes.StockManager.GetListStockEmplacement(article.Reference, idDepot, idGamme1, idGamme2).FirstOrDefault();
+                    HelperHolder.SageManager.Gecomaes.StockManager.GetListStockEmplacement(article.Reference, idDepot, idGamme1, idGamme2).FirstOrDefault(o => o.IdEmplacement == idEmplacement);
                 if (stockEmplacement == null)
                 {
                     throw new Exception($"L'article '{article.Reference}' n'est pas stocké à l'emplacement '{idEmplacement}' du dépot '{idDepot}' !");
