@@ -427,7 +427,7 @@ namespace SageFramework2.BL.I7_70
             var montantReference = absolutePrixTTC - montantTaxesRetenues;
             var montantTaxesAjouteesReverseVente = CalculValeurTaxeReverse(montantReference, quantite, tTTCAjouteAuPrix);
             var montantTaxesAjouteesReverse = CalculValeurTaxeReverse(montantReference - montantTaxesAjouteesReverseVente + montantTaxesRetenues, quantite, taxeAjoutesPourMontantHT);
-            var montantTaxesAjoutees = CalculValeurTaxeReverse(absolutePrixTTC - montantTaxesAjouteesReverseVente - montantTaxesAjouteesReverse, quantite, taxeCollection);
+            var montantTaxesAjoutees = CalculValeurTaxeReverse(montantReference - montantTaxesAjouteesReverseVente - montantTaxesAjouteesReverse, quantite, taxeCollection);
             #endregion
 
             return ((absolutePrixTTC - montantTaxesRetenues - montantTaxesAjouteesReverseVente - montantTaxesAjouteesReverse - montantTaxesAjoutees) * sign);
