@@ -186,8 +186,8 @@ namespace SageFramework2.BL.I7_70 {
 		}
 
 		/// <summary>
-		/// Only a null new value falls back to the old value. An empty string counts as a
-		/// deliberate value and goes through the comparison below.
+		/// Only a null new value falls back to the old value. An empty or blank string counts as a
+		/// deliberate value: it clears the field and is not looked up.
 		/// </summary>
 		private static void FillStatistiqueWithOldValueIfNewIsNull( Tiers tiers, Tiers oldTiers,
 			Func<Tiers, string> funcGetStatistique, Action<Tiers, string> newValueSetter, short statistiqueIndex,
@@ -219,7 +219,7 @@ namespace SageFramework2.BL.I7_70 {
 			// Ordinal string comparison, so a change in case alone counts as a change and gets
 			// checked. Example: "nord" against old "Nord" is checked, and then replaced by the
 			// stored Intitule.
-			if( newStatValue != oldStatValue ) {
+			if( newStatValue != oldStatValue && !string.IsNullOrWhiteSpace( newStatValue ) ) {
 				dicoStatistiques.Add( statistiqueIndex, newStatValue );
 			}
 		}
