@@ -258,8 +258,7 @@ namespace SageFramework2.BL.I7_70
             dbObject.CT_Identifiant = StringTool.LimitText(tiers.NumeroTva, 25);
             dbObject.CT_Siret = StringTool.LimitText(tiers.NumeroSiret, 14);
             dbObject.CT_Commentaire = StringTool.LimitText(tiers.Commentaire, 35);
-            // Upper-casing happens before the 17-character cut. This value is still overwritten
-            // further down, though.
+            // Upper-casing happens before the 17-character cut.
             dbObject.CT_NumPayeur = StringTool.LimitText((tiers.NumeroTiersPayeur ?? string.Empty).ToUpperIgnoreNull(), 17);
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Aucune is stored as 0, matching the read side, which turns 0 back into Aucune.
@@ -271,18 +270,10 @@ namespace SageFramework2.BL.I7_70
             dbObject.CT_EdiCode = StringTool.LimitText(tiers.CodeEdi, 23);
             dbObject.CT_Ape = StringTool.LimitText(tiers.CodeNAF, 7);
 
-            // Overwrites the blank-to-null, 13-character value set a few lines above, so
-            // CG_NumPrinc ends up with the raw CompteCollectif: no truncation, and whitespace is
-            // kept as is. Only this later assignment reaches the record.
-            dbObject.CG_NumPrinc = tiers.CompteCollectif;
             // CT_Classement is assigned three times in this method. This intermediate value, the
             // first 17 characters of the truncated Intitule, is replaced further down by the
             // Abrege value, so it never reaches the record.
             dbObject.CT_Classement = StringTool.LimitText(dbObject.CT_Intitule, 17);
-            // Overwrites the upper-cased, 17-character CT_NumPayeur set above with the raw
-            // NumeroTiersPayeur. A null payer number therefore stays null here and is not written
-            // as an empty string.
-            dbObject.CT_NumPayeur = tiers.NumeroTiersPayeur;
             dbObject.N_CatTarif = tiers.IdCategorieTarifaire;
             dbObject.N_CatCompta = tiers.IdCategorieComptable;
             dbObject.N_Expedition = tiers.IdModeExpedition;
