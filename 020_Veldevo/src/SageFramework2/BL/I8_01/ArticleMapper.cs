@@ -451,8 +451,8 @@ namespace SageFramework2.BL.I8_01
         }
 
         /// <summary>
-        /// Copies the business object onto the row for both insert and update. Creation and
-        /// modification dates are reset to today on every call.
+        /// Copies the business object onto the row for both insert and update. A stored creation
+        /// date is kept, and the modification date is set to today on every call.
         /// </summary>
         protected override void MapToDbObject(Article blObject, F_ARTICLE dbObject, bool useSageProcess = true)
         {
@@ -461,10 +461,9 @@ namespace SageFramework2.BL.I8_01
             dbObject.AR_SuiviStock = (short)blObject.TypeSuiviStock;
             dbObject.AR_Nomencl = (short)blObject.TypeNomenclature;
             dbObject.AR_SaisieVar = (short)(blObject.AutorisationModificationNomenclatureEnSaisie ? 1 : 0);
-            // Today's date is written here for updates too, so a stored creation date is replaced
-            // each time this mapping runs.
-            dbObject.AR_DateCreation = DateTime.Today;
-            dbObject.AR_DateModif = dbObject.AR_DateCreation.Value;
+            // A creation date already on the row is kept; only a missing one takes today's date.
+            dbObject.AR_DateCreation = dbObject.AR_DateCreation ?? DateTime.Today;
+            dbObject.AR_DateModif = DateTime.Today;
             dbObject.AR_CodeBarre = string.IsNullOrEmpty(blObject.CodeBarres)
                 ? null
                 : TextHelperCommon.LimitText(blObject.CodeBarres, 18);
@@ -589,7 +588,7 @@ namespace SageFramework2.BL.I8_01
 
             // With the Sage process, catalogue, statistics, coefficient and the other listed
             // fields are taken from the family, overwriting what the article mapping set. Without
-            // it, only the article's five statistics are copied, unlimited.
+            // it, only the article's five statistics are copied, limited to 21 characters.
             if (useSageProcess)
             {
                 MapFamille(fArticle, fFamille);
@@ -925,11 +924,11 @@ namespace SageFramework2.BL.I8_01
 
         private void MapStatistiques(Article article, F_ARTICLE fArticle)
         {
-            fArticle.AR_Stat01 = article.Statistique1;
-            fArticle.AR_Stat02 = article.Statistique2;
-            fArticle.AR_Stat03 = article.Statistique3;
-            fArticle.AR_Stat04 = article.Statistique4;
-            fArticle.AR_Stat05 = article.Statistique5;
+            fArticle.AR_Stat01 = TextHelperCommon.LimitText(article.Statistique1, 21);
+            fArticle.AR_Stat02 = TextHelperCommon.LimitText(article.Statistique2, 21);
+            fArticle.AR_Stat03 = TextHelperCommon.LimitText(article.Statistique3, 21);
+            fArticle.AR_Stat04 = TextHelperCommon.LimitText(article.Statistique4, 21);
+            fArticle.AR_Stat05 = TextHelperCommon.LimitText(article.Statistique5, 21);
         }
 
         private void MapInsertFraisFixe(F_ARTICLE fArticle, Article article, FamilleData fFamille)
