@@ -78,8 +78,7 @@ namespace SageFramework2.BL.I8_01
 
         /// <summary>
         /// Null columns become defaults: a missing modification date becomes DateTime.MinValue, a
-        /// missing id or quantity becomes 0, a missing label an empty string. CodeEDI is set empty
-        /// here even though EC_EdiCode is mapped for criteria.
+        /// missing id or quantity becomes 0, a missing label or EDI code an empty string.
         /// </summary>
         protected override EnumereConditionnement MapToBusinessObject(F_ENUMCOND dbObject) =>
             new()
@@ -89,7 +88,7 @@ namespace SageFramework2.BL.I8_01
                 IdConditionnement = dbObject.EC_Champ.GetValueOrDefault(),
                 Intitule = dbObject.EC_Enumere ?? string.Empty,
                 Quantite = dbObject.EC_Quantite.GetValueOrDefault(),
-                CodeEDI = string.Empty,
+                CodeEDI = dbObject.EC_EdiCode ?? string.Empty,
                 DateCreation = MinDateValue,
                 UtilisateurCreateur = null,
             };
