@@ -284,6 +284,7 @@ namespace SageFramework2.BL.I8_01
       dbObject.CT_EMail = tiers.Email.LimitText(69);
       dbObject.CT_Site = tiers.SiteWeb.LimitText(69);
       dbObject.CT_EdiCode = tiers.CodeEdi.LimitText(23);
+      dbObject.CT_EdiCodeType = (short)tiers.TypeCodeEDI;
       dbObject.CT_Ape = tiers.CodeNAF.LimitText(7);
       // Identifier casts to short truncate silently if a value exceeds the short range.
       dbObject.N_CatTarif = (short)tiers.IdCategorieTarifaire;
