@@ -58,6 +58,10 @@ WHERE
             IGenericRepository repository = GetNewGenericRepository();
 
             var requestData = GetDeleteQueryDatasWhereIn(identifiantCollection);
+            if (requestData.Item2.Count == 0)
+            {
+                return;
+            }
             // The reference check and the delete share one transaction so the check and the delete
             // apply to the same rows.
             ExecuteInTransaction(() =>
