@@ -32,6 +32,7 @@ namespace SageFramework2.BL.ItemActors
                 return result;
             }
 
+            numeroTiers = this.HelperHolder.RoutageReceptionFactureElectroniqueNumeroTiersChecker.CheckValidTiers(numeroTiers);
             // Materialised into a list here, so the checkers' changes to each item are the same
             // instances later passed to the mapper.
             IEnumerable<RoutageReceptionFactureElectronique> routageReceptionCollection = ConvertToRoutageReceptionFactureElectroniqueCollection(numeroTiers, data);
