@@ -112,8 +112,6 @@ DROP TABLE #DATA;";
             // Règlements
             sql = @"
 CREATE TABLE #DATA (NUMBER INT);
-IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_REGLEMENTT' AND TABLE_SCHEMA = @schemaName)
-    INSERT INTO #DATA SELECT TOP 1 1 FROM " + Context.SchemaPrefix + @"F_REGLEMENTT WHERE CT_Num = @ctNum;
 IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_CREGLEMENT' AND TABLE_SCHEMA = @schemaName)
     INSERT INTO #DATA SELECT TOP 1 1 FROM " + Context.SchemaPrefix + @"F_CREGLEMENT WHERE CT_NumPayeur = @ctNum;
 IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_ECRITUREC' AND TABLE_SCHEMA = @schemaName)
@@ -124,8 +122,8 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_DRECOUVREM
     INSERT INTO #DATA SELECT TOP 1 1 FROM " + Context.SchemaPrefix + @"F_DRECOUVREMENT WHERE CT_Num = @ctNum;
 SELECT COUNT(1) AS NUMBER FROM #DATA;
 DROP TABLE #DATA";
-            // Payment terms in F_REGLEMENTT also block deletion, so the account's own payment
-            // terms keep it from being deleted by this method.
+            // Payment terms in F_REGLEMENTT are the account's own rows; Delete removes them with
+            // the account, so they do not block deletion.
             datatable = Repository.GetData(sql, new List<SqlParameter> {
                 new SqlParameter("@schemaName", Context.SchemaName),
                 new SqlParameter("@ctNum", numeroTiers)
@@ -158,6 +156,8 @@ DROP TABLE #DATA";
                 Repository.ExecuteQuery(string.Format("DELETE FROM {0}F_CONTACTT WHERE CT_Num = @CTNUM", Context.SchemaPrefix),
                     new List<SqlParameter> { new SqlParameter("@CTNUM", numeroTiers) });
                 Repository.ExecuteQuery(string.Format("DELETE FROM {0}F_BANQUET WHERE CT_Num = @CTNUM", Context.SchemaPrefix),
+                    new List<SqlParameter> { new SqlParameter("@CTNUM", numeroTiers) });
+                Repository.ExecuteQuery(string.Format("DELETE FROM {0}F_REGLEMENTT WHERE CT_Num = @CTNUM", Context.SchemaPrefix),
                     new List<SqlParameter> { new SqlParameter("@CTNUM", numeroTiers) });
                 Repository.ExecuteQuery(string.Format("DELETE FROM {0}F_COMPTET WHERE CT_Num = @CTNUM", Context.SchemaPrefix),
                     new List<SqlParameter> { new SqlParameter("@CTNUM", numeroTiers) });
