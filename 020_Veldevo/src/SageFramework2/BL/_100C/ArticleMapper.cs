@@ -468,8 +468,8 @@ namespace SageFramework2.BL._100C
 
 
         /// <summary>
-        /// The same mapping is used for insert and update. The creation and modification dates are
-        /// reset to today on every call. The text limits follow the column sizes: reference 18,
+        /// The same mapping is used for insert and update. The modification date is reset to today
+        /// on every call; the creation date is only set when none is stored. The text limits follow the column sizes: reference 18,
         /// label 69, statistics 21, tax code 25.
         /// </summary>
         protected override void MapToDbObject(Article blObject, F_ARTICLE dbObject, bool useSageProcess = true)
@@ -479,8 +479,9 @@ namespace SageFramework2.BL._100C
             dbObject.AR_SuiviStock = (short)blObject.TypeSuiviStock;
             dbObject.AR_Nomencl = (short)blObject.TypeNomenclature;
             dbObject.AR_SaisieVar = (short)(blObject.AutorisationModificationNomenclatureEnSaisie ? 1 : 0);
-            dbObject.AR_DateCreation = DateTime.Today;
-            dbObject.AR_DateModif = dbObject.AR_DateCreation;
+            if (dbObject.AR_DateCreation == null || dbObject.AR_DateCreation == MinDateValue)
+                dbObject.AR_DateCreation = DateTime.Today;
+            dbObject.AR_DateModif = DateTime.Today;
             dbObject.AR_CodeBarre = string.IsNullOrEmpty(blObject.CodeBarres) ? null : TextHelperCommon.LimitText(blObject.CodeBarres, 18);
             dbObject.AR_Coef = blObject.Coefficient >= 0 ? blObject.Coefficient : 0;
             dbObject.AR_Contremarque = (short)(blObject.Contremarque ? 1 : 0);
