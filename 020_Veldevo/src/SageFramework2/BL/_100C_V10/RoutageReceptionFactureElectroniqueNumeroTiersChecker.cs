@@ -40,12 +40,12 @@ namespace SageFramework2.BL._100C_V10
         {
 			var numeroTiers = routageReceptionFactureElectronique.NumeroTiers;
 
-			// Whitespace-only numbers are refused here, but this check does not require the third
-			// party to be a Client.
+			// Whitespace-only numbers are refused here, and the third party must be a Client;
+			// the stored number is applied.
 			if (string.IsNullOrWhiteSpace(numeroTiers))
                 throw new Exception("La propriété 'RoutageReceptionFactureElectronique' est obligatoire !");
 
-            HelperHolder.ExistenceChecker.GetTiersThrowExceptionIfNotExists(numeroTiers);
+            routageReceptionFactureElectronique.NumeroTiers = CheckValidTiers(numeroTiers);
         }
 
         /// <summary>
