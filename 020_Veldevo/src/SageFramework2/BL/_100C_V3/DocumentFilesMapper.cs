@@ -462,8 +462,8 @@ CREATE TABLE #EcrituresKeys (
             string query = $"""
 
         SELECT AVG(cached_file_size) AS AverageSize
-        FROM DocumentFiles f
-        JOIN {mainTableName} e
+        FROM {Context.SchemaPrefix}DocumentFiles f
+        JOIN {Context.SchemaPrefix}{mainTableName} e
             ON f.stream_id = e.{factureFileColumn}
         INNER JOIN {tempTableName} t
             ON {joinCondition};
