@@ -30,6 +30,8 @@ namespace SageFramework2.BL._100C_V5
                 {
                     return null;
                 }
+
+                return new List<ArteNumRef>();
             }
 
             IList<ArteNumRef> listARN = new List<ArteNumRef>();
