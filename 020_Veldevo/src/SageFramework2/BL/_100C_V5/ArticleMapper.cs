@@ -184,9 +184,8 @@ namespace SageFramework2.BL._100C_V5
 			dicoToComplete.Add("TypeNomenclature", "AR_Nomencl");
 			dicoToComplete.Add("DateCreation", "cbCreation");
 			dicoToComplete.Add("Createur", "cbCreateur");
-			// DateModification points at the creation column, the same as DateCreation, and not at
-			// cbModification.
-			dicoToComplete.Add("DateModification", "cbCreation");
+			// DateModification points at the modification column, cbModification.
+			dicoToComplete.Add("DateModification", "cbModification");
 			dicoToComplete.Add("UtilisateurCreateur", "cbCreationUser");
 
 			//Gamme
