@@ -78,7 +78,7 @@ namespace SageFramework2.BL._100C_V5
 
         protected override EnumereConditionnement MapToBusinessObject(F_ENUMCOND dbObject)
         {
-            // CodeEDI is always set empty even though EC_EdiCode is mapped for criteria; null
+            // CodeEDI is read from EC_EdiCode, empty when null; null
             // quantity or modification date become default values.
             return new EnumereConditionnement
             {
@@ -87,7 +87,7 @@ namespace SageFramework2.BL._100C_V5
                 IdConditionnement = dbObject.EC_Champ.GetValueOrDefault(),
                 Intitule = dbObject.EC_Enumere ?? string.Empty,
                 Quantite = dbObject.EC_Quantite.GetValueOrDefault(),
-                CodeEDI = string.Empty,
+                CodeEDI = dbObject.EC_EdiCode ?? string.Empty,
                 DateCreation = dbObject.cbCreation ?? MinDateValue,
                 UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser)
             };
