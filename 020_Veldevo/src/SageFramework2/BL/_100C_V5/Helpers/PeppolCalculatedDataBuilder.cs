@@ -662,9 +662,8 @@ WHERE
             
             _allowanceChargeList.Add(allowanceCharge);
             // Each document-level entry is added to the tax calculator with its own category.
-            // Allowances are added with a positive amount too, so their sign is left to the
-            // calculator.
-            _taxDataCalculator.Add(allowanceCharge.Amount, allowanceCharge.TaxCategory.Percent, allowanceCharge.TaxCategory.ID);
+            // Allowances are added with a negative amount, so they reduce the taxable base.
+            _taxDataCalculator.Add(allowanceCharge.ChargeIndicator ? allowanceCharge.Amount : -allowanceCharge.Amount, allowanceCharge.TaxCategory.Percent, allowanceCharge.TaxCategory.ID);
         }
 
         private decimal CalculMontantRemiseLigneTypeRemisePied(LigneArticle ligneArticle)
