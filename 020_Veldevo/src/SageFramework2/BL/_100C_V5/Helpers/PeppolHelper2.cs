@@ -1158,7 +1158,7 @@ WHERE
                 NombreDecimalesQuantite = 10
             };
 
-            var montantsCalcules = SageFramework2.BL.I7_70.MontantHelper.GetMontantsCalcules(ligneArticle.PrixUnitaire, decimal.One,
+            var montantsCalcules = SageFramework2.BL.I7_70.MontantHelper.GetMontantsCalcules((ligneArticle.LigneTTC == TypePrix.TTC) ? ligneArticle.PrixUnitaireTTC : ligneArticle.PrixUnitaire, decimal.One,
                 decimal.Zero, arrondis, ligneArticle.LigneTTC == TypePrix.TTC, ligneArticle.Domaine, this.GetTaxeDatas(ligneArticle), 
                 remises, ligneArticle.FacturationPoids, decimal.One, null, ligneArticle.PrixUnitaireDevise, ligneArticle.PrixUnitaireDeviseCalculeAutomatiquement);
 
