@@ -127,7 +127,7 @@ namespace SageFramework2.BL._100C_V5
                     IdEcriture = dbObject.EC_No,
                     Reviseur = dbObject.RR_Reviseur,
                     UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser),
-                    DateCreation = MinDateValue
+                    DateCreation = dbObject.cbCreation ?? MinDateValue
                 };
         }
 
