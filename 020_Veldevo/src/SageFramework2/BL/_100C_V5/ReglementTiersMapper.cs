@@ -53,18 +53,20 @@ namespace SageFramework2.BL._100C_V5
         }
 
         /// <summary>
-        /// The match is on CT_Num alone, and a third party can have several payment rows (see
-        /// GetListByTiers), so an update always targets the first row returned for that third
-        /// party.
+        /// The match is on CT_Num, N_Reglement and RT_NbJour, since a third party can have several
+        /// payment rows (see GetListByTiers) and ConditionReglementChecker keeps only the pair of
+        /// payment method and day count unique among them.
         /// </summary>
         protected override F_REGLEMENTT GetDbObjectWithoutFreeFieldsForUpdate(ReglementTiers blObject)
         {
             return GetNewRepository()
                 .GetByWhere(
-                    "CT_NUM = @CT_Num",
+                    "CT_NUM = @CT_Num AND N_Reglement = @N_Reglement AND RT_NbJour = @RT_NbJour",
                     new List<System.Data.SqlClient.SqlParameter>
                     {
-                        new System.Data.SqlClient.SqlParameter("@CT_Num", blObject.NumeroTiers)
+                        new System.Data.SqlClient.SqlParameter("@CT_Num", blObject.NumeroTiers),
+                        new System.Data.SqlClient.SqlParameter("@N_Reglement", blObject.IdReglement),
+                        new System.Data.SqlClient.SqlParameter("@RT_NbJour", blObject.NbJour)
                     }).FirstOrDefault();
         }
 
