@@ -41,7 +41,7 @@ namespace SageFramework2.BL._100C_V7
 			string userName = null;
 			// The name stays null unless this condition holds and a user matches. This lookup does
 			// not filter on Prot_disabled, so disabled users are still named.
-			if (HelperHolder.DatabaseStructureHelper.HaveGescomInstalled() && guid.HasValue && guid.HasValue)
+			if (guid.HasValue)
 			{
 				UtilisateurSage user = PrivateGetByGuid(guid);
 				if (user != null) userName = user.Nom;
