@@ -198,6 +198,7 @@ namespace SageFramework2.BL._100C_V9
                 NumCloture = dbObject.EC_NoCloture.GetValueOrDefault(1),
                 ExtProvenance = (ExternalProvenence)dbObject.EC_ExtProvenance.GetValueOrDefault(),
                 ExtSequence = dbObject.EC_ExtSequence.GetValueOrDefault(),
+                IdSessionSAC = dbObject.SAC_Id,
             };
 
             // A currency id of 0 or null means no currency, so no ISO code is looked up.
