@@ -83,10 +83,9 @@ namespace SageFramework2.Dal.I7_70
             N_Statistique = (Int16)0;
             ES_Intitule = null;
             cbCreateur = null;
-            // Unlike the other records, this one uses the general SQL datetime minimum, which is
-            // earlier than the smalldatetime minimum; storing it in a smalldatetime column would
-            // fall outside that type's range.
-            cbModification = SqlDateTime.MinValue;
+            // The modification date resets to the smalldatetime minimum so that the value stays
+            // within the range of the smalldatetime column.
+            cbModification = SqlSmallDateTime.MinValue;
         }
     }
 }
