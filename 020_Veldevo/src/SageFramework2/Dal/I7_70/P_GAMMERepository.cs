@@ -19,10 +19,10 @@ namespace SageFramework2.Dal.I7_70
 
         protected override P_GAMME GetObjectFromDataRow(DataRow dataRow)
         {
-            // G_Intitule is cast without a DBNull check, so a NULL in that column throws. A NULL
+            // A NULL G_Intitule becomes null. A NULL
             // cbMarq becomes 0. IsInitializing is set to true and never reset here.
             P_GAMME gamme = new P_GAMME { IsInitializing = true, 
-                                          G_Intitule = (string)dataRow["G_Intitule"],
+                                          G_Intitule = dataRow["G_Intitule"] != DBNull.Value ? (string)dataRow["G_Intitule"] : null,
                                           G_Type = dataRow["G_Type"] != DBNull.Value ? (Int16?)dataRow["G_Type"] : null,
                                           cbIndice = dataRow["cbIndice"] != DBNull.Value ? (Int16?)dataRow["cbIndice"] : null,
                                           cbMarq = dataRow["cbMarq"] != DBNull.Value ? (Int32)dataRow["cbMarq"] : 0,};
