@@ -35,8 +35,7 @@ namespace SageFramework2.Dal.I7_70
         }
 
         /// <summary>
-        /// Only the two names handled below produce a parameter. Every other name, including
-        /// "S_Intitule", returns null.
+        /// Only the two names handled below produce a parameter. Every other name returns null.
         /// </summary>
         protected override SqlParameter GetSqlParameter(string fieldName, P_STATISTIQUE item)
         {
@@ -46,8 +45,8 @@ namespace SageFramework2.Dal.I7_70
             sqlParameter.ParameterName = string.Format("@{0}", StringTool.RemoveDiacritics(fieldName));
             switch (fieldName)
             {
-                case "N_Statistique":
-                    sqlParameter.SqlDbType = SqlDbType.SmallInt;
+                case "S_Intitule":
+                    sqlParameter.SqlDbType = SqlDbType.VarChar;
                     if (item.S_Intitule != null)
                     {
                         sqlParameter.Value = item.S_Intitule;
