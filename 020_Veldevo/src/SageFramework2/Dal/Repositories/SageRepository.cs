@@ -155,13 +155,12 @@ namespace SageFramework2.Dal.Repositories
                                 // free field whether changed or not.
                                 if (!freeFields.Any(o => o.Name == fieldName))
                                 {
-                                    // The SET clause is added even when GetSqlParameter returns
-                                    // null, in which case the command names a parameter it never
-                                    // defines.
-                                    setFields = setFields.AppendFormat("[{0}]=@{1},", fieldName, StringTool.RemoveDiacritics(fieldName));
+                                    // The SET clause is added only when GetSqlParameter returns
+                                    // a parameter for the field.
                                     SqlParameter sqlParameter = GetSqlParameter(fieldName, item);
                                     if (sqlParameter != null)
                                     {
+                                        setFields = setFields.AppendFormat("[{0}]=@{1},", fieldName, StringTool.RemoveDiacritics(fieldName));
                                         command.Parameters.Add(sqlParameter);
                                     }
                                 }
@@ -181,8 +180,13 @@ namespace SageFramework2.Dal.Repositories
 
                             //Format command, add fields and params list
                             string commandFields = setFields.ToString();
-                            // Always has at least one entry, since HasUpdates guaranteed at least
-                            // one changed field.
+                            // Empty when no changed field yields a parameter and no free field
+                            // exists: there is nothing to write.
+                            if (commandFields.Length == 0)
+                            {
+                                item.ClearUpdatedFields();
+                                return;
+                            }
                             command.CommandText = string.Format(command.CommandText, GetTableFullName(), commandFields.Remove(commandFields.Length - 1));
 
                             //Execute
@@ -336,7 +340,7 @@ namespace SageFramework2.Dal.Repositories
                         cmd.Transaction = Context.GetTransaction();
                         cmd.CommandTimeout = DefaultTimeout;
                         cmd.CommandText = command.ToString();
-                        cmd.Parameters.AddRange(parameters.ToArray());
+                        cmd.Parameters.AddRange(parameters.Select(p => (SqlParameter)((ICloneable)p).Clone()).ToArray());
 
 
                         using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
