@@ -335,8 +335,11 @@ namespace SageFramework2.Managers
         private void CheckArticle(IHelperHolder HelperHolder, Article article, bool inInsert, bool useSageProcess)
         {
             HelperHolder.ArticleEnumsValidityChecker.CheckEnumsValueValidity(article);
-            // The reference is checked in upper case. A null reference throws here.
-            HelperHolder.ArticleReferenceChecker.CheckReferenceArticle(article.Reference.ToUpper());
+            // The reference is checked in upper case. A null reference is not checked here.
+            if (article.Reference != null)
+            {
+                HelperHolder.ArticleReferenceChecker.CheckReferenceArticle(article.Reference.ToUpper());
+            }
             HelperHolder.ArticleMandatoryFieldChecker.CheckMandatoryField(article);
             HelperHolder.ArticleExistenceFamilleChecker.CheckExistenceFamille(article.CodeFamille);
             if (article is ArticleGamme)
