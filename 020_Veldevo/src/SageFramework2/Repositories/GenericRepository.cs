@@ -96,9 +96,9 @@ namespace SageFramework2.Repositories
         /// </summary>
         public DataTable GetData(string query, string whereClause, List<SqlParameter> parameters = null, List<Order> orders = null, int pageNumber = 0, int rowsPerPage = 0, string schemaVariableName = null)
         {
-            // The schema substitution here uses SchemaName, and CreateSqlCommand later substitutes
-            // again with SchemaPrefix; the variable is already gone by then.
-            query = ReplaceSchemaNameVariableByContextSchemaName(query, schemaVariableName, Context.SchemaName);
+            // The schema substitution here uses SchemaPrefix, as CreateSqlCommand does; the
+            // variable is already gone by the time that runs.
+            query = ReplaceSchemaNameVariableByContextSchemaName(query, schemaVariableName, Context.SchemaPrefix);
 
             string requet;
             // Zero page and zero rows per page means no paging; any other combination pages.
@@ -305,8 +305,8 @@ namespace SageFramework2.Repositories
 
                     #region [ Création de la table temporaire ]
 
-                    // The bulk copy is not given the context transaction.
-                    using (var bcp = new SqlBulkCopy(conn))
+                    // The bulk copy joins the context transaction, if any.
+                    using (var bcp = new SqlBulkCopy(conn, SqlBulkCopyOptions.Default, Context.GetTransaction()))
                     {
                         try
                         {
