@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.Bll.Common
 
         /// <summary>
         /// Each pattern is anchored at the start and matched without regard to case against the one
-        /// statement CheckQuery keeps. Any match rejects the query.
+        /// statement CheckQuery keeps, with comments removed and whitespace collapsed. Any match rejects the query.
         /// </summary>
         private static IEnumerable<ForbiddenWord> ForbiddenWords = new ForbiddenWord[]
         {
@@ -96,9 +96,10 @@ namespace Veldevo.SageFramework.Bll.Common
                 throw new ArgumentNullException(nameof(query));
             }
             result = result.TrimStart(' ');
+            var checkedText = Regex.Replace(Regex.Replace(result, @"--[^\r\n]*|/\*.*?\*/", " ", RegexOptions.Singleline), @"\s+", " ").TrimStart();
             foreach (var forbiddenWord in ForbiddenWords)
             {
-                if (Regex.IsMatch(result, forbiddenWord.Pattern, RegexOptions.IgnoreCase))
+                if (Regex.IsMatch(checkedText, forbiddenWord.Pattern, RegexOptions.IgnoreCase))
                 {
                     throw new ArgumentException("La requête n'est pas supportée !");
                 }
