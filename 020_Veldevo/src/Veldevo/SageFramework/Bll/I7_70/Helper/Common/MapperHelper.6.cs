@@ -65,9 +65,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             ld_MapProperties.Add(GetPropertyName<Document>(o => o.ExpeditionTaux3), CreatePropertyNameMapping("DO_Taxe3"));
             ld_MapProperties.Add(GetPropertyName<Document>(o => o.TauxEscompte), CreatePropertyNameMapping("DO_TxEscompte"));
             ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypeDocument), CreatePropertyNameMapping("DO_Type"));
-            ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypePrixFraisExpedition), CreatePropertyNameMapping("DO_TypeFrais"));
+            ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypeFraisExpedition), CreatePropertyNameMapping("DO_TypeFrais"));
             ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypeFrancoPort), CreatePropertyNameMapping("DO_TypeFranco"));
-            ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypeFraisExpedition), CreatePropertyNameMapping("DO_TypeLigneFrais"));
+            ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypePrixFraisExpedition), CreatePropertyNameMapping("DO_TypeLigneFrais"));
             ld_MapProperties.Add(GetPropertyName<Document>(o => o.TypePrixFrancoPort), CreatePropertyNameMapping("DO_TypeLigneFranco"));
             // Both document audit properties use the shared cbCreateur and cbModification column
             // names, the same ones the line and bill of materials mappings use.
