@@ -168,8 +168,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         /// <summary>
         /// A blank model name skips the lookup and goes straight to the exception. The cache is
-        /// keyed by model name only, not by tiers type, so a model cached for one type is returned
-        /// for a later call with another type.
+        /// keyed by model name only, so a cached model of another tiers type is read again from
+        /// the database and not cached.
         /// </summary>
         private Abonnement GetModeleAbonnementByNameThrowExceptionIfNull(String modeleName, AbonnementTypeTiers aboTypeTiers)
         {
@@ -177,7 +177,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (!string.IsNullOrWhiteSpace(modeleName))
             {
-                if (!ModeleAbonnementDico.TryGetValue(modeleName, out modele))
+                if (!ModeleAbonnementDico.TryGetValue(modeleName, out modele) || modele.AbonnementTypeTiers != aboTypeTiers)
                 {
                     Criteria criteriaTiers = new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName);
                     Criteria criteriaTypeDoc = new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele);
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     Criteria djaCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[] { criteriaTiers, criteriaTypeDoc, criteriaTypeTiers });
 
                     modele = GetAbonnementList(djaCriteria).FirstOrDefault();
-                    if (modele != null)
+                    if (modele != null && !ModeleAbonnementDico.ContainsKey(modele.Modele))
                         ModeleAbonnementDico.Add(modele.Modele, modele);
                 }
             }
