@@ -117,8 +117,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // Every period is compared with every other one, including itself. Strict comparisons
             // let a period end exactly where the next begins, and a period compared with itself
-            // never matches. Two periods with identical bounds are not caught here.
-            if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1, p2 }).Where(a => (a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin) || (a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin)).Select(a => a.p1).Any())
+            // never matches. Two distinct periods with identical bounds are caught by a separate test.
+            if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1, p2 }).Where(a => (a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin) || (a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin) || (!ReferenceEquals(a.p1, a.p2) && a.p1.DateDebut == a.p2.DateDebut && a.p1.DateFin == a.p2.DateFin)).Select(a => a.p1).Any())
             {
                 throw new ArgumentException("La période d'une AbonnementPeriode ne peut chevaucher la période d'un autre AbonnementPeriode !");
             }
