@@ -60,7 +60,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             var newTypeLivraison = (short) abonnement.TypeLivraison;
             var newTypePeriodicite = (short) abonnement.TypePeriodicite;
 
-            if (oldAbonnement.AB_CatCompta != newCategorieComptable && newCategorieComptable < 0)
+            if (oldAbonnement.AB_CatCompta != newCategorieComptable && newCategorieComptable >= 0)
                 oldAbonnement.AB_CatCompta = newCategorieComptable;
 
             // Enum-backed source fields have no range guard here, because the enum check above
