@@ -47,9 +47,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     throw new ArgumentException($"La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {nameof(AbonnementLigneArticle.Periodicite)} est définie sur {PeriodiciteLigne.Date} !");
                 }
 
-                if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)
+                if (abonnementLigneArticle.DateFinFacturation < abonnementLigneArticle.DateDebutFacturation)
                 {
-                    throw new ArgumentException($"La date de fin de période de facturation [{abonnementLigneArticle.DateFinFacturation}] est supérieure à la date de début de période de facturation [{abonnementLigneArticle.DateDebutFacturation}] !");
+                    throw new ArgumentException($"La date de fin de période de facturation [{abonnementLigneArticle.DateFinFacturation}] est inférieure à la date de début de période de facturation [{abonnementLigneArticle.DateDebutFacturation}] !");
                 }
             }
             else
@@ -136,10 +136,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                         }
                         else if ((article.VenteAuDebit == false))
                         {
-                            UniteVente uniteVenteArticle = GetUniteVenteById(articleStandard.IdUniteVente);
+                            UniteVente uniteVenteArticle = GetUniteVenteById(article.IdUniteVente);
                             if (uniteVenteArticle == null)
                             {
-                                throw new ArgumentException($"L'unité de vente associée à l'article {articleStandard.Reference} n'existe pas !");
+                                throw new ArgumentException($"L'unité de vente associée à l'article {article.Reference} n'existe pas !");
                             }
 
                             if (uniteVenteArticle.Nom != abonnementLigneArticle.Conditionnement)
