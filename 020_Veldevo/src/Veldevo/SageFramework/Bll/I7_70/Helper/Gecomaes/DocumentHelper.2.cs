@@ -210,15 +210,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             ListUpdateEnteteDoc listUpdateEnteteDoc, HashSet<InfoLibre> infoLibreListDb, in List<string> erreurs)
         {
             // Distinct here compares list references, so it only removes the same list object.
-            // Names are keyed case-insensitively, and ToDictionary throws if two documents declare
-            // the same free field name. This is why CheckDistinctInfosLibres runs first.
+            // Names are keyed case-insensitively, and a name declared by several documents is
+            // kept once. CheckDistinctInfosLibres runs first to reduce duplicates per document.
             var docInfoLibreDict = listUpdateEnteteDoc.Documents
                 .Select(x => x.InfosLibresList)
                 .Distinct()
                 .SelectMany(x => x)
+                .GroupBy(x => x.Name, StringComparer.OrdinalIgnoreCase)
                 .ToDictionary(
-                    x => x.Name,
-                    x => x,
+                    g => g.Key,
+                    g => g.First(),
                     StringComparer.OrdinalIgnoreCase);
 
             var infoLibreNoExisting = infoLibreHelper.GetNoExistingInfosLibres(docInfoLibreDict, infoLibreListDb);
@@ -233,7 +234,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 // Unknown free fields are removed from every document so that the consistency
                 // check does not throw when it fails to find them in the database list.
-                doc.InfosLibresList.RemoveAll(infoLibre => infoLibreNoExisting.Contains(infoLibre));
+                doc.InfosLibresList.RemoveAll(infoLibre => infoLibreNoExisting.Any(x => x.Name.IsEqualToCaseInsensitive(infoLibre.Name)));
             }
         }
 
