@@ -90,9 +90,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 @"select f.* 
                     from F_DOCENTETE f 
                     left join F_DOCLIGNE l on f.DO_Piece = l.DO_Piece and f.DO_Type = l.DO_Type and f.DO_Domaine = l.DO_Domaine 
-                    where DO_Statut = :statut and l.DO_Statut = :statut_ligne",
+                    where f.DO_Statut = :statut and l.DO_Statut = :statut_ligne",
                 new object[] { statut, (int)DocumentStatut.Document },
-                d => d);
+                d => documentsDict[(d.DO_Piece, (TypeDocument)d.DO_Type.Value)]);
 
             // Every header is saved first. The refreshes in the next pass only start after all
             // updates have run.
