@@ -172,10 +172,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.Generals
                                     {this.Context.SchemaPrefix}F_ARTICLE a
                                     INNER JOIN {this.Context.SchemaPrefix}F_ARTFOURNISS af on a.AR_ref = af.AR_Ref AND af.AF_Principal = 1
                                     LEFT JOIN {this.Context.SchemaPrefix}F_TARIFGAM tg  on a.Ar_ref=tg.AR_ref and tg_refCf = af.Ct_num
-                                WHERE
-                                    a.Ar_Ref = @ArRef
                                     AND tg.AG_No1 = @AgNo1
-                                    AND tg.AG_No2 = @AgNo2;";
+                                    AND tg.AG_No2 = @AgNo2
+                                WHERE
+                                    a.Ar_Ref = @ArRef;";
 
                 parameters.Add(new SqlParameter("@ArRef", refArticle));
                 parameters.Add(new SqlParameter("@AgNo1", idGamme1));
