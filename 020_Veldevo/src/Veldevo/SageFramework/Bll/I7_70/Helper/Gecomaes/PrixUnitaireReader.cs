@@ -32,10 +32,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 retour = GetF_ArtClientFromNumeroTiers(referenceArticle, numeroTiers);
             }
-            // The fallback runs whenever the customer lookup finds nothing. If a customer number
-            // was given with category 0 and no customer row exists, GetF_ArtClientFromCatTarifaire
-            // throws ArgumentException instead of returning null.
-            if (retour == null)
+            // The fallback runs whenever the customer lookup finds nothing and a category was
+            // given. If a customer number was given with category 0 and no customer row exists,
+            // the result stays null.
+            if (retour == null && idCategorieTarifaire != 0)
             {
                 retour = GetF_ArtClientFromCatTarifaire(referenceArticle, idCategorieTarifaire);
             }
