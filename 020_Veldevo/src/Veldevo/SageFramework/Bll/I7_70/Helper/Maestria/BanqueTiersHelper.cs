@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             {
                 // Clearing EstPrincipale on the account that is currently main is refused, because
                 // the tiers would be left without a main bank.
-                if (oldBanqueTiersPrincipale.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && oldBanqueTiersPrincipale.EstPrincipale)
+                if (oldBanqueTiersPrincipale?.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && oldBanqueTiersPrincipale.EstPrincipale)
                     throw new ArgumentException($"La modification de la propriété '{nameof(banqueTiers.EstPrincipale)}' de la banque {banqueTiers.Index} du tiers '{banqueTiers.NumeroTiers}' définirait ce tiers sans banque principale !");
             }
 
