@@ -339,7 +339,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
         {
             // The rearranged form is BBAN, then the country letters as numbers, then "00" standing
             // in for the check digits.
-            var about_to_divide = bban + CountryCodeToNumber(countryCode) + "00";
+            var about_to_divide = string.Concat(bban.ToUpper().Select(c => char.IsLetter(c) ? ((int)c - 55).ToString() : c.ToString())) + CountryCodeToNumber(countryCode) + "00";
             var divisor = string.Empty;
 
             for (int i = 0; i < about_to_divide.Length; i++)
