@@ -1188,7 +1188,7 @@ ORDER BY
 
                 // Accounts that are not in the dictionary are skipped here, because they were
                 // already rejected by the earlier account check.
-                if(dicoComptesGenerauxDB.TryGetValue(ec.NumCompte, out c)) {
+                if(ec.NumCompte != null && dicoComptesGenerauxDB.TryGetValue(ec.NumCompte, out c)) {
                     if (c.SaisirDateEcheance) {
 
                         // Every entry on an account that requires a due date must carry one after
@@ -2094,7 +2094,7 @@ ORDER BY
             }
 
             public override int GetHashCode() {
-                return 101 * this.IdPlanAnalytique + 113 * (this.NumCompteAnalytique?.GetHashCode() ?? 0);
+                return 101 * this.IdPlanAnalytique + 113 * (this.NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.NumCompteAnalytique));
             }
         }
 
