@@ -54,6 +54,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                     Monnaie = obj.D_Monnaie,
                     CodeIso = obj.D_CodeISO,
                     Sigle = obj.D_Sigle,
+                    Cotation = (CotationDevise) obj.D_Mode.GetValueOrDefault(),
                     NbDecimales = DecimalFormatParser.Parse(obj.D_Format),
                 };
             }
@@ -84,8 +85,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                               devise.CodeIso = o.D_CodeISO;
                               devise.Sigle = o.D_Sigle;
                               // Unlike GetByIndice, this reads D_Mode through .Value, which throws
-                              // when the column is null, and it also sets Cotation, which
-                              // GetByIndice leaves unset.
+                              // when the column is null.
                               devise.Cotation = (CotationDevise) o.D_Mode.Value;
                               devise.NbDecimales = DecimalFormatParser.Parse(o.D_Format);
 
