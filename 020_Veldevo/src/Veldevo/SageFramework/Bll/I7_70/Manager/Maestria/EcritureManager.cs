@@ -102,8 +102,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             Criteria criteria = new CriteriaComparison("CodeJournal", ComparisonOperator.Like, TextHelper.ToUpperIgnoreNull(codeJournal));
             if (periode != null)
             {
-                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThan, periode.Debut);
-                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThan, periode.Fin);
+                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteriaStart, criteriaEnd });
             }
 
