@@ -185,13 +185,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         private void MapChamps(ListUpdateEnteteDoc listUpdateEnteteDoc, List<F_DOCENTETE> documentsTrouves)
         {
-            // Création d'un dictionnaire pour un accès rapide aux documents par numéro
-            var documentsParNumero = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Création d'un dictionnaire pour un accès rapide aux documents par numéro et type
+            var documentsParNumero = listUpdateEnteteDoc.Documents.ToDictionary(x => (x.NumeroDocument, x.TypeDocument), x => x);
 
             foreach (var documentTrouve in documentsTrouves)
             {
                 // Vérification de l'existence du document correspondant dans la liste d'entrée
-                if (documentsParNumero.TryGetValue(documentTrouve.DO_Piece, out var updateEnteteDocument))
+                if (documentsParNumero.TryGetValue((documentTrouve.DO_Piece, (TypeDocument)documentTrouve.DO_Type), out var updateEnteteDocument))
                 {
                     foreach (var propriete in updateEnteteDocument.ProprietesDocument)
                     {
