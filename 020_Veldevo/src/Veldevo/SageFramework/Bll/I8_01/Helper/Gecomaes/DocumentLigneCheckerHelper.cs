@@ -1024,6 +1024,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // ligneArticle.Conditionnement against the article's conditionnements by name.
             CheckOrInitializeQuantites(ligneArticle);
 
+            // Lot/serial data is checked again now that Quantite may have been derived.
+            CheckOrInitializeDataLotSerie(ligneArticle);
+
             // Weights are only derived when the line's own weight is zero. Example: article
             // PoidsBrut 2.5 and Quantite 4 give a line gross weight of 10.
             CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
