@@ -1200,9 +1200,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // The CMUP is rounded to the amount precision, with midpoint values rounded away from
             // zero.
             decimal cmup = decimal.Round(fDocLigne.DL_CMUP ?? 0, arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
-            // A null quantity divides by 1, but a stored quantity of 0 throws
-            // DivideByZeroException.
-            decimal prixUnitaireSansFrais = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte ?? decimal.One), arrondis.NombreDecimalesPrix); // On calcul un PA unitaire sans frais (pour le cas d'un suivi au lot)
+            // A null or zero quantity divides by 1.
+            decimal prixUnitaireSansFrais = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte.GetValueOrDefault() == 0 ? decimal.One : fDocLigne.DL_Qte.Value), arrondis.NombreDecimalesPrix); // On calcul un PA unitaire sans frais (pour le cas d'un suivi au lot)
             Article article = GetArticle(ligneArticle.RefArticle);
             // Uses the line's entered quantity, not the effective DL_Qte, for the per-unit
             // charges.
@@ -2006,9 +2005,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             fDocLigne.DL_Design = TextHelper.LimitText(ligneArticle.Designation, 69);
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
-            // This check uses DateTime.MinValue, not the stored minimum date, so a line date equal
-            // to the stored minimum is written here again.
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            // A line date equal to DateTime.MinValue or to the stored minimum date keeps the
+            // document's delivery date.
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
