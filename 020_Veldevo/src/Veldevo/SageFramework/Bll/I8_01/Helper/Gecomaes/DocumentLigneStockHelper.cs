@@ -131,9 +131,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 if (idEmplacement == 0)
                 {
-                    // Unlike the item path, there is no fallback when DP_NoPrincipal is null; the
-                    // .Value read then throws.
-                    idEmplacement = fGamStock.DP_NoPrincipal.Value;
+                    // As in the item path, a null DP_NoPrincipal books to location 0.
+                    idEmplacement = fGamStock.DP_NoPrincipal.HasValue ? fGamStock.DP_NoPrincipal.Value : 0;
                 }
                 F_GAMSTOCKEMPL fGamStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value, fDocLigne.AG_No1.Value, fDocLigne.AG_No2.Value, idEmplacement);
                 if (fGamStockEmpl == null)
