@@ -2340,7 +2340,7 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                return (101 * IdPlanAnalytique) + (113 * (NumCompteAnalytique?.GetHashCode() ?? 0));
+                return (101 * IdPlanAnalytique) + (113 * (NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(NumCompteAnalytique)));
             }
         }
     }
