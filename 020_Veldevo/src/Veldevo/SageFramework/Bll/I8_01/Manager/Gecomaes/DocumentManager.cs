@@ -540,8 +540,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
             {
                 //suppprimer les règlements pour le document courant
                 var repoRegl = GetNewF_DOCREGLRepository();
-                // Payment rows are looked up by piece number only, with no type filter.
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                // Payment rows are looked up by both type and piece number.
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<SqlParameter> { new SqlParameter("@DO_TYPE", (int)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
 
                 //suppprimer les lignes pour le document courant
                 List<int> idLignesList = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
