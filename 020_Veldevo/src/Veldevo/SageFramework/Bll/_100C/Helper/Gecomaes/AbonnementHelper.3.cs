@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             // Une ligne avec un nombre de jour et un réglement identique-> Erreur
             var duplicateJourReglement = listConditionReglement.GroupBy(g => new { g.NbJour, g.IdReglement }).Where(w => w.Count() > 1).Select(g => g.Key);
-            if (duplicateJourReglement.Count() > 1)
+            if (duplicateJourReglement.Any())
                 throw new ArgumentException("La paire 'NbJour'/'IdReglement' doit être unique dans la liste des conditions de réglement !");
 
             // Starts as false and is set to true on every path except the exact 100 percent case.
@@ -128,11 +128,12 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var qry = from p1 in periodes
                       from p2 in periodes
                       where ((p1.DateDebut > p2.DateDebut && p1.DateDebut < p2.DateFin)
-                           || (p1.DateFin > p2.DateDebut && p1.DateFin < p2.DateFin))
+                           || (p1.DateFin > p2.DateDebut && p1.DateFin < p2.DateFin)
+                           || (!ReferenceEquals(p1, p2) && p1.DateDebut == p2.DateDebut && p1.DateFin == p2.DateFin))
                       select p1;
 
-            // The bounds are strict comparisons, so periods that only touch at a boundary date, or
-            // that are identical, are not reported as overlapping.
+            // The bounds are strict comparisons, so periods that only touch at a boundary date are
+            // not reported as overlapping, while identical periods are.
             if (qry.Any())
                 throw new ArgumentException("La période d'une AbonnementPeriode ne peut chevaucher la période d'un autre AbonnementPeriode !");
 
@@ -396,9 +397,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// <param name="aboTypeTiers">Type de tiers associé à l'abonnement</param>
         private void CheckNomModeleInexistant(string nomModele, AbonnementTypeTiers aboTypeTiers)
         {
-            // The in-memory dictionary is searched first. If a template with this code is found
-            // there, the database query is skipped and no exception is raised.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
+            // The in-memory dictionary is searched first. If a template with this code and tiers
+            // type is found there, the database query is skipped and an exception is raised.
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele && o.AbonnementTypeTiers == aboTypeTiers) == null)
             {
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, new[]{new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
                                          new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele),
@@ -409,6 +410,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 if (GetAbonnementList(criteria).FirstOrDefault() != null)
                     throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
             }
+            else
+                throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
         }
 
         /// <summary>
