@@ -304,7 +304,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 if (abonnementEntete.IdCategorieTarifaire == 0)
                     abonnementEntete.IdCategorieTarifaire = 1;
             }
-            else abonnementEntete.IdCategorieComptable = 1;
+            else abonnementEntete.IdCategorieTarifaire = 1;
         }
 
         private void CheckOrInitializeSectionAnalytique(AbonnementEntete abonnementEntete, AbonnementEntete oldEnteteAbonnement)
