@@ -618,9 +618,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Under Intervalle periodicity, both billing dates must be set before they are
                     // compared. Each date must be later than MinDateValue, which is the value that
                     // means "no date".
-                    if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)
+                    if (abonnementLigneArticle.DateFinFacturation < abonnementLigneArticle.DateDebutFacturation)
                     {
-                        throw new ArgumentException(String.Format("La date de fin de période de facturation [{0}] est supérieure à la date de début de période de facturation [{1}] !", abonnementLigneArticle.DateFinFacturation, abonnementLigneArticle.DateDebutFacturation));
+                        throw new ArgumentException(String.Format("La date de fin de période de facturation [{0}] est inférieure à la date de début de période de facturation [{1}] !", abonnementLigneArticle.DateFinFacturation, abonnementLigneArticle.DateDebutFacturation));
                     }
                 }
                 else
