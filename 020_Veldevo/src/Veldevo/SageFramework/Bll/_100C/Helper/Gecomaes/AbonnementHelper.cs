@@ -324,8 +324,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var abonnementIds = lignes.Select(o => o.IdAbonnement).Distinct();
             CheckAbonnementExists(abonnementIds);
 
-            // The quantity check is skipped only when paramUpdate is non-null and asks to delete
-            // zero-quantity lines. A null paramUpdate still runs the check.
+            // The quantity check runs only when paramUpdate is given and does not ask to delete
+            // zero-quantity lines. A null paramUpdate skips it, so zero-quantity article lines go
+            // on to be deleted.
             if (paramUpdate != null && !paramUpdate.DeleteLignesQuantiteZero)
             {
                 CheckQuantiteLignesAbonnement(lignes);
