@@ -267,11 +267,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Ajouter les informations libres au document
                     foreach (var infoLibre in doc.InfosLibresList)
                     {
-                        // Free information values are set on the loaded headers only. fDocTrouves
-                        // never receives an item, so the update and refresh loops below run over
-                        // an empty list.
+                        // Free information values are set on the loaded headers, which are then
+                        // collected in fDocTrouves for the update and refresh loops below.
                         fDocEnTete.SetInfoLibreValue(infoLibre.Name, infoLibre.Value);
                     }
+                    fDocTrouves.Add(fDocEnTete);
                 }
             }
             // Mise à jour et rafraîchissement d'affichage des documents trouvés
@@ -537,13 +537,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             foreach (var infoDoc in info)
             {
-                // Each free information item is added to the caller's Document object, not to the
-                // loaded headers. The loop below saves the headers as they were read.
+                // Each free information item is added to the caller's Document object and set on
+                // the matching loaded headers, which the loop below saves.
                 infoDoc.Document.InfosLibres.Add(new InfoLibre
                 {
                      Name = infoDoc.ColName, 
                    Value = infoDoc.Colvalue
                 });
+                foreach (var fDoc in docs.Where(d => d.DO_Piece == infoDoc.Document.NumeroDocument && d.DO_Type == (short)infoDoc.Document.DocType))
+                {
+                    fDoc.SetInfoLibreValue(infoDoc.ColName, infoDoc.Colvalue);
+                }
             }
 
            
