@@ -613,7 +613,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // For an article with gammes, the tariff for the exact gammes is tried first, then
                 // the client tariff without gammes. Any other article type never looks up a
                 // tariff.
-                switch (article.TypeArticle)
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
