@@ -1195,9 +1195,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // ligne.DE_No.Value is read directly, so a line reaching here without a depot
                     // would throw InvalidOperationException.
                     var stockDepot = Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value);
-                    // The test uses <=, so deleting a line whose quantity equals the stock on hand
-                    // is refused. For example, 5 in stock with a line quantity of 5 throws.
-                    if (stockDepot.QteStock <= (ligne.DL_Qte ?? 0))
+                    // The test uses <, so deleting a line whose quantity equals the stock on hand
+                    // is allowed. For example, 5 in stock with a line quantity of 5 passes.
+                    if (stockDepot.QteStock < (ligne.DL_Qte ?? 0))
                         throw new ArgumentException(string.Format(
                             "L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !",
                             ligne.AR_Ref, ligne.DE_No));
