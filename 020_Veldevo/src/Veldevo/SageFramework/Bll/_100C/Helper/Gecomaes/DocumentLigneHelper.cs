@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 						FDocligneList = GetFDocLignesNomenclatureFromLigneArticle(ligneArticleInsertNomenclature, document, guidCreateur, useSageProcess);
 					}
 
-					if (FDocligneList == null)
+					if (FDocligneList == null || FDocligneList.Count == 0)
 					{
 						FDocligneList = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantiteArticleCompose, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
 					}
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
 			fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-			fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+			fDocLigneCompose.DL_Remise01REM_Valeur = fDocLigneCompose.DL_PrixUnitaire - fDocLigneCompose.DL_MontantHT;
 			fDocLigneCompose.DL_Remise01REM_Type = 0;
 		}
 
@@ -1015,9 +1015,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// The CMUP is rounded at amount precision with AwayFromZero. With 2 decimals, 12.345
 			// becomes 12.35 rather than the banker's 12.34.
 			decimal cmupDocument = Math.Round(fDocLigne.DL_CMUP ?? 0, arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
-			// When DL_Qte is null the divisor falls back to 1, so the unit price equals the HT
-			// amount. A stored quantity of exactly zero is not replaced here.
-			decimal prixUnitaire = Math.Round((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte ?? decimal.One), arrondis.NombreDecimalesPrix);
+			// When DL_Qte is null or zero the divisor falls back to 1, so the unit price equals the HT
+			// amount.
+			decimal prixUnitaire = Math.Round((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? decimal.One : fDocLigne.DL_Qte.Value), arrondis.NombreDecimalesPrix);
 			Article article = GetArticle(ligneArticle.RefArticle);
 			// The per-unit price includes the article's three fixed costs and is based on the line
 			// HT amount and the requested quantity.
