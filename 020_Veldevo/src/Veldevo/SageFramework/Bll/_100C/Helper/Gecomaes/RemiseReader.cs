@@ -114,10 +114,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         public IF_FamTarifQte GetFamTarifQteCatTarif(short categorieTarifaire, string codeFamille, decimal Valeur)
         {
             var repository = GetNewF_FAMTARIFQTERepository();
-            // The category key is compared on FQ_RefCF while the bound is filtered on TQ_BorneSup,
-            // and ordering below uses FQ_BorneSup; the column names differ between the filter and
-            // the ordering.
-            var whereClause = "FA_CodeFamille = @FA_CodeFamille AND FQ_RefCF = @FQ_RefCF AND TQ_BorneSup >= @TQ_BorneSup";
+            // The category key is compared on FQ_RefCF and the bound is filtered on FQ_BorneSup,
+            // and ordering below uses FQ_BorneSup; the filter and the ordering use the same
+            // column.
+            var whereClause = "FA_CodeFamille = @FA_CodeFamille AND FQ_RefCF = @FQ_RefCF AND FQ_BorneSup >= @TQ_BorneSup";
 
             var dto = repository.GetByWhere(whereClause, new List<SqlParameter>()
 			{
