@@ -95,7 +95,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 StockPrepare = fArtStock.AS_QtePrepa.GetValueOrDefault(),
                 Createur = fArtStock.cbCreateur,
                 DateModification = fArtStock.cbModification ?? DefaultCbModificationDateValue,
-                StockMouvemente = fArtStock.AS_Mouvemente.GetValueOrDefault() == 0,
+                StockMouvemente = fArtStock.AS_Mouvemente.GetValueOrDefault() == 1,
                 DateCreation = MinDateValue,
                 UtilisateurCreateur = default(string)
             };
