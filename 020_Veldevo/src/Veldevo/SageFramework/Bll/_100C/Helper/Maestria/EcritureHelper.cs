@@ -1817,8 +1817,7 @@ ORDER BY
         /// <summary>
         /// Identifies a period by journal code, compared case-insensitively, and by month start.
         /// The hash folds the month and the code, for example 101 * date hash + 113 * code hash.
-        /// The code hash is case-sensitive, so codes differing only in case can land in different
-        /// hash buckets even though Equals treats them as equal.
+        /// The code hash ignores case, matching Equals.
         /// </summary>
         private class JMouvKey
         {
@@ -1856,13 +1855,13 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal?.GetHashCode() ?? 0);
+                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(CodeJournal));
             }
         }
 
         /// <summary>
-        /// Dictionary key for an analytic account by plan id and section. The same case rule
-        /// applies as for JMouvKey: Equals ignores case, but the hash does not.
+        /// Dictionary key for an analytic account by plan id and section. Equals ignores case,
+        /// but the hash does not.
         /// </summary>
         private class CompteAnalytiqueKey
         {
