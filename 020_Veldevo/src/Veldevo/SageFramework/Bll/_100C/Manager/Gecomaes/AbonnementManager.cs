@@ -31,13 +31,13 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
         }
 
         /// <summary>
-        /// Returns subscription models together with every subscription of the given third-party
-        /// type; the two conditions are joined with Or, not And.
+        /// Returns the subscription models of the given third-party type; the two conditions are
+        /// joined with And.
         /// </summary>
         public IList<Abonnement> GetModeleAbonnementListByTypeTiers(AbonnementTypeTiers abonnementTypeTiers)
         {
             //Requête pour les abonnements
-            var modelCriteria = new CriteriaLogical(LogicalOperator.Or, new[]
+            var modelCriteria = new CriteriaLogical(LogicalOperator.And, new[]
             {
                  new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele),
                  new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, abonnementTypeTiers)
