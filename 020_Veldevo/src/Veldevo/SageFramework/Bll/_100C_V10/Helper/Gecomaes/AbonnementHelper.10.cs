@@ -49,10 +49,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         throw new System.ArgumentException(string.Format("La date de fin de période de facturation de ligne d'abonnement est requise lorsque la propriété {0} est définie sur {1} !", nameof(abonnementLigneArticle.Periodicite), PeriodiciteLigne.Date));
                     }
-                    // The line throws when the end date is after the start date; equal dates pass.
-                    if (abonnementLigneArticle.DateFinFacturation > abonnementLigneArticle.DateDebutFacturation)
+                    // The line throws when the end date is before the start date; equal dates pass.
+                    if (abonnementLigneArticle.DateFinFacturation < abonnementLigneArticle.DateDebutFacturation)
                     {
-                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation [{0}] est supérieure à la date de début de période de facturation [{1}] !", abonnementLigneArticle.DateFinFacturation, abonnementLigneArticle.DateDebutFacturation));
+                        throw new System.ArgumentException(string.Format("La date de fin de période de facturation [{0}] est inférieure à la date de début de période de facturation [{1}] !", abonnementLigneArticle.DateFinFacturation, abonnementLigneArticle.DateDebutFacturation));
                     }
                     // A Periodique line is driven by its dates, so any supplied period count is
                     // discarded.
