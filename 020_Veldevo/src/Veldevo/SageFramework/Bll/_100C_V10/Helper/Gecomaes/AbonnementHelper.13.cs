@@ -185,9 +185,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (!string.IsNullOrWhiteSpace(modeleName))
             {
                 // Models are cached by name only, while the query also filters on the third-party
-                // type. A model cached for one type is therefore returned for another type with
-                // the same name.
-                if (!ModeleAbonnementDico.TryGetValue(modeleName, out modele))
+                // type. A model cached for another type with the same name is therefore not
+                // returned, and the query is run for the requested type.
+                if (!ModeleAbonnementDico.TryGetValue(modeleName, out modele) || modele.AbonnementTypeTiers != aboTypeTiers)
                 {
                     Criteria c = new CriteriaLogical(
                         LogicalOperator.And,
@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     {
                         // The key is modele.Modele, the value read back from the database, not
                         // modeleName. The lookup on line 166 only hits when the two match exactly.
-                        ModeleAbonnementDico.Add(modele.Modele, modele);
+                        ModeleAbonnementDico[modele.Modele] = modele;
                     }
                 }
             }
