@@ -287,18 +287,22 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckNomModeleInexistant(String nomModele, AbonnementTypeTiers aboTypeTiers)
 			{
 			// Vérifier le cache
-			if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
+			if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele && o.AbonnementTypeTiers == aboTypeTiers) == null)
 				{
 				// Vérifier la base de données
 				Criteria critere = new CriteriaLogical(LogicalOperator.And, new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers));
 				// The cache is checked first; the database is queried only when no model with this
-				// name is cached. The database query also filters on the tiers type, the cache
-				// lookup does not.
+				// name and tiers type is cached, and a cached one is rejected directly. Both
+				// lookups filter on the tiers type.
 				List<Abonnement> aboList = GetAbonnementList(critere, null, 0, 0);
 				if (aboList.FirstOrDefault() != null)
 					{
 					throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
 					}
+				}
+			else
+				{
+				throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
 				}
 			}
 
@@ -477,11 +481,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			switch (abonnementTypePeriodicite)
 				{
 				case AbonnementTypePeriodicite.MoisCivil:
-					// With a calendar-month periodicity the end date is moved back to the last day
-					// of the month before the computed end, e.g. 14/02 becomes 31/01. Applied
-					// after the duration step, this can end the subscription earlier than the
-					// duration alone gives.
-					return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+					// With a calendar-month periodicity the end date is pushed to the last day
+					// of the computed end's month, e.g. 14/02/2025 becomes 28/02/2025.
+					return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
 				case AbonnementTypePeriodicite.AnneeCivile:
 					// With a calendar-year periodicity the end date is pushed to 31 December of
 					// the computed end's year, e.g. 14/02/2025 becomes 31/12/2025.
