@@ -424,8 +424,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 else
                 {
                     // On creation with no address given, the customer must have at least one
-                    // delivery address, or an exception is thrown. The address found is used only
-                    // for this check, and IdAdresseLivraison stays 0.
+                    // delivery address, or an exception is thrown. The address found becomes the
+                    // header's delivery address.
                     IEnumerable<AdresseLivraison> adresseLivraisonCollection = Manager.Gecomaes.AdresseLivraisonManager.GetListByTiers(abonnement.NumeroTiers, null);
 
                     AdresseLivraison adresse = adresseLivraisonCollection.FirstOrDefault(o => o.EstPrincipale);
@@ -433,6 +433,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         adresse = adresseLivraisonCollection.FirstOrDefault();
                     if (adresse == null)
                         throw new ArgumentException("Il n'existe pas d'adresse de livraison pour le client '" + abonnement.NumeroTiers + "' !");
+
+                    abonnementEntete.IdAdresseLivraison = adresse.Id;
                 }                
             }
             else if (abonnementEntete.IdAdresseLivraison > 0)
