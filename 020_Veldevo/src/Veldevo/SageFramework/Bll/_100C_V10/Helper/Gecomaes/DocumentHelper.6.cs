@@ -635,7 +635,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         num = SageDataHelper.IncreasePiece(num);
       }
 
-      docCurrentPiece.DC_Piece = SageDataHelper.IncreasePiece(num);
+      docCurrentPiece.DC_Piece = num;
 
       if (created)
         docCurrentPieceRepo.Insert(docCurrentPiece);
