@@ -66,7 +66,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // Headers are looked up by the pair of piece number and document type, so the same
                 // number under two types counts as two documents; a request entry with no match in
                 // the database is skipped without error.
-                if (documentsDict.TryGetValue((updateEnteteDocument.NumeroDocument, updateEnteteDocument.TypeDocument), out fDocenteteFound))
+                fDocenteteFound = fDocTrouves.FirstOrDefault(d => d.DO_Piece == updateEnteteDocument.NumeroDocument && (TypeDocument)(int)d.DO_Type == updateEnteteDocument.TypeDocument);
+                if (fDocenteteFound != null)
                 {
                     // Pour chaque info libre, on la met à jour
                     foreach (var infoLibre in updateEnteteDocument.InfosLibresList)
