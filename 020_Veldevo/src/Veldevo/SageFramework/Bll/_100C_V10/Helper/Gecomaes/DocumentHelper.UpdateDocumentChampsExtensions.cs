@@ -206,21 +206,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             var guidCreateur = CheckGuidCreateur(listUpdateEnteteDoc.GuidUtilisateur);
 
-            // Keyed by number alone. ToDictionary throws if two requested documents share a number
-            // with different types, and a fetched document is matched only by DO_Piece.
-            var updateDocumentsDict = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Keyed by (number, type). A document requested several times has all its entries applied in order.
+            var updateDocumentsDict = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
 
             foreach (var docCourant in documentsTrouves)
             {
                 // Fetched rows with no matching request entry are left untouched.
-                if (updateDocumentsDict.TryGetValue(docCourant.DO_Piece, out var updateCourant))
+                var updatesCourants = updateDocumentsDict[(docCourant.DO_Piece, (TypeDocument)docCourant.DO_Type)];
+                if (updatesCourants.Any())
                 {
                     // The snapshot must be taken before mapping so the tracking record can compare
                     // old and new values.
                     oldValue = trackingOn ? Clone(docCourant) : null;
 
                     //Mapping du champ à modifier entre F_DOCENTETE <=> DocumentEnteteData
-                    foreach (var documentEnteteData in updateCourant.ProprietesDocument)
+                    foreach (var documentEnteteData in updatesCourants.SelectMany(u => u.ProprietesDocument))
                     {
                         CheckAndMapChampsDocumentUpdated(docCourant, documentEnteteData.Champ, documentEnteteData.Value);
                     }
