@@ -769,9 +769,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				throw new Exception(string.Format("L'article '{0}' n'existe pas !", ligneArticle.RefArticle));
 			}
 			this.CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
-			// Lot and serial data is handled before ranges and depot are set, but it only reads
-			// the article and the document, so this order does not change its outcome.
-			this.CheckOrInitializeDataLotSerie(ligneArticle);
 			this.CheckOrInitializeGammes(ligneArticle);
 			// The depot must be resolved before CheckOrInitializePrixUnitaire, which reads stock
 			// by depot for inventory entries, and before the default storage location is looked
@@ -788,6 +785,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Quantities must be final before the weights are derived, e.g. a gross weight of 2.5
 			// per unit and a quantity of 4 give a default line gross weight of 10.
 			this.CheckOrInitializeQuantites(ligneArticle);
+			// Lot and serial data is handled once the quantity is final, since its checks read it.
+			this.CheckOrInitializeDataLotSerie(ligneArticle);
 			this.CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
 			this.CheckOrInitializePoidsNet(ligneArticle, article.PoidsNet * ligneArticle.Quantite);
 			this.CheckOrInitializeSectionAnalytique(ligneArticle, document);
@@ -1180,9 +1179,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			string aR_Ref = ligne.AR_Ref;
 			decimal qteStock = stockManager.GetStockByRefArticle(aR_Ref, ligne.DE_No.Value).QteStock;
 			dL_Qte = ligne.DL_Qte;
-			// Deletion is refused even when the stock equals the line quantity, e.g. stock 5 and
-			// line 5 throws; stock 6 and line 5 passes.
-			if (qteStock <= dL_Qte.GetValueOrDefault() & dL_Qte.HasValue)
+			// Deletion is refused only when the stock is below the line quantity, e.g. stock 4 and
+			// line 5 throws; stock 5 and line 5 passes.
+			if (qteStock < dL_Qte.GetValueOrDefault() & dL_Qte.HasValue)
 			{
 				throw new ArgumentException(string.Format("L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
 			}
