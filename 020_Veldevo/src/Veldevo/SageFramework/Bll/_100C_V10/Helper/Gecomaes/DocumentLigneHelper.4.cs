@@ -18,7 +18,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Prix de revient estimé de composant
             decimal pRDocLigne = Math.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), (int)arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
             // Prix unitaire
-            decimal pUDocLigne = Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / fDocLigne.DL_Qte.GetValueOrDefault(decimal.One), (int)arrondis.NombreDecimalesPrix);
+            decimal qteDocLigne = fDocLigne.DL_Qte.GetValueOrDefault(decimal.One);
+            decimal pUDocLigne = qteDocLigne == decimal.Zero ? decimal.Zero : Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / qteDocLigne, (int)arrondis.NombreDecimalesPrix);
             Article article = GetArticle(ligneArticle.RefArticle);
             // This is computed once, before the switch, for every document type, even though only
             // purchase receipts and orders use it.
@@ -137,8 +138,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    // The whole line amount is stored, not a per-unit value.
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    // The line's unit price (amount ÷ quantity) is stored.
+                                    fDocLigne.DL_PrixRU = pUDocLigne;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     // On a credit-note purchase invoice, an untracked article gets
