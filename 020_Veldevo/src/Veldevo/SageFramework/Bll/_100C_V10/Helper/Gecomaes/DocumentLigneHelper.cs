@@ -287,9 +287,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // 10 and 15 HT give the kit 25 HT.
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-            // The kit's discount value is set to the negative of the HT total plus the unit price,
+            // The kit's discount value is set to the negative of the HT total minus the unit price,
             // as an amount (type 0) rather than a percentage.
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
