@@ -257,10 +257,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            // Cost times quantity times its sign is always positive or zero, and
-                            // unlike the shared amount it is not rounded here; CreateOrUpdate
-                            // rounds the total later.
-                            montant = cmup * quantite * signeQte;
+                            // Cost times quantity keeps the sign of the quantity, and unlike the
+                            // shared amount it is not rounded here; CreateOrUpdate rounds the
+                            // total later.
+                            montant = cmup * quantite;
                             fartStock.AS_QteSto += quantite;
                             fartStock.AS_MontSto += montant;
                             if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -293,7 +293,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                         // A stock exit uses the average-cost amount here, while the range
                         // stock uses the pre-tax amount, so the two tables can carry different
                         // values for the same line.
-                        fartStock.AS_MontSto -= signeQte * montant;
+                        fartStock.AS_MontSto -= montant;
                         fartStock.AS_QteSto -= quantite;
                     }
                     break;
