@@ -871,7 +871,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
 
             // The caller's list is only rebuilt when at least one non-null entry exists.
-            var nonNullCondReg = listConditionReglement.Where(o => o != null);
+            var nonNullCondReg = listConditionReglement.Where(o => o != null).ToList();
             if (nonNullCondReg.Any())
             {
                 listConditionReglement.Clear();
