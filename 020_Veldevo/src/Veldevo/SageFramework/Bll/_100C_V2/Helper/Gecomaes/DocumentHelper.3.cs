@@ -206,14 +206,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         private void MapChamps(ListUpdateEnteteDoc listUpdateEnteteDoc, List<F_DOCENTETE> documentsTrouves)
         {
-            // Keyed by number only, so two requested documents sharing a number with different
-            // types make ToDictionary throw.
-            var documentsDict = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Keyed by number and type, so requested documents sharing a number under different
+            // types stay distinct.
+            var documentsDict = listUpdateEnteteDoc.Documents.ToDictionary(x => (x.NumeroDocument, x.TypeDocument), x => x);
             foreach (F_DOCENTETE doc in documentsTrouves)
             {
-                // Matched on DO_Piece alone, so the type is not checked again here; the lookup
-                // relies on the documents having been fetched by number and type.
-                if(documentsDict.TryGetValue(doc.DO_Piece, out var docToUpdate))
+                // Matched on DO_Piece and DO_Type, so each header only receives the fields
+                // requested for its own number and type.
+                if(documentsDict.TryGetValue((doc.DO_Piece, (TypeDocument)doc.DO_Type), out var docToUpdate))
                     foreach(UpdateEnteteData data in docToUpdate.ProprietesDocument)
                         CheckAndMapChampsDocumentUpdated(doc, data.Champ, data.Value);
             }
