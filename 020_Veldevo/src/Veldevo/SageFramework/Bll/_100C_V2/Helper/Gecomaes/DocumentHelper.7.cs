@@ -272,8 +272,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			}
 
 			// The next number comes from the user's own number when one is given, otherwise from
-			// the stored counter. In both cases it is increased before use, except when it is
-			// empty, where numbering starts at "1".
+			// the stored counter. It is used as is, except when it is empty, where numbering
+			// starts at "1".
 			string nextNumPiece = currentPiece.DC_Piece;
 			if (hasNumPiece)
 			{
@@ -284,10 +284,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			if (string.IsNullOrEmpty(nextNumPiece))
 			{
 				nextNumPiece = "1";
-			}
-			else
-			{
-				nextNumPiece = nextNumPiece.IncreasePiece();
 			}
 
 			//Avant d'affecter le numéro de document, on vérifie que le numéro n'existe pas déjà si le numéro n'a pas été renseigné
@@ -371,10 +367,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			{
 				nextNumPiece = "1";
 			}
-			else
-			{
-				nextNumPiece = nextNumPiece.IncreasePiece();
-			}
 
 			//Avant d'affecter le numéro de document, on vérifie que le numéro n'existe pas déjà si le numéro n'a pas été renseigné
 			while (this.Manager.Gecomaes.DocumentManager.GetDocument(typeDocument, nextNumPiece) != null)
@@ -444,14 +436,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			string numPiece = entete.DO_Piece;
 
 			// Starting from the header number, taken numbers are skipped. The stored counter is
-			// one step after the first free one, so the header's own saved document pushes it
-			// forward.
+			// the first free one, so the header's own saved document pushes it forward.
 			while (this.Manager.Gecomaes.DocumentManager.GetDocument(typeDocument, numPiece) != null)
 			{
 				numPiece = numPiece.IncreasePiece();
 			}
 
-			currentPiece.DC_Piece = numPiece.IncreasePiece();
+			currentPiece.DC_Piece = numPiece;
 			if (isNewDocCurrentPiece)
 			{
 				repositoryDocCurrentPiece.Insert(currentPiece);
