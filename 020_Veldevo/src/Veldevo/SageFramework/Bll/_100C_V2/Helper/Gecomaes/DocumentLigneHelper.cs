@@ -208,7 +208,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                     // Falls back to parameters or the stored bill of materials when the line
                     // carried no explicit components, or when its component list produced nothing.
-                    if (tuplefDocligneNomenclatureList == null)
+                    if (tuplefDocligneNomenclatureList == null || tuplefDocligneNomenclatureList.Count == 0)
                     {
                         tuplefDocligneNomenclatureList = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantiteArticleCompose, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
@@ -270,7 +270,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             decimal? montantLigneArticle = fDocLigneCompose.DL_MontantHT;
             decimal? prixUnitaire = fDocLigneCompose.DL_PrixUnitaire;
 
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(montantLigneArticle) - (prixUnitaire);
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(montantLigneArticle - prixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = (short)RemiseTypeLigne.Montant;
         }
 
@@ -989,7 +989,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             decimal montantUnitaire = decimal.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
             // prixUnitaireCalcule is the HT amount divided by the quantity, rounded to the price
             // decimals. With 2 decimals, 100 / 3 gives 33.33.
-            decimal prixUnitaireCalcule = decimal.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / fDocLigne.DL_Qte.GetValueOrDefault(1m), arrondis.NombreDecimalesPrix);
+            decimal prixUnitaireCalcule = decimal.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / (fDocLigne.DL_Qte.GetValueOrDefault() == decimal.Zero ? decimal.One : fDocLigne.DL_Qte.GetValueOrDefault()), arrondis.NombreDecimalesPrix);
             Article article = GetArticle(ligneArticle.RefArticle);
             decimal prixUnitaireAvecFraisArticle = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT.GetValueOrDefault(), ligneArticle.Quantite);
 
@@ -1739,7 +1739,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
