@@ -370,11 +370,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            // This overwrites the rounded value with an unrounded one, and the
-                            // quantity is multiplied by its own sign. For example, quantity -2 at
-                            // CMUP 5 gives 5 * -2 * -1 = +10, so the value still rises when the
-                            // quantity falls. CreateOrUpdate rounds the total afterwards.
-                            montantStock = cmup * quantite * signe;
+                            // This overwrites the rounded value with an unrounded one, signed
+                            // like the quantity. For example, quantity -2 at CMUP 5 gives
+                            // 5 * -2 = -10, so the value falls with the quantity.
+                            // CreateOrUpdate rounds the total afterwards.
+                            montantStock = cmup * quantite;
                             fartStock.AS_QteSto += quantite;
                             fartStock.AS_MontSto += montantStock;
                             if (typeEmplacement == TypeEmplacement.Contrôle)
