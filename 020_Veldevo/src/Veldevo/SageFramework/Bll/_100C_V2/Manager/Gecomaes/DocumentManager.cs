@@ -1115,6 +1115,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 documentLigneHelper = GetNewDocumentLigneHelper();
             }
             
+            if (checkDocIsInUse)
+            {
+                DocumentHelper documentHelper = GetNewDocumentHelper();
+                foreach (Tuple<TypeDocument, string> typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
+
             // The nomenclature parameters are checked and converted once, before the transaction,
             // so a malformed list fails before any line is written.
             ParametreNomenclatureDico parametreNomenclatureDico = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, "parametreNomenclatureList");
