@@ -423,11 +423,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Every existing schedule row of the subscription is removed, so the given list
             // replaces the schedule rather than being merged with it.
-            gr.ExecuteQuery("Delete From " + this.Context.SchemaPrefix + "F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter> { new SqlParameter("@idAbonnement", idAbonnement) });
-
-            listConditionReglement.ForEach(conditionReglement =>
+            ExecuteInTransaction(() =>
             {
-                repository.Insert(Map(idAbonnement, conditionReglement));
+                gr.ExecuteQuery("Delete From " + this.Context.SchemaPrefix + "F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter> { new SqlParameter("@idAbonnement", idAbonnement) });
+
+                listConditionReglement.ForEach(conditionReglement =>
+                {
+                    repository.Insert(Map(idAbonnement, conditionReglement));
+                });
             });
         }
 
