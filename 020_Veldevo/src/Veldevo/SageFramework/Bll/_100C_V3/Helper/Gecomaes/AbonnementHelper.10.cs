@@ -745,10 +745,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // A blank model name skips the lookup and goes straight to the exception.
             if (!string.IsNullOrWhiteSpace(modeleName))
             {
-                // The cache key is the model name only, with no tiers type. Once a model is cached
-                // under a name, a later call with the same name but another tiers type returns the
-                // cached abonnement.
-                if (!this.ModeleAbonnementDico.TryGetValue(modeleName, out abonnement))
+                // The cache key combines the tiers type and the model name as given, so the same
+                // name requested for another tiers type is looked up separately.
+                var modeleKey = $"{aboTypeTiers}|{modeleName}";
+                if (!this.ModeleAbonnementDico.TryGetValue(modeleKey, out abonnement))
                 {
                     var criteria = new CriteriaLogical(
                         LogicalOperator.And,
@@ -763,10 +763,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                     if (abonnement is not null)
                     {
-                        // Add throws if the key is already present. Keying on abonnement.Modele
-                        // rather than modeleName means a name found with different casing or
-                        // spacing can be absent from the lookup yet collide on Add.
-                        this.ModeleAbonnementDico.Add(abonnement.Modele, abonnement);
+                        // The abonnement is stored under the same key used for the lookup above.
+                        this.ModeleAbonnementDico.Add(modeleKey, abonnement);
                     }
                 }
             }
