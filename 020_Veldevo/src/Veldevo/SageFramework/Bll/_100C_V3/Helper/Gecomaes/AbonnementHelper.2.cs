@@ -122,11 +122,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // Every period is paired with every other, itself included. A period flags only when
-            // its start or end falls strictly inside another one. Bounds that only touch, such as
+            // its start or end falls strictly inside another one, or when another period has the
+            // same start and end. Bounds that only touch, such as
             // one period ending on the day the next starts, do not count as overlaps.
             if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1, p2 })
                         .Where(a => a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin || //Début période 1 comprise dans période 2
-                                    a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin    //Fin période 1 comprise dans période 2
+                                    a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin || //Fin période 1 comprise dans période 2
+                                    !ReferenceEquals(a.p1, a.p2) && a.p1.DateDebut == a.p2.DateDebut && a.p1.DateFin == a.p2.DateFin
                         )
                         .Select(a => a.p1)
                         .Any())
@@ -199,6 +201,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 sqlParameters.Add(new SqlParameter(param, cbMarqAboPeriode));
 
                 count++;
+            }
+
+            if (paramList.Count == 0)
+            {
+                return;
             }
 
             GenericRepository repo = new GenericRepository(Context);
@@ -353,8 +360,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         private void CheckNomModeleInexistant(string nomModele, AbonnementTypeTiers aboTypeTiers)
         {
             // The database is queried only when the in-memory dictionary holds no template with
-            // this code. A match in the dictionary skips the uniqueness check entirely.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
+            // this code. A match in the dictionary is rejected directly.
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele && o.AbonnementTypeTiers == aboTypeTiers) == null)
             {
                 Criteria crit = new CriteriaLogical(LogicalOperator.And, new Criteria[] 
                 { 
@@ -367,6 +374,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 {
                     throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
                 }
+            }
+            else
+            {
+                throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
             }
         }
 
@@ -553,9 +564,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             switch (abonnementTypePeriodicite)
             {
                 case AbonnementTypePeriodicite.MoisCivil:
-                    // FinMois moves the end to the last day of the previous month. For example,
-                    // 14/04/2024 becomes 31/03/2024.
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+                    // FinMois moves the end to the last day of the end date's month. For example,
+                    // 14/04/2024 becomes 30/04/2024.
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
 
                 case AbonnementTypePeriodicite.AnneeCivile:
                     // FinAnnee moves the end to 31 December of the end date's year.
