@@ -210,9 +210,15 @@ namespace Veldevo.SageFramework.Dal.Common
 
             if (Config.AuthenticationType == AuthenticationType.Windows)
             {
-                return string.Format(SqlServerConnectionStringIntegratedSecurityFormat, Config.ServerName, Config.DbName);
+                return string.Format(SqlServerConnectionStringIntegratedSecurityFormat, QuoteValue(Config.ServerName), QuoteValue(Config.DbName));
             }
-            return string.Format(SqlServerConnectionStringUserPasswordFormat, Config.ServerName, Config.DbName, Config.UserName, Config.Password);
+            return string.Format(SqlServerConnectionStringUserPasswordFormat, QuoteValue(Config.ServerName), QuoteValue(Config.DbName), QuoteValue(Config.UserName), QuoteValue(Config.Password));
+        }
+
+        /// <summary>Encloses a connection string value in double quotes, doubling any inner double quote, so a ';' in it does not end the value.</summary>
+        private static string QuoteValue(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         private void DisposeSqlTran()
