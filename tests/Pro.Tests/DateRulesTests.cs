@@ -37,6 +37,7 @@ namespace Pro.Tests
       Assert.True(france.IsHoliday(new DateTime(2024, 5, 20)));  // Whit Monday
       Assert.False(france.IsHoliday(new DateTime(2024, 3, 29))); // Good Friday
       Assert.True(germany.IsHoliday(new DateTime(2024, 3, 29)));
+      Assert.True(france.IsHoliday(new DateTime(2024, 7, 14, 9, 30, 0))); // a time of day on the holiday
       Assert.Empty(new Holidays(HolidaysType.None).GetHolidays(2024));
     }
 
