@@ -61,6 +61,7 @@ public class StateMachineTests
         var rolling = UpdateStateMachine.OnUnhealthy(checking, AgentErrors.HealthWrongVersion, T0).Cycle!;
         var rolledBack = UpdateStateMachine.OnRolledBack(rolling, T0).Cycle!;
         Assert.Equal("r1", rolledBack.RollbackDoneForRevision);
+        Assert.Equal(AgentUpdateStates.Failed, StateProjection.ToContractState(rolledBack.State));
         Assert.Equal(TransitionRefusal.RevisionAlreadyRolledBack,
             UpdateStateMachine.OnUnhealthy(rolledBack with { State = AgentState.HealthChecking }, "health-failed", T0).Refusal);
         var idle = UpdateStateMachine.OnCycleClosed(rolledBack, T0).Cycle!;
