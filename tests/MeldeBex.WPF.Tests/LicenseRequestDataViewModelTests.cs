@@ -83,5 +83,17 @@ namespace MeldeBex.WPF.Tests
             Assert.Equal("Vendeur", data.SellerName);
             Assert.Equal("Client", data.AccountName);
         }
+
+        [Fact]
+        public void Send_AfterRemovingEveryOption_ClearsTheOptionsOfTheRequest()
+        {
+            var data = new DataRequestLicense { Type = LicenseTypes.Trial, SelectedOptions = new List<string> { "PREMIUM" } };
+            var form = NewForm(data, "Vendeur");
+            form.DeleteOption.Execute("PREMIUM");
+
+            form.SendCommand.Execute(null);
+
+            Assert.Empty(data.SelectedOptions);
+        }
     }
 }
