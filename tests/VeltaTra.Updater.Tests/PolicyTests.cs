@@ -22,6 +22,7 @@ public class PolicyTests
         Assert.Equal(WindowState.Closed, closed.State);
         Assert.Equal(TimeSpan.FromHours(10), closed.OpensIn);
         Assert.Equal(WindowState.Closed, At("05:00").State);
+        Assert.True(At("01:00", new MaintenanceWindow { Start = "", End = "05:00" }).IsOpen);
     }
 
     [Fact]
