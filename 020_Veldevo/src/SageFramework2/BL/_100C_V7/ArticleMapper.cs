@@ -918,13 +918,11 @@ namespace SageFramework2.BL._100C_V7
         /// <param name="fArticle">Le PO DAL</param>
         private void MapStatistiques(Article article, F_ARTICLE fArticle)
         {
-            // The statistics are copied without LimitText, so on the non-Sage insert path the
-            // 21-character cut made by MapToDbObject is overwritten.
-            fArticle.AR_Stat01 = article.Statistique1;
-            fArticle.AR_Stat02 = article.Statistique2;
-            fArticle.AR_Stat03 = article.Statistique3;
-            fArticle.AR_Stat04 = article.Statistique4;
-            fArticle.AR_Stat05 = article.Statistique5;
+            fArticle.AR_Stat01 = (article.Statistique1 ?? string.Empty).LimitText(21);
+            fArticle.AR_Stat02 = (article.Statistique2 ?? string.Empty).LimitText(21);
+            fArticle.AR_Stat03 = (article.Statistique3 ?? string.Empty).LimitText(21);
+            fArticle.AR_Stat04 = (article.Statistique4 ?? string.Empty).LimitText(21);
+            fArticle.AR_Stat05 = (article.Statistique5 ?? string.Empty).LimitText(21);
         }
 
         /// <summary>
