@@ -167,9 +167,12 @@ namespace SageFramework2.BL._100C_V5
         {
             dbObject.EC_No = blObject.IdEcriture;
             dbObject.N_Analytique = blObject.IdPlanAnalytique;
-            // The line number is recomputed on every mapping, so mapping an existing line for
-            // update also gives it a new number.
-            dbObject.EA_Ligne = GetEA_Ligne(blObject);
+            // The line number is computed only for a new row (placeholder 0), so an existing line
+            // keeps its number on update.
+            if (dbObject.EA_Ligne == 0)
+            {
+                dbObject.EA_Ligne = GetEA_Ligne(blObject);
+            }
             dbObject.CA_Num = blObject.Section;
             dbObject.EA_Montant = blObject.Montant;
         }
