@@ -1196,10 +1196,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
           if (!first)
           {
-            // If this lookup returns null, catalogueParent stays null and first is true, so the
-            // next non-zero id throws "inexistant". An unknown id in the last non-zero position is
-            // not detected.
+            // An id that this lookup does not find throws "inexistant".
             catalogueParent = Manager.Gecomaes.ArticleManager.GetCatalogue(idCatalogue);
+            if (catalogueParent == null)
+            {
+              throw new Exception(string.Format("Le catalogue '{0}' est inexistant !", idCatalogue));
+            }
             first = true;
           }
           else

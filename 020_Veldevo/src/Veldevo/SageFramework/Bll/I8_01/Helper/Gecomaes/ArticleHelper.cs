@@ -1371,12 +1371,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     if (!hasRootCatalogueGetted)
                     {
                         catalogueCourant = this.Manager.Gecomaes.ArticleManager.GetCatalogue(idCatalogue);
+                        if (catalogueCourant == null)
+                        {
+                            throw new Exception(string.Format(
+                                "Le catalogue '{0}' est inexistant !",
+                                idCatalogue));
+                        }
                         hasRootCatalogueGetted = true;
                         continue;
                     }
 
-                    // This is reached when the root lookup returned null and a later id is still
-                    // set. A lone unknown root with no children given is not rejected here.
                     throw new Exception(string.Format(
                         "Le catalogue '{0}' est inexistant !",
                         idCatalogue));

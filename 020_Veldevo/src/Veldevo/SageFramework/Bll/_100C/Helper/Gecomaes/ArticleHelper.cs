@@ -1188,12 +1188,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					continue;
 				}
 				// The first non-zero id is only loaded, not compared to anything. If the manager
-				// returns null for it, the next non-zero id throws "inexistant".
+				// returns null for it, that id throws "inexistant".
 				if (catalogueCourant == null)
 				{
 					if (!premierCatalogueCharge)
 					{
 						catalogueCourant = Manager.Gecomaes.ArticleManager.GetCatalogue(idCatalogue);
+						if (catalogueCourant == null)
+						{
+							throw new Exception($"Le catalogue '{idCatalogue}' est inexistant !");
+						}
 						premierCatalogueCharge = true;
 						continue;
 					}

@@ -1327,11 +1327,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 else if (catalogueParent == null)
                 {
                     
-                    // The first non-zero id is fetched as the root of the chain. If a later id
-                    // arrives while no root was found, that id is reported as missing.
+                    // The first non-zero id is fetched as the root of the chain; an id not found
+                    // there is reported as missing.
                     if (haveAlreadyTryGet == false)
                     {
                         catalogueParent = this.Manager.Gecomaes.ArticleManager.GetCatalogue(idCatalogue);
+                        if (catalogueParent == null)
+                        {
+                            throw new Exception(string.Format("Le catalogue '{0}' est inexistant !", idCatalogue));
+                        }
                         haveAlreadyTryGet = true;
                     }
                     else
