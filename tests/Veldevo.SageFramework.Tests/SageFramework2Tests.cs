@@ -1,6 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
+using SageFramework2.BL;
+using SageFramework2.BL.I7_70;
 using Veldevo.SageFramework.Common;
+using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
 using Xunit;
 
@@ -56,6 +61,73 @@ namespace Veldevo.SageFramework.Tests
                 Assert.Equal("Lyon", tiers.Ville);
                 Assert.Equal("411000", tiers.CompteCollectif);
             }
+        }
+
+        [Fact]
+        public void DeleteTiers_RemovesAnAccountWithItsOwnPaymentTerms()
+        {
+            var numero = "TDEL" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
+            using (var connection = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User Id=sa;Password=Sage100!;"))
+            using (var command = new SqlCommand("INSERT INTO F_COMPTET (CT_Num, CT_Intitule, CT_Type, CG_NumPrinc) VALUES (@num, 'Client sans écriture', 0, '411000'); " +
+                "INSERT INTO F_REGLEMENTT (CT_Num, N_Reglement, RT_Condition, RT_NbJour) VALUES (@num, 1, 0, 30);", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@num", numero);
+                command.ExecuteNonQuery();
+            }
+
+            using (var sageManager = new SageManager(Config))
+            {
+                sageManager.CommonManager.TiersManager.Delete(numero);
+
+                Assert.Null(sageManager.CommonManager.TiersManager.GetTiers(numero));
+            }
+        }
+
+        [Fact]
+        public void GetNextLettre_FollowsTheTwoLetterCodes_NotTheLastSingleLetter()
+        {
+            const string connectionString = "Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User Id=sa;Password=Sage100!;";
+            using (var connection = new SqlConnection(connectionString))
+            using (var command = new SqlCommand("INSERT INTO F_ECRITUREC (JO_Num, JM_Date, EC_Jour, EC_Date, EC_Piece, CG_Num, CT_Num, EC_Intitule, EC_Sens, EC_Montant, EC_Lettre, EC_Lettrage) " +
+                "VALUES ('ACH', '2026-04-01', 2, '2026-04-02', '3', '401000', 'FMONTRES', 'Facture', 1, 50, 1, 'Z'), " +
+                "('ACH', '2026-04-01', 3, '2026-04-03', '4', '401000', 'FMONTRES', 'Facture', 1, 70, 1, 'AA');", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            try
+            {
+                using (var sageManager = new SageManager(Config))
+                using (var helperHolder = new HelperHolder(sageManager))
+                {
+                    var exercice = new Periode(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), false);
+
+                    Assert.Equal("AB", helperHolder.LettrageReader.GetNextLettre(exercice, "401000", "FMONTRES"));
+                }
+            }
+            finally
+            {
+                using (var connection = new SqlConnection(connectionString))
+                using (var command = new SqlCommand("DELETE FROM F_ECRITUREC WHERE CT_Num = 'FMONTRES'", connection))
+                {
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void CalculPrixHT_UndoesCalculPrixTTC_WithAWeightTaxAndAPlainTax()
+        {
+            var taxes = new List<TaxeData>
+            {
+                new TaxeData { TypeTaxe = TypeTaxe.TaxeParafiscalePoids, TypeValeur = TypeTauxTaxe.Montant, ValeurTaxe = 5m },
+                new TaxeData { TypeTaxe = TypeTaxe.TaxeParafiscaleHT, TypeValeur = TypeTauxTaxe.Taux, ValeurTaxe = 10m }
+            };
+
+            Assert.Equal(115m, MontantHelper.CalculPrixTTC(100m, 1m, 0m, taxes));
+            Assert.Equal(100m, MontantHelper.CalculPrixHT(115m, 1m, 0m, taxes));
         }
 
         [Theory]
