@@ -446,9 +446,12 @@ namespace TorveVia
                 ligneOM.DL_Design = ligneWS.Designation;
             }
 
-            // This runs last and sets the line date to the document date, so it replaces any
-            // delivery date set earlier for article lines.
-            ligneOM.DO_Date = docOM.DO_Date;
+            // Article lines already got their date from MapReferenceAndDate; other lines take the
+            // document date.
+            if (!(ligneWS is LigneArticle))
+            {
+                ligneOM.DO_Date = docOM.DO_Date;
+            }
 
             if (ligneWS.TexteSupplementaire.HasValue())
             {
@@ -470,17 +473,9 @@ namespace TorveVia
                 ligneOM.DO_Ref = docOM.DO_Ref;
             }
 
-            DateTime dateLivraison = ligneArtWS.DateLivraison;
-
-            if (dateLivraison.HasValue())
-            {
-                // The delivery date, when given, replaces the document date as the line date.
-                ligneOM.DO_Date = dateLivraison;
-            }
-            else
-            {
-                ligneOM.DO_Date = docOM.DO_Date;
-            }
+            // The line date is the document date; a delivery date given for the line goes to
+            // DO_DateLivr in MapLigneArticlePart3.
+            ligneOM.DO_Date = docOM.DO_Date;
         }
 
         private void MapLigneArticleCommon(IBODocumentLigne3 ligneOM, LigneArticle ligneArtWS, IBOArticle3 articleOM)
@@ -585,7 +580,8 @@ namespace TorveVia
             }
 
             // ----- DO_DateLivr -----
-            lignePart3.DO_DateLivr = docPart3.DO_DateLivr;
+            // The line's delivery date, when given, replaces the document's.
+            lignePart3.DO_DateLivr = ligneArtWS.DateLivraison.HasValue() ? ligneArtWS.DateLivraison : docPart3.DO_DateLivr;
 
             // ----- EstTypeRemiseExceptionnelle -----
             lignePart3.IsRemiseExceptionnelle = ligneArtWS.EstTypeRemiseExceptionnelle;
