@@ -75,8 +75,8 @@ namespace TorveVia
             IBODocument3 docOMInserted = null;
             // Depot-to-depot lines are split out before the connection opens; the remaining lines
             // go through the ordinary line insertor.
-            var lignesDepotDepot = ligneList.OfType<LigneDepotDepot>().ToList();
-            var lignesDocumentToInsert = ligneList.Except(lignesDepotDepot).ToList();
+            var lignesDepotDepot = ligneList?.OfType<LigneDepotDepot>().ToList() ?? new List<LigneDepotDepot>();
+            var lignesDocumentToInsert = ligneList?.Except(lignesDepotDepot).ToList() ?? new List<LigneDocument>();
 
             try
             {
