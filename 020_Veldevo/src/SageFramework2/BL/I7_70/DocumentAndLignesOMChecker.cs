@@ -17,12 +17,12 @@ namespace SageFramework2.BL.I7_70
 
         #region Methods
         /// <summary>
-        /// An empty line list passes. Otherwise every line must share one document type, and that
-        /// type must equal the document's type.
+        /// A null or empty line list passes. Otherwise every line must share one document type, and
+        /// that type must equal the document's type.
         /// </summary>
         public void Check(Document document, List<LigneDocument> ligneDocuments)
         {
-            if (ligneDocuments.Any())
+            if (ligneDocuments != null && ligneDocuments.Any())
             {
                 IEnumerable<TypeDocument> typesDocument = ligneDocuments.Select(o => o.TypeDocument).Distinct();
                 
