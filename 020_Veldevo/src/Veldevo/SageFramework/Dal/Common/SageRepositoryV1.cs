@@ -206,10 +206,12 @@ namespace Veldevo.SageFramework.Dal.Common
                         foreach (string fieldName in item.GetUpdatedFields())
                         {
                             if (customFields.Any(o => o.Name == fieldName)) continue;
-                            fields = fields.AppendFormat("[{0}]=@{1},", fieldName, TextHelper.RemoveDiacritics(fieldName)); // strings cannot contain diacritics
                             SqlParameter p = GetSqlParameter(fieldName, item);
-                            if (p != null)
-                                command.Parameters.Add(p);
+                            // A field without a parameter is left out of SET, which would
+                            // otherwise name a parameter the command never defines.
+                            if (p == null) continue;
+                            fields = fields.AppendFormat("[{0}]=@{1},", fieldName, TextHelper.RemoveDiacritics(fieldName)); // strings cannot contain diacritics
+                            command.Parameters.Add(p);
                         }
 
                         // cbMarq identifies the row, so it must already have been set by Insert or
@@ -228,8 +230,13 @@ namespace Veldevo.SageFramework.Dal.Common
 
                         var fieldsClean = fields.ToString();
 
-                        // If nothing ends up in SET, Remove(-1) throws; this cannot happen while
-                        // at least one extra field exists.
+                        // Empty when no changed field yields a parameter and no extra field
+                        // exists: there is nothing to write.
+                        if (fieldsClean.Length == 0)
+                        {
+                            item.ClearUpdatedFields();
+                            return;
+                        }
                         command.CommandText = string.Format(command.CommandText,
                             GetTableFullName(),
                             fieldsClean.Remove(fieldsClean.Length - 1));
