@@ -86,9 +86,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             N_Statistique = (short)0;
 			ES_Intitule = null;
 			cbCreateur = null;
-			// Unlike the other records, this one uses SqlDateTime.MinValue rather than
-			// SqlSmallDateTime.MinValue, so its reset date differs from theirs.
-			cbModification = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
+			// Like the other records, this one resets to SqlSmallDateTime.MinValue, which stays
+			// within the range of the smalldatetime column.
+			cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
         }
     }
 }
