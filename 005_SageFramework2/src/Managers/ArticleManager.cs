@@ -380,7 +380,11 @@ namespace SageFramework2.Managers
             HelperHolder.ArticleEnumsValidityChecker.CheckEnumsValueValidity(article);
 
             // Vérification de la conformité de la référence
-            HelperHolder.ArticleReferenceChecker.CheckReferenceArticle(article.Reference.ToUpper());
+            // A null reference is left to the mandatory field check below.
+            if (article.Reference != null)
+            {
+                HelperHolder.ArticleReferenceChecker.CheckReferenceArticle(article.Reference.ToUpper());
+            }
 
             // Vérification si les champs obligatoires sont remplis
             HelperHolder.ArticleMandatoryFieldChecker.CheckMandatoryField(article);
