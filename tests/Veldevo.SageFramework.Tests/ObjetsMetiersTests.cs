@@ -102,6 +102,33 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
+        public void DocumentInsertorOM_StoresTheLineDeliveryDate()
+        {
+            EnsureCompanyParameters();
+            var document = new DocumentVente(TypeDocument.BonDeCommandeVente) { Date = new DateTime(2026, 5, 4), Reference = "OM LIVR", NumeroTiers = "BIJOUXPLUS", Statut = StatutDocument.Saisie, Provenance = ProvenanceDocument.Normale };
+            var ligne = new LigneArticle(TypeDocument.BonDeCommandeVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1, DateLivraison = new DateTime(2026, 6, 15) };
+
+            string piece;
+            using (var insertor = new LibraryOM100CV8.DocumentInsertorOM(NewHelperHolder(), Parameters()))
+            {
+                piece = insertor.InsertDocumentAndLines(document, new List<LigneDocument> { ligne }, null, true, new List<ParametreNomenclature>());
+            }
+
+            Assert.Equal(new DateTime(2026, 6, 15), Convert.ToDateTime(Scalar("SELECT DO_DateLivr FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", piece))));
+            Assert.Equal(new DateTime(2026, 5, 4), Convert.ToDateTime(Scalar("SELECT DO_Date FROM F_DOCLIGNE WHERE DO_Type = 1 AND DO_Piece = @p", ("@p", piece))));
+        }
+
+        [Fact]
+        public void TiersInsertorOM_ExistingNumber_ReachesTheCaller()
+        {
+            using (var insertor = new TorveVia.TiersInsertorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
+            {
+                var e = Assert.ThrowsAny<Exception>(() => insertor.InsertTiers(new Client { NumeroTiers = "BIJOUXPLUS", Intitule = "Bijoux Plus" }, true, null));
+                Assert.Contains("existe déjà", e.Message);
+            }
+        }
+
+        [Fact]
         public void DocumentTransformatorOM_TurnsAnOrderIntoADeliveryNote()
         {
             string commande = InsertOrder(true, "CARAT", ("MOSPORT01", 3, 144));
