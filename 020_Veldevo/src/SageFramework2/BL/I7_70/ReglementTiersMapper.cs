@@ -51,14 +51,16 @@ namespace SageFramework2.BL.I7_70
         }
 
         /// <summary>
-        /// Looks the row up by third-party number alone, so when a third party has several payment
-        /// rows the update targets whichever row the query returns first.
+        /// Looks the row up by third-party number, payment method and day count, the pair that
+        /// ConditionReglementChecker keeps unique among the payment rows of a third party.
         /// </summary>
         protected override F_REGLEMENTT GetDbObjectWithoutFreeFieldsForUpdate(ReglementTiers blObject)
         {
-            return this.GetNewRepository().GetByWhere("CT_NUM = @CT_Num", new List<System.Data.SqlClient.SqlParameter>()
+            return this.GetNewRepository().GetByWhere("CT_NUM = @CT_Num AND N_Reglement = @N_Reglement AND RT_NbJour = @RT_NbJour", new List<System.Data.SqlClient.SqlParameter>()
             {
                 new System.Data.SqlClient.SqlParameter("@CT_Num", blObject.NumeroTiers),
+                new System.Data.SqlClient.SqlParameter("@N_Reglement", blObject.IdReglement),
+                new System.Data.SqlClient.SqlParameter("@RT_NbJour", blObject.NbJour),
             }, orderClause: null, pageNumber: 0, rowsPerPage: 0, freeFields: null).FirstOrDefault();
 
         }
