@@ -39,6 +39,11 @@ namespace SageFramework2.BL.I7_70
 				return null;
 			}
 
+			if (gamme1List == null)
+			{
+				return new List<ArteNumRef>();
+			}
+
 			IList<ArteNumRef> arteNumRefList = new List<ArteNumRef>();
 			// s'il n'y a pas de deuxième gamme, on sauvegarde chaque valeur de la première en mettant zéro pour la seconde
 			foreach (GammeArticle gamme1 in gamme1List)
