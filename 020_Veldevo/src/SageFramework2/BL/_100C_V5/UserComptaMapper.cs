@@ -45,21 +45,17 @@ namespace SageFramework2.BL._100C_V5
 
         public string ReadUserNameFromCbCreationUser(Guid? guid)
         {
-            // Returns null when the sales module is absent, when the guid is null, or when no user
-            // matches; disabled users still resolve to a name here.
+            // Returns null when the guid is null or when no user matches; disabled users still
+            // resolve to a name here.
             string result = null;
-            // il faut s'assurer que la gescom est installée !            
-            if (HelperHolder.DatabaseStructureHelper.HaveGescomInstalled())
+            if (guid.HasValue)
             {
-                if (guid.HasValue)
+                // Disabled users are not filtered out, so a creator who was disabled later can
+                // still be named.
+                UtilisateurSage user = PrivateGetByGuid(guid);
+                if (user != null)
                 {
-                    // Disabled users are not filtered out, so a creator who was disabled later can
-                    // still be named.
-                    UtilisateurSage user = PrivateGetByGuid(guid);
-                    if (user != null)
-                    {
-                        result = user.Nom;
-                    }
+                    result = user.Nom;
                 }
             }
             return result;
