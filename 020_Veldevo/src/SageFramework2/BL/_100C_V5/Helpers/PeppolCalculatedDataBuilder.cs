@@ -668,7 +668,7 @@ WHERE
 
         private decimal CalculMontantRemiseLigneTypeRemisePied(LigneArticle ligneArticle)
         {
-            var prixUnitaire = ligneArticle.PrixUnitaire;
+            var prixUnitaire = ligneArticle.LigneTTC == TypePrix.TTC ? ligneArticle.PrixUnitaireTTC : ligneArticle.PrixUnitaire;
 
             var remiseDataCol = new[]
             {
