@@ -7,6 +7,7 @@ using SageFramework2.BL.I7_70;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.Common.Dtos;
 using Veldevo.SageFramework.DataModel;
+using SageFramework2.BL._100C_V5.Helpers;
 using Xunit;
 
 namespace Veldevo.SageFramework.Tests
@@ -201,6 +202,23 @@ namespace Veldevo.SageFramework.Tests
 
             Assert.Equal(new[] { "BQ", "OD" }, Codes(null, orders, 2, 2).OrderBy(c => c).ToArray());
             Assert.Empty(Codes(null, orders, 3, 2));
+        }
+
+        [Fact]
+        public void PeppolFooterDiscount_LowersTheVatBase()
+        {
+            // FA00002's line (2 × 108 at 20 %) with a 10 % footer discount on its 216: the allowance of 21.60 comes off
+            // the VAT base as off the total without tax, so the VAT is 20 % of 194.40.
+            var ligne = new LigneArticle(TypeDocument.FactureVente) { RefArticle = "MOCUIR01", Quantite = 2, PrixUnitaire = 108, MontantHT = 216, MontantTTC = 259.2m, Taux1 = 20, EstValorise = true };
+            var remise = new LigneArticle(TypeDocument.FactureVente) { RefArticle = "MOCUIR01", Quantite = 1, PrixUnitaire = 216, RemiseValeur1 = 10, RemiseType1 = RemiseTypeLigne.Pourcentage, Taux1 = 20, EstValorise = true, EstTypeRemisePied = true };
+            using (var sageManager = new SageManager(Config))
+            using (var builder = new PeppolCalculatedDataBuilder(sageManager, new DocumentVente(TypeDocument.FactureVente) { TotalTTC = 233.28m },
+                new LigneDocument[] { ligne, remise }, "EUR", null, null, UnitePoids.Kilogramme))
+            {
+                builder.Generate();
+
+                Assert.Equal(new[] { 21.6m, 194.4m, 38.88m }, new[] { builder.TotalDocumentAllowances, builder.TotalHT, builder.GetTaxTotal().TaxAmount });
+            }
         }
     }
 }
