@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             // Calcule Cartésien : comparaison 2 à 2 des éléments de la liste periodes
             if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1 = p1, p2 = p2 }).Where
-                (a => a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin || a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin).Select(a => a.p1).Any())
+                (a => a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin || a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin || !ReferenceEquals(a.p1, a.p2) && a.p1.DateDebut == a.p2.DateDebut && a.p1.DateFin == a.p2.DateFin).Select(a => a.p1).Any())
             {
                 throw new ArgumentException("La période d'une AbonnementPeriode ne peut chevaucher la période d'un autre AbonnementPeriode !");
             }
@@ -234,9 +234,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
         private void CheckNomModeleInexistant(string nomModele, AbonnementTypeTiers aboTypeTiers)
         {
-            // The in-memory dictionary is searched first. The database query only runs when the
-            // code is not found there, and it is limited to models of the same tiers type.
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
+            // The in-memory dictionary is searched first, and a match there is rejected directly.
+            // The database query only runs when the code is not found there. Both lookups are
+            // limited to models of the same tiers type.
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele && o.AbonnementTypeTiers == aboTypeTiers) == null)
             {
                 CriteriaLogical vCriteria = new CriteriaLogical(LogicalOperator.And, new Criteria[]
                 {
@@ -246,6 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 });
                 if (GetAbonnementList(vCriteria).FirstOrDefault() != null) throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
             }
+            else throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
         }
          
         /// <summary>
@@ -369,13 +371,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     throw new ArgumentException("Impossibilité de calculer la date de fin d'abonnement !");
             }
 
-            // Periodicity snaps the result again. Monthly moves back to the last day of the
-            // previous month: a computed end of 2024-02-14 becomes 2024-01-31. Yearly moves to 31
+            // Periodicity snaps the result again. Monthly moves to the last day of the end
+            // date's month: a computed end of 2024-02-14 becomes 2024-02-29. Yearly moves to 31
             // December of the end date's year.
             switch (abonnementTypePeriodicite)
             {
                 case AbonnementTypePeriodicite.MoisCivil:
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1);
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1);
                 case AbonnementTypePeriodicite.AnneeCivile:
                     return new DateTime(dateFin.Year, 12, 31);
                 default:
