@@ -112,9 +112,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
             // Two periods overlap when a start or end of one falls strictly inside the other.
             // Shared boundaries are allowed, so a period may end on the day the next one starts.
-            // Identical periods and one period strictly containing another are not caught by this
-            // test. Comparing every pair makes this quadratic in the number of periods.
-            if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1, p2 }).Where(a => (a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin) || (a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin)).Select(a => a.p1).Any())
+            // Two distinct identical periods are caught as well. Comparing every pair makes this
+            // quadratic in the number of periods.
+            if (periodes.SelectMany(p1 => periodes, (p1, p2) => new { p1, p2 }).Where(a => (a.p1.DateDebut > a.p2.DateDebut && a.p1.DateDebut < a.p2.DateFin) || (a.p1.DateFin > a.p2.DateDebut && a.p1.DateFin < a.p2.DateFin) || (!ReferenceEquals(a.p1, a.p2) && a.p1.DateDebut == a.p2.DateDebut && a.p1.DateFin == a.p2.DateFin)).Select(a => a.p1).Any())
             {
                 throw new ArgumentException("La période d'une AbonnementPeriode ne peut chevaucher la période d'un autre AbonnementPeriode !");
             }
@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         private void CheckNomModeleInexistant(string nomModele, AbonnementTypeTiers aboTypeTiers)
         {
             // On check déjà le cache :
-            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele) == null)
+            if (AbonnementDico.Values.FirstOrDefault(o => o.Modele == nomModele && o.AbonnementType == AbonnementType.Modele && o.AbonnementTypeTiers == aboTypeTiers) == null)
             {
                 // Si pas trouver dans le cache, on check en BDD :
                 Criteria critModele = new CriteriaLogical(LogicalOperator.And, new Criteria[] { new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("Modele", ComparisonOperator.Equals, nomModele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers) });
@@ -283,6 +283,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
                 }
+            }
+            else
+            {
+                throw new ArgumentException("Il existe déjà un modèle d'abonnement portant le code '" + nomModele + "'");
             }
         }
 
@@ -441,10 +445,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             switch (abonnementTypePeriodicite)
             {
                 case AbonnementTypePeriodicite.MoisCivil:
-                    // With whole-month periodicity, the end is moved back to the last day of the
-                    // previous month. This happens even when dateFin is already the last day of
-                    // its month, so 31 March becomes 28 or 29 February.
-                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddDays(-1); // on test fin de mois en fct du BO
+                    // With whole-month periodicity, the end is moved to the last day of its month,
+                    // so 14 March becomes 31 March and 31 March stays.
+                    return new DateTime(dateFin.Year, dateFin.Month, 1).AddMonths(1).AddDays(-1); // on test fin de mois en fct du BO
                 case AbonnementTypePeriodicite.AnneeCivile:
                     // With whole-year periodicity, the end is moved forward to 31 December of the
                     // same year.
