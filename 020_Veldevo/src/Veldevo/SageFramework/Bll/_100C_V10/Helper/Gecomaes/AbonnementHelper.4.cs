@@ -118,7 +118,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				Where(
 					a =>
 						(((a.p1.DateDebut > a.p2.DateDebut) && (a.p1.DateDebut < a.p2.DateFin)) ||
-						((a.p1.DateFin > a.p2.DateDebut) && (a.p1.DateFin < a.p2.DateFin)))
+						((a.p1.DateFin > a.p2.DateDebut) && (a.p1.DateFin < a.p2.DateFin)) ||
+						(!ReferenceEquals(a.p1, a.p2) && (a.p1.DateDebut == a.p2.DateDebut) && (a.p1.DateFin == a.p2.DateFin)))
 					).Select(a => a.p1).Any())
 				throw new ArgumentException("La période d'une AbonnementPeriode ne peut chevaucher la période d'un autre AbonnementPeriode !");
 			#endregion
