@@ -207,9 +207,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             Abonnement modeleAbonnement = null;
             // A blank model name skips the lookup, so modeleAbonnement stays null and the method
-            // throws below. The cache is keyed by model name only, so a model cached for one
-            // AbonnementTypeTiers is returned for any other type with the same name.
-            if (!String.IsNullOrWhiteSpace(modeleName) && !ModeleAbonnementDico.TryGetValue(modeleName, out modeleAbonnement))
+            // throws below. The cache is keyed by model name only, so a model cached for another
+            // AbonnementTypeTiers with the same name is not returned; the query is run instead.
+            if (!String.IsNullOrWhiteSpace(modeleName) && (!ModeleAbonnementDico.TryGetValue(modeleName, out modeleAbonnement) || modeleAbonnement.AbonnementTypeTiers != aboTypeTiers))
             {
                 Criteria criteria = new CriteriaLogical(LogicalOperator.And, new CriteriaComparison("Modele", ComparisonOperator.Equals, modeleName), new CriteriaComparison("AbonnementType", ComparisonOperator.Equals, AbonnementType.Modele), new CriteriaComparison("AbonnementTypeTiers", ComparisonOperator.Equals, aboTypeTiers));
 
@@ -217,9 +217,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 if (modeleAbonnement != null)
                 {
                     // The cache key is the Modele value read back from the record, not modeleName.
-                    // If they differ, for example in case or spacing, later calls miss the cache
-                    // and Add can throw on a duplicate key.
-                    ModeleAbonnementDico.Add(modeleAbonnement.Modele, modeleAbonnement);
+                    // If they differ, for example in case or spacing, later calls miss the cache.
+                    ModeleAbonnementDico[modeleAbonnement.Modele] = modeleAbonnement;
 
                 }
             }
