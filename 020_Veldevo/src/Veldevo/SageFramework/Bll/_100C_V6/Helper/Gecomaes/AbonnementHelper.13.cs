@@ -163,9 +163,9 @@ using F_ABOREGLEMENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F
       private Abonnement GetModeleAbonnementByNameThrowExceptionIfNull(string modeleName, AbonnementTypeTiers aboTypeTiers)
       {
         Abonnement abonnement = null;
-        // The cache is keyed by model name only, so a cached model is returned even when it was
-        // loaded for a different aboTypeTiers.
-        if (!string.IsNullOrWhiteSpace(modeleName) && !ModeleAbonnementDico.TryGetValue(modeleName, out abonnement))
+        // The cache is keyed by model name only, so a cached model loaded for a different
+        // aboTypeTiers is not returned; the query is run instead.
+        if (!string.IsNullOrWhiteSpace(modeleName) && (!ModeleAbonnementDico.TryGetValue(modeleName, out abonnement) || abonnement.AbonnementTypeTiers != aboTypeTiers))
         {
           // A model is matched on its name, on AbonnementType.Modele and on the requested tiers
           // type together.
@@ -177,7 +177,7 @@ using F_ABOREGLEMENTRepository = Veldevo.SageFramework.Dal._100C_V5.Repository.F
                                               });
           abonnement = GetAbonnementList(criteria).FirstOrDefault();
           if (abonnement is not null)
-            ModeleAbonnementDico.Add(abonnement.Modele, abonnement);
+            ModeleAbonnementDico[abonnement.Modele] = abonnement;
         }
 
         // A blank modeleName skips the lookup, leaves abonnement null and ends in this exception.
