@@ -648,9 +648,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             Abonnement modele = null;
             // A blank name skips the lookup and leaves modele null, so the exception below is
-            // thrown. The cache is keyed by name only, so a model already cached under that name
-            // is returned whatever aboTypeTiers is passed.
-            if (!string.IsNullOrWhiteSpace(modeleName) && !ModeleAbonnementDico.TryGetValue(modeleName, out modele))
+            // thrown. The cache is keyed by name only, so a model cached under that name for
+            // another aboTypeTiers is not returned; the query is run instead.
+            if (!string.IsNullOrWhiteSpace(modeleName) && (!ModeleAbonnementDico.TryGetValue(modeleName, out modele) || modele.AbonnementTypeTiers != aboTypeTiers))
             {
                 Criteria criteria = new CriteriaLogical(
                     LogicalOperator.And,
@@ -669,7 +669,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
                 if (modele != null)
                 {
-                    ModeleAbonnementDico.Add(modele.Modele, modele);
+                    ModeleAbonnementDico[modele.Modele] = modele;
                 }
             }
 
