@@ -452,8 +452,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     }
                     else
                     {
-                        // On insert, zero only checks that the third party has a delivery address,
-                        // preferring the main one. The header value itself stays 0.
+                        // On insert, zero takes the third party's delivery address, preferring the
+                        // main one; none at all is an error.
                         var listAdresse = Manager.Gecomaes.AdresseLivraisonManager.GetListByTiers(abonnement.NumeroTiers, null);
                         var adrLivraison = listAdresse.FirstOrDefault(o => o.EstPrincipale) ?? listAdresse.FirstOrDefault();
 
@@ -461,6 +461,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         {
                             throw new ArgumentException("Il n'existe pas d'adresse de livraison pour le client '" + abonnement.NumeroTiers + "' !");
                         }
+
+                        abonnementEntete.IdAdresseLivraison = adrLivraison.Id;
                     }
                 }
                 else if (abonnementEntete.IdAdresseLivraison > 0)
