@@ -452,8 +452,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 }
 
                 // For a new header, a main delivery address of the third party is preferred,
-                // otherwise the first one found; none at all is an error. The address found is not
-                // written back to the header.
+                // otherwise the first one found; none at all is an error. The address found becomes
+                // the header's delivery address.
                 IEnumerable<AdresseLivraison> listAdresseLivraison = Manager.Gecomaes.AdresseLivraisonManager.GetListByTiers(abonnement.NumeroTiers);
                 AdresseLivraison adresseLivraison = listAdresseLivraison.FirstOrDefault(o => o.EstPrincipale);
 
@@ -466,6 +466,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     throw new ArgumentException("Il n'existe pas d'adresse de livraison pour le client '" + abonnement.NumeroTiers + "' !");
                 }
+
+                abonnementEntete.IdAdresseLivraison = adresseLivraison.Id;
             }
             else if (abonnementEntete.IdAdresseLivraison > 0 && !Manager.Gecomaes.AdresseLivraisonManager.GetListByTiers(abonnement.NumeroTiers).Any(o => o.Id == abonnementEntete.IdAdresseLivraison))
             {
