@@ -447,7 +447,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				else
 				{
 					// On insert with no address given, the tiers must have at least one delivery
-					// address. The principal address is preferred, but the header value stays 0.
+					// address. The principal address is preferred and becomes the header's one.
 					var adresseLivraisonList = this.Manager.Gecomaes.AdresseLivraisonManager
 						.GetListByTiers(abonnement.NumeroTiers, null);
 					var adresseLivraison = adresseLivraisonList.FirstOrDefault(o => o.EstPrincipale);
@@ -461,6 +461,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					{
 						throw new ArgumentException("Il n'existe pas d'adresse de livraison pour le client '" + abonnement.NumeroTiers + "' !");
 					}
+
+					abonnementEntete.IdAdresseLivraison = adresseLivraison.Id;
 				}
 			}
 			else if (abonnementEntete.IdAdresseLivraison > 0)
