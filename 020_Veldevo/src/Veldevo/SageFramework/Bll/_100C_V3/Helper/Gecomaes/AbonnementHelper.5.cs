@@ -398,9 +398,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new ArgumentException($"La valeur {abonnementEntete.IdAdresseLivraison} d'adresse de livraison est invalide !");
 
 
-            // On creation the address stays 0. The lookup only requires that the customer has at
-            // least one delivery address, with the main one preferred, and throws if there is
-            // none.
+            // On creation the customer's delivery address is taken, the main one preferred, and
+            // the lookup throws if there is none.
             if (abonnementEntete.IdAdresseLivraison == 0)
             {
                 if (oldEnteteAbonnement != null)
@@ -417,6 +416,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     if (adresseLivraison == null)
                         throw new ArgumentException("Il n'existe pas d'adresse de livraison pour le client '" + abonnement.NumeroTiers + "' !");
+                    abonnementEntete.IdAdresseLivraison = adresseLivraison.Id;
                 }
             }
             else
