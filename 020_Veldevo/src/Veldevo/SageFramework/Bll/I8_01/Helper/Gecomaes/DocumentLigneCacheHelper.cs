@@ -592,9 +592,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 var article = GetArticle(refArticle);
                 TarifClient tc = null;
 
-                // Article types other than simple and par leave tc null, so they always get an
-                // empty client reference.
-                switch (article.TypeArticle)
+                // Article types other than simple and par, and an unknown article, leave tc null,
+                // so they always get an empty client reference.
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tc = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
