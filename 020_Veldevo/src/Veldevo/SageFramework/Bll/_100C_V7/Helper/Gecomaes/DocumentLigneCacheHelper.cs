@@ -612,12 +612,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             if (!DicoRefArticleClient.TryGetValue(clef, out refClient))
             {
-                // GetArticle returns null for an unknown or null reference, and reading
-                // TypeArticle then throws. An item must exist before its client reference is asked
-                // for.
+                // GetArticle returns null for an unknown or null reference; no tariff is then
+                // looked up and the client reference is empty.
                 Article article = GetArticle(refArticle);
                 TarifClient tarifClient = null;
-                switch (article.TypeArticle)
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tarifClient = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
