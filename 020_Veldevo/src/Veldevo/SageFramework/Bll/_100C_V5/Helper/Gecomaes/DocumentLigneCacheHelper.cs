@@ -698,15 +698,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var key = new Tuple<string, string, int, int>(refArticle, idClient, idGamme1, idGamme2);
             if (!DicoRefArticleClient.TryGetValue(key, out result))
             {
-                // The article must exist: a null article throws a NullReferenceException on
-                // TypeArticle.
+                // An unknown article is null here and, like any other article type below, gets
+                // no tariff.
                 var article = GetArticle(refArticle);
 
                 TarifClient tarifClient = null;
 
                 // For any other article type no tariff is searched, and the reference resolves to
                 // an empty string.
-                switch (article.TypeArticle)
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
 
