@@ -593,14 +593,14 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             string returnValue = null;
             var key = new Tuple<string, string, int, int>(refArticle, idClient, idGamme1, idGamme2);
             // On a miss the article is loaded through GetArticle. A null or unknown refArticle
-            // makes article.TypeArticle throw NullReferenceException.
+            // gives no article, so no tariff and string.Empty.
             if (!DicoRefArticleClient.TryGetValue(key, out returnValue))
             {
                 var article = GetArticle(refArticle);
                 TarifClient tarif = null;
                 // Only Standard and Gamme articles look up a customer tariff. Every other type
                 // falls through with a null tariff and caches string.Empty.
-                switch (article.TypeArticle)
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
