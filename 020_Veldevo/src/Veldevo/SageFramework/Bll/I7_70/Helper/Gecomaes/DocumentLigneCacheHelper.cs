@@ -836,9 +836,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             {
                 Article article = GetArticle(refArticle);
                 TarifClient tarif = null;
-                // Only ARTICLE and GAMME query tariffs. Any other article type leaves tarif null
-                // and yields an empty reference.
-                switch (article.TypeArticle)
+                // Only ARTICLE and GAMME query tariffs. Any other article type, or an unknown
+                // article, leaves tarif null and yields an empty reference.
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tarif = Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
