@@ -666,8 +666,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 var article = this.GetArticle(refArticle);
                 TarifClient tarif = null;
                 // Only standard and variant-category articles look up a client price; any other
-                // article type leaves the price null and caches an empty reference.
-                switch (article.TypeArticle)
+                // article type, or an unknown article, leaves the price null and caches an empty
+                // reference.
+                switch (article?.TypeArticle)
                 {
                     case TypeArticle.Standard:
                         tarif = this.Manager.Gecomaes.TarifManager.GetTarifClient(refArticle, idClient);
