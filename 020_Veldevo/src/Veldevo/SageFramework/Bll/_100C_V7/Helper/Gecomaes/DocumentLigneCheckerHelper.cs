@@ -1186,9 +1186,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Deleting an incoming movement line is refused when remaining stock is at or below that
-        /// line's quantity, unless negative stock is allowed. For example, a stock of 5 and a line
-        /// quantity of 5 blocks the delete.
+        /// Deleting an incoming movement line is refused when remaining stock is below that line's
+        /// quantity, unless negative stock is allowed. For example, a stock of 4 and a line
+        /// quantity of 5 blocks the delete; a stock of 5 lets it through.
         /// </summary>
         private void CheckStockSuffisantSuppression(F_DOCLIGNE ligne)
         {
@@ -1200,7 +1200,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     decimal qteStock = this.Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value).QteStock;
                     dl_Qte = ligne.DL_Qte;
-                    if ((qteStock <= dl_Qte.GetValueOrDefault() ? (dl_Qte != null) : false))
+                    if ((qteStock < dl_Qte.GetValueOrDefault() ? (dl_Qte != null) : false))
                     {
                         throw new ArgumentException(string.Format("L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
                     }
