@@ -1230,8 +1230,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         /// <summary>
         /// The check applies only to lines that moved stock in (DL_MvtStock 1, positive quantity)
-        /// and only when negative stock is forbidden. Deletion is refused when stock is at or below
-        /// the line quantity. Example: 10 in stock, line of 10 refused; 11 in stock, allowed.
+        /// and only when negative stock is forbidden. Deletion is refused when stock is below the
+        /// line quantity. Example: 9 in stock, line of 10 refused; 10 in stock, allowed.
         /// </summary>
         private void CheckStockSuffisantSuppression(F_DOCLIGNE ligne)
         {
@@ -1239,7 +1239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 // DE_No.Value throws if the line has no depot.
                 decimal stockArticle = Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value).QteStock;
-                if (stockArticle <= ligne.DL_Qte)
+                if (stockArticle < ligne.DL_Qte)
                 {
                     throw new ArgumentException(string.Format(@"L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
                 }
