@@ -1171,10 +1171,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void CheckStockSuffisantSuppression(F_DOCLIGNE ligne)
         {
             // Deletion is refused only when the line moved stock, had a positive quantity,
-            // negative stock is not allowed, and the remaining stock is not above the line
+            // negative stock is not allowed, and the remaining stock is below the line
             // quantity.
             if (ligne.DL_MvtStock == 1 && ligne.DL_Qte > 0 && !CacheHelper.GetPreferences().GestionStockNegatifAutorisee &&
-               Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, (int)ligne.DE_No).QteStock <= ligne.DL_Qte)
+               Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, (int)ligne.DE_No).QteStock < ligne.DL_Qte)
             {
                 throw new ArgumentException($"L'état du stock de l'article '{ligne.AR_Ref}' sur le dépot {ligne.DE_No} ne permet pas la suppression !");
             }
