@@ -1437,10 +1437,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 if (ligne.DL_Qte > 0 && !this.CacheHelper.GetPreferences().GestionStockNegatifAutorisee)
                 {
-                    // The test is "less than or equal". When stock equals the line quantity
-                    // exactly, deleting the line would bring stock to zero, and that is refused.
-                    // Example: stock 5, line 5, so the deletion throws.
-                    if (this.Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value).QteStock <= ligne.DL_Qte)
+                    // The test is "less than". When stock equals the line quantity exactly,
+                    // deleting the line brings stock to zero, and that is allowed.
+                    // Example: stock 5, line 5, so the deletion passes; stock 4, line 5 throws.
+                    if (this.Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value).QteStock < ligne.DL_Qte)
                     {
                         throw new ArgumentException(String.Format("L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
                     }
