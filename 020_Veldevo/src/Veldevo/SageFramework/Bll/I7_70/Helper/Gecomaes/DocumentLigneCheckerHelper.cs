@@ -1157,15 +1157,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         private void CheckStockSuffisantSuppression(F_DOCLIGNE ligne)
         {
             // This check applies only to lines that moved stock and only when negative stock is
-            // not allowed. Deleting a positive line is refused when current stock is less than or
-            // equal to the line's quantity, so the comparison is <=, not <.
+            // not allowed. Deleting a positive line is refused when current stock is less than the
+            // line's quantity, so stock may drop to zero but not below.
             if ((ligne.DL_MvtStock ?? 0) == 1)
             {
                 decimal qte = ligne.DL_Qte ?? 0;
                 if (qte > 0 && CacheHelper.GetPreferences().GestionStockNegatifAutorisee == false)
                 {
                     decimal quantiteStock = Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, (int)ligne.DE_No).QteStock;
-                    if (quantiteStock <= (ligne.DL_Qte ?? 0))
+                    if (quantiteStock < (ligne.DL_Qte ?? 0))
                     {
                         throw new ArgumentException(string.Format("L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
                     }
