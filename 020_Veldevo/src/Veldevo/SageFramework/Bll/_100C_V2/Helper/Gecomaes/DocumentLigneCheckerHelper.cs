@@ -1370,8 +1370,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
         /// <summary>
         /// Only lines that moved stock (DL_MvtStock = 1) with a positive quantity are checked, and
-        /// only when negative stock is not allowed. The test is &lt;=, so deleting a line of 5 when
-        /// 5 are in stock is refused, and only strictly more stock passes.
+        /// only when negative stock is not allowed. The test is &lt;, so deleting a line of 5 when
+        /// 5 are in stock passes, and only less stock is refused.
         /// </summary>
         private void CheckStockSuffisantSuppression(Dal._100C_V2.Dto.F_DOCLIGNE ligne)
         {
@@ -1381,7 +1381,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
                 if (ligne.DL_Qte > 0 && !preference.GestionStockNegatifAutorisee)
                 {
-                    if (this.Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, (int)ligne.DE_No).QteStock <= ligne.DL_Qte.GetValueOrDefault())
+                    if (this.Manager.Gecomaes.StockManager.GetStockByRefArticle(ligne.AR_Ref, (int)ligne.DE_No).QteStock < ligne.DL_Qte.GetValueOrDefault())
                     {
                         throw new ArgumentException($"L'état du stock de l'article '{ligne.AR_Ref}' sur le dépot {ligne.DE_No} ne permet pas la suppression !");
                     }
