@@ -223,14 +223,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             decimal quantiteNomenclature = ligneArticle.Quantite;
 
             // A line that carries its own component list takes precedence. The stored bill of
-            // materials is used only when that path yields null.
+            // materials is used only when that path yields no component.
             if (ligneArticle is LigneArticleInsertNomenclature)
             {
                 LigneArticleInsertNomenclature ligneArticleInsertNomenclature = ligneArticle as LigneArticleInsertNomenclature;
                 fDocLignesNomenclatureTuple = GetFDocLignesNomenclatureFromLigneArticle(ligneArticleInsertNomenclature, document, guidCreateur, useSageProcess);
             }
 
-            if (fDocLignesNomenclatureTuple == null)
+            if (fDocLignesNomenclatureTuple == null || fDocLignesNomenclatureTuple.Count == 0)
             {
                 fDocLignesNomenclatureTuple = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantiteNomenclature, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
             }
