@@ -222,9 +222,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                                                                                                        document, guidCreateur, useSageProcess);
                     }
                     // This fallback also runs when the line is a LigneArticleInsertNomenclature
-                    // whose explicit components produced null. In that case the components come
+                    // whose explicit components produced none. In that case the components come
                     // from the stored bill of materials for the article and its gammes.
-                    if (fDocLigneNomenclatureList == null)
+                    if (fDocLigneNomenclatureList == null || fDocLigneNomenclatureList.Count == 0)
                     {
                         fDocLigneNomenclatureList = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2,
                                                                                          quantiteFDocLigneNomenclature, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
