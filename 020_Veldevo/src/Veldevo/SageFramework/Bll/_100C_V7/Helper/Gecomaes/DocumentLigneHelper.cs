@@ -160,9 +160,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     }
 
                     // When the insert line carries no explicit components, or its conversion
-                    // returns null, the components are built from the article's bill of materials
+                    // returns none, the components are built from the article's bill of materials
                     // using the main line's quantity.
-                    if (tuplefDocligneNomenclatureList == null)
+                    if (tuplefDocligneNomenclatureList == null || tuplefDocligneNomenclatureList.Count == 0)
                     {
                         tuplefDocligneNomenclatureList = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantite, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
