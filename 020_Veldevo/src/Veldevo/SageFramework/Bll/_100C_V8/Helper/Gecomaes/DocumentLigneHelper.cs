@@ -236,7 +236,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         fDocLigneNomenclatureList = this.GetFDocLignesNomenclatureFromLigneArticle(ligneArticleInsertNomenclature, document, guidCreateur, useSageProcess);
                     }
 
-                    if (fDocLigneNomenclatureList == null)
+                    if (fDocLigneNomenclatureList == null || fDocLigneNomenclatureList.Count == 0)
                     {
                         fDocLigneNomenclatureList = this.GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantite, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
