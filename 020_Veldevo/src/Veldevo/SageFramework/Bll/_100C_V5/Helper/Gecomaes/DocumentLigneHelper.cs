@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         fDocLigneNomenclatureCollection = GetFDocLignesNomenclatureFromLigneArticle(ligneArticleAvecNomenclature, document, guidCreateur, useSageProcess);
                     }            
                     // Si on ne récupére pas de nomenclature on la  reprend depuis la nomenclature standard
-                    if (fDocLigneNomenclatureCollection == null)
+                    if (fDocLigneNomenclatureCollection == null || fDocLigneNomenclatureCollection.Count == 0)
                     {
                         fDocLigneNomenclatureCollection = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantite, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
