@@ -226,17 +226,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     decimal quantite = ligneArticle.Quantite;
 
                     // A line that carries its own nomenclature wins. The stored or
-                    // parameter-driven expansion runs only if that produced nothing.
-                    // GetFDocLignesNomenclatureFromLigneArticle never returns null, so in practice
-                    // the fallback only runs when the line is not a
-                    // LigneArticleInsertNomenclature.
+                    // parameter-driven expansion runs only if that produced nothing: no list, or
+                    // an empty one from GetFDocLignesNomenclatureFromLigneArticle.
                     if (ligneArticle is LigneArticleInsertNomenclature)
                     {
                         var ligneArticleInsertNomenclature = ligneArticle as LigneArticleInsertNomenclature;
                         fDocLignesNomenclature = GetFDocLignesNomenclatureFromLigneArticle(ligneArticleInsertNomenclature, document, guidCreateur, useSageProcess);
                     }
 
-                    if (fDocLignesNomenclature == null)
+                    if (fDocLignesNomenclature == null || fDocLignesNomenclature.Count == 0)
                     {
                         fDocLignesNomenclature = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantite, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
