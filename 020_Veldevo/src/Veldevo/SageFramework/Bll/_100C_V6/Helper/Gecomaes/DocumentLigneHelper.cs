@@ -281,10 +281,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-            // The discount is negative and equals the summed HT amount plus the unit price. For
-            // example, components at 30 and 70 give HT 100; with a unit price of 80 the discount
-            // value is -180. Type 0 is the discount type used with this value.
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+            // The discount equals the unit price minus the summed HT amount. For example,
+            // components at 30 and 70 give HT 100; with a unit price of 80 the discount value is
+            // -20. Type 0 is the discount type used with this value.
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
