@@ -237,10 +237,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
 
-            // The discount is set to minus (sum of the component net amounts plus the unit price),
+            // The discount is set to minus (sum of the component net amounts minus the unit price),
             // with type 0. For example, components totalling 120 with a unit price of 100 give a
-            // discount value of -220.
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+            // discount value of -20.
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
