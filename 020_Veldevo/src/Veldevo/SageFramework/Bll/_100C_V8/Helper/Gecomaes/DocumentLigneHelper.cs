@@ -304,14 +304,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// <summary>
         /// Replaces the compound line's amounts with the component totals and moves the difference
         /// between the unit price and the summed HT amount into the first discount. Example: unit
-        /// price 100 and component HT total 80 give a discount value of -(80 + 100) = -180 with
+        /// price 100 and component HT total 80 give a discount value of -(80 - 100) = 20 with
         /// type 0.
         /// </summary>
         private void CalculPrixArticleCompose(F_DOCLIGNE fDocLigneCompose, IEnumerable<F_DOCLIGNE> fDocLigneComposantCollection)
         {
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire); // Enlever la remise appliqué sur l'article compose pour appliqué celle obtenue par les composants
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire); // Enlever la remise appliqué sur l'article compose pour appliqué celle obtenue par les composants
             fDocLigneCompose.DL_Remise01REM_Type = 0; // Enlever la remise appliqué sur l'article compose pour appliqué celle obtenue par les composants
         }
 
