@@ -303,9 +303,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // lines. An empty component collection sums to zero.
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-            // The composite's first discount value is the negated sum of its new HT amount and its
-            // unit price, and stays null if either is null. Type 0 is always written alongside.
-            fDocLigneCompose.DL_Remise01REM_Valeur = (fDocLigneCompose.DL_MontantHT != null && fDocLigneCompose.DL_PrixUnitaire != null) ? -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire) : null;
+            // The composite's first discount value is its unit price minus its new HT amount, and
+            // stays null if either is null. Type 0 is always written alongside.
+            fDocLigneCompose.DL_Remise01REM_Valeur = (fDocLigneCompose.DL_MontantHT != null && fDocLigneCompose.DL_PrixUnitaire != null) ? -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire) : null;
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
