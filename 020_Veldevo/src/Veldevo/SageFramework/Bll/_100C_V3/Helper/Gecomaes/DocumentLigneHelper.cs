@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
             fDocLigneCompose.DL_Remise01REM_Valeur = fDocLigneCompose.DL_MontantHT == null || fDocLigneCompose.DL_PrixUnitaire == null
                 ? (decimal?)null
-                : -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+                : -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
