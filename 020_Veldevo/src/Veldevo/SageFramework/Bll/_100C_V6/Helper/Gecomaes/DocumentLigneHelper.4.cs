@@ -213,10 +213,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    // This assigns the whole line HT amount, not a per-unit value,
-                                    // so with quantity 4 and amount 100 the cost price stored is
-                                    // 100.
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                    // The line's unit price (amount ÷ quantity) is stored, so with
+                                    // quantity 4 and amount 100 the cost price stored is 25.
+                                    fDocLigne.DL_PrixRU = prixUnitaireHt;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     // The sign is inverted for credit-note origin, so an HT unit
