@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     // On an invoice that comes from a credit note, the unit price
