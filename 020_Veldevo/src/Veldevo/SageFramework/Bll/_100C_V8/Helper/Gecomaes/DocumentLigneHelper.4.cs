@@ -181,10 +181,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                         switch (article.TypeSuiviStock)
                         {
                             case TypeSuiviStock.CMUP:
-                                // Unlike the other branches, this assigns the whole line amount
-                                // excl. tax, not a unit value: for DL_MontantHT 120 and quantity 4
-                                // the result is 120, not 30.
-                                fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                // The line's unit price excl. tax is stored: for DL_MontantHT 120
+                                // and quantity 4 the result is 30.
+                                fDocLigne.DL_PrixRU = prixUnitaireDefini;
                                 break;
                             case TypeSuiviStock.Aucun:
                                 // Negated so the unit price carries the sign of the credit: a unit
