@@ -182,9 +182,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    // For CMUP articles the whole line amount is stored as the
-                                    // unit cost, not divided by quantity.
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                    // For CMUP articles the line amount divided by quantity is
+                                    // stored as the unit cost.
+                                    fDocLigne.DL_PrixRU = prixUnitaireNonArrondi;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     // Credit-note invoice from an untracked article stores the
