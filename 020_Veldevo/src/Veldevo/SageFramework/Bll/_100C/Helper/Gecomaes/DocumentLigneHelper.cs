@@ -1150,7 +1150,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							switch (article.TypeSuiviStock)
 							{
 								case TypeSuiviStock.CMUP:
-									fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+									fDocLigne.DL_PrixRU = prixUnitaire;
 									break;
 								case TypeSuiviStock.Aucun:
 									fDocLigne.DL_PrixRU = -prixUnitaire;
