@@ -1238,7 +1238,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
