@@ -435,7 +435,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 // to the price precision; a zero quantity would already have
                                 // thrown when signe was computed.
                                 decimal cmupUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
-                                montant = cmup * quantite * signe;
+                                montant = cmup * quantite;
 
                                 fartStock.AS_QteSto = fartStock.AS_QteSto + quantite;
                                 fartStock.AS_MontSto = fartStock.AS_MontSto + montant;
@@ -556,10 +556,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
                 case TypeDocument.MouvementDeSortieStock:
                     {
-                        // signe × montant is always the positive size of the amount, because
                         // montant already carries the quantity's sign; for -2 × 10.00, montant is
-                        // -20.00 and signe × montant is 20.00.
-                        fartStock.AS_MontSto = fartStock.AS_MontSto - (signe * montant);
+                        // -20.00 and the value rises by 20.00 as the quantity does.
+                        fartStock.AS_MontSto = fartStock.AS_MontSto - montant;
                         fartStock.AS_QteSto = fartStock.AS_QteSto - quantite;
 
                         break;
