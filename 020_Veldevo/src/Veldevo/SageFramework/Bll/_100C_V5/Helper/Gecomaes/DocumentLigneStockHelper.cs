@@ -337,7 +337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					{
 						case ProvenanceDocument.Normale:
 							// RCC
-							montant = cmup * quantite * (decimal)sign;
+							montant = cmup * quantite;
 							fartStock.AS_QteSto += quantite;
 							fartStock.AS_MontSto += montant;
 							if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -418,10 +418,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					}
 					break;
 				case TypeDocument.MouvementDeSortieStock:
-					// Unlike the variant version, the value here is the rounded CMUP amount times
-					// the sign. Because that amount already carries the quantity's sign, it always
-					// subtracts a non-negative value.
-					fartStock.AS_MontSto -= (decimal)sign * montant;
+					// Unlike the variant version, the value here is the rounded CMUP amount, which
+					// already carries the quantity's sign.
+					fartStock.AS_MontSto -= montant;
 					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
