@@ -367,11 +367,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 							fartStock.AS_MontSto += montantHT;
 							break;
 						case ProvenanceDocument.Normale:
-							// Here the value uses cmup × quantite × sign, so it is always added as
-							// a positive amount. For example, qte -2 at cmup 5 gives 5 × -2 × -1 =
-							// 10, which is added to the stock value even as the quantity drops by
-							// 2.
-							totalmontantHT = cmup * quantite * QteSign;
+							// Here the value uses cmup × quantite, so it keeps the quantity's sign.
+							// For example, qte -2 at cmup 5 gives 5 × -2 = -10, taken off the stock
+							// value as the quantity drops by 2.
+							totalmontantHT = cmup * quantite;
 							fartStock.AS_QteSto += quantite;
 							fartStock.AS_MontSto += totalmontantHT;
 							if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -435,7 +434,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 					}
 					break;
 				case TypeDocument.MouvementDeSortieStock:
-					fartStock.AS_MontSto -= QteSign * totalmontantHT;
+					fartStock.AS_MontSto -= totalmontantHT;
 					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
