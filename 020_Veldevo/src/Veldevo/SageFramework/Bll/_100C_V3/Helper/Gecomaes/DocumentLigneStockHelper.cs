@@ -459,11 +459,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                             fartStock.AS_MontSto += montantStock;
                             break;
                         case ProvenanceDocument.Normale:
-                            // For this provenance the value is recomputed without rounding and
-                            // multiplied by the sign, so a negative quantity still adds a positive
-                            // amount; quantity -2 and CMUP 5 give -2 * 5 * -1 = +10, while the
-                            // quantity itself drops by 2.
-                            montantStock = cmup * quantite * signeQuantite;
+                            // For this provenance the value is recomputed without rounding and keeps
+                            // the quantity's sign; quantity -2 and CMUP 5 give -2 * 5 = -10, while
+                            // the quantity itself drops by 2.
+                            montantStock = cmup * quantite;
                             fartStock.AS_QteSto += quantite;
                             fartStock.AS_MontSto += montantStock;
                             if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -509,10 +508,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.MouvementDeSortieStock:
-                    // Here the already signed CMUP value is multiplied by the sign again, so a
-                    // negative quantity still lowers the value; quantity -2 at CMUP 5 gives
-                    // montantStock -10 and the value drops by 10 while the quantity rises by 2.
-                    fartStock.AS_MontSto -= signeQuantite * montantStock;
+                    // The CMUP value already carries the quantity's sign; quantity -2 at CMUP 5
+                    // gives montantStock -10 and the value rises by 10 as the quantity rises by 2.
+                    fartStock.AS_MontSto -= montantStock;
                     fartStock.AS_QteSto -= quantite;
                     break;
                 // Any type not listed is treated as an internal document whose entry or exit
