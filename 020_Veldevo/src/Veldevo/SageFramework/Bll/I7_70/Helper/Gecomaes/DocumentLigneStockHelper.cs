@@ -333,10 +333,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					switch (document.Provenance)
 					{
 						case ProvenanceDocument.Normale:
-							// This branch recomputes the value without rounding and multiplies by
-							// the sign. For -2 at 10.00 it gives (-20.00) × (-1) = +20.00, so the
-							// value always rises while the quantity follows the sign.
-							montant = (cmup * quantite) * coefficient;
+							// This branch recomputes the value without rounding. For -2 at 10.00 it
+							// gives -20.00, so the value follows the sign of the quantity.
+							montant = (cmup * quantite);
 							fartStock.AS_QteSto += quantite;
 							fartStock.AS_MontSto += montant;
 							if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -392,7 +391,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					}
 					break;
 				case TypeDocument.MouvementDeSortieStock:
-					fartStock.AS_MontSto -= (coefficient * montant);
+					fartStock.AS_MontSto -= montant;
 					fartStock.AS_QteSto -= quantite;
 					break;
 				case TypeDocument.DocumentInterne1:
