@@ -91,9 +91,8 @@ namespace SageFramework2.BL._100C {
 			result.StockPrepare = dbObject.AS_QtePrepa ?? default;
 			result.Createur = dbObject.cbCreateur;
 			result.DateModification = dbObject.cbModification ?? ModificationMinDateValue;
-			// Inverted flag: StockMouvemente is true when the stored value is 0 or null, and false
-			// for any other value.
-			result.StockMouvemente = (dbObject.AS_Mouvemente ?? default) == 0;
+			// StockMouvemente is true when the stored value is 1, and false for 0 or null.
+			result.StockMouvemente = (dbObject.AS_Mouvemente ?? default) == 1;
 			result.DateCreation = MinDateValue;
 			result.UtilisateurCreateur = null;
 			return result;
