@@ -53,8 +53,7 @@ namespace SageFramework2.BL._100C_V5
             dicoToComplete.Add(nameof(StockDepot.StockPrepare), nameof(F_ARTSTOCK.AS_QtePrepa));
             dicoToComplete.Add(nameof(StockDepot.Createur), nameof(F_ARTSTOCK.cbCreateur));
             dicoToComplete.Add(nameof(StockDepot.DateModification), nameof(F_ARTSTOCK.cbModification));
-            // Filtering on StockMouvemente compares the raw AS_Mouvemente column, whose meaning is
-            // the reverse of the mapped property.
+            // Filtering on StockMouvemente compares the raw AS_Mouvemente column, 1 for true.
             dicoToComplete.Add(nameof(StockDepot.StockMouvemente), nameof(F_ARTSTOCK.AS_Mouvemente));
             dicoToComplete.Add(nameof(StockDepot.DateCreation), nameof(F_ARTSTOCK.cbCreation));
             dicoToComplete.Add(nameof(StockDepot.UtilisateurCreateur), nameof(F_ARTSTOCK.cbCreationUser));
@@ -125,7 +124,7 @@ namespace SageFramework2.BL._100C_V5
                 StockPrepare = dbObject.AS_QtePrepa ?? 0,
                 Createur = dbObject.cbCreateur,
                 DateModification = (dbObject.cbModification != null) ? dbObject.cbModification.Value : ModificationMinDateValue,
-                StockMouvemente = (dbObject.AS_Mouvemente ?? 0) == 0, //Logique inversée, AS_Mouvemente == 0 -> sur F_ARTSTOCK on a true
+                StockMouvemente = (dbObject.AS_Mouvemente ?? 0) == 1, // AS_Mouvemente == 1 -> sur F_ARTSTOCK on a true
                 DateCreation = (dbObject.cbCreation != null) ? dbObject.cbCreation.Value : MinDateValue,
                 UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser)
             };
