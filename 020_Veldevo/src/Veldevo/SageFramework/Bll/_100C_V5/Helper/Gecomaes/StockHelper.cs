@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 StockPrepare = fArtStock.AS_QtePrepa ?? 0,
                 Createur = fArtStock.cbCreateur,
                 DateModification = fArtStock.cbModification ?? DefaultCbModificationDateValue,
-                StockMouvemente = Convert.ToInt32(fArtStock.AS_Mouvemente) == 0,
+                StockMouvemente = Convert.ToInt32(fArtStock.AS_Mouvemente) == 1,
                 DateCreation = fArtStock.cbCreation ?? MinDateValue,
                 UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(fArtStock.cbCreationUser),
             };
