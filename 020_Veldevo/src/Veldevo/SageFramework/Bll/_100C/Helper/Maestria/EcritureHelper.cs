@@ -1860,8 +1860,8 @@ ORDER BY
         }
 
         /// <summary>
-        /// Dictionary key for an analytic account by plan id and section. Equals ignores case,
-        /// but the hash does not.
+        /// Dictionary key for an analytic account by plan id and section. Equals and the hash
+        /// both ignore case.
         /// </summary>
         private class CompteAnalytiqueKey
         {
@@ -1899,7 +1899,7 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique?.GetHashCode() ?? 0);
+                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(NumCompteAnalytique));
             }
         }
 
