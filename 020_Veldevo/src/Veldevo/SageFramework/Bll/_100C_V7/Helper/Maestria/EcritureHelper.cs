@@ -2349,7 +2349,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			{
 				// usually use String.GetHashCode() and combine it to retrieve a hash
 				// based on the values of my object
-				return 101 * JmDate.GetHashCode() + 113 * (CodeJournal?.GetHashCode() ?? 0);
+				return 101 * JmDate.GetHashCode() + 113 * (CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(CodeJournal));
 			}
 		}
 		class CompteAnalytiqueKey
@@ -2385,7 +2385,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			{
 				// usually use String.GetHashCode() and combine it to retrieve a hash
 				// based on the values of my object
-				return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique?.GetHashCode() ?? 0);
+				return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(NumCompteAnalytique));
 			}
 		}
 
