@@ -92,8 +92,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
             public override int GetHashCode()
             {
                 // The hash uses the month start, which the constructor has already normalised, and
-                // the journal code as given. The multipliers only spread the two parts.
-                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal?.GetHashCode() ?? 0);
+                // the journal code ignoring case, as Equals. The multipliers only spread the two
+                // parts.
+                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(CodeJournal));
             }
         }
         private class CompteAnalytiqueKey
@@ -130,7 +131,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
             {
                 // The plan id and section are combined so that the same section number under two
                 // plans gives two distinct keys.
-                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique?.GetHashCode() ?? 0);
+                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(NumCompteAnalytique));
             }
         }
         #endregion
