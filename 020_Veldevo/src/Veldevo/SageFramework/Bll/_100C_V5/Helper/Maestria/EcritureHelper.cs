@@ -2229,7 +2229,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
             public override int GetHashCode()
             {
                 // The hash combines the month and the journal code.
-                return (101 * (this.JmDate.GetHashCode())) + (113 * (this.CodeJournal?.GetHashCode() ?? 0));
+                return (101 * (this.JmDate.GetHashCode())) + (113 * (this.CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.CodeJournal)));
             }
         }
 
@@ -2265,7 +2265,7 @@ WHERE EC_No = @ECNO AND N_Analytique = @NANALYTIQUE", new List<SqlParameter> { n
 
             public override int GetHashCode()
             {
-                return (101 * (this.IdPlanAnalytique)) + (113 * (this.NumCompteAnalytique?.GetHashCode() ?? 0));
+                return (101 * (this.IdPlanAnalytique)) + (113 * (this.NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.NumCompteAnalytique)));
             }
         }
     }
