@@ -2126,10 +2126,9 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                // The hash uses the case-sensitive string hash while Equals compares codes
-                // ignoring case, so two keys that differ only by case can land in different
-                // buckets. Callers upper-case journal codes first, which keeps lookups consistent.
-                return 101 * this.JmDate.GetHashCode() + 113 * (this.CodeJournal?.GetHashCode() ?? 0);
+                // The hash ignores the case of the code, as Equals does, so two keys that differ
+                // only by case land in the same bucket.
+                return 101 * this.JmDate.GetHashCode() + 113 * (this.CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.CodeJournal));
             }
         }
 
@@ -2166,10 +2165,9 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                // As with JMouvKey, the hash is case-sensitive but Equals ignores case; section
-                // codes are expected to arrive in one consistent case for dictionary lookups to
-                // match.
-                return 101 * this.IdPlanAnalytique + 113 * (this.NumCompteAnalytique == null ? 0 : this.NumCompteAnalytique.GetHashCode());
+                // As with JMouvKey, the hash ignores case as Equals does, so dictionary lookups
+                // match sections whatever their case.
+                return 101 * this.IdPlanAnalytique + 113 * (this.NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.NumCompteAnalytique));
             }
         }
     }
