@@ -2071,7 +2071,7 @@ ORDER BY
             {
                 // Combines the month date and the journal code, so keys built from the same month
                 // and code land in the same bucket.
-                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal?.GetHashCode() ?? 0);
+                return 101 * JmDate.GetHashCode() + 113 * (CodeJournal == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(CodeJournal));
             }
         }
 
@@ -2107,7 +2107,7 @@ ORDER BY
 
             public override int GetHashCode()
             {
-                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique?.GetHashCode() ?? 0);
+                return 101 * IdPlanAnalytique + 113 * (NumCompteAnalytique == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(NumCompteAnalytique));
             }
         }
 
