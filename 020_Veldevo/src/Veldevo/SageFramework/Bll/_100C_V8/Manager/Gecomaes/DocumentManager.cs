@@ -915,7 +915,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             Document docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
 
             //On supprime les conditions de reglements à nulle pour ne pas impacter les calculs.
-            IEnumerable<ConditionReglementDocument> tmp = listConditionReglement.Where(o => o != null);
+            IEnumerable<ConditionReglementDocument> tmp = listConditionReglement.Where(o => o != null).ToList();
             if (tmp.Any())
             {
                 listConditionReglement.Clear();
