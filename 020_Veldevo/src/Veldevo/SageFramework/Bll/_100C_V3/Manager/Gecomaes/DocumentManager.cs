@@ -709,7 +709,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
 
             // Nettoyage des éventuels éléments nuls.
-            var tmpEnum = listConditionReglement.Where(o => o != null);
+            var tmpEnum = listConditionReglement.Where(o => o != null).ToList();
             if (tmpEnum.Any())
             {
                 listConditionReglement.Clear();
