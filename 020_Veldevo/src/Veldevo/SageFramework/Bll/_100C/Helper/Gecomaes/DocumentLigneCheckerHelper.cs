@@ -776,11 +776,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             CheckArticleValidePourDomaineDocument(currArticle.TypeSuiviStock, doc.Domaine);
 
-            // Lot/serial data is checked before ranges, depot, price and quantities. Those later
-            // steps read NumLotSerie, for example the unit price of a stock return line, so a
-            // number that gets blanked here no longer counts later on.
-            CheckOrInitializeDataLotSerie(ligneArticle);
-
             CheckOrInitializeGammes(ligneArticle);
 
             // The depot has to be set before CheckOrInitializePrixUnitaire and the location
@@ -807,6 +802,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // multiplied by ligneArticle.Quantite. For example, a PoidsBrut of 0.5 and a Quantite
             // of 4 give 2.
             CheckOrInitializeQuantites(ligneArticle);
+
+            // Lot/serial data is checked once the quantities are final, since its checks read
+            // them.
+            CheckOrInitializeDataLotSerie(ligneArticle);
 
             CheckOrInitializePoidsBrut(ligneArticle, (currArticle.PoidsBrut * ligneArticle.Quantite));
 
