@@ -916,11 +916,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // takes place.
             this.CheckArticleValidePourDomaineDocument((TypeSuiviStock)article.TypeSuiviStock, document.Domaine);
 
-            // Lot and serial data are checked before the ranges and the depot are set. At this
-            // point the quantity has not yet been converted from a packaging quantity, so the
-            // serial quantity rule sees the quantity exactly as supplied.
-            this.CheckOrInitializeDataLotSerie(ligneArticle);
-
             this.CheckOrInitializeGammes(ligneArticle);
 
             this.CheckOrInitializeDepot(ligneArticle, document);
@@ -937,6 +932,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             this.CheckOrInitializeConditionnement(ligneArticle, document, article);
 
             this.CheckOrInitializeQuantites(ligneArticle);
+
+            // Lot and serial data are checked once the quantity is converted from a packaging
+            // quantity, so the serial quantity rule sees the final quantity.
+            this.CheckOrInitializeDataLotSerie(ligneArticle);
 
             // Default weight equals unit weight times base quantity; for example 0.5 × 12 = 6. It
             // is only used when the line gives no weight of its own.
