@@ -943,10 +943,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             this.CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
 
-            // Lot/serial data is settled before quantities are reconciled. A serial article with
-            // |Quantite| > 1 has its number cleared here, using the quantity as entered.
-            this.CheckOrInitializeDataLotSerie(ligneArticle);
-
             this.CheckOrInitializeGammes(ligneArticle);
 
             this.CheckOrInitializeDepot(ligneArticle, document);
@@ -964,6 +960,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             this.CheckOrInitializeConditionnement(ligneArticle, document, article);
 
             this.CheckOrInitializeQuantites(ligneArticle);
+
+            // Lot/serial data is settled once quantities are reconciled. A serial article with
+            // |Quantite| > 1 has its number cleared here, using the reconciled quantity.
+            this.CheckOrInitializeDataLotSerie(ligneArticle);
 
             // The default weight is the article's unit weight times the reconciled quantity.
             // Example: 0.25 × 8 = 2.00. A weight the caller supplied and that is not zero is kept,
