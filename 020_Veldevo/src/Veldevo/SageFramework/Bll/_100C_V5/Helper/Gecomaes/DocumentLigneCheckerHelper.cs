@@ -780,10 +780,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
 
-            // Lot or serial data is checked before the variants, warehouse and price, which read
-            // the lot number or depend on it.
-            CheckOrInitializeDataLotSerie(ligneArticle);
-
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
@@ -795,6 +791,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // looks up the packaging by its name.
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            // Lot and serial data is handled once the quantity is final, since its checks read it.
+            CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weights are the article's unit weight times the quantity, so they need
             // the quantity to be final first.
             CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
