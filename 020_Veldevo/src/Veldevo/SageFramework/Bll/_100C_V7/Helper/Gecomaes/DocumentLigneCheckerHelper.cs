@@ -786,7 +786,6 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 throw new Exception(string.Format("L'article '{0}' n'existe pas !", ligneArticle.RefArticle));
             }
             CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
-            CheckOrInitializeDataLotSerie(ligneArticle);
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
@@ -796,6 +795,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            // Lot and serial data is handled once the quantity is final, since its checks read it.
+            CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weights are computed from the final Quantite. For example, a unit gross
             // weight of 0.5 and a quantity of 4 give 2.
             CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
