@@ -830,7 +830,6 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // which multiply by them. The depot and variants are set before the default bin
             // location, which is looked up from them.
             CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
-            CheckOrInitializeDataLotSerie(ligneArticle);
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
@@ -840,6 +839,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            // Lot and serial data is handled once the quantity is final, since its checks read it.
+            CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weight is the article's unit weight times the line quantity. Example:
             // 0.25 × 12 = 3. It is only used when the caller left the weight at 0.
             CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
