@@ -771,7 +771,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // the quantities, and the quantities before the weights. Reordering them makes later
             // steps read unset values.
             CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
-            CheckOrInitializeDataLotSerie(ligneArticle);
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
@@ -781,6 +780,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            // Lot and serial data is handled once the quantity is final, since its checks read it.
+            CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weight scales with the final quantity, for example an article weighing
             // 2.5 with a quantity of 4 gives 10. It is used only when the line's own weight is 0.
             CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
