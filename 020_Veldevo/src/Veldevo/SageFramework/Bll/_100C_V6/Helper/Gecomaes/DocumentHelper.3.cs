@@ -232,19 +232,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             F_DOCENTETE DOCENTETE_AV = null;
             var guidCreateur = CheckGuidCreateur(listUpdateEnteteDoc.GuidUtilisateur);
 
-            // ToDictionary throws if two requested documents share a number, even with different
-            // types. The lookup below matches on DO_Piece only, so the type is not used to pick
-            // the request.
-            var docsDict = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Keyed by (number, type). A document requested several times has all its entries
+            // applied in order.
+            var docsDict = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
             foreach (var doc in documentsTrouves)
             {
-                if (docsDict.TryGetValue(doc.DO_Piece, out var updateEnteteDoc))
+                var updateEnteteDocs = docsDict[(doc.DO_Piece, (TypeDocument)doc.DO_Type)];
+                if (updateEnteteDocs.Any())
                 {
                     // The clone must be taken before any field is mapped, or the "before" state
                     // would already contain the new values.
                     DOCENTETE_AV = (isTrackingOn ? Clone(doc) : null);
                     // Mettre à jour chaque propriété
-                    foreach (var champUpdateData in updateEnteteDoc.ProprietesDocument)
+                    foreach (var champUpdateData in updateEnteteDocs.SelectMany(u => u.ProprietesDocument))
                     {
                         CheckAndMapChampsDocumentUpdated(doc, champUpdateData.Champ, champUpdateData.Value);
                     }
