@@ -229,19 +229,19 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             F_DOCENTETE oldValue = null;
 
             Guid? guidCreateur = CheckGuidCreateur(listUpdateEnteteDoc.GuidUtilisateur);
-            // Keyed by document number only, so two entries sharing a number but differing in type
-            // make ToDictionary throw; later, a found header is matched on DO_Piece alone,
-            // whatever its DO_Type.
-            Dictionary<string, UpdateEnteteDocument> docToUpdate = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Keyed by (number, type), so entries sharing a number but differing in type are kept
+            // apart, and a document requested several times has all its entries applied in order.
+            ILookup<(string, TypeDocument), UpdateEnteteDocument> docToUpdate = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
             foreach (F_DOCENTETE doc in documentsTrouves)
             {
-                if (docToUpdate.TryGetValue(doc.DO_Piece, out UpdateEnteteDocument docToMap))
+                IEnumerable<UpdateEnteteDocument> docsToMap = docToUpdate[(doc.DO_Piece, (TypeDocument)doc.DO_Type)];
+                if (docsToMap.Any())
                 {
                     // The snapshot must be taken before any field is mapped, otherwise the
                     // tracking entry would record the new values as both before and after.
                     oldValue = isTrackingOn ? Clone(doc) : null;
 
-                    foreach (UpdateEnteteData data in docToMap.ProprietesDocument)
+                    foreach (UpdateEnteteData data in docsToMap.SelectMany(d => d.ProprietesDocument))
                     {
                         // Changes are applied to the loaded entity in the order the fields were
                         // kept after deduplication.
