@@ -222,18 +222,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var operatorGuid = CheckGuidCreateur(listUpdateEnteteDoc.GuidUtilisateur);
 
             //On evite de faire une boucle imbriquée
-            var dicoDocDemande = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            var dicoDocDemande = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
 
             //Pour chaque document nous devons maper les infos 
             foreach (F_DOCENTETE documentTrouve in documentsTrouves)
             {
                 //On cherche dans le dico à retrouver le document trouvé 
-                if (dicoDocDemande.TryGetValue(documentTrouve.DO_Piece, out UpdateEnteteDocument documentDemande))
+                var documentsDemandes = dicoDocDemande[(documentTrouve.DO_Piece, (TypeDocument)documentTrouve.DO_Type)];
+                if (documentsDemandes.Any())
                 {
                     //On clone le document avant mise à jour si on est en mode trace
                     cloneTracking = tracking ? Clone(documentTrouve) : null; 
                     //On met à jour les valeurs du documents
-                    foreach (UpdateEnteteData updateEnteteData in documentDemande.ProprietesDocument)
+                    foreach (UpdateEnteteData updateEnteteData in documentsDemandes.SelectMany(d => d.ProprietesDocument))
                     {
                         // Each field is mapped in request order onto the loaded entity; the clone
                         // taken above keeps the prior state for the audit diff.
