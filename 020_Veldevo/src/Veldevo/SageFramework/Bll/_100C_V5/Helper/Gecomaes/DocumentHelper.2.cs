@@ -201,13 +201,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             List<TrackingInfo> trackingInfos = new List<TrackingInfo>();
             F_DOCENTETE clonedOldDoc = null;
             Guid? guidUser = CheckGuidCreateur(listUpdateEnteteDoc.GuidUtilisateur);
-            // Keyed on the number alone, so ToDictionary throws if two requests share a number,
-            // even with different types. A loaded header is matched only by DO_Piece.
-            Dictionary<string, UpdateEnteteDocument> documentDict = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // Keyed on (number, type), so requests sharing a number with different types stay apart,
+            // and a document requested several times has all its requests applied in order.
+            ILookup<(string, TypeDocument), UpdateEnteteDocument> documentDict = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
 
             foreach (F_DOCENTETE oneDoc in documentsTrouves)
             {
-                if (documentDict.TryGetValue(oneDoc.DO_Piece, out UpdateEnteteDocument oneDocUpdate))
+                IEnumerable<UpdateEnteteDocument> oneDocUpdates = documentDict[(oneDoc.DO_Piece, (TypeDocument)oneDoc.DO_Type)];
+                if (oneDocUpdates.Any())
                 {
                     if (isTrackingOn)
                     {
@@ -216,7 +217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         clonedOldDoc = Clone(oneDoc);
                     }
                    
-                    foreach (UpdateEnteteData updateEntete in oneDocUpdate.ProprietesDocument)
+                    foreach (UpdateEnteteData updateEntete in oneDocUpdates.SelectMany(u => u.ProprietesDocument))
                     {
                         // The values are mapped in the order left by the duplicate removal.
                         CheckAndMapChampsDocumentUpdated(oneDoc, updateEntete.Champ, updateEntete.Value);
