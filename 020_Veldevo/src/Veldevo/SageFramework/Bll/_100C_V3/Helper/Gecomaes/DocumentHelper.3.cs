@@ -178,15 +178,16 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void MapChamps(ListUpdateEnteteDoc listUpdateEnteteDoc, List<Dal._100C_V3.Dto.F_DOCENTETE> documentsTrouves)
         {
-            // The lookup uses the document number alone, and found headers are matched only on
-            // DO_Piece.
-            var numDocToPropertiesMap = listUpdateEnteteDoc.Documents.ToDictionary(x => x.NumeroDocument, x => x);
+            // The lookup uses the document number and type, and a document requested several times
+            // has all its entries applied in order.
+            var numDocToPropertiesMap = listUpdateEnteteDoc.Documents.ToLookup(x => (x.NumeroDocument, x.TypeDocument));
 
             foreach (var doc in documentsTrouves)
             {
-                if (numDocToPropertiesMap.TryGetValue(doc.DO_Piece, out var docToUpdate))
+                var docsToUpdate = numDocToPropertiesMap[(doc.DO_Piece, (ST)doc.DO_Type)];
+                if (docsToUpdate.Any())
                 {
-                    foreach (var item in docToUpdate.ProprietesDocument)
+                    foreach (var item in docsToUpdate.SelectMany(d => d.ProprietesDocument))
                     {
                         CheckAndMapChampsDocumentUpdated(doc, item.Champ, item.Value);
                     }
