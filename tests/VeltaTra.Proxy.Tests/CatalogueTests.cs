@@ -278,6 +278,13 @@ namespace VeltaTra.Proxy.Tests
                     GuidCreateur = U
                 })).Message);
                 AnswersAFault(() => s.GetFacturationElectroniqueInfoByCriteria(null, null, 1, 10));
+                // an order's payment schedule replaced by the conditions given, the null one left out
+                var echeancier = s.DefinirConditionReglement(TypeDocument.BonDeCommandeVente, "BC00001", new List<ConditionReglementDocument>
+                {
+                    new ConditionReglementDocument { IdReglement = 2, DatePaiement = new DateTime(2026, 3, 15), Pourcent = 30 }, null,
+                    new ConditionReglementDocument { IdReglement = 2, DatePaiement = new DateTime(2026, 4, 2), Equilibre = true }
+                });
+                Assert.Equal(new[] { 30m, 0m }, echeancier.OrderBy(o => o.DatePaiement).Select(o => o.Pourcent));
             },
             ["DocumentPeppol"] = a =>
             {
