@@ -322,6 +322,14 @@ namespace VeltaTra.Proxy.Tests
                    new List<AbonnementLigne> { new AbonnementLigneArticle { RefArticle = "EMBALLAGE", Designation = "Écrin cadeau", Quantite = 10, PrixUnitaire = 5 } }, U, null);
                 var abonnement = s.GetAbonnementList(Eq("NumeroTiers", "BIJOUXPLUS"), null, 1, 10).Single(o => o.Id == id);
                 Assert.Equal(new DateTime(2027, 4, 30), abonnement.DateFin);
+                // with a calendar-month periodicity the end is the last day of the subscription's last month
+                int civil = s.Insert(new Abonnement
+                {
+                    AbonnementTypeTiers = AbonnementTypeTiers.Client, AbonnementType = AbonnementType.Abonnement, NumeroTiers = "BIJOUXPLUS", Intitule = "Nettoyage vitrines",
+                    Duree = 1, TypeDureeAbonnement = AbonnementTypeDuree.Mois, DateDebut = new DateTime(2026, 5, 1), Periodicite = 1, TypePeriodicite = AbonnementTypePeriodicite.MoisCivil, TypePieceGeneree = 6
+                }, new AbonnementEntete { Reference = "NETTOYAGE", IdDepot = 1, NumeroTiersPayeur = "BIJOUXPLUS", IdCategorieTarifaire = 1, IdCategorieComptable = 1, NbFactures = 1 },
+                   new List<AbonnementLigne> { new AbonnementLigneArticle { RefArticle = "EMBALLAGE", Designation = "Écrin cadeau", Quantite = 1, PrixUnitaire = 5 } }, U, null);
+                Assert.Equal(new DateTime(2026, 5, 31), s.GetAbonnementById(civil).DateFin);
                 abonnement.Intitule = "Entretien vitrines et écrins";
                 s.Update(abonnement, null);
                 Assert.Equal("Entretien vitrines et écrins", s.GetAbonnementById(id).Intitule);
