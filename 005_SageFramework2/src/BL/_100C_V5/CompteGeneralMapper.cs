@@ -106,6 +106,7 @@ namespace SageFramework2.BL._100C_V5
             }
             // Intitule is cut to 35 characters before being reused for the classement value.
             dbObject.CG_Intitule = Tools.StringTool.LimitText(blObject.Intitule, 35);
+            dbObject.CG_Analytique = (short)(blObject.EstAnalytique ? BooleanByte.True : BooleanByte.False);
             dbObject.CG_Sommeil = (short)(blObject.EstEnSommeil ? BooleanByte.True : BooleanByte.False);
             dbObject.CG_Tiers = (short)(blObject.SaisirCompteTiers ? BooleanByte.True : BooleanByte.False);
             dbObject.CG_Echeance = (short)(blObject.SaisirDateEcheance ? BooleanByte.True : BooleanByte.False);
