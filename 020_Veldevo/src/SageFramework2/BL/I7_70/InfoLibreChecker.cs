@@ -69,7 +69,7 @@ namespace SageFramework2.BL.I7_70
             }
             ThrowExceptionIfDatabaseInfoLibreListNull(dbObjectInfosLibres);
 
-            // Null entries are skipped, and a null Value is left unchecked.
+            // Null entries are skipped, and a null or DBNull Value is left unchecked.
             foreach (InfoLibre infoLibre in businessObjectInfoLibres.Where(o => o != null))
             {
                 InfoLibre databaseObject = GetInfoLibreByNameThrowExceptionIfNotExistsInList(dbObjectInfosLibres,
@@ -78,7 +78,7 @@ namespace SageFramework2.BL.I7_70
                 infoLibre.Type = databaseObject.Type;
 
 
-                if (infoLibre.Value != null)
+                if (infoLibre.Value != null && infoLibre.Value != DBNull.Value)
                 {
                     switch (databaseObject.Type)
                     {
