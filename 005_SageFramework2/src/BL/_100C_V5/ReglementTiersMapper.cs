@@ -71,13 +71,16 @@ namespace SageFramework2.BL._100C_V5
         /// <returns></returns>
         protected override F_REGLEMENTT GetDbObjectWithoutFreeFieldsForUpdate(ReglementTiers blObject)
         {
-            // The row is looked up by customer number alone, and the first matching row is
-            // updated. Null is returned when the customer has no payment-term row.
+            // The row is looked up by customer number, payment method and day count, the pair that
+            // ConditionReglementChecker keeps unique among a customer's payment-term rows. Null is
+            // returned when no such row exists.
             return GetNewRepository()
-                    .GetByWhere("CT_NUM = @CT_Num"
+                    .GetByWhere("CT_NUM = @CT_Num AND N_Reglement = @N_Reglement AND RT_NbJour = @RT_NbJour"
                                 , new List<SqlParameter>()
                                     {
                                         new SqlParameter("@CT_Num", blObject.NumeroTiers),
+                                        new SqlParameter("@N_Reglement", blObject.IdReglement),
+                                        new SqlParameter("@RT_NbJour", blObject.NbJour),
                                     }).FirstOrDefault();
         }
 
