@@ -83,9 +83,8 @@ namespace SageFramework2.BL._100C_V5
         }
 
         /// <summary>
-        /// CodeEDI is always set to empty here, even though the field dictionary maps it to
-        /// EC_EdiCode. A null cbModification becomes default(DateTime), not the minimum date the
-        /// other mappers use.
+        /// CodeEDI is read from EC_EdiCode, empty when null. A null cbModification becomes
+        /// default(DateTime), not the minimum date the other mappers use.
         /// </summary>
         protected override EnumereConditionnement MapToBusinessObject(F_ENUMCOND dbObject)
         {
@@ -96,7 +95,7 @@ namespace SageFramework2.BL._100C_V5
                 IdConditionnement = dbObject.EC_Champ ?? 0,
                 Intitule = dbObject.EC_Enumere ?? string.Empty,
                 Quantite = dbObject.EC_Quantite ?? 0,
-                CodeEDI = string.Empty,
+                CodeEDI = dbObject.EC_EdiCode ?? string.Empty,
                 DateCreation = dbObject.cbCreation ?? MinDateValue,
                 UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser)
             };
