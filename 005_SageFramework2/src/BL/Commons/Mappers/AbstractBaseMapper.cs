@@ -249,8 +249,8 @@ namespace SageFramework2.BL.Commons.Mappers
                 // Unsupported operand types return null, and u.WhereClause then throws.
                 var u = this.ConvertCriteria(criteriaOperand, ref indexParam);
                 var sequel = u.WhereClause;
-                // Operands that produce no SQL (empty IN, unknown type) are dropped, e.g. AND(a,
-                // emptyIn) gives "(a)".
+                // Operands that produce no SQL (empty NOT IN, unknown type) are dropped, e.g.
+                // AND(a, emptyNotIn) gives "(a)".
                 if (!string.IsNullOrWhiteSpace(sequel))
                 {
                     sequelCritResult.Add(sequel);
@@ -280,13 +280,13 @@ namespace SageFramework2.BL.Commons.Mappers
         /// <returns></returns>
         private ConversionSqlResult ConvertCriteria(CriteriaIn criteriaIn, ref int param)
         {
-            // A null or all-null value list yields an empty result, which a parent logical clause
-            // drops, so the filter is ignored instead of matching nothing.
+            // A null value list yields an empty result, which a parent logical clause drops. A list
+            // with no non-null value matches nothing for IN, and is dropped for NOT IN.
             if (criteriaIn.Values == null) { return new ConversionSqlResult(); }
 
             var values = criteriaIn.Values.Where(o => o != null);
 
-            if (values.Count() == 0) { return new ConversionSqlResult(); }
+            if (values.Count() == 0) { return criteriaIn.IsIn ? new ConversionSqlResult("(1 = 0)", new List<SqlParameter>()) : new ConversionSqlResult(); }
 
             // Gestion de la sensibilté de la case et de l'operateur
             string inOperator = criteriaIn.CaseSensitive ? COLLATE : string.Empty;
