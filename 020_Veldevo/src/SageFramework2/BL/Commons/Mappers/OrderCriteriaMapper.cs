@@ -22,9 +22,10 @@ namespace SageFramework2.BL.Commons.Mappers
 
         #region virtual methods
         /// <summary>
-        /// Returns null for null input or an unknown criteria type. An In with no values, or a
+        /// Returns null for null input or an unknown criteria type. A NOT IN with no values, or a
         /// logical criterion whose operands all map to null, also returns null, so the parent drops
-        /// it instead of emitting an empty group.
+        /// it instead of emitting an empty group. An IN with no values is kept, so it matches
+        /// nothing.
         /// </summary>
         public Criteria MapCritereParam(Criteria criteria, Dictionary<string, string> mapProperties)
         {
@@ -40,7 +41,7 @@ namespace SageFramework2.BL.Commons.Mappers
             }
             else if (criteria is CriteriaIn criteriaIn)
             {
-                if (criteriaIn.Values.Count() == 0)
+                if (!criteriaIn.IsIn && criteriaIn.Values.Count() == 0)
                     return null;
 
                 return new CriteriaIn(GetCriteriaFieldName(criteriaIn.FieldName, mapProperties), criteriaIn.IsIn, criteriaIn.Values, criteriaIn.CaseSensitive);
