@@ -226,7 +226,8 @@ namespace SageFramework2.BL.Commons.Mappers
             return new ConversionSqlResult(clause, parameters);
         }
         /// <summary>
-        /// A null list, or a list holding only nulls, yields an empty result with no parameters.
+        /// A null list yields an empty result with no parameters. A list holding no non-null value
+        /// matches nothing for IN, and yields an empty result for NOT IN.
         /// </summary>
         private ConversionSqlResult ConvertCriteria(CriteriaIn criteriaIn, ref int param)
         {
@@ -236,7 +237,7 @@ namespace SageFramework2.BL.Commons.Mappers
             var values = criteriaIn.Values.Where(o => o is object);
 
             if (values.Count() == 0)
-                return new ConversionSqlResult();
+                return criteriaIn.IsIn ? new ConversionSqlResult("(1 = 0)", new List<SqlParameter>()) : new ConversionSqlResult();
 
             string inClauseOperator = criteriaIn.CaseSensitive ? COLLATE : string.Empty;
 
