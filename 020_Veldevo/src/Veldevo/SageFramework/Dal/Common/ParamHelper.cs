@@ -113,8 +113,9 @@ namespace Veldevo.SageFramework.Dal.Common
 
             IEnumerable<object> valuesCollection = criteriaIn.Values.Where(o => o != null);
 
+            // A list with no non-null value matches nothing for IN and is no filter for NOT IN.
             if (valuesCollection.Count() == 0)
-                return string.Empty;
+                return criteriaIn.IsIn ? "(1 = 0)" : string.Empty;
 
             string strOperator = criteriaIn.CaseSensitive ? COLLATE : string.Empty;
 
