@@ -51,10 +51,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
                 var mapProperties = GetMapProperties(type);
                 var critereComparison = (CriteriaIn)criteria;
 
-                // An empty value list yields no filter at all rather than an IN with nothing in
-                // it. A null list does not stop here, because the null-conditional gives null, not
-                // false, and it then reaches the chunking call.
-                if (critereComparison.Values?.Any() == false)
+                // An empty NOT IN list yields no filter at all; an empty IN list is kept, so it
+                // matches nothing. A null list does not stop here, because the null-conditional
+                // gives null, not false, and it then reaches the chunking call.
+                if (critereComparison.Values?.Any() == false && !critereComparison.IsIn)
                     return null;
 
                 var propertyNameMapping = GetCriteriaFieldName(critereComparison.FieldName, mapProperties);
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
 
                 // A list of 200 values or fewer stays a single IN, built from the whole value
                 // list, with no OR wrapper around it.
-                if (chunkedCollection.Count() == 1)
+                if (chunkedCollection.Count() <= 1)
                     return new CriteriaIn(fieldName, critereComparison.IsIn, ApplyPropertyNameMappingFuncOnCollection(propertyNameMapping.MappingFunction, critereComparison.Values), critereComparison.CaseSensitive);
 
                 var criteriaList = new List<Criteria>();
