@@ -167,6 +167,14 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
+        public void In_WithAnEmptyList_MatchesNothing()
+        {
+            Assert.Empty(Codes(new CriteriaLogical(LogicalOperator.And,
+                new CriteriaComparison("TypeJournal", ComparisonOperator.GreaterThan, 0),
+                new CriteriaIn("CodeJournal", true, new object[0]))));
+        }
+
+        [Fact]
         public void CaseSensitive_AddsTheCaseSensitiveCollation()
         {
             Assert.Equal(new[] { "ACH" }, Codes(new CriteriaComparison("CodeJournal", ComparisonOperator.Equals, "ach")));
