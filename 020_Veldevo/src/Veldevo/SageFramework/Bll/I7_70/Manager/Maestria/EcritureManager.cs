@@ -117,8 +117,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             Criteria criteria = new CriteriaComparison("CompteGeneral", ComparisonOperator.Like, compteGeneral);
             if (periode != null)
             {
-                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThan, periode.Debut);
-                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThan, periode.Fin);
+                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteriaStart, criteriaEnd });
             }
 
@@ -131,8 +131,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             Criteria criteria = new CriteriaComparison("NumeroTiers", ComparisonOperator.Like, TextHelper.ToUpperIgnoreNull(numeroTiers));
             if (periode != null)
             {
-                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThan, periode.Debut);
-                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThan, periode.Fin);
+                Criteria criteriaStart = new CriteriaComparison("DateEcriture", ComparisonOperator.GreaterThanOrEqualTo, periode.Debut);
+                Criteria criteriaEnd = new CriteriaComparison("DateEcriture", ComparisonOperator.LessThanOrEqualTo, periode.Fin);
                 criteria = new CriteriaLogical(LogicalOperator.And, new[] { criteria, criteriaStart, criteriaEnd });
             }
 
