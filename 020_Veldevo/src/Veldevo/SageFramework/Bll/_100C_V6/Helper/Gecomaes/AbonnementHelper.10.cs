@@ -126,10 +126,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 					}
 					else if (!articleThrowArgumentExceptionIfNull.VenteAuDebit)
 					{
-						UniteVente uniteVenteById3 = GetUniteVenteById(articleStandard.IdUniteVente);
+						UniteVente uniteVenteById3 = GetUniteVenteById(articleThrowArgumentExceptionIfNull.IdUniteVente);
 						if (uniteVenteById3 == null)
 						{
-							throw new ArgumentException("L'unité de vente associée à l'article " + articleStandard.Reference + " n'existe pas !");
+							throw new ArgumentException("L'unité de vente associée à l'article " + articleThrowArgumentExceptionIfNull.Reference + " n'existe pas !");
 						}
 						if (uniteVenteById3.Nom != abonnementLigneArticle.Conditionnement)
 						{
