@@ -609,13 +609,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                         }
                         else if (!article.VenteAuDebit)
                         {
-                            // Here articleStandard may be null when the article is not an
-                            // ArticleStandard, since only articleStandardHasIdConditionnement
-                            // guarded it.
-                            var uniteVente = GetUniteVenteById(articleStandard.IdUniteVente);
+                            var uniteVente = GetUniteVenteById(article.IdUniteVente);
                             if (uniteVente == null)
                             {
-                                throw new ArgumentException("L'unité de vente associée à l'article " + articleStandard.Reference);
+                                throw new ArgumentException("L'unité de vente associée à l'article " + article.Reference);
                             }
                             //L'article n'est pas géré en vente au débit : le conditionnement doit être strictement égal à l'unité de vente de l'article
                             if (uniteVente.Nom != abonnementLigneArticle.Conditionnement)
