@@ -642,13 +642,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // makes the batch return no result set, so CheckPresence finds no row and does not
             // throw. This lets one query serve databases where some of these tables are absent.
             // Placeholder {0} is the target table, {1} is the column holding the bank account
-            // number, and {2} is the schema prefix applied to F_EBANQUE.
+            // number, and {2} is the schema prefix applied to both tables.
             string formatedQuery = @"
 IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='{0}' AND TABLE_SCHEMA = @schema)
 SELECT 
     TOP 1 1 AS NUMBER
 FROM
-    {0} t
+    {2}{0} t
     INNER JOIN {2}F_EBANQUE eb ON eb.eb_no = t.[{1}]
 WHERE
     eb.bq_no = @BQNo
