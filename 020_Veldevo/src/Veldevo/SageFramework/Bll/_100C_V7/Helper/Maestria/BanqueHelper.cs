@@ -555,7 +555,7 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='{nomTableCib
 SELECT 
     TOP 1 1 AS NUMBER
 FROM
-    {nomTableCible} t
+    {Context.SchemaPrefix}{nomTableCible} t
     INNER JOIN {Context.SchemaPrefix}F_EBANQUE eb ON eb.eb_no = t.[{nomColonneEbNoTableCible}]
 WHERE
     eb.bq_no = @BQNo
