@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
                 // On update, clearing EstPrincipale is refused only when the edited account is the
                 // one stored as main. Every tier must keep exactly one main account, so another
                 // account has to be made main instead.
-                if (defaultBanqueTiers.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && defaultBanqueTiers.EstPrincipale)
+                if (defaultBanqueTiers?.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && defaultBanqueTiers.EstPrincipale)
                 {
                     throw new ArgumentException($"La modification de la propriété '{nameof(BanqueTiers.EstPrincipale)}' de la banque {banqueTiers.Index} du tiers '{banqueTiers.NumeroTiers}' définirait ce tiers sans banque principale !");
                 }
