@@ -252,7 +252,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
                 if (buffBanqueTiers == null)
                     banqueTiers.EstPrincipale = true;
             }
-            else if (buffBanqueTiers.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && buffBanqueTiers.EstPrincipale)
+            else if (buffBanqueTiers?.Index == banqueTiers.Index && !banqueTiers.EstPrincipale && buffBanqueTiers.EstPrincipale)
             {
                 throw new ArgumentException($"La modification de la propriété '{nameof(banqueTiers.EstPrincipale)}' de la banque {banqueTiers.Index} du tiers '{banqueTiers.NumeroTiers}' définirait ce tiers sans banque principale !");
             }
