@@ -1351,7 +1351,7 @@ ORDER BY
             var group = pieceComptableList.SelectMany(o => o).GroupBy(o => o.CompteGeneral, (key, g) => new { NumCompte = key, Ecritures = g.ToList() });
             foreach (var item in group)
             {
-                if (dicoComptesGenerauxDB.TryGetValue(item.NumCompte, out CompteGeneral compteGeneral))
+                if (item.NumCompte != null && dicoComptesGenerauxDB.TryGetValue(item.NumCompte, out CompteGeneral compteGeneral))
                 {
                     if (compteGeneral.SaisirDateEcheance)   // Si le compte général gère les dates d'échéance, il faut vérifier qu'elles soient bien valides
                     {
