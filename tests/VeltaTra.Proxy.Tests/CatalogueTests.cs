@@ -486,6 +486,7 @@ namespace VeltaTra.Proxy.Tests
                 Assert.Equal("Client fidèle", s.GetData("SELECT CT_Commentaire FROM F_COMPTET WHERE CT_Num = @n", new List<WebSqlParameter> { p("@n", "CARAT") }).Rows[0][0]);
                 s.ExecuteQueryReturningCountChanges("UPDATE F_COMPTET SET CT_Commentaire = '' WHERE CT_Num = @n", new List<WebSqlParameter> { p("@n", "CARAT") });
                 Assert.Contains("n'est pas supportée", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetData("DELETE FROM F_COMPTET")).Message);
+                Assert.Contains("n'est pas supportée", Assert.Throws<FaultException<ExceptionDetail>>(() => s.GetData("DELETE\r\nFROM F_COMPTET WHERE CT_Num = 'ZZZ'")).Message);
             },
             ["User"] = a =>
             {
