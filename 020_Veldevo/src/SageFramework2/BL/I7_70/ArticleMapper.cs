@@ -451,10 +451,10 @@ namespace SageFramework2.BL.I7_70
             dbObject.AR_SuiviStock = (short)blObject.TypeSuiviStock;
             dbObject.AR_Nomencl = (short)blObject.TypeNomenclature;
             dbObject.AR_SaisieVar = (short)(blObject.AutorisationModificationNomenclatureEnSaisie ? 1 : 0);
-            // Creation and modification dates are set to today on every mapping, and insert sets
-            // them again.
-            dbObject.AR_DateCreation = DateTime.Today;
-            dbObject.AR_DateModif = dbObject.AR_DateCreation.GetValueOrDefault();
+            // A creation date already on the row is kept; only a missing one takes today's date.
+            // The modification date is set to today on every mapping, and insert sets both again.
+            dbObject.AR_DateCreation = dbObject.AR_DateCreation ?? DateTime.Today;
+            dbObject.AR_DateModif = DateTime.Today;
             dbObject.AR_CodeBarre = string.IsNullOrEmpty(blObject.CodeBarres) ? null : TextHelperCommon.LimitText(blObject.CodeBarres, 18);
             dbObject.AR_Coef = blObject.Coefficient >= 0 ? blObject.Coefficient : 0.00M;
             dbObject.AR_Contremarque = (short)(blObject.Contremarque ? 1 : 0);
