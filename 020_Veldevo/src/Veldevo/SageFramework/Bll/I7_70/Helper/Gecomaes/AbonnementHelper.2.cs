@@ -460,17 +460,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // objet utilisé pour effectuer l'action générique d'exécution des procédures stockées
             var genericRepo = new GenericRepository(Context);
 
-            // supprime les anciens règlements
-            genericRepo.ExecuteQuery($@"Delete From {this.Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<System.Data.SqlClient.SqlParameter>()
+            this.ExecuteInTransaction(() =>
             {
-                new System.Data.SqlClient.SqlParameter("@idAbonnement", idAbonnement)
-            });
+                // supprime les anciens règlements
+                genericRepo.ExecuteQuery($@"Delete From {this.Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<System.Data.SqlClient.SqlParameter>()
+                {
+                    new System.Data.SqlClient.SqlParameter("@idAbonnement", idAbonnement)
+                });
 
-            listConditionReglement.ForEach(conditionReglement =>
-            {
-                var reglement = Map(idAbonnement, conditionReglement);
+                listConditionReglement.ForEach(conditionReglement =>
+                {
+                    var reglement = Map(idAbonnement, conditionReglement);
                
-                aboReglementRepo.Insert(reglement);
+                    aboReglementRepo.Insert(reglement);
+                });
             });
         }
 
