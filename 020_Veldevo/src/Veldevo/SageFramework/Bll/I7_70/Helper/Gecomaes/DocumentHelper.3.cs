@@ -209,18 +209,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         /// <param name="documentsTrouves">Liste des documents trouvés en base</param>
         private void MapChamps(DataModel.ListUpdateEnteteDoc listUpdateEnteteDoc, List<Dal.I7_70.Dto.F_DOCENTETE> documentsTrouves)
         {
-            // ToDictionary throws ArgumentException on a repeated NumeroDocument, even when the
-            // type differs, so duplicates must be removed before mapping.
+            // Keyed on NumeroDocument and TypeDocument, so two requests sharing a number under
+            // different types stay distinct.
             var entDocumentsDict = listUpdateEnteteDoc.Documents
-                .ToDictionary(x => x.NumeroDocument, x => x);
+                .ToDictionary(x => (x.NumeroDocument, x.TypeDocument), x => x);
             foreach (Dal.I7_70.Dto.F_DOCENTETE doc in documentsTrouves)
             {
 
-                // Lookup is by DO_Piece only, so a found header picks up the requested values of
-                // whatever entry has that number, whatever its type; with the dictionary built
-                // this way, two requested documents sharing a number but differing in type throw
-                // ArgumentException before this loop runs.
-                if (entDocumentsDict.TryGetValue(doc.DO_Piece, out var docAMAJ))
+                // Lookup is by DO_Piece and DO_Type, so a found header only picks up the values
+                // requested for its own number and type.
+                if (entDocumentsDict.TryGetValue((doc.DO_Piece, (DataModel.TypeDocument)doc.DO_Type), out var docAMAJ))
                 {
                     foreach (DataModel.UpdateEnteteData data in docAMAJ.ProprietesDocument)
                     {
