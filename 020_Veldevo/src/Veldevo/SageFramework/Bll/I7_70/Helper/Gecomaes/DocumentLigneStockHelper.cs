@@ -108,8 +108,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			{
 				if (idEmplacement == 0)
 				{
-					// Here the main location must be set, since .Value throws when it is null.
-					idEmplacement = fGamStock.DP_NoPrincipal.Value;
+					// As in the article path, a null main location gives location 0.
+					idEmplacement = (fGamStock.DP_NoPrincipal.HasValue ? fGamStock.DP_NoPrincipal.Value : 0);
 				}
 
 				F_GAMSTOCKEMPL fGamStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value, fDocLigne.AG_No1.Value, fDocLigne.AG_No2.Value, idEmplacement);
