@@ -627,7 +627,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             ExecuteInTransaction(delegate ()
             {
                 var repoRegl = GetNewF_DOCREGLRepository();
-                var listF_DOCREGL = helper.GetListReglementsFromDocument(numeroDocument);
+                var listF_DOCREGL = repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<SqlParameter> { new SqlParameter("@DO_TYPE", (short)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) });
                 listF_DOCREGL.ForEach(o => repoRegl.Delete(o));
 
                 var listLigne = GetListLigneDocument(typeDocument, numeroDocument);
@@ -1027,6 +1028,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             {
                 documentLigneHelper = GetNewDocumentLigneHelper();
             }
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
+
             // The nomenclature list is checked and converted before the transaction opens, so an
             // invalid list fails before anything is written.
             var parametreNomenclatureDico = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, "parametreNomenclatureList");
