@@ -524,9 +524,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
 
                     // Falls back to the stored or parameter-driven components when the caller
-                    // supplied no list (the list is null). An empty list returned by the caller's
-                    // path is not null, so no fallback happens in that case.
-                    if (fDocLigneNomenclatureList == null)
+                    // supplied no list, or when its list produced no component.
+                    if (fDocLigneNomenclatureList == null || fDocLigneNomenclatureList.Count == 0)
                     {
                         fDocLigneNomenclatureList = GetFDocLignesNomenclature(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2, quantite, document, guidCreateur, useSageProcess, parametreNomenclatureDico);
                     }
@@ -604,7 +603,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
 
-            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT + fDocLigneCompose.DL_PrixUnitaire);
+            fDocLigneCompose.DL_Remise01REM_Valeur = -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
