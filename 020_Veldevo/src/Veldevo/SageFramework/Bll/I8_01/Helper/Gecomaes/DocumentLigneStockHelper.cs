@@ -378,12 +378,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            // A Normale supplier invoice recomputes the value without rounding and
-                            // multiplied by sens, so a negative quantite still adds a positive
-                            // value. For example -2 at 10 gives 10 * -2 * -1 = 20 while the
-                            // quantity drops by 2. The rounding is applied later in
+                            // A Normale supplier invoice recomputes the value without rounding,
+                            // signed like quantite. For example -2 at 10 gives 10 * -2 = -20 while
+                            // the quantity drops by 2. The rounding is applied later in
                             // CreateOrUpdate.
-                            montant = cmup * quantite * sens;
+                            montant = cmup * quantite;
                             fartStock.AS_QteSto += quantite;
                             fartStock.AS_MontSto += montant;
                             // Receipts into a quarantine location also count as quantity waiting
@@ -447,10 +446,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     }
                     break;
                 case TypeDocument.MouvementDeSortieStock:
-                    // A stock exit slip subtracts sens times the cost-based montant. When quantite
-                    // is negative, both sens and montant are negative, so the value still drops by
-                    // a positive amount.
-                    fartStock.AS_MontSto -= sens * montant;
+                    // A stock exit slip subtracts the cost-based montant, which carries the sign
+                    // of quantite, so a negative quantite raises the value as it raises the
+                    // quantity.
+                    fartStock.AS_MontSto -= montant;
                     fartStock.AS_QteSto -= quantite;
                     break;
                 default:
