@@ -938,6 +938,15 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
                 documentLigneHelper = GetNewDocumentLigneHelper();
             }
 
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
+
             // Nomenclature parameters are checked and converted before the transaction opens, so a
             // bad list fails before anything is written.
             ParametreNomenclatureDico parametreNomenclatureDico = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, "parametreNomenclatureList");
