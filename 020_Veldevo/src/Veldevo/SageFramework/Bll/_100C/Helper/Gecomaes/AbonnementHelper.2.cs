@@ -407,16 +407,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             CheckConditionReglement(idAbonnement, listConditionReglement);
             F_ABOREGLEMENTRepository fAboReglementRepository = new F_ABOREGLEMENTRepository(Context);
 
-            // Suppresion des enregistrements
             GenericRepository baseFactoryCommon = new GenericRepository(Context);
-            baseFactoryCommon.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement",
-                new List<SqlParameter>() { new SqlParameter("@idAbonnement", idAbonnement) });
-
-            // Insertion des enregistrements
-            listConditionReglement.ForEach(conditionReglement =>
+            ExecuteInTransaction(() =>
             {
-                var dtoConditionReglement = Map(idAbonnement, conditionReglement);
-                fAboReglementRepository.Insert(dtoConditionReglement);
+                // Suppresion des enregistrements
+                baseFactoryCommon.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement",
+                    new List<SqlParameter>() { new SqlParameter("@idAbonnement", idAbonnement) });
+
+                // Insertion des enregistrements
+                listConditionReglement.ForEach(conditionReglement =>
+                {
+                    var dtoConditionReglement = Map(idAbonnement, conditionReglement);
+                    fAboReglementRepository.Insert(dtoConditionReglement);
+                });
             });
         }
 
