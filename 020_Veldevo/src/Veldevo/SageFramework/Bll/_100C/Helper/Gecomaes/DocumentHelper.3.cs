@@ -186,20 +186,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Matches stored headers to requests by document number only. ToDictionary throws if two
-        /// requests share a number, even with different types, so such duplicates must be removed
-        /// before this step.
+        /// Matches stored headers to requests by document number and type, so two requests sharing
+        /// a number under different types stay distinct.
         /// </summary>
         private void MapChamps(
           ListUpdateEnteteDoc listUpdateEnteteDoc,
           List<F_DOCENTETE> documentsTrouves)
         {
-            Dictionary<string, UpdateEnteteDocument> dictionary = listUpdateEnteteDoc.Documents.ToDictionary<UpdateEnteteDocument, string, UpdateEnteteDocument>((Func<UpdateEnteteDocument, string>)(x => x.NumeroDocument), (Func<UpdateEnteteDocument, UpdateEnteteDocument>)(x => x));
+            Dictionary<(string, TypeDocument), UpdateEnteteDocument> dictionary = listUpdateEnteteDoc.Documents.ToDictionary<UpdateEnteteDocument, (string, TypeDocument), UpdateEnteteDocument>((Func<UpdateEnteteDocument, (string, TypeDocument)>)(x => (x.NumeroDocument, x.TypeDocument)), (Func<UpdateEnteteDocument, UpdateEnteteDocument>)(x => x));
             foreach (F_DOCENTETE docentete in documentsTrouves)
             {
                 UpdateEnteteDocument updateEnteteDocument;
                 // Stored headers with no matching request are left untouched.
-                if (dictionary.TryGetValue(docentete.DO_Piece, out updateEnteteDocument))
+                if (dictionary.TryGetValue((docentete.DO_Piece, (TypeDocument)docentete.DO_Type), out updateEnteteDocument))
                 {
                     foreach (UpdateEnteteData updateEnteteData in updateEnteteDocument.ProprietesDocument)
                         CheckAndMapChampsDocumentUpdated(docentete, updateEnteteData.Champ, updateEnteteData.Value);
