@@ -129,9 +129,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			{
 				if (idEmplacement == 0)
 				{
-					// Unlike the article-level path, this expects the principal location to be
-					// set; an empty value throws.
-					idEmplacement = fgamStock.DP_NoPrincipal.Value;
+					// As in the article-level path, an empty principal location gives location 0.
+					idEmplacement = fgamStock.DP_NoPrincipal.HasValue ? fgamStock.DP_NoPrincipal.Value : 0;
 				}
 
 				F_GAMSTOCKEMPL fgamStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value, fDocLigne.AG_No1.Value, fDocLigne.AG_No2.Value, idEmplacement);
