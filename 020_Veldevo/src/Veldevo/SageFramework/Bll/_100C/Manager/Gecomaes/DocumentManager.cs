@@ -445,7 +445,9 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             ExecuteInTransaction(() =>
             {
                 var repoRegl = GetNewF_DOCREGLRepository();
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<System.Data.SqlClient.SqlParameter> { new System.Data.SqlClient.SqlParameter("@DO_TYPE", (short)typeDocument), new System.Data.SqlClient.SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
 
                 var idLigneListToDelete = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
                 DeleteLigneDocumentList(idLigneListToDelete, guidUtilisateur);
@@ -748,6 +750,15 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
             if (documentLigneHelper == null)
                 documentLigneHelper = GetNewDocumentLigneHelper();
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
 
             // Nomenclature parameters are checked and converted before the transaction opens. A
             // bad parameter list therefore fails before anything is written.
