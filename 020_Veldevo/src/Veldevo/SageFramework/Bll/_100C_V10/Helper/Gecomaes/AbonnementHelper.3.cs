@@ -404,9 +404,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // All existing payment terms of the subscription are deleted before the new list is
             // inserted, so the call replaces the schedule rather than merging with it; the checks
             // run first so nothing is deleted when the input is rejected.
-            genericRepository.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter> { new SqlParameter("@idAbonnement", idAbonnement) });
+            ExecuteInTransaction(() =>
+            {
+                genericRepository.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter> { new SqlParameter("@idAbonnement", idAbonnement) });
 
-            listConditionReglement.ForEach(conditionReglement => aboReglementRepository.Insert(Map(idAbonnement, conditionReglement)));
+                listConditionReglement.ForEach(conditionReglement => aboReglementRepository.Insert(Map(idAbonnement, conditionReglement)));
+            });
         }
 
         /// <summary>
