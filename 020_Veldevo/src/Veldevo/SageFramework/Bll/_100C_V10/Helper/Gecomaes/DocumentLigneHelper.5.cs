@@ -469,7 +469,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
             // Overrides the date set earlier whenever the line carries its own date.
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
