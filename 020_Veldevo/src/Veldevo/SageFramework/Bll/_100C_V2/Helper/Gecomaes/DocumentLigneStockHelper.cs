@@ -140,8 +140,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 if (idEmplacement == 0)
                 {
-                    // L'emplacement principal existe forcément, puisque la colonne ne peut renvoyer que des valeurs existantes dans la table
-                    idEmplacement = fGamStock.DP_NoPrincipal.Value;
+                    // As in the item path, a null DP_NoPrincipal books to location 0.
+                    idEmplacement = fGamStock.DP_NoPrincipal.HasValue ? fGamStock.DP_NoPrincipal.Value : 0;
                 }
 
                 F_GAMSTOCKEMPL fgamStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value,
@@ -421,7 +421,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     break;
 
                 case TypeDocument.MouvementDeSortieStock:
-                    fartStock.AS_MontSto -= signe * montantStock;
+                    fartStock.AS_MontSto -= montantStock;
                     fartStock.AS_QteSto -= quantite;
                     break;
 
