@@ -654,7 +654,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
                 F_DOCREGLRepository repoRegl = GetNewF_DOCREGLRepository();
                 // Payments are deleted first, then lines, then the header, so no payment or line
                 // is left pointing to a removed header.
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<System.Data.SqlClient.SqlParameter> { new System.Data.SqlClient.SqlParameter("@DO_TYPE", (short)typeDocument), new System.Data.SqlClient.SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
 
                 // Récupère la liste des IDs des lignes de document
                 List<int> listIdLigneDocToDeleteTmp = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList<int>();
