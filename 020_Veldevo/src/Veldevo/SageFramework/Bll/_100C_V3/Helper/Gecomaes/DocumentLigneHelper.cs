@@ -1085,9 +1085,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // The CMUP is rounded to amount decimals, away from zero. For example, 1.005 with 2
             // decimals gives 1.01.
             decimal cmup = Math.Round(fDocLigne.DL_CMUP ?? 0, arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
-            // A null quantity divides by 1. A stored quantity of 0 would throw
-            // DivideByZeroException.
-            decimal prixUnitaire = Math.Round(((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte ?? 1)), arrondis.NombreDecimalesPrix);
+            // A null or zero quantity divides by 1.
+            decimal prixUnitaire = Math.Round(((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? 1 : fDocLigne.DL_Qte.Value)), arrondis.NombreDecimalesPrix);
 
             Article article = GetArticle(ligneArticle.RefArticle);
             // Uses the quantity entered on the line, not DL_Qte, which may have been sign-adjusted
@@ -1869,7 +1868,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
 
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
