@@ -551,7 +551,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             ExecuteInTransaction(() =>
                 {
                     F_DOCREGLRepository repoRegl = GetNewF_DOCREGLRepository();
-                    helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                    repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                        new List<SqlParameter>() { new SqlParameter("@DO_TYPE", (Int32)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) })
+                        .ForEach(o => repoRegl.Delete(o));
 
                     // Supprimer toutes les lignes du document avec pour identifiant les PrimaryKey.
                     List<int> idList = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
@@ -964,6 +966,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             {
                 // Méthode appelée en externe, on crée un nouveau helper.
                 documentLigneHelper = GetNewDocumentLigneHelper();
+            }
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
             }
 
             // The nomenclature list is checked and converted before the transaction opens, so an
