@@ -473,15 +473,18 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var aboReglRepository = new F_ABOREGLEMENTRepository(Context);
             var repo = new GenericRepository(Context);
 
-            repo.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter>
+            ExecuteInTransaction(() =>
             {
-                new SqlParameter("@idAbonnement", idAbonnement),
+                repo.ExecuteQuery($"Delete From {Context.SchemaPrefix}F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter>
+                {
+                    new SqlParameter("@idAbonnement", idAbonnement),
 
-            });
+                });
 
-            listConditionReglement.ForEach(conditionReglement =>
-            {
-                aboReglRepository.Insert(Map(idAbonnement, conditionReglement));
+                listConditionReglement.ForEach(conditionReglement =>
+                {
+                    aboReglRepository.Insert(Map(idAbonnement, conditionReglement));
+                });
             });
         }
 
