@@ -151,6 +151,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 queryParams.Add(new SqlParameter(paramName, cbMarq));
                 param += 1;
             }
+            if (inText.Count == 0)
+            {
+                return;
+            }
             GenericRepository repository = new GenericRepository(Context);
             repository.ExecuteQuery($"DELETE FROM {Context.SchemaPrefix}F_ABOPERIODE WHERE cbmarq in ({string.Join(",", inText)})", queryParams);
         }
