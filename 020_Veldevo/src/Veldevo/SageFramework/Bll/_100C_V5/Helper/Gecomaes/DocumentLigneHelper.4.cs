@@ -23,11 +23,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Stored CMUP rounded to the amount decimals with half away from zero, e.g. 2 decimals
             // turns 12.345 into 12.35.
             var prixRevientUnitaireNonCMUP = Math.Round(fDocLigne.DL_CMUP ?? 0, arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
-            // Quantity defaults to 1 when null, so a null quantity gives the amount itself as unit
-            // price; a quantity of zero throws DivideByZeroException. Example: amount 100,
-            // quantity 3, 2 price decimals gives 33.33. Rounding here uses the default banker's
-            // mode, unlike the line above.
-            var prixUnitaireNonArrondi = Math.Round((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte ?? 1), arrondis.NombreDecimalesPrix);
+            // Quantity defaults to 1 when null or zero, so such a quantity gives the amount itself
+            // as unit price. Example: amount 100, quantity 3, 2 price decimals gives 33.33.
+            // Rounding here uses the default banker's mode, unlike the line above.
+            var prixUnitaireNonArrondi = Math.Round((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? 1 : fDocLigne.DL_Qte.Value), arrondis.NombreDecimalesPrix);
             var article = GetArticle(ligneArticle.RefArticle);
             // Uses ligneArticle.Quantite rather than DL_Qte, so the two quantities can differ in
             // what they feed into the prices.
