@@ -564,7 +564,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             #region Champs spéciaux : DO_DateLivr, DE_NO
 
             // Any explicit delivery date is applied again here, after the mapping steps above.
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
