@@ -119,8 +119,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				// Retrieve the idEmplacement if not filled => Default location
 				if (idEmplacement == 0)
 				{
-					// Unlike the article version, this throws when the main location is null.
-					idEmplacement = fGammeStock.DP_NoPrincipal.Value;
+					// As in the article version, a null main location gives location 0.
+					idEmplacement = fGammeStock.DP_NoPrincipal.HasValue ? fGammeStock.DP_NoPrincipal.Value : 0;
 				}
 
 				Dal100CV5.Dto.F_GAMSTOCKEMPL fGammeStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value, fDocLigne.AG_No1.Value, fDocLigne.AG_No2.Value, idEmplacement);
