@@ -646,7 +646,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             ExecuteInTransaction(() =>
             {
                 var repoRegl = GetNewF_DOCREGLRepository();
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<System.Data.SqlClient.SqlParameter> { new System.Data.SqlClient.SqlParameter("@DO_TYPE", (short)typeDocument), new System.Data.SqlClient.SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
                 var idLignes = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
                 DeleteLigneDocumentList(idLignes, guidUtilisateur);
                 helper.DeleteDocumentEntete(typeDocument, numeroDocument);
@@ -1056,6 +1058,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             {
                 documentLigneHelper = GetNewDocumentLigneHelper();
             }
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
+
             var parametreNomenclatureDico = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, "parametreNomenclatureList");
 
             // The set holds each distinct (type, number) pair once, so totals are recomputed once
