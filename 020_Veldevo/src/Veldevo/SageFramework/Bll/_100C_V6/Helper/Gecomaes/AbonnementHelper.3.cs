@@ -426,12 +426,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // Existing terms are all removed before the new list is inserted, so the list given
             // replaces the whole schedule; the checks run first so a rejected list leaves the old
             // terms in place.
-            repository.ExecuteQuery("Delete From " + this.Context.SchemaPrefix + "F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter>() { new SqlParameter("@idAbonnement", idAbonnement) });
-
-            //Pour chaque condition de règlement de la collection on ajoute
-            listConditionReglement.ForEach(conditionReglement =>
+            this.ExecuteInTransaction(() =>
             {
-                f_AboReglementRepository.Insert(this.Map(idAbonnement, conditionReglement));
+                repository.ExecuteQuery("Delete From " + this.Context.SchemaPrefix + "F_ABOREGLEMENT where AB_No = @idAbonnement", new List<SqlParameter>() { new SqlParameter("@idAbonnement", idAbonnement) });
+
+                //Pour chaque condition de règlement de la collection on ajoute
+                listConditionReglement.ForEach(conditionReglement =>
+                {
+                    f_AboReglementRepository.Insert(this.Map(idAbonnement, conditionReglement));
+                });
             });
         }
 
