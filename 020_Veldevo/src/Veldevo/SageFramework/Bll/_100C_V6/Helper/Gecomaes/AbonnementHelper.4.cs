@@ -175,6 +175,11 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 index++;
             }
 
+            if (sqlParamsNames.Count == 0)
+            {
+                return;
+            }
+
             var queryData = new GenericRepository(Context);
             queryData.ExecuteQuery(
                 "DELETE FROM " + Context.SchemaPrefix + "F_ABOPERIODE WHERE cbmarq in (" + string.Join(",", sqlParamsNames) + ")", sqlParams);
@@ -189,8 +194,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // on répupère la liste des périodes
             var critPeriode = new CriteriaIn("cbMarq", true, idPeriodeAbonnementList.Distinct().Cast<object>().ToList());
-            // Ids with no matching row are silently ignored. If none match, the DELETE below runs
-            // with an empty IN list.
+            // Ids with no matching row are silently ignored. If none match, nothing is deleted.
             var aboPeriodesList = GetNewF_ABOPERIODERepository().GetByCriteria(critPeriode);
 
             // on en déduit les abonnements.
