@@ -469,7 +469,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             loFDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             loFDocLigne.CO_No = ligneArticle.IdCollaborateur;
 
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 loFDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
