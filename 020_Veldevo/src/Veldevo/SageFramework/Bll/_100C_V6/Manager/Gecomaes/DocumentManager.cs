@@ -473,7 +473,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             ExecuteInTransaction(() =>
             {
                 var repoRegl = GetNewF_DOCREGLRepository();
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<SqlParameter> { new SqlParameter("@DO_TYPE", (short)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
 
                 var lignes = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
                 DeleteLigneDocumentList(lignes, guidUtilisateur);
@@ -858,6 +860,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             {
                 documentLigneHelper = GetNewDocumentLigneHelper();
             }
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
+
             // The nomenclature parameters are checked and converted before the transaction opens,
             // so invalid parameters throw before anything is written.
             var parametreNomenclatureDico = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, Attributes.PropName(() => parametreNomenclatureList));
