@@ -321,9 +321,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             #region [...] Affecte Date de Livraison et Date de Document
 
-            // A line without its own delivery date inherits the document's. The same date is
-            // checked again further down against DateTime.MinValue, so the two checks only agree
-            // if MinDateValue has that same value.
+            // A line without its own delivery date inherits the document's. The check further
+            // down skips both DateTime.MinValue and MinDateValue, so it keeps this date.
             if (ligneArticle.DateLivraison == MinDateValue)
             {
                 fDocLigne.DO_DateLivr = document.DateLivraison;
@@ -480,7 +479,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
             // Overrides the delivery date set at the top whenever the line carries a real date.
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
