@@ -148,9 +148,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 if (idEmplacement == 0)
                 {
-                    // A line without a bin falls back to the main bin of the variant row; this
-                    // throws if that main bin is null.
-                    idEmplacement = fGamStock.DP_NoPrincipal.Value;
+                    // A line without a bin falls back to the main bin of the variant row, or to 0
+                    // when that main bin is null.
+                    idEmplacement = fGamStock.DP_NoPrincipal.HasValue ? fGamStock.DP_NoPrincipal.Value : 0;
                 }
 
                 F_GAMSTOCKEMPL fGamStockEmpl = GetF_GAMSTOCKEMPL(fDocLigne.AR_Ref, fDocLigne.DE_No.Value, fDocLigne.AG_No1.Value, fDocLigne.AG_No2.Value, idEmplacement);
