@@ -499,7 +499,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             {
                 F_DOCREGLRepository repoRegl = GetNewF_DOCREGLRepository();
 
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<SqlParameter> { new SqlParameter("@DO_TYPE", (short)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) })
+                    .ForEach(o => repoRegl.Delete(o));
 
                 List<int> idLigneList = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();
 
@@ -833,6 +835,15 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
 
             if (documentLigneHelper == null)
                 documentLigneHelper = GetNewDocumentLigneHelper();
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
+            }
 
             ParametreNomenclatureDico parametreNomenclatureDico
                 = documentLigneHelper.CheckAndConvertToParametreNomenclatureDico(parametreNomenclatureList, nameof(parametreNomenclatureList));
