@@ -208,9 +208,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Matches loaded documents to request entries by number alone. ToDictionary throws when
-        /// the request holds the same number twice, for example under two types, and a loaded
-        /// document of another type with a requested number would take that entry's changes.
+        /// Matches loaded documents to request entries by number and type, so the same number
+        /// requested under two types gives two entries, each applied to its own header.
         /// </summary>
         private List<TrackingInfo> MapChampsAndGetTrackingInfos(TrackingHelper trackingHelper, ListUpdateEnteteDoc listUpdateEnteteDoc, List<F_DOCENTETE> documentsTrouves)
         {
