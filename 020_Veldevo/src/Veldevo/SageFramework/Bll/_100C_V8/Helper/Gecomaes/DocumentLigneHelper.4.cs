@@ -24,11 +24,10 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // The stored cost price is rounded to the amount decimals, away from zero; null counts
             // as 0.
             decimal prixRevientUnitaireDefini = decimal.Round(fDocLigne.DL_CMUP ?? 0, (int)arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
-            // A null quantity divides by one, so the unit price is then the whole amount. A
-            // quantity of zero is not guarded and throws DivideByZeroException. Example: 100 / 3
-            // with 2 price decimals gives 33.33. No MidpointRounding is passed, so banker's
-            // rounding applies here, unlike the cost line above.
-            decimal prixUnitaireDefini = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / (fDocLigne.DL_Qte ?? decimal.One), (int)arrondis.NombreDecimalesPrix);
+            // A null or zero quantity divides by one, so the unit price is then the whole amount.
+            // Example: 100 / 3 with 2 price decimals gives 33.33. No MidpointRounding is passed,
+            // so banker's rounding applies here, unlike the cost line above.
+            decimal prixUnitaireDefini = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? decimal.One : fDocLigne.DL_Qte.Value), (int)arrondis.NombreDecimalesPrix);
             Article article = GetArticle(ligneArticle.RefArticle);
             // Computed once for every document type, even where no branch uses it.
             decimal prixUnitaireAvecFraisArticle = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT ?? 0, ligneArticle.Quantite);
