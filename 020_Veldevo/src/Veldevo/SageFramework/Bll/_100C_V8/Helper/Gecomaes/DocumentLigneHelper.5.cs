@@ -400,8 +400,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var fDocLigne = GetNewF_DOCLIGNE();
             #region FDocLigne Comon CreateDocument et UpdateDocument
 
-            // A line without its own delivery date inherits the header's; the later check against
-            // DateTime.MinValue may set it again from the line.
+            // A line without its own delivery date inherits the header's; the later check sets it
+            // again only from a date the line really carries.
             if (ligneArticle.DateLivraison == MinDateValue)
             {
                 fDocLigne.DO_DateLivr = parentDocument.DateLivraison;
@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             fDocLigne.CA_Num = ligneArticle.SectionAnalytique;
             fDocLigne.CO_No = ligneArticle.IdCollaborateur;
 
-            if (ligneArticle.DateLivraison != DateTime.MinValue)
+            if (ligneArticle.DateLivraison != DateTime.MinValue && ligneArticle.DateLivraison != MinDateValue)
             {
                 fDocLigne.DO_DateLivr = ligneArticle.DateLivraison;
             }
