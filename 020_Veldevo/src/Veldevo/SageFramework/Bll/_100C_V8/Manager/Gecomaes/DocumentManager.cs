@@ -700,7 +700,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
                 F_DOCREGLRepository repoRegl = GetNewF_DOCREGLRepository();
                 // The payment rows go first, then the lines, and the header last. The header is
                 // therefore removed only after everything that refers to it is gone.
-                List<F_DOCREGL> listReglement = helper.GetListReglementsFromDocument(numeroDocument);
+                List<F_DOCREGL> listReglement = repoRegl.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE",
+                    new List<SqlParameter> { new SqlParameter("@DO_TYPE", (short)typeDocument), new SqlParameter("@DO_PIECE", numeroDocument) });
                 listReglement.ForEach(o =>
                 {
                     repoRegl.Delete(o);
@@ -1196,6 +1197,15 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             if (documentLigneHelper == null)
             {
                 documentLigneHelper = GetNewDocumentLigneHelper();
+            }
+
+            if (checkDocIsInUse)
+            {
+                var documentHelper = GetNewDocumentHelper();
+                foreach (var typeNum in ligneList.Where(o => o != null).Select(o => new Tuple<TypeDocument, string>(o.TypeDocument, o.NumeroDocument)).Distinct())
+                {
+                    documentHelper.GetDocumentThrowExceptionIfNullOrInUse(typeNum.Item1, typeNum.Item2);
+                }
             }
 
             // The nomenclature parameters are checked and converted before the transaction starts,
