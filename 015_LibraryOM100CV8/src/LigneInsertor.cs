@@ -446,12 +446,9 @@ namespace LibraryOM100CV8
                 ligneOM.DL_Design = ligneWS.Designation;
             }
 
-            // Article lines already got their date from MapReferenceAndDate; other lines take the
-            // document date.
-            if (!(ligneWS is LigneArticle))
-            {
-                ligneOM.DO_Date = docOM.DO_Date;
-            }
+            // Every line, article or not, takes the document date; an article line's delivery date
+            // goes to DO_DateLivr.
+            ligneOM.DO_Date = docOM.DO_Date;
 
             if (ligneWS.TexteSupplementaire.HasValue())
             {
