@@ -52,29 +52,29 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Common
         {
             List<Periode> source = new List<Periode>();
             // Each of the five fiscal year slots is kept only when neither bound equals the unset
-            // marker; a null bound passes this test and becomes the marker.
-            if (dossier.D_DebutExo01 != MinDateValue && dossier.D_FinExo01 != MinDateValue)
+            // marker; a null bound is treated as the marker.
+            if ((dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 // The year counts as archived only when its archive flag is exactly 1.
                 Periode periode = new Periode(dossier.D_DebutExo01 ?? MinDateValue, dossier.D_FinExo01 ?? MinDateValue, dossier.D_Archivage01.GetValueOrDefault() == 1);
                 source.Add(periode);
             }
-            if (dossier.D_DebutExo02 != MinDateValue && dossier.D_FinExo02 != MinDateValue)
+            if ((dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo02 ?? MinDateValue, dossier.D_FinExo02 ?? MinDateValue, dossier.D_Archivage02.GetValueOrDefault() == 1);
                 source.Add(periode);
             }
-            if (dossier.D_DebutExo03 != MinDateValue && dossier.D_FinExo03 != MinDateValue)
+            if ((dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo03 ?? MinDateValue, dossier.D_FinExo03 ?? MinDateValue, dossier.D_Archivage03.GetValueOrDefault() == 1);
                 source.Add(periode);
             }
-            if (dossier.D_DebutExo04 != MinDateValue && dossier.D_FinExo04 != MinDateValue)
+            if ((dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo04 ?? MinDateValue, dossier.D_FinExo04 ?? MinDateValue, dossier.D_Archivage04.GetValueOrDefault() == 1);
                 source.Add(periode);
             }
-            if (dossier.D_DebutExo05 != MinDateValue && dossier.D_FinExo05 != MinDateValue)
+            if ((dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo05 ?? MinDateValue, dossier.D_FinExo05 ?? MinDateValue, dossier.D_Archivage05.GetValueOrDefault() == 1);
                 source.Add(periode);
