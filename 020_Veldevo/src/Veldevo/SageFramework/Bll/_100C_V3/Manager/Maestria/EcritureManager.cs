@@ -415,10 +415,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             ecritureCollectif.NumeroTiers = tiers != null ? tiers.NumeroTiers : null;
             ecritureCollectif.NumeroTiersContrepartie = null;
             ecritureCollectif.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // When there is a tiers, the collective line carries the amount including tax. If
+            // The collective line carries the amount including tax. If
             // group taxes exist, the tax is left out of this amount, because each group tax is
             // computed on its own further down.
-            ecritureCollectif.Montant = tiers != null ? (ecriture.Montant + (taxeListByGroup.Count > 0 ? decimal.Zero : taxeMontantCalculated)) : ecriture.Montant;
+            ecritureCollectif.Montant = ecriture.Montant + (taxeListByGroup.Count > 0 ? decimal.Zero : taxeMontantCalculated);
             ecritureCollectif.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
             ecritureCollectif.DateEcheance = tiers != null ? ecriture.DateEcheance : DateTime.MinValue;
 
