@@ -287,14 +287,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
             var numeroDocument = documentGroups.Select(d => d.NumeroPiece).ToArray();
             var typeDocument = documentGroups.Select(d => (TypeDocument)d.TypeDocument).ToArray();
 
-            // The filter matches piece numbers and types independently, not as pairs. With inputs
-            // (A, type 1) and (B, type 2), a stored (A, type 2) also matches. The lookup on piece
-            // and type below then only applies per-document values to the exact pairs requested.
+            // The database filter matches piece numbers and types independently, not as pairs, so
+            // the result is then narrowed in memory to the exact (piece, type) pairs requested,
+            // piece numbers compared without case as the database does.
             return numeroDocument!.Length > 0
                 ? typeDocument.Length > 0
                     ? query.Where(df => 
                         numeroDocument.Contains(df.DO_Piece) && 
                         typeDocument.Any(td => df.DO_Type == (int)td))
+                        .AsEnumerable()
+                        .Where(df => documentGroups.Any(d => string.Equals(d.NumeroPiece, df.DO_Piece, StringComparison.OrdinalIgnoreCase) && df.DO_Type == (int)(TypeDocument)d.TypeDocument))
+                        .AsQueryable()
                     : query.Where(df => numeroDocument.Contains(df.DO_Piece))
                 : query;
         }
