@@ -316,16 +316,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 coursDevise = 1;
             }
 
+            // The article must exist; a missing reference throws here, before the amounts are
+            // mapped.
+            Article article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            fAboLigne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
+
             MapMontantsInsert(aboLigneArticle, fAboLigne, devise, coursDevise);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
 
             // The line number is assigned from the subscription's existing lines, not taken from
             // the model.
             fAboLigne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
-            // The article must exist; a missing reference throws here, after the amounts have
-            // already been mapped.
-            Article article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            fAboLigne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
 
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;
             fAboLigne.AL_Period = (short)aboLigneArticle.Periodicite;
@@ -375,10 +376,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
 
-            // The unit price given to the calculation depends on the header's tariff category. A
-            // TTC category uses `PrixUnitaireTTC`; a missing category or an HT one uses
-            // `PrixUnitaire`.
-            decimal prixUnitaire = categorieTarifaire?.EstPrixTTC == true
+            // The unit price given to the calculation depends on the line's HT/TTC mode. A TTC
+            // line uses `PrixUnitaireTTC`; an HT line uses `PrixUnitaire`.
+            decimal prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC
                 ? abonnementLigneArticle.PrixUnitaireTTC
                 : abonnementLigneArticle.PrixUnitaire;
 
@@ -423,10 +423,16 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest,
             F_ABOLIGNE fAboLigneOld)
         {
-            // The update path always computes amounts with no currency and a rate of 1, whatever
-            // the subscription header holds.
-            Devise devise = null;
-            decimal coursDevise = 1;
+            // The update path uses the header's currency and rate, as on insert; a rate of 1 is
+            // used when the currency does not resolve or the rate is zero.
+            var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            Devise devise = GetDevise(abonnementEntete.IdDevise);
+            decimal coursDevise = devise != null ? abonnementEntete.CoursDevise : 0;
+
+            if (coursDevise == 0)
+            {
+                coursDevise = 1;
+            }
 
             // On update, the HT/TTC mode comes from the stored line, not from the model's
             // `LigneTTC`. The unit price is taken from `PrixUnitaireTTC` or `PrixUnitaire` to
