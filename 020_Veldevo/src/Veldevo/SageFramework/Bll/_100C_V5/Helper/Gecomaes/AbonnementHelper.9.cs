@@ -676,7 +676,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     // A price with no currency (0 or null) is compatible with any header currency;
                     // only two different set currencies are rejected.
-                    if (tarifArtClient != null && tarifArtClient.AC_Devise != 0 && tarifArtClient.AC_Devise != deviseDocument)
+                    if (tarifArtClient != null && (tarifArtClient.AC_Devise ?? 0) != 0 && tarifArtClient.AC_Devise != deviseDocument)
                     {
                         var complement = string.Empty;
                         // An empty account number means the price comes from a price category, so
