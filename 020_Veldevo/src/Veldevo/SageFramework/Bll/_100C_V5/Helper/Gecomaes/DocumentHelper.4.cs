@@ -122,7 +122,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // The reason is written only after the status has been accepted. It is 0 for any
             // status other than Lost, as ConvertToStatutMotifDevis ensures.
-            fDocEnTete.DO_MotifDevis = statutMotifDevis.IdMotifPerteDevis;
+            fDocEnTete.DO_MotifDevis = statutMotifDevis.IdMotifPerteDevis > 0
+                ? (short)(statutMotifDevis.IdMotifPerteDevis - 1)
+                : (short)0;
         }
 
         /// <summary>
