@@ -126,7 +126,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         new SqlParameter("@TQ_Ref",f_ArtClient.CT_Num==null ? string.Format("a{0}", f_ArtClient.AC_Categorie.Value.ToString("D2")) : f_ArtClient.CT_Num),
                         new SqlParameter("@TQ_BorneSup",quantite)
                     },
-                    new List<Order>() { new Order("TQ_BorneSup",OrderType.Desc) }
+                    new List<Order>() { new Order("TQ_BorneSup",OrderType.Asc) }
                 )
                 .FirstOrDefault();
         }
@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                         new SqlParameter("@TQ_Ref",f_ArtFourniss.CT_Num),
                         new SqlParameter("@TQ_BorneSup",quantite)
                     },
-                    new List<Order>() { new Order("TQ_BorneSup", OrderType.Desc) }
+                    new List<Order>() { new Order("TQ_BorneSup", OrderType.Asc) }
                 )
                 .FirstOrDefault();
         }
