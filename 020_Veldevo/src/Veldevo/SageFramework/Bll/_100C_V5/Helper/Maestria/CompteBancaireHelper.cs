@@ -221,10 +221,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // Pour remplir un tableau de changement
             var elementList = new List<string>();
             // The comparison ignores case, so a change of case alone produces no tracking entry.
-            if (oldFebanque.EB_Banque.ToUpperInvariant() != newFebanque.EB_Banque.ToUpperInvariant()
-                || oldFebanque.EB_Guichet.ToUpperInvariant() != newFebanque.EB_Guichet.ToUpperInvariant()
-                || oldFebanque.EB_Compte.ToUpperInvariant() != newFebanque.EB_Compte.ToUpperInvariant()
-                || oldFebanque.EB_Cle.ToUpperInvariant() != newFebanque.EB_Cle.ToUpperInvariant())
+            if (oldFebanque.EB_Banque?.ToUpperInvariant() != newFebanque.EB_Banque?.ToUpperInvariant()
+                || oldFebanque.EB_Guichet?.ToUpperInvariant() != newFebanque.EB_Guichet?.ToUpperInvariant()
+                || oldFebanque.EB_Compte?.ToUpperInvariant() != newFebanque.EB_Compte?.ToUpperInvariant()
+                || oldFebanque.EB_Cle?.ToUpperInvariant() != newFebanque.EB_Cle?.ToUpperInvariant())
             {
                 // Example: bank 30004, branch 00001, account 123, key 45 give "Compte 30004 00001
                 // 123 45".
