@@ -123,6 +123,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             {
                 throw new ArgumentNullException("registreRevisionList");
             }
+            CheckNotManyRegistreRevisionByIdEcriture(registreRevisionList.Where(o => o != null).Select(o => o.IdEcriture).ToList());
             registreRevisionList.ForEach(o =>
             {
                 CheckOrInitializeRegistreRevisionData(o, guidCreateurChecked, verifyEcritureExistence);
