@@ -275,7 +275,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             {
                 // The category shown is the old one; a null index is looked up as 0, and an index
                 // with no category stops the audit with an exception.
-                var catcompta = Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
+                var catcompta = abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur
+                    ? Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(oldAboEntete.N_CatCompta.GetValueOrDefault())
+                    : Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
                 if (catcompta == null)
                 {
                     throw new Exception(string.Format("La catégorie comptable d'indice {0} n'existe pas !", oldAboEntete.N_CatCompta));
