@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Domaine = (short)document.Domaine;
             entete.DO_Type = (short)document.TypeDocument;
             entete.DO_Provenance = (short)ProvenanceDocument.Normale; // Obligatoirement à la première capture.
-            entete.DO_Cloture = (short)FermetureDocument.Fermé;
+            entete.DO_Cloture = (short)OuiNon.Non;
             entete.DO_Colisage = (short)1;
             // The time is stored as text, with "000" in front of HHmmss. For example, 14:05:09
             // becomes "000140509".
