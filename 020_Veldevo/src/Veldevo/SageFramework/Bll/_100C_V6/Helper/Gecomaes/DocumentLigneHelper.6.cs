@@ -85,9 +85,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             
             foreach (var tupleNomenclature in tupleNomenclatureList)
             {
-                // The component reference is read from Item2 (the detail parameter), so Item2 must
-                // not be null for any entry.
-                var article = GetArticle(tupleNomenclature.Item2.RefArticle);
+                // The component reference is read from Item1 (the nomenclature item), so Item2 may
+                // be null for any entry.
+                var article = GetArticle(tupleNomenclature.Item1.refArticleComposant);
                 if (article.TypeNomenclature.EstTypeNomenclatureANomenclature())
                 {
                     throw new Exception($"L'article {article.Reference} est incompatible avec les nomenclatures commericales !");
