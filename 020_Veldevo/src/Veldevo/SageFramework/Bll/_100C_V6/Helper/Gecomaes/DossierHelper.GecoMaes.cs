@@ -132,7 +132,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 throw new ArgumentException(string.Format(message, (TypeDocument)fDocEnTete.DO_Type.Value, (StatutDocument)idStatut));
             }
 
-            fDocEnTete.DO_MotifDevis = newStatut.IdMotifPerteDevis;
+            fDocEnTete.DO_MotifDevis = (Int16)(newStatut.IdMotifPerteDevis > 0 ? newStatut.IdMotifPerteDevis - 1 : 0);
         }
 
         /// <summary>
@@ -476,8 +476,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 if (document.IdMotifDevisPerdu <= 0)
                     throw new ApplicationException(string.Format("Un identifiant de {0} est requis sur un document de type {1} avec un {2} = {3} !", "MotifPerteDevis", "DevisVente", "Statut", document.Statut));
 
-                // The loss reason id is stored minus 1, so id 2 gives DO_MotifDevis 1. In
-                // MapUpdateChampsStatut, by contrast, the id is stored unchanged.
+                // The loss reason id is stored minus 1, so id 2 gives DO_MotifDevis 1.
+                // MapUpdateChampsStatut stores it the same way.
                 result.DO_MotifDevis = (Int16)(document.IdMotifDevisPerdu - 1);
             }
 
