@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// A field-by-field copy of the header, used as the "before" image when comparing changes.
-        /// cbMarq is not copied, so the audit entry takes its item id from the old header instead.
+        /// cbMarq is not copied, so the audit entry takes its item id from the current header instead.
         /// </summary>
         private Dal._100C_V6.Dto.F_DOCENTETE Clone(Dal._100C_V6.Dto.F_DOCENTETE fDocEntete)
         {
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 DescriptionId = GetTrackingDescriptionId(oldFDocEntete),
                 DescriptionValeur = string.Join(" - ", descriptionValeurs),
                 GuidUtilisateur = guidUtilisateur,
-                ItemId = oldFDocEntete.cbMarq,
+                ItemId = fDocEntete.cbMarq,
                 NomTable = "F_DOCENTETE",
                 TypeOperation = 2
             };
