@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 foreach (var tupleMapping in tupleNomenclatureList)
                 {
-                    var article = GetArticle(tupleMapping.Item2.RefArticle);
+                    var article = GetArticle(tupleMapping.Item1.refArticleComposant);
 
                     // A component that is itself a kit is rejected, which keeps the nomenclature
                     // one level deep.
