@@ -93,30 +93,28 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Common
             var lstExercices = new List<Periode>();
 
 
-            // A slot is skipped only when its start or end equals MinDateValue. A null date is not
-            // equal to it, so it passes this check and is then set to MinDateValue by the ??
-            // operator.
-            if (dossier.D_DebutExo01 != MinDateValue && dossier.D_FinExo01 != MinDateValue)
+            // A slot is skipped when its start or end is null or equals MinDateValue.
+            if ((dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 Periode exercice = new Periode(dossier.D_DebutExo01 ?? MinDateValue, dossier.D_FinExo01 ?? MinDateValue, dossier.D_Archivage01 == 1);
                 lstExercices.Add(exercice);
             }
-            if (dossier.D_DebutExo02 != MinDateValue && dossier.D_FinExo02 != MinDateValue)
+            if ((dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
                 Periode exercice = new Periode(dossier.D_DebutExo02 ?? MinDateValue, dossier.D_FinExo02 ?? MinDateValue, dossier.D_Archivage02 == 1);
                 lstExercices.Add(exercice);
             }
-            if (dossier.D_DebutExo03 != MinDateValue && dossier.D_FinExo03 != MinDateValue)
+            if ((dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
                 Periode exercice = new Periode(dossier.D_DebutExo03 ?? MinDateValue, dossier.D_FinExo03 ?? MinDateValue, dossier.D_Archivage03 == 1);
                 lstExercices.Add(exercice);
             }
-            if (dossier.D_DebutExo04 != MinDateValue && dossier.D_FinExo04 != MinDateValue)
+            if ((dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
                 Periode exercice = new Periode(dossier.D_DebutExo04 ?? MinDateValue, dossier.D_FinExo04 ?? MinDateValue, dossier.D_Archivage04 == 1);
                 lstExercices.Add(exercice);
             }
-            if (dossier.D_DebutExo05 != MinDateValue && dossier.D_FinExo05 != MinDateValue)
+            if ((dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
                 Periode exercice = new Periode(dossier.D_DebutExo05 ?? MinDateValue, dossier.D_FinExo05 ?? MinDateValue, dossier.D_Archivage05 == 1);
                 lstExercices.Add(exercice);
