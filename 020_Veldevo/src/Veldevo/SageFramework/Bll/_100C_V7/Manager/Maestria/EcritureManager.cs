@@ -354,9 +354,9 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Maestria
             // A third-party line carries no tax code. On a direct general-account line the input
             // tax code is kept.
             tmp.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // With a third party and no grouped taxes, the third-party line is gross. For example,
+            // With no grouped taxes, the third-party or general-account line is gross. For example,
             // 100 plus 20 of tax gives 120.
-            tmp.Montant = tiers != null ? ecriture.Montant + (taxeList.Count == 0 ? montantTaxe : default) : ecriture.Montant;
+            tmp.Montant = ecriture.Montant + (taxeList.Count == 0 ? montantTaxe : default);
 
             tmp.IdReglement = tiers != null ? ecriture.IdReglement : (Int16)0;
             tmp.DateEcheance = tiers != null ? ecriture.DateEcheance : DateTime.MinValue;
