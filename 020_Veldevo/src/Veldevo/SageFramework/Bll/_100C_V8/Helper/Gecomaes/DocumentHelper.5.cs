@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
 			// The reason is written only after the status change took effect, so a refused status
 			// leaves the old reason in place.
-			fDocEnTete.DO_MotifDevis = statutMotifDevis.IdMotifPerteDevis;
+			fDocEnTete.DO_MotifDevis = (short)(statutMotifDevis.IdMotifPerteDevis > 0 ? statutMotifDevis.IdMotifPerteDevis - 1 : 0);
 		}
 
 		private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
