@@ -664,8 +664,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
         /// <summary>
         /// Moves the counter just past the header's own number after a document is saved with it.
-        /// Unlike the other two methods, the counter becomes the number after the first free one
-        /// found from the header's number, and the counter's previous value is never compared, so
+        /// The counter becomes the first free number found from the header's number, and the
+        /// counter's previous value is never compared, so
         /// it may move backwards.
         /// </summary>
         private void RefreshFDocCurrentPiece(Dal_V6.Dto.F_DOCENTETE entete)
@@ -707,7 +707,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 numDoc = Common_Helper.SageDataHelper.IncreasePiece(numDoc);
             }
-            p_objDocCurentPice.DC_Piece = Common_Helper.SageDataHelper.IncreasePiece(numDoc);
+            p_objDocCurentPice.DC_Piece = numDoc;
             if (isInsertion)
             {
                 repository.Insert(p_objDocCurentPice);
