@@ -291,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 DescriptionId = GetTrackingDescriptionId(oldFDocEntete, null),
                 DescriptionValeur = string.Join(" - ", list),
                 GuidUtilisateur = guidUtilisateur,
-                ItemId = oldFDocEntete.cbMarq,
+                ItemId = fDocEntete.cbMarq,
                 NomTable = "F_DOCENTETE",
                 TypeOperation = TypeOperationTracking.Modification
             };
