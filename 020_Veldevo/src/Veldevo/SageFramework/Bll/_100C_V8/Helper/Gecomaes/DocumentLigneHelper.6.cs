@@ -65,7 +65,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             {
                 foreach (var tupleNomenclature in tupleNomenclatureList)
                 {
-                    var articleCompositant = this.GetArticle(tupleNomenclature.Item2.RefArticle);
+                    var articleCompositant = this.GetArticle(tupleNomenclature.Item1.refArticleComposant);
                     if(DocumentLigneStaticFunctionHelper.EstTypeNomenclatureANomenclature(articleCompositant.TypeNomenclature))
                     {
                         throw new Exception("L'article " + articleCompositant.Reference + " est incompatible avec les nomenclatures commericales !");
