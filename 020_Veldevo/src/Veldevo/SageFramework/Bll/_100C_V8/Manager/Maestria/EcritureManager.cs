@@ -329,9 +329,9 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Maestria
             ec1.NumeroTiers = tiers != null ? tiers.NumeroTiers : null;
             ec1.NumeroTiersContrepartie = null;
             ec1.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // With a third party the gross amount includes the tax only when no grouped taxes
-            // exist, for example 100 plus 20 gives 120.
-            ec1.Montant = tiers != null ? ecriture.Montant + (listaxeRegroupement.Count == 0 ? tva : decimal.Zero) : ecriture.Montant;
+            // The gross amount includes the tax only when no grouped taxes exist, for example
+            // 100 plus 20 gives 120.
+            ec1.Montant = ecriture.Montant + (listaxeRegroupement.Count == 0 ? tva : decimal.Zero);
             ec1.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
             ec1.DateEcheance = tiers != null ? ecriture.DateEcheance : DateTime.MinValue;
 
