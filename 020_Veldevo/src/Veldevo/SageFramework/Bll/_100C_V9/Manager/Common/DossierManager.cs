@@ -75,33 +75,33 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Common
         {
             List<Periode> periodeList = new List<Periode>();
 
-            // A null date passes this test and is then replaced by the minimum date, so a period
-            // with a null bound is still added.
-            if (dossier.D_DebutExo01 != MinDateValue && dossier.D_FinExo01 != MinDateValue)
+            // A null date is replaced by the minimum date before this test, so a period
+            // with a null bound is skipped.
+            if ((dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode1 = new Periode(dossier.D_DebutExo01 ?? MinDateValue, dossier.D_FinExo01 ?? MinDateValue, dossier.D_Archivage01 == 1);
                 periodeList.Add(periode1);
             }
 
-            if (dossier.D_DebutExo02 != MinDateValue && dossier.D_FinExo02 != MinDateValue)
+            if ((dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode2 = new Periode(dossier.D_DebutExo02 ?? MinDateValue, dossier.D_FinExo02 ?? MinDateValue, dossier.D_Archivage02 == 1);
                 periodeList.Add(periode2);
             }
 
-            if (dossier.D_DebutExo03 != MinDateValue && dossier.D_FinExo03 != MinDateValue)
+            if ((dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode3 = new Periode(dossier.D_DebutExo03 ?? MinDateValue, dossier.D_FinExo03 ?? MinDateValue, dossier.D_Archivage03 == 1);
                 periodeList.Add(periode3);
             }
 
-            if (dossier.D_DebutExo04 != MinDateValue && dossier.D_FinExo04 != MinDateValue)
+            if ((dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode4 = new Periode(dossier.D_DebutExo04 ?? MinDateValue, dossier.D_FinExo04 ?? MinDateValue, dossier.D_Archivage04 == 1);
                 periodeList.Add(periode4);
             }
 
-            if (dossier.D_DebutExo05 != MinDateValue && dossier.D_FinExo05 != MinDateValue)
+            if ((dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
 
                 Periode periode5 = new Periode(dossier.D_DebutExo05 ?? MinDateValue, dossier.D_FinExo05 ?? MinDateValue, dossier.D_Archivage05 == 1);
