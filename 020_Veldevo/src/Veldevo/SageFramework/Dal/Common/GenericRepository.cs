@@ -123,7 +123,7 @@ namespace Veldevo.SageFramework.Dal.Common
                 if (!string.IsNullOrEmpty(whereClause))
                     paginationQuery = string.Format("SELECT * FROM ({0}) AS T WHERE ({1})", query, whereClause);
 
-                if (orders != null)
+                if (orders != null && orders.Count > 0)
                 {
                     StringBuilder sb = new StringBuilder();
                     foreach (Order order in orders)
