@@ -138,6 +138,7 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Repository
             item.P_TauxEscompte = (dataRow["P_TauxEscompte"] == System.DBNull.Value ? (decimal?)null : (decimal)dataRow["P_TauxEscompte"]);//decimal
             item.P_ExonerationTVA = (dataRow["P_ExonerationTVA"] != System.DBNull.Value ? (string)dataRow["P_ExonerationTVA"] : null);//varchar
             item.AR_Ref = (dataRow["AR_Ref"] != System.DBNull.Value ? (string)dataRow["AR_Ref"] : null);//varchar
+            item.P_Calendrier = (dataRow["P_Calendrier"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Calendrier"]);//smallint
             item.P_AlerteNegatif = (dataRow["P_AlerteNegatif"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_AlerteNegatif"]);//smallint
             item.AR_RefAcompte = (dataRow["AR_RefAcompte"] != System.DBNull.Value ? (string)dataRow["AR_RefAcompte"] : null);//varchar
             // EB_No is the only column here read as int rather than short. Its unbox needs a boxed
