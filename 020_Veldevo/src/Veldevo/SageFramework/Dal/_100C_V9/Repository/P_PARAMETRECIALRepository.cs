@@ -115,6 +115,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Repository
 				P_TauxEscompte = dataRow["P_TauxEscompte"] == DBNull.Value ? null : (decimal?)dataRow["P_TauxEscompte"],
 				P_ExonerationTVA = dataRow["P_ExonerationTVA"] == DBNull.Value ? null : (string)dataRow["P_ExonerationTVA"],
 				AR_Ref = dataRow["AR_Ref"] == DBNull.Value ? null : (string)dataRow["AR_Ref"],
+				P_Calendrier = dataRow["P_Calendrier"] == DBNull.Value ? null : (short?)dataRow["P_Calendrier"],
 				P_AlerteNegatif = dataRow["P_AlerteNegatif"] == DBNull.Value ? null : (short?)dataRow["P_AlerteNegatif"],
 				AR_RefAcompte = dataRow["AR_RefAcompte"] == DBNull.Value ? null : (string)dataRow["AR_RefAcompte"],
 				EB_No = dataRow["EB_No"] == DBNull.Value ? null : (int?)dataRow["EB_No"]
