@@ -68,9 +68,8 @@ namespace SageFramework2.BL.I7_70
         {
             int? result = null;
             var scalar = GetNewGenericRepository().ExecuteScalar("SELECT TOP 1 cbMarq FROM " + Context.SchemaPrefix + tableName + " WHERE " + whereClause, parameters);
-            // When no row matches, the result comes back null, not DBNull, so this test passes and
-            // Convert.ToInt32 gives 0.
-            if (scalar != System.DBNull.Value)
+            // When no row matches, the result comes back null, not DBNull, so both are tested.
+            if (scalar != null && scalar != System.DBNull.Value)
             {
                 result = System.Convert.ToInt32(scalar);
             }
