@@ -96,7 +96,14 @@ namespace VeltaTra.Core.Configuration
             // are skipped by ManageEncryptableFields.
             ResetSageUserDefaultIfNotRequired(config);
             EncryptEncryptableFields(config);
-            SaveConfigSagePrivate(title, config);
+            try
+            {
+                SaveConfigSagePrivate(title, config);
+            }
+            finally
+            {
+                DecryptEncryptableFields(config);
+            }
         }
 
         private void SaveConfigSagePrivate(string title, ConfigSage config)
