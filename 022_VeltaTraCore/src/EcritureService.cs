@@ -591,7 +591,7 @@ namespace VeltaTra.Core
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(ecriture));
                 }
                 var listEcriture = EcritureMapper.Instance.Map(ecriture);
-                return EcritureMapper.Instance.Map(manager.Maestria.EcritureManager.InsertPiece(listEcriture, guidCreateur, true).ToList());
+                return EcritureMapper.Instance.Map(manager.Maestria.EcritureManager.InsertPiece(listEcriture, guidCreateur, useSageProcess).ToList());
             });
 
         /// <summary>
