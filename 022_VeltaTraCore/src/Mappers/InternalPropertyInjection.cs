@@ -29,10 +29,10 @@ namespace VeltaTra.Core.Mappers
             if (sp.CanRead)
             {
                 var getMethod = sp.GetGetMethod(true);
-                // IsFamilyOrAssembly holds only for protected internal getters, so private,
-                // protected-only and internal-only properties are skipped even though Flags
-                // returns them.
-                if (getMethod != null && (getMethod.IsFamilyOrAssembly))
+                // IsFamilyOrAssembly holds only for protected internal getters and IsAssembly for
+                // internal ones, so private and protected-only properties are skipped even though
+                // Flags returns them.
+                if (getMethod != null && (getMethod.IsFamilyOrAssembly || getMethod.IsAssembly))
                 {
                     if (ignoredProps == null || !ignoredProps.Contains(sp.Name))
                     {
