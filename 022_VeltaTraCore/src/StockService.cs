@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 using Veldevo.SageFramework.Common;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using VeltaTra.Core.Helpers;
 using VeltaTra.Core.Mappers;
@@ -311,7 +312,7 @@ namespace VeltaTra.Core
                 // Decimal.TryParse uses the current culture, so the decimal separator accepted
                 // depends on the server culture. For example, "1.5" and "1,5" do not both parse
                 // under one culture.
-                if (!Decimal.TryParse(quantite, out qty))
+                if (!Decimal.TryParse(quantite, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out qty))
                 {
                     exceptionList.Add("quantite");
                 }
