@@ -51,6 +51,10 @@ namespace VeltaTra.Admin.HTTPS
         public bool IsCertificatValid(string subjectName)
         {
             var cert = this.GetCertificate(subjectName);
+            if (cert == null)
+            {
+                return false;
+            }
             DateTime startDate = cert.NotBefore;
             DateTime expirationDate = cert.NotAfter;
             DateTime currentDateTime = DateTime.Now;
