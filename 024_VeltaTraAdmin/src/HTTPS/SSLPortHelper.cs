@@ -91,7 +91,7 @@ namespace VeltaTra.Admin.HTTPS
                 var wsCertThumbPrint = CertificateHelper.Instance.GetThumbPrint(wsCertName);
                 if (isPortBinded)
                 {
-                    return resultShowSSLCert.Contains(wsCertThumbPrint?.ToLower()); // Le thumbPrint du certificat WS
+                    return wsCertThumbPrint != null && resultShowSSLCert.Contains(wsCertThumbPrint.ToLower()); // Le thumbPrint du certificat WS
                 }
 
                 return false; // Le port n'est pas bindé
