@@ -515,6 +515,13 @@ namespace VeltaTra.Admin.ViewModel
                 return;
             }
 
+            if (exception != null)
+            {
+                IsBusy = false;
+                UITools.Instance.ShowMessageErrorAsync(exception);
+                return;
+            }
+
             // UpdateUIAfterSave must run before InitData: it looks up SelectedDataSource.Title,
             // and InitData replaces SelectedDataSource with a blank new source.
             UpdateUIAfterSave(isModified);
@@ -528,10 +535,6 @@ namespace VeltaTra.Admin.ViewModel
 
             IsBusy = false;
 
-            if (exception != null)
-            {
-                UITools.Instance.ShowMessageErrorAsync(exception);
-            }
             if (!string.IsNullOrWhiteSpace(message2))
             {
                 sb.AppendLine(message2);
@@ -737,9 +740,14 @@ namespace VeltaTra.Admin.ViewModel
             var message = string.Empty;
             try
             {
-                // The success message is set even when TryToConnect returns false, so a failed
-                // attempt without an exception reports its success text among the errors.
+                // The success message is set only when TryToConnect returns true. A failed
+                // attempt without an exception reports a failure text among the errors.
                 isValid = ConnectionTestorFactory.Instance.GetConnectionTestor(SelectedDataSource.SageVersion, SelectedDataSource.IsSpc).TryToConnect(SelectedDataSource.GetOMConnectionParameters());
+                if (!isValid)
+                {
+                    message = "La connexion avec les objets métiers a échoué !";
+                    return (isValid, message);
+                }
                 var userManager = new WindowsIdentityUserHelper();
                 UserResult user = userManager.GetAdminWebservicesUser();
                 message = $"Test de connexion objets métiers effectué avec l'utilisateur Windows : '{user.NetBiosFormatUsername}'.\nLa connexion avec les objets métiers a réussi !";
