@@ -61,33 +61,33 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Common
         {
             List<Periode> listExercices = new List<Periode>();
 
-            // A slot is skipped when either bound equals the SQL minimum; a null bound passes this
-            // check and becomes the minimum through ??.
-            if (dossier.D_DebutExo01 != MinDateValue && dossier.D_FinExo01 != MinDateValue)
+            // A slot is skipped when either bound equals the SQL minimum; a null bound counts as
+            // the minimum.
+            if ((dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo01 ?? MinDateValue, dossier.D_FinExo01 ?? MinDateValue, dossier.D_Archivage01 == 1);
                 listExercices.Add(periode);
             }
 
-            if (dossier.D_DebutExo02 != MinDateValue && dossier.D_FinExo02 != MinDateValue)
+            if ((dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo02 ?? MinDateValue, dossier.D_FinExo02 ?? MinDateValue, dossier.D_Archivage02 == 1);
                 listExercices.Add(periode);
             }
 
-            if (dossier.D_DebutExo03 != MinDateValue && dossier.D_FinExo03 != MinDateValue)
+            if ((dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo03 ?? MinDateValue, dossier.D_FinExo03 ?? MinDateValue, dossier.D_Archivage03 == 1);
                 listExercices.Add(periode);
             }
 
-            if (dossier.D_DebutExo04 != MinDateValue && dossier.D_FinExo04 != MinDateValue)
+            if ((dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo04 ?? MinDateValue, dossier.D_FinExo04 ?? MinDateValue, dossier.D_Archivage04 == 1);
                 listExercices.Add(periode);
             }
 
-            if (dossier.D_DebutExo05 != MinDateValue && dossier.D_FinExo05 != MinDateValue)
+            if ((dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(dossier.D_DebutExo05 ?? MinDateValue, dossier.D_FinExo05 ?? MinDateValue, dossier.D_Archivage05 == 1);
                 listExercices.Add(periode);
