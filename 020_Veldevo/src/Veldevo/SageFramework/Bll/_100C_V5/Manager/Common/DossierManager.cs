@@ -99,9 +99,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
 
 
             // A slot is kept only when both its start and end differ from the SQL minimum; a null
-            // date also passes this test and is then replaced by the minimum below.
-            if (p_dossier.D_DebutExo01 != MinDateValue
-                && p_dossier.D_FinExo01 != MinDateValue)
+            // date counts as the minimum.
+            if ((p_dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue
+                && (p_dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 var periode = new Periode(
                         p_dossier.D_DebutExo01 ?? MinDateValue,
@@ -111,8 +111,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
                 periodeList.Add(periode);
             }
 
-            if (p_dossier.D_DebutExo02 != MinDateValue
-                && p_dossier.D_FinExo02 != MinDateValue)
+            if ((p_dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue
+                && (p_dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
 
                 var periode = new Periode(
@@ -123,8 +123,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
                 periodeList.Add(periode);
             }
 
-            if (p_dossier.D_DebutExo03 != MinDateValue
-                && p_dossier.D_FinExo03 != MinDateValue)
+            if ((p_dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue
+                && (p_dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
 
                 var periode = new Periode(
@@ -135,8 +135,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
                 periodeList.Add(periode);
             }
 
-            if (p_dossier.D_DebutExo04 != MinDateValue
-                && p_dossier.D_FinExo04 != MinDateValue)
+            if ((p_dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue
+                && (p_dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
 
                 var periode = new Periode(
@@ -147,8 +147,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Common
                 periodeList.Add(periode);
             }
 
-            if (p_dossier.D_DebutExo05 != MinDateValue
-                && p_dossier.D_FinExo05 != MinDateValue)
+            if ((p_dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue
+                && (p_dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
                 var periode = new Periode(
                     p_dossier.D_DebutExo05 ?? MinDateValue,
