@@ -100,8 +100,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         {
             List<Periode> data = new List<Periode>();
             // A slot whose start or end equals the minimum date is unused and is skipped. A null
-            // date passes this test and then becomes the minimum through ??.
-            if (dossier.D_DebutExo01 != MinDateValue && dossier.D_FinExo01 != MinDateValue)
+            // date counts as the minimum.
+            if ((dossier.D_DebutExo01 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo01 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(
                     dossier.D_DebutExo01 ?? MinDateValue,
@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                 data.Add(periode);
             }
             
-            if (dossier.D_DebutExo02 != MinDateValue && dossier.D_FinExo02 != MinDateValue)
+            if ((dossier.D_DebutExo02 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo02 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(
                     dossier.D_DebutExo02 ?? MinDateValue,
@@ -120,7 +120,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                 data.Add(periode);
             }
             
-            if (dossier.D_DebutExo03 != MinDateValue && dossier.D_FinExo03 != MinDateValue)
+            if ((dossier.D_DebutExo03 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo03 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(
                     dossier.D_DebutExo03 ?? MinDateValue,
@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                 data.Add(periode);
             }
             
-            if (dossier.D_DebutExo04 != MinDateValue && dossier.D_FinExo04 != MinDateValue)
+            if ((dossier.D_DebutExo04 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo04 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(
                     dossier.D_DebutExo04 ?? MinDateValue,
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                 data.Add(periode);
             }
             
-            if (dossier.D_DebutExo05 != MinDateValue && dossier.D_FinExo05 != MinDateValue)
+            if ((dossier.D_DebutExo05 ?? MinDateValue) != MinDateValue && (dossier.D_FinExo05 ?? MinDateValue) != MinDateValue)
             {
                 Periode periode = new Periode(
                     dossier.D_DebutExo05 ?? MinDateValue,
