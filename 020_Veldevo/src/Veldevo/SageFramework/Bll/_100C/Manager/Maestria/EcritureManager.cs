@@ -414,10 +414,10 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Maestria
             initial.NumeroTiersContrepartie = null;
             // The tax code stays on the line only when there is no third party.
             initial.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // With a third party, the tax amount is added to the third-party line only when the
+            // The tax amount is added to the first line only when the
             // tax has no sibling taxes in its grouping; otherwise the sibling detail lines carry
             // it. Example: 100.00 at 20 % with no siblings gives a line of 120.00.
-            initial.Montant = tiers != null ? ecriture.Montant + (taxeList.Count == 0 ? montantTaxe : 0) : ecriture.Montant;
+            initial.Montant = ecriture.Montant + (taxeList.Count == 0 ? montantTaxe : 0);
             // Without a third party, the line has no payment id and no due date.
             initial.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
             initial.DateEcheance = tiers != null ? ecriture.DateEcheance : DateTime.MinValue;
