@@ -379,9 +379,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Maestria
             sageEcriture.NumeroTiers = tiers != null ? tiers.NumeroTiers : null;
             sageEcriture.NumeroTiersContrepartie = null;
             sageEcriture.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // The third-party line carries the gross amount only when the tax has no sibling
+            // The first line carries the gross amount only when the tax has no sibling
             // rates. Example: 100 at 20 % with no siblings gives 120.
-            sageEcriture.Montant = tiers != null ? ecriture.Montant + (listTaxe.Count == 0 ? taxeValeur : 0) : ecriture.Montant;
+            sageEcriture.Montant = ecriture.Montant + (listTaxe.Count == 0 ? taxeValeur : 0);
             sageEcriture.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
             sageEcriture.DateEcheance = tiers != null ? ecriture.DateEcheance : DateTime.MinValue;
 
