@@ -395,10 +395,10 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Manager.Maestria
             // The tax code stays on the line only without a third party; with one, the tax goes on
             // the separate tax lines.
             entryLine1.CodeTaxe = (tiers == null) ? ecriture.CodeTaxe : null;
-            // With a third party and no linked taxes, the tax is folded into the third-party line:
+            // With no linked taxes, the tax is folded into the first line:
             // amount 100 at rate 20 gives 120 here. With linked taxes the line carries only the
             // base amount.
-            entryLine1.Montant = (tiers != null) ? ecriture.Montant + ((multiTaxe.Count == 0) ? montantTaxe : 0) : ecriture.Montant;
+            entryLine1.Montant = ecriture.Montant + ((multiTaxe.Count == 0) ? montantTaxe : 0);
             entryLine1.IdReglement = (tiers != null) ? ecriture.IdReglement : (short)0;
             entryLine1.DateEcheance = (tiers != null) ? ecriture.DateEcheance : System.DateTime.MinValue;
 
