@@ -371,9 +371,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Maestria
             mainCommon.NumeroTiers = tiers != null ? tiers.NumeroTiers : null;
             mainCommon.NumeroTiersContrepartie = null;
             mainCommon.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // Third-party amount equals net plus tax only when the tax has no sibling taxes in its
+            // The first line's amount equals net plus tax only when the tax has no sibling taxes in its
             // grouping; for example, net 100 with 20 % alone gives 120.
-            mainCommon.Montant = tiers != null ? (ecriture.Montant + (listTaxeOther.Count == 0 ? montantTaxe : 0)) : ecriture.Montant;
+            mainCommon.Montant = ecriture.Montant + (listTaxeOther.Count == 0 ? montantTaxe : 0);
             mainCommon.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
             // Lines without a third party get no payment method and DateTime.MinValue as due date,
             // so they sort first in the due-date ordering below.
