@@ -349,10 +349,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Maestria
             ecritureOne.NumeroTiers = tiers != null ? tiers.NumeroTiers : null;
             ecritureOne.NumeroTiersContrepartie = null;
             ecritureOne.CodeTaxe = tiers == null ? ecriture.CodeTaxe : null;
-            // With a third party, the main line carries the amount plus the tax, but only when the
-            // tax has no grouped siblings. For example, 1000 plus 200 gives 1200. Without a third
-            // party, the amount stays as entered.
-            ecritureOne.Montant = tiers != null ? ecriture.Montant + (taxeListByRegroupement.Count == 0 ? montantTaxeAppliquee : 0) : ecriture.Montant;
+            // The main line carries the amount plus the tax, but only when the
+            // tax has no grouped siblings. For example, 1000 plus 200 gives 1200.
+            ecritureOne.Montant = ecriture.Montant + (taxeListByRegroupement.Count == 0 ? montantTaxeAppliquee : 0);
             // Payment method and due date only apply to third-party lines. Other lines get 0 and
             // DateTime.MinValue.
             ecritureOne.IdReglement = tiers != null ? ecriture.IdReglement : (short)0;
