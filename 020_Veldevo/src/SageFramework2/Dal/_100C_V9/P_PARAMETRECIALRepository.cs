@@ -140,6 +140,7 @@ namespace SageFramework2.Dal._100C_V9
             // Read with the same null rule as the P_ settings. Saving this value goes through the
             // "AR_Ref" case, which sends it as VarChar.
             _SageObject.AR_Ref = dataRow["AR_Ref"] == DBNull.Value ? (string)null : (string)dataRow["AR_Ref"];
+            _SageObject.P_Calendrier = dataRow["P_Calendrier"] == DBNull.Value ? (short?)null : (short)dataRow["P_Calendrier"];
             _SageObject.P_AlerteNegatif = dataRow["P_AlerteNegatif"] == DBNull.Value ? (short?)null : (short)dataRow["P_AlerteNegatif"];
             _SageObject.AR_RefAcompte = dataRow["AR_RefAcompte"] == DBNull.Value ? (string)null : (string)dataRow["AR_RefAcompte"];
             // This is the only column read as a 32-bit integer. Unboxing to int fails if the
@@ -860,9 +861,6 @@ namespace SageFramework2.Dal._100C_V9
                         _Parameter.Value = item.AR_Ref;
                     break;
                 case "P_Calendrier":
-                    // This field can be saved even though GetObjectFromDataRow does not read it.
-                    // Its value on a loaded object is whatever the entity starts with, not what
-                    // the row holds.
                     _Parameter.SqlDbType = SqlDbType.SmallInt;
 
                     if (item.P_Calendrier == null)
