@@ -179,11 +179,11 @@ INSERT INTO " + Context.SchemaPrefix + @"[cbSysAudit]
                 new SqlParameter("@cbFile", cbSysAudit.cbFile),
                 new SqlParameter("@cbMarq", cbSysAudit.cbMarq),
                 new SqlParameter("@cbTypeOperation", cbSysAudit.cbTypeOperation),
-                new SqlParameter("@cbUser", cbSysAudit.cbUser),
+                new SqlParameter("@cbUser", (object)cbSysAudit.cbUser ?? DBNull.Value),
                 new SqlParameter("@cbDateOperation", cbSysAudit.cbDateOperation),
-                new SqlParameter("@cbCreateur", cbSysAudit.cbCreateur),
-                new SqlParameter("@cbIdDescription", cbSysAudit.cbIdDescription),
-                new SqlParameter("@cbValuesDescription", cbSysAudit.cbValuesDescription)
+                new SqlParameter("@cbCreateur", (object)cbSysAudit.cbCreateur ?? DBNull.Value),
+                new SqlParameter("@cbIdDescription", (object)cbSysAudit.cbIdDescription ?? DBNull.Value),
+                new SqlParameter("@cbValuesDescription", (object)cbSysAudit.cbValuesDescription ?? DBNull.Value)
             };
             // The insert runs inside a transaction through ExecuteInTransaction.
             ExecuteInTransaction(() => Repository.ExecuteQuery(query, parameters));
