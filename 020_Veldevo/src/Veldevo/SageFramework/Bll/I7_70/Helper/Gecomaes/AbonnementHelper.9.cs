@@ -593,7 +593,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             // tariff category. Which of these matched determines the wording of
                             // the error below.
                             IF_TarifArtClient tarif = GetNewPrixUnitaireHelper().GetPrixUnitaireReader().GetF_ARTCLIENT(refArticle, client, clientTiers.IdCategorieTarifaire);
-                            if (tarif != null && tarif.AC_Devise != 0)
+                            if (tarif != null && (tarif.AC_Devise ?? 0) != 0)
                             {
                                 if (tarif.AC_Devise != aboEnteteIdDevise)
                                 {
