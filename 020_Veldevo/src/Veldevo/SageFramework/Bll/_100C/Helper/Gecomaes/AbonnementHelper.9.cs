@@ -412,7 +412,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 // A price with no currency (0) fits any header currency. Only a
                                 // different non-zero currency is refused.
-                                if (f_TarifArtClient.AC_Devise != 0 && f_TarifArtClient.AC_Devise != idDevise)
+                                if ((f_TarifArtClient.AC_Devise ?? 0) != 0 && f_TarifArtClient.AC_Devise != idDevise)
                                 {
                                     string textAdditionelle = string.Empty;
                                     // An empty CT_Num means the price comes from the price
