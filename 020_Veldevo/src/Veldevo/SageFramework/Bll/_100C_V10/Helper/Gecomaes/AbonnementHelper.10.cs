@@ -665,7 +665,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                 {
                                     // A price without a currency (0 or null) is accepted; only a
                                     // different explicit currency is rejected.
-                                    if (tarifArtClientCatTarifTier.AC_Devise != 0 && tarifArtClientCatTarifTier.AC_Devise != idDeviseDoc)
+                                    if ((tarifArtClientCatTarifTier.AC_Devise ?? 0) != 0 && tarifArtClientCatTarifTier.AC_Devise != idDeviseDoc)
                                     {
                                         string message = string.Empty;
                                         // A price with no client number is a pricing-category
