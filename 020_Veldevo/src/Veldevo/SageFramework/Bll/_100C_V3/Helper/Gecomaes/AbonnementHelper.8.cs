@@ -453,7 +453,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                                 {
                                     // A zero price currency means the price is not tied to a
                                     // currency and is accepted with any header currency.
-                                    if (f_ArtClient.AC_Devise != 0 && f_ArtClient.AC_Devise != idDeviseDocument)
+                                    if ((f_ArtClient.AC_Devise ?? 0) != 0 && f_ArtClient.AC_Devise != idDeviseDocument)
                                     {
                                         var message = string.Empty;
 
