@@ -280,7 +280,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // The reason is written only after the status succeeds. ConvertToStatutMotifDevis has
             // already reset it to 0 for any status other than Perdu.
-            fDocEnTete.DO_MotifDevis = statutMotifDevis.IdMotifPerteDevis;
+            fDocEnTete.DO_MotifDevis = (short)(statutMotifDevis.IdMotifPerteDevis > 0 ? statutMotifDevis.IdMotifPerteDevis - 1 : 0);
         }
 
         private void CheckStatutPerduMotif(TypeDocument typeDocument, StatutDocument statutDocument, int idMotifPerteDevis)
