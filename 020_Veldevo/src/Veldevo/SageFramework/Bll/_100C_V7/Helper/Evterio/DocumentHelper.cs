@@ -122,7 +122,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Written last and only on success; for any status other than Perdu the reason has
             // already been forced to 0.
-            fDocEnTete.DO_MotifDevis = statutMotifDevis.IdMotifPerteDevis;
+            fDocEnTete.DO_MotifDevis = (short)(statutMotifDevis.IdMotifPerteDevis > 0 ? statutMotifDevis.IdMotifPerteDevis - 1 : 0);
         }
 
         /// <summary>
