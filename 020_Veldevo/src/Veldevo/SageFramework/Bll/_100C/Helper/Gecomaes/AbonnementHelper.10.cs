@@ -216,6 +216,10 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
             
            
+            // AL_FactPoids is set before MapMontantsInsert, which reads it.
+            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            fAboLigne.AL_FactPoids = (Int16)(article.FacturationPoids ? 1 : 0);
+
             // Amounts must be computed after MapTaxes and MapRemises, since they read the tax and
             // discount fields those calls just wrote onto fAboLigne.
             MapMontantsInsert(aboLigneArticle, fAboLigne, devise, coursDevise);            
@@ -224,10 +228,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
             fAboLigne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
             
-            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            // AL_FactPoids is only set here, after MapMontantsInsert has already read it, so the
-            // amounts on insert are computed with whatever value GetNewF_ABOLIGNE left there.
-            fAboLigne.AL_FactPoids = (Int16)(article.FacturationPoids ? 1 : 0);
             fAboLigne.AL_Reconduction = (Int16)aboLigneArticle.Reconduction;
             fAboLigne.AL_Period = (Int16)aboLigneArticle.Periodicite;
             fAboLigne.AL_Debut = aboLigneArticle.DateDebutFacturation;
@@ -270,15 +270,15 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         }
 
         /// <summary>
-        /// The price category of the header decides whether the incl.-tax or excl.-tax unit price
-        /// is the base, while LigneTTC decides how the line itself is priced.
+        /// LigneTTC decides both whether the incl.-tax or excl.-tax unit price is the base and how
+        /// the line itself is priced.
         /// </summary>
         private void MapMontantsInsert(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigne,
             Devise devise, decimal coursDevise)
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
-            var prixUnitaire = categorieTarifaire != null && categorieTarifaire.EstPrixTTC
+            var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC
                 ? abonnementLigneArticle.PrixUnitaireTTC
                 : abonnementLigneArticle.PrixUnitaire;
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
@@ -331,16 +331,21 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         }
 
         /// <summary>
-        /// On update there is no currency conversion: the currency is null and the rate is 1. Price
-        /// mode and weight billing come from the stored row, not from the incoming line.
+        /// On update the header's currency and rate are used, as on insert. Price mode and weight
+        /// billing come from the stored row, not from the incoming line.
         /// </summary>
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest,
             F_ABOLIGNE fAboLigneOld)
 
         {
 
-            Devise devise = null;
-            var coursDevise = 1m;
+            var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            var devise = GetDevise(abonnementEntete.IdDevise);
+            var coursDevise = devise != null ? abonnementEntete.CoursDevise : 0m;
+            if (coursDevise == 0)
+            {
+                coursDevise = 1;
+            }
 
             // The stored AL_TTC flag wins; a TTC change on the incoming line is ignored.
             var estTTC = fAboLigneOld.AL_TTC == 1;
