@@ -223,6 +223,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 coursDevise = 1;
             }
 
+            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            // The weight-billing flag is copied from the article on insert only, before
+            // MapMontantsInsert reads it; MapUpdate keeps the value cloned from the old row.
+            fAboLigne.AL_FactPoids = Convert.ToInt16(article.FacturationPoids);
+
             // This runs before CalculAndMapPrixRevientUnitaire, which derives the cost price from
             // the AL_MontantHT set here.
             MapMontantsInsert(aboLigneArticle, fAboLigne, devise, coursDevise);
@@ -233,10 +238,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // subscription.
             fAboLigne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
 
-            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            // The weight-billing flag is copied from the article on insert only; MapUpdate keeps
-            // the value cloned from the old row.
-            fAboLigne.AL_FactPoids = Convert.ToInt16(article.FacturationPoids);
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;
             fAboLigne.AL_Period = (short)aboLigneArticle.Periodicite;
             fAboLigne.AL_Debut = aboLigneArticle.DateDebutFacturation;
@@ -284,10 +285,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var aboEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
 
             var categorieTarifaire = GetCategorieTarifaire(aboEntete.IdCategorieTarifaire);
-            // On insert, the price category of the subscription header decides the price basis. A
-            // category flagged as TTC uses PrixUnitaireTTC, and a missing category falls back to
-            // the HT price.
-            var prixUnitaire = (categorieTarifaire != null && categorieTarifaire.EstPrixTTC) ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
+            // On insert, the line's HT/TTC mode decides the price basis: a TTC line uses
+            // PrixUnitaireTTC, an HT line PrixUnitaire.
+            var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
 
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var typeDomaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
@@ -326,11 +326,17 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest, F_ABOLIGNE fAboLigneOld)
         {
-            Devise devise = null;
-            var coursDevise = 1M;
+            // The header's currency and rate are used, as on insert.
+            var aboEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            var devise = GetDevise(aboEntete.IdDevise);
+            var coursDevise = devise != null ? aboEntete.CoursDevise : 0M;
+            if (coursDevise == 0)
+            {
+                coursDevise = 1;
+            }
 
             // On update the TTC flag comes from the stored line, not from the caller, so a line
-            // keeps its original HT/TTC basis. The currency is ignored and the rate is fixed at 1.
+            // keeps its original HT/TTC basis.
             var isTTC = (fAboLigneOld.AL_TTC == 1);
             var prixUnitaire = isTTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
 
