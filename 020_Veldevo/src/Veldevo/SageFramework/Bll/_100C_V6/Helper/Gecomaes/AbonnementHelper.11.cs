@@ -290,6 +290,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 coursDevise = 1;
             }
 
+            var fArticle = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            // The weight-billing flag is set before MapMontantsInsert, which reads AL_FactPoids.
+            fAboLigne.AL_FactPoids = (short)(fArticle.FacturationPoids ? 1 : 0);
+
             MapMontantsInsert(aboLigneArticle, fAboLigne, devise, coursDevise);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
 
@@ -298,11 +302,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             // is saved could get the same number.
             fAboLigne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
 
-            var fArticle = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            // The weight-billing flag is only set here, after MapMontantsInsert has already read
-            // AL_FactPoids, so on insert the amount calculation sees the value from
-            // GetNewF_ABOLIGNE rather than the article's setting.
-            fAboLigne.AL_FactPoids = (short)(fArticle.FacturationPoids ? 1 : 0);
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;
             fAboLigne.AL_Period = (short)aboLigneArticle.Periodicite;
             fAboLigne.AL_Debut = aboLigneArticle.DateDebutFacturation;
@@ -353,10 +352,9 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var categorieTarif = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
-            // The unit price fed to the calculation depends on the header's price category: TTC
-            // price when the category is TTC, HT price otherwise, including when no category is
-            // found.
-            var prixUnitaire = (categorieTarif != null && categorieTarif.EstPrixTTC) ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
+            // The unit price fed to the calculation depends on the line's HT/TTC mode: TTC price
+            // for a TTC line, HT price otherwise.
+            var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var domaineDocument = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
             var taxeDatas = GetTaxeDatas(fAboLigne);
@@ -389,11 +387,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
         void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, _100CV6Dal.Dto.F_ABOLIGNE fAboLigneDest, _100CV6Dal.Dto.F_ABOLIGNE fAboLigneOld)
         {
-            Devise devise = null;
-            decimal coursDevise = 1;
+            // Currency and rate are read from the header, as on the insert path.
+            var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            var devise = GetDevise(abonnementEntete.IdDevise);
+            decimal coursDevise = devise != null ? abonnementEntete.CoursDevise : 0;
+            if (coursDevise == 0)
+            {
+                coursDevise = 1;
+            }
             // The price basis (HT or TTC) comes from the stored line, not from the business
-            // object, so an update cannot switch a line between HT and TTC. Currency is left null
-            // with a rate of 1 here, unlike the insert path, which reads both from the header.
+            // object, so an update cannot switch a line between HT and TTC.
             var typeLigneTTC = fAboLigneOld.AL_TTC == 1;
             var prixUnitaire = typeLigneTTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
