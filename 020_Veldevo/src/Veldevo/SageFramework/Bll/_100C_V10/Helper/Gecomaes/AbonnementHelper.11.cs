@@ -244,13 +244,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Insert currency handling: with no currency found the rate is forced to 1, and a
             // stored rate of zero also becomes 1, so amounts are never divided or multiplied by
             // zero downstream.
+            // An unknown article throws here, before the amounts are computed with its
+            // weight-billing flag.
+            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            fAboLigne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
             MapMontantsInsert(aboLigneArticle, fAboLigne, devise, coursDevise);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
             // The line number is taken as the next one for the subscription at mapping time.
             fAboLigne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
-            // An unknown article throws here, after the amounts have already been computed.
-            var article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            fAboLigne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;
             fAboLigne.AL_Period = (short)aboLigneArticle.Periodicite;
             fAboLigne.AL_Debut = aboLigneArticle.DateDebutFacturation;
@@ -298,21 +299,21 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             CategorieTarifaire categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
-            decimal prixUnitaire = categorieTarifaire != null && categorieTarifaire.EstPrixTTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
+            decimal prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var domaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);
             var taxesDatas = GetTaxeDatas(fAboLigne);
             var remises = new Tuple<decimal?, short?>[] { new Tuple<decimal?, short?>(fAboLigne.AL_Remise01REM_Valeur, fAboLigne.AL_Remise01REM_Type), new Tuple<decimal?, short?>(fAboLigne.AL_Remise02REM_Valeur, fAboLigne.AL_Remise02REM_Type), new Tuple<decimal?, short?>(fAboLigne.AL_Remise03REM_Valeur, fAboLigne.AL_Remise03REM_Type) };
-            // The TTC/HT input price is chosen from the tariff category, while the TTC flag passed
-            // here comes from the line itself; both decide how the amounts are derived.
+            // The TTC/HT input price and the TTC flag passed here both come from the line itself.
             MontantHelper.MapMontants(prixUnitaire, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigne.AL_PoidsNet ?? 0, ArrondiHelper.Arrondis, abonnementLigneArticle.LigneTTC == TypePrix.TTC, domaine, taxesDatas, remises, devise, coursDevise, (d) => fAboLigne.AL_PrixUnitaire = d, (d) => fAboLigne.AL_PUTTC = d, (d) => fAboLigne.AL_MontantHT = d, (d) => fAboLigne.AL_MontantTTC = d, (d) => fAboLigne.AL_PUDevise = d, fAboLigne.AL_FactPoids == 1, false);
         }
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest, F_ABOLIGNE fAboLigneOld)
         {
-            // Update computes with no currency and a rate of 1, so currency amounts are not
-            // derived from the subscription header's rate here.
-            Devise devise = null;
-            decimal coursDevise = 1;
+            // Update computes with the subscription header's currency and rate, as insert does.
+            var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            var devise = GetDevise(abonnementEntete.IdDevise);
+            decimal coursDevise = devise != null ? abonnementEntete.CoursDevise : 0;
+            if (coursDevise == 0) coursDevise = 1;
             // On update, the TTC choice comes from the stored line's AL_TTC, not from the incoming
             // LigneTTC or the tariff category, so changing LigneTTC alone does not switch the
             // price basis.
