@@ -297,6 +297,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 coursDevise = 1;
             }
 
+            // An unknown article reference throws here, before the amounts are computed with its
+            // weight-billing flag.
+            Article article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
+            fAboligne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
+
             this.MapMontantsInsert(aboLigneArticle, fAboligne, devise, coursDevise);
 
             this.CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboligne);
@@ -305,10 +310,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // time. Whatever NumeroLigne the caller set is ignored.
             fAboligne.AL_Ligne = GetNextAlLigne(aboLigneArticle.IdAbonnement);
 
-            // An unknown article reference throws here, after the amounts have already been
-            // computed.
-            Article article = GetArticleThrowArgumentExceptionIfNull(aboLigneArticle.RefArticle);
-            fAboligne.AL_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
             fAboligne.AL_Reconduction = (short)aboLigneArticle.Reconduction;
             fAboligne.AL_Period = (short)aboLigneArticle.Periodicite;
             fAboligne.AL_Debut = aboLigneArticle.DateDebutFacturation;
@@ -358,10 +359,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             Decimal px;
             var abonnementEntete = this.GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var categorieTarifaire = this.GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
-            // On insert, the header's tariff category decides which price is the input. TTC
-            // categories start from PrixUnitaireTTC, and all others, including a missing category,
-            // start from PrixUnitaire.
-            if (categorieTarifaire != null && categorieTarifaire.EstPrixTTC)
+            // On insert, the line's HT/TTC mode decides which price is the input. TTC lines start
+            // from PrixUnitaireTTC, HT lines from PrixUnitaire.
+            if (abonnementLigneArticle.LigneTTC == TypePrix.TTC)
             {
                 px = abonnementLigneArticle.PrixUnitaireTTC;
             }
@@ -398,9 +398,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         private void MapMontantsUpdate(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigneDest, F_ABOLIGNE fAboLigneOld)
         {
-            // Amounts on update are recomputed with no currency and a rate of 1.
-            Decimal coursDevise = Decimal.One;
-            Devise devise = null;
+            // Amounts on update are recomputed with the header's currency and rate, as on insert.
+            var abonnementEntete = this.GetAbonnementEnteteThrowArgumentExceptionIfNull(fAboLigneOld.AB_No);
+            Devise devise = this.GetDevise(abonnementEntete.IdDevise);
+            Decimal coursDevise = (devise == null) ? 0 : abonnementEntete.CoursDevise;
+            if (coursDevise == 0)
+            {
+                coursDevise = 1;
+            }
 
             // On update, the price basis comes from the stored line's AL_TTC, not from the tariff
             // category. An existing line therefore keeps the mode it was created with.
