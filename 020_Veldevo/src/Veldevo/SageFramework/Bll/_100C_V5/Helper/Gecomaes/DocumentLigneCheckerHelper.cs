@@ -783,7 +783,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
-            CheckOrInitializePrixUnitaire(ligneArticle, document);
             CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
             CheckOrInitializeDesignation(ligneArticle, article.Intitule);
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
@@ -791,6 +790,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // looks up the packaging by its name.
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            CheckOrInitializePrixUnitaire(ligneArticle, document);
             // Lot and serial data is handled once the quantity is final, since its checks read it.
             CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weights are the article's unit weight times the quantity, so they need
