@@ -784,9 +784,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             CheckDeviseValide(ligneArticle, doc);
 
-            // Initialisation du prix Unitaire. (le PrixUnitaire utilisé pour cette méthode est le PrixUnitaireDevise si la devise est définie sur le document
-            CheckOrInitializePrixUnitaire(ligneArticle, doc);
-
             CheckOrInitializeRemises(ligneArticle, doc.TypeDocument, useSageProcess);
 
             CheckOrInitializeDesignation(ligneArticle, currArticle.Intitule);
@@ -802,6 +799,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             // multiplied by ligneArticle.Quantite. For example, a PoidsBrut of 0.5 and a Quantite
             // of 4 give 2.
             CheckOrInitializeQuantites(ligneArticle);
+
+            // Initialisation du prix Unitaire. (le PrixUnitaire utilisé pour cette méthode est le PrixUnitaireDevise si la devise est définie sur le document
+            CheckOrInitializePrixUnitaire(ligneArticle, doc);
 
             // Lot/serial data is checked once the quantities are final, since its checks read
             // them.
