@@ -921,8 +921,6 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             this.CheckOrInitializeDepot(ligneArticle, document);
 
             this.CheckDeviseValide(ligneArticle, document);
-            this.CheckOrInitializePrixUnitaire(ligneArticle, document);
-
             this.CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
 
             this.CheckOrInitializeDesignation(ligneArticle, article.Intitule);
@@ -932,6 +930,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             this.CheckOrInitializeConditionnement(ligneArticle, document, article);
 
             this.CheckOrInitializeQuantites(ligneArticle);
+
+            this.CheckOrInitializePrixUnitaire(ligneArticle, document);
 
             // Lot and serial data are checked once the quantity is converted from a packaging
             // quantity, so the serial quantity rule sees the final quantity.
