@@ -949,8 +949,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             this.CheckDeviseValide(ligneArticle, document);
 
-            this.CheckOrInitializePrixUnitaire(ligneArticle, document);
-
             this.CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
 
             this.CheckOrInitializeDesignation(ligneArticle, article.Intitule);
@@ -960,6 +958,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             this.CheckOrInitializeConditionnement(ligneArticle, document, article);
 
             this.CheckOrInitializeQuantites(ligneArticle);
+
+            this.CheckOrInitializePrixUnitaire(ligneArticle, document);
 
             // Lot/serial data is settled once quantities are reconciled. A serial article with
             // |Quantite| > 1 has its number cleared here, using the reconciled quantity.
