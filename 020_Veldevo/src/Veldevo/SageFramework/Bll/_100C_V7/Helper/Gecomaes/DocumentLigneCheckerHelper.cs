@@ -789,12 +789,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
-            CheckOrInitializePrixUnitaire(ligneArticle, document);
             CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
             CheckOrInitializeDesignation(ligneArticle, article.Intitule);
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            CheckOrInitializePrixUnitaire(ligneArticle, document);
             // Lot and serial data is handled once the quantity is final, since its checks read it.
             CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weights are computed from the final Quantite. For example, a unit gross
