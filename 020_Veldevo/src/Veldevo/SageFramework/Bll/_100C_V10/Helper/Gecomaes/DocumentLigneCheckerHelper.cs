@@ -775,7 +775,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// up.
 			this.CheckOrInitializeDepot(ligneArticle, document);
 			this.CheckDeviseValide(ligneArticle, document);
-			this.CheckOrInitializePrixUnitaire(ligneArticle, document);
 			this.CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
 			this.CheckOrInitializeDesignation(ligneArticle, article.Intitule);
 			this.CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
@@ -785,6 +784,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Quantities must be final before the weights are derived, e.g. a gross weight of 2.5
 			// per unit and a quantity of 4 give a default line gross weight of 10.
 			this.CheckOrInitializeQuantites(ligneArticle);
+			this.CheckOrInitializePrixUnitaire(ligneArticle, document);
 			// Lot and serial data is handled once the quantity is final, since its checks read it.
 			this.CheckOrInitializeDataLotSerie(ligneArticle);
 			this.CheckOrInitializePoidsBrut(ligneArticle, article.PoidsBrut * ligneArticle.Quantite);
