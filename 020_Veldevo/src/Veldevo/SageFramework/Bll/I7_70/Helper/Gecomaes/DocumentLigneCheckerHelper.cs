@@ -774,12 +774,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             CheckOrInitializeGammes(ligneArticle);
             CheckOrInitializeDepot(ligneArticle, document);
             CheckDeviseValide(ligneArticle, document);
-            CheckOrInitializePrixUnitaire(ligneArticle, document);
             CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
             CheckOrInitializeDesignation(ligneArticle, article.Intitule);
             CheckOrInitializeCollaborateur(ligneArticle, document.IdCollaborateur);
             CheckOrInitializeConditionnement(ligneArticle, document, article);
             CheckOrInitializeQuantites(ligneArticle);
+            CheckOrInitializePrixUnitaire(ligneArticle, document);
             // Lot and serial data is handled once the quantity is final, since its checks read it.
             CheckOrInitializeDataLotSerie(ligneArticle);
             // The default weight scales with the final quantity, for example an article weighing
