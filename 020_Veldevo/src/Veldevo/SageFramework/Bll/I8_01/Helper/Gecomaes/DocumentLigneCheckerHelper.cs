@@ -1008,10 +1008,6 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             CheckOrInitializeDepot(ligneArticle, document);
 
             CheckDeviseValide(ligneArticle, document);
-            // Price follows the currency check so a supplier or customer price in another currency
-            // is refused before any price is derived from it.
-            CheckOrInitializePrixUnitaire(ligneArticle, document);
-
             CheckOrInitializeRemises(ligneArticle, document.TypeDocument, useSageProcess);
 
             CheckOrInitializeDesignation(ligneArticle, article.Intitule);
@@ -1023,6 +1019,10 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Must run after CheckOrInitializeConditionnement: the vente branch matches
             // ligneArticle.Conditionnement against the article's conditionnements by name.
             CheckOrInitializeQuantites(ligneArticle);
+
+            // Price follows the currency check so a supplier or customer price in another currency
+            // is refused before any price is derived from it.
+            CheckOrInitializePrixUnitaire(ligneArticle, document);
 
             // Lot/serial data is checked again now that Quantite may have been derived.
             CheckOrInitializeDataLotSerie(ligneArticle);
