@@ -225,13 +225,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
 
             var caracteristiquesModifiees = new List<string>();
             
-            // Bank, branch, account and key are compared ignoring case, with ToUpperInvariant
-            // called directly. These four fields must therefore be non-null in both rows. Any
-            // difference among them produces a single "Compte ..." entry.
-            if (oldFebanque.EB_Banque.ToUpperInvariant() != newFebanque.EB_Banque.ToUpperInvariant()
-                || oldFebanque.EB_Guichet.ToUpperInvariant() != newFebanque.EB_Guichet.ToUpperInvariant()
-                || oldFebanque.EB_Compte.ToUpperInvariant() != newFebanque.EB_Compte.ToUpperInvariant()
-                || oldFebanque.EB_Cle.ToUpperInvariant() != newFebanque.EB_Cle.ToUpperInvariant())
+            // Bank, branch, account and key are compared ignoring case, null-conditionally like
+            // BIC and IBAN below. Any difference among them produces a single "Compte ..." entry.
+            if (oldFebanque.EB_Banque?.ToUpperInvariant() != newFebanque.EB_Banque?.ToUpperInvariant()
+                || oldFebanque.EB_Guichet?.ToUpperInvariant() != newFebanque.EB_Guichet?.ToUpperInvariant()
+                || oldFebanque.EB_Compte?.ToUpperInvariant() != newFebanque.EB_Compte?.ToUpperInvariant()
+                || oldFebanque.EB_Cle?.ToUpperInvariant() != newFebanque.EB_Cle?.ToUpperInvariant())
             {
                 // The description records the old values, so the audit log shows what was
                 // replaced. For example, bank 30002, branch 00550, account 123, key 45 gives
