@@ -257,7 +257,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 // A null category index is looked up as 0; if no category exists for it the update
                 // is refused with an exception.
-                CategorieComptable categorieComptable = this.Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
+                CategorieComptable categorieComptable = abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur
+                    ? this.Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(oldAboEntete.N_CatCompta.GetValueOrDefault())
+                    : this.Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
                 if (categorieComptable == null)
                 {
                     throw new Exception(string.Format("La catégorie comptable d'indice {0} n'existe pas !", oldAboEntete.N_CatCompta));
