@@ -290,12 +290,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
 
 
-            // The old category is resolved by its sales index and must exist, or an exception is
-            // thrown. The category text is only added for customer and supplier subscriptions, so
-            // an internal subscription adds no entry here.
+            // The old category is resolved by its purchase index for a supplier subscription, by
+            // its sales index otherwise, and must exist, or an exception is thrown. The category
+            // text is only added for customer and supplier subscriptions, so an internal
+            // subscription adds no entry here.
             if (oldAboEntete.N_CatCompta != fAboEntete.N_CatCompta)
             {
-                var cat = Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
+                var cat = abonnement.AbonnementTypeTiers == AbonnementTypeTiers.Fournisseur
+                    ? Manager.Gecomaes.CategorieComptableManager.GetByIndiceAchat(oldAboEntete.N_CatCompta.GetValueOrDefault())
+                    : Manager.Gecomaes.CategorieComptableManager.GetByIndiceVente(oldAboEntete.N_CatCompta.GetValueOrDefault());
                 if (cat == null) { throw new Exception($"La catégorie comptable d'indice {oldAboEntete.N_CatCompta} n'existe pas !"); }
                 switch (abonnement.AbonnementTypeTiers)
                 {
