@@ -1121,7 +1121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT.GetValueOrDefault();
+                                    fDocLigne.DL_PrixRU = prixUnitaireCalcule;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = -prixUnitaireCalcule;
