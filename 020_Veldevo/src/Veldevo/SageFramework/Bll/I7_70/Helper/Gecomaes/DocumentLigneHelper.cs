@@ -1139,7 +1139,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             switch (article.TypeSuiviStock)
                             {
                                 case TypeSuiviStock.CMUP:
-                                    fDocLigne.DL_PrixRU = fDocLigne.DL_MontantHT ?? 0;
+                                    fDocLigne.DL_PrixRU = prixUnitaire;
                                     break;
                                 case TypeSuiviStock.Aucun:
                                     fDocLigne.DL_PrixRU = -prixUnitaire;
