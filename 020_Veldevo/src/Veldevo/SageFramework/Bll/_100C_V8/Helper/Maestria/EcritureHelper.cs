@@ -339,11 +339,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
 
             CheckCloturePeriodes(pieceComptableList);
 
-            CheckEquilibre(pieceComptableList);
-
-            // Runs after the balance check: amounts derived from currency amounts here are not
-            // part of CheckEquilibre's totals, because that check saw them as 0.
+            // Runs before the balance check, so amounts derived from currency amounts here are
+            // part of CheckEquilibre's totals.
             CheckOrInitialize(pieceComptableList, tiersList);
+
+            CheckEquilibre(pieceComptableList);
 
             // Runs last because CheckOrInitialize may fill the general account from the third
             // party's collective account.
@@ -712,7 +712,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Maestria
             Periode exercice = Manager.CommonManager.DossierManager.GetExerciceByDate(ecriture.DateEcriture);
             var repo = GetNewGenericRepository();
             var query = @"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     " + Context.SchemaPrefix + @"F_ECRITUREC
 WHERE 
@@ -722,6 +722,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
             var lettre = (string)repo.ExecuteScalar(query, new List<SqlParameter>()
             {
@@ -863,8 +864,8 @@ ORDER BY
             {
                 decimal totalDebit = pieceComptable.Where(o => o.Sens == SensEcriture.Debit).Sum(o => o.Montant);
                 decimal totalCredit = pieceComptable.Where(o => o.Sens == SensEcriture.Credit).Sum(o => o.Montant);
-                // Debits and credits are summed per voucher, not per journal. A zero-amount
-                // currency line still counts as 0 at this stage.
+                // Debits and credits are summed per voucher, not per journal. A currency line
+                // already carries its derived local amount at this stage.
                 if (totalDebit != totalCredit)
                 {
                     Ecriture first = pieceComptable.First();
