@@ -729,7 +729,7 @@ ORDER BY
                 new SqlParameter("@DEBUT", exercice.Debut),
                 new SqlParameter("@FIN", exercice.Fin),
                 new SqlParameter("@COMPTE", ecriture.CompteGeneral.TrimIgnoreNull()),
-                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull())
+                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
             });
 
             // If no lettered entry exists in the fiscal year, lettering starts at "A". Otherwise
