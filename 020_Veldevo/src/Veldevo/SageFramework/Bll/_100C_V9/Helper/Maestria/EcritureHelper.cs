@@ -227,11 +227,11 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
             //Clotures
             CheckCloturePeriodes(pieceComptableList);
 
-            //Equilibre
-            CheckEquilibre(pieceComptableList);
-
             //Vérification des valeurs + initialisation éventuelle des propriétés manquantes
             CheckOrInitialize(pieceComptableList, validTiersCollection);
+
+            //Equilibre
+            CheckEquilibre(pieceComptableList);
 
             //Contrôle du compte si saisie de compte tiers requis
             CheckCompteTiersRequis(pieceComptableList);
@@ -628,9 +628,10 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Maestria
 
             var genericRepo = GetNewGenericRepository();
             // Takes the highest non-empty letter already used in the fiscal year for this general
-            // account and third party. Letters are ordered descending as text.
+            // account and third party. Letters are ordered by length, then as text, both
+            // descending.
             string sql = $@"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     {Context.SchemaPrefix}F_ECRITUREC
 WHERE 
@@ -640,7 +641,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
-    ISNULL(EC_Lettrage,'') DESC";
+    LEN(ISNULL(EC_Lettrage,'')) DESC, ISNULL(EC_Lettrage,'') DESC";
 
             string lettre = (string)genericRepo.ExecuteScalar(
                 sql,
@@ -649,7 +650,7 @@ ORDER BY
                     new SqlParameter("@DEBUT", exercice.Debut),
                     new SqlParameter("@FIN", exercice.Fin),
                     new SqlParameter("@COMPTE", ecriture.CompteGeneral.TrimIgnoreNull()),
-                    new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull())
+                    new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
                 });
 
             // When no lettered entry matches, lettering starts at "A". Otherwise the highest
