@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         DescriptionId = this.GetTrackingDescriptionId(oldFDocEntete, (TrackingHelper) null),
         DescriptionValeur = string.Join(" - ", (IEnumerable<string>) source),
         GuidUtilisateur = guidUtilisateur,
-        ItemId = oldFDocEntete.cbMarq,
+        ItemId = fDocEntete.cbMarq,
         NomTable = "F_DOCENTETE",
         TypeOperation = (byte) 2
       } : (TrackingInfo) null;
