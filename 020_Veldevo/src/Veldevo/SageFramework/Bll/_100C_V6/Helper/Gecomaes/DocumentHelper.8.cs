@@ -315,7 +315,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 DescriptionId = GetTrackingDescriptionId(oldFDocEntete),
                 DescriptionValeur = string.Join(" - ", descriptionValeurs),
                 GuidUtilisateur = guidUtilisateur,
-                ItemId = oldFDocEntete.cbMarq,
+                ItemId = fDocEntete.cbMarq,
                 NomTable = "F_DOCENTETE",
                 TypeOperation = 2
             };
