@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					DescriptionId = this.GetTrackingDescriptionId(oldFDocEntete, null),
 					DescriptionValeur = string.Join(" - ", messages),
 					GuidUtilisateur = guidUtilisateur,
-					ItemId = oldFDocEntete.cbMarq,
+					ItemId = fDocEntete.cbMarq,
 					NomTable = "F_DOCENTETE",
 					TypeOperation = (short)TypeOperation.Modification
 				};
