@@ -296,7 +296,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
-            fDocLigneCompose.DL_Remise01REM_Valeur = -((fDocLigneCompose.DL_MontantHT) + (fDocLigneCompose.DL_PrixUnitaire));
+            fDocLigneCompose.DL_Remise01REM_Valeur = -((fDocLigneCompose.DL_MontantHT) - (fDocLigneCompose.DL_PrixUnitaire));
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
 
