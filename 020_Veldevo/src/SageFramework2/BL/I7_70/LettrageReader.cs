@@ -46,7 +46,7 @@ ORDER BY
                 new SqlParameter("@DEBUT", periode.Debut),
                 new SqlParameter("@FIN", periode.Fin),
                 new SqlParameter("@COMPTE", compteGeneral.TrimIgnoreNull()),
-                new SqlParameter("@TIERS", numeroTiers.TrimIgnoreNull()),
+                new SqlParameter("@TIERS", numeroTiers.TrimIgnoreNull() ?? string.Empty),
             });
 
             // When no lettered entry matches, numbering starts at "A".
