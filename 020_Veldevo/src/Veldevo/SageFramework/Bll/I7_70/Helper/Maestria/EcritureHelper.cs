@@ -234,13 +234,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria {
 
             CheckCloturePeriodes(pieceComptableList);
 
-            // Equilibre
-
-            CheckEquilibre(pieceComptableList);
-
             // This runs after the existence checks, so the collective accounts it fills in come
             // only from third parties that exist.
             CheckOrInitialize(pieceComptableList, tiersValidCollection);
+
+            // Equilibre, after CheckOrInitialize has derived the amounts of currency entries
+
+            CheckEquilibre(pieceComptableList);
 
             // This runs last, once CheckOrInitialize has filled in general accounts from third
             // parties.
@@ -600,7 +600,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria {
             IGenericRepository genericRepository = GetNewGenericRepository();
 
             string query = $@"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     {Context.SchemaPrefix}F_ECRITUREC
 WHERE 
@@ -610,13 +610,14 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
 
             string sLettre = (string)genericRepository.ExecuteScalar(query, new List<SqlParameter>() {
                 new SqlParameter("@DEBUT", exercice.Debut),
                 new SqlParameter("@FIN", exercice.Fin),
                 new SqlParameter("@COMPTE", ecriture.CompteGeneral.TrimIgnoreNull()),
-                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull())
+                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
             });
 
             // When no letter exists yet, numbering starts at "A". Otherwise the highest letter is
