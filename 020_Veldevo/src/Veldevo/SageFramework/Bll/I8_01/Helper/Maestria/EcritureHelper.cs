@@ -254,13 +254,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             CheckJournalEnCoursUtilisation(pieceComptableList);
             CheckCloturePeriodes(pieceComptableList);
 
-            // Balance is checked before CheckOrInitialize. A Montant still at zero because only
-            // MontantDevise was given does not count in this sum.
-            CheckEquilibre(pieceComptableList);
-
             // This step fills in missing Montant, CompteGeneral, entry date and due date, and
             // truncates text fields to column lengths.
             CheckOrInitialize(pieceComptableList, tiersValidCollection);
+
+            // Balance is checked after CheckOrInitialize, so a Montant derived from MontantDevise
+            // counts in this sum.
+            CheckEquilibre(pieceComptableList);
 
             // Runs last because CheckOrInitialize can change CompteGeneral and turn empty
             // third-party numbers into null.
@@ -672,7 +672,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             var ex = Manager.CommonManager.DossierManager.GetExerciceByDate(ecriture.DateEcriture);
             var repository = GetNewGenericRepository();
             var query = $@"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     {Context.SchemaPrefix}F_ECRITUREC
 WHERE 
@@ -682,16 +682,17 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
-            // DISTINCT TOP 1 with a descending order returns the greatest letter in SQL string
-            // order. The account and third-party values are passed to LIKE, so wildcard characters
+            // TOP 1 ordered by length, then text, both descending, returns the greatest letter.
+            // The account and third-party values are passed to LIKE, so wildcard characters
             // in them act as patterns.
             var strResult = (string)repository.ExecuteScalar(query, new List<SqlParameter>
             {
                 new SqlParameter("@DEBUT", ex.Debut),
                 new SqlParameter("@FIN", ex.Fin),
                 new SqlParameter("@COMPTE", ecriture.CompteGeneral.TrimIgnoreNull()),
-                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull())
+                new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
             });
             if (string.IsNullOrEmpty(strResult))
             {
