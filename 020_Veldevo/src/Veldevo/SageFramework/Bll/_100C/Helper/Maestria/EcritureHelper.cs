@@ -228,9 +228,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
 
             CheckCloturePeriodes(pieceComptableList);
 
-            CheckEquilibre(pieceComptableList);
-
             CheckOrInitialize(pieceComptableList, tiersValidList);
+
+            CheckEquilibre(pieceComptableList);
             CheckCompteTiersRequis(pieceComptableList);
         }
 
@@ -651,7 +651,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
 
             IGenericRepository repository = GetNewGenericRepository();
             var query = @"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     " + Context.SchemaPrefix + @"F_ECRITUREC
 WHERE 
@@ -661,6 +661,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
 
             var werewolf = (string)repository.ExecuteScalar(query
@@ -669,7 +670,7 @@ ORDER BY
                 new SqlParameter { ParameterName = "@DEBUT", Value = periode.Debut },
                 new SqlParameter { ParameterName = "@FIN", Value = periode.Fin },
                 new SqlParameter { ParameterName = "@COMPTE", Value = ecriture.CompteGeneral.TrimIgnoreNull() },
-                new SqlParameter { ParameterName = "@TIERS", Value = ecriture.NumeroTiers.TrimIgnoreNull() }
+                new SqlParameter { ParameterName = "@TIERS", Value = ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty }
             });
 
             // No matched entry in the year means no previous letter, so numbering starts at "A".
