@@ -263,11 +263,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             // Check clôture
             this.CheckCloturePeriodes(pieceComptableList);
 
-            // Check équilibre
-            this.CheckEquilibre(pieceComptableList);
-
             // Check or Initialize
             this.CheckOrInitialize(pieceComptableList, tiersValidCollection);
+
+            // Check équilibre
+            this.CheckEquilibre(pieceComptableList);
 
             // compte tiers
             this.CheckCompteTiersRequis(pieceComptableList);
@@ -646,11 +646,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             IGenericRepository repository = this.GetNewGenericRepository();
 
             // Takes the highest letter already used on the same account and third party within the
-            // fiscal year of the entry; descending text order decides which is highest. The
+            // fiscal year of the entry; the longest, then the last in text order, is highest. The
             // account and third party values go to LIKE, so any wildcard characters in them also
             // act as wildcards.
             string sql = @"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     " + Context.SchemaPrefix + @"F_ECRITUREC
 WHERE 
@@ -660,6 +660,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
             string lettreMax = (string)repository.ExecuteScalar(sql,
                 new List<SqlParameter>()
@@ -667,7 +668,7 @@ ORDER BY
                     new SqlParameter("@DEBUT", exercice.Debut),
                     new SqlParameter("@FIN", exercice.Fin),
                     new SqlParameter("@COMPTE", StringExtension.TrimIgnoreNull(ecriture.CompteGeneral)),
-                    new SqlParameter("@TIERS", StringExtension.TrimIgnoreNull(ecriture.NumeroTiers))
+                    new SqlParameter("@TIERS", StringExtension.TrimIgnoreNull(ecriture.NumeroTiers) ?? string.Empty)
                 });
             // With no letter yet in the year, lettering starts at "A".
             if (string.IsNullOrEmpty(lettreMax))
