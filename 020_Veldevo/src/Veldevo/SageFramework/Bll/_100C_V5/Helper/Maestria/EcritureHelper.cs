@@ -304,13 +304,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             // Vérification de la clôture des périodes
             CheckCloturePeriodes(pieceComptableList);
 
-            // Vérification de l'équilibre            
-            CheckEquilibre(pieceComptableList);
-
             // Vérification des montants : 
             // 1, si dévise avec montant devise, alors caluls les autres montants
             // 2, si ! devise alors montant devise = montant
             CheckOrInitialize(pieceComptableList, tiersValidCollection);
+
+            // Vérification de l'équilibre            
+            CheckEquilibre(pieceComptableList);
 
             // Vérification d'au moins un tiers si compte général demande tiers
             CheckCompteTiersRequis(pieceComptableList);
@@ -715,10 +715,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
             IGenericRepository repository = GetNewGenericRepository();
 
             // This finds the highest matching letter already used for this account and third party
-            // inside the fiscal year of the entry. The letters are compared as text in descending
-            // order, and the entry date is rebuilt as JM_Date + EC_Jour - 1.
+            // inside the fiscal year of the entry. The letters are compared by length, then as text,
+            // in descending order, and the entry date is rebuilt as JM_Date + EC_Jour - 1.
             string sql = @"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     " + Context.SchemaPrefix + @"F_ECRITUREC
 WHERE 
@@ -728,6 +728,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
             // The account and third-party number are passed to LIKE, so any wildcard characters in
             // them act as patterns. A null third party becomes an empty pattern, which only
@@ -737,7 +738,7 @@ ORDER BY
                 new SqlParameter("@DEBUT",periode.Debut),
                 new SqlParameter("@FIN",periode.Fin),
                 new SqlParameter("@COMPTE",ecriture.CompteGeneral.TrimIgnoreNull()),
-                new SqlParameter("@TIERS",ecriture.NumeroTiers.TrimIgnoreNull())
+                new SqlParameter("@TIERS",ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
             });
 
             // When no letter has been used yet in the fiscal year, matching starts at "A".
