@@ -84,5 +84,19 @@ namespace VeltaTra.Core.Tests
             Assert.Single(Directory.GetFiles(_folder, "Configuration_backup_*.zip"));
             Assert.Equal("secret", service.GetListConfigSage().Single().Password);
         }
+
+        [Fact]
+        public void SavingTheSameConfigSageTwiceReadsBackPlain()
+        {
+            var service = new ConfigurationService();
+            var config = new ConfigSage { Title = "Démo", DbServerName = "127.0.0.1", Password = "secret", IsActive = true };
+
+            service.SaveConfigSage(null, config);
+            service.SaveConfigSage(config.Title, config);
+
+            Assert.Equal("secret", config.Password);
+            Assert.Equal("secret", service.GetConfigSageByTitle("Démo").Password);
+            Assert.Equal("127.0.0.1", service.GetConfigSageByTitle("Démo").DbServerName);
+        }
     }
 }
