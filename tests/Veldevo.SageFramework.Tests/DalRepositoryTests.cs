@@ -131,6 +131,9 @@ namespace Veldevo.SageFramework.Tests
 
             Assert.True(all.Count >= 4);
             Assert.Equal(all.Skip(2).Take(2).Select(o => o.cbMarq), page.Select(o => o.cbMarq));
+            // an empty order list reads the rows unordered
+            var rows = new GenericRepository(new SageContext(Config)).GetData("SELECT AR_Ref FROM F_ARTICLE", (Criteria)null, new List<Order>());
+            Assert.Equal(all.Count, rows.Rows.Count);
         }
     }
 }
