@@ -338,11 +338,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			// Vérifie si les périodes des écriture ne sont pas clôturés au niveau du journal
 			CheckCloturePeriodes(pieceComptableList);
 
-			// Vérifie si les pièces sont équilibrées entre elles
-			CheckEquilibre(pieceComptableList);
-
 			// Vérification ou initialisation des informations restantes
 			CheckOrInitialize(pieceComptableList, tiersCollection);
+
+			// Vérifie si les pièces sont équilibrées entre elles
+			CheckEquilibre(pieceComptableList);
 
 			// This runs after CheckOrInitialize, so an account filled in from the third party's
 			// collective account is also checked here.
@@ -2499,7 +2499,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Maestria
 			// The highest letter already used on the same account and third party within the
 			// entry's fiscal year is the base for the next one.
 			string query = @"
-SELECT DISTINCT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
+SELECT TOP 1 ISNULL(EC_Lettrage,'') AS LETTRE
 FROM 
     " + Context.SchemaPrefix + @"F_ECRITUREC
 WHERE 
@@ -2509,6 +2509,7 @@ WHERE
     AND CG_Num LIKE @COMPTE
     AND ISNULL(CT_Num,'') LIKE @TIERS
 ORDER BY 
+    LEN(ISNULL(EC_Lettrage,'')) DESC,
     ISNULL(EC_Lettrage,'') DESC";
 
 			string lastLettre = (string)genericRepo.ExecuteScalar(query, new List<SqlParameter>()
@@ -2516,7 +2517,7 @@ ORDER BY
 				new SqlParameter("@DEBUT", exercice.Debut),
 				new SqlParameter("@FIN", exercice.Fin),
 				new SqlParameter("@COMPTE", ecriture.CompteGeneral.TrimIgnoreNull()),
-				new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull())
+				new SqlParameter("@TIERS", ecriture.NumeroTiers.TrimIgnoreNull() ?? string.Empty)
 			});
 
 			if (string.IsNullOrEmpty(lastLettre))
