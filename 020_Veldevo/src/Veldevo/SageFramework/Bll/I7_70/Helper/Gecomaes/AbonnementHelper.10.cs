@@ -358,7 +358,6 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             Decimal px;
             var abonnementEntete = this.GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-            var categorieTarifaire = this.GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
             // On insert, the line's HT/TTC mode decides which price is the input. TTC lines start
             // from PrixUnitaireTTC, HT lines from PrixUnitaire.
             if (abonnementLigneArticle.LigneTTC == TypePrix.TTC)

@@ -277,7 +277,6 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             Devise devise, decimal coursDevise)
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-            var categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
             var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC
                 ? abonnementLigneArticle.PrixUnitaireTTC
                 : abonnementLigneArticle.PrixUnitaire;

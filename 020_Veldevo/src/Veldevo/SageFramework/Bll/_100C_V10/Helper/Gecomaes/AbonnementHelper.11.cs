@@ -298,7 +298,6 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         private void MapMontantsInsert(AbonnementLigneArticle abonnementLigneArticle, F_ABOLIGNE fAboLigne, Devise devise, decimal coursDevise)
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-            CategorieTarifaire categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
             decimal prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
             var abonnement = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
             var domaine = GetDomaineFromAbonnementTypeTiers(abonnement.AbonnementTypeTiers);

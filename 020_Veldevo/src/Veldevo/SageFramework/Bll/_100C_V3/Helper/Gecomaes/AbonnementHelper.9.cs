@@ -284,7 +284,6 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             var aboEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
 
-            var categorieTarifaire = GetCategorieTarifaire(aboEntete.IdCategorieTarifaire);
             // On insert, the line's HT/TTC mode decides the price basis: a TTC line uses
             // PrixUnitaireTTC, an HT line PrixUnitaire.
             var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;

@@ -374,7 +374,6 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             decimal coursDevise)
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-            var categorieTarifaire = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
 
             // The unit price given to the calculation depends on the line's HT/TTC mode. A TTC
             // line uses `PrixUnitaireTTC`; an HT line uses `PrixUnitaire`.

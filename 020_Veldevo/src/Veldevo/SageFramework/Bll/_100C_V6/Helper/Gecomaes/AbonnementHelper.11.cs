@@ -351,7 +351,6 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         void MapMontantsInsert(AbonnementLigneArticle abonnementLigneArticle, _100CV6Dal.Dto.F_ABOLIGNE fAboLigne, DataModel.Devise devise, decimal coursDevise)
         {
             var abonnementEntete = GetAbonnementEnteteThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-            var categorieTarif = GetCategorieTarifaire(abonnementEntete.IdCategorieTarifaire);
             // The unit price fed to the calculation depends on the line's HT/TTC mode: TTC price
             // for a TTC line, HT price otherwise.
             var prixUnitaire = abonnementLigneArticle.LigneTTC == TypePrix.TTC ? abonnementLigneArticle.PrixUnitaireTTC : abonnementLigneArticle.PrixUnitaire;
