@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Classe des types de DureeDelaiPreavis
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Jours <- Aucun, Days, Jour, SansPreavis, aucun
     public enum AbonnementDureeDelaiPreavis
     {

@@ -3,11 +3,11 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of subscription document, from proposal to termination and template.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Modele <- MODELE
     // 44 other names (76 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Abonnement <- Contrat, Meta, ModeleFacturation, Periodique (in
     //     _100C_V6/Helper/Gecomaes/AbonnementHelper.5.cs), VENTE
     // Modele <- AbonnementDirect, AbonnementModele, AbonnementPDV, AbonnementType_Diver, Articles, Blanc, Client,
@@ -17,8 +17,8 @@ namespace Veldevo.SageFramework.DataModel
     //     PeriodiqueNonSallarie, ProformaAchat, Referentiel, Rien_A_Facture, SpotHorsFacturation, TRANSFERT,
     //     TiersAvecPrixStock, Type4, Typologie
     // Resiliation <- AbonnementContrat, AbonnementFacturation, REGULARISATION, Resilie
-    // Issue 9/10: Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.7), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.9)
-    // Issue 32, Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.3: Abonnement <- VENTE (also in the message)
+    // Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.7), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.9)
+    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.3: Abonnement <- VENTE (also in the message)
     public enum AbonnementType
     {
         Proposition = 0,

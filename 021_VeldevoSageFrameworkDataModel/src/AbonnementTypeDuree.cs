@@ -3,15 +3,15 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Unit of subscription duration; the civil units follow calendar boundaries.
     /// </summary>
-    // Names the framework code used for these members (issue 9): every file now uses the defined member on the left.
+    // Names the framework code used for these members: every file now uses the defined member on the left.
     // Jours <- Jour, Days, TypeJour; Semaine <- Weeks, TypeSemaine; Mois <- Months, TypeMois, DureeMois
     // Annee <- Years, TypeAnnee, DureeAnnee; MoisCivil <- MoisCalendaire, TypeMoisPlein
     // AnneeCivile <- AnneeCivil, AnneeCalendaire
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // AnneeCivile <- DureeAnnee, EndOfYear, FinAnnee, TypeAnneePleineMilieu
     // MoisCivil <- DureeMois, FinMois
-    // Issue 32, Bll/_100C_V5/Helper/Gecomaes/AbonnementHelper.3: MoisCivil <- EndOfMonth (CalculDateFin)
+    // Bll/_100C_V5/Helper/Gecomaes/AbonnementHelper.3: MoisCivil <- EndOfMonth (CalculDateFin)
     public enum AbonnementTypeDuree
     {
         Jours = 0,

@@ -3,13 +3,13 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Period unit for subscriptions; same values as AbonnementTypeDuree, kept in step.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Annee <- ANNEE
     // Mois <- MOIS
     // Semaine <- SEMAINE
     // 34 other names (54 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Annee <- AnnuelleGlissante, Bianuelle, Semestrielle
     // AnneeCivile <- ANNUELLE, AnneeCalendaire, AnnuelFinAnnee, Annuelle, FinAnnee, TypeAnneePleine, Yearly
     // Jours <- AnniversaireDate, Days, JOUR, Jour, Journalier, Journaliere, NombreDeJour, Ponctuelle,
@@ -17,7 +17,7 @@ namespace Veldevo.SageFramework.DataModel
     // Mois <- Bimensuelle, Trimestrielle
     // MoisCivil <- FinMois, MENSUELLE, MensuelFinMois, Mensuelle, MoisCalendaire, Monthly, TypeMoisPlein
     // Semaine <- Hebdomadaire
-    // Issue 32, Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.5: Jours <- JOURNALIERE; Semaine <- HEBDOMADAIRE; Mois <-
+    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.5: Jours <- JOURNALIERE; Semaine <- HEBDOMADAIRE; Mois <-
     //     MENSUELLE; Annee <- ANNUELLE; MoisCivil <- MENSUELLETOUTENTIER; AnneeCivile <- ANNUELLETOUTENTIERE
     public enum AbonnementTypePeriodicite
     {

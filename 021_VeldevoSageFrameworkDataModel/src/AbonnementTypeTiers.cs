@@ -3,13 +3,13 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Party type a subscription belongs to: customer, supplier or internal.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Client <- CLIENT
     // Fournisseur <- FOURNISSEUR
     // Interne <- INTERNE
     // 45 other names (116 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Client <- AbonnementTypeTiers_Client, Tarif, TiersAbonnementProcess, TiersClient, Vente
     // Fournisseur <- AbonnementTypeTiers_Fournisseur, Achat, Collaborateur, Prospect (in
     //     _100C/Helper/Gecomaes/AbonnementHelper.11.cs), TiersAbonnement, TiersFournisseur
@@ -18,8 +18,8 @@ namespace Veldevo.SageFramework.DataModel
     //     FournisseurRefCli, Internal, Internet, MarcheOuvert, Mixte, ModeleInterne, None, PROSPECT, Prospect,
     //     ProspectClient, SansTiers, TIERS, TRANSFERT, TiersAbonnementFicheInverse, TiersClientProspect,
     //     TiersLibre, Transaction, UtilisateurInterne, VenteCaisse
-    // Issue 32, Bll/_100C_V3/Helper/Gecomaes: Interne <- AcquitFacture (AbonnementHelper.5), AutreTiers (AbonnementHelper.7)
-    // Issue 32, Bll/_100C_V5/Helper/Gecomaes: Interne <- Inconnu (AbonnementHelper+Private, cost price and CMUP, as the
+    // Bll/_100C_V3/Helper/Gecomaes: Interne <- AcquitFacture (AbonnementHelper.5), AutreTiers (AbonnementHelper.7)
+    // Bll/_100C_V5/Helper/Gecomaes: Interne <- Inconnu (AbonnementHelper+Private, cost price and CMUP, as the
     //     _100C_V6/I7_70/_100C_V3 twins), ModeleInterne (AbonnementHelper, message argument)
     public enum AbonnementTypeTiers
     {

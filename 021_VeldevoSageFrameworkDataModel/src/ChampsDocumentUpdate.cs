@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Document header fields that an update may change; values name one field each.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Affaire <- AffaireCodeAnalytique, AffaireNumero, Analytique, Area, CA_Num, SectionAnalytique
     // DateLivraison <- DateLivraisonDocument, DeliveryDate, LivraisonLe
     // Depot <- DO_DEPOT, Deposit, DepotCode
@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.DataModel
     // Reference <- Etat, Intitule, Libelle, ReferenceDocument
     // Representant <- CodeRepresentant, RepresentantAffaire, RepresentantCode, RepresentantLigne, Representative
     // Statut <- QuoteStatut, StatutDevis, StatutDocument, StatutMotifDevis
-    // Issue 32, in I7_70/Helper/Gecomaes/DocumentHelper.3 (CheckChampsValuesConsistency, as the I8_01/_100C twins): Statut <-
+    // In I7_70/Helper/Gecomaes/DocumentHelper.3 (CheckChampsValuesConsistency, as the I8_01/_100C twins): Statut <-
     //     MotifDevis; Affaire <- CategorieCompta; Expedition <- ModeExpedition; Reference <- Affaire (the first name of the
     //     unchecked group); Entete1..4 <- CodeImputation, CodeAffectation, MotifReliquat, MotifCloturation
     public enum ChampsDocumentUpdate

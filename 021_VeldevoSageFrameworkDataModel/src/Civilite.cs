@@ -3,8 +3,8 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Courtesy title of a contact person.
     /// </summary>
-    // Also pointed at these members by the OM mappers of 015/017 (issue 11): M <- MONSIEUR; Mme <- MADAME
-    // Issue 39, 017_TorveVia/src/CiviliteMapper: INCONNUE (CtCiviliteInconnu, 3) stays dropped, no member at 3
+    // Also pointed at these members by the OM mappers of 015/017: M <- MONSIEUR; Mme <- MADAME
+    // 017_TorveVia/src/CiviliteMapper: INCONNUE (CtCiviliteInconnu, 3) stays dropped, no member at 3
     public enum Civilite
     {
         M = 0,

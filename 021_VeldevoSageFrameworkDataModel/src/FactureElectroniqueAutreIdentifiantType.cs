@@ -3,8 +3,8 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of alternative identifier used when the party has no national one.
     /// </summary>
-    // Also pointed at these members by the OM mappers of 015/017 (issue 11): Aucun <- NonDefini
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Also pointed at these members by the OM mappers of 015/017: Aucun <- NonDefini
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- Inconnu
     // Autre <- MatriculeFiscal
     // HorsUnionEuropeenne <- GLN

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Which of service code and commitment reference must be present before sending.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- Inconnu
     public enum FactureElectroniqueControleEmission
     {

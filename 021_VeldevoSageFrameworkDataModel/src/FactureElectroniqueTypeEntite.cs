@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How the e-invoicing party is listed in the directory.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // NonReferenceAnnuaire <- Inconnu
     // Publique <- PublicNonField
     public enum FactureElectroniqueTypeEntite

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Project invoiced at a flat rate or by progress.
     /// </summary>
-    // Issue 39, the UseOM analytic-account mappers, by the place of their Sage value (the stand-in's CompteAModeFacturationType
+    // The UseOM analytic-account mappers, by the place of their Sage value (the stand-in's CompteAModeFacturationType
     //     0-1): Forfaitaire <- Cout, Avancement <- Activity (017_TorveVia/src/ModeFacturationTypeMapper); Forfaitaire <- Standard,
     //     Avancement <- Acompte (015_LibraryOM100CV8/src/ModeFacturationTypeMapper)
     public enum ModeFacturationAffaire

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How often a line is repeated in a periodic document.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Date <- Intervalle, Periode, Periodicite_TousLesXMois, Periodique, Personnalisee, QuantiemeAnnee
     // Jour <- CalendairePublication, HERITE, Jours, Perpétuelle, Semestriel, TerminePar
     // Mois <- CalendaireDureeProrata, MENSUEL, Mensuel, PeriodiqueSurTotalPeriode, PrixAnnuel

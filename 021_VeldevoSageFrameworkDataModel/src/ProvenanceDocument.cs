@@ -3,14 +3,14 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Origin of a document, such as a return, credit note or correction.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // FactureAvoir <- AVOIR, Avoir, AvoirFinancier
     // FactureDeRetour <- BonDeRetour, NormaleRetour, RETOUR, Retour
     // Normale <- Classique, NORMALE, Normal, Standard, normal
     // Rectificatif <- Rectification
     // 156 other names (637 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // FactureAvoir <- AvoirDisponible, AvoirDocOrigine
     // FactureDeRetour <- RetourDevisFactorise
     // Normale <- Aucune, Cial, Creation, Direct, Enregistre, Flux, Gecoma, Insert, Interne (in AbonnementHelper),
@@ -20,9 +20,9 @@ namespace Veldevo.SageFramework.DataModel
     // FactureAvoir <- Casse, Fournisseur (EstTypeDocumentInterdisantNumLotSerie)
     // Normale <- Client, Sage, Vente (EstTypeDocumentPermettantEntreeEnStockLotSerie)
     // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
-    // Issue 9/10 (GetQuantiteEffective, as the twins): FactureDeRetour <- eCommerce300 (in I8_01/), Achat (in _100C_V2/);
+    // GetQuantiteEffective (as the twins): FactureDeRetour <- eCommerce300 (in I8_01/), Achat (in _100C_V2/);
     //     FactureAvoir <- Internet (in I8_01/), Import (in _100C_V2/)
-    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
     // Normale <- Classique (DocumentLigneHelper.5), Gecomaes (DocumentLigneCheckerHelper), Normal
     //     (DocumentLigneStaticFunctionHelper), Utilisateur (DocumentLigneStockHelper)
@@ -33,17 +33,17 @@ namespace Veldevo.SageFramework.DataModel
     //     (DocumentHelper.6), Fournisseur (DocumentLigneStaticFunctionHelper)
     // Rectificatif <- Refacturation (DocumentLigneHelper.7), supprime_OutilTransformation
     //     (DocumentLigneStaticFunctionHelper)
-    // Issue 31, path under 020_Veldevo/src/SageFramework2/BL:
+    // Path under 020_Veldevo/src/SageFramework2/BL:
     // _100C_V5/Helpers/PeppolHelper2 (GetMultiplicator): FactureAvoir <- Avoir; FactureDeRetour <- DossierSPC (the two
     //     provenances the GetQuantiteEffective twins negate)
     // _100C_V5/TrackingHelper: FactureAvoir <- AvoirDisponible; FactureDeRetour <- Retour; Normale <- Classique (unchanged)
-    // Issue 31, SageFramework2/BL/I7_70 (path under it):
+    // SageFramework2/BL/I7_70 (path under it):
     // DocumentLigneStaticFunctionHelper (as the _100C_V10 twin): Normale <- Client; FactureDeRetour <- Interne;
     //     FactureAvoir <- Fournisseur; Rectificatif <- Transport
     // LigneArticleInsertOrUpdateChecker (transit location, V2/V8/V10 twins): FactureDeRetour <- Vente; Normale <- Achat
     // LigneArticleQuantiteChecker (GetQuantiteEffective twins): FactureDeRetour <- Vente; FactureAvoir <- Achat
     // SensQuantiteLigneArticleChecker: Normale <- Direct; FactureAvoir <- De_liaison; FactureDeRetour <- De_Preparation
-    // Issue 32, Bll/I7_70 by position (path under Bll/I7_70/Helper/Gecomaes):
+    // Bll/I7_70 by position (path under Bll/I7_70/Helper/Gecomaes):
     // Normale <- Piece (DocumentLigneStockHelper), Client (DocumentLigneCheckerHelper), Creation (DocumentLigneHelper),
     //     Classique (SensQuantiteLigneArticleChecker)
     // FactureDeRetour <- Imei (DocumentLigneStockHelper), Sage (DocumentLigneCheckerHelper), Transformation
@@ -53,23 +53,23 @@ namespace Veldevo.SageFramework.DataModel
     //     BonSortie (SensQuantiteLigneArticleChecker), Facture (Generals/PoidsHelper)
     // Rectificatif <- Modification (DocumentLigneHelper GetTypePL, as the _100C_V10 twin)
     // Stay dropped: FactureAcompte, FactureNonVentilable (DocumentHelper.5; every twin dropped its two excluded origins there)
-    // Issue 32, Bll/I8_01 read by position against the _100C_V10 twin (path under Bll/I8_01):
+    // Bll/I8_01 read by position against the _100C_V10 twin (path under Bll/I8_01):
     // Normale <- Gecom (DocumentLigneStockHelper), Sage (DocumentLigneStaticFunctionHelper), Proforma
     //     (DocumentLigneCheckerHelper), LOCAL (DocumentHelper.4), Normal (DocumentHelper.6)
     // FactureDeRetour <- GecomXrp (DocumentLigneStockHelper), Internet (DocumentLigneStaticFunctionHelper; this overrides the
-    //     issue 9/10 "FactureAvoir <- Internet (in I8_01/)" line, read from a symmetric ||), Manuelle
+    //     GetQuantiteEffective "FactureAvoir <- Internet (in I8_01/)" line, read from a symmetric ||), Manuelle
     //     (DocumentLigneCheckerHelper), SageAlite (DocumentHelper.3), ONLINE (DocumentHelper.4), AvoirDocOrigine (DocumentHelper.6)
     // FactureAvoir <- Generation (DocumentLigneStockHelper), eCommerce300 (DocumentLigneStaticFunctionHelper; overrides
     //     "FactureDeRetour <- eCommerce300 (in I8_01/)"), AVOIR (DocumentHelper.4), AcompteDocOrigine (DocumentHelper.6)
     // Dropped as in the twin (its Logiciel/Autre): GECOMAEBOXE, ZCOMMERCIALE (DocumentHelper.4, the != operands)
-    // Issue 32, Bll/_100C (path under Bll/_100C/Helper/Gecomaes):
+    // Bll/_100C (path under Bll/_100C/Helper/Gecomaes):
     // Normale <- Standard (DocumentLigneStockHelper), Neutre (DocumentHelper.5), Comptabilisation (DocumentLigneCheckerHelper)
     // FactureDeRetour <- CblPeriode (DocumentLigneStockHelper), Acquisition (DocumentHelper.5), Web (DocumentHelper.4, the
     //     depot rule), echeance (DocumentHelper.7), Livraison (DocumentLigneCheckerHelper)
     // FactureAvoir <- ReceptionFournisseur (DocumentLigneStockHelper), Avoir (DocumentHelper.5), prelevement (DocumentHelper.7)
     // Rectificatif <- Refacturation (DocumentLigneHelper GetTypePL, 3)
     // Evolution, Automatique (DocumentHelper.5, the provenances not kept on an invoice): dropped as in every twin
-    // Issue 32, Bll/_100C_V2 (path under Bll/_100C_V2/Helper/Gecomaes):
+    // Bll/_100C_V2 (path under Bll/_100C_V2/Helper/Gecomaes):
     // Normale <- Undefined (DocumentLigneStockHelper), Vente (DocumentLigneStaticFunctionHelper), Saisi (DocumentLigneHelper),
     //     Cial (DocumentHelper.5)
     // FactureDeRetour <- InitStock (DocumentLigneStockHelper), Achat (DocumentLigneStaticFunctionHelper), Gere
@@ -79,7 +79,7 @@ namespace Veldevo.SageFramework.DataModel
     // Rectificatif <- Abonnement (DocumentLigneHelper GetTypePL, as the V10 twin's Refacturation)
     // Dropped: Un, WorkFlow (DocumentLigneStockHelper, no-op cases no twin has); TeleVente, Internet (DocumentHelper.5, the two
     //     excluded provenances every twin dropped)
-    // Issue 32, Bll/_100C_V3 read by position against its _100C_V10 twins (path under Bll/_100C_V3/Helper/Gecomaes):
+    // Bll/_100C_V3 read by position against its _100C_V10 twins (path under Bll/_100C_V3/Helper/Gecomaes):
     // FactureDeRetour <- Windev (DocumentHelper.4), CommercialDocument (DocumentHelper.5), Reapprovisionnement
     //     (DocumentHelper.7), GestionAvancee (DocumentLigneHelper), ModuleCommercial (DocumentLigneStockHelper)
     // FactureAvoir <- Supprimee (DocumentHelper.5), CBAlimentation (DocumentHelper.7), Comptanalyse (DocumentLigneHelper),
@@ -87,14 +87,14 @@ namespace Veldevo.SageFramework.DataModel
     // Normale <- ManuelDocument (DocumentHelper.5), Saisie (DocumentLigneHelper), Comptable (DocumentLigneStockHelper)
     // Rectificatif <- Connecteur (DocumentLigneHelper GetTypePL, 3)
     // ListeDePrestation, Prestation (DocumentHelper.5, the provenances not kept on an invoice): dropped as in the V10 twin
-    // Issue 32, Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes):
+    // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes):
     // Normale <- Externe; FactureDeRetour <- Interne; FactureAvoir <- Reappro (DocumentLigneStockHelper, RCC/RLC/RPC and
     //     AFC/AFT, as the V10 twin)
     // FactureDeRetour <- Bdc (DocumentLigneCheckerHelper, transit location); FactureDeRetour <- CommandeImmediate
     //     (DocumentHelper.3, depot rule); Rectificatif <- Refacturation (DocumentLigneHelper.6, GetTypePL 3)
     // Chainage, Copie (DocumentHelper.4, provenance kept on invoices): the V10 twin and the other folders dropped theirs,
     //     dropped
-    // Issue 32, Bll/_100C_V6 (path under Bll/_100C_V6/Helper/Gecomaes):
+    // Bll/_100C_V6 (path under Bll/_100C_V6/Helper/Gecomaes):
     // FactureDeRetour <- Tactile (DocumentHelper.4 CanUpdateChampsDepot), Immo (DocumentHelper.6), SaisieRapide
     //     (DocumentLigneHelper.5), ParReceptionMarchandise (DocumentLigneHelper.7), PrepaCommande (DocumentLigneHelper.8),
     //     Avoir (DocumentLigneStaticFunctionHelper: every invoice case, by the twin's bodies; overrides FactureAvoir <- Avoir there)
@@ -116,7 +116,7 @@ namespace Veldevo.SageFramework.DataModel
     // Evterio/DocumentHelper: BonDeRetour, ChiffrageCommandeMater (the "!=" operands of the invoice provenance test) stay
     //     dropped, as the V5/V8/V10 twins dropped theirs (the earlier pass had pointed them at FactureDeRetour/FactureAvoir,
     //     which reset every return and credit-note invoice to Normale)
-    // Issue 32, Bll/_100C_V8/Helper/Gecomaes read by position against the _100C_V10 twins:
+    // Bll/_100C_V8/Helper/Gecomaes read by position against the _100C_V10 twins:
     // Normale <- Aucune (DocumentHelper.5), Normal (DocumentHelper.7, DocumentLigneHelper.8)
     // FactureDeRetour <- NonSaisie (DocumentHelper.5), Abonnement (DocumentHelper.7), NormaleRetour (DocumentLigneHelper.5),
     //     Gecobi (DocumentLigneHelper.8), Retour (DocumentLigneHelper.3)
@@ -124,7 +124,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Service (DocumentLigneHelper.8), RetourDevisFactorise (DocumentLigneHelper.3; this overrides "FactureDeRetour <-
     //     RetourDevisFactorise" there)
     // QteSan, Expedition (DocumentHelper.5, the != operands of the provenance-kept test): dropped as in the V10/V3/V5 twins
-    // Issue 39, 017_TorveVia/src/ProvenanceDocumentMapper (the stand-in's curDocProv* 0-4): Normale <- DocumentProvenanceVente;
+    // 017_TorveVia/src/ProvenanceDocumentMapper (the stand-in's curDocProv* 0-4): Normale <- DocumentProvenanceVente;
     //     FactureDeRetour <- DocumentProvenanceAchat; FactureAvoir <- DocumentProvenanceStock; Ticket <- DocumentProvenanceCaisse;
     //     Rectificatif <- DocumentProvenanceTresorerie: the keys and Sage values of the entries already there, left commented
     public enum ProvenanceDocument

@@ -3,17 +3,17 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Starts at 1; 0 is not a valid application.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Comptabilite <- COMPTABILITE, Compta, Comptable, Maestria
     // GestionCommerciale <- Commercial, GESCOM, GESCOM100, GESTION_COMMERCIALE, Gecom, GecomAes, Gecomaes, Gescom,
     //     SageCial, SageGestionCommerciale
     // 70 other names (87 references) were not mapped by the first pass (see the lines below).
-    // Issue 10, the SageFramework2 mappers and actors (each name used once, read from the table the
+    // The SageFramework2 mappers and actors (each name used once, read from the table the
     // class works on): Comptabilite <- SAGE100, Gess, SageSpot, MarketPlace, CV, I8_01, SageV9SQL,
     //     Sage100C, _100C, CreationModif, Comptabilite_OK, Bureautique;
     // GestionCommerciale <- Article, ObjetsMetiers, PME, V10, Sage100C_V6, V100CSQL.
-    // Issue 9, the legacy Bll helpers and managers (each name used once, read from the folder the class
+    // The legacy Bll helpers and managers (each name used once, read from the folder the class
     // sits in: Maestria = accounting, Gecomaes = commercial management, or its own comment):
     // Comptabilite <- ApplicationMAESTRIA, Banque, ComptaAffaire, ExpertComptable, FastCompta, OL,
     //     Sage100cMaestriaI7, SignEntree, Web, fsaMaestria; GestionCommerciale <- AppGestionCommerciale,
@@ -22,15 +22,15 @@ namespace Veldevo.SageFramework.DataModel
     //     Gecomaes abonnement manager; the SageFramework2 use above reads Comptabilite), Sage100cProduction,
     //     SageGestionDossier, TypeApplicationSageGecoV8, W100, _I8_01__Gecomaes.
     // Also GestionCommerciale <- GescomVeldevo (020 Bll _100C_V7 Gecomaes UserGescomHelper).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Comptabilite <- C, I7_70 (in /Maestria/), SV, SageGed, V100c
     // GestionCommerciale <- AchatVente, COM, Core, Documents, GPAO, Gcm, I7_70, SageComptaComptabilite,
     //     _100COffice
-    // Issue 31: GestionCommerciale <- I100C (in Bll/_100C_V8/Manager/Gecomaes/ReglementDocumentManager, as the V5/V6 twins);
+    // GestionCommerciale <- I100C (in Bll/_100C_V8/Manager/Gecomaes/ReglementDocumentManager, as the V5/V6 twins);
     //     Comptabilite <- Commercial (in ZALVOTRA/SageFramework2/BL/Managers/RegistreRevisionManager, as its
     //     SageFramework2/Managers twin); GestionCommerciale <- ObjetsMetiers (SF2/Managers/DocumentManager, unchanged)
-    // Issue 32: GestionCommerciale <- Collaborateur (in I7_70/Helper/Common/ReglementHelper, as the _100C_V5 twin)
-    // Issue 32, Bll/_100C/Manager/Maestria/CompteGeneralManager (the two-element array, as the _100C_V3/_100C_V5 twins):
+    // GestionCommerciale <- Collaborateur (in I7_70/Helper/Common/ReglementHelper, as the _100C_V5 twin)
+    // Bll/_100C/Manager/Maestria/CompteGeneralManager (the two-element array, as the _100C_V3/_100C_V5 twins):
     //     Comptabilite <- OL, Basic
     public enum TypeApplicationSage
     {

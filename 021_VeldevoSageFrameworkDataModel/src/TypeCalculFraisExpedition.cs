@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How shipping costs are computed: by value or by fixed or variable grid.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // GrilleVariable <- Coefficient, Sur1000, Unitaire, ValeurParGrille, Variable
     // Valeur <- AucunCalcul, Fixe, Montant
     public enum TypeCalculFraisExpedition

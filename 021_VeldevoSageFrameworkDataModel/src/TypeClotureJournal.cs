@@ -3,10 +3,10 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Closing state of a journal period.
     /// </summary>
-    // Issue 10 (SageFramework2): NonCloture <- Ouvert, Aucune; Totalement <- Definitive, Totale, Cloturee; Partiellement <- Partielle
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // SageFramework2: NonCloture <- Ouvert, Aucune; Totalement <- Definitive, Totale, Cloturee; Partiellement <- Partielle
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Totalement <- Liquidee
-    // Issue 31, _100C_V5/PeriodeJournalMapper (JM_Cloture 0/1/2, as the I7_70 and I8_01 twins): NonCloture <- Ouvert;
+    // _100C_V5/PeriodeJournalMapper (JM_Cloture 0/1/2, as the I7_70 and I8_01 twins): NonCloture <- Ouvert;
     //     Partiellement <- Cloturee (there, not Totalement); Totalement <- Liquidee
     public enum TypeClotureJournal
     {

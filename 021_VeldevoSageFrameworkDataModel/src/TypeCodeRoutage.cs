@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Type of routing code used for e-invoice delivery.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Autre <- EmailEntreprise
     // CodeService <- Interne_SE
     public enum TypeCodeRoutage

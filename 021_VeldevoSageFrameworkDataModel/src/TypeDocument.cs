@@ -4,7 +4,7 @@ namespace Veldevo.SageFramework.DataModel
     /// Numbers are grouped by domain: sales 0-7, purchases 10-17, stock 20-26, internal 40-46; the
     /// gaps must be kept.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // BonAvoirAchat <- AVOIR_FOURNISSEUR, AchatAvoir, AchatAvoirDepreciation, AchatAvoirDepreciationRetour,
     //     AchatBonAvoir, AchatBonAvoirFinancier, Achat_bonavoir, Avoir*, AvoirAchat, AvoirBonRetour*,
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.DataModel
     // (* = no domain in the name: the file decides, purchase files take the Achat member, others Vente.
     // In the OM mappers of 015/017 each entry was set from the OM DocumentType it is paired with.)
     // 567 other names (1552 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // BonAvoirAchat <- DocumentAchatAC, TransformationEnVente (in _100C_V2/)
     // BonAvoirVente <- AvoFinancier (in _100C_V2/)
     // BonDeCommandeAchat <- AchBc (in _100C_V2/), AchatBC, Achat_Bonachat, BCAchat, BCFReapproStock (in I8_01/),
@@ -417,16 +417,16 @@ namespace Veldevo.SageFramework.DataModel
     // DocumentInterne4 <- pieceStandardBonAchat; DocumentInterne5 <- pieceStandardBonVente (in _100C/
     //     GetDocumentTypeInterneLibelle)
     // 450 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
-    // In Bll/Common/Helper/PrixUnitaireHelper (issue 10), by meaning: its purchase branch names the Achat members;
+    // In Bll/Common/Helper/PrixUnitaireHelper, by meaning: its purchase branch names the Achat members;
     //     DocumentInterne1..6, SaisieDuRealise <- BESOIN, PR, PRETENVALEUR, MISEADISPO, SORTIENONRESPECTEE,
     //     OFENVALEURRESPECTE, OFNONRESPECTE (in that order); VirementDeDepotDepotStock stays in the stock-exit
     //     branch only; TICKET and INVENTAIRE name no defined member (labels dropped).
-    // Issue 9/10 (in I8_01/Helper/Gecomaes/DocumentHelper.3, CanUpdateChamps* as the _100C_V7 twin): FactureComptabiliseeVente <- Don;
+    // In I8_01/Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*, as the _100C_V7 twin): FactureComptabiliseeVente <- Don;
     //     MouvementEntreeStock <- Commercant; MouvementDeSortieStock <- ArticleLocation; VirementDeDepotDepotStock <- Consignation;
     //     BonDeLivraisonAchat <- ReglementImmediat; BonDeRetourVente <- Depot; OrdreDeFabricationStock <- Chantier;
     //     BonDeFabricationStock <- ChantierSuivi
-    // Issue 9/10: VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.8)
-    // Issue 22, the _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
+    // VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.8)
+    // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
     // DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- Bl; FactureComptabiliseeAchat <- Facture;
     //     MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock <-
@@ -481,14 +481,14 @@ namespace Veldevo.SageFramework.DataModel
     //     DocumentInterne1..6 <- DemandeDInterventionTechnique, CommandeDInterventionTechnique, BonDeSaisieTemps,
     //     BonDIntervention, BonDeControleQualite, BonInventaireTournant
     // AbonnementHelper.5: DocumentInterne1 <- DEVIS (the base the internal subscription's piece type is added to)
-    // Issue 31, what V100C_V12 runs outside the _100C_V10 helpers, read by position (these files' own names; they override
+    // What V100C_V12 runs outside the _100C_V10 helpers, read by position (these files' own names; they override
     //     the lines above there):
     // Bll/Common/Helper/PrixUnitaireHelper (DetermineTarifDefautArticle; each case group holds its whole domain, as the
     //     sales and purchase groups of the GetDocumentByType twins): PreparationDeLivraisonVente <- LIVRAISON;
     //     BonDeLivraisonVente <- BONDELIVRAISON; BonDeRetourVente <- TICKET; PreparationDeCommandeAchat <-
-    //     FACTURECOMPTABLEAVOIRFOURNISSEUR (the group's missing members; the other labels as issue 10 read them).
+    //     FACTURECOMPTABLEAVOIRFOURNISSEUR (the group's missing members; the other labels as the by-meaning line above reads them).
     //     INVENTAIRE, TRANSFERTENTREE, TRANSFERTRECU (stock-entry group) stay dropped: the group is not a whole domain and
-    //     no twin of this switch exists (the line of issue 10 for TICKET no longer holds; INVENTAIRE still does).
+    //     no twin of this switch exists (the by-meaning line above for TICKET no longer holds; INVENTAIRE still does).
     // SageFramework2/Managers/DocumentManager (GetDocumentByType as the numeric SF2 EnteteDocumentMapper twins of
     //     BL/_100C, _100C_V5, _100C_V10: 0-7 DocumentVente, 10-17 DocumentAchat, 20-23 DocumentDepotDepot, 24-26
     //     DocumentStock, 40-46 DocumentInterne, in order): DevisVente <- Vente; BonDeCommandeVente <- Devis;
@@ -503,7 +503,7 @@ namespace Veldevo.SageFramework.DataModel
     //     ProformaRecette, Budget_Fournisseur, Depense, Recette, Budget_Client, Budget_SynthC
     // Bll/_100C_V8/Helper/Gecomaes/ReglementDocumentHelper (CheckTypeDocumentNonComptabilise, as the posted-invoice pair of
     //     the DocumentLigneCheckerHelper twins): FactureComptabiliseeAchat <- AvoirFactureComptabilisee
-    // Issue 31, SageFramework2/BL (not I7_70) read by position (these files' own names; they override the lines above
+    // SageFramework2/BL (not I7_70) read by position (these files' own names; they override the lines above
     // there, path under 020_Veldevo/src/SageFramework2/BL). The EnteteDocumentMapper switches are read against the
     // numeric _100C/_100C_V5/_100C_V10 twins: sales 0-7, purchases 10-17, DocumentDepotDepot 20-23, DocumentStock 24-26,
     // internal 40-46; within a group a name with a plain meaning takes that member, the others follow in order.
@@ -553,7 +553,7 @@ namespace Veldevo.SageFramework.DataModel
     //     twins, _100C_V3.._100C_V10)
     // _100C_V5/TrackingHelper: BonDeLivraisonVente <- BLClient; BonDeRetourVente <- BRECommande; BonAvoirVente <-
     //     FARECommande; FactureComptabiliseeVente <- FactClient (the Bll _100C_V5 Helper/Common/TrackingHelper twin)
-    // Issue 31, SageFramework2/BL/I7_70 read by position against its twins (these files' own names; path under
+    // SageFramework2/BL/I7_70 read by position against its twins (these files' own names; path under
     // SageFramework2/BL/I7_70; they override the lines above there):
     // EnteteDocumentMapper (DO_Type groups as the numeric _100C/_100C_V5/_100C_V10 twins: 10-17, 0-7, 20-23, 24-26, 40-46):
     //     PreparationDeCommandeAchat <- BonAchatComptant (I7 has no DemandeAchat, Bll/I7_70 DocumentManager);
@@ -575,7 +575,7 @@ namespace Veldevo.SageFramework.DataModel
     // DocumentAchatStatutChecker: PreparationDeCommandeAchat <- DocumentAchatBCl; BonDeRetourAchat <- DocumentAchatTR
     // LigneDocumentInsertOrUpdateChecker.CheckTypeDocumentNonComptabilise (I8_01/V8/V10 twins):
     //     FactureComptabiliseeAchat <- AvoirComptabilise
-    // Issue 32, Bll/I7_70 read by position against its twins (these files' own names; path under Bll/I7_70; they override
+    // Bll/I7_70 read by position against its twins (these files' own names; path under Bll/I7_70; they override
     //     the lines above there):
     // Helper/Gecomaes/DocumentLigneStockHelper (_100C_V10/I8_01 twins): BonDeCommandeVente <- BonLivraison;
     //     PreparationDeLivraisonVente <- BonPreparation; BonDeLivraisonVente <- Bl; BonDeRetourVente <- CommandeRetour;
@@ -630,7 +630,7 @@ namespace Veldevo.SageFramework.DataModel
     //     RapportReceptionFournisseur, SaisieTemps, FeuilleTemps (DocumentHelper.4 GetCriteriaCompletedWithIgnoreDocumentTypes),
     //     PreparationCommande, BonRetourStocke, RegulationPasUtilisePreventEcrituresDoublons, DemandeOrdre (the codes 8, 9, 18,
     //     19 of the _100C_V3 twin's depot rule)
-    // Issue 32, Bll/I8_01 read by position against the _100C_V10 twin (and the I7_70/_100C/_100C_V2/_100C_V8 twins where
+    // Bll/I8_01 read by position against the _100C_V10 twin (and the I7_70/_100C/_100C_V2/_100C_V8 twins where
     // named); these files' own names, path under Bll/I8_01; they override the by-look lines above there.
     // Helper/Gecomaes/DocumentLigneStockHelper: BonDeCommandeVente <- F_DocCdeCli; PreparationDeLivraisonVente <-
     //     F_DocPreparationCli; BonDeLivraisonVente <- F_DocBonLivraison; BonDeRetourVente <- F_DocRetourCli; FactureVente <-
@@ -674,7 +674,7 @@ namespace Veldevo.SageFramework.DataModel
     //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonAvoirAchat, SaisieDuRealise <- AvoirVente, RetourClientFacture,
     //     BonSortiePourCorrectionComptable, TypeRecette, FactureVenteExportation, BonRetourPourAvoir, TypeDepenseGeneral,
     //     RetourClientNonFacture, FactureVenteInternationalisee, BonRetourFournisseur (the "allowed" group: the remaining types)
-    //     (this overrides the issue 9/10 I8_01 DocumentHelper.3 line above, read against _100C_V7)
+    //     (this overrides the I8_01 DocumentHelper.3 line above, read against _100C_V7)
     // Helper/Gecomaes/DocumentHelper.4 (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- PreparationCommande;
     //     FactureComptabiliseeVente <- ArticleCommande; FactureVente <- FactureDirect; PreparationDeFabricationStock,
     //     OrdreDeFabricationStock, BonDeFabricationStock <- BonPreparationAjustement, BonEntreeAjustement, BonSortieAjustement
@@ -688,7 +688,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonValorisation; DocumentInterne1..6, SaisieDuRealise <- InterneMinimum, InterneComptabilise, InterneInitial,
     //     InterneComplet, InterneFifo, InterneLifo, InterneCmup. Devis alone (DeleteDocument) is DevisVente,
     //     FactureComptabilisee alone (InsertEntetePrivate) is FactureComptabiliseeVente.
-    // Issue 32, Bll/_100C read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // Bll/_100C read by position against its _100C_V10 twins (these files' own names; they override the lines
     // above there, path under Bll/_100C):
     // Helper/Gecomaes/DocumentLigneStockHelper (the four stock switches and GestionLotSerieInsert, one reading for the
     //     file): BonDeCommandeVente <- DevisAchat; PreparationDeLivraisonVente <- CommandeAchat; BonDeLivraisonVente <-
@@ -738,7 +738,7 @@ namespace Veldevo.SageFramework.DataModel
     //     <- AvoirComptabilise
     // Dropped (no member, every twin dropped or filters numbers): Helper/Gecomaes/DocumentHelper.4 ArchiveDocVente,
     //     ArchiveDocAchat, ArchiveDocStock, TicketCaisse, ArchiveDocInterne (the list filter)
-    // Issue 32, Bll/_100C_V2 read by position against its twins (these files' own names; they override the lines
+    // Bll/_100C_V2 read by position against its twins (these files' own names; they override the lines
     // above there; path under Bll/_100C_V2/Helper/Gecomaes):
     // DocumentLigneStockHelper (stock movements by type, as _100C_V10/I8_01): BonDeCommandeVente <- PreparationCommande;
     //     PreparationDeLivraisonVente <- Devis; BonDeLivraisonVente <- Avoir; BonDeRetourVente <- BonAchat; FactureVente <-
@@ -778,7 +778,7 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureComptabiliseeVente <- FactureReglee; FactureComptabiliseeAchat <- AvoirTTC
     // Dropped (no member, no twin has one): DocumentHelper.4 VenteArchive, AchatArchive, StockArchive, Ticket, InterneArchive
     //     (the archive/ticket DO_Type filters; the V10 twin filters 8, 18, 27, 30, 47 as numbers)
-    // Issue 32, Bll/_100C_V3 read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // Bll/_100C_V3 read by position against its _100C_V10 twins (these files' own names; they override the lines
     // above there, path under Bll/_100C_V3):
     // Helper/Gecomaes/DocumentHelper.4 (CanUpdateChamps*, by the Sage codes of its comments): BonDeLivraisonVente <-
     //     CommandeFournisseur (3); BonDeRetourVente <- BonPreparationCommand (4); BonAvoirVente <- Export (5); FactureVente <-
@@ -828,7 +828,7 @@ namespace Veldevo.SageFramework.DataModel
     //     DepreciationDeStock <- BonDeReception; VirementDeDepotDepotStock <- BonDeRetourFournisseur;
     //     PreparationDeFabricationStock <- BonDesactivationSousTraitance; OrdreDeFabricationStock <- BonDeSortieARepartir;
     //     BonDeFabricationStock <- BonDeCession
-    // Issue 32, Bll/_100C_V5 read by position against its twins (these files' own names; they override the lines above
+    // Bll/_100C_V5 read by position against its twins (these files' own names; they override the lines above
     // there, path under Bll/_100C_V5):
     // Helper/Gecomaes/DocumentLigneCheckerHelper: FactureComptabiliseeVente <- FactureArticle; FactureComptabiliseeAchat <-
     //     FactureComptable (CheckTypeDocumentNonComptabilise, as the I8_01/V8/V10 twins); FactureVente <- VenteFacture (with
@@ -883,7 +883,7 @@ namespace Veldevo.SageFramework.DataModel
     //     AvoirFinancierFournisseur, FactureFournisseur, FactureComptabiliseeFournisseur; DocumentInterne1..6,
     //     SaisieDuRealise <- BonCommande, BonLivraisonInterne, AccuseReception, RetourLivraisonInterne,
     //     AvoirFinancierInterne, FactureInterne, PreparationLivraisonInterne
-    // Issue 32, Bll/_100C_V6 read by position against its _100C_V10 twins (these files' own names; they override the lines
+    // Bll/_100C_V6 read by position against its _100C_V10 twins (these files' own names; they override the lines
     // above there, path under Bll/_100C_V6/Helper/Gecomaes):
     // DocumentHelper.6 (GetIndiceOrga 1-10 / 1-7, as the _100C_V10/_100C_V5/_100C_V3/_100C twins; the same names in
     //     BuildCriteriaForSearchByTypeExtendedAndNumPiece): DevisVente <- Devis; BonDeCommandeVente <- Bon;
@@ -932,7 +932,7 @@ namespace Veldevo.SageFramework.DataModel
     //     (delivery date, as the _100C_V10/_100C_V5 twins)
     // Vente_Archive, Achat_Archive, Stock_Archive, Ticket, Interne_Archive (DocumentHelper.4, the list filter's excluded
     //     types): no member (the twins compare raw DO_Type codes or nothing), dropped as in I7_70
-    // Issue 32, Bll/_100C_V7 read by position against its twins (these files' own names; path under Bll/_100C_V7/Helper/Gecomaes):
+    // Bll/_100C_V7 read by position against its twins (these files' own names; path under Bll/_100C_V7/Helper/Gecomaes):
     // DocumentLigneCheckerHelper: FactureComptabiliseeVente <- DocumentVenteRetour; FactureComptabiliseeAchat <-
     //     DocumentAchatRetour (CheckTypeDocumentNonComptabilise, as the I8_01/V8/V10 twins); BonDeRetourVente <-
     //     DocumentChoixFabricant; FactureVente <- DocumentAchat; BonDeLivraisonAchat <- DocumentStockReception;
@@ -1009,7 +1009,7 @@ namespace Veldevo.SageFramework.DataModel
     //     DocumentInterne5 <- DemandeDAchat; DocumentInterne6 <- ReceptionTechnique
     // Stay dropped: DocumentHelper.4 FactureSituation, AvoirFiscal, CommandeConso, BonAchat, BonEchange (the DO_Type
     //     exclusions of types Sage 100c does not handle; the siblings exclude archive/ticket types, no member)
-    // Issue 32, Bll/_100C_V8 read by position against its _100C_V10 twins (these files' own names; they override the by-look
+    // Bll/_100C_V8 read by position against its _100C_V10 twins (these files' own names; they override the by-look
     // lines above there, path under Bll/_100C_V8):
     // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
     //     BonDeLivraisonVente, FactureComptabiliseeVente <- DevisVente, CommandeFournisseur, BonCommandeVente,
@@ -1048,7 +1048,7 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureFournisseur, FactureComptabiliseeFournisseur; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- VirementEntreeStock,
     //     VirementSortieStock, DepreciationStock, PreparationFabrication, OrdreFabrication, BonFabrication
-    // Issue 39, 017_TorveVia/src/DocumentTransformatorOM (the rules and GetDomaineDocument, stock and internal groups in enum
+    // 017_TorveVia/src/DocumentTransformatorOM (the rules and GetDomaineDocument, stock and internal groups in enum
     //     order, 20-26 and 40-46): DepreciationDeStock <- Ajustement; PreparationDeFabricationStock <- DocumentFabricationPrevisionnel;
     //     OrdreDeFabricationStock <- Fabrication; BonDeFabricationStock <- BonFabrication; DocumentInterne1..6 <- PlanIntervention,
     //     IntervAtelier, IntervTerrain, IntervTeleService, IntervDevis, IntervForfait; SaisieDuRealise <- Demande (IntervDevis and

@@ -3,9 +3,9 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Whether the line is subject to early-payment discount.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // NonSoumis <- Ligne
-    // Issue 9/10: Soumis <- Aucune (in I7_70/), Aucun (in I8_01/, _100C_V8/), Inconnu (in _100C_V2/), Non (in _100C_V3/), AvecEscompte
+    // Soumis <- Aucune (in I7_70/), Aucun (in I8_01/, _100C_V8/), Inconnu (in _100C_V2/), Non (in _100C_V3/), AvecEscompte
     //     (in _100C_V5/), Interdit (in _100C_V6/) (DL_Escompte in DocumentLigneHelper, as the _100C/_100C_V7/_100C_V10 twins)
     public enum TypeEscompte
     {

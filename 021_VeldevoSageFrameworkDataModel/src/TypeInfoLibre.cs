@@ -5,7 +5,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Data type of a custom field.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Decimal <- Bool, Booleen, DECIMAL, Double, Décimal, Integer, Money, Number, Numeric, Numerique
     // LongDate <- DATETIME, DateHeure, DateTime

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Stock movement in quantity or in value.
     /// </summary>
-    // Names the framework code used for these members (issue 7): every file now uses the defined
+    // Names the framework code used for these members: every file now uses the defined
     // member on the left; one mapping for the whole code base.
     // Aucun <- AucunMouvement, INDEFINI, NonDefini, None, SansMouvementStock, Undefined
     // EntreeFrancs <- ENTREE_VALEUR, EntreeEnValeur, EntreeFinanciere
@@ -11,7 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // SortieFrancs <- SORTIE_VALEUR, SortieEnValeur, SortieFinanciere
     // SortieQuantite <- SORTIE, Sortie, SortieStock
     // 19 other names (68 references) were not mapped by the first pass (see the lines below).
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- Neutre, Standard
     // EntreeFrancs <- Credit, CreditSurStock, EntreeStockAvoir, LigneDocumentEntreeVirtuelle, Retour,
     //     SansEffetSurCMUMP
@@ -19,9 +19,9 @@ namespace Veldevo.SageFramework.DataModel
     // SortieFrancs <- AvecCMUMP, Avoir, Debit, DebitSurStock, LigneDocumentSortieVirtuelle, RetourVenteAchat,
     //     SortieStockAvoir
     // SortieQuantite <- LigneDocumentSortieReelle, SortieForcee
-    // Issue 31, SageFramework2/BL/I7_70/DocumentLigneStaticFunctionHelper (as the _100C_V10 twin): SortieFrancs <- Avoir
+    // SageFramework2/BL/I7_70/DocumentLigneStaticFunctionHelper (as the _100C_V10 twin): SortieFrancs <- Avoir
     //     (FactureAvoir purchase invoices, as BonAvoirAchat)
-    // Issue 32, Bll/I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper (GetTypeMouvementStock, as the _100C_V10 twin):
+    // Bll/I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper (GetTypeMouvementStock, as the _100C_V10 twin):
     // EntreeQuantite <- EntreeForcee; SortieQuantite <- SortieForcee; EntreeFrancs <- Entree; SortieFrancs <- Sortie (the plain
     //     names stand where the twin has the value movements: FactureAvoir purchase invoices and BonAvoirAchat)
     // DocumentLigneStaticFunctionHelper: EntreeQuantite, SortieQuantite, EntreeFrancs, SortieFrancs, Aucun <-

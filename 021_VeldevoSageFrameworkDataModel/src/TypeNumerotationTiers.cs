@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How new third-party account codes are numbered.
     /// </summary>
-    // Issue 10 (SageFramework2): Manuelle <- Saisie; Automatique <- Auto
+    // SageFramework2: Manuelle <- Saisie; Automatique <- Auto
     public enum TypeNumerotationTiers
     {
         Manuelle = 0,

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Main account set by prefix or by full account.
     /// </summary>
-    // Issue 10 (SageFramework2): Compte <- CompteChoisi
+    // SageFramework2: Compte <- CompteChoisi
     public enum TypeParametrageComptePrincipal
     {
         Radical = 0, 

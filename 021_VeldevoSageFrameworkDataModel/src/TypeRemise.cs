@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Whether discounts apply or are excluded.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // 3 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeRemise
     {

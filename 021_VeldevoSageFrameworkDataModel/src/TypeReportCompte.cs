@@ -3,8 +3,8 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How the balance carries forward to the next year.
     /// </summary>
-    // Also pointed at these members by the OM mappers of 015/017 (issue 11): Detail <- Reporte; Solde <- AReporter
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Also pointed at these members by the OM mappers of 015/017: Detail <- Reporte; Solde <- AReporter
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Solde <- PaReport
     public enum TypeReportCompte
     {

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Basis of price breaks by quantity or amount.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // PrixNet <- Net, QuantiteMontant
     // SimpleHorsRemise <- Aucun, Aucune, PrixGlobal
     public enum TypeTarificationQuantiteMontant

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Tax kind; covers VAT variants and other taxes such as IRPF and IGIC.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // TaxeParafiscaleHT <- Taxe
     // TaxeParafiscalePoids <- Retenue
     // TaxeParafiscaleTTC <- TtcAjouteAuPrix

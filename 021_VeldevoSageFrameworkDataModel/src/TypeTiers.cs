@@ -3,8 +3,8 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of third party.
     /// </summary>
-    // Names the SageFramework2 code used (issue 10): Autre <- AutreTiers, AutresTiers.
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning (path = only in those files):
+    // Names the SageFramework2 code used: Autre <- AutreTiers, AutresTiers.
+    // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // 1 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     public enum TypeTiers
     {

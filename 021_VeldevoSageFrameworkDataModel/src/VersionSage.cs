@@ -4,7 +4,7 @@ namespace Veldevo.SageFramework.DataModel
     /// Values are ordered oldest first, so numeric comparison can be used to check for newer
     /// versions.
     /// </summary>
-    // The framework code named these members in one scheme per file (issue 7); each scheme was
+    // The framework code named these members in one scheme per file; each scheme was
     // mapped onto the members below (order of the members = stored value), in every file:
     // FactoryBll.cs: i7_V18=VI7_70, i7_V19=VI8_01, i7_V20=V100C, _100C_V1=V100C_V2, _100C_V2=V100C_V3,
     //     _100C_V3=V100C_V4, _100C_V5=V100C_V5, _100C_V6=V100C_V6, _100C_V7=V100C_V7, _100C_V8=V100C_V8,

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Veldevo.SageFramework.Tests
 {
-    // Issue 11: the Objets Métiers actors (015 LibraryOM100CV8, 017 TorveVia) and 004's connection testor, on the
+    // Tests the Objets Métiers actors (015 LibraryOM100CV8, 017 TorveVia) and 004's connection testor, on the
     // Objets100cLib stand-ins, which write into the SQL Server stand-in (stubs/SqlServer, company SAGEDEMO).
     // Each actor is constructed directly, as ActorsFactory does for an
     // environment with UseOM (V100C_V8 -> LibraryOM100CV8, later versions and SPC -> TorveVia), with the connection

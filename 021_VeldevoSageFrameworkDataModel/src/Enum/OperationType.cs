@@ -5,7 +5,7 @@ namespace Veldevo.SageFramework.DataModel.Enum
     /// <summary>
     /// Genre d'opérations sur une pièce.
     /// </summary>
-    // Issue 9/10, names of the Bll and SageFramework2 by meaning:
+    // Names of the Bll and SageFramework2 by meaning:
     // Insertion <- InsertOrUpdate, Menu
     // MiseAJour <- Edition, InsertOrUpdateOrDelete, UpdateEnteteDoc, Write, WriteFromWs, u
     public enum OperationType
