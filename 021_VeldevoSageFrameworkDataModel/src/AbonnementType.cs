@@ -3,10 +3,10 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of subscription document, from proposal to termination and template.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Modele <- MODELE
-    // 44 other names (76 references) were not mapped by the first pass (see the lines below).
+    // 44 other names (76 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Abonnement <- Contrat, Meta, ModeleFacturation, Periodique (in
     //     _100C_V6/Helper/Gecomaes/AbonnementHelper.5.cs), VENTE

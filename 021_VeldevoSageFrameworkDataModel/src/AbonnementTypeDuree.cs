@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Unit of subscription duration; the civil units follow calendar boundaries.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined member on the left.
+    // Names the framework code used for these members: every file uses the defined member on the left.
     // Jours <- Jour, Days, TypeJour; Semaine <- Weeks, TypeSemaine; Mois <- Months, TypeMois, DureeMois
     // Annee <- Years, TypeAnnee, DureeAnnee; MoisCivil <- MoisCalendaire, TypeMoisPlein
     // AnneeCivile <- AnneeCivil, AnneeCalendaire

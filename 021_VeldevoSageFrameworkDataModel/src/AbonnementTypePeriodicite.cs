@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Period unit for subscriptions; same values as AbonnementTypeDuree, kept in step.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Annee <- ANNEE
     // Mois <- MOIS
     // Semaine <- SEMAINE
-    // 34 other names (54 references) were not mapped by the first pass (see the lines below).
+    // 34 other names (54 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Annee <- AnnuelleGlissante, Bianuelle, Semestrielle
     // AnneeCivile <- ANNUELLE, AnneeCalendaire, AnnuelFinAnnee, Annuelle, FinAnnee, TypeAnneePleine, Yearly

@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Party type a subscription belongs to: customer, supplier or internal.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Client <- CLIENT
     // Fournisseur <- FOURNISSEUR
     // Interne <- INTERNE
-    // 45 other names (116 references) were not mapped by the first pass (see the lines below).
+    // 45 other names (116 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Client <- AbonnementTypeTiers_Client, Tarif, TiersAbonnementProcess, TiersClient, Vente
     // Fournisseur <- AbonnementTypeTiers_Fournisseur, Achat, Collaborateur, Prospect (in

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Comparison used when building a filter; Like and NotLike apply pattern matching.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Equals <- EGAL, EQUAL, Egal, EgalInsensible, Eq, Equal, EqualIgnoreCase, EqualNoCaseSensitive, EqualString,
     //     EqualTo, EqualWithoutDiacritic, Equality, EqualsIgnoreCase, EqualsTo, IdenticalTo, IsEqual, IsEqualTo
@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.DataModel
     //     IsNot, IsNotEqual, IsNotEqualTo, NOT_EQUAL, Ne, NotEq, NotEqual, NotEquals
     // NotLike <- Notlike
     // Equals <- Égal (SageFramework2)
-    // 3 other names (17 references) were not mapped by the first pass (see the lines below).
+    // 3 other names (17 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Equals <- EndsWith
     // NotEqualTo <- IsNotNull

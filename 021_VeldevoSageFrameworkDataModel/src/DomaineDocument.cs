@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Document domain; value 3 is skipped, internal documents use 4.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Achat <- ACHAT, AchatAutomatique, AchatFournisseur, Achats, BonCommandeAchat, DocumentAchat, DomaineAchat,
     //     Fournisseur, achat
@@ -11,7 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // Stock <- DocumentStock, Mouvements, STOCK, Stocks, stock
     // Vente <- BonVente, Client, CommandeVente, DevisVente, DocumentVente, DomaineVente, VENTE, VenteComptoir,
     //     Ventes, vente
-    // 53 other names (164 references) were not mapped by the first pass (see the lines below).
+    // 53 other names (164 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Achat <- Commercial (in _100C_V6/), GP, VenteAchat (in _100C_V10/), VenteCentraleAchats
     // DocumentInterne <- ADesignation, ApporteurAffaire, ArticleServiceTransfertInterne, Atelier, BonsTravail,

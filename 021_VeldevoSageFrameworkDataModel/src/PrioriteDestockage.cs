@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Which storage location is picked first when taking stock out.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined member on the left.
+    // Names the framework code used for these members: every file uses the defined member on the left.
     // ZoneEmplacement <- Zone, GestionParZone, AlimentationParZone
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // EmplacementNonPrincipal <- CoutUnitaireStandard (the value 0 a missing P_PARAMETRECIAL gives)

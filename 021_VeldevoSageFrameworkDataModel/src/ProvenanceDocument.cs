@@ -3,20 +3,20 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Origin of a document, such as a return, credit note or correction.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // FactureAvoir <- AVOIR, Avoir, AvoirFinancier
     // FactureDeRetour <- BonDeRetour, NormaleRetour, RETOUR, Retour
     // Normale <- Classique, NORMALE, Normal, Standard, normal
     // Rectificatif <- Rectification
-    // 156 other names (637 references) were not mapped by the first pass (see the lines below).
+    // 156 other names (637 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // FactureAvoir <- AvoirDisponible, AvoirDocOrigine
     // FactureDeRetour <- RetourDevisFactorise
     // Normale <- Aucune, Cial, Creation, Direct, Enregistre, Flux, Gecoma, Insert, Interne (in AbonnementHelper),
     //     Manuel, ManuelDocument, Manuelle, Neutre, Premiere, Regroupement, Saisi, Saisie, Undefined,
     //     VenteClassique
-    // Value positions mended by hand (invoice cases of the lot/serie functions, per their twins):
+    // Names read by their value position (invoice cases of the lot/serie functions, per their twins):
     // FactureAvoir <- Casse, Fournisseur (EstTypeDocumentInterdisantNumLotSerie)
     // Normale <- Client, Sage, Vente (EstTypeDocumentPermettantEntreeEnStockLotSerie)
     // 122 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.

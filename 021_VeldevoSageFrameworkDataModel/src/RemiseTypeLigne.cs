@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Line discount as an amount, percentage or quantity.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Montant <- Euro, RemiseValeurEuros, Valeur
     // Pourcentage <- PourCent, RemisePourCent, RemiseTypePourcentage
     // Quantite <- Unitaire, Unite
-    // 7 other names (21 references) were not mapped by the first pass (see the lines below).
+    // 7 other names (21 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Montant <- Aucune, LigneENeuf, None, RemiseSurMontant
     // Quantite <- MontantOuPrix, MontantRemisTotal

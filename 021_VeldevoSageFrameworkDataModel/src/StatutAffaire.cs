@@ -3,10 +3,10 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Life stage of a project.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // EnCours <- Encours
-    // 4 other names (4 references) were not mapped by the first pass (see the lines below).
+    // 4 other names (4 references): see the lines below.
     // The UseOM analytic-account mappers, by the place of their Sage value (the stand-in's CompteAStatutType 0-5):
     //     017_TorveVia/src/CompteAnalytiqueStatutTypeMapperMapper: Proposition <- EnPrepa; Accepte <- Cree; Perdu <- Accepte (the
     //     first commit's Accepte sits at aStatutAccepte, 2, as Prospection in the 015 twin; overrides the by-name entry there);

@@ -3,13 +3,13 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Workflow status of a document.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Archive <- Archived, StatutAchat_Archive, StatutBasic_Archive, StatutVente_Archive, stArchive
     // Confirme <- Confirmation, StatutBasic_Confirme, StatutVente_Confirme
     // Perdu <- Lost, StatutVente_Perdu, stPerdu
     // Saisie <- Saisi, StatutBasic_Saisie, StatutVente_Saisie
-    // 22 other names (56 references) were not mapped by the first pass (see the lines below).
+    // 22 other names (56 references): see the lines below.
     // Also pointed at these members by the OM mappers of 015/017: Saisie <- Brouillard; Confirme <- Valide
     // The status rules of the 020 Bll _100C_V7 (EnumSage.StatutDocument) and _100C_V10 (DocEtat) document
     // helpers, read from their grant logic (entry flag, confirmation flag, otherwise the fallback status):

@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Starts at 1; 0 is not a valid application.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Comptabilite <- COMPTABILITE, Compta, Comptable, Maestria
     // GestionCommerciale <- Commercial, GESCOM, GESCOM100, GESTION_COMMERCIALE, Gecom, GecomAes, Gecomaes, Gescom,
     //     SageCial, SageGestionCommerciale
-    // 70 other names (87 references) were not mapped by the first pass (see the lines below).
+    // 70 other names (87 references): see the lines below.
     // The SageFramework2 mappers and actors (each name used once, read from the table the
     // class works on): Comptabilite <- SAGE100, Gess, SageSpot, MarketPlace, CV, I8_01, SageV9SQL,
     //     Sage100C, _100C, CreationModif, Comptabilite_OK, Bureautique;

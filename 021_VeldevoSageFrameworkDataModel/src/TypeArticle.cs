@@ -3,11 +3,11 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Standard item, or item managed with variants.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Gamme <- AR_Gamme, ArticleAGamme, ArticleAvecGamme, ArticleGamme, AvecGamme, EnGamme, GAMME
     // Standard <- ArticleStandard, Normal, SansGamme, Simple
-    // 22 other names (34 references) were not mapped by the first pass (see the lines below).
+    // 22 other names (34 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Gamme <- Article, CategorieGamme, GRILLE, Geree, GrilleColoris, MATRICIEL, Piece, ProduitDecline,
     //     SurMesure, TypeArticlePar, TypeTailleCouleur, WithDimensions

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Base date rule for payment terms.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined member on the left.
+    // Names the framework code used for these members: every file uses the defined member on the left.
     // FinMois <- FinDeMois, Fin_de_mois
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // SageFramework2: JourNet <- Jours; FinMois <- MoisFinDeMois

@@ -4,7 +4,7 @@ namespace Veldevo.SageFramework.DataModel
     /// Numbers are grouped by domain: sales 0-7, purchases 10-17, stock 20-26, internal 40-46; the
     /// gaps must be kept.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // BonAvoirAchat <- AVOIR_FOURNISSEUR, AchatAvoir, AchatAvoirDepreciation, AchatAvoirDepreciationRetour,
     //     AchatBonAvoir, AchatBonAvoirFinancier, Achat_bonavoir, Avoir*, AvoirAchat, AvoirBonRetour*,
@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.DataModel
     //     VirementEntreeStock, VirementSortieStock, pieceStandardBonTransfert, transfert_depot_depot
     // (* = no domain in the name: the file decides, purchase files take the Achat member, others Vente.
     // In the OM mappers of 015/017 each entry was set from the OM DocumentType it is paired with.)
-    // 567 other names (1552 references) were not mapped by the first pass (see the lines below).
+    // 567 other names (1552 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // BonAvoirAchat <- DocumentAchatAC, TransformationEnVente (in _100C_V2/)
     // BonAvoirVente <- AvoFinancier (in _100C_V2/)
@@ -410,7 +410,7 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), Stock, TransformationStocks, _DocInterne_7
     // VirementDeDepotDepotStock <- BonTransporteur (in I8_01/), DepotToDepot, DocumentDepotDepot,
     //     IntermagMouvement, InventaireDebut, MouvementDepotVersDepot, Transert
-    // Value positions mended by hand:
+    // Names read by their value position:
     // BonDeLivraisonAchat <- BONARRIVAGE (in SageFramework2/BL/I7_70/)
     // DepreciationDeStock <- StockAjustement (in _100C_V6/)
     // DevisVente <- Aucun (in _100C_V5/ GetNewF_DOCENTETE)

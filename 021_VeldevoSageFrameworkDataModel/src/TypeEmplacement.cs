@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of storage location.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Contrôle <- Controle, EmplacementControle, EmplacementDeControle, ZoneControle
     // Standard <- Classique, EmplacementStandard, Emplacement_standard, Normal
     // Transit <- EmplacementTransit
-    // 20 other names (113 references) were not mapped by the first pass (see the lines below).
+    // 20 other names (113 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Contrôle <- ATraiter, Asservissement, ControleOuAttente, Dechet, ELEMENT, EmplacementReception, Quai,
     //     Quarantaine, Retour, SAGE_EMPLACEMENT_CONTRAINTE, ZoneEmballage

@@ -3,14 +3,14 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Stock movement in quantity or in value.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Aucun <- AucunMouvement, INDEFINI, NonDefini, None, SansMouvementStock, Undefined
     // EntreeFrancs <- ENTREE_VALEUR, EntreeEnValeur, EntreeFinanciere
     // EntreeQuantite <- ENTREE, Entree, EntreeStock
     // SortieFrancs <- SORTIE_VALEUR, SortieEnValeur, SortieFinanciere
     // SortieQuantite <- SORTIE, Sortie, SortieStock
-    // 19 other names (68 references) were not mapped by the first pass (see the lines below).
+    // 19 other names (68 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- Neutre, Standard
     // EntreeFrancs <- Credit, CreditSurStock, EntreeStockAvoir, LigneDocumentEntreeVirtuelle, Retour,

@@ -3,12 +3,12 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Stock effect of an internal document.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Aucun <- AucunMouvement, NonMouvementStock, None, Rien
     // EntreeStock <- AugmentationStock, Entree, Entrée, MouvementEntreeStock
     // SortieStock <- DiminutionStock, MouvementSortieStock, Sortie
-    // 67 other names (136 references) were not mapped by the first pass (see the lines below).
+    // 67 other names (136 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- AucunMouvementStock, AucuneValorisation, NonGere, SansMouvement
     // EntreeStock <- EntreStock, EntreeEnStock, Positif

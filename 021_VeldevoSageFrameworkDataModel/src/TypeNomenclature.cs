@@ -3,21 +3,21 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Kind of bill of materials or linked item.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // ArticleLie <- LIEE, Lie, Liee, Lié
     // Aucune <- Aucun, AucuneNomenclature, NonNomenclature, None
     // CommercialeComposant <- Composant
     // CommercialeCompose <- ArticleCompose, CommercialComposee, Compose, Composee, Composé
     // Fabrication <- Production
-    // 102 other names (197 references) were not mapped by the first pass (see the lines below).
+    // 102 other names (197 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // ArticleLie <- AutomatiqueLie, Lien
     // CommercialeComposant <- ArticleCommercialAvecPrixVenteDesComposants, AutomatiqueComposant, CommercialGere,
     //     NomenclatureComposant
     // CommercialeCompose <- Commerciale
     // Fabrication <- FabrianceAutomatique, FabricationManuelle, Nomenclature (in _100C_V10/)
-    // Value positions mended by hand (composed-article flags of DocumentLigneHelper, per the twins in
+    // Names read by their value position (composed-article flags of DocumentLigneHelper, per the twins in
     //     _100C_V3/_100C_V10/I8_01; elsewhere these names stay dropped):
     // CommercialeCompose <- ArticleComposeSemiDynamique, ConteneurEclate, Conseillee, Kit, KitDynamique,
     //     ModificationPrixVenteDesComposants, Multiple, NomenclatureATypeCompose, NomenclatureATypeStratifie,

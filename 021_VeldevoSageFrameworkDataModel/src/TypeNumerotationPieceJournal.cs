@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How entry numbers are assigned in a journal.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined member on the left.
+    // Names the framework code used for these members: every file uses the defined member on the left.
     // Manuelle <- SaisieLibre, PieceManuelle
     // ContinueJournal <- ContinueParJournal, PieceContinueJournal, ContinuSurJournal
     // ContinueFichier <- ContinueParFichier, PieceContinueFichier, ContinuSurFichier, NumeroteContinuFichier

@@ -3,11 +3,11 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// How a payment is split across due dates.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Montant <- MONTANT
     // Pourcentage <- POURCENTAGE
-    // 32 other names (72 references) were not mapped by the first pass (see the lines below).
+    // 32 other names (72 references): see the lines below.
     // SageFramework2: Montant <- Forfaitaire
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Equilibre <- Euros, Faconnier, MontantRestant, Solde

@@ -3,7 +3,7 @@ namespace Veldevo.SageFramework.DataModel
     /// <summary>
     /// Stock valuation or tracking method.
     /// </summary>
-    // Names the framework code used for these members: every file now uses the defined
+    // Names the framework code used for these members: every file uses the defined
     // member on the left; one mapping for the whole code base.
     // Aucun <- AucunStock, AucunSuivi, AucunSuiviStock, NONE, Non, NonGere, NonSuivi, None, PasDeGestion,
     //     PasDeStock, PasDeSuivi, Pas_de_suivi, SansGestion, SansGestionDeStock, SansGestionStock, SuiviNonGere,
@@ -15,7 +15,7 @@ namespace Veldevo.SageFramework.DataModel
     //     SuiviStockParLot, lot
     // Serialise <- En_Seriel, NoSerie, NumeroDeSerie, NumeroSerie, Numeroserie, PAR_NUMERO_DE_SERIE, Serialiser,
     //     Serie, SerieUnitaire, SuiviSerie, SuiviStockParSérie, SuiviStockSerie, Sérialisé, sérialisé
-    // 60 other names (296 references) were not mapped by the first pass (see the lines below).
+    // 60 other names (296 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Aucun <- Inconnu, Interdit, Standard (in _100C_V5/)
     // CMUP <- Geree, QuantiteSimple, Simple, Standard, SuiviStock, SuiviStockStandard
@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.DataModel
     // Serialise <- LotEtSerie, LotSerieStandard, NumeroSerieTypeArticle, Unitaire
     // Serialise|ParLot <- LotSerie, LotSerieAvecEmplacement, LotSerieEmplacement, LotSerieMvtPM,
     //     NumeroDeLotOuNumeroDeSerie, SerieLot, Suivi_Stock_Lot_Serie
-    // Value positions mended by hand (CheckConditionnement messages, _100C_V6 CalculCMUP range):
+    // Names read by their value position (CheckConditionnement messages, _100C_V6 CalculCMUP range):
     // Aucun <- MEMO (in _100C_V6/)
     // ParLot <- LSE, NonGereEnStockAvecSurveillanceAchat, SaisieQuantiteMultiple
     // Serialise <- Conditionnement, SerieLot, VariableLocalise (in ArticleHelper)
@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.DataModel
     //     as the twins (SF2 CompatibiliteVenteAuDebitChecker, _100C_V7/_100C ArticleHelper):
     //     Serialise, ParLot <- Interdit, Qte (in Manager/Gecomaes/ArticleManager CheckMappedValues, first test only; its
     //     nomenclature test keeps Aucun <- Interdit); Serialise <- Serie, ParLot <- SaisieQuantiteMultiple (in
-    //     Helper/Gecomaes/ArticleHelper: vente au debit, article a gamme, CheckConditionnement; the operands restored)
+    //     Helper/Gecomaes/ArticleHelper: vente au debit, article a gamme, CheckConditionnement; the operands kept)
     // Bll/I7_70: FIFO <- LotSerie, LIFO <- Reservable (Helper/Gecomaes/DocumentLigneHelper CalculCMUP, value order
     //     Serie, CMUP, LotSerie, Reservable, Lot); CMUP <- MontantArticle (Helper/Gecomaes/DocumentLigneCheckerHelper, as the
     //     _100C_V10 twin); Serialise <- VariableLocalise (Helper/Gecomaes/ArticleHelper conditions, as the _100C_V7 twin);

@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Sage2025_v202500=V100C_V10, Sage2026_v202600=V100C_V11, Sage2027_v202700=V100C_V12,
     //     Sage2028_v202710=V100C_V12_10
     // RemiseDocumentHelper.cs: Sage_100C_V1 and Sage_100C_V14 name no defined version (left as is).
-    // 2 other names (2 references) were not mapped by the first pass (see the lines below).
+    // 2 other names (2 references): see the lines below.
     public enum VersionSage
     {
         VI7_70 = 0,
