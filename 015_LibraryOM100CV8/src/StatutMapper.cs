@@ -14,7 +14,7 @@ namespace LibraryOM100CV8
         /// </summary>
         private static readonly Dictionary<StatutDocument, DocumentStatutType> _map = new Dictionary<StatutDocument, DocumentStatutType>
         {
-            // Saisie, Confirme and Accepte as in TorveVia's StatutMapper (the first commit's five below have no member at their place).
+            // Saisie, Confirme and Accepte as in TorveVia's StatutMapper (the five below have no member at their place).
             { StatutDocument.Saisie, DocumentStatutType.DocumentStatutBrouillard },
             { StatutDocument.Confirme, DocumentStatutType.DocumentStatutValide },
             { StatutDocument.Accepte, DocumentStatutType.DocumentStatutAccepte },

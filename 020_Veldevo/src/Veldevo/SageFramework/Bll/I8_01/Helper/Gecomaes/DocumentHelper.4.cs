@@ -158,8 +158,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
             if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
-                // The caller's provenance is kept only for FactureVente (the two excluded origins
-                // of the first commit name no defined provenance). Every other sales header is
+                // The caller's provenance is kept only for FactureVente. Every other sales header is
                 // stored with provenance 0.
                 F_DOCENTETE.DO_Provenance = (Int16)document.Provenance;
             }

@@ -247,8 +247,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             fDocEntete.DO_Domaine = (short)document.Domaine;
             fDocEntete.DO_Type = (short)document.TypeDocument;
-            // Only invoices keep their origin; the two origins the first commit excluded here name
-            // no ProvenanceDocument member.
+            // Only invoices keep their origin.
             if (document.TypeDocument == DataModel.TypeDocument.FactureVente)
             {
                 fDocEntete.DO_Provenance = (short)document.Provenance;
