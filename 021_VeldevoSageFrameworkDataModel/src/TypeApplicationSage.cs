@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.DataModel
     // GestionCommerciale <- AchatVente, COM, Core, Documents, GPAO, Gcm, I7_70, SageComptaComptabilite,
     //     _100COffice
     // GestionCommerciale <- I100C (in Bll/_100C_V8/Manager/Gecomaes/ReglementDocumentManager, as the V5/V6 twins);
-    //     Comptabilite <- Commercial (in ZALVOTRA/SageFramework2/BL/Managers/RegistreRevisionManager, as its
+    //     Comptabilite <- Commercial (in SageFramework2/BL/Managers/RegistreRevisionManager, as its
     //     SageFramework2/Managers twin); GestionCommerciale <- ObjetsMetiers (SF2/Managers/DocumentManager, unchanged)
     // GestionCommerciale <- Collaborateur (in I7_70/Helper/Common/ReglementHelper, as the _100C_V5 twin)
     // Bll/_100C/Manager/Maestria/CompteGeneralManager (the two-element array, as the _100C_V3/_100C_V5 twins):

@@ -10,7 +10,7 @@ namespace Veldevo.SageFramework.DataModel
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // FinMois <- DateFacture, JoursFinDeMois
     // FinMoisCivil <- Comptant
-    // ZALVOTRA/SageFramework2/BL/I7_70/NextEcheanceReglementHelper (GetNextEcheance, its three cases in member
+    // SageFramework2/BL/I7_70/NextEcheanceReglementHelper (GetNextEcheance, its three cases in member
     //     order as the ReglementHelper twins of Bll/I7_70 and Bll/_100C_V5): JourNet <- Jours; FinMoisCivil <- MoisFinDeMois
     //     (end of month, then whole months); FinMois <- DateFacture (days, then end of month). Overrides the SageFramework2 line's
     //     "FinMois <- MoisFinDeMois" there.
