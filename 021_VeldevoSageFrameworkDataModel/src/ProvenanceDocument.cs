@@ -113,7 +113,7 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureDeRetour <- AvoirFinancier; FactureAvoir <- AvoirPeriodique
     // DocumentHelper.4: FactureDeRetour <- ECommerce (CanUpdateChampsDepot)
     // DocumentHelper.6: Normale <- Normal; FactureDeRetour <- Magasin; FactureAvoir <- Transfert
-    // Evterio/DocumentHelper: BonDeRetour, ChiffrageCommandeMater (the "!=" operands of the invoice provenance test) stay
+    // _100C_V7 DocumentHelper.GetF_DOCENTETEByDomaine: BonDeRetour, ChiffrageCommandeMater (the "!=" operands of the invoice provenance test) stay
     //     dropped, as the V5/V8/V10 twins dropped theirs (the earlier pass had pointed them at FactureDeRetour/FactureAvoir,
     //     which reset every return and credit-note invoice to Normale)
     // Bll/_100C_V8/Helper/Gecomaes read by position against the _100C_V10 twins:

@@ -999,7 +999,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Fabrication; BonDeFabricationStock <- Demontage; VirementDeDepotDepotStock <- DE_Depot; DocumentInterne6 <-
     //     Precommande, and DepenseInterne at the sixth internal row (P_INTERNE case 6; DepenseInterne is DocumentInterne2
     //     at case 2); Cotation, FactureAvoirComptaVente stay dropped (a tenth and ninth name for the eight sales members)
-    // Evterio/DocumentHelper (header builders, as V10 DocumentHelper.4): PreparationDeFabricationStock, OrdreDeFabricationStock,
+    // DocumentHelper.GetF_DOCENTETEByDomaine (header builders, as V10 DocumentHelper.4): PreparationDeFabricationStock, OrdreDeFabricationStock,
     //     BonDeFabricationStock <- ChargementStock, RechargementStock, ChargementSTockProgrammed (delivery date)
     // Manager/Gecomaes/DocumentManager (groups as the V10 twin): PreparationDeLivraisonVente <- TicketDeCaisse;
     //     PreparationDeCommandeAchat <- FactureBorderaux; BonAvoirAchat <- BonRetourFactureReception; FactureAchat <-
