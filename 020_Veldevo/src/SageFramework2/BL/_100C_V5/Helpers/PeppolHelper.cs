@@ -13,7 +13,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
     using System.Data;
     using System.Linq;
     using System.Text;
-    using SqlmClientSql = System.Data.SqlClient;
+    using System.Data.SqlClient;
     #endregion
     /// <summary>
     /// Classe regroupant méthodes techniques sur le document.
@@ -650,9 +650,9 @@ WHERE
     AG_No = @AGNo";
 
             DataTable dt = Manager.SqlManager.GetData(sql,
-                new List<SqlmClientSql.SqlParameter>()
+                new List<SqlParameter>()
                 {
-                    new SqlmClientSql.SqlParameter("@AGNo", agNo)
+                    new SqlParameter("@AGNo", agNo)
                 }
             );
 
@@ -832,10 +832,10 @@ WHERE
     DO_Type = @typeDoc
     AND DO_Piece = @numDoc";
 
-            var dt = Manager.SqlManager.GetData(sql, new List<SqlmClientSql.SqlParameter>()
+            var dt = Manager.SqlManager.GetData(sql, new List<SqlParameter>()
             {
-                new SqlmClientSql.SqlParameter("@typeDoc", (int)document.TypeDocument),
-                new SqlmClientSql.SqlParameter("@numDoc", document.NumeroDocument)
+                new SqlParameter("@typeDoc", (int)document.TypeDocument),
+                new SqlParameter("@numDoc", document.NumeroDocument)
             });
 
             // An empty result means the header row vanished since the document was read.
@@ -876,13 +876,13 @@ WHERE
             return name?.Replace("]", "]]");
         }
 
-        private (string, List<SqlmClientSql.SqlParameter>) GetInvoiceHeaderQuery(InvoicePeppolParameters parameters)
+        private (string, List<SqlParameter>) GetInvoiceHeaderQuery(InvoicePeppolParameters parameters)
         {
             var sql = new StringBuilder();
-            var sqlParameters = new List<SqlmClientSql.SqlParameter>()
+            var sqlParameters = new List<SqlParameter>()
             {
-                new SqlmClientSql.SqlParameter("@DEBUT", parameters.StartDate),
-                new SqlmClientSql.SqlParameter("@FIN", parameters.EndDate)
+                new SqlParameter("@DEBUT", parameters.StartDate),
+                new SqlParameter("@FIN", parameters.EndDate)
             };
 
             // The filter targets the DocumentStatus alias of the subquery, not the raw column,
@@ -954,25 +954,25 @@ WHERE
             return (sql.ToString(), sqlParameters);
         }
 
-        private (string, IEnumerable<SqlmClientSql.SqlParameter>) ConvertStatus(IEnumerable<SageDocumentStatus> statuses, string statusField)
+        private (string, IEnumerable<SqlParameter>) ConvertStatus(IEnumerable<SageDocumentStatus> statuses, string statusField)
         {
             // An empty status list yields an empty filter, and the caller then appends nothing, so
             // all statuses are returned. A null list throws here.
             if (!statuses.Any())
             {
-                return (string.Empty, Enumerable.Empty<SqlmClientSql.SqlParameter>().ToList());
+                return (string.Empty, Enumerable.Empty<SqlParameter>().ToList());
             }
 
             var sb = new StringBuilder();
 
             sb.Append($"AND {statusField} IN (");
             var i = 0;
-            var parameters = new List<SqlmClientSql.SqlParameter>();
+            var parameters = new List<SqlParameter>();
             // Parameter names and placeholders are built from two separate enumerations of the
             // same list; both number from zero, so @STATUT_0..@STATUT_n-1 line up with the IN
             // list. Example: three statuses give "AND DocumentStatus IN
             // (@STATUT_0,@STATUT_1,@STATUT_2)".
-            Enumerable.ToList(statuses).ForEach(x => parameters.Add(new SqlmClientSql.SqlParameter(string.Format("@STATUT_{0}", i++), (int)x)));
+            Enumerable.ToList(statuses).ForEach(x => parameters.Add(new SqlParameter(string.Format("@STATUT_{0}", i++), (int)x)));
             var aggregatedStatutes = string.Join(",", Enumerable.Select(Enumerable.ToList(statuses), (x, j) => string.Format("@STATUT_{0}", j)));
             sb.Append(aggregatedStatutes);
             sb.Append(")");
@@ -1011,7 +1011,7 @@ WHERE
         private void ChangeStatus(string invoiceNumber, SageDocumentStatus status, string fieldStatus, string fieldTransactionID = null, string transactionId = null)
         {
             string sql;
-            var parameters = new List<SqlmClientSql.SqlParameter>();
+            var parameters = new List<SqlParameter>();
 
             // A null transaction id updates only the status column; any non-null value, even an
             // empty string, also writes the transaction id column, so fieldTransactionID must then
@@ -1025,11 +1025,11 @@ WHERE
             else
             {
                 sql = $"UPDATE {Context.SchemaPrefix}F_DOCENTETE SET [{EscapeSqlIdentifier(fieldStatus)}] = @Status, [{EscapeSqlIdentifier(fieldTransactionID)}] = @TransactionID WHERE DO_Piece = @Number";
-                parameters.Add(new SqlmClientSql.SqlParameter() { ParameterName = "@TransactionID", Value = transactionId, DbType = DbType.String, Direction = ParameterDirection.Input });
+                parameters.Add(new SqlParameter() { ParameterName = "@TransactionID", Value = transactionId, DbType = DbType.String, Direction = ParameterDirection.Input });
             }
 
-            parameters.Add(new SqlmClientSql.SqlParameter() { ParameterName = "@Number", Value = invoiceNumber, DbType = DbType.String, Direction = ParameterDirection.Input });
-            parameters.Add(new SqlmClientSql.SqlParameter() { ParameterName = "@Status", Value = (int)status, DbType = DbType.Int32, Direction = ParameterDirection.Input });
+            parameters.Add(new SqlParameter() { ParameterName = "@Number", Value = invoiceNumber, DbType = DbType.String, Direction = ParameterDirection.Input });
+            parameters.Add(new SqlParameter() { ParameterName = "@Status", Value = (int)status, DbType = DbType.Int32, Direction = ParameterDirection.Input });
 
             Manager.SqlManager.ExecuteQuery(sql, parameters);
         }
