@@ -1,6 +1,5 @@
 using P = Veldevo.SageFramework.Dal._100C_V10.Dto;
 using D = Veldevo.SageFramework.DataModel;
-using system = System;
 using SapConstants = Veldevo.SageFramework.Dal.Common;
 
 using System;
@@ -138,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     document = new DocumentInterne((TypeDocument)typeDocument);
                     break;
                 default:
-                    throw new system.Exception(string.Format("Le type de document [{0}] n'est pas supporté n'est pas supporté dans la version {1} de Sage !", typeDocument, VersionSageString));
+                    throw new System.Exception(string.Format("Le type de document [{0}] n'est pas supporté n'est pas supporté dans la version {1} de Sage !", typeDocument, VersionSageString));
             }
 
             // A depot-to-depot transfer has no third party: the destination depot number is held
@@ -147,7 +146,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (document is DocumentDepotDepot dco)
             {
                 dco.IdDepotOrigine = objet.DE_No.GetValueOrDefault();
-                dco.IdDepotDestination = system.Convert.ToInt32(objet.DO_Tiers);
+                dco.IdDepotDestination = System.Convert.ToInt32(objet.DO_Tiers);
             }
             document.NumeroDocument = objet.DO_Piece;
             // Missing dates become the SQL minimum date, not DateTime.MinValue, so the value can
@@ -286,7 +285,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // the read path puts in place of a missing date.
             if (document.Date.Year < 2000 || document.Date.Year > 2099)
             {
-                throw new system.Exception(string.Format("La date du document est invalide '{0}' !", document.Date.ToShortDateString()));
+                throw new System.Exception(string.Format("La date du document est invalide '{0}' !", document.Date.ToShortDateString()));
             }
 
             CheckEnumsValueValidity(document);
@@ -333,7 +332,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // before any free field is checked.
             if (entete == null)
             {
-                throw new system.ArgumentException(string.Format("Le document {0} '{1}' n'existe pas !", typeDocument, numeroDocument));
+                throw new System.ArgumentException(string.Format("Le document {0} '{1}' n'existe pas !", typeDocument, numeroDocument));
             }
 
             InfoLibreHelper infoLibreHelper = new InfoLibreHelper(Manager);
