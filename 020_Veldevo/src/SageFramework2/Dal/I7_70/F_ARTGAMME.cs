@@ -2,10 +2,6 @@ using SageFramework2.Dal.Commons;
 using Veldevo.SageFramework.Dal.Common;
 using System;
 
-#pragma warning disable CS8019
-using SqlDataTypes = System.Data.SqlDbType;
-#pragma warning restore CS8019
-
 namespace SageFramework2.Dal.I7_70
 {
     //<summary>
