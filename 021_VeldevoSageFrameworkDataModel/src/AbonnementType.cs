@@ -9,16 +9,16 @@ namespace Veldevo.SageFramework.DataModel
     // 44 other names (76 references): see the lines below.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Abonnement <- Contrat, Meta, ModeleFacturation, Periodique (in
-    //     _100C_V6/Helper/Gecomaes/AbonnementHelper.5.cs), VENTE
+    //     _100C_V6/Helper/Gecomaes/AbonnementHelper.CheckOrInitializeAbonnement.cs), VENTE
     // Modele <- AbonnementDirect, AbonnementModele, AbonnementPDV, AbonnementType_Diver, Articles, Blanc, Client,
-    //     Comptabilise, Consommation, Contenu, Contrat (in _100C_V6/Helper/Gecomaes/AbonnementHelper.10.cs),
+    //     Comptabilise, Consommation, Contenu, Contrat (in _100C_V6/Helper/Gecomaes/AbonnementHelper.CheckOrInitializeQuantites.cs),
     //     Definitif, Devis, Diffuseur, DocumentEntreprise, Echeancier, GARANTIE, Libre, MODELE_ABONNEMENT, Model,
     //     ModeleAbonnement, ModeleAbonnementClient, ModeleOuSerie, Modeles, Paiement, Periodique,
     //     PeriodiqueNonSallarie, ProformaAchat, Referentiel, Rien_A_Facture, SpotHorsFacturation, TRANSFERT,
     //     TiersAvecPrixStock, Type4, Typologie
     // Resiliation <- AbonnementContrat, AbonnementFacturation, REGULARISATION, Resilie
-    // Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.7), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.9)
-    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.3: Abonnement <- VENTE (also in the message)
+    // Modele <- Prestation (in _100C_V3/Helper/Gecomaes/AbonnementHelper.InsertLignes), LigneDePresta (in _100C_V10/Helper/Gecomaes/AbonnementHelper.InsertLignes)
+    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.CheckOrInitializeAbonnement: Abonnement <- VENTE (also in the message)
     public enum AbonnementType
     {
         Proposition = 0,

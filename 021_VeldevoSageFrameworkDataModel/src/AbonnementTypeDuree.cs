@@ -11,7 +11,7 @@ namespace Veldevo.SageFramework.DataModel
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // AnneeCivile <- DureeAnnee, EndOfYear, FinAnnee, TypeAnneePleineMilieu
     // MoisCivil <- DureeMois, FinMois
-    // Bll/_100C_V5/Helper/Gecomaes/AbonnementHelper.3: MoisCivil <- EndOfMonth (CalculDateFin)
+    // Bll/_100C_V5/Helper/Gecomaes/AbonnementHelper.PeriodesAndCheckInsertAbonnement: MoisCivil <- EndOfMonth (CalculDateFin)
     public enum AbonnementTypeDuree
     {
         Jours = 0,

@@ -17,7 +17,7 @@ namespace Veldevo.SageFramework.DataModel
     // Mois <- Bimensuelle, Trimestrielle
     // MoisCivil <- FinMois, MENSUELLE, MensuelFinMois, Mensuelle, MoisCalendaire, Monthly, TypeMoisPlein
     // Semaine <- Hebdomadaire
-    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.5: Jours <- JOURNALIERE; Semaine <- HEBDOMADAIRE; Mois <-
+    // Bll/_100C_V3/Helper/Gecomaes/AbonnementHelper.InsertPeriodiciteAndEntete: Jours <- JOURNALIERE; Semaine <- HEBDOMADAIRE; Mois <-
     //     MENSUELLE; Annee <- ANNUELLE; MoisCivil <- MENSUELLETOUTENTIER; AnneeCivile <- ANNUELLETOUTENTIERE
     public enum AbonnementTypePeriodicite
     {

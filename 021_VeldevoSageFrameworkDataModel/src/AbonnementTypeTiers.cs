@@ -12,13 +12,13 @@ namespace Veldevo.SageFramework.DataModel
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Client <- AbonnementTypeTiers_Client, Tarif, TiersAbonnementProcess, TiersClient, Vente
     // Fournisseur <- AbonnementTypeTiers_Fournisseur, Achat, Collaborateur, Prospect (in
-    //     _100C/Helper/Gecomaes/AbonnementHelper.11.cs), TiersAbonnement, TiersFournisseur
+    //     _100C/Helper/Gecomaes/AbonnementHelper.MapLigneFieldsAndPeriodes.cs), TiersAbonnement, TiersFournisseur
     // Interne <- AbonnementInterne, AbonnementTypeTiers_Aucun, Absent, AutreTiers, Autres, CentraleAchat,
     //     Cession, ClientComptant, Comptable, Contact, DevisAchat, Diffuseur, Dossier, DossierContact,
     //     FournisseurRefCli, Internal, Internet, MarcheOuvert, Mixte, ModeleInterne, None, PROSPECT, Prospect,
     //     ProspectClient, SansTiers, TIERS, TRANSFERT, TiersAbonnementFicheInverse, TiersClientProspect,
     //     TiersLibre, Transaction, UtilisateurInterne, VenteCaisse
-    // Bll/_100C_V3/Helper/Gecomaes: Interne <- AcquitFacture (AbonnementHelper.5), AutreTiers (AbonnementHelper.7)
+    // Bll/_100C_V3/Helper/Gecomaes: Interne <- AcquitFacture (AbonnementHelper.InsertPeriodiciteAndEntete), AutreTiers (AbonnementHelper.InsertLignes)
     // Bll/_100C_V5/Helper/Gecomaes: Interne <- Inconnu (AbonnementHelper+Private, cost price and CMUP, as the
     //     _100C_V6/I7_70/_100C_V3 twins), ModeleInterne (AbonnementHelper, message argument)
     public enum AbonnementTypeTiers

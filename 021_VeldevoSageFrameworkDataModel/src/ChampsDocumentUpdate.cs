@@ -25,7 +25,7 @@ namespace Veldevo.SageFramework.DataModel
     // Reference <- Etat, Intitule, Libelle, ReferenceDocument
     // Representant <- CodeRepresentant, RepresentantAffaire, RepresentantCode, RepresentantLigne, Representative
     // Statut <- QuoteStatut, StatutDevis, StatutDocument, StatutMotifDevis
-    // In I7_70/Helper/Gecomaes/DocumentHelper.3 (CheckChampsValuesConsistency, as the I8_01/_100C twins): Statut <-
+    // In I7_70/Helper/Gecomaes/DocumentHelper.UpdateDocumentChampsExtensions (CheckChampsValuesConsistency, as the I8_01/_100C twins): Statut <-
     //     MotifDevis; Affaire <- CategorieCompta; Expedition <- ModeExpedition; Reference <- Affaire (the first name of the
     //     unchecked group); Entete1..4 <- CodeImputation, CodeAffectation, MotifReliquat, MotifCloturation
     public enum ChampsDocumentUpdate

@@ -24,14 +24,14 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureAvoir <- Internet (in I8_01/), Import (in _100C_V2/)
     // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
-    // Normale <- Classique (DocumentLigneHelper.5), Gecomaes (DocumentLigneCheckerHelper), Normal
+    // Normale <- Classique (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Gecomaes (DocumentLigneCheckerHelper), Normal
     //     (DocumentLigneStaticFunctionHelper), Utilisateur (DocumentLigneStockHelper)
-    // FactureDeRetour <- Client (DocumentLigneStaticFunctionHelper), Comptabilise (DocumentHelper.6), ErpOrigine
-    //     (DocumentLigneStockHelper), Gecomaee (DocumentLigneCheckerHelper), Generee (DocumentHelper.3), Intersite
-    //     (DocumentLigneHelper.5)
-    // FactureAvoir <- ApsOrigine (DocumentLigneStockHelper), AuPoid (DocumentLigneHelper.5), ComptabiliseExterne
-    //     (DocumentHelper.6), Fournisseur (DocumentLigneStaticFunctionHelper)
-    // Rectificatif <- Refacturation (DocumentLigneHelper.7), supprime_OutilTransformation
+    // FactureDeRetour <- Client (DocumentLigneStaticFunctionHelper), Comptabilise (DocumentHelper.F_DOCREGLAndDocCurrentPiece), ErpOrigine
+    //     (DocumentLigneStockHelper), Gecomaee (DocumentLigneCheckerHelper), Generee (DocumentHelper.CanUpdateChamps), Intersite
+    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE)
+    // FactureAvoir <- ApsOrigine (DocumentLigneStockHelper), AuPoid (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ComptabiliseExterne
+    //     (DocumentHelper.F_DOCREGLAndDocCurrentPiece), Fournisseur (DocumentLigneStaticFunctionHelper)
+    // Rectificatif <- Refacturation (DocumentLigneHelper.ManageTaxeAndMapQuantites), supprime_OutilTransformation
     //     (DocumentLigneStaticFunctionHelper)
     // Path under 020_Veldevo/src/SageFramework2/BL:
     // _100C_V5/Helpers/PeppolHelper2 (GetMultiplicator): FactureAvoir <- Avoir; FactureDeRetour <- DossierSPC (the two
@@ -47,83 +47,83 @@ namespace Veldevo.SageFramework.DataModel
     // Normale <- Piece (DocumentLigneStockHelper), Client (DocumentLigneCheckerHelper), Creation (DocumentLigneHelper),
     //     Classique (SensQuantiteLigneArticleChecker)
     // FactureDeRetour <- Imei (DocumentLigneStockHelper), Sage (DocumentLigneCheckerHelper), Transformation
-    //     (DocumentLigneHelper), DocVersFacture (DocumentHelper.7), Inegoce (DocumentHelper.4), Stock
+    //     (DocumentLigneHelper), DocVersFacture (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle), Inegoce (DocumentHelper.CanUpdateChamps), Stock
     //     (SensQuantiteLigneArticleChecker), BordereauLivraison (Generals/PoidsHelper, as ConvertToGrammes)
-    // FactureAvoir <- Devis (DocumentLigneStockHelper), Duplication (DocumentLigneHelper), DocVersFactureROC (DocumentHelper.7),
+    // FactureAvoir <- Devis (DocumentLigneStockHelper), Duplication (DocumentLigneHelper), DocVersFactureROC (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle),
     //     BonSortie (SensQuantiteLigneArticleChecker), Facture (Generals/PoidsHelper)
     // Rectificatif <- Modification (DocumentLigneHelper GetTypePL, as the _100C_V10 twin)
-    // Stay dropped: FactureAcompte, FactureNonVentilable (DocumentHelper.5; every twin dropped its two excluded origins there)
+    // Stay dropped: FactureAcompte, FactureNonVentilable (DocumentHelper.GetF_DOCENTETEByDomaine; every twin dropped its two excluded origins there)
     // Bll/I8_01 read by position against the _100C_V10 twin (path under Bll/I8_01):
     // Normale <- Gecom (DocumentLigneStockHelper), Sage (DocumentLigneStaticFunctionHelper), Proforma
-    //     (DocumentLigneCheckerHelper), LOCAL (DocumentHelper.4), Normal (DocumentHelper.6)
+    //     (DocumentLigneCheckerHelper), LOCAL (DocumentHelper.GetF_DOCENTETEByDomaine), Normal (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
     // FactureDeRetour <- GecomXrp (DocumentLigneStockHelper), Internet (DocumentLigneStaticFunctionHelper; this overrides the
     //     GetQuantiteEffective "FactureAvoir <- Internet (in I8_01/)" line, read from a symmetric ||), Manuelle
-    //     (DocumentLigneCheckerHelper), SageAlite (DocumentHelper.3), ONLINE (DocumentHelper.4), AvoirDocOrigine (DocumentHelper.6)
+    //     (DocumentLigneCheckerHelper), SageAlite (DocumentHelper.CanUpdateChamps), ONLINE (DocumentHelper.GetF_DOCENTETEByDomaine), AvoirDocOrigine (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
     // FactureAvoir <- Generation (DocumentLigneStockHelper), eCommerce300 (DocumentLigneStaticFunctionHelper; overrides
-    //     "FactureDeRetour <- eCommerce300 (in I8_01/)"), AVOIR (DocumentHelper.4), AcompteDocOrigine (DocumentHelper.6)
-    // Dropped as in the twin (its Logiciel/Autre): GECOMAEBOXE, ZCOMMERCIALE (DocumentHelper.4, the != operands)
+    //     "FactureDeRetour <- eCommerce300 (in I8_01/)"), AVOIR (DocumentHelper.GetF_DOCENTETEByDomaine), AcompteDocOrigine (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
+    // Dropped as in the twin (its Logiciel/Autre): GECOMAEBOXE, ZCOMMERCIALE (DocumentHelper.GetF_DOCENTETEByDomaine, the != operands)
     // Bll/_100C (path under Bll/_100C/Helper/Gecomaes):
-    // Normale <- Standard (DocumentLigneStockHelper), Neutre (DocumentHelper.5), Comptabilisation (DocumentLigneCheckerHelper)
-    // FactureDeRetour <- CblPeriode (DocumentLigneStockHelper), Acquisition (DocumentHelper.5), Web (DocumentHelper.4, the
-    //     depot rule), echeance (DocumentHelper.7), Livraison (DocumentLigneCheckerHelper)
-    // FactureAvoir <- ReceptionFournisseur (DocumentLigneStockHelper), Avoir (DocumentHelper.5), prelevement (DocumentHelper.7)
+    // Normale <- Standard (DocumentLigneStockHelper), Neutre (DocumentHelper.GetF_DOCENTETEByDomaine), Comptabilisation (DocumentLigneCheckerHelper)
+    // FactureDeRetour <- CblPeriode (DocumentLigneStockHelper), Acquisition (DocumentHelper.GetF_DOCENTETEByDomaine), Web (DocumentHelper.CanUpdateChamps, the
+    //     depot rule), echeance (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle), Livraison (DocumentLigneCheckerHelper)
+    // FactureAvoir <- ReceptionFournisseur (DocumentLigneStockHelper), Avoir (DocumentHelper.GetF_DOCENTETEByDomaine), prelevement (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
     // Rectificatif <- Refacturation (DocumentLigneHelper GetTypePL, 3)
-    // Evolution, Automatique (DocumentHelper.5, the provenances not kept on an invoice): dropped as in every twin
+    // Evolution, Automatique (DocumentHelper.GetF_DOCENTETEByDomaine, the provenances not kept on an invoice): dropped as in every twin
     // Bll/_100C_V2 (path under Bll/_100C_V2/Helper/Gecomaes):
     // Normale <- Undefined (DocumentLigneStockHelper), Vente (DocumentLigneStaticFunctionHelper), Saisi (DocumentLigneHelper),
-    //     Cial (DocumentHelper.5)
+    //     Cial (DocumentHelper.GetF_DOCENTETEByDomaine)
     // FactureDeRetour <- InitStock (DocumentLigneStockHelper), Achat (DocumentLigneStaticFunctionHelper), Gere
-    //     (DocumentLigneHelper), Interchange (DocumentHelper.4), Teleprospect (DocumentHelper.5), Sage50C (DocumentHelper.7)
+    //     (DocumentLigneHelper), Interchange (DocumentHelper.CanUpdateChamps), Teleprospect (DocumentHelper.GetF_DOCENTETEByDomaine), Sage50C (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
     // FactureAvoir <- InventAvant (DocumentLigneStockHelper), Import (DocumentLigneStaticFunctionHelper), Importee
-    //     (DocumentLigneHelper), Gpao (DocumentHelper.5), Externe (DocumentHelper.7)
+    //     (DocumentLigneHelper), Gpao (DocumentHelper.GetF_DOCENTETEByDomaine), Externe (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle)
     // Rectificatif <- Abonnement (DocumentLigneHelper GetTypePL, as the V10 twin's Refacturation)
-    // Dropped: Un, WorkFlow (DocumentLigneStockHelper, no-op cases no twin has); TeleVente, Internet (DocumentHelper.5, the two
+    // Dropped: Un, WorkFlow (DocumentLigneStockHelper, no-op cases no twin has); TeleVente, Internet (DocumentHelper.GetF_DOCENTETEByDomaine, the two
     //     excluded provenances every twin dropped)
     // Bll/_100C_V3 read by position against its _100C_V10 twins (path under Bll/_100C_V3/Helper/Gecomaes):
-    // FactureDeRetour <- Windev (DocumentHelper.4), CommercialDocument (DocumentHelper.5), Reapprovisionnement
-    //     (DocumentHelper.7), GestionAvancee (DocumentLigneHelper), ModuleCommercial (DocumentLigneStockHelper)
-    // FactureAvoir <- Supprimee (DocumentHelper.5), CBAlimentation (DocumentHelper.7), Comptanalyse (DocumentLigneHelper),
+    // FactureDeRetour <- Windev (DocumentHelper.CanUpdateChamps), CommercialDocument (DocumentHelper.GetF_DOCENTETEByDomaine), Reapprovisionnement
+    //     (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle), GestionAvancee (DocumentLigneHelper), ModuleCommercial (DocumentLigneStockHelper)
+    // FactureAvoir <- Supprimee (DocumentHelper.GetF_DOCENTETEByDomaine), CBAlimentation (DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle), Comptanalyse (DocumentLigneHelper),
     //     Maintenance (DocumentLigneStockHelper)
-    // Normale <- ManuelDocument (DocumentHelper.5), Saisie (DocumentLigneHelper), Comptable (DocumentLigneStockHelper)
+    // Normale <- ManuelDocument (DocumentHelper.GetF_DOCENTETEByDomaine), Saisie (DocumentLigneHelper), Comptable (DocumentLigneStockHelper)
     // Rectificatif <- Connecteur (DocumentLigneHelper GetTypePL, 3)
-    // ListeDePrestation, Prestation (DocumentHelper.5, the provenances not kept on an invoice): dropped as in the V10 twin
+    // ListeDePrestation, Prestation (DocumentHelper.GetF_DOCENTETEByDomaine, the provenances not kept on an invoice): dropped as in the V10 twin
     // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes):
     // Normale <- Externe; FactureDeRetour <- Interne; FactureAvoir <- Reappro (DocumentLigneStockHelper, RCC/RLC/RPC and
     //     AFC/AFT, as the V10 twin)
     // FactureDeRetour <- Bdc (DocumentLigneCheckerHelper, transit location); FactureDeRetour <- CommandeImmediate
-    //     (DocumentHelper.3, depot rule); Rectificatif <- Refacturation (DocumentLigneHelper.6, GetTypePL 3)
-    // Chainage, Copie (DocumentHelper.4, provenance kept on invoices): the V10 twin and the other folders dropped theirs,
+    //     (DocumentHelper.CanUpdateChamps, depot rule); Rectificatif <- Refacturation (DocumentLigneHelper.ManageTaxeAndMapQuantites, GetTypePL 3)
+    // Chainage, Copie (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, provenance kept on invoices): the V10 twin and the other folders dropped theirs,
     //     dropped
     // Bll/_100C_V6 (path under Bll/_100C_V6/Helper/Gecomaes):
-    // FactureDeRetour <- Tactile (DocumentHelper.4 CanUpdateChampsDepot), Immo (DocumentHelper.6), SaisieRapide
-    //     (DocumentLigneHelper.5), ParReceptionMarchandise (DocumentLigneHelper.7), PrepaCommande (DocumentLigneHelper.8),
+    // FactureDeRetour <- Tactile (DocumentHelper.CanUpdateChamps CanUpdateChampsDepot), Immo (DocumentHelper.F_DOCREGLAndDocCurrentPiece), SaisieRapide
+    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ParReceptionMarchandise (DocumentLigneHelper.ManageTaxeAndMapQuantites), PrepaCommande (DocumentLigneHelper.MapDatesAndGetNewInstance),
     //     Avoir (DocumentLigneStaticFunctionHelper: every invoice case, by the twin's bodies; overrides FactureAvoir <- Avoir there)
-    // FactureAvoir <- Contrat (DocumentHelper.6), SaisieParLot (DocumentLigneHelper.5), ParPreparationAchatVente
-    //     (DocumentLigneHelper.7), ConvertAchats (DocumentLigneHelper.8), Casse (DocumentLigneStaticFunctionHelper, all cases)
-    // Normale <- Manuelle (DocumentHelper.6), Manuel (DocumentLigneHelper.5), Normal (DocumentLigneHelper.8), Undefined
+    // FactureAvoir <- Contrat (DocumentHelper.F_DOCREGLAndDocCurrentPiece), SaisieParLot (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ParPreparationAchatVente
+    //     (DocumentLigneHelper.ManageTaxeAndMapQuantites), ConvertAchats (DocumentLigneHelper.MapDatesAndGetNewInstance), Casse (DocumentLigneStaticFunctionHelper, all cases)
+    // Normale <- Manuelle (DocumentHelper.F_DOCREGLAndDocCurrentPiece), Manuel (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Normal (DocumentLigneHelper.MapDatesAndGetNewInstance), Undefined
     //     (DocumentLigneStaticFunctionHelper)
-    // Rectificatif <- ParPreparationPiece (DocumentLigneHelper.7 GetTypePL, 3)
-    // SousTraitance, VenteALaCommande (DossierHelper.GecoMaes, the provenances not kept on an invoice): dropped as in the
+    // Rectificatif <- ParPreparationPiece (DocumentLigneHelper.ManageTaxeAndMapQuantites GetTypePL, 3)
+    // SousTraitance, VenteALaCommande (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, the provenances not kept on an invoice): dropped as in the
     //     _100C_V10/_100C_V5/_100C twins and the V3/I7_70 helpers
     // DocumentLigneCheckerHelper: FactureDeRetour <- DocumentStock; Normale <- DocumentCommande (transit location)
     // DocumentLigneStockHelper: Normale <- Auto; FactureDeRetour <- Accessoire; FactureAvoir <- Precommande
     // DocumentLigneStaticFunctionHelper: Normale <- Standard; FactureDeRetour <- Externe; FactureAvoir <- Interne;
     //     Rectificatif <- Magasinier
-    // DocumentLigneHelper.3 (shipping fee without a shipping method, as V10): Normale <- ManuelWithInventory;
+    // DocumentLigneHelper.FraisPortAndModeExpedition (shipping fee without a shipping method, as V10): Normale <- ManuelWithInventory;
     //     FactureDeRetour <- AvoirFinancier; FactureAvoir <- AvoirPeriodique
-    // DocumentHelper.4: FactureDeRetour <- ECommerce (CanUpdateChampsDepot)
-    // DocumentHelper.6: Normale <- Normal; FactureDeRetour <- Magasin; FactureAvoir <- Transfert
+    // DocumentHelper.CanUpdateChamps: FactureDeRetour <- ECommerce (CanUpdateChampsDepot)
+    // DocumentHelper.F_DOCREGLAndDocCurrentPiece: Normale <- Normal; FactureDeRetour <- Magasin; FactureAvoir <- Transfert
     // _100C_V7 DocumentHelper.GetF_DOCENTETEByDomaine: BonDeRetour, ChiffrageCommandeMater (the "!=" operands of the invoice provenance test) stay
     //     dropped, as the V5/V8/V10 twins dropped theirs (the earlier pass had pointed them at FactureDeRetour/FactureAvoir,
     //     which reset every return and credit-note invoice to Normale)
     // Bll/_100C_V8/Helper/Gecomaes read by position against the _100C_V10 twins:
-    // Normale <- Aucune (DocumentHelper.5), Normal (DocumentHelper.7, DocumentLigneHelper.8)
-    // FactureDeRetour <- NonSaisie (DocumentHelper.5), Abonnement (DocumentHelper.7), NormaleRetour (DocumentLigneHelper.5),
-    //     Gecobi (DocumentLigneHelper.8), Retour (DocumentLigneHelper.3)
-    // FactureAvoir <- QteEn (DocumentHelper.5), PointLIgneInterfacee (DocumentHelper.7), ReliquatSysteme (DocumentLigneHelper.5),
-    //     Service (DocumentLigneHelper.8), RetourDevisFactorise (DocumentLigneHelper.3; this overrides "FactureDeRetour <-
+    // Normale <- Aucune (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Normal (DocumentHelper.F_DOCREGLAndDocCurrentPiece, DocumentLigneHelper.MapDatesAndGetNewInstance)
+    // FactureDeRetour <- NonSaisie (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Abonnement (DocumentHelper.F_DOCREGLAndDocCurrentPiece), NormaleRetour (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE),
+    //     Gecobi (DocumentLigneHelper.MapDatesAndGetNewInstance), Retour (DocumentLigneHelper.FraisPortAndModeExpedition)
+    // FactureAvoir <- QteEn (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), PointLIgneInterfacee (DocumentHelper.F_DOCREGLAndDocCurrentPiece), ReliquatSysteme (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE),
+    //     Service (DocumentLigneHelper.MapDatesAndGetNewInstance), RetourDevisFactorise (DocumentLigneHelper.FraisPortAndModeExpedition; this overrides "FactureDeRetour <-
     //     RetourDevisFactorise" there)
-    // QteSan, Expedition (DocumentHelper.5, the != operands of the provenance-kept test): dropped as in the V10/V3/V5 twins
+    // QteSan, Expedition (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, the != operands of the provenance-kept test): dropped as in the V10/V3/V5 twins
     // 017_TorveVia/src/ProvenanceDocumentMapper (the stand-in's curDocProv* 0-4): Normale <- DocumentProvenanceVente;
     //     FactureDeRetour <- DocumentProvenanceAchat; FactureAvoir <- DocumentProvenanceStock; Ticket <- DocumentProvenanceCaisse;
     //     Rectificatif <- DocumentProvenanceTresorerie: the keys and Sage values of the entries already there, left commented

@@ -8,7 +8,7 @@ namespace Veldevo.SageFramework.DataModel
     // Other names name no defined member (another version): their switch cases were dropped, == gives false.
     // Names of the Bll and SageFramework2 by meaning (path = only in those files):
     // Non <- Aucun, TarifArticle
-    // NonDefini <- Aucun (in _100C/Helper/Gecomaes/AbonnementHelper.9.cs),
+    // NonDefini <- Aucun (in _100C/Helper/Gecomaes/AbonnementHelper.CheckOrInitializeQuantites.cs),
     //     InitialisationDefautDepuisReconductionAbonnement
     // Oui <- Reconduction_Oui, Reconduit, Tacite, TarifAbonnement
     public enum ReconductionLigne

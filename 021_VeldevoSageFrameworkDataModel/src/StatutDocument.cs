@@ -26,13 +26,13 @@ namespace Veldevo.SageFramework.DataModel
     // 6 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // SageFramework2/BL/I7_70/DocumentAchatStatutChecker (the two statuses the _100C_V5 twin reads from
     //     D_Perdu/D_Archive, absent from the I7 P_ORGAACH): Perdu <- Facturation; Archive <- Encaissement
-    // Perdu <- Ouvert, Confirme <- Livre (in I7_70/Helper/Gecomaes/DocumentHelper.5 CheckStatutPerduMotif, as the
+    // Perdu <- Ouvert, Confirme <- Livre (in I7_70/Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine CheckStatutPerduMotif, as the
     //     _100C twin)
-    // Bll/I8_01/Helper/Gecomaes/DocumentHelper.4 (CheckStatutPerduMotif, as the _100C/_100C_V2/_100C_V3 twins):
+    // Bll/I8_01/Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine (CheckStatutPerduMotif, as the _100C/_100C_V2/_100C_V3 twins):
     // Perdu <- ENCOURSVALIDATION. Dropped: ENCOURSDOCTYPDIF (only _100C has a member there, Confirme, which I8's own status
     //     list accepts)
-    // Bll/_100C_V2/Helper/Gecomaes/DocumentHelper.5: Gagne stays dropped (no twin has a second status there)
-    // Bll/_100C_V6/Helper/Gecomaes/DocumentHelper.5 (status rules, the fallback as the _100C_V10/_100C_V7/_100C_V8
+    // Bll/_100C_V2/Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine: Gagne stays dropped (no twin has a second status there)
+    // Bll/_100C_V6/Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEInterneAndMapInfoEntete (status rules, the fallback as the _100C_V10/_100C_V7/_100C_V8
     //     twins; the first commit names Archive apart): Accepte <- Attente (overrides Archive <- Attente there)
     // 017_TorveVia/src/StatutMapper by the place of its Sage value (the stand-in's DocumentStatutType): Perdu <-
     //     Transforme (3); Archive <- Associe (4). 015_LibraryOM100CV8/src/StatutMapper: Attente, Valide, Transforme, LivrePartiel,

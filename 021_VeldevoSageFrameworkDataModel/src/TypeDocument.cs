@@ -239,11 +239,11 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneMinimum (in
     //     I8_01/Manager/Gecomaes/DocumentManager), InternePrixRevient (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneReserve (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), OperationInterne (in I8_01/EnteteDocumentMapper),
-    //     PrepaCommandeInterne, Previsionnel (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), PrixRevientInterne
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), OperationInterne (in I8_01/EnteteDocumentMapper),
+    //     PrepaCommandeInterne, Previsionnel (in _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), PrixRevientInterne
     //     (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), Proforma (in
-    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), SaisieEntreeFabrication (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7)
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), SaisieEntreeFabrication (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument)
     // DocumentInterne2 <- AvisDInterventionTechnique (in _100C_V7/Manager/Gecomaes/DocumentManager),
     //     BORDEREAUFABRICATIONDISPONIBILITE (in _100C_V2/EnteteDocumentMapper), BonDecaissement (in
     //     _100C/Helper/Gecomaes/DocumentHelper.cs), BonLivraisonInterne (in
@@ -258,14 +258,14 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneValorise (in
     //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), EcritureDocInterne (in
     //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Etudie (in
-    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), IntFicheTravail (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), IntFicheTravail (in
     //     _100C_V3/Manager/Gecomaes/DocumentManager), InterneCommande (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneComptabilise (in
     //     I8_01/Manager/Gecomaes/DocumentManager), InterneLancementOF (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneNonValorise (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), InterneNonValorise (in
     //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneSortie (in
     //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), NonValorise (in I8_01/EnteteDocumentMapper),
-    //     SaisieSortieFabrication (in _100C_V5/Helper/Gecomaes/DocumentHelper.7), SortieMagasinJour (in
+    //     SaisieSortieFabrication (in _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), SortieMagasinJour (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper)
     // DocumentInterne3 <- BORDEREAUFABRICATIONDESTOCKAGE (in _100C_V2/EnteteDocumentMapper), BesoinInterne (in
     //     I8_01/EnteteDocumentMapper), BonCommandeInterne (in _100C_V8/Helper/Gecomaes/DocumentHelper.cs),
@@ -275,25 +275,25 @@ namespace Veldevo.SageFramework.DataModel
     //     BonLivraisonInterne (in I7_70/Manager/Gecomaes/DocumentManager), Bp (in
     //     _100C_V3/Helper/Gecomaes/DocumentHelper.cs), ChargeForfaitaire (in
     //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), ConsultationDePrix (in
-    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), DocInterneConsomProd (in
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), DocInterneConsomProd (in
     //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneP (in
     //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentInterneEntree (in
     //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneHt (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneInformation2 (in
     //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneValoriseAuPrix (in
     //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), EnlevementSACI (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), EntreeProduction (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), EntreeProduction (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), ExpeditionPrepaInterne (in
-    //     _100C_V7/Helper/Gecomaes/DocumentHelper.7), Externe (in I7_70/Helper/Gecomaes/DocumentHelper.4),
+    //     _100C_V7/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), Externe (in I7_70/Helper/Gecomaes/DocumentHelper.CanUpdateChamps),
     //     FicheFabrication (in _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper),
     //     GenerationAchatInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_OBSERVATION (in
     //     I7_70/DocumentTypeInterneLibelleHelper), IntExecution (in _100C_V3/Manager/Gecomaes/DocumentManager),
     //     InterneInitial (in I8_01/Manager/Gecomaes/DocumentManager), InterneKittage (in
     //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InternePreparation (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneValorisation (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneValorise (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), Reassort (in _100C_V10/Helper/Gecomaes/DocumentHelper.7)
-    // DocumentInterne4 <- BLClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7), BON_INVENTAIRE (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), InterneValorise (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), Reassort (in _100C_V10/Helper/Gecomaes/DocumentHelper.CheckInfoDocument)
+    // DocumentInterne4 <- BLClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), BON_INVENTAIRE (in
     //     I8_01/Helper/Gecomaes/DocumentHelper.cs), BORDEREAUFABRICATIONDESTRUCTION (in
     //     _100C_V2/EnteteDocumentMapper), BonDIntervention (in
     //     _100C_V10/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BonLivraisonInterne (in
@@ -302,7 +302,7 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), DocInterneCommande (in
     //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneI (in
     //     _100C_V2/Manager/Gecomaes/DocumentManager), DocumentDePrix (in
-    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), DocumentInterneEntreeCout (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), DocumentInterneEntreeCout (in
     //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneInformation3 (in
     //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneTtcAvecCaseATicker (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneValoriseAuCoutStandard (in
@@ -311,46 +311,46 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), GenerationVenteInterne (in
     //     _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_PRET (in I7_70/DocumentTypeInterneLibelleHelper),
     //     IntDeclaration (in _100C_V3/Manager/Gecomaes/DocumentManager), Interne (in
-    //     I7_70/Helper/Gecomaes/DocumentHelper.4), InterneBonCommande (in
+    //     I7_70/Helper/Gecomaes/DocumentHelper.CanUpdateChamps), InterneBonCommande (in
     //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneComplet (in
     //     I8_01/Manager/Gecomaes/DocumentManager), InterneMouvementAchat (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneUnKittage (in
     //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneVerification (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), Liv (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs), Offre
-    //     (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), PointageAdministratif (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), RetourLivraisonInterne (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), Liv (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs), Offre
+    //     (in _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), PointageAdministratif (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), RetourLivraisonInterne (in
     //     _100C_V5/Manager/Gecomaes/DocumentManager), SortieProduction (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper)
-    // DocumentInterne5 <- Affaire (in _100C_V8/Helper/Gecomaes/DocumentHelper.8), AvisDExecution (in
-    //     _100C_V10/Helper/Gecomaes/DocumentHelper.7), AvoirCommercialInterne (in
+    // DocumentInterne5 <- Affaire (in _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), AvisDExecution (in
+    //     _100C_V10/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), AvoirCommercialInterne (in
     //     I7_70/Manager/Gecomaes/DocumentManager), AvoirFinancierInterne (in
     //     _100C_V5/Manager/Gecomaes/DocumentManager), BORDEREAUFABRICATIONFABRICATION (in
-    //     _100C_V2/EnteteDocumentMapper), BRetourClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    //     _100C_V2/EnteteDocumentMapper), BRetourClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.CheckInfoDocument),
     //     BonDeControleQualite (in _100C_V10/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BonRetourInterne
     //     (in _100C_V8/Helper/Gecomaes/DocumentHelper.cs), ChargeKmTaux (in
     //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), Consignation (in _100C_V6/EnteteDocumentMapper),
     //     DocInterneN (in _100C_V2/Manager/Gecomaes/DocumentManager), DocInterneRemisePanier (in
     //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocumentDApproVente (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), DocumentInterneHtAvecCaseATicker (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), DocumentInterneHtAvecCaseATicker (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStockHelper), DocumentInterneInformation4 (in
     //     _100C_V3/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneSortie (in
     //     I8_01/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), DocumentInterneValoriseAuDerniereDonne (in
     //     _100C_V8/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), FactureFraisInterne, GainInterne (in
     //     _100C_V7/Helper/Gecomaes/DocumentHelper.cs), INT_SAISIE_INVENTAIRE (in
     //     I7_70/DocumentTypeInterneLibelleHelper), IntRenvoice (in _100C_V3/Manager/Gecomaes/DocumentManager),
-    //     InterneConclusion (in _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneDemandeIntervention (in
+    //     InterneConclusion (in _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), InterneDemandeIntervention (in
     //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneFifo (in I8_01/Manager/Gecomaes/DocumentManager),
     //     InterneModifSTKT (in _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneMouvementVente (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), LiberationProduction (in
     //     _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), MouvementIcone (in
     //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Pl (in
-    //     _100C_V3/Helper/Gecomaes/DocumentHelper.cs), PrixRevient (in I7_70/Helper/Gecomaes/DocumentHelper.4),
+    //     _100C_V3/Helper/Gecomaes/DocumentHelper.cs), PrixRevient (in I7_70/Helper/Gecomaes/DocumentHelper.CanUpdateChamps),
     //     ProjetEnCours (in I8_01/EnteteDocumentMapper)
-    // DocumentInterne6 <- BAvoirClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    // DocumentInterne6 <- BAvoirClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.CheckInfoDocument),
     //     BORDEREAUFABRICATIONTRANSFERT (in _100C_V2/EnteteDocumentMapper), BonDepotInterne (in
     //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), BonInterne (in
     //     _100C_V2/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), BondeSortieGPAO (in
-    //     _100C_V5/Helper/Gecomaes/DocumentHelper.7), ChargeMemoPointage (in
+    //     _100C_V5/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), ChargeMemoPointage (in
     //     _100C_V6/Helper/Gecomaes/DocumentHelper.cs), ClientEnAttente (in I8_01/EnteteDocumentMapper),
     //     Deconsignation (in _100C_V6/EnteteDocumentMapper), DocInternePresentationVendeur (in
     //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocInterneQ (in
@@ -366,11 +366,11 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneDemandeTransport (in
     //     _100C_V5/Helper/Gecomaes/DocumentHelper.cs), InterneFabrication (in
     //     _100C_V6/Manager/Gecomaes/DocumentManager), InterneHoraires (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.7), InterneLifo (in I8_01/Manager/Gecomaes/DocumentManager),
-    //     Inventaire (in I7_70/Helper/Gecomaes/DocumentHelper.4), PRODUCTION (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), InterneLifo (in I8_01/Manager/Gecomaes/DocumentManager),
+    //     Inventaire (in I7_70/Helper/Gecomaes/DocumentHelper.CanUpdateChamps), PRODUCTION (in
     //     I8_01/Helper/Gecomaes/DocumentHelper.cs), Pc (in _100C_V3/Helper/Gecomaes/DocumentHelper.cs),
     //     ProductionCorrective (in _100C_V7/Helper/Gecomaes/DocumentLigneStaticFunctionHelper), Reel (in
-    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8)
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument)
     // FactureAchat <- AchFac (in _100C_V2/), BonAppro (in _100C_V2/), DocumentAchatFa
     // FactureComptabiliseeAchat <- AchFacBl (in _100C_V2/), AchatBonComptable, AchatComptabilise,
     //     DocumentAchatFC, DocumentInterneComptabilisee, EntCDC_OD, ProFormaAchat (in _100C_V3/),
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.DataModel
     // OrdreDeFabricationStock <- ArriveeSurPlateforme (in _100C_V2/), BesFabricationFabrication,
     //     DocumentTypeInterneOrdreFabrication, FicheDeFabrication (in _100C_V10/), ODF, PropositionFabrication
     // PreparationDeCommandeAchat <- AchAffaire (in _100C_V2/), AchatDivers (in I8_01/), BAchat, BonAchat (in
-    //     _100C_V6/Helper/Gecomaes/DocumentHelper.6), DocumentTypeAchatProForma (in
+    //     _100C_V6/Helper/Gecomaes/DocumentHelper.F_DOCREGLAndDocCurrentPiece), DocumentTypeAchatProForma (in
     //     _100C_V2/Helper/Gecomaes/DocumentLigneHelper)
     // PreparationDeFabricationStock <- BonDeReservation (in _100C_V10/), BonMainOeuvre (in I8_01/),
     //     DepartDePlateforme (in _100C_V2/)
@@ -398,7 +398,7 @@ namespace Veldevo.SageFramework.DataModel
     //     _100C_V8/Helper/Gecomaes/DocumentHelper.cs), DocInterne07, DocInterne7, DocInterneMouvementStock,
     //     DocInterneR (in _100C_V2/Manager/Gecomaes/DocumentManager), DocInterneVenteComptoir (in
     //     _100C_V2/Helper/Gecomaes/DocumentHelper.cs), DocumentInterne7, DocumentInterneSaisieRealise,
-    //     DocumentPlanning, FactureClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.7),
+    //     DocumentPlanning, FactureClientInterne (in _100C_V7/Helper/Gecomaes/DocumentHelper.CheckInfoDocument),
     //     IntCableEtContTemp (in _100C_V3/Manager/Gecomaes/DocumentManager), Interne7, InterneAllocation (in
     //     _100C_V10/Helper/Gecomaes/DocumentHelper.cs), InterneCmup (in I8_01/Manager/Gecomaes/DocumentManager),
     //     InterneNomenclature (in _100C_V6/Manager/Gecomaes/DocumentManager), InternePendulaire (in
@@ -407,7 +407,7 @@ namespace Veldevo.SageFramework.DataModel
     //     (in _100C_V6/Helper/Gecomaes/DocumentHelper.cs), PreparationLivraisonInterne (in
     //     _100C_V5/Manager/Gecomaes/DocumentManager), PrestationInterne, ProductionSuivi, ReliquatAchatInterne
     //     (in _100C_V7/Helper/Gecomaes/DocumentHelper.cs), SaisieDeTemps (in
-    //     _100C_V8/Helper/Gecomaes/DocumentHelper.8), Stock, TransformationStocks, _DocInterne_7
+    //     _100C_V8/Helper/Gecomaes/DocumentHelper.CheckInfoDocument), Stock, TransformationStocks, _DocInterne_7
     // VirementDeDepotDepotStock <- BonTransporteur (in I8_01/), DepotToDepot, DocumentDepotDepot,
     //     IntermagMouvement, InventaireDebut, MouvementDepotVersDepot, Transert
     // Names read by their value position:
@@ -421,14 +421,14 @@ namespace Veldevo.SageFramework.DataModel
     //     DocumentInterne1..6, SaisieDuRealise <- BESOIN, PR, PRETENVALEUR, MISEADISPO, SORTIENONRESPECTEE,
     //     OFENVALEURRESPECTE, OFNONRESPECTE (in that order); VirementDeDepotDepotStock stays in the stock-exit
     //     branch only; TICKET and INVENTAIRE name no defined member (labels dropped).
-    // In I8_01/Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*, as the _100C_V7 twin): FactureComptabiliseeVente <- Don;
+    // In I8_01/Helper/Gecomaes/DocumentHelper.CanUpdateChamps (CanUpdateChamps*, as the _100C_V7 twin): FactureComptabiliseeVente <- Don;
     //     MouvementEntreeStock <- Commercant; MouvementDeSortieStock <- ArticleLocation; VirementDeDepotDepotStock <- Consignation;
     //     BonDeLivraisonAchat <- ReglementImmediat; BonDeRetourVente <- Depot; OrdreDeFabricationStock <- Chantier;
     //     BonDeFabricationStock <- ChantierSuivi
-    // VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.8)
+    // VirementDeDepotDepotStock <- VirementStockInterne (in I7_70/Helper/Gecomaes/DocumentHelper.CheckInfo)
     // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
-    // DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- Bl; FactureComptabiliseeAchat <- Facture;
+    // DocumentHelper.CanUpdateChamps (CanUpdateChamps*): FactureComptabiliseeVente <- Bl; FactureComptabiliseeAchat <- Facture;
     //     MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock <-
     //     FactureAcompte, FactureComptabilisee, FactureFraisAnnexes, FactureRegroupee;
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
@@ -437,28 +437,28 @@ namespace Veldevo.SageFramework.DataModel
     //     EntreeStockValorise, SortieDivers, SortieStockNonValorise, SortieStockValorise; BonDeLivraisonVente,
     //     FactureVente, BonDeLivraisonAchat, BonDeRetourAchat <- Preparation, DispatchAchat, DispatchVente,
     //     ReservationStock (one case group, the twin's set)
-    // DocumentHelper.4 (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- LivraisonVente; BonDeLivraisonVente <-
+    // DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- LivraisonVente; BonDeLivraisonVente <-
     //     FactureVente; BonDeRetourVente <- BonRetour; FactureVente <- BonLivraisonComptabilisee;
     //     FactureComptabiliseeVente <- ReceptionRetourVente; PreparationDeCommandeAchat <- CommandeAchat;
     //     BonDeCommandeAchat <- CommandeTransfert; BonDeRetourAchat <- FactureAchat; BonAvoirAchat <- BonRetourAchat;
     //     FactureAchat <- BonReceptionComptabilisee; FactureComptabiliseeAchat <- ReceptionRetourAchat;
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- EntreeStock, SortieStock,
     //     ConsommationStock
-    // DocumentHelper.6 (GetIndiceOrga): BonDeRetourAchat <- Bon_retour; DocumentInterne1..6, SaisieDuRealise <-
+    // DocumentHelper.F_DOCREGLAndDocCurrentPiece (GetIndiceOrga): BonDeRetourAchat <- Bon_retour; DocumentInterne1..6, SaisieDuRealise <-
     //     Pr_Heures, Pr_Km, Pr_Kg, Pr_Colis, Pr_Autres, Pr_Poids, Pr_Volume
-    // DocumentHelper.7: PreparationDeFabricationStock <- PreparationDeFabrrication; DocumentInterne2 <-
+    // DocumentHelper.CheckInfoDocument: PreparationDeFabricationStock <- PreparationDeFabrrication; DocumentInterne2 <-
     //     RelanceDeDevis; DocumentInterne6 <- AvisDeLivraison
     // DocumentLigneCheckerHelper: FactureComptabiliseeVente <- Facture; FactureComptabiliseeAchat <- Avoir;
     //     BonDeRetourVente <- Transfert; FactureVente <- EntreeStock; BonDeLivraisonAchat <- CommandeAchat;
     //     FactureAchat <- SortieStock; MouvementEntreeStock <- OrdreFabrication; BonDeCommandeAchat <- CommandeVente;
     //     MouvementDeSortieStock <- EntreeInventaire; DepreciationDeStock <- BonCommandeEnlevement (the first of the
     //     five consecutive types 22-26); SaisieDuRealise <- CommandeVerre
-    // DocumentLigneHelper.4 (CalculPrixRU): DevisVente <- DevisV; BonDeCommandeVente <- CommandeV;
+    // DocumentLigneHelper.CalculPrixRU (CalculPrixRU): DevisVente <- DevisV; BonDeCommandeVente <- CommandeV;
     //     PreparationDeLivraisonVente <- BonPreparation; BonAvoirVente <- Avoir; FactureVente <- FactureCommerciale;
     //     BonDeLivraisonAchat <- BonReceptionAchat; PreparationDeCommandeAchat <- PreparationCommandeA;
     //     BonDeCommandeAchat <- CommandeA; FactureAchat <- FactureA; BonAvoirAchat <- AvoirA; MouvementEntreeStock <-
     //     Entree; MouvementDeSortieStock <- Sortie (BonDeLivraison, BonRetour: the Vente members)
-    // DocumentLigneHelper.5 (CalculCMUP and its neighbours): DevisVente <- DevisStty; BonDeCommandeVente <-
+    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP and its neighbours): DevisVente <- DevisStty; BonDeCommandeVente <-
     //     CommandeStty; PreparationDeLivraisonVente <- BonAvoirFinancierVente; BonDeLivraisonVente <- BonDeRetourVente;
     //     BonDeRetourVente <- PreparationLivraison; BonAvoirVente <- ProformaVente; FactureVente <- BonReceptionTransit;
     //     DemandeAchat <- BonLivraisonOu; PreparationDeCommandeAchat <- BonLivraisonIn; BonDeCommandeAchat <-
@@ -466,7 +466,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonDeRetourAchat <- EntreeNonValorisee; FactureAchat <- BonSortieMagasin; MouvementEntreeStock <-
     //     DemandeDocumentExterne; MouvementDeSortieStock <- BonPreparationCommande; OrdreDeFabricationStock <-
     //     DemandeTransformation; BonDeFabricationStock <- OrdreTransformation
-    // DocumentLigneHelper.7 and DocumentLigneStockHelper: the names without a domain (Devis, BonCommande, Commande,
+    // DocumentLigneHelper.ManageTaxeAndMapQuantites and DocumentLigneStockHelper: the names without a domain (Devis, BonCommande, Commande,
     //     PreparationLivraison, BonLivraison, Livraison, BonRetour, BonAvoir, Facture, FactureComptabilisee) are the
     //     Vente members; BonDeCommandeAchat <- CdeFournisseur; BonDeLivraisonAchat <- Reception; BonDeRetourAchat <-
     //     RetourFournisseur; BonAvoirAchat <- AvoirFournisseur; MouvementEntreeStock <- TransfertEntrant;
@@ -480,7 +480,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonDeTransfert; BonDeFabricationStock <- BonDeProduction; SaisieDuRealise <- BonDeRetourAuFabricant;
     //     DocumentInterne1..6 <- DemandeDInterventionTechnique, CommandeDInterventionTechnique, BonDeSaisieTemps,
     //     BonDIntervention, BonDeControleQualite, BonInventaireTournant
-    // AbonnementHelper.5: DocumentInterne1 <- DEVIS (the base the internal subscription's piece type is added to)
+    // AbonnementHelper.CheckOrInitializeAbonnement: DocumentInterne1 <- DEVIS (the base the internal subscription's piece type is added to)
     // What V100C_V12 runs outside the _100C_V10 helpers, read by position (these files' own names; they override
     //     the lines above there):
     // Bll/Common/Helper/PrixUnitaireHelper (DetermineTarifDefautArticle; each case group holds its whole domain, as the
@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.DataModel
     //     AchatRetourFacComptabilisee, AchatRetourFacComptabilisee2, AchatRetourFacNonComptabilisee,
     //     AchatRetourFacNonComptabilisee2, AchatLigneReassort, TrEntreeTemporaire
     // Helper/Gecomaes/DocumentLigneStaticFunctionHelper (_100C_V10 twin): SaisieDuRealise <- Ticket
-    // Helper/Gecomaes/DocumentHelper.4 (CanUpdateChamps*, _100C_V10/_100C_V3 twins; the depot rule lists its types in value
+    // Helper/Gecomaes/DocumentHelper.CanUpdateChamps (CanUpdateChamps*, _100C_V10/_100C_V3 twins; the depot rule lists its types in value
     //     order): FactureComptabiliseeVente <- Avoir; FactureComptabiliseeAchat <- Facture; BonDeLivraisonVente <- BalanceEntree;
     //     FactureVente <- BalanceSortie; BonDeLivraisonAchat <- BonRetour; BonDeRetourAchat <- BonRetourSaisie; FactureAchat <-
     //     FactureSaisie; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock, VirementDeDepotDepotStock,
@@ -610,7 +610,7 @@ namespace Veldevo.SageFramework.DataModel
     //     InterneArchive; BonDeRetourVente <- BonRetourEnCours; BonAvoirVente <- BonRetourClos; DemandeAchat <- BonRetourRetire;
     //     PreparationDeCommandeAchat <- BonRetourRetireSaisie; BonDeCommandeAchat <- BonRetourRetireEnCours; BonAvoirAchat <-
     //     BonRetourRetireClos; DocumentInterne1..6 <- BonCommande, BonLivraison, Externe, Interne, PrixRevient, Inventaire
-    // Helper/Gecomaes/DocumentHelper.5 (header builders, _100C_V10/_100C_V5 twins): DevisVente <- Devis; BonDeCommandeVente <-
+    // Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine (header builders, _100C_V10/_100C_V5 twins): DevisVente <- Devis; BonDeCommandeVente <-
     //     BonAPreparer; PreparationDeLivraisonVente <- BonAccordClient; BonDeLivraisonVente <- Commande;
     //     FactureComptabiliseeVente <- FactureProForma; BonDeRetourVente <- BonCommande; BonAvoirVente <- BonLivraison;
     //     FactureVente <- FactureComptabilisee; BonDeCommandeAchat <- CommandeFournisseur; BonDeLivraisonAchat <- BonReception;
@@ -627,7 +627,7 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureResultat (the two posted invoice types, as the line checker)
     // Stay dropped (archive/ticket types no member defines; the _100C_V2/V6/V8 twins exclude VenteArchive, AchatArchive,
     //     StockArchive, Ticket, InterneArchive at that place): PreparationCommande, RegulationPasUtilisePreventEcrituresDoublons,
-    //     RapportReceptionFournisseur, SaisieTemps, FeuilleTemps (DocumentHelper.4 GetCriteriaCompletedWithIgnoreDocumentTypes),
+    //     RapportReceptionFournisseur, SaisieTemps, FeuilleTemps (DocumentHelper.CanUpdateChamps GetCriteriaCompletedWithIgnoreDocumentTypes),
     //     PreparationCommande, BonRetourStocke, RegulationPasUtilisePreventEcrituresDoublons, DemandeOrdre (the codes 8, 9, 18,
     //     19 of the _100C_V3 twin's depot rule)
     // Bll/I8_01 read by position against the _100C_V10 twin (and the I7_70/_100C/_100C_V2/_100C_V8 twins where
@@ -664,7 +664,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BON_RECEPTION_DEPOT, BON_EXPEDITION_DEPOT, BON_TRANSFERT_DEPOT, BON_VALORISATION, INV, CONTRE_MARQUE;
     //     VirementDeDepotDepotStock <- TRANSFERT_ENTRE_DEPOTS; DocumentInterne1..6, SaisieDuRealise <- BON_ENTREE, BON_SORTIE,
     //     BON_DE_TRANSFERT, BON_INVENTAIRE, BON_PREPARATION, PRODUCTION, DEMANDE_DE_TRANSFERT (also the cbIndice 1-7 rows)
-    // Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- Don; FactureComptabiliseeAchat <-
+    // Helper/Gecomaes/DocumentHelper.CanUpdateChamps (CanUpdateChamps*): FactureComptabiliseeVente <- Don; FactureComptabiliseeAchat <-
     //     FactureProFormaCombustible; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
     //     VirementDeDepotDepotStock <- Commercant, ArticleLocation, Consignation, Chantier; PreparationDeFabricationStock,
     //     OrdreDeFabricationStock, BonDeFabricationStock <- ChantierSuivi, Depot, ReglementImmediat; BonDeLivraisonVente,
@@ -674,11 +674,11 @@ namespace Veldevo.SageFramework.DataModel
     //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonAvoirAchat, SaisieDuRealise <- AvoirVente, RetourClientFacture,
     //     BonSortiePourCorrectionComptable, TypeRecette, FactureVenteExportation, BonRetourPourAvoir, TypeDepenseGeneral,
     //     RetourClientNonFacture, FactureVenteInternationalisee, BonRetourFournisseur (the "allowed" group: the remaining types)
-    //     (this overrides the I8_01 DocumentHelper.3 line above, read against _100C_V7)
-    // Helper/Gecomaes/DocumentHelper.4 (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- PreparationCommande;
+    //     (this overrides the I8_01 DocumentHelper.CanUpdateChamps line above, read against _100C_V7)
+    // Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine (Get_F_DOCENTETE_*): PreparationDeLivraisonVente <- PreparationCommande;
     //     FactureComptabiliseeVente <- ArticleCommande; FactureVente <- FactureDirect; PreparationDeFabricationStock,
     //     OrdreDeFabricationStock, BonDeFabricationStock <- BonPreparationAjustement, BonEntreeAjustement, BonSortieAjustement
-    // Helper/Gecomaes/DocumentHelper.7 (CheckValiditeConditionReglement, as every twin): FactureComptabiliseeAchat <-
+    // Helper/Gecomaes/DocumentHelper.CheckInfo (CheckValiditeConditionReglement, as every twin): FactureComptabiliseeAchat <-
     //     FactureCptAchat; FactureComptabiliseeVente <- FactureCptVente
     // Manager/Gecomaes/DocumentManager (one group per domain each time, the twin's order): DevisVente..FactureComptabiliseeVente
     //     (0-7) <- Devis, BonCommande, BonLivraison, BonRetour, BonAvoir, Facture, FactureCreditee, FactureComptabilisee;
@@ -712,7 +712,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Mouvements_Stock, BonTransfert, Sortie_depot, Entree_depot, Entree_libre, Sortie_libre, Prevision_sortie_du_Depot;
     //     DocumentInterne1..6, SaisieDuRealise <- BonTravailRealise, BonTravailResultat, BonTravailPrevisionnel, FicheRetour,
     //     BonDemandePrix, BonDemandePrixReponse, FicheInstallation (the order of GetDocumentInterneInfo's list)
-    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    // Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
     //     BonDeLivraisonVente, FactureComptabiliseeVente <- Cotisation, DevisPersonel, Devis, CommandePersonel, DemandePrix;
     //     BonDeRetourVente, BonAvoirVente <- Commande, CommandeDirect; FactureVente <- BonLivraison; DemandeAchat,
     //     PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, FactureComptabiliseeAchat <- FacturePiedPage,
@@ -721,7 +721,7 @@ namespace Veldevo.SageFramework.DataModel
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonEntree, BonSortie, BonTransfert
     //     (delivery date, as the _100C_V10/_100C_V2/_100C_V3/I7_70/I8_01 twins); SaisieDuRealise <- PreparationDelocalise
     //     (internal header without tiers)
-    // Helper/Gecomaes/DocumentHelper.7 (GetIndiceOrga's internal branch and GetDocumentTypeInterneLibelle, P_INTERNE index
+    // Helper/Gecomaes/DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle (GetIndiceOrga's internal branch and GetDocumentTypeInterneLibelle, P_INTERNE index
     //     1-7): DocumentInterne1..6, SaisieDuRealise <- pieceStandardBonEntree, pieceStandardBonSortie,
     //     pieceStandardBonTransfert, pieceStandardBonAchat, pieceStandardBonVente, pieceStandardBonFabrication,
     //     pieceStandardBonRetour
@@ -736,7 +736,7 @@ namespace Veldevo.SageFramework.DataModel
     //     MouvementDeSortieStock <- Retour (stock-exit price in the stock domain)
     // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeVente <- FactureComptabilisee; FactureComptabiliseeAchat
     //     <- AvoirComptabilise
-    // Dropped (no member, every twin dropped or filters numbers): Helper/Gecomaes/DocumentHelper.4 ArchiveDocVente,
+    // Dropped (no member, every twin dropped or filters numbers): Helper/Gecomaes/DocumentHelper.CanUpdateChamps ArchiveDocVente,
     //     ArchiveDocAchat, ArchiveDocStock, TicketCaisse, ArchiveDocInterne (the list filter)
     // Bll/_100C_V2 read by position against its twins (these files' own names; they override the lines
     // above there; path under Bll/_100C_V2/Helper/Gecomaes):
@@ -768,19 +768,19 @@ namespace Veldevo.SageFramework.DataModel
     //     MouvementDeSortieStock, DepreciationDeStock, PreparationDeFabricationStock, OrdreDeFabricationStock,
     //     BonDeFabricationStock <- Ainv, Preparation, BonEchange, Transfert, Bct, PrixRevientStock; VirementDeDepotDepotStock <-
     //     Transaction
-    // DocumentHelper.5: BonDeRetourAchat, BonAvoirAchat <- AchAvoirComptable, AchAvoirFinancier (regime 25, as the V10 twin);
+    // DocumentHelper.GetF_DOCENTETEByDomaine: BonDeRetourAchat, BonAvoirAchat <- AchAvoirComptable, AchAvoirFinancier (regime 25, as the V10 twin);
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- Preparation, EntreeDivers, SortieDivers
     //     (stock delivery date, as the V5/V10 twins; the lines above for Pl, EntreeDivers, SortieDivers do not apply here)
-    // DocumentHelper.7: FactureComptabiliseeVente <- FactureCompteeVente; FactureComptabiliseeAchat <- FactureCompteeAchat
-    // DocumentHelper.8 (CheckValiditeConditionReglement, as the V5/V6/V8/V10 twins): FactureComptabiliseeAchat <-
+    // DocumentHelper.DocCurrentPieceAndDocumentTypeLibelle: FactureComptabiliseeVente <- FactureCompteeVente; FactureComptabiliseeAchat <- FactureCompteeAchat
+    // DocumentHelper.CheckInfo (CheckValiditeConditionReglement, as the V5/V6/V8/V10 twins): FactureComptabiliseeAchat <-
     //     FactureComptabilise; FactureComptabiliseeVente <- LivraisonComptabilise
     // ReglementDocumentHelper (CheckTypeDocumentNonComptabilise, the posted invoices as the checker twins):
     //     FactureComptabiliseeVente <- FactureReglee; FactureComptabiliseeAchat <- AvoirTTC
-    // Dropped (no member, no twin has one): DocumentHelper.4 VenteArchive, AchatArchive, StockArchive, Ticket, InterneArchive
+    // Dropped (no member, no twin has one): DocumentHelper.CanUpdateChamps VenteArchive, AchatArchive, StockArchive, Ticket, InterneArchive
     //     (the archive/ticket DO_Type filters; the V10 twin filters 8, 18, 27, 30, 47 as numbers)
     // Bll/_100C_V3 read by position against its _100C_V10 twins (these files' own names; they override the lines
     // above there, path under Bll/_100C_V3):
-    // Helper/Gecomaes/DocumentHelper.4 (CanUpdateChamps*, by the Sage codes of its comments): BonDeLivraisonVente <-
+    // Helper/Gecomaes/DocumentHelper.CanUpdateChamps (CanUpdateChamps*, by the Sage codes of its comments): BonDeLivraisonVente <-
     //     CommandeFournisseur (3); BonDeRetourVente <- BonPreparationCommand (4); BonAvoirVente <- Export (5); FactureVente <-
     //     BonLivraison (6); FactureComptabiliseeVente <- BonReceptionFournisseur (7); DemandeAchat <- ConsignationClient (10);
     //     PreparationDeCommandeAchat <- DeconsignationClient (11); BonDeCommandeAchat <- BonPrepaCommande (12);
@@ -791,7 +791,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonRetourFournisseurGaz, BonReceptionFournisseurDistri, BonRetourFournisseurDistri, SoucheVenteGlobale,
     //     SoucheTransfertStockGlobale, SoucheGlobale (20-26); SaisieDuRealise <- EcartInventaire (46); RetourClient (8),
     //     BonRetourClient (9), BonTransfertDepot (18), BonTransfertInterne (19) name no Sage type: dropped
-    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    // Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEByDomaine (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
     //     BonDeLivraisonVente, FactureComptabiliseeVente <- FacturePro, Devis, CdeVente, ListeDePrestation, CommandePresta;
     //     BonDeRetourVente, BonAvoirVente <- Bon, Facture; FactureVente <- AvoirRglt; DemandeAchat, PreparationDeCommandeAchat,
     //     BonDeCommandeAchat, BonDeLivraisonAchat, FactureComptabiliseeAchat <- FactureFournisseur, Estimation, CdeAchat,
@@ -844,7 +844,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonAvoirAchat <- Commande (value only); FactureAchat <- Retour; DemandeAchat <- Devis (explicit no-op);
     //     MouvementEntreeStock <- BonRetour; MouvementDeSortieStock <- AvoirRetour; DocumentInterne1..6 <- EntreeStock,
     //     SortieStock, BonTransfert, Sondage, Transformation, DemandeTransfert (read the internal-document settings)
-    // Helper/Gecomaes/DocumentHelper.3 (CanUpdateChamps*): FactureComptabiliseeVente <- BonCommande;
+    // Helper/Gecomaes/DocumentHelper.CanUpdateChamps (CanUpdateChamps*): FactureComptabiliseeVente <- BonCommande;
     //     FactureComptabiliseeAchat <- BonReservation; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
     //     VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
     //     CommandeClientConsommationPeriodique, CommandeClientConsommationPeriodiqueGaranties,
@@ -864,14 +864,14 @@ namespace Veldevo.SageFramework.DataModel
     //     PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- BonTransfert, Inventaire,
     //     PrixRevientFabrication, PrixRevientLivraison; VirementDeDepotDepotStock <- DepotDepot (DocumentDepotDepot);
     //     AvoirRetour (a second sales credit note after AvoirFinancier) dropped
-    // Helper/Gecomaes/DocumentHelper.5: SaisieDuRealise <- FactureAcompteEncaissee (no tiers info, no invoice count, as the
+    // Helper/Gecomaes/DocumentHelper.GetF_DOCENTETEInterneAndMapInfoEntete: SaisieDuRealise <- FactureAcompteEncaissee (no tiers info, no invoice count, as the
     //     V6/V7/V10 twins)
-    // Helper/Gecomaes/DocumentHelper.7 (base labels, by list position): FactureComptabiliseeVente <- FactureAEcheance;
+    // Helper/Gecomaes/DocumentHelper.CheckInfoDocument (base labels, by list position): FactureComptabiliseeVente <- FactureAEcheance;
     //     DemandeAchat <- DemiDevis; BonAvoirAchat <- AvoirNonConformite
-    // Helper/Gecomaes/DocumentLigneHelper.6: the names without a domain (Devis, BonDeCommande, PreparationLivraison,
+    // Helper/Gecomaes/DocumentLigneHelper.ManageTaxeAndMapQuantites: the names without a domain (Devis, BonDeCommande, PreparationLivraison,
     //     BonDeLivraison, BonDeRetour, BonAvoir, Facture, FactureComptabilisee) are the Vente members;
     //     PreparationDeCommandeAchat <- PreparationCommande
-    // Helper/Gecomaes/DocumentLigneHelper.5: BonAvoirVente <- BonAvoirFinancier; BonAvoirAchat <- BonAvoirFinancierAchat;
+    // Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE: BonAvoirVente <- BonAvoirFinancier; BonAvoirAchat <- BonAvoirFinancierAchat;
     //     MouvementEntreeStock <- EntreeDeStock; MouvementDeSortieStock <- SortieDeStock
     // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeAchat <- FactureComptabiliseeLignesFictives
     // Manager/Gecomaes/DocumentManager (the 23 base types in enum order, then the internal ones): DevisVente,
@@ -885,7 +885,7 @@ namespace Veldevo.SageFramework.DataModel
     //     AvoirFinancierInterne, FactureInterne, PreparationLivraisonInterne
     // Bll/_100C_V6 read by position against its _100C_V10 twins (these files' own names; they override the lines
     // above there, path under Bll/_100C_V6/Helper/Gecomaes):
-    // DocumentHelper.6 (GetIndiceOrga 1-10 / 1-7, as the _100C_V10/_100C_V5/_100C_V3/_100C twins; the same names in
+    // DocumentHelper.F_DOCREGLAndDocCurrentPiece (GetIndiceOrga 1-10 / 1-7, as the _100C_V10/_100C_V5/_100C_V3/_100C twins; the same names in
     //     BuildCriteriaForSearchByTypeExtendedAndNumPiece): DevisVente <- Devis; BonDeCommandeVente <- Bon;
     //     PreparationDeLivraisonVente <- Precommande; BonDeLivraisonVente <- Commande; BonDeRetourVente <- Bl; BonAvoirVente <-
     //     Facture; FactureVente <- FactureCache; FactureComptabiliseeVente <- Retour; DemandeAchat <- DevisAchat;
@@ -895,23 +895,23 @@ namespace Veldevo.SageFramework.DataModel
     //     VirementDeDepotDepotStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <- Accompte,
     //     Borderau, Regularisation, Indemnite, PieceDeCaisse, Avoir, Remboursement; DocumentInterne1..6, SaisieDuRealise <-
     //     Remise, Maintenance, Interne, Fabrication, Transfert, Inventaire, BonDeSortie
-    // DocumentHelper.7 (GetDocumentTypeLibelleBase, the "Facture comptabilisée" labels): FactureComptabiliseeVente <-
+    // DocumentHelper.CheckInfoDocument (GetDocumentTypeLibelleBase, the "Facture comptabilisée" labels): FactureComptabiliseeVente <-
     //     VenteFactureAcompte; FactureComptabiliseeAchat <- AtachatFactureAcompte
     // ReglementDocumentHelper (CheckTypeDocumentNonComptabilise): FactureComptabiliseeAchat <- AvoirComptabilise
-    // DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis, the price and PUBC conditions): DevisVente, BonDeCommandeVente,
+    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP, GetNbDecimalArrondis, the price and PUBC conditions): DevisVente, BonDeCommandeVente,
     //     PreparationDeLivraisonVente, BonDeLivraisonVente <- Devis, DevisInteractif, Proposition, Commande; BonDeRetourVente <-
     //     BonCommande; BonAvoirVente <- BonCommandeFournisseur; FactureVente <- BonLivraison; DemandeAchat,
     //     PreparationDeCommandeAchat, BonDeCommandeAchat <- Param, Export, Script; BonDeLivraisonAchat <- BonReception;
     //     BonAvoirAchat <- BonRetourFournisseur; BonDeRetourAchat <- FactureSituation; FactureAchat <- AvoirFinancierAcompte;
     //     MouvementEntreeStock <- AvoirFinancier; MouvementDeSortieStock <- AvoirFinancierSituation; DocumentInterne1..6 <-
     //     DemandeTarifaire, PriseCommande, InventairePhysique, InventairePhysiqueGlobal, PrevisionDeVente, FactureAcompte
-    // DocumentLigneHelper.7 (GetTypePL, BC/BL/PL/DE quantities, BC date): DevisVente <- Devis; BonDeCommandeVente <- Commande;
+    // DocumentLigneHelper.ManageTaxeAndMapQuantites (GetTypePL, BC/BL/PL/DE quantities, BC date): DevisVente <- Devis; BonDeCommandeVente <- Commande;
     //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- LivraisonClient; BonDeRetourVente <-
     //     RetourClient; BonAvoirVente <- AvoirClient; FactureVente <- Facture; FactureComptabiliseeVente <- FactureComptabilisee;
     //     PreparationDeCommandeAchat <- PreparationCommandeAchat; BonDeCommandeAchat <- CommandeAchat; BonDeLivraisonAchat <-
     //     BonReceptionAFacturerAchat; BonDeRetourAchat <- RetourFournisseur; BonAvoirAchat <- AvoirFournisseur;
     //     FactureComptabiliseeAchat <- FactureAchatComptabilisee
-    // DocumentLigneHelper.8, each method read against its twin (the names do not keep one meaning across methods):
+    // DocumentLigneHelper.MapDatesAndGetNewInstance, each method read against its twin (the names do not keep one meaning across methods):
     //     MapDateBL: BonDeLivraisonVente, BonDeRetourVente, BonAvoirVente, FactureVente, BonDeLivraisonAchat, BonDeRetourAchat,
     //     BonAvoirAchat, FactureAchat, MouvementEntreeStock, MouvementDeSortieStock <- BonPreparation, BonLivraison, BonRetour,
     //     BonAchatRetour, BonAchatHorsDouane, AchatLogistique, ReceptionLogistique, BonCommande, FactureComptant, BonAvoir;
@@ -921,7 +921,7 @@ namespace Veldevo.SageFramework.DataModel
     //     DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat, BonDeLivraisonAchat, BonDeRetourAchat, BonAvoirAchat <-
     //     BonPreparation, BonLivraison, BonRetour, BonAchatRetour, FactureComptant, BonAvoir; FactureAchat <- BonCommande.
     //     ThrowExceptionIfDocumentComptabilise: FactureComptabiliseeAchat <- BonRetour; FactureComptabiliseeVente <- SortieStock
-    // DossierHelper.GecoMaes (header builders): FactureVente <- BonLivraison; BonDeCommandeVente, PreparationDeLivraisonVente,
+    // DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE (header builders): FactureVente <- BonLivraison; BonDeCommandeVente, PreparationDeLivraisonVente,
     //     BonDeLivraisonVente, FactureComptabiliseeVente <- BonCommande, Facture, AccuseReceptionCommande, BonRemboursement (one
     //     case group with DevisVente, the twin's set); BonDeRetourVente, BonAvoirVente <- AvoirNonRetourne, AvoirRetourne;
     //     FactureAchat <- BonRetourFourn; BonDeCommandeAchat, PreparationDeCommandeAchat, DemandeAchat, BonDeLivraisonAchat,
@@ -930,7 +930,7 @@ namespace Veldevo.SageFramework.DataModel
     //     AvoirRetourneFourn; VirementDeDepotDepotStock <- TransfertPreparation; PreparationDeFabricationStock,
     //     OrdreDeFabricationStock, BonDeFabricationStock <- MouvementStockEntree, MouvementStockSortie, PreparationFabrication
     //     (delivery date, as the _100C_V10/_100C_V5 twins)
-    // Vente_Archive, Achat_Archive, Stock_Archive, Ticket, Interne_Archive (DocumentHelper.4, the list filter's excluded
+    // Vente_Archive, Achat_Archive, Stock_Archive, Ticket, Interne_Archive (DocumentHelper.CanUpdateChamps, the list filter's excluded
     //     types): no member (the twins compare raw DO_Type codes or nothing), dropped as in I7_70
     // Bll/_100C_V7 read by position against its twins (these files' own names; path under Bll/_100C_V7/Helper/Gecomaes):
     // DocumentLigneCheckerHelper: FactureComptabiliseeVente <- DocumentVenteRetour; FactureComptabiliseeAchat <-
@@ -959,22 +959,22 @@ namespace Veldevo.SageFramework.DataModel
     //     IntermagMouvement; PreparationDeFabricationStock <- PreparationFabrication; OrdreDeFabricationStock <-
     //     OrdreFabrication; BonDeFabricationStock <- Fabrication; SaisieDuRealise <- ProductionSuivi; DocumentInterne1..6 <-
     //     EntreeMagasinJour, SortieMagasinJour, EntreeProduction, SortieProduction, LiberationProduction, ProductionCorrective
-    // DocumentLigneHelper.4 (CalculPrixRU, as V10): MouvementEntreeStock <- EntreeDepot; MouvementDeSortieStock <-
+    // DocumentLigneHelper.CalculPrixRU (CalculPrixRU, as V10): MouvementEntreeStock <- EntreeDepot; MouvementDeSortieStock <-
     //     SortieDepot; DocumentInterne1..6 <- DemandePrix, PreparationSortieStock, DemandePlanApprovisionnement,
     //     ReceptionRevolution, DocInterne, AutreExploitation (the other names as the earlier pass)
-    // DocumentLigneHelper.7 (quantities and dates, as V10): DevisVente <- Devis; BonDeCommandeVente <- BonCommande;
+    // DocumentLigneHelper.ManageTaxeAndMapQuantites (quantities and dates, as V10): DevisVente <- Devis; BonDeCommandeVente <- BonCommande;
     //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <-
     //     BonRetour; BonAvoirVente <- BonAvoirFinancier; FactureVente <- Facture; FactureComptabiliseeVente <-
     //     FactureComptabilisee; PreparationDeCommandeAchat <- PreparationCommande; BonDeCommandeAchat <- BonCommandeAchat;
     //     BonDeLivraisonAchat <- BonReception; BonDeRetourAchat <- BonRetourAchat; BonAvoirAchat <- BonAvoirFinancierAchat
-    // DocumentHelper.4 (CanUpdateChamps*, as V10 DocumentHelper.3): FactureComptabiliseeVente <- FactureAvoirComptabilise;
+    // DocumentHelper.CanUpdateChamps (CanUpdateChamps*, as V10 DocumentHelper.CanUpdateChamps): FactureComptabiliseeVente <- FactureAvoirComptabilise;
     //     FactureComptabiliseeAchat <- FactureComptabilise; MouvementEntreeStock, MouvementDeSortieStock, DepreciationDeStock,
     //     VirementDeDepotDepotStock <- MouvementEntreeComptabilise, MouvementSortieComptabilise,
     //     MouvementTransfertComptabilise, ReceptionComptabilise; PreparationDeFabricationStock <- RetourComptabilise;
     //     OrdreDeFabricationStock <- OrdreFabrication; BonDeFabricationStock <- BonFabrication; BonDeLivraisonVente <-
     //     BonLivraison; FactureVente <- Facture; BonDeLivraisonAchat <- BonLivraisonAchat; BonDeRetourAchat <-
     //     BonRetourAchat; FactureAchat <- BLFactureComptabilise; SaisieDuRealise <- AchatComptabilise
-    // DocumentHelper.6 (GetIndiceOrga, by the returned column, and the invoice/posted-invoice search, as V10):
+    // DocumentHelper.F_DOCREGLAndDocCurrentPiece (GetIndiceOrga, by the returned column, and the invoice/posted-invoice search, as V10):
     //     BonDeCommandeVente <- VenteCommande; PreparationDeLivraisonVente <- VenteProFormaEnCompte; BonDeLivraisonVente <-
     //     VentePreparationLivraison; BonDeRetourVente <- VenteLivraison; BonAvoirVente <- VenteLivraisonSurDevis;
     //     FactureVente <- VenteFacture; FactureComptabiliseeVente <- VenteRetourMarchandise; DemandeAchat <- AchatDevis;
@@ -986,9 +986,9 @@ namespace Veldevo.SageFramework.DataModel
     //     SaisieGSDemarque, SaisieGSConsommationReel, SaisieGSTransfertMagasin, SaisieGSConsommationEnvisage,
     //     SaisieGSFondCaisse; DocumentInterne1..6, SaisieDuRealise <- Previsionnel, CommandeReassort, ProFormaMagasin,
     //     OrdreDePreparation, TicketCaisse, TicketIdentifie, TicketEncaissement
-    // DocumentHelper.7 (type labels): BonAvoirAchat <- BAvoirFour; FactureComptabiliseeVente <- FactureCompClient;
+    // DocumentHelper.CheckInfoDocument (type labels): BonAvoirAchat <- BAvoirFour; FactureComptabiliseeVente <- FactureCompClient;
     //     FactureComptabiliseeAchat <- FactureCompFournis
-    // DocumentHelper.8 (CheckValiditeConditionReglement, as V5/V6/V10): FactureComptabiliseeAchat <- FactureComptabilisee;
+    // DocumentHelper.ConditionReglementAndTracking (CheckValiditeConditionReglement, as V5/V6/V10): FactureComptabiliseeAchat <- FactureComptabilisee;
     //     FactureComptabiliseeVente <- FactureComptabiliseeNonLettree
     // DocumentHelper (document by DO_Type, groups as V10/V8/_100C: sales 0-7, purchases 10-17, stock 20-22/24-26,
     //     depot-to-depot 23, internal 40-46): BonDeRetourAchat <- BonReceptionRetour; FactureComptabiliseeAchat <-
@@ -999,7 +999,7 @@ namespace Veldevo.SageFramework.DataModel
     //     Fabrication; BonDeFabricationStock <- Demontage; VirementDeDepotDepotStock <- DE_Depot; DocumentInterne6 <-
     //     Precommande, and DepenseInterne at the sixth internal row (P_INTERNE case 6; DepenseInterne is DocumentInterne2
     //     at case 2); Cotation, FactureAvoirComptaVente stay dropped (a tenth and ninth name for the eight sales members)
-    // DocumentHelper.GetF_DOCENTETEByDomaine (header builders, as V10 DocumentHelper.4): PreparationDeFabricationStock, OrdreDeFabricationStock,
+    // DocumentHelper.GetF_DOCENTETEByDomaine (header builders, as V10 DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE): PreparationDeFabricationStock, OrdreDeFabricationStock,
     //     BonDeFabricationStock <- ChargementStock, RechargementStock, ChargementSTockProgrammed (delivery date)
     // Manager/Gecomaes/DocumentManager (groups as the V10 twin): PreparationDeLivraisonVente <- TicketDeCaisse;
     //     PreparationDeCommandeAchat <- FactureBorderaux; BonAvoirAchat <- BonRetourFactureReception; FactureAchat <-
@@ -1007,11 +1007,11 @@ namespace Veldevo.SageFramework.DataModel
     //     DepreciationDeStock, PreparationDeFabricationStock, OrdreDeFabricationStock, BonDeFabricationStock <-
     //     ArticlesVendus, BonDInventaire, MouvementStockTransfertSorti, MouvementStockTransfertAcceptationEntree;
     //     DocumentInterne5 <- DemandeDAchat; DocumentInterne6 <- ReceptionTechnique
-    // Stay dropped: DocumentHelper.4 FactureSituation, AvoirFiscal, CommandeConso, BonAchat, BonEchange (the DO_Type
+    // Stay dropped: DocumentHelper.CanUpdateChamps FactureSituation, AvoirFiscal, CommandeConso, BonAchat, BonEchange (the DO_Type
     //     exclusions of types Sage 100c does not handle; the siblings exclude archive/ticket types, no member)
     // Bll/_100C_V8 read by position against its _100C_V10 twins (these files' own names; they override the by-look
     // lines above there, path under Bll/_100C_V8):
-    // Helper/Gecomaes/DocumentHelper.5 (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
+    // Helper/Gecomaes/DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE (header builders): DevisVente, BonDeCommandeVente, PreparationDeLivraisonVente,
     //     BonDeLivraisonVente, FactureComptabiliseeVente <- DevisVente, CommandeFournisseur, BonCommandeVente,
     //     BonCommandePreparation, DemandePrixVente (21/11); BonDeRetourVente, BonAvoirVente <- CommandeExterne, BonDecaissement
     //     (25/21); FactureVente <- FactureDivers (provenance kept, by provenance, realised delivery date); DemandeAchat,
@@ -1020,7 +1020,7 @@ namespace Veldevo.SageFramework.DataModel
     //     CommandeInterne, BonEncaissement (25/21); FactureAchat <- AvoirFournisseur (provenance kept, by provenance);
     //     VirementDeDepotDepotStock <- DemandeTransfertStock; PreparationDeFabricationStock, OrdreDeFabricationStock,
     //     BonDeFabricationStock <- DemandeTransfert, DemandeAppro, DemandeSortieStock (delivery date, as the V10/V3/V5 twins)
-    // Helper/Gecomaes/DocumentHelper.7 (GetIndiceOrga, column n of each domain): DevisVente..BonAvoirVente <- Devis, BonCommande,
+    // Helper/Gecomaes/DocumentHelper.F_DOCREGLAndDocCurrentPiece (GetIndiceOrga, column n of each domain): DevisVente..BonAvoirVente <- Devis, BonCommande,
     //     PreparationLivraison, BonLivraison, BonRetour, AvoirFinancier (1-6); FactureVente <- Facture (7-9);
     //     FactureComptabiliseeVente <- FactureComptabilisee (10); DemandeAchat..BonAvoirAchat <- Cotation, BonAchat,
     //     PreparationReception, BonReception, RetourMarchandise, AvoirFournisseur (1-6); FactureAchat <- FactureFournisseur;
@@ -1029,10 +1029,10 @@ namespace Veldevo.SageFramework.DataModel
     //     SaisieDuRealise <- DocumentInterne7 (7). BuildCriteriaForSearchByTypeExtendedAndNumPiece: FactureVente,
     //     FactureComptabiliseeVente <- Facture, FactureComptabilisee; FactureAchat, FactureComptabiliseeAchat <-
     //     FactureFournisseur, FactureFournisseurComptabilisee
-    // Helper/Gecomaes/DocumentHelper.8 (GetDocumentTypeLibelleBase, enum order): PreparationDeLivraisonVente <- PrepareLivraisonVente
-    // Helper/Gecomaes/DocumentHelper.4: ArchiveVente, ArchiveAchat, ArchiveStock, Ticket, ArchiveInterne (the list filter's
+    // Helper/Gecomaes/DocumentHelper.CheckInfoDocument (GetDocumentTypeLibelleBase, enum order): PreparationDeLivraisonVente <- PrepareLivraisonVente
+    // Helper/Gecomaes/DocumentHelper.CanUpdateChamps: ArchiveVente, ArchiveAchat, ArchiveStock, Ticket, ArchiveInterne (the list filter's
     //     exclusions, with ComparisonOperator.Different): no member (the twins use the literals 8, 18, 27, 30, 47), dropped
-    // Helper/Gecomaes/DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis): DevisVente, BonDeCommandeVente,
+    // Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP, GetNbDecimalArrondis): DevisVente, BonDeCommandeVente,
     //     BonDeLivraisonVente, PreparationDeLivraisonVente <- DevisStandard, CommandeStandard, BonDeLivraisonStandard,
     //     CommandeConfirmeeStandard; BonDeRetourVente <- FactureStandard (ignoreGamme); BonAvoirVente <- AvoirFinancierStandard;
     //     FactureVente <- Reliquat (by provenance); DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat <-

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.DataModel
     // Bll/I7_70/Helper/Gecomaes: Aucun <- Ecart (DocumentLigneHelper), Interne (DocumentLigneStaticFunctionHelper);
     //     PerteFinanciere <- SortieReservable (DocumentLigneHelper CalculPrixRU, the _100C_V10 twin's second label; the first,
     //     EntreeReservable, stays dropped as V10's Transfert); EntreeStock, SortieStock <- Fabrication, DebutPreparation
-    //     (DocumentHelper.4, as the _100C_V3 twin's Entree || Sortie); GainFinancier, PerteFinanciere, SaisieDuRealise <-
+    //     (DocumentHelper.CanUpdateChamps, as the _100C_V3 twin's Entree || Sortie); GainFinancier, PerteFinanciere, SaisieDuRealise <-
     //     Reservation, Virement, CreationFabrication (SensQuantiteLigneArticleChecker, value order as its SageFramework2 twin)
     // Bll/I8_01 (path under Helper/Gecomaes):
     // Aucun <- Inventaire (DocumentLigneStaticFunctionHelper, the twins' EntreeMemeDocument/NonMouvementStock/AucunMouvement
@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.DataModel
     // EntreeStock <- StockLogistique; SortieStock <- StockLogistiqueEtPrixRevient; PerteFinanciere <- StockReelEtPrixRevient
     //     (DocumentLigneHelper, CalculPrixRU/QteBL/DateBL as the _100C_V10 and _100C_V2 twins)
     // Dropped (no member at that place in the twin): Neutre, Transfert (DocumentLigneStaticFunctionHelper), PrixRevientSeulement
-    //     (DocumentLigneHelper, the twin's Transfert), Nonemployé, Receptionner (DocumentHelper.3, the twin's
+    //     (DocumentLigneHelper, the twin's Transfert), Nonemployé, Receptionner (DocumentHelper.CanUpdateChamps, the twin's
     //     Refabrication/VenteAchat)
     // Bll/_100C (path under Bll/_100C/Helper/Gecomaes):
     // EntreeStock, SortieStock <- Depot, Sortie (DocumentLigneStockHelper)
@@ -48,32 +48,32 @@ namespace Veldevo.SageFramework.DataModel
     //     twin's EntreeMemeDocument place); AucunMouvement, PositifEtNegatif dropped (the V10 twin's Transfert/IGNORE places)
     // DocumentLigneHelper (CalculPrixRU): PerteFinanciere <- SortieOrdreFabrication (V10's Depreciation); EntreeOrdreFabrication
     //     dropped (V10's Transfert)
-    // DocumentHelper.4: MouvementDeStock, MouvementDInventaire dropped (CanUpdateChampsDepot; the V10 twin dropped its pair)
+    // DocumentHelper.CanUpdateChamps: MouvementDeStock, MouvementDInventaire dropped (CanUpdateChampsDepot; the V10 twin dropped its pair)
     // Bll/_100C_V3/Helper/Gecomaes: Aucun <- EntreeSortie (DocumentLigneStaticFunctionHelper, the case that
     //     allows negative quantities, as the V10 twin); None, InventaireVirtuel there: dropped (the twin's Transfert, IGNORE);
     //     PerteFinanciere <- Consommation (DocumentLigneHelper CalculPrixRU); ChargementChantier there: dropped (the twin's
-    //     Transfert); EntreeStock, SortieStock <- Entree, Sortie (DocumentLigneStockHelper, DocumentHelper.4)
-    // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes): Aucun <- SansValeur (DocumentLigneHelper.5, cost 0
-    //     as the V10 twin); EntreeStock, SortieStock <- Inventaire, IncorporationProduction (DocumentHelper.3, internal
+    //     Transfert); EntreeStock, SortieStock <- Entree, Sortie (DocumentLigneStockHelper, DocumentHelper.CanUpdateChamps)
+    // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes): Aucun <- SansValeur (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE, cost 0
+    //     as the V10 twin); EntreeStock, SortieStock <- Inventaire, IncorporationProduction (DocumentHelper.CanUpdateChamps, internal
     //     documents keep their depot, as the _100C_V3/I7_70 twins); NonDefinie, Transfert (DocumentLigneStaticFunctionHelper,
     //     stock check): no twin places a member there, dropped
-    // Bll/_100C_V6/Helper/Gecomaes: EntreeStock, SortieStock <- Transfert, Assemblage (DocumentHelper.4
+    // Bll/_100C_V6/Helper/Gecomaes: EntreeStock, SortieStock <- Transfert, Assemblage (DocumentHelper.CanUpdateChamps
     //     CanUpdateChampsDepot, as the _100C_V3 first commit's Entree || Sortie and the I7_70 helper; the V10 twin's pair was
     //     dropped); Aucun <- MouvementStock; EntreeStock <- Transformation; SortieStock <- TransfertDepot; PerteFinanciere <-
-    //     TransfertEmplacement (DocumentLigneHelper.4 CalculPrixRU; TransformationGamme there: dropped, the twin's Transfert);
+    //     TransfertEmplacement (DocumentLigneHelper.CalculPrixRU CalculPrixRU; TransformationGamme there: dropped, the twin's Transfert);
     //     Aucun <- ValorisationInventaire (DocumentLigneStaticFunctionHelper, the case that allows negative quantities)
     // DocumentLigneStaticFunctionHelper: EntreeStock <- AugmentationStock; SortieStock <- DiminutionStock; Aucun <-
     //     ConsultationStock (EstDocumentAutorisantQuantiteNegative, as V10)
-    // DocumentLigneHelper.4: PerteFinanciere <- StockATerme (Stock stays dropped, as V10's Transfert); Aucun <- SansMouvement
-    // DocumentHelper.4: Transfert stays dropped (CanUpdateChampsDepot; no member, V10 dropped its test)
+    // DocumentLigneHelper.CalculPrixRU: PerteFinanciere <- StockATerme (Stock stays dropped, as V10's Transfert); Aucun <- SansMouvement
+    // DocumentHelper.CanUpdateChamps: Transfert stays dropped (CanUpdateChampsDepot; no member, V10 dropped its test)
     // Bll/_100C_V8/Helper/Gecomaes:
     // Aucun <- TransfertDepotVersDepot (DocumentLigneStaticFunctionHelper EstDocumentAutorisantQuantiteNegative, as the V10/V5
     //     twins: internal documents with no movement accept negative quantities)
-    // EntreeStock <- Ecart (DocumentHelper.4 CanUpdateChampsDepot, as the _100C_V3/I7_70 twins' EntreeStock || SortieStock),
-    //     EntreeSortie (DocumentLigneHelper.8 DateBL, every twin), Inventaire (DocumentLigneHelper.7 QteBL, as the _100C_V5/_100C_V6
+    // EntreeStock <- Ecart (DocumentHelper.CanUpdateChamps CanUpdateChampsDepot, as the _100C_V3/I7_70 twins' EntreeStock || SortieStock),
+    //     EntreeSortie (DocumentLigneHelper.MapDatesAndGetNewInstance DateBL, every twin), Inventaire (DocumentLigneHelper.ManageTaxeAndMapQuantites QteBL, as the _100C_V5/_100C_V6
     //     twins' EntreeStock/SortieStock pair)
-    // SortieStock <- SortieEntree (DocumentLigneHelper.8 DateBL)
-    // PerteFinanciere <- StockCommande (DocumentLigneHelper.4 CalculPrixRU, the V10 twin's second label); StockReserve there:
+    // SortieStock <- SortieEntree (DocumentLigneHelper.MapDatesAndGetNewInstance DateBL)
+    // PerteFinanciere <- StockCommande (DocumentLigneHelper.CalculPrixRU CalculPrixRU, the V10 twin's second label); StockReserve there:
     //     dropped (the twin's Transfert)
     public enum TypeMouvementStockDocInterne
     {

@@ -17,7 +17,7 @@ namespace Veldevo.SageFramework.DataModel
     //     ComptantTaux (in _100C/), Facture (in _100C_V10/), ReglerSolde (in _100C_V2/), Comptabilisation (in _100C_V3/),
     //     SolutionNette (in _100C_V3/), PaiementSurDocument (in _100C_V6/), SoldeDesReglements (in _100C_V7/)
     // Pourcentage <- EnPourcentage (in _100C/)
-    // Bll/_100C/Helper/Gecomaes/AbonnementHelper.2 (AppliquerModeleReglement, as the I7_70/_100C_V10 twins):
+    // Bll/_100C/Helper/Gecomaes/AbonnementHelper.UpdateLignesAbonnementAndReglement (AppliquerModeleReglement, as the I7_70/_100C_V10 twins):
     //     Equilibre <- MontantRestant (the earlier pass had left the filter as true)
     public enum TypeRepartitionReglement
     {
