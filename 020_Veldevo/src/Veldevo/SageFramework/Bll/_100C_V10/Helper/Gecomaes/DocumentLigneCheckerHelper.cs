@@ -259,12 +259,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		private void CheckOrInitializeConditionnement(LigneArticle ligneArticle, Document document, Article article)
 		{
-			// num is the unit used for the default packaging at the end; on Achat it becomes the
+			// idUniteVente is the unit used for the default packaging at the end; on Achat it becomes the
 			// supplier tariff's unit when such a tariff exists.
-			int num = article.IdUniteVente;
-			// flag is true when the caller supplied a packaging, which is then validated; when it
+			int idUniteVente = article.IdUniteVente;
+			// conditionnementRenseigne is true when the caller supplied a packaging, which is then validated; when it
 			// is empty, a default is derived.
-			bool flag = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
+			bool conditionnementRenseigne = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
@@ -273,10 +273,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				ArticleStandard articleStandard = article as ArticleStandard;
 				// An article counts as packaged only when it is a standard article with
 				// IdConditionnement above 0.
-				bool flag2 = articleStandard != null && articleStandard.IdConditionnement > 0;
-				if (flag)
+				bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
+				if (conditionnementRenseigne)
 				{
-					if (flag2)
+					if (articleAConditionnement)
 					{
 						this.CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(ligneArticle.Conditionnement, articleStandard, document.Domaine);
 					}
@@ -296,7 +296,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 						}
 					}
 				}
-				else if (flag2 && this.GetConditionnementArticleListByRefArticle(article.Reference).Any((ConditionnementArticle o) => o.EstPrincipal))
+				else if (articleAConditionnement && this.GetConditionnementArticleListByRefArticle(article.Reference).Any((ConditionnementArticle o) => o.EstPrincipal))
 				{
 					ConditionnementArticle conditionnementPrincipal = this.GetConditionnementPrincipal(article.Reference);
 					if (conditionnementPrincipal != null)
@@ -309,7 +309,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			case DomaineDocument.Achat:
 			{
 				ArticleFournisseur articleFournisseur = this.GetArticleFournisseur(article.Reference, document.NumeroTiers);
-				if (flag)
+				if (conditionnementRenseigne)
 				{
 					if (articleFournisseur != null)
 					{
@@ -346,12 +346,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				else if (articleFournisseur != null)
 				{
-					num = articleFournisseur.IdUnite;
+					idUniteVente = articleFournisseur.IdUnite;
 				}
 				break;
 			}
 			case DomaineDocument.Stock:
-				if (flag)
+				if (conditionnementRenseigne)
 				{
 					UniteVente uniteVenteById4 = this.GetUniteVenteById(article.IdUniteVente);
 					if (ligneArticle.Conditionnement != uniteVenteById4.Nom)
@@ -366,7 +366,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// empty string when the unit is unknown.
 			if (string.IsNullOrWhiteSpace(ligneArticle.Conditionnement))
 			{
-				UniteVente uniteVenteById5 = this.GetUniteVenteById(num);
+				UniteVente uniteVenteById5 = this.GetUniteVenteById(idUniteVente);
 				if (uniteVenteById5 == null)
 				{
 					ligneArticle.Conditionnement = string.Empty;
@@ -543,10 +543,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				DocumentHelper documentHelper = new DocumentHelper(this.Manager);
 				string typeDocumentString = documentHelper.GetTypeDocumentString(document);
-				// flag records whether a lot or serial number was supplied before any clearing
+				// numLotSerieRenseigne records whether a lot or serial number was supplied before any clearing
 				// below; the serial branch uses it.
-				bool flag = !string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie);
-				if (!flag)
+				bool numLotSerieRenseigne = !string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie);
+				if (!numLotSerieRenseigne)
 				{
 					if (DocumentLigneStaticFunctionHelper.EstTypeDocumentNecessitantNumLotSerie(document, this.CacheHelper))
 					{
@@ -567,7 +567,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					{
 						throw new ArgumentException("La quantité de l'article sérialisé '" + article.Reference + "' sur un document de type '" + typeDocumentString + "' doit être définie à 1 ou -1 !");
 					}
-					if (flag)
+					if (numLotSerieRenseigne)
 					{
 						ligneArticle.NumLotSerie = string.Empty;
 					}
@@ -812,13 +812,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			this.GetNewSensQuantiteLigneArticleChecker().CheckSensQuantiteValide(ligneArticle);
 			ArticleStandard articleStandard = this.CacheHelper.GetArticle(ligneArticle.RefArticle) as ArticleStandard;
-			bool flag = articleStandard != null && articleStandard.IdConditionnement > 0;
+			bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 			Document document = this.CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 			switch (document.Domaine)
 			{
 			case DomaineDocument.Vente:
 			case DomaineDocument.DocumentInterne:
-				if (flag)
+				if (articleAConditionnement)
 				{
 					IList<ConditionnementArticle> conditionnementArticleListByRefArticle = this.GetConditionnementArticleListByRefArticle(ligneArticle.RefArticle);
 					ConditionnementArticle conditionnementArticle = (conditionnementArticleListByRefArticle != null) ? (from o in conditionnementArticleListByRefArticle
@@ -861,38 +861,38 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			Arrondis arrondis = this.CacheHelper.Arrondis;
 			ligneArticle.Quantite = decimal.Round(ligneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 			ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
-			bool flag = ligneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = ligneArticle.Quantite != 0m;
+			bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = ligneArticle.Quantite != 0m;
 			// A conversion or divisor of 0 is treated as 1 to avoid a division by zero, e.g.
 			// conversion 12 with divisor 0 gives a factor of 12.
-			decimal num = articleFournisseur.Conversion;
-			if (num == 0m)
+			decimal conversion = articleFournisseur.Conversion;
+			if (conversion == 0m)
 			{
-				num = 1m;
+				conversion = 1m;
 			}
-			decimal num2 = articleFournisseur.DiviseurConversion;
-			if (num2 == 0m)
+			decimal diviseurConversion = articleFournisseur.DiviseurConversion;
+			if (diviseurConversion == 0m)
 			{
-				num2 = 1m;
+				diviseurConversion = 1m;
 			}
 			// Quantity = packaging quantity × factor; e.g. a factor of 12 with 3 packages gives
 			// 36, and 36 entered alone gives 3 packages.
-			decimal num3 = num / num2;
-			if (!flag && !flag2)
+			decimal conversionUniteVente = conversion / diviseurConversion;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
-				ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * num3, (int)arrondis.NombreDecimalesQuantite);
+				ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
-				ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / num3, (int)arrondis.NombreDecimalesQuantite);
+				ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			// When both quantities are given, they must agree after rounding to the quantity
 			// decimals, or the call throws.
-			if (flag && flag2 && decimal.Round(ligneArticle.QuantiteConditionnement * num3, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
 			{
 				string text = string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}, Conversion unité de vente : {6}]", new object[]
 				{
@@ -902,7 +902,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					ligneArticle.QuantiteConditionnement,
 					"Conditionnement",
 					ligneArticle.Conditionnement,
-					num3
+					conversionUniteVente
 				});
 				throw new ArgumentException(text);
 			}
@@ -911,25 +911,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckOrInitializeQuantiteQuantiteConditionnementArticleAConditionnement(LigneArticle ligneArticle, ConditionnementArticle conditionnementArticle)
 		{
 			Arrondis arrondis = this.CacheHelper.Arrondis;
-			bool flag = ligneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = ligneArticle.Quantite != 0m;
-			if (!flag && !flag2)
+			bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = ligneArticle.Quantite != 0m;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Aucune quantité [Quantite,QuantiteConditionnement] n'est définies !");
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
 				// The packaging's Quantite must be non-zero here or the division throws; e.g. 24
 				// units in packs of 6 give 4 packs.
 				decimal quantiteConditionnement = decimal.Round(ligneArticle.Quantite/ conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				ligneArticle.QuantiteConditionnement = quantiteConditionnement;
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				decimal quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				ligneArticle.Quantite = quantite;
 			}
-			if (flag && flag2 && decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
 			{
 				string text = string.Format("Il y a une incohérence entre les quantités et le conditionnement [Quantité : {0}, Quantité conditionnement : {1}, Conditionnement : {2}, Quantité de conditionnement : {3}] !", new object[]
 				{
@@ -944,23 +944,23 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		private void CheckOrInitializeQuantiteQuantiteConditionnementBasic(LigneArticle ligneArticle)
 		{
-			bool flag = ligneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = ligneArticle.Quantite != 0m;
-			if (!flag && !flag2)
+			bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = ligneArticle.Quantite != 0m;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				ligneArticle.Quantite = ligneArticle.QuantiteConditionnement;
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
 				ligneArticle.QuantiteConditionnement = ligneArticle.Quantite;
 			}
 			// Without a conversion factor, both quantities must be equal; a value given alone is
 			// copied to the other.
-			if (flag && flag2 && ligneArticle.QuantiteConditionnement != ligneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && ligneArticle.QuantiteConditionnement != ligneArticle.Quantite)
 			{
 				string text = string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}]", new object[]
 				{
@@ -1201,25 +1201,25 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			}
 			foreach (NomenclatureArticle current in this.CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2))
 			{
-				Article article2 = this.CacheHelper.GetArticle(current.refArticleComposant);
-				int num = 0;
-				int num2 = 0;
+				Article articleComposant = this.CacheHelper.GetArticle(current.refArticleComposant);
+				int idGamme1 = 0;
+				int idGamme2 = 0;
 				if (current.IdGamme1 != 0)
 				{
-					num = current.IdGamme1;
+					idGamme1 = current.IdGamme1;
 				}
 				if (current.IdGamme2 != 0)
 				{
-					num2 = current.IdGamme2;
+					idGamme2 = current.IdGamme2;
 				}
-				decimal quantite2 = current.Quantite;
+				decimal quantiteComposant = current.Quantite;
 				if (current.EstQuantiteVariable)
 				{
 					// A variable component quantity is scaled by the parent quantity, e.g. 2 per
 					// unit × 5 gives 10; a fixed one is checked as is.
-					quantite2 = current.Quantite * quantite;
+					quantiteComposant = current.Quantite * quantite;
 				}
-				this.CheckStockSuffisant(quantite2, article2, num, num2, ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie, 0, ligneArticle.RefArticle, text);
+				this.CheckStockSuffisant(quantiteComposant, articleComposant, idGamme1, idGamme2, ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie, 0, ligneArticle.RefArticle, text);
 			}
 		}
 
@@ -1366,8 +1366,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					quantiteEnStock
 				}));
 			}
-			decimal num = quantiteEnStock - quantitePreparee;
-			if (num < quantite)
+			decimal quantiteDisponible = quantiteEnStock - quantitePreparee;
+			if (quantiteDisponible < quantite)
 			{
 				throw new Exception(string.Format("Il n'y a pas assez de stock disponible pour l'article '{0}'{1} sur le dépôt {2}{3} ! (Quantité disponible: {4}, quantité en stock: {5}, quantité préparée: {6})", new object[]
 				{
@@ -1375,7 +1375,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					text2,
 					idDepot,
 					descriptionEmplacement,
-					num,
+					quantiteDisponible,
 					quantiteEnStock,
 					quantitePreparee
 				}));
@@ -1395,16 +1395,16 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			Article article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
 			IList<NomenclatureArticle> nomenclatureArticle = this.CacheHelper.GetNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-			bool flag = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(this.CacheHelper.GetArticle(o.refArticleComposant)));
-			bool flag2 = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(this.CacheHelper.GetArticle(o.refArticleComposant)));
-			if (flag || flag2)
+			bool gestionLotSerieAActiver = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(this.CacheHelper.GetArticle(o.refArticleComposant)));
+			bool gestionFIFOLIFOAActiver = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(this.CacheHelper.GetArticle(o.refArticleComposant)));
+			if (gestionLotSerieAActiver || gestionFIFOLIFOAActiver)
 			{
 				Document document = this.CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 				DocumentHelper documentHelper = new DocumentHelper(this.Manager);
 				string typeDocumentString = documentHelper.GetTypeDocumentString(document);
 				// Only FIFO/LIFO articles, or compositions containing them, are refused, and only
 				// on documents that manage that stock; lot and serial articles pass.
-				if (flag2 && DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockFIFOLIFO(document, this.CacheHelper))
+				if (gestionFIFOLIFOAActiver && DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockFIFOLIFO(document, this.CacheHelper))
 				{
 					throw new Exception(string.Format("La gestion du stock sur les articles suivi en stock de type FIFO/LIFO sur les documents de type '{0}' n'est pas gérée par cette version du framework !", typeDocumentString));
 				}

@@ -244,14 +244,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Checks a Conditionnement that was supplied, or fills one in. num holds the sales unit
+        /// Checks a Conditionnement that was supplied, or fills one in. idUniteVente holds the sales unit
         /// used as the fallback at the end. On purchase lines with no Conditionnement it takes the
         /// supplier tariff's unit instead.
         /// </summary>
         private void CheckOrInitializeConditionnement(LigneArticle ligneArticle, Document document, Article article)
         {
-            int num = article.IdUniteVente;
-            bool flag = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
+            int idUniteVente = article.IdUniteVente;
+            bool conditionnementRenseigne = !string.IsNullOrWhiteSpace(ligneArticle.Conditionnement);
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
@@ -261,10 +261,10 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         // An article counts as packaged only when it is an ArticleStandard with an
                         // IdConditionnement greater than 0. Other article types skip the packaging
                         // rules.
-                        bool flag2 = articleStandard != null && articleStandard.IdConditionnement > 0;
-                        if (flag)
+                        bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
+                        if (conditionnementRenseigne)
                         {
-                            if (flag2)
+                            if (articleAConditionnement)
                             {
                                 CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(ligneArticle.Conditionnement, articleStandard, document.Domaine);
                             }
@@ -282,7 +282,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 }
                             }
                         }
-                        else if (flag2 && GetConditionnementArticleListByRefArticle(article.Reference).Any((ConditionnementArticle o) => o.EstPrincipal))
+                        else if (articleAConditionnement && GetConditionnementArticleListByRefArticle(article.Reference).Any((ConditionnementArticle o) => o.EstPrincipal))
                         {
                             ConditionnementArticle conditionnementPrincipal = GetConditionnementPrincipal(article.Reference);
                             if (conditionnementPrincipal != null)
@@ -295,7 +295,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case DomaineDocument.Achat:
                     {
                         ArticleFournisseur articleFournisseur = GetArticleFournisseur(article.Reference, document.NumeroTiers);
-                        if (flag)
+                        if (conditionnementRenseigne)
                         {
                             if (articleFournisseur != null)
                             {
@@ -319,13 +319,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                         }
                         else if (articleFournisseur != null)
                         {
-                            num = articleFournisseur.IdUnite;
+                            idUniteVente = articleFournisseur.IdUnite;
                         }
                         break;
                     }
                 case DomaineDocument.Stock:
                     {
-                        if (flag)
+                        if (conditionnementRenseigne)
                         {
                             UniteVente uniteVenteById4 = GetUniteVenteById(article.IdUniteVente);
                             if (ligneArticle.Conditionnement != uniteVenteById4.Nom)
@@ -340,7 +340,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // the field becomes an empty string rather than null.
             if (string.IsNullOrWhiteSpace(ligneArticle.Conditionnement))
             {
-                UniteVente uniteVenteById5 = GetUniteVenteById(num);
+                UniteVente uniteVenteById5 = GetUniteVenteById(idUniteVente);
                 if (uniteVenteById5 == null)
                 {
                     ligneArticle.Conditionnement = string.Empty;
@@ -514,8 +514,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 DocumentHelper documentHelper = new DocumentHelper(this.Manager);
                 string str = documentHelper.GetTypeDocumentString(document);
-                bool flag = !string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie);
-                if (!flag)
+                bool numLotSerieRenseigne = !string.IsNullOrWhiteSpace(ligneArticle.NumLotSerie);
+                if (!numLotSerieRenseigne)
                 {
                     if (DocumentLigneStaticFunctionHelper.EstTypeDocumentNecessitantNumLotSerie(document, CacheHelper))
                     {
@@ -532,7 +532,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         throw new ArgumentException("La quantité de l'article sérialisé '" + article.Reference + "' sur un document de type '" + str + "' doit être définie à 1 ou -1 !");
                     }
-                    if (flag)
+                    if (numLotSerieRenseigne)
                     {
                         ligneArticle.NumLotSerie = string.Empty;
                     }
@@ -830,7 +830,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             GetNewSensQuantiteLigneArticleChecker().CheckSensQuantiteValide(ligneArticle);
             ArticleStandard articleStandard = CacheHelper.GetArticle(ligneArticle.RefArticle) as ArticleStandard;
-            bool flag = articleStandard != null && articleStandard.IdConditionnement > 0;
+            bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
             Document document = CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             // The conversion used depends on the domain. Sales use the article's packaging when
             // Conditionnement names one, purchases use the supplier tariff for the document's
@@ -841,7 +841,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 case DomaineDocument.Vente:
                 case DomaineDocument.DocumentInterne:
                     {
-                        if (!flag)
+                        if (!articleAConditionnement)
                         {
                             CheckOrInitializeQuantiteQuantiteConditionnementBasic(ligneArticle);
                             break;
@@ -882,40 +882,40 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // smaller than the quantity precision becomes 0 and then counts as not entered.
             ligneArticle.Quantite = Math.Round(ligneArticle.Quantite, arrondis.NombreDecimalesQuantite);
             ligneArticle.QuantiteConditionnement = Math.Round(ligneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
-            bool flag = ligneArticle.QuantiteConditionnement != 0m;
-            bool flag2 = ligneArticle.Quantite != 0m;
-            decimal num = articleFournisseur.Conversion;
-            if (num == 0m)
+            bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+            bool quantiteRenseignee = ligneArticle.Quantite != 0m;
+            decimal conversion = articleFournisseur.Conversion;
+            if (conversion == 0m)
             {
-                num = 1m;
+                conversion = 1m;
             }
-            decimal num2 = articleFournisseur.DiviseurConversion;
-            if (num2 == 0m)
+            decimal diviseurConversion = articleFournisseur.DiviseurConversion;
+            if (diviseurConversion == 0m)
             {
-                num2 = 1m;
+                diviseurConversion = 1m;
             }
             // This is the supplier unit conversion ratio. A zero factor or divisor counts as 1, so
             // the ratio is never zero and the divisions below can't divide by zero. For example,
             // Conversion 24 with DiviseurConversion 2 gives 12 units per package.
-            decimal num3 = num / num2;
+            decimal conversionUniteVente = conversion / diviseurConversion;
             // Exactly one of the two quantities may be derived from the other. Giving neither one
             // is rejected.
-            if (!flag && !flag2)
+            if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
                 throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
             }
-            if (flag && !flag2)
+            if (quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
-                ligneArticle.Quantite = Math.Round(ligneArticle.QuantiteConditionnement * num3, arrondis.NombreDecimalesQuantite);
+                ligneArticle.Quantite = Math.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite);
             }
-            if (!flag && flag2)
+            if (!quantiteConditionnementRenseignee && quantiteRenseignee)
             {
-                ligneArticle.QuantiteConditionnement = Math.Round(ligneArticle.Quantite / num3, arrondis.NombreDecimalesQuantite);
+                ligneArticle.QuantiteConditionnement = Math.Round(ligneArticle.Quantite / conversionUniteVente, arrondis.NombreDecimalesQuantite);
             }
             // Both quantities were given: the packaging count times the supplier ratio, rounded
             // the same way, must equal Quantite exactly. With a ratio of 12 / 1, 3 packages need
             // Quantite = 36.
-            if (flag && flag2 && Math.Round(ligneArticle.QuantiteConditionnement * num3, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+            if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
             {
                 throw new ArgumentException(string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}, Conversion unité de vente : {6}]", new object[]
                 {
@@ -925,7 +925,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     ligneArticle.QuantiteConditionnement,
                     "Conditionnement",
                     ligneArticle.Conditionnement,
-                    num3
+                    conversionUniteVente
                 }));
             }
         }
@@ -933,13 +933,13 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         private void CheckOrInitializeQuantiteQuantiteConditionnementArticleAConditionnement(LigneArticle ligneArticle, ConditionnementArticle conditionnementArticle)
         {
             Arrondis arrondis = CacheHelper.Arrondis;
-            bool flag = ligneArticle.QuantiteConditionnement != 0m;
-            bool flag2 = ligneArticle.Quantite != 0m;
-            if (!flag && !flag2)
+            bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+            bool quantiteRenseignee = ligneArticle.Quantite != 0m;
+            if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
                 throw new ArgumentException("Aucune quantité [Quantite,QuantiteConditionnement] n'est définies !");
             }
-            if (!flag && flag2)
+            if (!quantiteConditionnementRenseignee && quantiteRenseignee)
             {
                 // Quantite is set and QuantiteConditionnement is not, so the package count is
                 // derived. With 10 units per package, a Quantite of 25 gives 2.5 at 2 decimals.
@@ -948,7 +948,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 ligneArticle.QuantiteConditionnement = value;
                 return;
             }
-            if (flag && !flag2)
+            if (quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
                 decimal value2 = Math.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
                 ligneArticle.Quantite = value2;
@@ -957,7 +957,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // When both quantities are given they must agree after rounding. Unlike the supplier
             // path, the line's own quantities are not rounded first, so a Quantite with more
             // decimals than allowed will not match.
-            if (flag && flag2 && Math.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+            if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
             {
                 throw new ArgumentException(string.Format("Il y a une incohérence entre les quantités et le conditionnement [Quantité : {0}, Quantité conditionnement : {1}, Conditionnement : {2}, Quantité de conditionnement : {3}] !", new object[]
                 {
@@ -975,21 +975,21 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         private void CheckOrInitializeQuantiteQuantiteConditionnementBasic(LigneArticle ligneArticle)
         {
-            bool flag = ligneArticle.QuantiteConditionnement != 0m;
-            bool flag2 = ligneArticle.Quantite != 0m;
-            if (!flag && !flag2)
+            bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
+            bool quantiteRenseignee = ligneArticle.Quantite != 0m;
+            if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
                 throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
             }
-            if (flag && !flag2)
+            if (quantiteConditionnementRenseignee && !quantiteRenseignee)
             {
                 ligneArticle.Quantite = ligneArticle.QuantiteConditionnement;
             }
-            if (!flag && flag2)
+            if (!quantiteConditionnementRenseignee && quantiteRenseignee)
             {
                 ligneArticle.QuantiteConditionnement = ligneArticle.Quantite;
             }
-            if (flag && flag2 && ligneArticle.QuantiteConditionnement != ligneArticle.Quantite)
+            if (quantiteConditionnementRenseignee && quantiteRenseignee && ligneArticle.QuantiteConditionnement != ligneArticle.Quantite)
             {
                 throw new ArgumentException(string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}]", new object[]
                 {
@@ -1232,7 +1232,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             IList<NomenclatureArticle> nomenclatureArticle = CacheHelper.GetNomenclatureArticle(article.Reference, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
             foreach (NomenclatureArticle current in nomenclatureArticle)
             {
-                Article article2 = CacheHelper.GetArticle(current.refArticleComposant);
+                Article articleComposant = CacheHelper.GetArticle(current.refArticleComposant);
                 int idGamme = 0;
                 int idGamme2 = 0;
                 if (current.IdGamme1 != 0)
@@ -1243,12 +1243,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     idGamme2 = current.IdGamme2;
                 }
-                decimal num = current.Quantite;
+                decimal quantiteComposant = current.Quantite;
                 if (current.EstQuantiteVariable)
                 {
-                    num = current.Quantite * quantite;
+                    quantiteComposant = current.Quantite * quantite;
                 }
-                CheckStockSuffisant(num, article2, idGamme, idGamme2, ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie, 0, ligneArticle.RefArticle, typeArticle);
+                CheckStockSuffisant(quantiteComposant, articleComposant, idGamme, idGamme2, ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie, 0, ligneArticle.RefArticle, typeArticle);
             }
         }
 
@@ -1393,8 +1393,8 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     quantiteEnStock
                 }));
             }
-            decimal num = quantiteEnStock - quantitePreparee;
-            if (num < quantite)
+            decimal quantiteDisponible = quantiteEnStock - quantitePreparee;
+            if (quantiteDisponible < quantite)
             {
                 throw new Exception(string.Format("Il n'y a pas assez de stock disponible pour l'article '{0}'{1} sur le dépôt {2}{3} ! (Quantité disponible: {4}, quantité en stock: {5}, quantité préparée: {6})", new object[]
                 {
@@ -1402,7 +1402,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     arg2,
                     idDepot,
                     descriptionEmplacement,
-                    num,
+                    quantiteDisponible,
                     quantiteEnStock,
                     quantitePreparee
                 }));
@@ -1420,20 +1420,20 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
         /// <summary>
         /// Only FIFO/LIFO tracking, on the article itself or any of its components, raises an error
-        /// here. flag is computed but does not change the outcome.
+        /// here. gestionLotSerieAActiver is computed but does not change the outcome.
         /// </summary>
         private void CheckTamponTypeArticle(LigneArticle ligneArticle)
         {
             Article article = CacheHelper.GetArticle(ligneArticle.RefArticle);
             IList<NomenclatureArticle> nomenclatureArticle = CacheHelper.GetNomenclatureArticle(ligneArticle.RefArticle, ligneArticle.IdGamme1, ligneArticle.IdGamme2);
-            bool flag = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(CacheHelper.GetArticle(o.refArticleComposant)));
-            bool flag2 = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(CacheHelper.GetArticle(o.refArticleComposant)));
-            if (flag | flag2)
+            bool gestionLotSerieAActiver = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(CacheHelper.GetArticle(o.refArticleComposant)));
+            bool gestionFIFOLIFOAActiver = DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(article) || nomenclatureArticle.Any((NomenclatureArticle o) => DocumentLigneStaticFunctionHelper.EstArticleEnSuiviFIFOLIFO(CacheHelper.GetArticle(o.refArticleComposant)));
+            if (gestionLotSerieAActiver | gestionFIFOLIFOAActiver)
             {
                 Document document = CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
                 DocumentHelper documentHelper = new DocumentHelper(this.Manager);
                 string str = documentHelper.GetTypeDocumentString(document);
-                if (flag2 && DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockFIFOLIFO(document, CacheHelper))
+                if (gestionFIFOLIFOAActiver && DocumentLigneStaticFunctionHelper.EstDocumentAGestionStockFIFOLIFO(document, CacheHelper))
                 {
                     throw new Exception(string.Format("La gestion du stock sur les articles suivi en stock de type FIFO/LIFO sur les documents de type '{0}' n'est pas gérée par cette version du framework !", str));
                 }
