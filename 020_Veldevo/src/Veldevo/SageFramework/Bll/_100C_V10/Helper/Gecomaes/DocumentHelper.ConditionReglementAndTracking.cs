@@ -28,13 +28,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		internal Document GetDocumentThrowExceptionIfNullOrInUse(TypeDocument typeDocument, string numeroDocument)
 		{
 			Document document = this.Manager.Gecomaes.DocumentManager.GetDocument(typeDocument, numeroDocument);
-			bool flag = document == null;
-			if (flag)
+			if (document == null)
 			{
 				throw new ArgumentException(string.Format("Le document {0} {1} n'existe pas !", typeDocument, numeroDocument));
 			}
-			bool flag2 = this.Manager.CommonManager.UtilitiesManager.IsDocumentInUse(document);
-			if (flag2)
+			if (this.Manager.CommonManager.UtilitiesManager.IsDocumentInUse(document))
 			{
 				throw new ArgumentException(string.Format("Le document {0} {1} est en cours d'utilisation !", typeDocument, numeroDocument));
 			}
@@ -49,8 +47,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			// At most one balancing line is allowed; with none, one is added at the end of this
 			// method.
-			bool flag = conditionsReglementDocument.Where((ConditionReglementDocument c) => c.Equilibre).Count<ConditionReglementDocument>() > 1;
-			if (flag)
+			if (conditionsReglementDocument.Where((ConditionReglementDocument c) => c.Equilibre).Count<ConditionReglementDocument>() > 1)
 			{
 				throw new Exception("Il ne peut pas exister plusieurs lignes d'équilibre dans les conditions de paiement !");
 			}
@@ -60,22 +57,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			foreach (short idReglement in (from x in conditionsReglementDocument
 			select x.IdReglement).Distinct<short>())
 			{
-				bool flag2 = this.Manager.Maestria.ModeReglementManager.GetByIndice(idReglement) == null;
-				if (flag2)
+				if (this.Manager.Maestria.ModeReglementManager.GetByIndice(idReglement) == null)
 				{
 					list.Add(idReglement);
 				}
 			}
-			bool flag3 = list.Count<short>() > 0;
-			if (flag3)
+			if (list.Count<short>() > 0)
 			{
 				throw new Exception("Les modes de réglement " + string.Join(",", from o in list
 				select string.Format("'{0}'", o)) + " n'existent pas !");
 			}
 			// A non-balancing line gives either a percentage or an amount, never both; the
 			// balancing line is exempt because its values are reset below.
-			bool flag4 = conditionsReglementDocument.Any((ConditionReglementDocument o) => !o.Equilibre && o.Pourcent != 0.0m && o.Montant != 0.0m);
-			if (flag4)
+			if (conditionsReglementDocument.Any((ConditionReglementDocument o) => !o.Equilibre && o.Pourcent != 0.0m && o.Montant != 0.0m))
 			{
 				throw new ArgumentException("Il n'est pas possible de définir les propriétés 'Montant' et 'Pourcent' sur un même ConditionReglementDocument !");
 			}
@@ -90,8 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// percentage and amounts are cleared. When absent, one is created dated on the
 			// document date with payment mode 1.
 			ConditionReglementDocument conditionReglementDocument = conditionsReglementDocument.FirstOrDefault((ConditionReglementDocument o) => o.Equilibre);
-			bool flag5 = conditionReglementDocument == null;
-			if (flag5)
+			if (conditionReglementDocument == null)
 			{
 				conditionReglementDocument = new ConditionReglementDocument
 				{
@@ -118,13 +111,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		/// </summary>
 		internal void CheckValiditeConditionReglement(Document document)
 		{
-			bool flag = document.Domaine != DomaineDocument.Achat && document.Domaine != DomaineDocument.Vente;
-			if (flag)
+			if (document.Domaine != DomaineDocument.Achat && document.Domaine != DomaineDocument.Vente)
 			{
 				throw new Exception("L'échéancier n'est accessible que sur des documents d'achat et de vente !");
 			}
-			bool flag2 = document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente;
-			if (flag2)
+			if (document.TypeDocument == TypeDocument.FactureComptabiliseeAchat || document.TypeDocument == TypeDocument.FactureComptabiliseeVente)
 			{
 				throw new Exception("Il est impossible de modifier les réglements d'une facture comptabilisée !");
 			}
@@ -133,8 +124,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				throw new Exception("Il est impossible de modifier les réglements d'un document validé !");
 			}
-			bool flag3 = this.ExistFREGLECH(document);
-			if (flag3)
+			if (this.ExistFREGLECH(document))
 			{
 				throw new Exception("Il n'est pas possible de modifier l'échéancier sur un document ayant déjà des règlements !");
 			}
@@ -147,8 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private bool ExistFREGLECH(string numeroDocument, TypeDocument typeDocument)
 		{
 			// An empty piece number is rejected with ArgumentNullException as well as a null one.
-			bool flag = string.IsNullOrEmpty(numeroDocument);
-			if (flag)
+			if (string.IsNullOrEmpty(numeroDocument))
 			{
 				throw new ArgumentNullException("numeroDocument");
 			}
@@ -160,18 +149,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Counts schedule rows for this piece number and type; NOLOCK means rows being written
 			// by another transaction may be counted or missed.
 			DataTable dataTable = this.GetNewGenericRepository().GetData("SELECT COUNT(1) FROM " + Context.SchemaPrefix + "F_REGLECH WITH (NOLOCK) WHERE DO_Piece = @DO_Piece AND DO_Type = @DO_Type", parameters);
-			bool flag2 = dataTable != null && dataTable.Rows != null;
-			if (flag2)
+			if (dataTable != null && dataTable.Rows != null)
 			{
 				int? num = dataTable.Rows?.Count;
 				// A one-row COUNT result is read from its first row; the row-count test passes for
 				// zero rows too, so it does not guard against an empty table.
-				bool flag3 = num.GetValueOrDefault() >= 0 & num != null;
-				if (flag3)
+				if (num.GetValueOrDefault() >= 0 & num != null)
 				{
 					DataRow dataRow = dataTable.Rows[0];
-					bool flag4 = dataRow[0] != DBNull.Value;
-					if (flag4)
+					if (dataRow[0] != DBNull.Value)
 					{
 						return Convert.ToInt32(dataRow[0]) > 0;
 					}
@@ -182,8 +168,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 		private bool ExistFREGLECH(Document document)
 		{
-			bool flag = document == null;
-			if (flag)
+			if (document == null)
 			{
 				throw new ArgumentNullException("document");
 			}
@@ -193,8 +178,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private Tiers GetTiersThrowExceptionIfNull(string numeroTiers)
 		{
 			Tiers tiers = this.Manager.CommonManager.TiersManager.GetTiers(numeroTiers);
-			bool flag = tiers == null;
-			if (flag)
+			if (tiers == null)
 			{
 				throw new ArgumentException("Le tiers " + numeroTiers + " n'existe pas !");
 			}
@@ -335,8 +319,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			decimal? do_TxEscompte2 = oldFDocEntete.DO_TxEscompte;
 			// Lifted-nullable equality written out: values differ, or exactly one side is null. A
 			// change from null to 0 counts as a change, though both print as 0.
-			bool flag = !(do_TxEscompte.GetValueOrDefault() == do_TxEscompte2.GetValueOrDefault() & do_TxEscompte != null == (do_TxEscompte2 != null));
-			if (flag)
+			if (!(do_TxEscompte.GetValueOrDefault() == do_TxEscompte2.GetValueOrDefault() & do_TxEscompte != null == (do_TxEscompte2 != null)))
 			{
 				// The message records the old value, so the tracking entry shows what the rate was
 				// before the edit.
@@ -346,16 +329,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// swap does not change the result.
 			do_TxEscompte2 = fDocEntete.DO_ValFrais;
 			do_TxEscompte = oldFDocEntete.DO_ValFrais;
-			bool flag2 = !(do_TxEscompte2.GetValueOrDefault() == do_TxEscompte.GetValueOrDefault() & do_TxEscompte2 != null == (do_TxEscompte != null));
-			if (flag2)
+			if (!(do_TxEscompte2.GetValueOrDefault() == do_TxEscompte.GetValueOrDefault() & do_TxEscompte2 != null == (do_TxEscompte != null)))
 			{
 				messages.Add(string.Format("Frais port {0}", oldFDocEntete.DO_ValFrais.GetValueOrDefault()));
 			}
 			// No tracked field changed, so null is returned and the caller is expected to write no
 			// tracking entry.
-			bool flag3 = messages.Count == 0;
 			TrackingInfo result;
-			if (flag3)
+			if (messages.Count == 0)
 			{
 				result = null;
 			}
@@ -383,8 +364,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		{
 			Document document = this.GetDocumentThrowExceptionIfNullOrInUse((TypeDocument)fdocEntete.DO_Type.Value, fdocEntete.DO_Piece);
 			Tiers tiers = this.GetTiersThrowExceptionIfNull(document.NumeroTiers);
-			bool flag = trackingHelper == null;
-			if (flag)
+			if (trackingHelper == null)
 			{
 				trackingHelper = this.GetNewTrackingHelper();
 			}
@@ -401,8 +381,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private MotifPerteDevis GetMotifPerteDevisThrowExceptionIfNull(int idMotifPerteDevis)
 		{
 			MotifPerteDevis motifPerteDevis = this.Manager.Gecomaes.DocumentManager.GetMotifPerteDevis(idMotifPerteDevis);
-			bool flag = motifPerteDevis == null;
-			if (flag)
+			if (motifPerteDevis == null)
 			{
 				throw new ArgumentException(string.Format("Le motif de perte de devis de vente {0} n'existe pas !", idMotifPerteDevis));
 			}
@@ -433,8 +412,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void SetFirstRoutageActifClient(F_DOCENTETE document, string numeroTiers)
 		{
 			IEnumerable<RoutageReceptionFactureElectronique> routageReceptionFactureElectroniqueListeDuTiers = this.Manager.CommonManager.RoutageReceptionFactureElectroniqueManager.GetRoutageReceptionFactureElectroniqueListeDuTiers(numeroTiers);
-			bool flag = routageReceptionFactureElectroniqueListeDuTiers != null;
-			if (flag)
+			if (routageReceptionFactureElectroniqueListeDuTiers != null)
 			{
 				// Null entries are skipped and the routing with the lowest IdentifiantUnique is
 				// chosen, so the result does not depend on the order the list is returned in. With
@@ -444,8 +422,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				select o
 				orderby o.IdentifiantUnique
 				select o).FirstOrDefault<RoutageReceptionFactureElectronique>();
-				bool flag2 = routageReceptionFactureElectronique != null;
-				if (flag2)
+				if (routageReceptionFactureElectronique != null)
 				{
 					document.CFAR_No = new int?(routageReceptionFactureElectronique.Index);
 				}

@@ -1018,8 +1018,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                     {
                         if (ligneArticle.PrixUnitaire == 0m)
                         {
-                            bool flag = ((ligneArticle.AdditionalParams as AdditionalParams)?.CalculAutoPrixUnitaire).GetValueOrDefault();
-                            if (flag)
+                            if (((ligneArticle.AdditionalParams as AdditionalParams)?.CalculAutoPrixUnitaire).GetValueOrDefault())
                             {
                                 Devise devise = CacheHelper.GetDevise(document.IdDevise);
                                 PrixUnitaireLigneArticleParams prixUnitaireLigneArticleParams = new PrixUnitaireLigneArticleParams
