@@ -237,13 +237,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_COLLABORATEURThrowExceptionIfNull(string nom, string prenom)
         {
-            int? flag = GetCbMarq("F_COLLABORATEUR", "CO_Nom = @CO_Nom AND CO_Prenom = @CO_Prenom", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_COLLABORATEUR", "CO_Nom = @CO_Nom AND CO_Prenom = @CO_Prenom", new List<SqlParameter>
             {
                 new SqlParameter("@CO_Nom", nom),
                 new SqlParameter("@CO_Prenom", prenom)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 // The space is added only when the first name is not blank. A last name "A" with
                 // first name "B" gives "A B", and with a blank first name gives "A".
@@ -251,7 +251,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                 throw new ArgumentException($"Le collaborateur '{text}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         /// <summary>
@@ -260,17 +260,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_COLLABORATEURThrowExceptionIfNull(int indice)
         {
-            int? flag = GetCbMarq("F_COLLABORATEUR", "CO_No = @CO_No", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_COLLABORATEUR", "CO_No = @CO_No", new List<SqlParameter>
             {
                 new SqlParameter("@CO_No", indice)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le collaborateur indice: '{indice}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageCompteAnalytiqueDisplay(CompteAnalytique compteAnalytique, OperationType operationType)
@@ -314,19 +314,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_COMPTEAThrowExceptionIfNull(short idPlanAnalytique, string numCompteAnalytique)
         {
-            int? flag = GetCbMarq("F_COMPTEA", "CA_Num=@caNum AND N_Analytique = @nAnalytique", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_COMPTEA", "CA_Num=@caNum AND N_Analytique = @nAnalytique", new List<SqlParameter>
             {
                 new SqlParameter("@caNum", numCompteAnalytique),
                 new SqlParameter("@nAnalytique", idPlanAnalytique)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException(
                     $"Le compte analytique '{numCompteAnalytique}' sur le plan '{idPlanAnalytique}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageCompteGeneralDisplay(CompteGeneral compteGeneral, OperationType operationType)
@@ -363,17 +363,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_COMPTEGThrowExceptionIfNull(string numCompte)
         {
-            int? flag = GetCbMarq("F_COMPTEG", "CG_Num = @CG_Num", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_COMPTEG", "CG_Num = @CG_Num", new List<SqlParameter>
             {
                 new SqlParameter("@CG_Num", numCompte)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le compte général '{numCompte}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageDepotDisplay(Depot depot, OperationType operationType)
@@ -410,17 +410,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_DEPOTThrowExceptionIfNull(int idDepot)
         {
-            int? flag = GetCbMarq("F_DEPOT", "DE_No = @DE_No", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_DEPOT", "DE_No = @DE_No", new List<SqlParameter>
             {
                 new SqlParameter("@DE_No", idDepot)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le dépôt '{idDepot}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageDocumentDisplay(Document document, OperationType operationType)
@@ -463,7 +463,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_DOCENTETEThrowExceptionIfNull(TypeDocument typeDocument, string numeroDocument)
         {
-            int? flag = GetCbMarq("F_DOCENTETE",
+            int? cbMarq = GetCbMarq("F_DOCENTETE",
                 "DO_TYPE = @DO_Type AND DO_PIECE = @DO_Piece",
                 new List<SqlParameter>
                 {
@@ -471,13 +471,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                     new SqlParameter("@DO_Piece", numeroDocument)
                 });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le document numéro '{numeroDocument}' de type {typeDocument.ToString()}" +
                                             $" n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageFamilleDisplay(Famille famille, OperationType operationType)
@@ -514,17 +514,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_FAMILLEThrowExceptionIfNull(string codeFamille)
         {
-            int? flag = GetCbMarq("F_FAMILLE", "FA_CodeFamille = @FA_CodeFamille", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_FAMILLE", "FA_CodeFamille = @FA_CodeFamille", new List<SqlParameter>
             {
                 new SqlParameter("@FA_CodeFamille", codeFamille)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"La famille '{codeFamille}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageJournalDisplay(Journal journal, OperationType operationType)
@@ -553,17 +553,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_JOURNAUXThrowExceptionIfNull(string codeJournal)
         {
-            int? flag = GetCbMarq("F_JOURNAUX", "JO_Num = @JO_Num", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_JOURNAUX", "JO_Num = @JO_Num", new List<SqlParameter>
             {
                 new SqlParameter("@JO_Num", codeJournal)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException("Le journal '" + codeJournal + "' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         /// <summary>
@@ -660,17 +660,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetcbMarqF_TAXEThrowExceptionIfNull(string codeTaxe)
         {
-            int? flag = GetCbMarq("F_TAXE", "TA_Code = @TA_Code", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_TAXE", "TA_Code = @TA_Code", new List<SqlParameter>
             {
                 new SqlParameter("@TA_Code", codeTaxe)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException("La taxe '" + codeTaxe + "' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         /// <summary>
@@ -710,17 +710,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_COMPTETThrowExceptionIfNull(string numeroTiers)
         {
-            int? flag = GetCbMarq("F_COMPTET", "CT_Num = @CT_Num", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_COMPTET", "CT_Num = @CT_Num", new List<SqlParameter>
             {
                 new SqlParameter("@CT_Num", numeroTiers)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le tiers '{numeroTiers}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageBanqueDisplay(Banque banque, OperationType operationType)
@@ -766,17 +766,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_BANQUEThrowExceptionIfNull(int banqueId)
         {
-            int? flag = GetCbMarq("F_BANQUE", "BQ_No = @BQ_No", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_BANQUE", "BQ_No = @BQ_No", new List<SqlParameter>
             {
                 new SqlParameter("@BQ_No", banqueId)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"La banque '{banqueId}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageCompteBancaireDisplay(CompteBancaire compteBancaire, OperationType operationType)
@@ -813,17 +813,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
 
         private int GetCbMarqF_EBANQUEThrowExceptionIfNull(int compteBancaireId)
         {
-            int? flag = GetCbMarq("F_EBANQUE", "EB_No = @EB_No", new List<SqlParameter>
+            int? cbMarq = GetCbMarq("F_EBANQUE", "EB_No = @EB_No", new List<SqlParameter>
             {
                 new SqlParameter("@EB_No", compteBancaireId)
             });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"Le compte bancaire '{compteBancaireId}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageBanqueTiersDisplay(BanqueTiers banqueTiers, OperationType operationType)
@@ -876,7 +876,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_BANQUETThrowExceptionIfNull(string numeroTiers, short index)
         {
-            int? flag = GetCbMarq("F_BANQUET",
+            int? cbMarq = GetCbMarq("F_BANQUET",
                 "CT_Num = @CTNum AND BT_Num = @BTNum",
                 new List<SqlParameter>
                 {
@@ -884,12 +884,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
                     new SqlParameter("@BTNum", index)
                 });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"La banque {index} du tiers '{numeroTiers}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         /// <summary>
@@ -898,19 +898,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Common
         /// </summary>
         private int GetCbMarqF_BANQUETThrowExceptionIfNull(int idBanqueTiers)
         {
-            int? flag = GetCbMarq("F_BANQUET",
+            int? cbMarq = GetCbMarq("F_BANQUET",
                 $"cbMarq = @cbMarq",
                 new List<SqlParameter>
                 {
                     new SqlParameter("@cbMarq", idBanqueTiers)
                 });
 
-            if (!flag.HasValue)
+            if (!cbMarq.HasValue)
             {
                 throw new ArgumentException($"La banque tiers '{idBanqueTiers}' n'existe pas !");
             }
 
-            return flag.Value;
+            return cbMarq.Value;
         }
 
         public void RefreshSageStructureBanqueDisplay(StructureCompte structureCompte, OperationType operationType)

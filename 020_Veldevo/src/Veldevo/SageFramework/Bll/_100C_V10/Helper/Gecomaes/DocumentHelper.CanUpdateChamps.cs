@@ -136,7 +136,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 }
             }
 
-            var flag = string.Empty;
+            var typeDocumentString = string.Empty;
             // When no label was found, the raw enum name is returned and the provenance text is
             // dropped.
             if (!string.IsNullOrWhiteSpace(libelleTypeDoc))
@@ -146,14 +146,14 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 // result never ends with a trailing space.
                 var space = string.IsNullOrWhiteSpace(stringProvenance) ? string.Empty : " ";
 
-                flag = $"{libelleTypeDoc}{space}{stringProvenance}";
+                typeDocumentString = $"{libelleTypeDoc}{space}{stringProvenance}";
             }
             else
             {
-                flag = document.TypeDocument.ToString();
+                typeDocumentString = document.TypeDocument.ToString();
             }
 
-            return flag;
+            return typeDocumentString;
         }
 
         /// <summary>

@@ -151,10 +151,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			DataTable dataTable = this.GetNewGenericRepository().GetData("SELECT COUNT(1) FROM " + Context.SchemaPrefix + "F_REGLECH WITH (NOLOCK) WHERE DO_Piece = @DO_Piece AND DO_Type = @DO_Type", parameters);
 			if (dataTable != null && dataTable.Rows != null)
 			{
-				int? num = dataTable.Rows?.Count;
+				int? rowCount = dataTable.Rows?.Count;
 				// A one-row COUNT result is read from its first row; the row-count test passes for
 				// zero rows too, so it does not guard against an empty table.
-				if (num.GetValueOrDefault() >= 0 & num != null)
+				if (rowCount.GetValueOrDefault() >= 0 & rowCount != null)
 				{
 					DataRow dataRow = dataTable.Rows[0];
 					if (dataRow[0] != DBNull.Value)

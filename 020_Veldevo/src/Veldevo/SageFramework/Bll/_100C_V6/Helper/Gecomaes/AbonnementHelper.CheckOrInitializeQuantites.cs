@@ -75,16 +75,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 		/// </summary>
 		private void CheckOrInitializeConditionnement(AbonnementLigneArticle abonnementLigneArticle, AbonnementEntete aboEntete)
 		{
-			bool flag = !string.IsNullOrWhiteSpace(abonnementLigneArticle.Conditionnement);
+			bool conditionnementRenseigne = !string.IsNullOrWhiteSpace(abonnementLigneArticle.Conditionnement);
 			Article articleThrowArgumentExceptionIfNull = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 			Abonnement aboThrowArgumentExceptionIfNull = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
-			int num = articleThrowArgumentExceptionIfNull.IdUniteVente;
+			int idUniteVente = articleThrowArgumentExceptionIfNull.IdUniteVente;
 			switch (aboThrowArgumentExceptionIfNull.AbonnementTypeTiers)
 			{
 			case AbonnementTypeTiers.Fournisseur:
 			{
 				ArticleFournisseur articleFournisseur = GetArticleFournisseur(articleThrowArgumentExceptionIfNull.Reference, aboThrowArgumentExceptionIfNull.NumeroTiers);
-				if (flag)
+				if (conditionnementRenseigne)
 				{
 					// If the supplier has a price for this article, only the supplier price unit
 					// is accepted as Conditionnement.
@@ -109,7 +109,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 				{
 					// Changes the default unit used by the final fill step below. It is not
 					// assigned directly, so the common fallback still runs.
-					num = articleFournisseur.IdUnite;
+					idUniteVente = articleFournisseur.IdUnite;
 				}
 				break;
 			}
@@ -117,10 +117,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			case AbonnementTypeTiers.Interne:
 			{
 				ArticleStandard articleStandard = articleThrowArgumentExceptionIfNull as ArticleStandard;
-				bool flag2 = articleStandard != null && articleStandard.IdConditionnement > 0;
-				if (flag)
+				bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
+				if (conditionnementRenseigne)
 				{
-					if (flag2)
+					if (articleAConditionnement)
 					{
 						CheckConditionnementArticleStandardAConditionnementDomaineDocumentVente(abonnementLigneArticle.Conditionnement, articleStandard, aboThrowArgumentExceptionIfNull.AbonnementTypeTiers);
 					}
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 						}
 					}
 				}
-				else if (flag2)
+				else if (articleAConditionnement)
 				{
 					// The principal packaging is used only if one exists. If not, the line keeps
 					// an empty Conditionnement and gets the sales unit below.
@@ -154,10 +154,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			}
 			}
 			// Runs for every tiers type, so the line always leaves this method with a non-empty
-			// Conditionnement. It is the unit looked up by num.
+			// Conditionnement. It is the unit looked up by idUniteVente.
 			if (string.IsNullOrWhiteSpace(abonnementLigneArticle.Conditionnement))
 			{
-				UniteVente uniteVenteById4 = GetUniteVenteById(num);
+				UniteVente uniteVenteById4 = GetUniteVenteById(idUniteVente);
 				abonnementLigneArticle.Conditionnement = uniteVenteById4.Nom;
 			}
 		}
@@ -299,13 +299,13 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 		private void CheckOrInitializeQuantites(AbonnementLigneArticle abonnementLigneArticle)
 		{
 			ArticleStandard articleStandard = GetArticle(abonnementLigneArticle.RefArticle) as ArticleStandard;
-			bool flag = articleStandard != null && articleStandard.IdConditionnement > 0;
+			bool articleAConditionnement = articleStandard != null && articleStandard.IdConditionnement > 0;
 			Abonnement aboThrowArgumentExceptionIfNull = GetAbonnementThrowArgumentExceptionIfNull(abonnementLigneArticle.IdAbonnement);
 			switch (aboThrowArgumentExceptionIfNull.AbonnementTypeTiers)
 			{
 			case AbonnementTypeTiers.Client:
 			case AbonnementTypeTiers.Interne:
-				if (flag)
+				if (articleAConditionnement)
 				{
 					// A Conditionnement that names no article packaging, such as the sales unit,
 					// drops to the one-to-one rule.
@@ -347,70 +347,70 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			// use the same precision as the stored values.
 			abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 			abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
-			bool flag = abonnementLigneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = abonnementLigneArticle.Quantite != 0m;
-			decimal num = articleFournisseur.Conversion;
-			if (num == 0m)
+			bool quantiteConditionnementRenseignee = abonnementLigneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = abonnementLigneArticle.Quantite != 0m;
+			decimal conversion = articleFournisseur.Conversion;
+			if (conversion == 0m)
 			{
-				num = 1m;
+				conversion = 1m;
 			}
-			decimal num2 = articleFournisseur.DiviseurConversion;
-			if (num2 == 0m)
+			decimal diviseurConversion = articleFournisseur.DiviseurConversion;
+			if (diviseurConversion == 0m)
 			{
-				num2 = 1m;
+				diviseurConversion = 1m;
 			}
 			// Conversion ratio between the supplier packaging and the stock unit. Zero factors are
 			// treated as 1, so a supplier price with Conversion 12 and DiviseurConversion 0 gives
-			// d = 12, and 3 packages give Quantite 36.
-			decimal d = num / num2;
-			if (!flag && !flag2)
+			// conversionUniteVente = 12, and 3 packages give Quantite 36.
+			decimal conversionUniteVente = conversion / diviseurConversion;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
-				abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * d, (int)arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
-				// Only Quantite was given, so the package count is derived from it. With d = 12
+				// Only Quantite was given, so the package count is derived from it. With conversionUniteVente = 12
 				// and Quantite 30 at two decimals, this gives 2.5 packages.
-				abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / d, (int)arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			// When both quantities are given, they must agree after rounding to the configured
-			// quantity decimals. With d = 12, QuantiteConditionnement 3 and Quantite 35, the line
+			// quantity decimals. With conversionUniteVente = 12, QuantiteConditionnement 3 and Quantite 35, the line
 			// is rejected.
-			if (flag && flag2 && Math.Round(abonnementLigneArticle.QuantiteConditionnement * d, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
 			{
-				throw new ArgumentException($"Il existe une incohérence entre les quantités ! [{"Quantite"}: {abonnementLigneArticle.Quantite}, {"QuantiteConditionnement"} : {abonnementLigneArticle.QuantiteConditionnement}, {"Conditionnement"} : {abonnementLigneArticle.Conditionnement}, Conversion unité de vente : {d}]");
+				throw new ArgumentException($"Il existe une incohérence entre les quantités ! [{"Quantite"}: {abonnementLigneArticle.Quantite}, {"QuantiteConditionnement"} : {abonnementLigneArticle.QuantiteConditionnement}, {"Conditionnement"} : {abonnementLigneArticle.Conditionnement}, Conversion unité de vente : {conversionUniteVente}]");
 			}
 		}
 
 		private void CheckOrInitializeQuantiteQuantiteConditionnementArticleAConditionnement(AbonnementLigneArticle abonnementLigneArticle, ConditionnementArticle conditionnementArticle)
 		{
 			Arrondis arrondis = ArrondiHelper.Arrondis;
-			bool flag = abonnementLigneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = abonnementLigneArticle.Quantite != 0m;
-			if (!flag && !flag2)
+			bool quantiteConditionnementRenseignee = abonnementLigneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = abonnementLigneArticle.Quantite != 0m;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Aucune quantité [Quantite,QuantiteConditionnement] n'est définie !");
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
 				// Only Quantite was given, so the package count is Quantite divided by the package
 				// size. With a package of 6 and Quantite 15, this gives 2.5.
-				decimal num = Math.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
-				abonnementLigneArticle.QuantiteConditionnement = num;
+				decimal quantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.QuantiteConditionnement = quantiteConditionnement;
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				// Only the package count was given. With 4 packages of 6, Quantite becomes 24.
-				decimal num2 = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
-				abonnementLigneArticle.Quantite = num2;
+				decimal quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.Quantite = quantite;
 			}
 			// A line with both quantities is accepted only if the package count times the package
 			// size, rounded, equals Quantite exactly.
-			if (flag && flag2 && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
 			{
 				throw new ArgumentException($"Il y a une incohérence entre les quantités et le conditionnement [Quantité : {abonnementLigneArticle.Quantite}, Quantité conditionnement : {abonnementLigneArticle.QuantiteConditionnement}, Conditionnement : {conditionnementArticle.Intitule}, Quantité de conditionnement : {conditionnementArticle.Quantite}] !");
 			}
@@ -422,21 +422,21 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 		/// </summary>
 		private void CheckOrInitializeQuantiteQuantiteConditionnementBasic(AbonnementLigneArticle abonnementLigneArticle)
 		{
-			bool flag = abonnementLigneArticle.QuantiteConditionnement != 0m;
-			bool flag2 = abonnementLigneArticle.Quantite != 0m;
-			if (!flag && !flag2)
+			bool quantiteConditionnementRenseignee = abonnementLigneArticle.QuantiteConditionnement != 0m;
+			bool quantiteRenseignee = abonnementLigneArticle.Quantite != 0m;
+			if (!quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				throw new ArgumentException("Il n'y a aucune quantité de saisie [Quantite, QuantiteConditionnement]");
 			}
-			if (flag && !flag2)
+			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				abonnementLigneArticle.Quantite = abonnementLigneArticle.QuantiteConditionnement;
 			}
-			if (!flag && flag2)
+			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
 				abonnementLigneArticle.QuantiteConditionnement = abonnementLigneArticle.Quantite;
 			}
-			if (flag && flag2 && abonnementLigneArticle.QuantiteConditionnement != abonnementLigneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && abonnementLigneArticle.QuantiteConditionnement != abonnementLigneArticle.Quantite)
 			{
 				throw new ArgumentException($"Il existe une incohérence entre les quantités ! [{"Quantite"}: {abonnementLigneArticle.Quantite}, {"QuantiteConditionnement"} : {abonnementLigneArticle.QuantiteConditionnement}, {"Conditionnement"} : {abonnementLigneArticle.Conditionnement}]");
 			}
@@ -494,12 +494,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 					}
 					// A client tariff with currency 0, or with the header's currency, is accepted.
 					// Any other value is rejected, including a tariff with no currency value.
-					int? num = f_ARTCLIENT.AC_Devise;
-					if (num.GetValueOrDefault() == 0 && num.HasValue)
+					int? idDeviseTarif = f_ARTCLIENT.AC_Devise;
+					if (idDeviseTarif.GetValueOrDefault() == 0 && idDeviseTarif.HasValue)
 					{
 						break;
 					}
-					if (num.GetValueOrDefault() == abonnementEntete.IdDevise && num.HasValue)
+					if (idDeviseTarif.GetValueOrDefault() == abonnementEntete.IdDevise && idDeviseTarif.HasValue)
 					{
 						break;
 					}
