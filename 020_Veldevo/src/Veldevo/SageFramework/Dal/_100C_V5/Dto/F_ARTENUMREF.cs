@@ -60,11 +60,9 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? aG_No = ag_no1;
-				int? num = value;
-				// The non-short-circuit & checks value and presence together, so null and 0
+				// The lifted != checks value and presence together, so null and 0
 				// compare as different even though both default to 0.
-				if (!((aG_No.GetValueOrDefault() == num.GetValueOrDefault()) & (aG_No.HasValue == num.HasValue)) || IsInitializing)
+				if (ag_no1 != value || IsInitializing)
 				{
 					ag_no1 = value;
 					OnPropertyChanged("AG_No1");
@@ -80,9 +78,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? aG_No = ag_no2;
-				int? num = value;
-				if (!((aG_No.GetValueOrDefault() == num.GetValueOrDefault()) & (aG_No.HasValue == num.HasValue)) || IsInitializing)
+				if (ag_no2 != value || IsInitializing)
 				{
 					ag_no2 = value;
 					OnPropertyChanged("AG_No2");
@@ -114,9 +110,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				decimal? aE_PrixAch = ae_prixach;
-				decimal? num = value;
-				if (!((aE_PrixAch.GetValueOrDefault() == num.GetValueOrDefault()) & (aE_PrixAch.HasValue == num.HasValue)) || IsInitializing)
+				if (ae_prixach != value || IsInitializing)
 				{
 					ae_prixach = value;
 					OnPropertyChanged("AE_PrixAch");
@@ -148,9 +142,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				decimal? aE_PrixAchNouv = ae_prixachnouv;
-				decimal? num = value;
-				if (!((aE_PrixAchNouv.GetValueOrDefault() == num.GetValueOrDefault()) & (aE_PrixAchNouv.HasValue == num.HasValue)) || IsInitializing)
+				if (ae_prixachnouv != value || IsInitializing)
 				{
 					ae_prixachnouv = value;
 					OnPropertyChanged("AE_PrixAchNouv");

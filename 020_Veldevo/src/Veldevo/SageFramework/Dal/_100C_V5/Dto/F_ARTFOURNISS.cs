@@ -121,11 +121,9 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_PrixAch = af_prixach;
-                decimal? num = value;
                 // Decimal comparison is by numeric value, so 1.0m replacing 1.00m raises no
                 // notification and keeps the old scale.
-                if (!((aF_PrixAch.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_PrixAch.HasValue == num.HasValue)) || IsInitializing)
+                if (af_prixach != value || IsInitializing)
                 {
                     af_prixach = value;
                     OnPropertyChanged("AF_PrixAch");
@@ -185,9 +183,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_Conversion = af_conversion;
-                decimal? num = value;
-                if (!((aF_Conversion.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_Conversion.HasValue == num.HasValue)) || IsInitializing)
+                if (af_conversion != value || IsInitializing)
                 {
                     af_conversion = value;
                     OnPropertyChanged("AF_Conversion");
@@ -287,9 +283,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_Colisage = af_colisage;
-                decimal? num = value;
-                if (!((aF_Colisage.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_Colisage.HasValue == num.HasValue)) || IsInitializing)
+                if (af_colisage != value || IsInitializing)
                 {
                     af_colisage = value;
                     OnPropertyChanged("AF_Colisage");
@@ -305,9 +299,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_QteMini = af_qtemini;
-                decimal? num = value;
-                if (!((aF_QteMini.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_QteMini.HasValue == num.HasValue)) || IsInitializing)
+                if (af_qtemini != value || IsInitializing)
                 {
                     af_qtemini = value;
                     OnPropertyChanged("AF_QteMini");
@@ -449,9 +441,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_PrixDev = af_prixdev;
-                decimal? num = value;
-                if (!((aF_PrixDev.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_PrixDev.HasValue == num.HasValue)) || IsInitializing)
+                if (af_prixdev != value || IsInitializing)
                 {
                     af_prixdev = value;
                     OnPropertyChanged("AF_PrixDev");
@@ -509,9 +499,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_Remise = af_remise;
-                decimal? num = value;
-                if (!((aF_Remise.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_Remise.HasValue == num.HasValue)) || IsInitializing)
+                if (af_remise != value || IsInitializing)
                 {
                     af_remise = value;
                     OnPropertyChanged("AF_Remise");
@@ -527,9 +515,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_ConvDiv = af_convdiv;
-                decimal? num = value;
-                if (!((aF_ConvDiv.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_ConvDiv.HasValue == num.HasValue)) || IsInitializing)
+                if (af_convdiv != value || IsInitializing)
                 {
                     af_convdiv = value;
                     OnPropertyChanged("AF_ConvDiv");
@@ -603,9 +589,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_PrixAchNouv = af_prixachnouv;
-                decimal? num = value;
-                if (!((aF_PrixAchNouv.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_PrixAchNouv.HasValue == num.HasValue)) || IsInitializing)
+                if (af_prixachnouv != value || IsInitializing)
                 {
                     af_prixachnouv = value;
                     OnPropertyChanged("AF_PrixAchNouv");
@@ -621,9 +605,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_PrixDevNouv = af_prixdevnouv;
-                decimal? num = value;
-                if (!((aF_PrixDevNouv.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_PrixDevNouv.HasValue == num.HasValue)) || IsInitializing)
+                if (af_prixdevnouv != value || IsInitializing)
                 {
                     af_prixdevnouv = value;
                     OnPropertyChanged("AF_PrixDevNouv");
@@ -639,9 +621,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             }
             set
             {
-                decimal? aF_RemiseNouv = af_remisenouv;
-                decimal? num = value;
-                if (!((aF_RemiseNouv.GetValueOrDefault() == num.GetValueOrDefault()) & (aF_RemiseNouv.HasValue == num.HasValue)) || IsInitializing)
+                if (af_remisenouv != value || IsInitializing)
                 {
                     af_remisenouv = value;
                     OnPropertyChanged("AF_RemiseNouv");

@@ -48,9 +48,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? aG_No = ag_no;
-				int? num = value;
-				if (!((aG_No.GetValueOrDefault() == num.GetValueOrDefault()) & (aG_No.HasValue == num.HasValue)) || IsInitializing)
+				if (ag_no != value || IsInitializing)
 				{
 					ag_no = value;
 					OnPropertyChanged("AG_No");

@@ -67,11 +67,9 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				Decimal? num = dl_qte;
-				Decimal? num2 = value;
 				// Two nullable decimals are equal only when both are null or both hold the same
 				// value; null against 0 counts as a change.
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dl_qte != value || IsInitializing)
 				{
 					dl_qte = value;
 					OnPropertyChanged("DL_Qte");
@@ -87,9 +85,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				Decimal? num = dl_qteacontroler;
-				Decimal? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dl_qteacontroler != value || IsInitializing)
 				{
 					dl_qteacontroler = value;
 					OnPropertyChanged("DL_QteAControler");

@@ -27,10 +27,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num = dt_no;
-				int? num2 = value;
 				// Null and 0 are distinct here, so setting 0 over null raises a change notice.
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dt_no != value || IsInitializing)
 				{
 					dt_no = value;
 					OnPropertyChanged("DT_No");

@@ -56,9 +56,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num = dr_no;
-				int? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dr_no != value || IsInitializing)
 				{
 					dr_no = value;
 					OnPropertyChanged("DR_No");
@@ -76,32 +74,9 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			{
 				// The short? values are widened to int? before comparing; a null on either side
 				// stays null, so null against 0 still counts as a change.
-				int? num;
-				int? a;
-				if (!((short?)do_domaine).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)do_domaine).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
 				// Notice is raised when the values differ or exactly one side is null, or always
 				// while IsInitializing is set.
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (do_domaine != value || IsInitializing)
 				{
 					do_domaine = value;
 					OnPropertyChanged("DO_Domaine");
@@ -117,30 +92,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)do_type).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)do_type).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (do_type != value || IsInitializing)
 				{
 					do_type = value;
 					OnPropertyChanged("DO_Type");
@@ -172,30 +124,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)dr_typeregl).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)dr_typeregl).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (dr_typeregl != value || IsInitializing)
 				{
 					dr_typeregl = value;
 					OnPropertyChanged("DR_TypeRegl");
@@ -245,10 +174,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				Decimal? num = dr_pourcent;
-				Decimal? num2 = value;
 				// A percentage of 0 differs from a null one; clearing it to null raises a notice.
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dr_pourcent != value || IsInitializing)
 				{
 					dr_pourcent = value;
 					OnPropertyChanged("DR_Pourcent");
@@ -264,9 +191,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				Decimal? num = dr_montant;
-				Decimal? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dr_montant != value || IsInitializing)
 				{
 					dr_montant = value;
 					OnPropertyChanged("DR_Montant");
@@ -282,9 +207,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				Decimal? num = dr_montantdev;
-				Decimal? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (dr_montantdev != value || IsInitializing)
 				{
 					dr_montantdev = value;
 					OnPropertyChanged("DR_MontantDev");
@@ -300,30 +223,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)dr_equil).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)dr_equil).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (dr_equil != value || IsInitializing)
 				{
 					dr_equil = value;
 					OnPropertyChanged("DR_Equil");
@@ -339,9 +239,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num = ec_no;
-				int? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (ec_no != value || IsInitializing)
 				{
 					ec_no = value;
 					OnPropertyChanged("EC_No");
@@ -357,30 +255,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)dr_regle).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)dr_regle).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (dr_regle != value || IsInitializing)
 				{
 					dr_regle = value;
 					OnPropertyChanged("DR_Regle");
@@ -396,30 +271,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)n_reglement).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)n_reglement).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (n_reglement != value || IsInitializing)
 				{
 					n_reglement = value;
 					OnPropertyChanged("N_Reglement");
@@ -469,9 +321,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num = ca_no;
-				int? num2 = value;
-				if ((!((num.GetValueOrDefault() == num2.GetValueOrDefault()) & (num.HasValue == num2.HasValue))) || IsInitializing)
+				if (ca_no != value || IsInitializing)
 				{
 					ca_no = value;
 					OnPropertyChanged("CA_No");
@@ -487,30 +337,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			}
 			set
 			{
-				int? num;
-				int? a;
-				if (!((short?)do_doctype).HasValue)
-				{
-					int? num2 = null;
-					a = num2;
-				}
-				else
-				{
-					a = ((short?)do_doctype).GetValueOrDefault();
-				}
-				num = a;
-				short? num3 = value;
-				int? num4;
-				if (!num3.HasValue)
-				{
-					int? num2 = null;
-					num4 = num2;
-				}
-				else
-				{
-					num4 = num3.GetValueOrDefault();
-				}
-				if ((num.GetValueOrDefault() != num4.GetValueOrDefault() || num.HasValue != num4.HasValue) || IsInitializing)
+				if (do_doctype != value || IsInitializing)
 				{
 					do_doctype = value;
 					OnPropertyChanged("DO_DocType");
