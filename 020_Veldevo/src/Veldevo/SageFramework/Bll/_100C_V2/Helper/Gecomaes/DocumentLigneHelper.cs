@@ -497,8 +497,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             List<string> list = listDocligne.Where(delegate (F_DOCLIGNE o)
             {
                 int? dt_No = o.DT_No;
-                int num2 = 0;
-                return (dt_No.GetValueOrDefault() > num2) & (dt_No != null);
+                return (dt_No.GetValueOrDefault() > 0) & (dt_No != null);
             }).Select(delegate (F_DOCLIGNE o)
             {
                 int? dt_No = o.DT_No;
@@ -510,8 +509,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 listDocligne.Where(delegate (F_DOCLIGNE o)
                 {
                     int? dt_No = o.DT_No;
-                    int num2 = 0;
-                    return (dt_No.GetValueOrDefault() > num2) & (dt_No != null);
+                    return (dt_No.GetValueOrDefault() > 0) & (dt_No != null);
                 }).ToList<F_DOCLIGNE>().ForEach(delegate (F_DOCLIGNE o)
                 {
                     // When several lines share one DT_No, the text is attached to the first line
