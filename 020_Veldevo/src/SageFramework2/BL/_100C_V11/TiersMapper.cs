@@ -367,10 +367,10 @@ namespace SageFramework2.BL._100C_V11
             dbObject.N_Condition = tiers.IdConditionLivraison;
             dbObject.MR_No = tiers.IdModeleReglement;
             dbObject.DE_No = tiers.IdDepot;
-            var temp1 = tiers.NumeroCentraleAchat;
+            var numeroCentraleAchat = tiers.NumeroCentraleAchat;
             // A blank purchasing-group number becomes null. Otherwise it is upper-cased and cut to
             // 17 characters, like the account number.
-            dbObject.CT_NumCentrale = string.IsNullOrWhiteSpace(temp1) ? null : temp1.ToUpperIgnoreNull().LimitText(17);
+            dbObject.CT_NumCentrale = string.IsNullOrWhiteSpace(numeroCentraleAchat) ? null : numeroCentraleAchat.ToUpperIgnoreNull().LimitText(17);
             dbObject.CO_No = tiers.IdRepresentant;
             dbObject.CT_Taux01 = tiers.TauxRemise;
             dbObject.CT_Taux02 = tiers.TauxEscompte;

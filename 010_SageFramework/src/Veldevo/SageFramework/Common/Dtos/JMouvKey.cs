@@ -20,14 +20,14 @@ namespace Veldevo.SageFramework.Common.Dtos
 
         public override bool Equals(object obj)
         {
-            var obj2 = obj as JMouvKey;
-            if (obj2 == null)
+            var other = obj as JMouvKey;
+            if (other == null)
             {
                 return false;
             }
 
-            return obj2.JmDate == JmDate
-                && String.Equals(CodeJournal, obj2.CodeJournal, StringComparison.InvariantCultureIgnoreCase);
+            return other.JmDate == JmDate
+                && String.Equals(CodeJournal, other.CodeJournal, StringComparison.InvariantCultureIgnoreCase);
         }
 
         public override int GetHashCode()

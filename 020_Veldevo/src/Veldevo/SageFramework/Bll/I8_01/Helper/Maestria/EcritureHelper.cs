@@ -305,13 +305,13 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             #region Initializations
 
             DateTime MonthDate;
-            string str;
+            string codeJournalEcriture;
             var dicoCodeJournalMonthDate = new Dictionary<string, Dictionary<DateTime, List<Ecriture>>>();
             var dicoNumCompteGeneral = new Dictionary<string, bool>();
             var dicoNumCompteTiers = new Dictionary<string, bool>();
             var dicoExercice = new Dictionary<Periode, bool>();
             var ecrituresOfThirdParty = new List<Ecriture>();
-            decimal num;
+            decimal solde;
             var periodeCollection = Manager.CommonManager.DossierManager.GetExercices();
 
             #endregion Initializations
@@ -331,19 +331,19 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 
                 ecrituresOfThirdParty.Add(ecriture);
 
-                str = ecriture.CodeJournal.ToUpperIgnoreNull();
+                codeJournalEcriture = ecriture.CodeJournal.ToUpperIgnoreNull();
                 MonthDate = ecriture.DateEcriture.GetStartOfMonth();
-                if (!dicoCodeJournalMonthDate.ContainsKey(str))
+                if (!dicoCodeJournalMonthDate.ContainsKey(codeJournalEcriture))
                 {
-                    dicoCodeJournalMonthDate.Add(str, new Dictionary<DateTime, List<Ecriture>>());
+                    dicoCodeJournalMonthDate.Add(codeJournalEcriture, new Dictionary<DateTime, List<Ecriture>>());
                 }
 
-                if (!dicoCodeJournalMonthDate[str].ContainsKey(MonthDate))
+                if (!dicoCodeJournalMonthDate[codeJournalEcriture].ContainsKey(MonthDate))
                 {
-                    dicoCodeJournalMonthDate[str].Add(MonthDate, new List<Ecriture>());
+                    dicoCodeJournalMonthDate[codeJournalEcriture].Add(MonthDate, new List<Ecriture>());
                 }
 
-                dicoCodeJournalMonthDate[str][MonthDate].Add(ecriture);
+                dicoCodeJournalMonthDate[codeJournalEcriture][MonthDate].Add(ecriture);
 
                 if (!dicoNumCompteGeneral.ContainsKey(ecriture.CompteGeneral))
                 {
@@ -367,26 +367,26 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
 
             // Debits add and credits subtract over every journal-month, so the set balances only
             // when the total returns to exactly zero.
-            num = 0;
-            foreach (var str1 in dicoCodeJournalMonthDate.Keys)
+            solde = 0;
+            foreach (var codeJournal in dicoCodeJournalMonthDate.Keys)
             {
-                foreach (var list in dicoCodeJournalMonthDate[str1].Values)
+                foreach (var list in dicoCodeJournalMonthDate[codeJournal].Values)
                 {
                     foreach (var ecriture in list)
                     {
                         if (ecriture.Sens == SensEcriture.Debit)
                         {
-                            num += ecriture.Montant;
+                            solde += ecriture.Montant;
                         }
                         else
                         {
-                            num -= ecriture.Montant;
+                            solde -= ecriture.Montant;
                         }
                     }
                 }
             }
 
-            if (num != 0)
+            if (solde != 0)
             {
                 throw new Exception("Les écritures sont déséquilibrées !");
             }
@@ -2280,18 +2280,18 @@ ORDER BY
 
             public override bool Equals(object obj)
             {
-                var obj2 = obj as JMouvKey;
-                if (obj2 == null)
+                var other = obj as JMouvKey;
+                if (other == null)
                 {
                     return false;
                 }
 
-                if (obj2.JmDate != this.JmDate)
+                if (other.JmDate != this.JmDate)
                 {
                     return false;
                 }
 
-                if (!String.Equals(this.CodeJournal, obj2.CodeJournal, StringComparison.InvariantCultureIgnoreCase))
+                if (!String.Equals(this.CodeJournal, other.CodeJournal, StringComparison.InvariantCultureIgnoreCase))
                 {
                     return false;
                 }
@@ -2320,18 +2320,18 @@ ORDER BY
 
             public override bool Equals(object obj)
             {
-                var obj2 = obj as CompteAnalytiqueKey;
-                if (obj2 == null)
+                var other = obj as CompteAnalytiqueKey;
+                if (other == null)
                 {
                     return false;
                 }
 
-                if (obj2.IdPlanAnalytique != this.IdPlanAnalytique)
+                if (other.IdPlanAnalytique != this.IdPlanAnalytique)
                 {
                     return false;
                 }
 
-                if (!String.Equals(this.NumCompteAnalytique, obj2.NumCompteAnalytique, StringComparison.InvariantCultureIgnoreCase))
+                if (!String.Equals(this.NumCompteAnalytique, other.NumCompteAnalytique, StringComparison.InvariantCultureIgnoreCase))
                 {
                     return false;
                 }

@@ -33,11 +33,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             int? val = fDocEnTete.DO_Statut;
             // This is a plain copy of the nullable status, so the check below needs both a value
             // and equality with the requested id.
-            int? num = ((val.HasValue) ? new int?((int)val.GetValueOrDefault()) : ((int?)null));
+            int? statutEnregistre = ((val.HasValue) ? new int?((int)val.GetValueOrDefault()) : ((int?)null));
             // DO_Statut is read back after SetStatutDocument. If the validation circuit for this
             // document type did not store the requested status, or left it null, the change is
             // reported as rejected instead of being dropped silently.
-            if (!((num.GetValueOrDefault() == idStatut) & num.HasValue))
+            if (!((statutEnregistre.GetValueOrDefault() == idStatut) & statutEnregistre.HasValue))
             {
                 string message_0 = "Le statut n'a pas été modifié ! Le circuit de validation des '{0}' ne gère pas le statut '{1}' !";
                 throw new ArgumentException(string.Format(message_0, ((TypeDocument)fDocEnTete.DO_Type.Value), ((StatutDocument)idStatut)));

@@ -2426,21 +2426,21 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 return;
             }
-            string str = null;
-            string str2 = null;
-            string str3 = null;
+            string codeTaxe1 = null;
+            string codeTaxe2 = null;
+            string codeTaxe3 = null;
             Article article = GetArticle(ligneArticle.RefArticle);
             Document document = GetDocumentThrowExceptionIfNull((TypeDocument)fDocLigne.DO_Type, fDocLigne.DO_Piece);
             if (useSageProcess)
             {
                 Tuple<string, string, string> codeTaxes = CodeTaxeHelper.GetCodeTaxes(article, document.Domaine, document.IdCategorieComptable, ligneArticle.Date);
-                str = codeTaxes.Item1;
-                str2 = codeTaxes.Item2;
-                str3 = codeTaxes.Item3;
+                codeTaxe1 = codeTaxes.Item1;
+                codeTaxe2 = codeTaxes.Item2;
+                codeTaxe3 = codeTaxes.Item3;
             }
-            ManageTaxe1(ligneArticle, document, str, fDocLigne, useSageProcess);
-            ManageTaxe2(ligneArticle, document, str2, fDocLigne, useSageProcess);
-            ManageTaxe3(ligneArticle, document, str3, fDocLigne, useSageProcess);
+            ManageTaxe1(ligneArticle, document, codeTaxe1, fDocLigne, useSageProcess);
+            ManageTaxe2(ligneArticle, document, codeTaxe2, fDocLigne, useSageProcess);
+            ManageTaxe3(ligneArticle, document, codeTaxe3, fDocLigne, useSageProcess);
         }
 
         private void ManageTaxe1(LigneArticle ligneArticle, Document document, string codeTaxe1Db, F_DOCLIGNE fDocLigne, bool useSageProcess)

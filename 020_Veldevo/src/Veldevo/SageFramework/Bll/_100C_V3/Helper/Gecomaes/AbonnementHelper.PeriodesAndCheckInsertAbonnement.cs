@@ -552,9 +552,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case AbonnementTypeDuree.AnneeCivile:
                     // DureeAnnee ends on 31 December of the year before the one reached. For
                     // example, a start of 15/03/2024 with 1 year ends 31/12/2024.
-                    DateTime temp2 = dateDebut.AddYears(duree);
-                    temp2 = new DateTime(temp2.Year, 1, 1);
-                    dateFin = temp2.AddDays(-1);
+                    DateTime dateAtteinte = dateDebut.AddYears(duree);
+                    dateAtteinte = new DateTime(dateAtteinte.Year, 1, 1);
+                    dateFin = dateAtteinte.AddDays(-1);
                     break;
 
                 default:
