@@ -24,9 +24,9 @@ namespace SageFramework2.BL._100C_V6
 
         public Journal GetJournal(String code)
         {
-            // The operator is cast from the raw value 8 rather than named; the code is matched
-            // against the JO_Num column through the "CodeJournal" field mapping below.
-            return GetByCriteria(new CriteriaComparison("CodeJournal", (ComparisonOperator)8, code))
+            // The code is matched with Like against the JO_Num column through the "CodeJournal"
+            // field mapping below.
+            return GetByCriteria(new CriteriaComparison("CodeJournal", ComparisonOperator.Like, code))
                 .FirstOrDefault();
         }
 

@@ -183,7 +183,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       CheckCompatibiliteVenteAuDebit(article, useSageProcess);
 
       // Type suivi stock
-      if (article.TypeSuiviStock != 0)
+      if (article.TypeSuiviStock != TypeSuiviStock.Aucun)
       {
         if (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose)
         {
@@ -944,7 +944,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
       article.Statistique5 = fFamille.FA_Stat05 ?? string.Empty;
       article.Transfere = false;
       article.TypeEscompte = (TypeEscompte)fFamille.FA_Escompte.GetValueOrDefault();
-      article.TypeNomenclature = (TypeNomenclature)0;
+      article.TypeNomenclature = TypeNomenclature.Aucune;
       article.TypeSuiviStock = (TypeSuiviStock)fFamille.FA_SuiviStock.GetValueOrDefault();
       article.UnitePoids = (UnitePoids)fFamille.FA_UnitePoids.GetValueOrDefault();
       article.VenteAuDebit = fFamille.FA_VteDebit.HasValue ? (fFamille.FA_VteDebit.Value == 1) : false;

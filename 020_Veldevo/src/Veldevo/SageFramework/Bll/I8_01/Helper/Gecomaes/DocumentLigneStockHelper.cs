@@ -455,7 +455,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 default:
                     // Only document types 40 to 45 go on to the internal-document lookup. Any
                     // other type that has no case above leaves the stock row unchanged.
-                    if ((int)document.TypeDocument < 40 || (int)document.TypeDocument > 45)
+                    if (document.TypeDocument < TypeDocument.DocumentInterne1 || document.TypeDocument > TypeDocument.DocumentInterne6)
                     {
                         return;
                     }
@@ -658,7 +658,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 default:
                     // Types outside 40 to 45 that are not handled above leave the variant stock
                     // row unchanged.
-                    if ((int)document.TypeDocument < 40 || (int)document.TypeDocument > 45)
+                    if (document.TypeDocument < TypeDocument.DocumentInterne1 || document.TypeDocument > TypeDocument.DocumentInterne6)
                     {
                         return;
                     }
@@ -809,7 +809,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 default:
                     // Types outside 40 to 45 that are not handled above leave the location row
                     // unchanged.
-                    if ((int)document.TypeDocument < 40 || (int)document.TypeDocument > 45)
+                    if (document.TypeDocument < TypeDocument.DocumentInterne1 || document.TypeDocument > TypeDocument.DocumentInterne6)
                     {
                         return;
                     }
@@ -953,7 +953,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 default:
                     // Types outside 40 to 45 that are not handled above leave the variant location
                     // row unchanged.
-                    if ((int)document.TypeDocument < 40 || (int)document.TypeDocument > 45)
+                    if (document.TypeDocument < TypeDocument.DocumentInterne1 || document.TypeDocument > TypeDocument.DocumentInterne6)
                     {
                         return;
                     }

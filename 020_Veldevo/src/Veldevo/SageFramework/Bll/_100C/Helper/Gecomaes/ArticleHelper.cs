@@ -198,7 +198,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			CheckCompatibiliteVenteAuDebit(article, useSageProcess);
 			// Stock tracking must be 0 (none) for commercial-component and kit bills of materials.
 			// Editing the composition during entry is allowed only for those two types.
-			if (article.TypeSuiviStock != 0 && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose))
+			if (article.TypeSuiviStock != TypeSuiviStock.Aucun && (article.TypeNomenclature == TypeNomenclature.CommercialeComposant || article.TypeNomenclature == TypeNomenclature.CommercialeCompose))
 			{
 				throw new Exception(string.Format("Le type de suivi de stock '{0}' est incompatible avec le type de nomenclature '{1}' !", article.TypeSuiviStock, article.TypeNomenclature));
 			}

@@ -541,7 +541,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
 			// The value -1 marks an unset renewal type and is replaced by Aucune; other values
 			// pass unchanged.
-			if (abonnement.TypeReconduction == (AbonnementReconduction)(-1))
+			if (abonnement.TypeReconduction == AbonnementReconduction.NonDefini)
 				abonnement.TypeReconduction = AbonnementReconduction.Aucune;
 			}
 		#endregion

@@ -407,7 +407,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 // it gets its own case.
                 default:
                     // Seuls les documents internes (codes 40 à 45) sont contrôlés selon leur mouvement de stock
-                    if ((int)typeDocument < 40 || (int)typeDocument > 45)
+                    if (typeDocument < TypeDocument.DocumentInterne1 || typeDocument > TypeDocument.DocumentInterne6)
                     {
                         return true;
                     }
