@@ -37,17 +37,17 @@ namespace Veldevo.SageFramework.Dal.Common
 
         public DataTable GetData(string query)
         {
-            return GetData(query, (List<SqlParameter>)null, (string)null);
+            return GetData(query, null, null);
         }
         
         public DataTable GetData(string query, string schemaVariableName)
         {
-            return GetData(query, (List<SqlParameter>)null, schemaVariableName);
+            return GetData(query, null, schemaVariableName);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters)
         {
-            return GetData(query, parameters, (string)null);
+            return GetData(query, parameters, null);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters, string schemaVariableName)
@@ -158,17 +158,17 @@ namespace Veldevo.SageFramework.Dal.Common
         
         public int ExecuteQuery(string query)
         {
-            return ExecuteQuery(query, (List<SqlParameter>)null, (string)null);
+            return ExecuteQuery(query, null, null);
         }
         
         public int ExecuteQuery(string query, string schemaVariableName)
         {
-            return ExecuteQuery(query, (List<SqlParameter>)null, schemaVariableName);
+            return ExecuteQuery(query, null, schemaVariableName);
         }
 
         public int ExecuteQuery(string query, List<SqlParameter> parameters)
         {
-            return ExecuteQuery(query, parameters, (string)null);
+            return ExecuteQuery(query, parameters, null);
         }
 
         public int ExecuteQuery(string query, List<SqlParameter> parameters, string schemaVariableName)
@@ -212,17 +212,17 @@ namespace Veldevo.SageFramework.Dal.Common
         
         public object ExecuteScalar(string query)
         {
-            return ExecuteScalar(query, (List<SqlParameter>)null, (string)null);
+            return ExecuteScalar(query, null, null);
         }
         
         public object ExecuteScalar(string query, string schemaVariableName)
         {
-            return ExecuteScalar(query, (List<SqlParameter>)null, schemaVariableName);
+            return ExecuteScalar(query, null, schemaVariableName);
         }
 
         public object ExecuteScalar(string query, List<SqlParameter> parameters)
         {
-            return ExecuteScalar(query, parameters, (string)null);
+            return ExecuteScalar(query, parameters, null);
         }
 
         
