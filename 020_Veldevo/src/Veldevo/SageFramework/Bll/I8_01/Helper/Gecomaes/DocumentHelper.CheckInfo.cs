@@ -572,7 +572,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     NumeroDocument = document.NumeroDocument,
                     DatePaiement = document.Date,
                     Equilibre = true,
-                    IdReglement = (short)1
+                    IdReglement = 1
                 };
 
                 conditionsReglementDocument.Add(conditionReglementDoc);
