@@ -173,8 +173,8 @@ namespace SageFramework2.BL._100C_V5
         {
             return new List<IUserNameReader>()
             {
-                (IUserNameReader)HelperHolder.UserGescomMapper,
-                (IUserNameReader)HelperHolder.UserComptaMapper
+                HelperHolder.UserGescomMapper,
+                HelperHolder.UserComptaMapper
             };
         }
 

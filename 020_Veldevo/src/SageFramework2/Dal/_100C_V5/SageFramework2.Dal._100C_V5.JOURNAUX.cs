@@ -117,10 +117,10 @@ namespace SageFramework2.Dal._100C_V5
                 // same as comparing the shorts.
                 int? nullable;
                 short? num = jo_type;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 // A notice is raised in either of two cases. The payloads differ, or one side is
                 // null and the other is not. Setting null over null, or 3 over 3, raises nothing
@@ -143,10 +143,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_numpiece;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -166,10 +166,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_contrepartie;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -189,10 +189,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_saisanal;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -212,10 +212,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_notcalctot;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -235,10 +235,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_rappro;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -258,10 +258,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_sommeil;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -281,10 +281,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_ifrs;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -304,10 +304,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_reglement;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -327,10 +327,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_suivitreso;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -390,10 +390,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = jo_lettragesaisie;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {

@@ -231,10 +231,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = n_expedition;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 // A notice is raised when the payloads differ or when only one side is null. An
                 // equal value raises nothing unless IsInitializing is set.
@@ -256,10 +256,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = n_condition;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
@@ -283,10 +283,10 @@ namespace SageFramework2.Dal._100C_V5
             {
                 int? nullable;
                 short? num = li_principal;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable1 = nullable;
                 num = value;
-                nullable = (num.HasValue ? new int?((int)num.GetValueOrDefault()) : new int?());
+                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
                 int? nullable2 = nullable;
                 if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
                 {
