@@ -52,32 +52,12 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				// Both the old and the new short are widened to nullable int before comparing, so
-				// null and a value never compare equal: null to 0 is a change because HasValue
-				// differs, although both GetValueOrDefault results are 0.
-				Nullable<int> num;
-				Nullable<short> nullable = this.n_reglement;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				// The test needs both halves: values alone would treat null and 0 as equal, and
-				// HasValue alone would miss 3 becoming 5.
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				// The lifted != compares presence as well as value, so null and a value never
+				// compare equal: null to 0 is a change because HasValue differs, although both
+				// read as 0.
+				// Values alone would treat null and 0 as equal, and HasValue alone would miss 3
+				// becoming 5; the lifted != checks both.
+				if ((this.n_reglement != value || this.IsInitializing))
 				{
 					this.n_reglement = value;
 					this.OnPropertyChanged("N_Reglement");
@@ -92,27 +72,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_condition;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_condition != value || this.IsInitializing))
 				{
 					this.er_condition = value;
 					this.OnPropertyChanged("ER_Condition");
@@ -127,27 +87,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_nbjour;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_nbjour != value || this.IsInitializing))
 				{
 					this.er_nbjour = value;
 					this.OnPropertyChanged("ER_NbJour");
@@ -166,27 +106,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb01;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb01 != value || this.IsInitializing))
 				{
 					this.er_jourtb01 = value;
 					this.OnPropertyChanged("ER_JourTb01");
@@ -201,27 +121,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb02;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb02 != value || this.IsInitializing))
 				{
 					this.er_jourtb02 = value;
 					this.OnPropertyChanged("ER_JourTb02");
@@ -236,27 +136,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb03;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb03 != value || this.IsInitializing))
 				{
 					this.er_jourtb03 = value;
 					this.OnPropertyChanged("ER_JourTb03");
@@ -271,27 +151,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb04;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb04 != value || this.IsInitializing))
 				{
 					this.er_jourtb04 = value;
 					this.OnPropertyChanged("ER_JourTb04");
@@ -306,27 +166,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb05;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb05 != value || this.IsInitializing))
 				{
 					this.er_jourtb05 = value;
 					this.OnPropertyChanged("ER_JourTb05");
@@ -341,27 +181,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_jourtb06;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_jourtb06 != value || this.IsInitializing))
 				{
 					this.er_jourtb06 = value;
 					this.OnPropertyChanged("ER_JourTb06");
@@ -376,27 +196,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<int> num;
-				Nullable<short> nullable = this.er_trepart;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				if ((this.er_trepart != value || this.IsInitializing))
 				{
 					this.er_trepart = value;
 					this.OnPropertyChanged("ER_TRepart");
@@ -415,11 +215,9 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<decimal> nullable = this.er_vrepart;
-				Nullable<decimal> nullable1 = value;
-				// A stored null and a new 0 differ only in HasValue, which is why that check is
-				// kept beside the value check.
-				if ((nullable.GetValueOrDefault() != nullable1.GetValueOrDefault() || nullable.HasValue != nullable1.HasValue || this.IsInitializing))
+				// A stored null and a new 0 differ only in HasValue, and the lifted != counts
+				// that as a change.
+				if ((this.er_vrepart != value || this.IsInitializing))
 				{
 					this.er_vrepart = value;
 					this.OnPropertyChanged("ER_VRepart");
@@ -451,11 +249,9 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbmodification;
-				Nullable<System.DateTime> nullable1 = value;
-				// For DateTime and Guid the null state is compared first and the values only when
-				// both are present, which gives the same result as the short and decimal setters.
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				// For DateTime and Guid the lifted != compares the null state first and the values
+				// only when both are present, the same rule as the short and decimal setters.
+				if ((this.cbmodification != value || this.IsInitializing))
 				{
 					this.cbmodification = value;
 					this.OnPropertyChanged("cbModification");
@@ -470,9 +266,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbcreation;
-				Nullable<System.DateTime> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreation != value || this.IsInitializing))
 				{
 					this.cbcreation = value;
 					this.OnPropertyChanged("cbCreation");
@@ -487,9 +281,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.Guid> nullable = this.cbcreationuser;
-				Nullable<System.Guid> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreationuser != value || this.IsInitializing))
 				{
 					this.cbcreationuser = value;
 					this.OnPropertyChanged("cbCreationUser");

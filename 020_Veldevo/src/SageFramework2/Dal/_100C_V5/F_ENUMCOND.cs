@@ -26,29 +26,9 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				// The short is widened to nullable int, so a change between null and 0 is still
-				// reported through HasValue.
-				Nullable<int> num;
-				Nullable<short> nullable = this.ec_champ;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				// The lifted != still reports a change between null and 0, because HasValue
+				// differs.
+				if ((this.ec_champ != value || this.IsInitializing))
 				{
 					this.ec_champ = value;
 					this.OnPropertyChanged("EC_Champ");
@@ -80,10 +60,8 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<decimal> nullable = this.ec_quantite;
-				Nullable<decimal> nullable1 = value;
 				// Decimal equality ignores scale, so 2.0 replacing 2.00 raises no notice.
-				if ((nullable.GetValueOrDefault() != nullable1.GetValueOrDefault() || nullable.HasValue != nullable1.HasValue || this.IsInitializing))
+				if ((this.ec_quantite != value || this.IsInitializing))
 				{
 					this.ec_quantite = value;
 					this.OnPropertyChanged("EC_Quantite");
@@ -128,9 +106,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbmodification;
-				Nullable<System.DateTime> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbmodification != value || this.IsInitializing))
 				{
 					this.cbmodification = value;
 					this.OnPropertyChanged("cbModification");
@@ -145,9 +121,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbcreation;
-				Nullable<System.DateTime> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreation != value || this.IsInitializing))
 				{
 					this.cbcreation = value;
 					this.OnPropertyChanged("cbCreation");
@@ -162,9 +136,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.Guid> nullable = this.cbcreationuser;
-				Nullable<System.Guid> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreationuser != value || this.IsInitializing))
 				{
 					this.cbcreationuser = value;
 					this.OnPropertyChanged("cbCreationUser");

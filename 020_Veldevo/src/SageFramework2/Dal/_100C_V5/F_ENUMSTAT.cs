@@ -24,29 +24,9 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				// Both sides are widened to nullable int; a move from null to 0 is reported
-				// because HasValue differs, although the values compare equal.
-				Nullable<int> num;
-				Nullable<short> nullable = this.n_statistique;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				Nullable<int> nullable1 = num;
-				nullable = value;
-				if (!nullable.HasValue)
-				{
-					num = default(Nullable<int>);
-				}
-				else
-				{
-					num = new Nullable<int>(nullable.GetValueOrDefault());
-				}
-				if ((nullable1.GetValueOrDefault() != num.GetValueOrDefault() || nullable1.HasValue != num.HasValue || this.IsInitializing))
+				// The lifted != reports a move from null to 0 because HasValue differs, although
+				// both read as 0.
+				if ((this.n_statistique != value || this.IsInitializing))
 				{
 					this.n_statistique = value;
 					this.OnPropertyChanged("N_Statistique");
@@ -93,9 +73,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbmodification;
-				Nullable<System.DateTime> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbmodification != value || this.IsInitializing))
 				{
 					this.cbmodification = value;
 					this.OnPropertyChanged("cbModification");
@@ -110,9 +88,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.DateTime> nullable = this.cbcreation;
-				Nullable<System.DateTime> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreation != value || this.IsInitializing))
 				{
 					this.cbcreation = value;
 					this.OnPropertyChanged("cbCreation");
@@ -127,9 +103,7 @@ namespace SageFramework2.Dal._100C_V5
 			}
 			set
 			{
-				Nullable<System.Guid> nullable = this.cbcreationuser;
-				Nullable<System.Guid> nullable1 = value;
-				if ((!nullable.HasValue != !nullable1.HasValue || (nullable.HasValue && nullable.GetValueOrDefault() != nullable1.GetValueOrDefault()) || this.IsInitializing))
+				if ((this.cbcreationuser != value || this.IsInitializing))
 				{
 					this.cbcreationuser = value;
 					this.OnPropertyChanged("cbCreationUser");

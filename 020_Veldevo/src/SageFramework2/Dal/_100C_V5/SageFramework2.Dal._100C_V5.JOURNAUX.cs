@@ -100,9 +100,9 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <summary>
-        /// Nullable short flag. The setter widens old and new values to int? and compares them, so
-        /// null and 0 stay different. Old null and new 0 gives equal GetValueOrDefault, but
-        /// HasValue differs, so the notice fires.
+        /// Nullable short flag. The setter compares old and new values with the lifted !=, so null
+        /// and 0 stay different. Old null and new 0 read as equal numbers, but HasValue differs,
+        /// so the notice fires.
         /// </summary>
         public short? JO_Type
         {
@@ -112,20 +112,12 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                // Both values go through int? so one comparison pattern serves every short?
-                // property. Widening from short to int never loses a value, so the result is the
-                // same as comparing the shorts.
-                int? nullable;
-                short? num = jo_type;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                // A notice is raised in either of two cases. The payloads differ, or one side is
-                // null and the other is not. Setting null over null, or 3 over 3, raises nothing
-                // unless IsInitializing is set.
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                // The lifted != on short? compares the values as int. Widening from short to int
+                // never loses a value, so the result is the same as comparing the shorts.
+                // The lifted != raises a notice in either of two cases. The payloads differ, or one
+                // side is null and the other is not. Setting null over null, or 3 over 3, raises
+                // nothing unless IsInitializing is set.
+                if(jo_type != value || IsInitializing)
                 {
                     jo_type = value;
                     OnPropertyChanged("JO_Type");
@@ -141,14 +133,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_numpiece;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_numpiece != value || IsInitializing)
                 {
                     jo_numpiece = value;
                     OnPropertyChanged("JO_NumPiece");
@@ -164,14 +149,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_contrepartie;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_contrepartie != value || IsInitializing)
                 {
                     jo_contrepartie = value;
                     OnPropertyChanged("JO_Contrepartie");
@@ -187,14 +165,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_saisanal;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_saisanal != value || IsInitializing)
                 {
                     jo_saisanal = value;
                     OnPropertyChanged("JO_SaisAnal");
@@ -210,14 +181,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_notcalctot;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_notcalctot != value || IsInitializing)
                 {
                     jo_notcalctot = value;
                     OnPropertyChanged("JO_NotCalcTot");
@@ -233,14 +197,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_rappro;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_rappro != value || IsInitializing)
                 {
                     jo_rappro = value;
                     OnPropertyChanged("JO_Rappro");
@@ -256,14 +213,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_sommeil;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_sommeil != value || IsInitializing)
                 {
                     jo_sommeil = value;
                     OnPropertyChanged("JO_Sommeil");
@@ -279,14 +229,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_ifrs;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_ifrs != value || IsInitializing)
                 {
                     jo_ifrs = value;
                     OnPropertyChanged("JO_IFRS");
@@ -302,14 +245,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_reglement;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_reglement != value || IsInitializing)
                 {
                     jo_reglement = value;
                     OnPropertyChanged("JO_Reglement");
@@ -325,14 +261,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_suivitreso;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_suivitreso != value || IsInitializing)
                 {
                     jo_suivitreso = value;
                     OnPropertyChanged("JO_SuiviTreso");
@@ -368,11 +297,9 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                DateTime? nullable = cbmodification;
-                DateTime? nullable1 = value;
                 // DateTime != compares ticks only and ignores Kind. A Utc and a Local value with
                 // equal ticks therefore count as unchanged, and no notice is raised.
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbmodification != value || IsInitializing)
                 {
                     cbmodification = value;
                     OnPropertyChanged("cbModification");
@@ -388,14 +315,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = jo_lettragesaisie;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(jo_lettragesaisie != value || IsInitializing)
                 {
                     jo_lettragesaisie = value;
                     OnPropertyChanged("JO_LettrageSaisie");
@@ -411,9 +331,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                DateTime? nullable = cbcreation;
-                DateTime? nullable1 = value;
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbcreation != value || IsInitializing)
                 {
                     cbcreation = value;
                     OnPropertyChanged("cbCreation");
@@ -433,11 +351,9 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                Guid? nullable = cbcreationuser;
-                Guid? nullable1 = value;
                 // Same rule as the DateTime setters: presence must match, and only then are the
                 // Guids compared by value.
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbcreationuser != value || IsInitializing)
                 {
                     cbcreationuser = value;
                     OnPropertyChanged("cbCreationUser");

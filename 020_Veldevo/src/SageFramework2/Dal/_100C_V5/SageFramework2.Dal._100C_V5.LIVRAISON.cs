@@ -218,7 +218,7 @@ namespace SageFramework2.Dal._100C_V5
         }
 
         /// <summary>
-        /// The setter widens to int? before comparing, so null and 0 remain distinct. Changing null
+        /// The setter compares with the lifted !=, so null and 0 remain distinct. Changing null
         /// to 0 raises a notice because HasValue differs.
         /// </summary>
         public short? N_Expedition
@@ -229,16 +229,9 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = n_expedition;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
                 // A notice is raised when the payloads differ or when only one side is null. An
                 // equal value raises nothing unless IsInitializing is set.
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(n_expedition != value || IsInitializing)
                 {
                     n_expedition = value;
                     OnPropertyChanged("N_Expedition");
@@ -254,14 +247,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = n_condition;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(n_condition != value || IsInitializing)
                 {
                     n_condition = value;
                     OnPropertyChanged("N_Condition");
@@ -281,14 +267,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                int? nullable;
-                short? num = li_principal;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable1 = nullable;
-                num = value;
-                nullable = (num.HasValue ? new int?(num.GetValueOrDefault()) : new int?());
-                int? nullable2 = nullable;
-                if((nullable1.GetValueOrDefault() != nullable2.GetValueOrDefault() ? true : nullable1.HasValue != nullable2.HasValue) || IsInitializing)
+                if(li_principal != value || IsInitializing)
                 {
                     li_principal = value;
                     OnPropertyChanged("LI_Principal");
@@ -368,11 +347,9 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                DateTime? nullable = cbmodification;
-                DateTime? nullable1 = value;
                 // Ticks-only DateTime comparison. Values that differ only in Kind are treated as
                 // unchanged.
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbmodification != value || IsInitializing)
                 {
                     cbmodification = value;
                     OnPropertyChanged("cbModification");
@@ -388,9 +365,7 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                DateTime? nullable = cbcreation;
-                DateTime? nullable1 = value;
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbcreation != value || IsInitializing)
                 {
                     cbcreation = value;
                     OnPropertyChanged("cbCreation");
@@ -406,11 +381,9 @@ namespace SageFramework2.Dal._100C_V5
             }
             set
             {
-                Guid? nullable = cbcreationuser;
-                Guid? nullable1 = value;
                 // Null and Guid.Empty are different states here. Only a presence change or a
                 // different Guid raises a notice.
-                if((nullable.HasValue != nullable1.HasValue ? true : nullable.HasValue & (nullable.GetValueOrDefault() != nullable1.GetValueOrDefault())) || IsInitializing)
+                if(cbcreationuser != value || IsInitializing)
                 {
                     cbcreationuser = value;
                     OnPropertyChanged("cbCreationUser");
