@@ -34,38 +34,38 @@ namespace SageFramework2.BL.I7_70
                     return dictionary;
                 }
                 IGenericRepository newGenericRepository = GetNewGenericRepository();
-                string empty = string.Empty;
+                string whereClause = string.Empty;
                 // The helper gets 500 as a batch size for the IN clause; an empty input has
                 // returned above, so the clause is not empty here.
                 string inSqlClause = SqlTool.GetInSqlClause("cbMarq", enumerable, 500);
                 if (!string.IsNullOrWhiteSpace(inSqlClause))
                 {
-                    empty = "WHERE (" + inSqlClause + ")";
+                    whereClause = "WHERE (" + inSqlClause + ")";
                 }
-                string text = "EC_No";
-                string text2 = "cbMarq";
-                string sqlStatement = "SELECT " + text + ", " + text2 + " FROM " + Context.SchemaPrefix + "F_ECRITUREC " + empty;
+                string ecNoColumn = "EC_No";
+                string cbMarqColumn = "cbMarq";
+                string sqlStatement = "SELECT " + ecNoColumn + ", " + cbMarqColumn + " FROM " + Context.SchemaPrefix + "F_ECRITUREC " + whereClause;
                 DataTable data = newGenericRepository.GetData(sqlStatement);
                 if (data?.Rows?.Count > 0)
                 {
                     foreach (DataRow row in data.Rows)
                     {
                         // A DBNull column reads as 0.
-                        int num = 0;
-                        int key = 0;
-                        object obj = null;
-                        obj = row[text];
-                        if (obj != DBNull.Value)
+                        int ecNo = 0;
+                        int cbMarq = 0;
+                        object columnValue = null;
+                        columnValue = row[ecNoColumn];
+                        if (columnValue != DBNull.Value)
                         {
-                            num = Convert.ToInt32(obj);
+                            ecNo = Convert.ToInt32(columnValue);
                         }
-                        obj = row[text2];
-                        if (obj != DBNull.Value)
+                        columnValue = row[cbMarqColumn];
+                        if (columnValue != DBNull.Value)
                         {
-                            key = Convert.ToInt32(obj);
+                            cbMarq = Convert.ToInt32(columnValue);
                         }
                         // Add throws on a repeated cbMarq key.
-                        dictionary.Add(key, num);
+                        dictionary.Add(cbMarq, ecNo);
                     }
                 }
                 // Checks against the distinct input, so extra rows from an unfiltered query do not

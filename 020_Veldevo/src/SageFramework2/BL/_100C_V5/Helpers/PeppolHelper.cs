@@ -192,19 +192,19 @@ namespace SageFramework2.BL._100C_V5.Helpers
         {
             ChangeStatusPeppolResult result = new ChangeStatusPeppolResult();
 
-            foreach (var num in parameters.InvoicesNumber)
+            foreach (var invoiceNumber in parameters.InvoicesNumber)
             {
                 try
                 {
-                    ChangeStatus(num, parameters.Status, parameters.FieldStatus);
-                    result.Succes.Add(num);
+                    ChangeStatus(invoiceNumber, parameters.Status, parameters.FieldStatus);
+                    result.Succes.Add(invoiceNumber);
                 }
                 catch (Exception ex)
                 {
                     // The error is recorded and then rethrown, so the first failure stops the loop
                     // and the caller gets the exception, not the result; numbers already processed
                     // keep their new status.
-                    result.Errors.Add(num, ex.Message);
+                    result.Errors.Add(invoiceNumber, ex.Message);
                     throw;
                 }
             }

@@ -704,23 +704,23 @@ WHERE
                 decimal decimalValue;
                 if (montantsCalcules.MontantHT == decimal.Zero)
                 {
-                    int num = 0;
+                    int nombreTauxNonNuls = 0;
                     if (ligneArticle.Taux1 != decimal.Zero)
                     {
-                        num++;
+                        nombreTauxNonNuls++;
                     }
                     if (ligneArticle.Taux2 != decimal.Zero)
                     {
-                        num++;
+                        nombreTauxNonNuls++;
                     }
                     if (ligneArticle.Taux3 != decimal.Zero)
                     {
-                        num++;
+                        nombreTauxNonNuls++;
                     }
                     // When the net amount is zero the ratio cannot be used, so the rate is the
                     // average of the rates that are not zero. Example: rates 20, 0 and 5.5 give
                     // (20 + 5.5) / 2 = 12.75. If all three rates are zero the result is 0.
-                    decimalValue = ((num == 0) ? decimal.Zero : ((ligneArticle.Taux1 + ligneArticle.Taux2 + ligneArticle.Taux3) / num));
+                    decimalValue = ((nombreTauxNonNuls == 0) ? decimal.Zero : ((ligneArticle.Taux1 + ligneArticle.Taux2 + ligneArticle.Taux3) / nombreTauxNonNuls));
                 }
                 else
                 {
@@ -1064,10 +1064,10 @@ WHERE
             // statusField is the alias DocumentStatus from the inner SELECT. That is why the
             // filter is appended after the outer WHERE and not inside the subquery.
             sb.Append("AND " + statusField + " IN (");
-            int num = 0;
+            int parameterIndex = 0;
             List<SqlParameter> parameters = new List<SqlParameter>();
             statuses.ToList().ForEach(
-                x => parameters.Add(new SqlParameter(string.Format("@STATUT_{0}", num++), (int)x))
+                x => parameters.Add(new SqlParameter(string.Format("@STATUT_{0}", parameterIndex++), (int)x))
             );
             string value = string.Join(",", statuses.ToList().Select((SageDocumentStatus x, int j) => string.Format("@STATUT_{0}", j)));
             sb.Append(value);
@@ -1190,19 +1190,19 @@ WHERE
                 return decimal.Zero;
             }
             decimal value = document.FraisExpedition.GetValueOrDefault();
-            decimal num = 0;
+            decimal montantHT = 0;
             if (value != decimal.Zero)
             {
-                num = value;
+                montantHT = value;
                 if (document.TypePrixFraisExpedition.GetValueOrDefault() == TypePrix.TTC)
                 {
                     // A shipping fee entered with tax is brought back to its net value using the
                     // first shipping rate. Example: 12.00 at 20 % gives 12 / 1.2 = 10.00. The
                     // result is rounded to 2 decimals.
-                    num = value / (decimal.One + document.ExpeditionTaux1 / new decimal(100));
+                    montantHT = value / (decimal.One + document.ExpeditionTaux1 / new decimal(100));
                 }
             }
-            return decimal.Round(num, 2);
+            return decimal.Round(montantHT, 2);
         }
 
         private bool EstDocumentFrancoDePort(Document document)

@@ -483,44 +483,44 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         created = true;
       }
 
-      var num = docCurrentPiece.DC_Piece;
+      var numDoc = docCurrentPiece.DC_Piece;
       if (isNew)
       {
-        num = entete.DO_Piece;
+        numDoc = entete.DO_Piece;
       }
 
       // With no stored counter and no number on the header, numbering starts at "1".
-      if (string.IsNullOrEmpty(num))
+      if (string.IsNullOrEmpty(numDoc))
       {
-        num = "1";
+        numDoc = "1";
       }
 
       // Skips numbers already taken by a document of the same type, or of its
       // invoice/posted-invoice counterpart. The first free number is the one the header gets.
-      while (IsDocumentExistByTypeAndNumPiece(docType, num))
+      while (IsDocumentExistByTypeAndNumPiece(docType, numDoc))
       {
-        num = SageDataHelper.IncreasePiece(num);
+        numDoc = SageDataHelper.IncreasePiece(numDoc);
       }
 
       if (!isNew)
       {
-        entete.DO_Piece = num;
+        entete.DO_Piece = numDoc;
       }
 
       // The stored counter always holds the next number to hand out, not the one just used. It is
       // advanced past the assigned number and then past any further taken numbers.
-      num = SageDataHelper.IncreasePiece(num);
+      numDoc = SageDataHelper.IncreasePiece(numDoc);
       // On augmente le n° jusqu'à ce qu'il n'ait pas de doublon
-      while (IsDocumentExistByTypeAndNumPiece(docType, num))
+      while (IsDocumentExistByTypeAndNumPiece(docType, numDoc))
       {
-        num = SageDataHelper.IncreasePiece(num);
+        numDoc = SageDataHelper.IncreasePiece(numDoc);
       }
 
       // The counter row is written only when its value changes. A new row is inserted, and an
       // existing one is updated.
-      if (docCurrentPiece.DC_Piece != num)
+      if (docCurrentPiece.DC_Piece != numDoc)
       {
-        docCurrentPiece.DC_Piece = num;
+        docCurrentPiece.DC_Piece = numDoc;
 
         if (created)
           docCurrentPieceRepo.Insert(docCurrentPiece);
@@ -566,24 +566,24 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         created = true;
       }
 
-      var num = docCurrentPiece.DC_Piece;
-      if (string.IsNullOrEmpty(num))
+      var numDoc = docCurrentPiece.DC_Piece;
+      if (string.IsNullOrEmpty(numDoc))
       {
-        num = "1";
+        numDoc = "1";
       }
 
       // The lookup is by exact type only, unlike the invoice-pairing search used in
       // ManageDocCurrentPiece.
-      while (this.Manager.Gecomaes.DocumentManager.GetDocument(docType, num) != null)
+      while (this.Manager.Gecomaes.DocumentManager.GetDocument(docType, numDoc) != null)
       {
-        num = SageDataHelper.IncreasePiece(num);
+        numDoc = SageDataHelper.IncreasePiece(numDoc);
       }
 
-      string retval = num;
+      string retval = numDoc;
 
       // The returned number is kept in retval before the counter moves past it. The counter is
       // written on every call.
-      docCurrentPiece.DC_Piece = SageDataHelper.IncreasePiece(num);
+      docCurrentPiece.DC_Piece = SageDataHelper.IncreasePiece(numDoc);
 
       if (created)
         docCurrentPieceRepo.Insert(docCurrentPiece);
@@ -629,13 +629,13 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       }
 
       // The header number is not changed here; only the counter is derived from it.
-      var num = entete.DO_Piece;
-      while (this.Manager.Gecomaes.DocumentManager.GetDocument(docType, num) != null)
+      var numDoc = entete.DO_Piece;
+      while (this.Manager.Gecomaes.DocumentManager.GetDocument(docType, numDoc) != null)
       {
-        num = SageDataHelper.IncreasePiece(num);
+        numDoc = SageDataHelper.IncreasePiece(numDoc);
       }
 
-      docCurrentPiece.DC_Piece = num;
+      docCurrentPiece.DC_Piece = numDoc;
 
       if (created)
         docCurrentPieceRepo.Insert(docCurrentPiece);
