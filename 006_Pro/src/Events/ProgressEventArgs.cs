@@ -82,7 +82,7 @@ namespace Pro.Events
     }
 
     public ProgressEventArgs(Int32 current, Int32 target, TimeSpan elapsedTime, string message, object obj)
-      : this(current, (Int64)target, elapsedTime, message, obj)
+      : this((Int64)current, (Int64)target, elapsedTime, message, obj)
     {
     }
 
@@ -137,7 +137,7 @@ namespace Pro.Events
       get
       {
         if (Decimal.Compare(Percentage, 0) == 0) return TimeSpan.Zero;
-        return new TimeSpan((long)(_elapsedTime.Ticks / Decimal.Divide(Percentage, 100)));
+        return new TimeSpan((long)((decimal)_elapsedTime.Ticks / Decimal.Divide(Percentage, 100)));
       }
     }
 

@@ -80,7 +80,7 @@ namespace Pro.Serialization
     {
       BinaryFormatter formatter = new BinaryFormatter();
 
-      formatter.Serialize(stream, obj);
+      formatter.Serialize(stream, (object)obj);
     }
   }
 }

@@ -76,7 +76,7 @@ namespace VeltaTra.Core.Helpers
         private static bool? ReadBoolSetting(string key)
         {
             bool value;
-            return bool.TryParse(ConfigurationManager.AppSettings[key], out value) ? value : null;
+            return bool.TryParse(ConfigurationManager.AppSettings[key], out value) ? value : (bool?)null;
         }
     }
 }
